@@ -1,0 +1,6 @@
+namespace vBHXH.Base
+{
+    public static partial class CaseClass
+    {
+    }
+}

@@ -1,0 +1,60 @@
+using System;
+
+namespace vBHXH.Base
+{
+    public class MucLuongToiThieuVung
+    {
+        public int ID { get; set; }
+        public String TenVung { get; set; }
+        public Double Tien { get; set; }
+        public DateTime HieuLucTuNgay { get; set; }
+        /// <summary>
+        /// Null means the rate has no end date and stays in effect.
+        /// </summary>
+        public DateTime? HieuLucDenNgay { get; set; }
+    }
+    public class LoaiGiayTo
+    {
+        public int ID { get; set; }
+        public string TenGiayTo { get; set; }
+    }
+    public class Cbb_BenhVien
+    {
+        /// <summary>
+        /// Holds the value a drop-down selects, kept apart from the Ma_BV code shown to the user.
+        /// </summary>
+        public string MaValue { get; set; }
+        public string Ma_BV { get; set; }
+        public string Ten_BV { get; set; }
+    }
+    public class Loai
+    {
+        public int ID { get; set; }
+        public int STT { get; set; }
+    }
+    public class MoiQuanHe
+    {
+        public String Ma_QuanHe { get; set; }
+        public String Ten_QuanHe { get; set; }
+    }
+    public class LoaiDoiTuong
+    {
+        public int ID { get; set; }
+        public String TenDT { get; set; }
+    }
+    public class ItemCombo
+    {
+        /// <summary>
+        /// Each new item starts hidden; callers must set Hidden to false for the column to show.
+        /// </summary>
+        public ItemCombo()
+        {
+            Hidden = true;
+        }
+        public bool Hidden { get; set; }
+        public String Caption { get; set; }
+        public int Width { get; set; }
+        public int MaxWidth { get; set; }
+        public int MinWidth { get; set; }
+    }
+}

@@ -1,0 +1,45 @@
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinGrid.ExcelExport;
+using nhibernateCor;
+using nhibernateCor.Domain;
+using nhibernateCor.Domain.ENum;
+using nhibernateDa;
+using nhibernateHlp;
+using sdData;
+using sdData.Common;
+using vBHXH.Base;
+using sdData.BaoCao;
+using vBHXH.Properties;
+using static vBHXH.Common.Common;
+
+namespace vBHXH.Base
+{
+    public class UC_DSNS : UserControl
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        public UC_DSNS()
+        {
+            InitializeComponent();
+        }
+ 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+        }
+    }
+}

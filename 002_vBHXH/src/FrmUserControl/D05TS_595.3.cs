@@ -1,0 +1,140 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using Infragistics.Documents.Excel;
+using Infragistics.Win;
+using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinGrid;
+using log4net;
+using vBHXH.Base;
+using vBHXH.Data;
+using vBHXH.Data.Repositories;
+using vBHXH.DBOs;
+using vBHXH.FrmDialogs.Dialogs;
+using vBHXH.Utils;
+using vBHXH.Wait;
+using System.Data.OleDb;
+using nhibernateCor.Domain;
+using Infragistics.Win.UltraWinEditors;
+using vBHXH.enumVariablesv;
+
+namespace vBHXH.FrmUserControl
+{
+    public partial class D05TS_595 : FunctionControlHasGrid
+    {
+        #region Ẩn đi các cột dư thừa ở grid 2
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ChangeColor(UltraGridBand band) {
+            // Columns after the Loai column are treated as the household-declaration group; cells
+            // in that group get the green fill, all others get SkyBlue.
+            var index = band.Columns[_mapName.NameProperty(() => new hs_D05TS_595_dt().Loai)].Index;
+            foreach (var row in ugDanhSach.Rows) {
+                // Only rows for which IsColumnEdit does not return true are restyled; a null
+                // result counts as not true, so those rows are styled as well.
+                if (CheckEnumD02TS595.IsColumnEdit(row)!=true) {
+                    foreach (UltraGridColumn col in band.Columns) {
+                        if (col.Index > index) {
+                            // Each cell is looked up again through ElementAt(row.Index) instead of
+                            // using the loop's row, so this only works while row indexes match
+                            // positions in ugDanhSach.Rows.
+                            ugDanhSach.Rows.ElementAt(row.Index).Cells[col.Index].Appearance.BackColor = Color.FromArgb(194, 214, 154);
+                            ugDanhSach.Rows.ElementAt(row.Index).Cells[col.Index].Activation = Activation.AllowEdit;
+                            ugDanhSach.Rows.ElementAt(row.Index).Cells[col.Index].Appearance.FontData.Bold = DefaultableBoolean.True;
+                        }
+                        else
+                        {
+                            ugDanhSach.Rows.ElementAt(row.Index).Cells[col.Index].Appearance.BackColor = Color.SkyBlue;
+                            ugDanhSach.Rows.ElementAt(row.Index).Cells[col.Index].Activation = Activation.AllowEdit;
+                            ugDanhSach.Rows.ElementAt(row.Index).Cells[col.Index].Appearance.FontData.Bold = DefaultableBoolean.True;
+                        }
+                    }
+                }
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void HideCollumTK01(bool trangthai)
+        {
+            // Only the root band is affected; child bands keep their own column visibility.
+            var band = ugDanhSach.DisplayLayout.Bands[0];
+            // The label names the other form, the one the toggle switches to: hidden columns show
+            // "Form TK01", visible ones show "Form D05".
+            if (trangthai == false)
+            {
+                TrangThaiShowTK01 = false;
+                label14.Text = "Form TK01";
+            }else {
+                TrangThaiShowTK01 = true;
+                label14.Text = "Form D05";
+            }
+            // The column order decides what is toggled: everything positioned after Loai is shown
+            // or hidden together, so moving a column across Loai changes which group it belongs
+            // to.
+            var index = band.Columns[_mapName.NameProperty(() => new hs_D05TS_595_dt().Loai)].Index;
+            foreach (UltraGridColumn col in band.Columns)
+            {
+                if (col.Index > index)
+                {
+                    col.Hidden = !trangthai;
+                }
+            }
+            // These columns stay hidden in both states and must run after the loop, because some
+            // of them sit after Loai and would otherwise be shown when trangthai is true.
+            band.Columns[_mapName.NameProperty(() => new hs_D05TS_595_dt().ID_TK01)].Hidden = true;
+            band.Columns[_mapName.NameProperty(() => new hs_D05TS_595_dt().HoTen_ChuHo)].Hidden = true;
+            band.Columns[_mapName.NameProperty(() => new hs_D05TS_595_dt().SoGiayTo)].Hidden = true;
+            band.Columns[_mapName.NameProperty(() => new hs_D05TS_595_dt().LoaiGiayTo)].Hidden = true;
+            band.Columns[_mapName.NameProperty(() => new hs_D05TS_595_dt().DienThoai)].Hidden = true;
+            band.Columns[_mapName.NameProperty(() => new hs_D05TS_595_dt().MaTinh)].Hidden = true;
+            band.Columns[_mapName.NameProperty(() => new hs_D05TS_595_dt().MaHuyen)].Hidden = true;
+            band.Columns[_mapName.NameProperty(() => new hs_D05TS_595_dt().MaXa)].Hidden = true;
+            band.Columns[_mapName.NameProperty(() => new hs_D05TS_595_dt().MaThon)].Hidden = true;
+            band.Columns[_mapName.NameProperty(() => new hs_D05TS_595_dt().MaSo_HoGiaDinh)].Hidden = true;
+            band.Columns[_mapName.NameProperty(() => new hs_D05TS_595_dt().DiaChi_HK)].Hidden = true;
+            band.Columns[_mapName.NameProperty(() => new hs_D05TS_595_dt().MaNV)].Hidden = true;
+            band.Columns[_mapName.NameProperty(() => new hs_D05TS_595_dt().DaCoPhuLuc)].Hidden = true;
+            band.Columns[_mapName.NameProperty(() => new hs_D05TS_595_dt().MaXa)].Hidden = true;
+            band.Columns[_mapName.NameProperty(() => new hs_D05TS_595_dt().HoTen_ChuHo)].Hidden = true;
+            band.Columns[_mapName.NameProperty(() => new hs_D05TS_595_dt().ID)].Hidden = true;
+            band.Columns[_mapName.NameProperty(() => new hs_D05TS_595_dt().STT)].Hidden = true;
+            band.Columns[_mapName.NameProperty(() => new hs_D05TS_595_dt().Loai)].Hidden = true;
+        }
+        #endregion
+        
+        #region Ghi data (hàm xử lý khi lưu dữ liệu)
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override bool ValidateData()
+        {
+            // Pending cell edits are pushed into the bound DataTable first, so UpdateSoSoBHXH and
+            // the fmg check see the values just typed.
+            ugDanhSach.UpdateData();
+            UpdateSoSoBHXH();
+            var sofail = ugDanhSach.Rows.Where(fmg).Count();
+            // When fmg flags no row, the list is accepted without running the per-row checks.
+            if(sofail == 0)
+            {
+                return true;
+            }
+            // Hàm kiểm tra dữ liệu
+            var dt = (DataTable)ugDanhSach.DataSource;
+            bool bGoodValidate = false;
+            ugDanhSach.Update();
+            ugDanhSach.UpdateData();
+            if (dt.Rows.Count > 0)
+            {
+                foreach (DataRow orow in dt.Rows)
+                {
+                    // The result becomes true as soon as any one row passes BatLoiDongCotSai; an
+                    // empty table returns false.
+                    if (!BatLoiDongCotSai(orow)) bGoodValidate = true;
+                }
+            }
+            return bGoodValidate;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,167 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using nhibernateCor.Domain;
+using nhibernateCor.IService;
+using vBHXH.FrmCRUD;
+using vBHXH.FrmExportExcel;
+using vBHXH.FrmLogin;
+using vBHXH.Utils;
+
+namespace vBHXH.FrmUserControl
+{
+    public partial class DanhSachToKhai : UserControl
+    {
+        #region C70A_HD
+        /// <summary>
+        /// Exports the C70A_HD settlement list for one filing period to a new xlsx built from the
+        /// C70A_HD_959 template. Returns the written path, or "" when neither part list came back.
+        /// </summary>
+        private string C70A_HD_959_ExportExcel(kykekhai kykekhai, string pathBarcode)
+        {
+             IList<hs_C70A_HD_P1_959_dt> listC70aP1 = _ihsC70AHD_P1_959Service.GetAll_hs_C70A_HD_P1_959_dt_ByIDRef(kykekhai.ID);
+            IList<hs_C70A_HD_P1_959_ms> listC70aP1Ms = _ihsC70AHD_P1_959_msService.GetAll_C70aP1_959_ByIDRef(kykekhai.ID);
+            IList<hs_C70A_HD_P2_959_dt> listC70aP2 = _ihsC70AHD_P2_959Service.Load_hs_C70A_HD_P2_dt(kykekhai.ID);
+            List<hs_C70A_HD_P1_959_dt> wlistC70aP1 = new List<hs_C70A_HD_P1_959_dt>();
+            List<hs_C70A_HD_P2_959_dt> wlistC70aP2 = new List<hs_C70A_HD_P2_959_dt>();
+            // Month and year go into the shared _CommonDvi before writing, because the writer
+            // reads the filing period from it, not from kykekhai.
+            _CommonDvi.KyKeKhaiThang = kykekhai.Thang.ToString();
+            _CommonDvi.KyKeKhaiNam = kykekhai.Nam.ToString();
+            // Set true whenever a part list is non-null, even if it is empty, so an empty but
+            // non-null result still produces a file.
+            bool _isHaveData = false;
+            if (listC70aP1 != null)
+            {
+                foreach (var item in listC70aP1)
+                {
+                    // Names are rewritten in place through GetHoTen, so the loaded entities
+                    // themselves carry the formatted name after this call.
+                    item.HoTen = GetHoTen(item.HoTen);
+                    wlistC70aP1.Add(item);
+                }
+                _isHaveData = true;
+            }
+            if (listC70aP2 != null)
+            {
+                foreach (var item in listC70aP2)
+                {
+                    item.HoTen = GetHoTen(item.HoTen);
+                    wlistC70aP2.Add(item);
+                }
+                _isHaveData = true;
+            }
+            if (_isHaveData)
+            {
+                #region Đối chiếu
+
+                // Header cells for the first part, all in template row 10, columns B to J.
+                List<DictonaryWriteExcel> colGroup = new List<DictonaryWriteExcel>
+                {
+                    new DictonaryWriteExcel("MaDonViSoLaoDong/DaiLy", CellExcel.B, 10, "MaDonViSoLaoDong/DaiLy"),
+                    new DictonaryWriteExcel("MaBHXH", CellExcel.C, 10, "MaBHXH"),
+                    new DictonaryWriteExcel("MaHoSo", CellExcel.D, 10, "MaHoSo"),
+                    new DictonaryWriteExcel("Thang", CellExcel.E, 10, "Thang"),
+                    new DictonaryWriteExcel("Quy", CellExcel.F, 10, "Quy"),
+                    new DictonaryWriteExcel("Nam", CellExcel.G, 10, "Nam"),
+                    new DictonaryWriteExcel("ThangLapQuyetToan", CellExcel.H, 10, "ThangLapQuyetToan"),
+                    new DictonaryWriteExcel("NamLapQuyetToan", CellExcel.I, 10, "NamLapQuyetToan"),
+                    new DictonaryWriteExcel("BangChu", CellExcel.J, 10, "BangChu")
+                };
+               
+                // Header cells for the second part, in template row 49. Columns F and H are not
+                // listed, so the template's own content stays there.
+                List<DictonaryWriteExcel> colGroupCacNamTruoc = new List<DictonaryWriteExcel>
+                {
+                    new DictonaryWriteExcel("MaDonViSoLaoDong/DaiLy", CellExcel.B, 49, "MaDonViSoLaoDong/DaiLy"), 
+                    new DictonaryWriteExcel("MaBHXH", CellExcel.C, 49, "MaBHXH"),
+                    new DictonaryWriteExcel("MaSoBhxh_LD", CellExcel.D, 49, "MaSoBhxh_LD"),
+                    new DictonaryWriteExcel("SoThang", CellExcel.E, 49, "SoThang"), 
+                    new DictonaryWriteExcel("MucDongBhxh", CellExcel.G, 49,"MucDongBhxh"),
+                    new DictonaryWriteExcel("SoBhxhPhaiDong", CellExcel.I, 49, "SoBhxhPhaiDong"), 
+                    new DictonaryWriteExcel("BangChu", CellExcel.J, 49, "BangChu") 
+                };
+                // "FileExport" is the file name label here; the reconciliation export below uses
+                // "Du_lieu_doi_chieu" so the two outputs get different names.
+                var pathFile = GetNameFileExport(kykekhai, "FileExport");
+               // listC70aP1Ms is passed as loaded, without name formatting, and may be null.
+               return ExcelImpSupport.Write_XLSX_ListToSheet_C70A_HD_TS_959(pathFile, TemplateExcel.C70A_HD_959,
+                    wlistC70aP1, wlistC70aP2, listC70aP1Ms, colGroup, colGroupCacNamTruoc, _CommonDvi,pathBarcode);
+                #endregion
+
+
+            }
+            return "";
+        }
+        #endregion
+        
+        
+        #region C70a_HD_Xuat
+         /// <summary>
+         /// Reconciliation export of the same C70A_HD data, using the same template and writer as
+         /// C70A_HD_959_ExportExcel, with a shorter second-part header set.
+         /// </summary>
+         private string C70A_HD_959_Xuat_ExportExcel(kykekhai kykekhai,string pathBarcode)
+        {
+             IList<hs_C70A_HD_P1_959_dt> listC70aP1 = _ihsC70AHD_P1_959Service.GetAll_hs_C70A_HD_P1_959_dt_ByIDRef(kykekhai.ID);
+            IList<hs_C70A_HD_P1_959_ms> listC70aP1Ms = _ihsC70AHD_P1_959_msService.GetAll_C70aP1_959_ByIDRef(kykekhai.ID);
+            IList<hs_C70A_HD_P2_959_dt> listC70aP2 = _ihsC70AHD_P2_959Service.Load_hs_C70A_HD_P2_dt(kykekhai.ID);
+            List<hs_C70A_HD_P1_959_dt> wlistC70aP1 = new List<hs_C70A_HD_P1_959_dt>();
+            List<hs_C70A_HD_P2_959_dt> wlistC70aP2 = new List<hs_C70A_HD_P2_959_dt>();
+            _CommonDvi.KyKeKhaiThang = kykekhai.Thang.ToString();
+            _CommonDvi.KyKeKhaiNam = kykekhai.Nam.ToString();
+          // Only a null first-part list skips the export. A null listC70aP2 is not checked, so the
+          // loop below would throw a NullReferenceException when the first part is present.
+          if (listC70aP1 != null)
+            {
+                foreach (var item in listC70aP1)
+                {
+                    item.HoTen = GetHoTen(item.HoTen);
+                    wlistC70aP1.Add(item);
+                }
+                foreach (var item in listC70aP2)
+                {
+                    item.HoTen = GetHoTen(item.HoTen);
+                    wlistC70aP2.Add(item);
+                }
+              
+                #region Đối chiếu
+
+                List<DictonaryWriteExcel> colGroup = new List<DictonaryWriteExcel>
+                {
+                    new DictonaryWriteExcel("MaDonViSoLaoDong/DaiLy", CellExcel.B, 10, "MaDonViSoLaoDong/DaiLy"),
+                    new DictonaryWriteExcel("MaBHXH", CellExcel.C, 10, "MaBHXH"),
+                    new DictonaryWriteExcel("MaHoSo", CellExcel.D, 10, "MaHoSo"),
+                    new DictonaryWriteExcel("Thang", CellExcel.E, 10, "Thang"),
+                    new DictonaryWriteExcel("Quy", CellExcel.F, 10, "Quy"),
+                    new DictonaryWriteExcel("Nam", CellExcel.G, 10, "Nam"),
+                    new DictonaryWriteExcel("ThangLapQuyetToan", CellExcel.H, 10, "ThangLapQuyetToan"),
+                    new DictonaryWriteExcel("NamLapQuyetToan", CellExcel.I, 10, "NamLapQuyetToan"),
+                    new DictonaryWriteExcel("BangChu", CellExcel.J, 10, "BangChu")
+                };
+               
+                // Only columns B to G of row 49 are filled here. SoBhxhPhaiDong and BangChu are
+                // left to the template.
+                List<DictonaryWriteExcel> colGroupCacNamTruoc = new List<DictonaryWriteExcel>
+                {
+                    new DictonaryWriteExcel("MaDonViSoLaoDong/DaiLy", CellExcel.B, 49, "MaDonViSoLaoDong/DaiLy"), 
+                    new DictonaryWriteExcel("MaBHXH", CellExcel.C, 49, "MaBHXH"),
+                    new DictonaryWriteExcel("MaSoBhxh_LD", CellExcel.D, 49, "MaSoBhxh_LD"),
+                    new DictonaryWriteExcel("SoThang", CellExcel.E, 49, "SoThang"), 
+                    new DictonaryWriteExcel("MucDongBhxh", CellExcel.G, 49,"MucDongBhxh")
+                };
+                var pathFile = GetNameFileExport(kykekhai,"Du_lieu_doi_chieu");
+               return ExcelImpSupport.Write_XLSX_ListToSheet_C70A_HD_TS_959(pathFile, TemplateExcel.C70A_HD_959,
+                    wlistC70aP1, wlistC70aP2, listC70aP1Ms, colGroup, colGroupCacNamTruoc, _CommonDvi,pathBarcode);
+                #endregion
+
+
+            }
+            // "" means no file was written; callers compare against it rather than null.
+            return "";
+        }
+        #endregion
+        
+        
+       
+    }
+}

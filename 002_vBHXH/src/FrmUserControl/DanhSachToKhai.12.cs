@@ -1,0 +1,266 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
+using nhibernateCor.Domain;
+using nhibernateCor.IService;
+using vBHXH.Utils;
+using log4net;
+using System.Runtime.CompilerServices;
+
+namespace vBHXH.FrmUserControl
+{
+	public partial class DanhSachToKhai : UserControl
+    {
+        private readonly Ihs_C70B_HD_PA_Muc1_959_dtService _ihsC70BHD_PA1_Service;
+        private readonly Ihs_C70B_HD_PA_Muc2_959_dtService _ihsC70BHD_PA2_Service;
+        private readonly Ihs_C70B_HD_PB_Muc1_959_dtService _ihsC70BHD_PB1_Service;
+        private readonly Ihs_C70B_HD_PB_Muc2_959_dtService _ihsC70BHD_PB2_Service;
+        private readonly Ihs_C70B_HD_PC_959_dtService _ihsC70BHD_PC_Service;
+        private readonly Ihs_C70B_HD_PE_959_dtService _ihsC70BHD_PE_Service;
+        private readonly Ihs_C70B_HD_PA_959_msService _ihsC70BHD_PA_msService;
+        private readonly Ihs_C70B_HD_PB_959_msService _ihsC70BHD_PB_msService;
+        private readonly Ihs_C70B_HD_PC_959_msService _ihsC70BHD_PC_msService;
+        private CommonDVi _CommonDvi;
+
+		
+		/// <summary>
+		/// NoInlining keeps this method as its own frame in stack traces and logs.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private string C70B_HD_ExportExcel(kykekhai kykekhai, string pathBarcode)
+        {
+            // Every section is read by kykekhai.ID. A null list or empty result gives an empty
+            // source list for that section, not an error.
+            var list1 = _ihsC70BHD_PA1_Service.GetAll_hs_C70B_HD_PA_Muc1_959_dt_ByIDRef(kykekhai.ID);
+            var list2 = _ihsC70BHD_PA2_Service.Load_hs_C70B_HD_PA_Muc2_959_dt(kykekhai.ID);
+            var list3 = _ihsC70BHD_PB1_Service.GetAll_hs_C70B_HD_PB_Muc1_959_dt_ByIDRef(kykekhai.ID);
+            var list4 = _ihsC70BHD_PB2_Service.Load_hs_C70B_HD_PB_Muc2_959_dt(kykekhai.ID);
+            var list5 = _ihsC70BHD_PC_Service.GetAll_hs_C70B_HD_PC_959_dt_ByIDRef(kykekhai.ID);
+            var list6 = _ihsC70BHD_PE_Service.GetAll_hs_C70B_HD_PE_959_dt_ByIDRef(kykekhai.ID);
+            // The three master records are looked up by the ID's string form, unlike the detail
+            // lists.
+            var hsC70BhdPaMsMss = _ihsC70BHD_PA_msService.Get(kykekhai.ID.ToString());
+            var hsC70BhdPbMsMss = _ihsC70BHD_PB_msService.Get(kykekhai.ID.ToString());
+            var hsC70BhdPcMsMss = _ihsC70BHD_PC_msService.Get(kykekhai.ID.ToString());
+            var source1 = new List<hs_C70B_HD_PA_Muc1_959_dt>();
+            var source2 = new List<hs_C70B_HD_PA_Muc2_959_dt>();
+            var source3 = new List<hs_C70B_HD_PB_Muc1_959_dt>();
+            var source4 = new List<hs_C70B_HD_PB_Muc2_959_dt>();
+            var source5 = new List<hs_C70B_HD_PC_959_dt>();
+            var source6 = new List<hs_C70B_HD_PE_959_dt>();
+            // The month and year are stored on the shared _CommonDvi before the write, which
+            // receives this object as an argument. The values remain on it after this export
+            // finishes.
+            this._CommonDvi.KyKeKhaiThang = kykekhai.Thang.ToString();
+            this._CommonDvi.KyKeKhaiNam = kykekhai.Nam.ToString();
+            double num1 = 0.0;
+            double num2 = 0.0;
+            double num3 = 0.0;
+            double num4 = 0.0;
+            var str1 = "";
+            var str2 = "";
+            var str3 = "";
+            var str4 = "";
+            var str5 = "";
+            var str6 = "";
+            // GetHoTen rewrites HoTen on the loaded entities themselves, not on copies. The later
+            // totalling loops read the same objects, and if they are tracked by an NHibernate
+            // session the changed names can be flushed back.
+            if (list1 != null && list1.Count > 0)
+            {
+                foreach (var pa1 in list1)
+                {
+                    pa1.HoTen = GetHoTen(pa1.HoTen);
+                    source1.Add(pa1);
+                }
+            }
+            if (list2 != null && list2.Count > 0)
+            {
+                foreach (var pa2 in list2)
+                {
+                    pa2.HoTen = GetHoTen(pa2.HoTen);
+                    source2.Add(pa2);
+                }
+            }
+            if (list3 != null && list3.Count > 0)
+            {
+                foreach (var pb1 in list3)
+                {
+                    pb1.HoTen = GetHoTen(pb1.HoTen);
+                    source3.Add(pb1);
+                }
+            }
+            if (list4 != null && list4.Count > 0)
+            {
+                foreach (var pb2 in list4)
+                {
+                    pb2.HoTen = GetHoTen(pb2.HoTen);
+                    source4.Add(pb2);
+                }
+            }
+            if (list5 != null && list5.Count > 0)
+            {
+                foreach (var C70BhdPc in list5)
+                {
+                    C70BhdPc.HoTen = GetHoTen(C70BhdPc.HoTen);
+                    source5.Add(C70BhdPc);
+                }
+            }
+            // PE rows are copied without name normalization, unlike every other section.
+            if (list6 != null && list6.Count > 0)
+            {
+                foreach (var C70BhdPc in list6)
+                {
+                    source6.Add(C70BhdPc);
+                }
+            }
+            if (list1 != null && list1.Count > 0)
+            {
+                foreach (var pa1 in list1)
+                {
+                    if (!string.IsNullOrEmpty(pa1.SoTien))
+                        num1 += Convert.ToDouble(pa1.SoTien);
+                }
+            }
+            if (list3 != null && list3.Count > 0)
+            {
+                foreach (var pb1 in list3)
+                {
+                    if (!string.IsNullOrEmpty(pb1.SoTien))
+                        num2 += Convert.ToDouble(pb1.SoTien);
+                }
+            }
+            if (list5 != null && list5.Count > 0)
+            {
+                foreach (var C70BhdPc in list5)
+                {
+                    if (!string.IsNullOrEmpty(C70BhdPc.SoTien))
+                        num3 += Convert.ToDouble(C70BhdPc.SoTien);
+                }
+            }
+            // Each PE field keeps the value from the last row where it is non-empty. An earlier
+            // row's value is overwritten, and the field stays "" if every row is empty.
+            if (list6 != null && list6.Count > 0)
+            {
+                foreach (var C70BhdPc in list6)
+                {
+                    if (!string.IsNullOrEmpty(C70BhdPc.SoNguoiNhantrucTiep))
+                        str1 = C70BhdPc.SoNguoiNhantrucTiep;
+                }
+            }
+            if (list6 != null && list6.Count > 0)
+            {
+                foreach (var C70BhdPc in list6)
+                {
+                    if (!string.IsNullOrEmpty(C70BhdPc.SoTienNhanTrucTiep))
+                        str2 = C70BhdPc.SoTienNhanTrucTiep;
+                }
+            }
+            if (list6 != null && list6.Count > 0)
+            {
+                foreach (var C70BhdPc in list6)
+                {
+                    if (!string.IsNullOrEmpty(C70BhdPc.SoNguoiThongQuaTK))
+                        str3 = C70BhdPc.SoNguoiThongQuaTK;
+                }
+            }
+            if (list6 != null && list6.Count > 0)
+            {
+                foreach (var C70BhdPc in list6)
+                {
+                    if (!string.IsNullOrEmpty(C70BhdPc.SoTienThongQuaTK))
+                        str4 = C70BhdPc.SoTienThongQuaTK;
+                }
+            }
+            if (list6 != null && list6.Count > 0)
+            {
+                foreach (var C70BhdPc in list6)
+                {
+                    if (!string.IsNullOrEmpty(C70BhdPc.SoNguoiThongQuaNguoiSD))
+                        str5 = C70BhdPc.SoNguoiThongQuaNguoiSD;
+                }
+            }
+            if (list6 != null && list6.Count > 0)
+            {
+                foreach (var C70BhdPc in list6)
+                {
+                    if (!string.IsNullOrEmpty(C70BhdPc.SoTienThongQuaNguoiSD))
+                        str6 = C70BhdPc.SoTienThongQuaNguoiSD;
+                }
+            }
+            // The grand total is the sum of the PA Muc1, PB Muc1 and PC paid amounts only; the PA
+            // Muc2, PB Muc2 and PE sections add nothing to it.
+            num4 = num1 + num2 + num3;
+            // The total goes through its string form before Convert.ToInt32, so a total with a
+            // fractional part, such as 1500.5, is not an integer string and throws a
+            // FormatException. A total above Int32.MaxValue also throws.
+            var str7 = ConvertMoney.DocSo(Convert.ToInt32(num4.ToString()));
+			// Header cells sit on row 22. The signature blocks repeat at rows 62, 102, 142 and
+			// 181, and each list names the kykekhai field written into each column. Moving a block
+			// in the template means changing its row number here.
+			var list55 = new List<DictonaryWriteExcel>
+			{
+				new DictonaryWriteExcel("kykekhai.MaSoThue", CellExcel.B, 22,"kykekhai.MaSoThue"),
+				new DictonaryWriteExcel("kykekhai.Thang", CellExcel.C, 22,"kykekhai.Thang"),
+				new DictonaryWriteExcel("kykekhai.Nam", CellExcel.D, 22,"kykekhai.Nam"),
+				new DictonaryWriteExcel("kykekhai.LoaiToKhai", CellExcel.E, 22,"kykekhai.LoaiToKhai"),
+				new DictonaryWriteExcel("kykekhai.Lan", CellExcel.F, 22,"kykekhai.Lan"),
+				new DictonaryWriteExcel("kykekhai.MaDonVi", CellExcel.G, 22,"kykekhai.MaDonVi"),
+				new DictonaryWriteExcel("kykekhai.PhongGiaoDich", CellExcel.H, 22,"kykekhai.PhongGiaoDich"),
+				new DictonaryWriteExcel("kykekhai.SoDienThoai", CellExcel.I, 22,"kykekhai.SoDienThoai"),
+				new DictonaryWriteExcel("kykekhai.Fax", CellExcel.J, 22,"kykekhai.Fax"),
+				new DictonaryWriteExcel("kykekhai.Email", CellExcel.K, 22,"kykekhai.Email"),
+				new DictonaryWriteExcel("kykekhai.DaiLy_MaSoThue", CellExcel.L, 22,"kykekhai.DaiLy_MaSoThue"),
+				new DictonaryWriteExcel("kykekhai.DaiLy_TenTuCacTruong", CellExcel.M, 22,"kykekhai.DaiLy_TenTuCacTruong")
+			};
+            var list56 = new List<DictonaryWriteExcel>
+			{
+				new DictonaryWriteExcel("kykekhai.MaSoThue", CellExcel.B, 62,"kykekhai.MaSoThue"),
+				new DictonaryWriteExcel("kykekhai.Thang", CellExcel.C, 62,"kykekhai.Thang"),
+				new DictonaryWriteExcel("kykekhai.SoNguoiKy", CellExcel.E, 62,"kykekhai.SoNguoiKy"),
+				new DictonaryWriteExcel("kykekhai.In_TenNguoiKy", CellExcel.K, 62,"kykekhai.In_TenNguoiKy")
+			};
+            var list57 = new List<DictonaryWriteExcel>
+			{
+				new DictonaryWriteExcel("kykekhai.MaSoThue", CellExcel.B, 102,"kykekhai.MaSoThue"),
+				new DictonaryWriteExcel("kykekhai.Thang", CellExcel.C, 102,"kykekhai.Thang"),
+				new DictonaryWriteExcel("kykekhai.NgayKy", CellExcel.D, 102,"kykekhai.NgayKy"),
+				new DictonaryWriteExcel("kykekhai.Email", CellExcel.E, 102,"kykekhai.Email"),
+				new DictonaryWriteExcel("kykekhai.DaiLy_MaSoThue", CellExcel.F, 102,"kykekhai.DaiLy_MaSoThue"),
+				new DictonaryWriteExcel("kykekhai.In_MaNguoiKy", CellExcel.G, 102,"kykekhai.In_MaNguoiKy"),
+				new DictonaryWriteExcel("kykekhai.DaiLy_CCHN", CellExcel.J, 102,"kykekhai.DaiLy_CCHN"),
+				new DictonaryWriteExcel("kykekhai.DaiLy_TenTuCacTruong", CellExcel.L, 102,"kykekhai.DaiLy_TenTuCacTruong")
+			};
+            var list58 = new List<DictonaryWriteExcel>
+			{
+				new DictonaryWriteExcel("kykekhai.MaSoThue", CellExcel.B, 142,"kykekhai.MaSoThue"),
+				new DictonaryWriteExcel("kykekhai.Thang", CellExcel.C, 142,"kykekhai.Thang"),
+				new DictonaryWriteExcel("kykekhai.SoNguoiKy", CellExcel.F, 142,"kykekhai.SoNguoiKy"),
+				new DictonaryWriteExcel("kykekhai.In_TenNguoiKy", CellExcel.K, 142,"kykekhai.In_TenNguoiKy")
+			};
+            var list59 = new List<DictonaryWriteExcel>
+			{
+				new DictonaryWriteExcel("kykekhai.MaSoThue", CellExcel.B, 181,"kykekhai.MaSoThue"),
+				new DictonaryWriteExcel("kykekhai.Thang", CellExcel.C, 181,"kykekhai.Thang"),
+				new DictonaryWriteExcel("kykekhai.NgayKy", CellExcel.D, 181,"kykekhai.NgayKy"),
+				new DictonaryWriteExcel("kykekhai.Email", CellExcel.E, 181,"kykekhai.Email"),
+				new DictonaryWriteExcel("kykekhai.DaiLy_MaSoThue", CellExcel.F, 181,"kykekhai.DaiLy_MaSoThue"),
+				new DictonaryWriteExcel("kykekhai.In_MaNguoiKy", CellExcel.G, 181,"kykekhai.In_MaNguoiKy"),
+				new DictonaryWriteExcel("kykekhai.DaiLy_CCHN", CellExcel.L, 181,"kykekhai.DaiLy_CCHN"),
+				new DictonaryWriteExcel("kykekhai.DaiLy_TenTuCacTruong", CellExcel.M, 181,"kykekhai.DaiLy_TenTuCacTruong")
+			};
+            // The "#TK" suffix is passed on to GetNameFileExport to build the output file name.
+            var nameFileExport1 = this.GetNameFileExport(kykekhai, "#TK");
+            // The arguments are positional and must follow the writer's parameter order. source1
+            // to source6 are the PA1, PA2, PB1, PB2, PC and PE rows. num1 to num4 are the PA1, PB1
+            // and PC totals and the grand total. str1 to str6 are the PE counts and amounts. str7
+            // is the total in words. The return value is the produced file's path.
+            return Utils.ExcelImpSupport.Write_XLSX_ListToSheet_C70B_HD_TS_959<hs_C70B_HD_PA_Muc1_959_dt>(nameFileExport1,
+                vBHXH.Utils.TemplateExcel.C70BHD_959, source1,
+                source2, source3, source4, source5, source6, hsC70BhdPaMsMss, hsC70BhdPbMsMss, hsC70BhdPcMsMss, list55,
+                list56, list57, list58, list59, num1, num2, num3, num4, str1, str2, str3, str4, str5, str6, str7,
+                this._CommonDvi, pathBarcode);
+        }
+	}
+}

@@ -1,0 +1,198 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using Infragistics.Win.UltraWinGrid;
+using System.Linq.Expressions;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+
+namespace vBHXH.Utils
+{
+    /// <summary>
+    /// Turns lambdas such as x =&gt; x.Name into property names for grid columns, Excel cell
+    /// mappings and default values, so renaming a property updates every use at compile time.
+    /// </summary>
+    public sealed class PropertyDefault<T>
+    {
+        private readonly Dictionary<string, object> _properties;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public PropertyDefault()
+        {
+            _properties = new Dictionary<string, object>();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public DataColumn CreateDataColumn(Expression<Func<T, string>> property, Type t, String captionColumn = "")
+        {
+            return CreateDataColumn<string>(property, t, captionColumn);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public DataColumn CreateDataColumn(Expression<Func<T, bool>> property, Type t, String captionColumn = "")
+        {
+            return CreateDataColumn<bool>(property, t, captionColumn);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public DataColumn CreateDataColumn(Expression<Func<T, int>> property, Type t, String captionColumn = "")
+        {
+            return CreateDataColumn<int>(property, t, captionColumn);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public DataColumn CreateDataColumn<TR>(Expression<Func<T, TR>> property, Type t, String captionColumn = "")
+        {
+
+            // A value-type property that needs boxing arrives wrapped in a Convert node rather
+            // than a MemberExpression, so only selectors whose return type matches the property
+            // exactly pass here.
+            var expression = property.Body as MemberExpression;
+
+            if (expression == null)
+                throw new ArgumentException("'expression' should be a member expression");
+
+            var propertyInfo = expression.Member as PropertyInfo;
+
+            // Field selectors yield a FieldInfo, not a PropertyInfo, and are rejected here as
+            // well.
+            if (propertyInfo == null || propertyInfo.ReflectedType == null)
+                throw new ArgumentException(string.Format("Expresion '{0}' refers to a method, not a property.", property));
+
+            // The column name is always the property name, and its data type comes from t rather
+            // than from TR, so the two can differ.
+            var data = new DataColumn(propertyInfo.Name, t);
+            // An empty or missing caption falls back to the column name, which is the property
+            // name.
+            if (ConvertProcess.StrIsNullOrEmpty(captionColumn)) data.Caption = data.ColumnName;
+            else data.Caption = captionColumn;
+            // Records the column under its own name, so MapTableName maps it to itself; a name
+            // already present keeps its first entry.
+            Map_Column(propertyInfo.Name, propertyInfo.Name);
+            return data;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string NameProperty(Expression<Func<T, int>> property)
+        {
+            return NameProperty<int>(property);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string Name(Expression<Func<T, int>> property)
+        {
+            return NameProperty<int>(property);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string NameProperty(Expression<Func<T, bool>> property)
+        {
+            return NameProperty<bool>(property);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string NameProperty(Expression<Func<T, string>> property)
+        {
+            return NameProperty<string>(property);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string Name(Expression<Func<T, string>> property)
+        {
+            return NameProperty<string>(property);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string NameProperty<TR>(Expression<Func<T, TR>> property)
+        {
+
+            var expression = property.Body as MemberExpression;
+
+            if (expression == null)
+                throw new ArgumentException("'expression' should be a member expression");
+
+            var propertyInfo = expression.Member as PropertyInfo;
+
+            if (propertyInfo == null || propertyInfo.ReflectedType == null)
+                throw new ArgumentException(string.Format("Expresion '{0}' refers to a method, not a property.", property));
+
+            return propertyInfo.Name;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public DictonaryWriteExcel CreateDictonaryWriteExcel(Expression<Func<T, string>> property, CellExcel indexColumn, int indexRow, string nameExcel)
+        {
+            var expression = property.Body as MemberExpression;
+
+            if (expression == null)
+                throw new ArgumentException("'expression' should be a member expression");
+
+            var propertyInfo = expression.Member as PropertyInfo;
+
+            if (propertyInfo == null || propertyInfo.ReflectedType == null)
+                throw new ArgumentException(string.Format("Expresion '{0}' refers to a method, not a property.", property));
+            DictonaryWriteExcel dic = new DictonaryWriteExcel(propertyInfo.Name, indexColumn, indexRow, nameExcel);
+            return dic;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Add<TKey>(System.Linq.Expressions.Expression<System.Func<T, TKey>> column, TKey valueColumn)
+        {
+            try
+            {
+                var expression = column.Body as MemberExpression;
+                if (expression == null)
+                    throw new ArgumentException(string.Format("Expresion '{0}' must be a member expression", column));
+
+                var propertyInfo = expression.Member as PropertyInfo;
+                if (propertyInfo == null || propertyInfo.ReflectedType == null)
+                    throw new ArgumentException(string.Format("Expresion '{0}' refers to a method, not a property.", column));
+
+                // Only the first value for a property is kept; a later Add for the same property
+                // is silently ignored rather than overwriting it or throwing.
+                if (!_properties.Keys.Any(k => k == propertyInfo.Name))
+                    _properties.Add(propertyInfo.Name, valueColumn);
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Dictionary<string, object> Get()
+        {
+            // Returns the live dictionary, not a copy, so changes made by the caller show up in
+            // later calls.
+            return _properties;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Map_Property<TResult>(DataColumn col, Action<string, string> maptable, System.Linq.Expressions.Expression<System.Func<T, TResult>> property)
+        {
+            var expression = property.Body as MemberExpression;
+            if (expression == null)
+                throw new ArgumentException("'expression' should be a member expression");
+
+            var propertyInfo = expression.Member as PropertyInfo;
+            // A field selector is skipped without error here, unlike the other methods, which
+            // throw.
+            if (propertyInfo != null) maptable(col.ColumnName, propertyInfo.Name);
+        }
+
+        public IDictionary<string, string> MapTableName { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Map_Column(String nameColumn, String nameProperty)
+        {
+            // Created lazily, so MapTableName stays null until a column is mapped, unless a caller
+            // assigns it.
+            if (MapTableName == null)
+                MapTableName = new Dictionary<string, string>();
+            // Duplicate column names are ignored, so the first mapping for a column wins.
+            if (!MapTableName.ContainsKey(nameColumn))
+                MapTableName.Add(nameColumn, nameProperty);
+        }
+    }
+}

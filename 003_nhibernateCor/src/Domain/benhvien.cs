@@ -1,0 +1,20 @@
+using System;
+using System.Xml.Serialization;
+
+namespace nhibernateCor.Domain
+{
+	/// <summary>
+	/// Both attributes give benhvien as the element name, whether root or nested.
+	/// </summary>
+	[Serializable]
+	[XmlRoot("benhvien")]
+	[XmlType("benhvien")]
+	public class benhvien
+	{
+		public virtual string ID { get; set; }
+		public virtual string Ten { get; set; }
+		public virtual string ThanhPhoId { get; set; }
+		public virtual string Ma { get; set; }
+		public virtual string DiaChi { get; set; }
+	}
+}

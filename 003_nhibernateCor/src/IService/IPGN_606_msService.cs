@@ -1,0 +1,15 @@
+using nhibernateCor.Domain;
+using nhibernateDa;
+
+namespace nhibernateCor.IService
+{
+    /// <summary>
+    /// Contract for PGN_606_ms, with a single record per int reference.
+    /// </summary>
+    public interface IPGN_606_msService : IBaseService<PGN_606_ms, int>
+    {
+        PGN_606_ms GetAll_PGN_606_ms_ByIdRef(int IdRef);
+        bool AddOrUpdate(PGN_606_ms hs);
+        bool DeleteAll(int idRef);
+    }
+}

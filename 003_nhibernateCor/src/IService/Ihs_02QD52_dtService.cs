@@ -1,0 +1,24 @@
+using System;
+using System.Collections.Generic;
+using nhibernateDa;
+using System.Collections;
+using nhibernateCor.Utility;
+using nhibernateCor.Domain;
+namespace nhibernateCor.IService
+{
+    /// <summary>
+    /// Service contract for hs_02QD52_dt rows with both batch and single add.
+    /// </summary>
+    public interface Ihs_02QD52_dtService : IBaseService<hs_02QD52_dt, int>
+    {
+        List<hs_02QD52_dt> GetList(string idRef);
+        bool Add(IEnumerable<hs_02QD52_dt> list);
+        /// <summary>
+        /// Single add returns an int, while the batch add returns a bool.
+        /// </summary>
+        int Add(hs_02QD52_dt hs);
+        bool Update(IEnumerable<hs_02QD52_dt> list);
+        bool Delete(IEnumerable<Int32> listId);
+        bool DeleteAll(Int32 idRef);
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Collections.Generic;
+using nhibernateDa;
+using System.Collections;
+using nhibernateCor.Utility;
+using nhibernateCor.Domain;
+namespace nhibernateCor.IService
+{
+    /// <summary>
+    /// Service contract for hs_05BHSB_dt rows, with batch add, update and delete and per-dossier
+    /// delete.
+    /// </summary>
+    public interface Ihs_05BHSB_dtService : IBaseService<hs_05BHSB_dt, int>
+    {
+        /// <summary>
+        /// The dossier key is a string here and an Int32 in DeleteAll.
+        /// </summary>
+        List<hs_05BHSB_dt> GetList(string idRef);
+        bool Add(IEnumerable<hs_05BHSB_dt> list);
+        bool Update(IEnumerable<hs_05BHSB_dt> list);
+        bool Delete(IEnumerable<Int32> listId);
+        bool DeleteAll(Int32 idRef);
+    }
+}

@@ -1,0 +1,41 @@
+using System.Collections.Generic;
+using nhibernateCor.Domain;
+using nhibernateDa;
+using sdenum;
+
+
+namespace nhibernateCor.IService
+{
+    /// <summary>
+    /// Service for hs_C70B_HD_PB_Muc1_959_dt detail rows, grouped by parent reference.
+    /// </summary>
+    public interface Ihs_C70B_HD_PB_Muc1_959_dtService : IBaseService<hs_C70B_HD_PB_Muc1_959_dt, int>
+    {
+        List<hs_C70B_HD_PB_Muc1_959_dt> Load_hs_C70B_HD_PB_Muc1_959_dt(int idRef);
+        /// <summary>
+        /// Deletes by code rather than by reference.
+        /// </summary>
+        bool DeleteByMa(string ma);
+
+        void Add_hs_C70B_HD_PB_Muc1_959_dt(IEnumerable<hs_C70B_HD_PB_Muc1_959_dt> listHsC70B_PB_Muc1_959_dt);
+
+        void Update_hs_C70B_HD_PB_Muc1_959_dt(IEnumerable<hs_C70B_HD_PB_Muc1_959_dt> listHsC70B_PB_Muc1_959_dt);
+
+        void Delete_hs_C70B_HD_PB_Muc1_959_dt(IEnumerable<int> listId);
+
+        void DeleteAll_hs_C70B_HD_PB_Muc1_959_dt(int idRef);
+
+
+        List<hs_C70B_HD_PB_Muc1_959_dt> GetAll_hs_C70B_HD_PB_Muc1_959_dt_ByIDRef(int idRef);
+
+        /// <summary>
+        /// Applies the adds or updates in list and the deletes in listId in one call, reported as a
+        /// bool.
+        /// </summary>
+        bool AddUpdateDelete(IEnumerable<hs_C70B_HD_PB_Muc1_959_dt> list, IEnumerable<int> listId);
+        /// <summary>
+        /// Sits beside DeleteAll_hs_C70B_HD_PB_Muc1_959_dt, which takes the same int reference.
+        /// </summary>
+        void DeleteAll(int idRef);
+    }
+}

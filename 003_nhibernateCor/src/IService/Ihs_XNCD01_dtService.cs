@@ -1,0 +1,20 @@
+using System.Collections.Generic;
+using nhibernateDa;
+using nhibernateCor.Domain;
+namespace nhibernateCor.IService
+{
+    /// <summary>
+    /// Contract for detail rows read by a string parent reference and deleted by an int one.
+    /// </summary>
+    public interface Ihs_XNCD01_dtService : IBaseService<hs_XNCD01_dt, int>
+    {
+        List<hs_XNCD01_dt> GetList(string idRef);
+        bool Add(IEnumerable<hs_XNCD01_dt> list);
+        bool Update(IEnumerable<hs_XNCD01_dt> list);
+        bool Delete(IEnumerable<int> listId);
+        /// <summary>
+        /// Removes every row under the parent.
+        /// </summary>
+        bool DeleteAll(int idRef);
+    }
+}

@@ -1,0 +1,20 @@
+using nhibernateCor.Domain;
+using nhibernateDa;
+using System.Collections.Generic;
+namespace nhibernateCor.IService
+{
+    /// <summary>
+    /// Contract for detail rows read by a string parent reference and deleted by an int one.
+    /// </summary>
+    public interface Ihs_XNCD03_dtService : IBaseService<hs_XNCD03_dt, int>
+    {
+        List<hs_XNCD03_dt> GetList(string idRef);
+        bool Add(IEnumerable<hs_XNCD03_dt> list);
+        bool Update(IEnumerable<hs_XNCD03_dt> list);
+        bool Delete(IEnumerable<int> listId);
+        /// <summary>
+        /// Removes every row under the parent.
+        /// </summary>
+        bool DeleteAll(int idRef);
+    }
+}

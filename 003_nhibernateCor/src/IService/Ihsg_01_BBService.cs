@@ -1,0 +1,13 @@
+using nhibernateCor.Domain;
+using nhibernateDa;
+namespace nhibernateCor.IService
+{
+    /// <summary>
+    /// Contract for a single form record per parent reference.
+    /// </summary>
+    public interface Ihsg_01_BBService : IBaseService<hsg_01_BB, int>
+    {
+        hsg_01_BB GetByIdRef(int idref);
+        int DeleteByIdRef(int idref);
+    }
+}

@@ -1,0 +1,58 @@
+using System;
+using nhibernateCor.Domain;
+using nhibernateCor.IService;
+using System.Linq;
+using System.Linq.Expressions;
+using System.Security.Cryptography.X509Certificates;
+using nhibernateDa;
+using NHibernate;
+
+namespace nhibernateCor.ServiceImp
+{
+    public class hsg_01A_DSNS_msService : BaseService<hsg_01A_DSNS_ms, int>, Ihsg_01A_DSNS_msService
+    {
+        private ISession _mySession;
+
+        public hsg_01A_DSNS_msService(string sessionFactoryConfigPath) : base(sessionFactoryConfigPath)
+        {
+        }
+        /// <summary>
+        /// The read skips Act, and an exception returns an empty new instance instead of null, so
+        /// callers cannot tell a failure from a real record. A missing row gives null.
+        /// </summary>
+        public hsg_01A_DSNS_ms GetByIdref(int idref)
+        {
+            try
+            {
+                return Query.FirstOrDefault(x => x.IdRef == idref);
+            }
+            catch (Exception e)
+            {
+                return new hsg_01A_DSNS_ms();
+            }
+        }
+        /// <summary>
+        /// This one is a hard delete of every row for the parent, unlike the detail services. True
+        /// is returned even when zero rows matched; errors return false.
+        /// </summary>
+        public bool DeleteByIdRef(int idref)
+        {
+            try
+            {
+                using (var session = _mySession = NHibernateSession.SessionFactory.OpenSession())
+                {
+                    int number = _mySession.CreateQuery("Delete from hsg_01A_DSNS_ms m where m.IdRef = :idref")
+                        .SetParameter("idref", idref).ExecuteUpdate();
+                    CommitChanges();
+                    _mySession.Flush();
+                    return true;
+                }
+            }
+            catch (Exception e)
+            {
+                return false;
+            }
+
+        }
+    }
+}

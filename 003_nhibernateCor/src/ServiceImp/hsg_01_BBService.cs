@@ -1,0 +1,48 @@
+using System;
+using nhibernateCor.Domain;
+using nhibernateCor.IService;
+using System.Linq;
+using System.Linq.Expressions;
+using System.Security.Cryptography.X509Certificates;
+using nhibernateDa;
+using NHibernate;
+
+namespace nhibernateCor.ServiceImp
+{
+    public class hsg_01_BBService : BaseService<hsg_01_BB, int>, Ihsg_01_BBService
+    {
+        private ISession _mySession;
+
+        public hsg_01_BBService(string sessionFactoryConfigPath) : base(sessionFactoryConfigPath)
+        {
+        }
+        /// <summary>
+        /// A failed query returns a blank new hsg_01_BB, while a missing row returns null.
+        /// </summary>
+        public hsg_01_BB GetByIdRef(int idref)
+        {
+            try
+            {
+                return Query.FirstOrDefault(x => x.IdRef == idref);
+            }
+            catch (Exception e)
+            {
+                return new hsg_01_BB();
+            }
+        }
+        /// <summary>
+        /// Soft delete: clears Act for all rows of the parent and returns how many were changed.
+        /// </summary>
+        public int DeleteByIdRef(int idref)
+        {
+            using (var session = _mySession = NHibernateSession.SessionFactory.OpenSession())
+            {
+                int number = _mySession.CreateQuery("Update from hsg_01_BB m set m.Act=FALSE where m.IdRef = :idref")
+                    .SetParameter("idref", idref).ExecuteUpdate();
+                CommitChanges();
+                _mySession.Flush();
+                return number;
+            }
+        }
+    }
+}
