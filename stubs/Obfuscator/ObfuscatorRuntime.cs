@@ -1,0 +1,43 @@
+// Stand-in for the obfuscator's runtime that the project's files call. The hidden strings are not in
+// the commit and none is decoded here: each lookup returns a marker made only from its arguments, so
+// that different ids give different texts. The start-up calls do nothing.
+namespace tEmJcLITC8aeWAqhPA
+{
+    public static class GOZuFrNRq1XKEntOOO
+    {
+        public static string RKjsGMCY9(int id) { return "[s" + id + "]"; }
+    }
+}
+
+namespace shukHIH51G8MGYO6l6
+{
+    public static class o2gnkm49wKAohVBvNL
+    {
+        public static void K01vd6OzEs6yd() { }
+        public static void apJ6PADzhKIUJ() { }
+        public static void lsBRHnFzOkULO() { }
+    }
+}
+
+namespace Localization
+{
+    public static class LocalizedStrings
+    {
+        public static string zNyWFSHl1P(int id) { return "[l" + id + "]"; }
+    }
+}
+
+public static class StringTable
+{
+    public static string Get(int id) { return "[t" + id + "]"; }
+}
+
+public static class SkLightCrypter
+{
+    public static string Generate(int table, int id) { return "[g" + table + "." + id + "]"; }
+}
+
+public static class Конвертер
+{
+    public static string Decode(int id) { return "[d" + id + "]"; }
+}
