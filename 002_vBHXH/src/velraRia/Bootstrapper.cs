@@ -6,7 +6,7 @@ using NHibernate;
 using Castle.Windsor.Configuration;
 using Castle.Windsor.Configuration.Interpreters;
 using Castle.Core.Resource;
-using velraRia.Frm;
+using vBHXH.Frm;
 using NHibernate.Driver;
 using NHibernate.Dialect;
 using NHibernate.ByteCode.Castle;
@@ -14,12 +14,12 @@ using NHibernate.Caches.SysCache;
 using NHibernate.Cfg;
 using System.Data.SQLite;
 using log4net;
-using velraRia.Utils;
+using vBHXH.Utils;
 using nhibernateDa;
 using NHibernate.Connection;
 using Configuration = NHibernate.Cfg.Configuration;
 
-namespace velraRia
+namespace vBHXH
 {
     /// <summary>
     /// Startup helpers. InitializeContainer must run before any IoC.Resolve call in Program, and

@@ -7,15 +7,15 @@ using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using nhibernateHlp;
-using velraRia.Base;
-using velraRia.Enums;
-using velraRia.Utils;
-using velraRia.Frm;
+using vBHXH.Base;
+using vBHXH.Enums;
+using vBHXH.Utils;
+using vBHXH.Frm;
 using Infragistics.Win;
 using System.Data;
 using Infragistics.Win.UltraWinMaskedEdit;
 
-namespace velraRia
+namespace vBHXH
 {
     public partial class CapTheMau01 : FunctionControlHasGrid
     {

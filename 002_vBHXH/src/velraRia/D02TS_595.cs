@@ -9,11 +9,11 @@ using Infragistics.Win.UltraWinGrid;
 using Microsoft.Win32;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
-using velraRia.Frm;
-using velraRia.Utils;
+using vBHXH.Frm;
+using vBHXH.Utils;
 using nhibernateCor;
 
-namespace velraRia
+namespace vBHXH
 {
     public partial class D02TS_595 : Base.FunctionControlHasGrid
     {

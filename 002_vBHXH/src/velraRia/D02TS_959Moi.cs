@@ -11,15 +11,15 @@ using CertCheckInfo;
 using nhibernateCor.IService;
 using nhibernateCor.service;
 using nhibernateDa;
-using velraRia.Base;
-using velraRia.Frm.ChuKyMoi;
-using velraRia.Frm.ChuKyMoi.Dialog;
-using velraRia.Utils;
+using vBHXH.Base;
+using vBHXH.Frm.ChuKyMoi;
+using vBHXH.Frm.ChuKyMoi.Dialog;
+using vBHXH.Utils;
 using Ins_hosonhansuService = nhibernateCor.service.Ins_hosonhansuService;
 using InsCtHdLdService = nhibernateCor.service.InsCtHdLdService;
-namespace velraRia
+namespace vBHXH
 {
-    public partial class D02TS_959Moi : velraRia.Base.FunctionControlHasGrid
+    public partial class D02TS_959Moi : vBHXH.Base.FunctionControlHasGrid
     {
         /// <summary>
         /// sự kiện khi chọn 1 giá trị trong danh sách của ô trên lưới
@@ -249,7 +249,7 @@ namespace velraRia
             AddValueListNhanSu();
 
             // phòng ban
-            velraRia.Base.CaseClass.LstNsPhongban = _PhongBanSrv.Get_All(Frm.DangNhap.ThongTinCongTy.ID) ?? new List<ns_phongban>();
+            vBHXH.Base.CaseClass.LstNsPhongban = _PhongBanSrv.Get_All(Frm.DangNhap.ThongTinCongTy.ID) ?? new List<ns_phongban>();
         }
         /// <summary>
         /// lấy dữ liệu hồ sơ nhân sự

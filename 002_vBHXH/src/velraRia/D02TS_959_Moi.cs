@@ -1,14 +1,14 @@
 using System.Windows.Forms;
-using velraRia.Base;
-using velraRia.BC;
+using vBHXH.Base;
+using vBHXH.BC;
 using System.Runtime.CompilerServices;
 using nhibernateCor.Domain;
-using velraRia.Utils;
-using velraRia.BaoBien;
+using vBHXH.Utils;
+using vBHXH.BaoBien;
 using Infragistics.Win.UltraWinGrid;
-using velraRia.Dialog;
+using vBHXH.Dialog;
 
-namespace velraRia
+namespace vBHXH
 {
     public partial class D02TS_959_Moi : FunctionControlHasGrid
     {

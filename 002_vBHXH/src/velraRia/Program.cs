@@ -3,14 +3,14 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Linq;
-using velraRia.Frm;
+using vBHXH.Frm;
 using nhibernateCor;
 using nhibernateCor.Domain;
 using System.Data;
 using System.Net;
 using System.Threading;
-using velraRia.Properties;
-using velraRia.Utils;
+using vBHXH.Properties;
+using vBHXH.Utils;
 using System.ComponentModel;
 using System.Configuration;
 using nhibernateCor.IService;
@@ -21,16 +21,16 @@ using Infragistics.Win.AppStyling;
 using nhibernateHlp;
 using CommonHelper;
 using nhibernateCor.Dao;
-using velraRia.Base;
-using velraRia.Utils.CustomObject;
+using vBHXH.Base;
+using vBHXH.Utils.CustomObject;
 using Ionic.Zip;
-using velraRia;
+using vBHXH;
 using NHibernate.Criterion;
-using velraRia.ImportExport;
-using velraRia.Validattion;
-using velraRia.ViewModel;
+using vBHXH.ImportExport;
+using vBHXH.Validattion;
+using vBHXH.ViewModel;
 using System.Web.Script.Serialization;
-using velraRia.Utils.Mapper;
+using vBHXH.Utils.Mapper;
 using System.Data.OleDb;
 using System.Globalization;
 using System.Xml;
@@ -41,7 +41,7 @@ using Newtonsoft.Json.Linq;
 using Formatting = Newtonsoft.Json.Formatting;
 using log4net;
 
-namespace velraRia
+namespace vBHXH
 {
     /// <summary>
     /// Application entry point, plus helpers for the shared loading form.
@@ -188,7 +188,7 @@ namespace velraRia
                         // changes.
                         XmlConfigurator.ConfigureAndWatch(new FileInfo(pathlog4net));
 
-                        using (var stream = Assembly.GetExecutingAssembly().GetManifestResourceStream(string.Format("velraRia.{0}", Resources.StyleFile)))
+                        using (var stream = Assembly.GetExecutingAssembly().GetManifestResourceStream(string.Format("vBHXH.{0}", Resources.StyleFile)))
                             if (stream != null)
                                 StyleManager.Load(stream);
                         #region  Kiem tra su thay doi thu muc

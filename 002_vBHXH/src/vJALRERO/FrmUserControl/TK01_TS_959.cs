@@ -6,13 +6,13 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
-using vJALRERO.Base;
-using vJALRERO.Bus;
-using vJALRERO.Frm;
-using vJALRERO.Subs;
-using vJALRERO.Utils;
+using vBHXH.Base;
+using vBHXH.Bus;
+using vBHXH.Frm;
+using vBHXH.Subs;
+using vBHXH.Utils;
 
-namespace vJALRERO.FrmUserControl
+namespace vBHXH.FrmUserControl
 {
     public partial class TK01_TS_959 : FunctionControlHasGrid
     {

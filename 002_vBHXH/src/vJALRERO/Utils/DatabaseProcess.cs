@@ -9,7 +9,7 @@ using System.ServiceProcess;
 using Microsoft.SqlServer.Management.Common;
 using Microsoft.SqlServer.Management.Smo;
 
-namespace vJALRERO.Utils
+namespace vBHXH.Utils
 {
     /// <summary>
     /// Backs up and restores the local catalogue file, checks and creates the SQL Server database

@@ -2,7 +2,7 @@ using System.IO;
 using System.Runtime.InteropServices;
 using System.Text;
 
-namespace vJALRERO.Utils
+namespace vBHXH.Utils
 {
     public class FileConfigProcess
     {

@@ -1,9 +1,9 @@
 using System;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
-using velraRia.Utils;
+using vBHXH.Utils;
 
-namespace velraRia.Base
+namespace vBHXH.Base
 {
     public class BaseNhanSu : UserControl
     {

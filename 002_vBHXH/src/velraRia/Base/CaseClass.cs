@@ -6,11 +6,11 @@ using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
-using velraRia.Base;
-using velraRia.Utils;
+using vBHXH.Base;
+using vBHXH.Utils;
 // ReSharper disable RedundantAssignment
 
-namespace velraRia.Base
+namespace vBHXH.Base
 {
     public static partial class CaseClass
     {

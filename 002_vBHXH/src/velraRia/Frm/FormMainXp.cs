@@ -2,7 +2,7 @@ using Infragistics.Win.Misc;
 using System;
 using System.Windows.Forms;
 
-namespace velraRia.Frm
+namespace vBHXH.Frm
 {
     public partial class FormMainXp
     {
@@ -76,7 +76,7 @@ namespace velraRia.Frm
             this.button78.Click += new System.EventHandler(this.button_Click);
             appearance75.BackColor = System.Drawing.Color.Transparent;
             appearance75.BorderAlpha = Infragistics.Win.Alpha.Transparent;
-            appearance75.Image = global::velraRia.Properties.Resources.NS_11;
+            appearance75.Image = global::vBHXH.Properties.Resources.NS_11;
             appearance75.ImageHAlign = Infragistics.Win.HAlign.Center;
             appearance75.ImageVAlign = Infragistics.Win.VAlign.Top;
             appearance75.TextHAlignAsString = tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9( 969094);
@@ -106,7 +106,7 @@ namespace velraRia.Frm
             this.button35.Click += new System.EventHandler(this.button_Click);
             appearance78.BackColor = System.Drawing.Color.Transparent;
             appearance78.BorderAlpha = Infragistics.Win.Alpha.Transparent;
-            appearance78.Image = global::velraRia.Properties.Resources.NS_10;
+            appearance78.Image = global::vBHXH.Properties.Resources.NS_10;
             appearance78.ImageHAlign = Infragistics.Win.HAlign.Center;
             appearance78.ImageVAlign = Infragistics.Win.VAlign.Top;
             appearance78.TextHAlignAsString = tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9( 969094);
@@ -134,7 +134,7 @@ namespace velraRia.Frm
             this.button75.Click += new System.EventHandler(this.button_Click);
             appearance81.BackColor = System.Drawing.Color.Transparent;
             appearance81.BorderAlpha = Infragistics.Win.Alpha.Transparent;
-            appearance81.Image = global::velraRia.Properties.Resources.NS_09;
+            appearance81.Image = global::vBHXH.Properties.Resources.NS_09;
             appearance81.ImageHAlign = Infragistics.Win.HAlign.Center;
             appearance81.ImageVAlign = Infragistics.Win.VAlign.Top;
             appearance81.TextHAlignAsString = tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9( 969094);
@@ -163,7 +163,7 @@ namespace velraRia.Frm
             this.button77.Click += new System.EventHandler(this.button_Click);
             appearance84.BackColor = System.Drawing.Color.Transparent;
             appearance84.BorderAlpha = Infragistics.Win.Alpha.Transparent;
-            appearance84.Image = global::velraRia.Properties.Resources.NS_01;
+            appearance84.Image = global::vBHXH.Properties.Resources.NS_01;
             appearance84.ImageHAlign = Infragistics.Win.HAlign.Center;
             appearance84.ImageVAlign = Infragistics.Win.VAlign.Top;
             appearance84.TextHAlignAsString = tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9( 969094);
@@ -192,7 +192,7 @@ namespace velraRia.Frm
             this.button80.Click += new System.EventHandler(this.button_Click);
             appearance87.BackColor = System.Drawing.Color.Transparent;
             appearance87.BorderAlpha = Infragistics.Win.Alpha.Transparent;
-            appearance87.Image = global::velraRia.Properties.Resources.NS_05;
+            appearance87.Image = global::vBHXH.Properties.Resources.NS_05;
             appearance87.ImageHAlign = Infragistics.Win.HAlign.Center;
             appearance87.ImageVAlign = Infragistics.Win.VAlign.Top;
             appearance87.TextHAlignAsString = tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9( 969094);
@@ -221,7 +221,7 @@ namespace velraRia.Frm
             this.button79.Click += new System.EventHandler(this.button_Click);
             appearance90.BackColor = System.Drawing.Color.Transparent;
             appearance90.BorderAlpha = Infragistics.Win.Alpha.Transparent;
-            appearance90.Image = global::velraRia.Properties.Resources.NS_06;
+            appearance90.Image = global::vBHXH.Properties.Resources.NS_06;
             appearance90.ImageHAlign = Infragistics.Win.HAlign.Center;
             appearance90.ImageVAlign = Infragistics.Win.VAlign.Top;
             appearance90.TextHAlignAsString = tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9( 969094);
@@ -301,7 +301,7 @@ namespace velraRia.Frm
             this.ultraPanel18.MouseEnter += new System.EventHandler(this.menuPanelClient_MouseEnter);
             appearance95.BackColor = System.Drawing.Color.Transparent;
             appearance95.BorderAlpha = Infragistics.Win.Alpha.Transparent;
-            appearance95.Image = global::velraRia.Properties.Resources.document;
+            appearance95.Image = global::vBHXH.Properties.Resources.document;
             appearance95.ImageHAlign = Infragistics.Win.HAlign.Center;
             appearance95.ImageVAlign = Infragistics.Win.VAlign.Top;
             appearance95.TextHAlignAsString = tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9( 969094);
@@ -329,7 +329,7 @@ namespace velraRia.Frm
             this.button44.Click += new System.EventHandler(this.button_Click);
             appearance98.BackColor = System.Drawing.Color.Transparent;
             appearance98.BorderAlpha = Infragistics.Win.Alpha.Transparent;
-            appearance98.Image = global::velraRia.Properties.Resources.document;
+            appearance98.Image = global::vBHXH.Properties.Resources.document;
             appearance98.ImageHAlign = Infragistics.Win.HAlign.Center;
             appearance98.ImageVAlign = Infragistics.Win.VAlign.Top;
             appearance98.TextHAlignAsString = tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9( 969094);
@@ -357,7 +357,7 @@ namespace velraRia.Frm
             this.button47.Click += new System.EventHandler(this.button_Click);
             appearance101.BackColor = System.Drawing.Color.Transparent;
             appearance101.BorderAlpha = Infragistics.Win.Alpha.Transparent;
-            appearance101.Image = global::velraRia.Properties.Resources.document;
+            appearance101.Image = global::vBHXH.Properties.Resources.document;
             appearance101.ImageHAlign = Infragistics.Win.HAlign.Center;
             appearance101.ImageVAlign = Infragistics.Win.VAlign.Top;
             appearance101.TextHAlignAsString = tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9( 969094);
@@ -386,7 +386,7 @@ namespace velraRia.Frm
             this.button48.Click += new System.EventHandler(this.button_Click);
             appearance104.BackColor = System.Drawing.Color.Transparent;
             appearance104.BorderAlpha = Infragistics.Win.Alpha.Transparent;
-            appearance104.Image = global::velraRia.Properties.Resources.document;
+            appearance104.Image = global::vBHXH.Properties.Resources.document;
             appearance104.ImageHAlign = Infragistics.Win.HAlign.Center;
             appearance104.ImageVAlign = Infragistics.Win.VAlign.Top;
             appearance104.TextHAlignAsString = tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9( 969094);
@@ -414,7 +414,7 @@ namespace velraRia.Frm
             this.button49.Click += new System.EventHandler(this.button_Click);
             appearance107.BackColor = System.Drawing.Color.Transparent;
             appearance107.BorderAlpha = Infragistics.Win.Alpha.Transparent;
-            appearance107.Image = global::velraRia.Properties.Resources.document;
+            appearance107.Image = global::vBHXH.Properties.Resources.document;
             appearance107.ImageHAlign = Infragistics.Win.HAlign.Center;
             appearance107.ImageVAlign = Infragistics.Win.VAlign.Top;
             appearance107.TextHAlignAsString = tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9( 969094);
@@ -443,7 +443,7 @@ namespace velraRia.Frm
             this.button55.Click += new System.EventHandler(this.button_Click);
             appearance110.BackColor = System.Drawing.Color.Transparent;
             appearance110.BorderAlpha = Infragistics.Win.Alpha.Transparent;
-            appearance110.Image = global::velraRia.Properties.Resources.document;
+            appearance110.Image = global::vBHXH.Properties.Resources.document;
             appearance110.ImageHAlign = Infragistics.Win.HAlign.Center;
             appearance110.ImageVAlign = Infragistics.Win.VAlign.Top;
             appearance110.TextHAlignAsString = tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9( 969094);
@@ -471,7 +471,7 @@ namespace velraRia.Frm
             this.button60.Click += new System.EventHandler(this.button_Click);
             appearance113.BackColor = System.Drawing.Color.Transparent;
             appearance113.BorderAlpha = Infragistics.Win.Alpha.Transparent;
-            appearance113.Image = global::velraRia.Properties.Resources.document;
+            appearance113.Image = global::vBHXH.Properties.Resources.document;
             appearance113.ImageHAlign = Infragistics.Win.HAlign.Center;
             appearance113.ImageVAlign = Infragistics.Win.VAlign.Top;
             appearance113.TextHAlignAsString = tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9( 969094);
@@ -499,7 +499,7 @@ namespace velraRia.Frm
             this.button62.Click += new System.EventHandler(this.button_Click);
             appearance116.BackColor = System.Drawing.Color.Transparent;
             appearance116.BorderAlpha = Infragistics.Win.Alpha.Transparent;
-            appearance116.Image = global::velraRia.Properties.Resources.document;
+            appearance116.Image = global::vBHXH.Properties.Resources.document;
             appearance116.ImageHAlign = Infragistics.Win.HAlign.Center;
             appearance116.ImageVAlign = Infragistics.Win.VAlign.Top;
             appearance116.TextHAlignAsString = tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9( 969094);
@@ -528,7 +528,7 @@ namespace velraRia.Frm
             this.button65.Click += new System.EventHandler(this.button_Click);
             appearance119.BackColor = System.Drawing.Color.Transparent;
             appearance119.BorderAlpha = Infragistics.Win.Alpha.Transparent;
-            appearance119.Image = global::velraRia.Properties.Resources.document;
+            appearance119.Image = global::vBHXH.Properties.Resources.document;
             appearance119.ImageHAlign = Infragistics.Win.HAlign.Center;
             appearance119.ImageVAlign = Infragistics.Win.VAlign.Top;
             appearance119.TextHAlignAsString = tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9( 969094);
@@ -556,7 +556,7 @@ namespace velraRia.Frm
             this.button66.Click += new System.EventHandler(this.button_Click);
             appearance122.BackColor = System.Drawing.Color.Transparent;
             appearance122.BorderAlpha = Infragistics.Win.Alpha.Transparent;
-            appearance122.Image = global::velraRia.Properties.Resources.document;
+            appearance122.Image = global::vBHXH.Properties.Resources.document;
             appearance122.ImageHAlign = Infragistics.Win.HAlign.Center;
             appearance122.ImageVAlign = Infragistics.Win.VAlign.Top;
             appearance122.TextHAlignAsString = tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9( 969094);

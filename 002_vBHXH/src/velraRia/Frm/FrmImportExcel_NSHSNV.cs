@@ -8,13 +8,13 @@ using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
-using velraRia.Base;
-using velraRia.Bll.DanhMuc;
-using velraRia.Utils;
+using vBHXH.Base;
+using vBHXH.Bll.DanhMuc;
+using vBHXH.Utils;
 using nhibernateCor.Domain;
-using velraRia.Properties;
+using vBHXH.Properties;
 using Infragistics.Win.UltraWinEditors;
-using velraRia.Bll.QuanTri;
+using vBHXH.Bll.QuanTri;
 
 using Infragistics.Shared;
 using Infragistics.Win;
@@ -33,11 +33,11 @@ using Infragistics.Documents.Excel;
 using nhibernateDa.ServiceRef;
 using System.Data.Linq;
 using nhibernateDa;
-using velraRia.Bll.NghiSanXuat;
+using vBHXH.Bll.NghiSanXuat;
 using System.ComponentModel.DataAnnotations;
 #endregion using directives
 
-namespace velraRia.Frm
+namespace vBHXH.Frm
 {
     public partial class FrmImportExcel_NSHSNV : FGiaoDienMau
     {

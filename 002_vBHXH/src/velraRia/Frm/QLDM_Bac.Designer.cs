@@ -1,4 +1,4 @@
-namespace velraRia.Frm
+namespace vBHXH.Frm
 {
     partial class QLDM_Bac
     {
@@ -54,7 +54,7 @@ namespace velraRia.Frm
             // btnGhi
             // 
             this.btnGhi.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            appearanceGhi.Image = global::velraRia.Properties.Resources.Floppy;
+            appearanceGhi.Image = global::vBHXH.Properties.Resources.Floppy;
             this.btnGhi.Appearance = appearanceGhi;
             this.btnGhi.Font = new System.Drawing.Font(this.Font.FontFamily, 9.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnGhi.Location = new System.Drawing.Point(154, 17);
@@ -82,7 +82,7 @@ namespace velraRia.Frm
             // cancelButton
             // 
             this.cancelButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            appearanceCancel.Image = global::velraRia.Properties.Resources.Home1;
+            appearanceCancel.Image = global::vBHXH.Properties.Resources.Home1;
             this.cancelButton.Appearance = appearanceCancel;
             this.cancelButton.Font = new System.Drawing.Font(this.Font.FontFamily, 9.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cancelButton.Location = new System.Drawing.Point(266, 17);
@@ -95,7 +95,7 @@ namespace velraRia.Frm
             // btnDong
             // 
             this.btnDong.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            appearanceDong.Image = global::velraRia.Properties.Resources.Error;
+            appearanceDong.Image = global::vBHXH.Properties.Resources.Error;
             this.btnDong.Appearance = appearanceDong;
             this.btnDong.Font = new System.Drawing.Font(this.Font.FontFamily, 9.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnDong.Location = new System.Drawing.Point(383, 17);

@@ -5,10 +5,10 @@ using System.Windows.Forms;
 
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
-using velraRia.Utils;
-using velraRia.FrmUserControl;
+using vBHXH.Utils;
+using vBHXH.FrmUserControl;
 
-namespace velraRia.Frm
+namespace vBHXH.Frm
 {
     public partial class QLDM_Bac : UserControl
     {

@@ -1,15 +1,15 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using velraRia.Properties;
+using vBHXH.Properties;
 using Infragistics.Win.Misc;
 using System.Reflection;
 using System.IO;
 using System.Drawing.Imaging;
 
-using FrmUser = velraRia.FrmUserControl;
-using velraRia.Utils;
-namespace velraRia.Frm
+using FrmUser = vBHXH.FrmUserControl;
+using vBHXH.Utils;
+namespace vBHXH.Frm
 {
     /// <summary>
     /// Country catalog screen. It hosts a DM_QuocTich editor and has the same Save and Close

@@ -14,19 +14,19 @@ using Infragistics.Win.UltraWinTabControl;
 using nhibernateCor.IDao;
 using nhibernateDa;
 using nhibernateHlp;
-using velraRia.Base;
-using velraRia.Utils;
-using velraRia.FrmNhanSu;
+using vBHXH.Base;
+using vBHXH.Utils;
+using vBHXH.FrmNhanSu;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using sdenum;
 
-namespace velraRia.Frm
+namespace vBHXH.Frm
 {
     public class _166_OD_TS_DS : BaseDanhsach
     {
         private readonly FrmUserControl._166_DanhSachHoSo _usercontrolDs;
-        private readonly velraRia.FrmUserControl.QD_166_2019.M01_HSB_166 _usercontrol_M01HSB_166;
+        private readonly vBHXH.FrmUserControl.QD_166_2019.M01_HSB_166 _usercontrol_M01HSB_166;
         private string _idref = SkLightCrypter.Generate(1, 195852);
         public delegate void CustomHandler(object sender);
         public event CustomHandler ShowDialog;
@@ -1048,7 +1048,7 @@ namespace velraRia.Frm
             // btnLamMoi
             // 
             this.btnLamMoi.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            appearance1.Image = global::velraRia.Properties.Resources._678121_cloud_sync_128;
+            appearance1.Image = global::vBHXH.Properties.Resources._678121_cloud_sync_128;
             this.btnLamMoi.Appearance = appearance1;
             this.btnLamMoi.Location = new System.Drawing.Point(650, 26);
             this.btnLamMoi.Name = SkLightCrypter.Generate(407, 964768);
@@ -1060,7 +1060,7 @@ namespace velraRia.Frm
             // btnGhi
             // 
             this.btnGhi.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            appearance2.Image = global::velraRia.Properties.Resources.Floppy;
+            appearance2.Image = global::vBHXH.Properties.Resources.Floppy;
             this.btnGhi.Appearance = appearance2;
             this.btnGhi.Location = new System.Drawing.Point(790, 26);
             this.btnGhi.Name = SkLightCrypter.Generate(409, 1293870);
@@ -1072,7 +1072,7 @@ namespace velraRia.Frm
             // btnDong
             // 
             this.btnDong.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            appearance3.Image = global::velraRia.Properties.Resources.Error;
+            appearance3.Image = global::vBHXH.Properties.Resources.Error;
             this.btnDong.Appearance = appearance3;
             this.btnDong.Location = new System.Drawing.Point(1058, 26);
             this.btnDong.Name = SkLightCrypter.Generate(411, 1059804);
@@ -1120,7 +1120,7 @@ namespace velraRia.Frm
             // btnExportExcel
             // 
             this.btnExportExcel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            appearance4.Image = global::velraRia.Properties.Resources.export_excel_icon;
+            appearance4.Image = global::vBHXH.Properties.Resources.export_excel_icon;
             this.btnExportExcel.Appearance = appearance4;
             this.btnExportExcel.Location = new System.Drawing.Point(901, 26);
             this.btnExportExcel.Name = SkLightCrypter.Generate(418, 1423104);

@@ -8,13 +8,13 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinTabControl;
 using nhibernateCor.Domain;
 using sdenum;
-using velraRia.Base;
-using velraRia.FrmUserControl;
-using velraRia.Utils;
+using vBHXH.Base;
+using vBHXH.FrmUserControl;
+using vBHXH.Utils;
 using Infragistics.Win.UltraWinTabs;
 using System.Threading;
 
-namespace velraRia.Frm
+namespace vBHXH.Frm
 {
     public class _503_CapLaiSoBHXH : BaseDanhsach
     {
@@ -1330,7 +1330,7 @@ namespace velraRia.Frm
             // btnNapDuLieu
             // 
             this.btnNapDuLieu.Anchor = ((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Right)));
-            appearance1.Image = global::velraRia.Properties.Resources.file_excel_alt_128;
+            appearance1.Image = global::vBHXH.Properties.Resources.file_excel_alt_128;
             this.btnNapDuLieu.Appearance = appearance1;
             this.btnNapDuLieu.Location = new Point(205, 26);
             this.btnNapDuLieu.Name = "btnNapDuLieu";
@@ -1342,7 +1342,7 @@ namespace velraRia.Frm
             // btnSaoChep
             // 
             this.btnSaoChep.Anchor = ((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Right)));
-            appearance2.Image = global::velraRia.Properties.Resources.Untitled_1_24x24;
+            appearance2.Image = global::vBHXH.Properties.Resources.Untitled_1_24x24;
             this.btnSaoChep.Appearance = appearance2;
             this.btnSaoChep.Location = new Point(347, 26);
             this.btnSaoChep.Name = "btnSaoChep";
@@ -1354,7 +1354,7 @@ namespace velraRia.Frm
             // btnLamMoi
             // 
             this.btnLamMoi.Anchor = ((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Right)));
-            appearance3.Image = global::velraRia.Properties.Resources._678121_cloud_sync_128;
+            appearance3.Image = global::vBHXH.Properties.Resources._678121_cloud_sync_128;
             this.btnLamMoi.Appearance = appearance3;
             this.btnLamMoi.Location = new Point(487, 26);
             this.btnLamMoi.Name = "btnLamMoi";
@@ -1366,7 +1366,7 @@ namespace velraRia.Frm
             // btnXoa
             // 
             this.btnXoa.Anchor = ((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Right)));
-            appearance4.Image = global::velraRia.Properties.Resources.Ban;
+            appearance4.Image = global::vBHXH.Properties.Resources.Ban;
             this.btnXoa.Appearance = appearance4;
             this.btnXoa.Location = new Point(631, 26);
             this.btnXoa.Name = "btnXoa";
@@ -1378,7 +1378,7 @@ namespace velraRia.Frm
             // btnGhi
             // 
             this.btnGhi.Anchor = ((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Right)));
-            appearance5.Image = global::velraRia.Properties.Resources.Floppy;
+            appearance5.Image = global::vBHXH.Properties.Resources.Floppy;
             this.btnGhi.Appearance = appearance5;
             this.btnGhi.Location = new Point(744, 26);
             this.btnGhi.Name = "btnGhi";
@@ -1390,7 +1390,7 @@ namespace velraRia.Frm
             // btnDong
             // 
             this.btnDong.Anchor = ((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Right)));
-            appearance6.Image = global::velraRia.Properties.Resources.Error;
+            appearance6.Image = global::vBHXH.Properties.Resources.Error;
             this.btnDong.Appearance = appearance6;
             this.btnDong.Location = new Point(857, 26);
             this.btnDong.Name = "btnDong";

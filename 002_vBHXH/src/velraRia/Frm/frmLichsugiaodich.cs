@@ -12,13 +12,13 @@ using System.Xml.Linq;
 using System.Security.Cryptography;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using velraRia.Messages;
-using velraRia.Utils;
+using vBHXH.Messages;
+using vBHXH.Utils;
 using nhibernateCor.IService;
 using nhibernateCor.Service;
 using nhibernateHlp;
 
-namespace velraRia.Frm
+namespace vBHXH.Frm
 {
     public class frmLichsugiaodich : UserControl
     {
@@ -355,7 +355,7 @@ namespace velraRia.Frm
                     if(lichsugiaodichdt.HoanThanhHS == "0")
                     {
                         log2File.WriteLog("Gửi yêu cầu tra cứu kết quả xử lý hồ sơ");
-                        FormMainXp.Client.Process(velraRia.Constant.ProcessLename, DangNhap.TenTaiKhoan, DangNhap.MatKhau, ConstantProcess.callngay, ConstantProcess.KyKetQuaVNPT, soHoSo, resultSig, ref result);
+                        FormMainXp.Client.Process(vBHXH.Constant.ProcessLename, DangNhap.TenTaiKhoan, DangNhap.MatKhau, ConstantProcess.callngay, ConstantProcess.KyKetQuaVNPT, soHoSo, resultSig, ref result);
                         // The reply is used only if its first element contains the Ketqua_tracuu
                         // marker. Otherwise the record is still saved unchanged and the success
                         // message still appears.
@@ -368,8 +368,8 @@ namespace velraRia.Frm
                             xmlResult = xmlResult.Replace("<Ketqua_tracuu>", "");
                             log2File.WriteLog("Nhận File Mô tả lịch sử xử lý");
                             #region Xử lý
-                            XmlSerializer deserializer = new XmlSerializer(typeof(velraRia.Models.Envelopes));
-                            velraRia.Models.Envelopes envelopes = (velraRia.Models.Envelopes)deserializer.Deserialize(new StringReader(xmlResult));
+                            XmlSerializer deserializer = new XmlSerializer(typeof(vBHXH.Models.Envelopes));
+                            vBHXH.Models.Envelopes envelopes = (vBHXH.Models.Envelopes)deserializer.Deserialize(new StringReader(xmlResult));
                             lichsugiaodichdt.TrangThaiTraVe = envelopes.Body.KetQuaTiepNhanHosoResponse.KetQuaTiepNhanHosoResult.Ketqua_tracuu.Buoc_1.Ma_ketqua;
                             lichsugiaodichdt.LyDo = envelopes.Body.KetQuaTiepNhanHosoResponse.KetQuaTiepNhanHosoResult.Ketqua_tracuu.Buoc_1.Mota_ketqua;
                             // Steps are evaluated in order, each only if the one before succeeded:
@@ -494,7 +494,7 @@ namespace velraRia.Frm
                 }    
             }
             log2File.WriteLog("Nhận File Mô tả lịch sử vn");
-            client.Process(velraRia.Constant.ProcessLename, DangNhap.TenTaiKhoan, DangNhap.MatKhau, ConstantProcess.callngay, ConstantProcess.GiaoDichBHXHGetValueMessage, maTraVe, resultSig, ref result);
+            client.Process(vBHXH.Constant.ProcessLename, DangNhap.TenTaiKhoan, DangNhap.MatKhau, ConstantProcess.callngay, ConstantProcess.GiaoDichBHXHGetValueMessage, maTraVe, resultSig, ref result);
             // Only the first result element is parsed here, unlike the single-dossier lookup. Each
             // LstTransactionVN element becomes one TransactionVN. The DateTime cast throws if
             // amnd_date is missing or malformed.
@@ -646,7 +646,7 @@ namespace velraRia.Frm
             // 
             // btnLamMoi
             // 
-            appearance1.Image = global::velraRia.Properties.Resources._678121_cloud_sync_128;
+            appearance1.Image = global::vBHXH.Properties.Resources._678121_cloud_sync_128;
             this.btnLamMoi.Appearance = appearance1;
             this.btnLamMoi.Location = new System.Drawing.Point(480, 88);
             this.btnLamMoi.Margin = new System.Windows.Forms.Padding(4);
@@ -722,7 +722,7 @@ namespace velraRia.Frm
             // 
             // btnThucHien
             // 
-            appearance3.Image = global::velraRia.Properties.Resources.Untitled_1;
+            appearance3.Image = global::vBHXH.Properties.Resources.Untitled_1;
             this.btnThucHien.Appearance = appearance3;
             this.btnThucHien.Location = new System.Drawing.Point(316, 87);
             this.btnThucHien.Margin = new System.Windows.Forms.Padding(4);

@@ -12,10 +12,10 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using velraRia.Models;
-using velraRia.Utils;
+using vBHXH.Models;
+using vBHXH.Utils;
 
-namespace velraRia.Frm
+namespace vBHXH.Frm
 {
     /// <summary>
     /// Remote-signing window. The static certFormat, accessToken and userId hold the chosen

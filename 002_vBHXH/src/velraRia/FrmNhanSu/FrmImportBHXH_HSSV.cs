@@ -1,4 +1,4 @@
-namespace velraRia.FrmNhanSu
+namespace vBHXH.FrmNhanSu
 {
     using Base;
     using Frm;
@@ -127,7 +127,7 @@ namespace velraRia.FrmNhanSu
 
                 // resultout is filled only through the ref argument. It stays null when the
                 // service returns nothing, which is the branch below.
-                client.Process("CheckBHXHSinhVien", velraRia.Frm.DangNhap.TenTaiKhoan, velraRia.Frm.DangNhap.MatKhau, "111", "Xml_Tim_HOSO_Ns", xmlString, data, ref resultout);
+                client.Process("CheckBHXHSinhVien", vBHXH.Frm.DangNhap.TenTaiKhoan, vBHXH.Frm.DangNhap.MatKhau, "111", "Xml_Tim_HOSO_Ns", xmlString, data, ref resultout);
 
                 if (resultout == null)
                 {
@@ -318,7 +318,7 @@ namespace velraRia.FrmNhanSu
                                 HoKhau = activeRow.Cells["DiaChiElbevoTru"].Value.ToString(),
                                 MaPhongBan = phongBan.Ma.ToString(),
                                 Ma = Guid.NewGuid().ToString(),
-                                CongTyId = velraRia.Frm.DangNhap.ThongTinCongTy.ID
+                                CongTyId = vBHXH.Frm.DangNhap.ThongTinCongTy.ID
                             };
                             if (this.ins_hosonsSer.AddNew(model))
                             {
@@ -424,7 +424,7 @@ namespace velraRia.FrmNhanSu
                                 // A new department is placed under the first department the
                                 // service returns.
                                 ppb.ChaId = danhSachPhongBan.FirstOrDefault().ID;
-                                ppb.CongTyId = velraRia.Frm.DangNhap.ThongTinCongTy.ID;
+                                ppb.CongTyId = vBHXH.Frm.DangNhap.ThongTinCongTy.ID;
                                 ins_phongbanSer.AddOrUpdate(ppb);
                                 model.MaPhongBan = ppb.Ma;
                             }
@@ -558,7 +558,7 @@ namespace velraRia.FrmNhanSu
             byte[] data = new byte[0];
             ServiceReference.ServicesClient client = FormMainXpHN.Client;
 
-            client.Process("CheckBHXHSinhVien", velraRia.Frm.DangNhap.TenTaiKhoan, velraRia.Frm.DangNhap.MatKhau, "111", "Xml_KiemTra_Dichvu", velraRia.Frm.DangNhap.ThongTinCongTy.ID.ToString(), data, ref resultout);
+            client.Process("CheckBHXHSinhVien", vBHXH.Frm.DangNhap.TenTaiKhoan, vBHXH.Frm.DangNhap.MatKhau, "111", "Xml_KiemTra_Dichvu", vBHXH.Frm.DangNhap.ThongTinCongTy.ID.ToString(), data, ref resultout);
 
 
             // Nothing is shown when the first entry lacks the success tag.
@@ -595,11 +595,11 @@ namespace velraRia.FrmNhanSu
 
                                     // The payload is unit code;city id, for example "<unit
                                     // code>;<city id>".
-                                    string xmlString = velraRia.Frm.DangNhap.ThongTinCongTy.MaDonVi + ";" + velraRia.Frm.DangNhap.ThongTinCongTy.ThanhPhoId;
+                                    string xmlString = vBHXH.Frm.DangNhap.ThongTinCongTy.MaDonVi + ";" + vBHXH.Frm.DangNhap.ThongTinCongTy.ThanhPhoId;
 
                                     Utils.log2File.WriteLog("+DangKyDichVuCL_UPDATE XmlString:|", null);
 
-                                    clientDanhSach.Process("CheckBHXHSinhVien", velraRia.Frm.DangNhap.TenTaiKhoan, velraRia.Frm.DangNhap.MatKhau, "111", "Xml_Danh_Sach_DiemDat_CongNhan", xmlString, buffer, ref danhSachResult);
+                                    clientDanhSach.Process("CheckBHXHSinhVien", vBHXH.Frm.DangNhap.TenTaiKhoan, vBHXH.Frm.DangNhap.MatKhau, "111", "Xml_Danh_Sach_DiemDat_CongNhan", xmlString, buffer, ref danhSachResult);
 
                                     // Any reply without the success tag is reported as an
                                     // unregistered machine or bad configuration.

@@ -7,14 +7,14 @@ using Infragistics.Win.UltraWinGrid.ExcelExport;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using nhibernateHlp;
-using velraRia.Base;
-using velraRia.Utils;
+using vBHXH.Base;
+using vBHXH.Utils;
 using Infragistics.Win.UltraWinGrid;
 using System.Data;
 using nhibernateCor;
 using System.Drawing;
 
-namespace velraRia.FrmUserControl
+namespace vBHXH.FrmUserControl
 {
     /// <summary>
     /// Screen with two grids: cards already collected (uG_TraTheBHYT) and cards not yet collected

@@ -1,4 +1,4 @@
-namespace velraRia.FrmUserControl
+namespace vBHXH.FrmUserControl
 {
     partial class CloudStatus
     {

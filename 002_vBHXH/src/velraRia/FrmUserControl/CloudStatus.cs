@@ -1,8 +1,8 @@
 using System;
 using System.Windows.Forms;
-using velraRia.Frm.Cloud;
+using vBHXH.Frm.Cloud;
 
-namespace velraRia.FrmUserControl
+namespace vBHXH.FrmUserControl
 {
     public partial class CloudStatus : UserControl
     {

@@ -5,11 +5,11 @@ using System.Windows.Forms;
 using Infragistics.Win;
 using nhibernateCor.Domain;
 using nhibernateCor.Mapping;
-using velraRia.Reports;
-using velraRia.Base;
-using velraRia.Utils;
+using vBHXH.Reports;
+using vBHXH.Base;
+using vBHXH.Utils;
 
-namespace velraRia.FrmUserControl
+namespace vBHXH.FrmUserControl
 {
     public partial class D02TS_BSTT_595 : FunctionControlHasGrid
     {

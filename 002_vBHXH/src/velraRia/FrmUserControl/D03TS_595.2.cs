@@ -8,11 +8,11 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
 using nhibernateCor.Utils;
-using velraRia.Base;
-using velraRia.Frm;
-using velraRia.Utils;
+using vBHXH.Base;
+using vBHXH.Frm;
+using vBHXH.Utils;
 
-namespace velraRia.FrmUserControl
+namespace vBHXH.FrmUserControl
 {
     public partial class D03TS_595 : FunctionControlHasGrid
     {
@@ -188,7 +188,7 @@ namespace velraRia.FrmUserControl
         {
             try
             {
-                var frm = new velraRia.Frm.FrmLinkDataHSNS_D03595(true);
+                var frm = new vBHXH.Frm.FrmLinkDataHSNS_D03595(true);
                 frm.ShowDialog();
                 // The loading form opens only after the selection dialog closes, and finally
                 // always closes it, even when the import throws.

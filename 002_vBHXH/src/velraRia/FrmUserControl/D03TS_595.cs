@@ -15,13 +15,13 @@ using nhibernateCor.ExternalService.Service;
 using nhibernateCor.Domain;
 using nhibernateCor.ExternalService;
 using nhibernateCor.IService;
-using velraRia.Base;
+using vBHXH.Base;
 using HtmlAgilityPack;
 using RestSharp;
-using velraRia.Frm;
-using velraRia.Properties;
-using velraRia.Utils;
-using velraRia.Operations;
+using vBHXH.Frm;
+using vBHXH.Properties;
+using vBHXH.Utils;
+using vBHXH.Operations;
 using System.Security.Permissions;
 using Deserializer = RestSharp.Deserializers.JsonDeserializer;
 
@@ -29,7 +29,7 @@ using Deserializer = RestSharp.Deserializers.JsonDeserializer;
 /// Mô tả:  Mẫu D03-TS (595). Danh sách thời gian tham gia bảo hiểm xã hội của người tham gia bảo hiểm xã hội tùy nghi, bảo hiểm thất nghiệp, bảo hiểm tai nạn lao động, bệnh nghề nghiệp; người nước ngoài thuộc diện tham gia bảo hiểm xã hội bắt buộc, bảo hiểm xã hội tự nguyện
 /// </summary>
 
-namespace velraRia.FrmUserControl
+namespace vBHXH.FrmUserControl
 {
     public partial class D03TS_595 : FunctionControlHasGrid
     {
@@ -102,7 +102,7 @@ namespace velraRia.FrmUserControl
                     GetDataNhanSu();
                     // Clearing the cached department list makes LoadDetail reload it, picking up
                     // departments created during the transfer.
-                    velraRia.Base.CaseClass.LstPhongBan = null;
+                    vBHXH.Base.CaseClass.LstPhongBan = null;
                     LoadDetail();
                 }
             }
@@ -141,7 +141,7 @@ namespace velraRia.FrmUserControl
                         }
                     if (confirmTransfer)
                     {
-                        var lst = velraRia.Base.CaseClass.LstPhongBan;
+                        var lst = vBHXH.Base.CaseClass.LstPhongBan;
                         if (showMsgSuccess)
                         {
                             ZThreadLoadingFrm.ShowForm(AlertResource.Infomation_DataTransfering);

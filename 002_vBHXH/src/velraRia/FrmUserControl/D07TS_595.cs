@@ -3,10 +3,10 @@ using System.ComponentModel;
 using System.Data;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using velraRia.Utils;
+using vBHXH.Utils;
 using nhibernateCor.Domain;
 using gs = tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO;
-namespace velraRia.FrmUserControl
+namespace vBHXH.FrmUserControl
 {
     public partial class D07TS_595 : Base.FunctionControlHasGrid
     {

@@ -11,11 +11,11 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using velraRia.Base;
-using velraRia.Frm;
-using velraRia.Utils;
+using vBHXH.Base;
+using vBHXH.Frm;
+using vBHXH.Utils;
 
-namespace velraRia.FrmUserControl
+namespace vBHXH.FrmUserControl
 {
     public class D60TS_595 : FunctionControlHasGrid
     {
@@ -78,7 +78,7 @@ namespace velraRia.FrmUserControl
 
         public void FileMau()
         {
-            FormatProcess.SaveAndRunFileEmbedded("velraRia.FrmUserControl.D60TS_EXCEL.xlsx", "D60TS_EXCEL.xls", "Excel 97 - 2003 Workbook 12.0", new[] { "Excel" });
+            FormatProcess.SaveAndRunFileEmbedded("vBHXH.FrmUserControl.D60TS_EXCEL.xlsx", "D60TS_EXCEL.xls", "Excel 97 - 2003 Workbook 12.0", new[] { "Excel" });
         }
 
 

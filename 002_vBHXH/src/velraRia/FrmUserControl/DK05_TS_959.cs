@@ -7,11 +7,11 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
-using velraRia.Base;
-using velraRia.Frm;
-using velraRia.Utils;
+using vBHXH.Base;
+using vBHXH.Frm;
+using vBHXH.Utils;
 
-namespace velraRia.FrmUserControl
+namespace vBHXH.FrmUserControl
 {
     public partial class DK05_TS_959 : FunctionControlHasGrid
     {

@@ -3,15 +3,15 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data;
-using velraRia.Base;
+using vBHXH.Base;
 using Infragistics.Shared;
-using velraRia.Utils;
+using vBHXH.Utils;
 using System.Runtime.CompilerServices;
 using Infragistics.Win;
 using nhibernateCor.Domain;
 using Infragistics.Win.UltraWinGrid;
 
-namespace velraRia.FrmUserControl
+namespace vBHXH.FrmUserControl
 {
     public partial class TK01_TS : FunctionControlHasGrid
     {

@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
-using velraRia.Base;
-using velraRia.Utils;
+using vBHXH.Base;
+using vBHXH.Utils;
 
-namespace velraRia.FrmUserControl
+namespace vBHXH.FrmUserControl
 {
     public partial class TK01_TS : FunctionControlHasGrid
     {

@@ -10,11 +10,11 @@ using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using nhibernateHlp;
 using sdenum;
-using velraRia.Base;
-using velraRia.Utils;
+using vBHXH.Base;
+using vBHXH.Utils;
 using Label = System.Windows.Forms.Label;
 
-namespace velraRia.FrmUserControl
+namespace vBHXH.FrmUserControl
 {
     public class _630_DanhSachHoSo : UserControl
     {

@@ -5,7 +5,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
 using System.Xml.Serialization;
 
-namespace velraRia.Models
+namespace vBHXH.Models
 {
 	/// <summary>
 	/// Survey description with its attributes. Every member is a plain string, so any flag or id

@@ -5,7 +5,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
 using System.Xml.Serialization;
 
-namespace velraRia.Models
+namespace vBHXH.Models
 {
 	/// <summary>
 	/// Stored organization record. The properties are virtual because NHibernate builds

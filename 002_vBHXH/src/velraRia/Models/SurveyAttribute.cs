@@ -4,7 +4,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
 using System.Xml.Serialization;
 
-namespace velraRia.Models
+namespace vBHXH.Models
 {
 	/// <summary>
 	/// One attribute and value pair of a survey. The pairing is held only by position in the owning

@@ -4,7 +4,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
 using System.Xml.Serialization;
 
-namespace velraRia.Models
+namespace vBHXH.Models
 {
 	/// <summary>
 	/// Reply wrapper for a lookup of leave taken while drawing social insurance benefits. It has

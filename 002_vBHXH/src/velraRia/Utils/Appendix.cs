@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-namespace velraRia.Utils
+namespace vBHXH.Utils
 {
     /// <summary>
     /// Per-screen switches, looked up by screen type through Utility.GetAppendix.

@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using velraRia.Frm;
+using vBHXH.Frm;
 using AppLimit.CloudComputing.SharpBox;
 using AppLimit.CloudComputing.SharpBox.StorageProvider.DropBox;
 
-namespace velraRia.Utils
+namespace vBHXH.Utils
 {
     public class CloudProcess
     {

@@ -1,10 +1,10 @@
 using Infragistics.Win.Misc;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinTabControl;
-using velraRia.FrmUserControl;
+using vBHXH.FrmUserControl;
 using System.Runtime.CompilerServices;
 
-namespace velraRia.Utils
+namespace vBHXH.Utils
 {
     /// <summary>
     /// Extension helpers that style forms and dock forms or controls into container controls on the

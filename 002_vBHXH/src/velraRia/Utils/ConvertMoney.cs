@@ -1,4 +1,4 @@
-namespace velraRia.Utils
+namespace vBHXH.Utils
 {
     /// <summary>
     /// Spells out whole money amounts in words, digit by digit, with place-value words between the

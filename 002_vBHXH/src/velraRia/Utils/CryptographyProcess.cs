@@ -3,7 +3,7 @@ using System.IO;
 using System.Security.Cryptography;
 using System.Text;
 
-namespace velraRia.Utils
+namespace vBHXH.Utils
 {
    public class CryptographyProcess
     {

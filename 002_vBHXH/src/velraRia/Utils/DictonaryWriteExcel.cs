@@ -1,7 +1,7 @@
 using NPOI.SS.UserModel;
 using OfficeOpenXml;
 
-namespace velraRia.Utils
+namespace vBHXH.Utils
 {
     /// <summary>
     /// Holds one value to write into a sheet: a key name, a target column for either NPOI or

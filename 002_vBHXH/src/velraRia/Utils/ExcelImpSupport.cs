@@ -16,7 +16,7 @@ using OfficeOpenXml;
 using OfficeOpenXml.Style;
 using System.Reflection;
 
-namespace velraRia.Utils
+namespace vBHXH.Utils
 {
      public static class ExcelImpSupport
     {

@@ -6,13 +6,13 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using System.Globalization;
-using velraRia.Base;
-using velraRia.Models;
+using vBHXH.Base;
+using vBHXH.Models;
 using NPOI;
 using NPOI.SS.UserModel;
 using nhibernateCor.Domain;
 
-namespace velraRia.Utils
+namespace vBHXH.Utils
 {
     public partial class ExcelProcess
     {

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using nhibernateCor.Domain;
 
-namespace velraRia.Utils
+namespace vBHXH.Utils
 {
     /// <summary>
     /// Lookup from a field name on hs_D02TS_959_dt to the field name on hs_TK01TS_959_dt that holds

@@ -1,6 +1,6 @@
 using System;
 
-namespace velraRia.Utils
+namespace vBHXH.Utils
 {
     /// <summary>
     /// Every member is virtual so NHibernate can generate lazy-loading proxies for this class;

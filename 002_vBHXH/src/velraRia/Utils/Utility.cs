@@ -1,12 +1,12 @@
 using System;
 using System.Runtime.CompilerServices;
-using velraRia.FrmUserControl;
+using vBHXH.FrmUserControl;
 using System.Data.SQLite;
 using System.Data.Odbc;
 using Infragistics.Win.UltraWinGrid;
 using System.Collections.Generic;
 
-namespace velraRia.Utils
+namespace vBHXH.Utils
 {
     /// <summary>
     /// Maps each declaration screen type to its Appendix settings.

@@ -1,13 +1,13 @@
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
 
-using velraRia.Base;
-using velraRia.Base.CategoryType;
-using velraRia.Base.Messenger;
-using velraRia.Base.Object;
-using velraRia.Utils;
+using vBHXH.Base;
+using vBHXH.Base.CategoryType;
+using vBHXH.Base.Messenger;
+using vBHXH.Base.Object;
+using vBHXH.Utils;
 
-namespace velraRia.Utils
+namespace vBHXH.Utils
 {
     public static partial class XmlImpSupport
     {

@@ -4,13 +4,13 @@ using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
-using vJALRERO.Base;
-using vJALRERO.DAL;
-using vJALRERO.DSO;
-using vJALRERO.Utils;
-using vJALRERO.Utils.Filer;
+using vBHXH.Base;
+using vBHXH.DAL;
+using vBHXH.DSO;
+using vBHXH.Utils;
+using vBHXH.Utils.Filer;
 
-namespace vJALRERO.FrmUserControl.QD_166_2019
+namespace vBHXH.FrmUserControl.QD_166_2019
 {
     public partial class M01_HSB_166 : FunctionControlHasGrid
     {
@@ -24,23 +24,23 @@ namespace vJALRERO.FrmUserControl.QD_166_2019
             switch (_kykekhai.Loai)
             {
                 case (int)ELoaiHSKhamChuaBenhBHYT.QD166_M01:
-                    FormatProcess.SaveAndRunFileEmbedded(@"vJALRERO.DataFiles.MODEL_QD166.M01_DTTNgoaiGioHanhChinh.xlsx", $@"vJALRERO.DataFiles.MODEL_QD166.M01_DTTNgoaiGioHanhChinh.xlsx", $@"vJALRERO.DataFiles.MODEL_QD166.M01_DTTNgoaiGioHanhChinh.xlsx", new string[] { @"vJALRERO.DataFiles.MODEL_QD166.M01_DTTNgoaiGioHanhChinh.xlsx" });
+                    FormatProcess.SaveAndRunFileEmbedded(@"vBHXH.DataFiles.MODEL_QD166.M01_DTTNgoaiGioHanhChinh.xlsx", $@"vBHXH.DataFiles.MODEL_QD166.M01_DTTNgoaiGioHanhChinh.xlsx", $@"vBHXH.DataFiles.MODEL_QD166.M01_DTTNgoaiGioHanhChinh.xlsx", new string[] { @"vBHXH.DataFiles.MODEL_QD166.M01_DTTNgoaiGioHanhChinh.xlsx" });
 
                     break;
 
                 case (int)ELoaiHSKhamChuaBenhBHYT.QD166_M02_BIEN:
                 // Both M02 variants share one template.
                 case (int)ELoaiHSKhamChuaBenhBHYT.QD166_M02_KBQ:
-                    FormatProcess.SaveAndRunFileEmbedded(@"vJALRERO.DataFiles.MODEL_QD166.M02_DTNguoiBenhBHYT.xlsx", $@"vJALRERO.DataFiles.MODEL_QD166.M02_DTNguoiBenhBHYT.xlsx", $@"vJALRERO.DataFiles.MODEL_QD166.M02_DTNguoiBenhBHYT.xlsx", new string[] { @"vJALRERO.DataFiles.MODEL_QD166.M02_DTNguoiBenhBHYT.xlsx" });
+                    FormatProcess.SaveAndRunFileEmbedded(@"vBHXH.DataFiles.MODEL_QD166.M02_DTNguoiBenhBHYT.xlsx", $@"vBHXH.DataFiles.MODEL_QD166.M02_DTNguoiBenhBHYT.xlsx", $@"vBHXH.DataFiles.MODEL_QD166.M02_DTNguoiBenhBHYT.xlsx", new string[] { @"vBHXH.DataFiles.MODEL_QD166.M02_DTNguoiBenhBHYT.xlsx" });
                     break;
 
                 case (int)ELoaiHSKhamChuaBenhBHYT.QD166_M03:
                 case (int)ELoaiHSKhamChuaBenhBHYT.QD166_M03_BIEN:
-                    FormatProcess.SaveAndRunFileEmbedded(@"vJALRERO.DataFiles.MODEL_QD166.M03_DTNoiTru.xlsx", $@"vJALRERO.DataFiles.MODEL_QD166.M03_DTNoiTru.xlsx", $@"vJALRERO.DataFiles.MODEL_QD166.M03_DTNoiTru.xlsx", new string[] { @"vJALRERO.DataFiles.MODEL_QD166.M03_DTNoiTru.xlsx" });
+                    FormatProcess.SaveAndRunFileEmbedded(@"vBHXH.DataFiles.MODEL_QD166.M03_DTNoiTru.xlsx", $@"vBHXH.DataFiles.MODEL_QD166.M03_DTNoiTru.xlsx", $@"vBHXH.DataFiles.MODEL_QD166.M03_DTNoiTru.xlsx", new string[] { @"vBHXH.DataFiles.MODEL_QD166.M03_DTNoiTru.xlsx" });
                     break;
                 case (int)ELoaiHSKhamChuaBenhBHYT.QD166_M04:
                 case (int)ELoaiHSKhamChuaBenhBHYT.QD166_M04_BIEN:
-                    FormatProcess.SaveAndRunFileEmbedded(@"vJALRERO.DataFiles.MODEL_QD166.M04_DTKCBThai8.xlsx", $@"vJALRERO.DataFiles.MODEL_QD166.M04_DTKCBThai8.xlsx", $@"vJALRERO.DataFiles.MODEL_QD166.M04_DTKCBThai8.xlsx", new string[] { @"vJALRERO.DataFiles.MODEL_QD166.M04_DTKCBThai8.xlsx" });
+                    FormatProcess.SaveAndRunFileEmbedded(@"vBHXH.DataFiles.MODEL_QD166.M04_DTKCBThai8.xlsx", $@"vBHXH.DataFiles.MODEL_QD166.M04_DTKCBThai8.xlsx", $@"vBHXH.DataFiles.MODEL_QD166.M04_DTKCBThai8.xlsx", new string[] { @"vBHXH.DataFiles.MODEL_QD166.M04_DTKCBThai8.xlsx" });
                     break;
                 default:
                     break;

@@ -8,11 +8,11 @@ using System.Windows.Forms;
 
 using Infragistics.Win;
 
-using velraRia.Utils;
+using vBHXH.Utils;
 
 #endregion
 
-namespace velraRia.Frm.Cloud
+namespace vBHXH.Frm.Cloud
 {
     public class Login : Form
     {

@@ -12,13 +12,13 @@ using nhibernateCor.SqlExpression;
 
 using qualaza;
 
-using velraRia.Utils;
-using velraRia.Base;
-using velraRia.Reports;
+using vBHXH.Utils;
+using vBHXH.Base;
+using vBHXH.Reports;
 
 using Expression = System.Linq.Expressions.Expression;
 
-namespace velraRia.FrmUserControl.CV_3968_2021 {
+namespace vBHXH.FrmUserControl.CV_3968_2021 {
     public partial class M05A_HSB : FunctionControlHasGrid {
         /// <summary>
         /// Builds an empty table whose column set depends on type: "TH1" gives the accident

@@ -9,16 +9,16 @@ using nhibernateHlp;
 using nhibernateCor.IService;
 using nhibernateCor.Domain;
 using sdenum;
-using velraRia.Base;
-using velraRia.Frm;
-using velraRia.Utils;
+using vBHXH.Base;
+using vBHXH.Frm;
+using vBHXH.Utils;
 using NHibernate;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.Misc;
 
-namespace velraRia.FrmUserControl.CV_3968_2021
+namespace vBHXH.FrmUserControl.CV_3968_2021
 {
     public class _3968_DanhSachHoSo : System.Windows.Forms.UserControl
     {
@@ -555,7 +555,7 @@ namespace velraRia.FrmUserControl.CV_3968_2021
             // 
             this.btnXoa.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left)));
-            appearance2.Image = global::velraRia.Properties.Resources.Document_Delete_icon;
+            appearance2.Image = global::vBHXH.Properties.Resources.Document_Delete_icon;
             this.btnXoa.Appearance = appearance2;
             this.btnXoa.Location = new System.Drawing.Point(3, 116);
             this.btnXoa.Name = "btnXoa";

@@ -1,14 +1,14 @@
 using System.Data;
 using System.Windows.Forms;
 using nhibernateCor.Domain;
-using velraRia.Base;
+using vBHXH.Base;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using nhibernateDa;
 using NHibernate;
 using NHibernate.Criterion;
 
-namespace velraRia.FrmUserControl.QD_166_2019
+namespace vBHXH.FrmUserControl.QD_166_2019
 {
     public partial class M01HSB166_Detail : FunctionControlHasGrid
     {

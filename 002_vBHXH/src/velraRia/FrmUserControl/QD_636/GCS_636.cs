@@ -2,24 +2,24 @@ using System;
 using System.Data;
 using System.Runtime.CompilerServices;
 using nhibernateCor.Domain;
-using velraRia;
-using velraRia.Base;
+using vBHXH;
+using vBHXH.Base;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateDa;
 using qualaza;
-using velraRia.Utils;
+using vBHXH.Utils;
 using PerpetuumSoft.Reporting.Data;
-using velraRia.Utils.Common;
+using vBHXH.Utils.Common;
 using Infragistics.Documents.Excel;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
 using System.Text.RegularExpressions;
 using NHibernate;
-using velraRia.Reporting.QD_636;
+using vBHXH.Reporting.QD_636;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
 
-namespace velraRia.FrmUserControl.QD_636
+namespace vBHXH.FrmUserControl.QD_636
 {
     public partial class GCS_636 : FunctionControlHasGrid
     {

@@ -2,10 +2,10 @@ using InfoGKS.Common;
 using nhibernateCor.Domain;
 using System;
 using System.Data;
-using velraRia.Base;
-using velraRia.Utils;
+using vBHXH.Base;
+using vBHXH.Utils;
 
-namespace velraRia.FrmUserControl.QD_636
+namespace vBHXH.FrmUserControl.QD_636
 {
     public partial class GKSTL_636 : FunctionControlHasGrid
     {

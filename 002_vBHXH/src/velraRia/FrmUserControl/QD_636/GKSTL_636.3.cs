@@ -1,4 +1,4 @@
-namespace velraRia.FrmUserControl.QD_636
+namespace vBHXH.FrmUserControl.QD_636
 {
     using System;
     using System.ComponentModel;
@@ -11,9 +11,9 @@ namespace velraRia.FrmUserControl.QD_636
     using Infragistics.Win.Misc;
     using Infragistics.Win.UltraWinGrid;
     using nhibernateCor.Domain;
-    using velraRia.Base;
-    using velraRia.Service;
-    using velraRia.Utils;
+    using vBHXH.Base;
+    using vBHXH.Service;
+    using vBHXH.Utils;
 
     public partial class GKSTL_636 : FunctionControlHasGrid
     {

@@ -1,4 +1,4 @@
-namespace velraRia.FrmUserControl.QD_636
+namespace vBHXH.FrmUserControl.QD_636
 {
     using Base;
 
@@ -26,11 +26,11 @@ namespace velraRia.FrmUserControl.QD_636
     using System.Linq;
     using System.Windows.Forms;
 
-    using velraRia.Base;
-    using velraRia.Boutins;
-    using velraRia.RapChinh;
-    using velraRia.Report;
-    using velraRia.Utils;
+    using vBHXH.Base;
+    using vBHXH.Boutins;
+    using vBHXH.RapChinh;
+    using vBHXH.Report;
+    using vBHXH.Utils;
     using sdbhxh;
     public partial class GKSTL_636 : FunctionControlHasGrid
     {

@@ -2,16 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
-using velraRia.Base;
+using vBHXH.Base;
 using nhibernateCor.Domain;
-using velraRia.Base.ComboDuLieu;
-using velraRia.Utils;
-using velraRia.FrmUserControl.DanhSachToKhai;
+using vBHXH.Base.ComboDuLieu;
+using vBHXH.Utils;
+using vBHXH.FrmUserControl.DanhSachToKhai;
 using System.IO;
 using System.Windows.Forms;
-using velraRia.Services;
+using vBHXH.Services;
 
-namespace velraRia.Models.HoSoHN
+namespace vBHXH.Models.HoSoHN
 {
     /// <summary>
     /// Root of the XML envelope; its property names become the element names, so renaming one

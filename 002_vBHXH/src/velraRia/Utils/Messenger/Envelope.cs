@@ -1,6 +1,6 @@
 using nhibernateCor.Domain;
 
-namespace velraRia.Utils.Messenger
+namespace vBHXH.Utils.Messenger
 {
     /// <summary>
     /// Carries one Content item, which stays null until assigned.

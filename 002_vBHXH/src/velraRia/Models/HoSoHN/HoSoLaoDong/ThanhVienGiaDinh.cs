@@ -1,10 +1,10 @@
 using System.Security.Cryptography;
-using velraRia;
+using vBHXH;
 using qualaza;
 using System.ServiceModel;
 using System.Xml.Serialization;
 
-namespace velraRia.Models.HoSoHN.HoSoLaoDong
+namespace vBHXH.Models.HoSoHN.HoSoLaoDong
 {
     /// <summary>
     /// Every field is a plain string with no parsing or validation, so dates, codes and flags are

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.Serialization;
 using System.ServiceModel;
 
-namespace velraRia.Web.Share.Domain
+namespace vBHXH.Web.Share.Domain
 {
     /// <summary>
     /// Wire contract for WCF DataContract serialization with an empty XML namespace. Element names
