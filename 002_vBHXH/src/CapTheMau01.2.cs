@@ -9,7 +9,7 @@ using Infragistics.Win.UltraWinGrid;
 using System.Linq;
 using Infragistics.Win;
 using System.Windows.Forms;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 namespace vBHXH
 {
     public partial class CapTheMau01 : FunctionControlHasGrid

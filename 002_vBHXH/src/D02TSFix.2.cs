@@ -12,7 +12,7 @@ using vBHXH.ThanhChungs;
 using nhibernateCor.IService;
 using System.Data.OleDb;
 using System.Globalization;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using System.Linq.Expressions;
 using vBHXH.Base;
 using vBHXH.Utils;

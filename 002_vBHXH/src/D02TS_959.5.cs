@@ -7,7 +7,7 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using vBHXH.Base;
 using vBHXH.Frm;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using vBHXH.Frm.Functions.TS;
 using vBHXH.Frm.Messages;
 using vBHXH.Utils;

@@ -5,7 +5,7 @@ using System.Linq;
 using Infragistics.Documents.Excel;
 using Infragistics.Win.UltraWinEditors;
 using vBHXH.Base;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using vBHXH.Utils;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;

@@ -8,7 +8,7 @@ using nhibernateCor.Domain;
 using sdenum;
 using vBHXH.Base;
 using vBHXH.Frm;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using vBHXH.Utils;
 
 namespace vBHXH

@@ -8,7 +8,7 @@ using nhibernateCor.IService;
 using vBHXH.Base;
 using vBHXH.Utils;
 using nhibernateDa;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using Infragistics.Win;
 using vBHXHSig;
 using System.Xml.Serialization;

@@ -12,7 +12,7 @@ using nhibernateHlp;
 using nhibernateCor.IService;
 using sdenum;
 using vBHXH.Base;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using vBHXH.Utils;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;

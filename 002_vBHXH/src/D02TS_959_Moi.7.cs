@@ -9,7 +9,7 @@ using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
 using sdenum;
 using vBHXH.Base;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using vBHXH.Properties;
 using vBHXH.Utils;
 using Message = vBHXH.Utility.Message;

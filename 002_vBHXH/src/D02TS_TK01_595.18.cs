@@ -15,7 +15,7 @@ using System.Runtime.CompilerServices;
 using vBHXH.Base;
 using vBHXH.comon;
 using vBHXH.Frm;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using vBHXH.Grid;
 using vBHXH.Utils;
 using static vBHXH.Base.CaseClass;

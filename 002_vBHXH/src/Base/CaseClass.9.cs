@@ -5,7 +5,7 @@ using nhibernateHlp.DataDictionary;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 
 namespace vBHXH.Base
 {

@@ -1,4 +1,4 @@
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using vBHXH.Utils;
 using System;
 using System.Diagnostics;

@@ -15,7 +15,7 @@ using Infragistics.Win;
 using System.Collections.Generic;
 using nhibernateHlp;
 using System.Linq;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using nhibernateDa;
 using vBHXH.Frm;
 

@@ -14,7 +14,7 @@ using nhibernateHlp;
 using sdenum;
 using vBHXH.Base;
 using vBHXH.Frm;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using vBHXH.Utils;
 using nhibernateCor.IService;
 

@@ -11,7 +11,7 @@ using System.Linq;
 using System.Windows.Forms;
 using vBHXH.Base;
 using vBHXH.Frm;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using vBHXH.Utils;
 
 namespace vBHXH.FrmUserControl

@@ -11,7 +11,7 @@ using nhibernateHlp;
 using qualaza;
 using vBHXH.Base;
 using vBHXH.Frm;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using vBHXH.FrmUserControl._Public;
 using vBHXH.Models;
 using vBHXH.Properties;

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using nhibernateCor.Domain;
 using vBHXH.Base;
 using vBHXH.DataProcess;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using vBHXH.Utils;
 using vBHXH.vBHXH_Iload;
 using Infragistics.Win.UltraWinEditors;

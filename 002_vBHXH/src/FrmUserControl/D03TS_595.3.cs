@@ -12,7 +12,7 @@ using sdData.EFRepository;
 using ClsDanhMuc;
 using System.Data;
 using vBHXH.Base;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
 using vBHXH.Utils;

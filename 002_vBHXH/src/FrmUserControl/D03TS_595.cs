@@ -15,7 +15,7 @@ using nhibernateDa;
 using nhibernateHlp;
 using vBHXH.Base;
 using vBHXH.Frm;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using vBHXH.Frm.Sign_Frm;
 using vBHXH.Utils;
 namespace vBHXH.FrmUserControl

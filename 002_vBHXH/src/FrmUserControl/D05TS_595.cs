@@ -10,7 +10,7 @@ using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using vBHXH.Utils;
 using Compare;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;

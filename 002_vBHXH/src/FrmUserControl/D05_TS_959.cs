@@ -17,7 +17,7 @@ using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using nhibernateDa;
 using nhibernateHlp;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using vBHXH.Base;
 
 namespace vBHXH.FrmUserControl

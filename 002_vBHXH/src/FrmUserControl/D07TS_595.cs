@@ -14,7 +14,7 @@ using nhibernateCor.IService;
 using nhibernateCor.Service;
 using System.ServiceModel;
 using vBHXHSig.Object;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using System.Linq.Expressions;
 using System.Security.Cryptography;
 using System.Text.RegularExpressions;

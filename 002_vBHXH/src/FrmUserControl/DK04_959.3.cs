@@ -13,7 +13,7 @@ using NHibernate;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using vBHXH.Base;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using vBHXH.Utils;
 
 namespace vBHXH.FrmUserControl

@@ -13,7 +13,7 @@ using Infragistics.Win.UltraWinGrid;
 using vBHXH.Utils;
 using nhibernateHlp;
 using vBHXH.FrmChild;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using sddata.cls;
 using sdenum.ENumChiTieu;
 using System.Collections;

@@ -16,7 +16,7 @@ using nhibernateDa.reportModel;
 using nhibernateHlp;
 using sdenum;
 using vBHXH.Base;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using vBHXH.Utils;
 using dmchitiethanhchinh = nhibernateCor.Domain.dmchitiethanhchinh;
 using Font = System.Drawing.Font;

@@ -3,7 +3,7 @@ using nhibernateCor.Domain;
 using qualaza;
 using sdenum.NewTypeFunc;
 using sdenum.Sys_System;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using vBHXH.Utils;
 using System;
 using System.Collections.Generic;

@@ -18,7 +18,7 @@ using nhibernateHlp;
 using sdenum;
 using vBHXHSig;
 using vBHXH.Base;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using vBHXH.Utils;
 using ValueList = Infragistics.Win.ValueList;
 

@@ -9,7 +9,7 @@ using nhibernateCor.IService;
 using nhibernateCor.Domain;
 using nhibernateHlp;
 using vBHXH.Utils;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 
 namespace vBHXH.FrmUserControl
 {

@@ -14,7 +14,7 @@ using nhibernateHlp;
 using qualaza;
 using vBHXH.Base;
 using vBHXH.Frm;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using vBHXH.Utils;
 using Action = System.Action;
 using AutoCompleteMode = Infragistics.Win.AutoCompleteMode;

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using vBHXH.Base;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using vBHXH.FrmDataList;
 using vBHXH.FrmGuiNhan;
 using vBHXH.FrmGuiNhan.GuiNhanTheoBanTin;

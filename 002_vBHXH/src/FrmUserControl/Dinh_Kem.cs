@@ -16,7 +16,7 @@ using nhibernateHlp;
 using qualaza;
 using vBHXH.Base;
 using vBHXH.Frm;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using vBHXH.Properties;
 using vBHXH.Utils;
 using iTextSharp.text;

@@ -16,7 +16,7 @@ namespace vBHXH.FrmUserControl
     using nhibernateHlp;
     using qualaza;
     using vBHXH.Base;
-    using vBHXH.Frm.DangNhap;
+    using static vBHXH.Frm.DangNhap;
     using vBHXH.Utils;
 
     /// <summary>

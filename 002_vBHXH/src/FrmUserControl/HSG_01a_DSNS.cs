@@ -15,7 +15,7 @@ using nhibernateHlp;
 using nhibernateDa;
 using vBHXH.Base;
 using vBHXH.Frm;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using vBHXH.Utils;
 
 

@@ -11,7 +11,7 @@ using nhibernateCor.IService;
 using nhibernateHlp;
 using qualaza;
 using vBHXH.Base;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using vBHXH.Properties;
 using vBHXH.Utils;
 using vBHXH.Utils.Excels;

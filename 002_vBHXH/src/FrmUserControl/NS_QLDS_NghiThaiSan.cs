@@ -15,7 +15,7 @@ using Infragistics.Win.UltraWinGrid;
 using vBHXH.Base;
 using qualaza;
 using vBHXH.Utils;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 
 namespace vBHXH.FrmUserControl
 {

@@ -13,7 +13,7 @@ using vBHXH.Utils;
 
 using nhibernateCor.IService;
 using nhibernateCor.Domain;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using System.Linq;
 
 namespace vBHXH.FrmUserControl

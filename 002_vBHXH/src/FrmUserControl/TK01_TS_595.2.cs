@@ -11,7 +11,7 @@ using nhibernateCor.Helpers;
 using nhibernateCor.IService;
 using vBHXH.Base;
 using vBHXH.Utils;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using nhibernateDa.Implement.Service;
 using System.Linq.Expressions;
 

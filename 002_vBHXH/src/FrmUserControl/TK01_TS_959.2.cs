@@ -11,7 +11,7 @@ namespace vBHXH.FrmUserControl
     using System.Windows.Forms;
     using vBHXH.Base;
     using vBHXH.Frm;
-    using vBHXH.Frm.DangNhap;
+    using static vBHXH.Frm.DangNhap;
     using vBHXH.Utils;
 
     public partial class TK01_TS_959 : FunctionControlHasGrid

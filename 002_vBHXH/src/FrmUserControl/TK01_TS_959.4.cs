@@ -14,7 +14,7 @@ using nhibernateCor.IService;
 using nhibernateDa;
 using qualaza;
 using sdenum;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using vBHXH.Utils;
 using vBHXH.Base;
 

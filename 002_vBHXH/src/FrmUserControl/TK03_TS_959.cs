@@ -17,7 +17,7 @@ using sddata.InputValidation;
 using nhibernateCor.ServiceImpl.hosonhansu;
 using vBHXH.Base;
 using vBHXH.Frm;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using vBHXH.Frm.Messages;
 using vBHXH.Utils;
 

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 using OfficeOpenXml.Style;
 using OfficeOpenXml;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using vBHXH.Utils;
 using nhibernateCor.Domain;
 using nhibernateCor.Repositories;

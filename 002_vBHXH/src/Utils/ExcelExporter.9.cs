@@ -14,7 +14,7 @@ using nhibernateCor.Domain;
 using OfficeOpenXml;
 using OfficeOpenXml.Style;
 using sdenum;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 
 namespace vBHXH.Utils
 {

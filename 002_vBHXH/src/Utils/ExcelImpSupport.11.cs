@@ -12,7 +12,7 @@ using NPOI.HSSF.UserModel;
 using NPOI.HSSF.Util;
 using NPOI.SS.UserModel;
 using nhibernateCor;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 namespace vBHXH.Utils
 {
     /// <summary>

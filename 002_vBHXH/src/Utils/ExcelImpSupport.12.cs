@@ -14,7 +14,7 @@ using System.Data.SqlClient;
 using System.Drawing.Imaging;
 using System.Threading;
 using System.Globalization;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using vBHXH.Frm;
 namespace vBHXH.Utils
 {

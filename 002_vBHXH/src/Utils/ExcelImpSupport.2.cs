@@ -13,7 +13,7 @@ using NHibernate;
 using System.Threading;
 using System.Globalization;
 using sdenum;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using nhibernateCor.Domain;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;

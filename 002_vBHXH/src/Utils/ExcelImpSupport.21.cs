@@ -12,7 +12,7 @@ using BRINENOR.Zaldezo.Signning;
 using nhibernateCor.Utils;
 using nhibernateCor.BLL;
 using Infragistics.Excel;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using vBHXH.Models;
 using OfficeOpenXml;
 using nhibernateCor.Domain;

@@ -11,7 +11,7 @@ using log4net;
 using NPOI.HSSF.UserModel;
 using System.Drawing;
 using vBHXH.FrmDanhMuc;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using OfficeOpenXml.Drawing;
 using vFactories.Lifetime;
 

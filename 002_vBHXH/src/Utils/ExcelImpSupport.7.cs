@@ -13,7 +13,7 @@ using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
 using PerpetuumSoft.Reporting.Data;
 using sdenum;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 
 namespace vBHXH.Utils
 {

@@ -11,7 +11,7 @@ using nhibernateCor.NHibernateProvider;
 using nhibernateHlp.NHibernateProvider;
 using vBHXH.Base;
 using Newtonsoft.Json;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using System.IO;
 using Ionic.Zip;
 using PerpetuumSoft.Reporting;

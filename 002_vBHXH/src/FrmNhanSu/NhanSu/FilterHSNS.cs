@@ -11,7 +11,7 @@ using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.IService;
 using vBHXH.Utils;
 using vBHXH.Base;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using vBHXH.Properties;
 
 namespace vBHXH.FrmNhanSu.NhanSu

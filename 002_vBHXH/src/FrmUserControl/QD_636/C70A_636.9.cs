@@ -10,7 +10,7 @@ using nhibernateCor.IService;
 using sdenum.NghiepVuBHXH;
 using vBHXH.Base;
 using vBHXH.Frm;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using vBHXH.Utils;
 
 namespace vBHXH.FrmUserControl.QD_636
