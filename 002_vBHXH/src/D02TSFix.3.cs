@@ -9,7 +9,7 @@ namespace vBHXH
     /// Grid definition for the D02-TS declaration. Most columns take their name from a domain
     /// property and are filled from personnel or salary records through Map_Column.
     /// </summary>
-    public class D02TSFix : Base.FunctionControlHasGrid
+    public partial class D02TSFix : Base.FunctionControlHasGrid
     {
         /// <summary>
         /// Cột của bảng

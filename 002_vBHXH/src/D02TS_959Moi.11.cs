@@ -26,7 +26,7 @@ using vBHXH.Repositories;
 
 namespace vBHXH
 {
-    public class D02TS_959Moi : FunctionControlHasGrid
+    public partial class D02TS_959Moi : FunctionControlHasGrid
     {
         /// <summary>
         /// This resolves hs_D02TS_959_dt property names to grid column keys, so the key strings

@@ -12,7 +12,7 @@ using vBHXH.Utils;
 
 namespace vBHXH
 {
-    public class D02TS_TK01_595 : FunctionControlHasGrid
+    public partial class D02TS_TK01_595 : FunctionControlHasGrid
     {
         private readonly Ins_chucvuService _chucvuSrv;
         private List<ns_chucvu> _chucVus;

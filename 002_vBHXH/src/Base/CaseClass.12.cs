@@ -9,7 +9,7 @@ using System.Net;
 
 namespace vBHXH.Base
 {
-    public static class CaseClass
+    public static partial class CaseClass
     {
         public static string LayTenBHYT(string ma_bv, string ma_tinh)
         {

@@ -5,7 +5,7 @@ namespace vBHXH.FrmUserControl
 {
     public partial class DanhSachToKhai : UserControl
     {
-        public class FileSign
+        public partial class FileSign
         {
             /// <summary>
             /// Path of one signed file.

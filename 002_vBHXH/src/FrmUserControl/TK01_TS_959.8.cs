@@ -13,7 +13,7 @@ namespace vBHXH.FrmUserControl
     using Frm;
     using Utils;
 
-public class TK01_TS_959 : FunctionControlHasGrid
+public partial class TK01_TS_959 : FunctionControlHasGrid
     {
         #region Khai báo
         private readonly FrmChiTietTK01_TS_PhuLuc _frmChiTiet;

@@ -7,7 +7,7 @@ namespace TestConnect
     /// Holds the fixed table of industry descriptions and their numeric codes; it keeps no state
     /// between calls.
     /// </summary>
-    public class TemplateData
+    public partial class TemplateData
     {
         /// <summary>
         /// NoInlining keeps this method as its own frame, so it always shows by name in stack

@@ -20,7 +20,7 @@ using vBHXH.Subsystems.QLHS.Dialog;
 
 namespace vBHXH.Utils
 {
-    public static class ExcelExporter
+    public static partial class ExcelExporter
     {
         /// <summary>
         /// Xuất danh sách D01 ra file excel theo mẫu

@@ -19,7 +19,7 @@ namespace vBHXH.Utils
     /// Fills embedded Excel templates and saves each result under Output\&lt;timestamp&gt;\ next to
     /// the executable. Cell positions are fixed to the template layouts and are zero-based.
     /// </summary>
-    public static class ExcelImpSupport
+    public static partial class ExcelImpSupport
     {
         /// <summary>
         /// NoInlining keeps each generator as its own frame in stack traces shown by the exception

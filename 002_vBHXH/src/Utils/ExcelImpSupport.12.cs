@@ -18,7 +18,7 @@ using static vBHXH.Frm.DangNhap;
 using vBHXH.Frm;
 namespace vBHXH.Utils
 {
-    public static class ExcelImpSupport
+    public static partial class ExcelImpSupport
     {
         #region Export excel v3
         [MethodImpl(MethodImplOptions.NoInlining)]

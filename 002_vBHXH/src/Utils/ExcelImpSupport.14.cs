@@ -16,7 +16,7 @@ using static vBHXH.Frm.DangNhap;
 
 namespace vBHXH.Utils
 {
-	public static class ExcelImpSupport
+	public static partial class ExcelImpSupport
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string Write_XLSX_ListToGrid_PGN_601<T>(string fileOutput, TemplateExcel enumTemplate, List<hs_PGN_601> inputObject, List<DictonaryWriteExcel> input,CommonDVi _commonDvi,string pathBarcode)

@@ -16,7 +16,7 @@ using nhibernateCor.Domain;
 using vBHXH.Models;
 namespace vBHXH.Utils
 {
-    public static class ExcelImpSupport
+    public static partial class ExcelImpSupport
     {
         #region ---A. D02_TS------------------------
         /// <summary>

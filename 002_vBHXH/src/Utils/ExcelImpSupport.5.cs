@@ -20,7 +20,7 @@ namespace vBHXH.Utils
     /// Static helper that fills an embedded Excel template with D02-TS benefit records and saves it
     /// under the application's ExportExcel folder.
     /// </summary>
-    public static class ExcelImpSupport
+    public static partial class ExcelImpSupport
     {
         /// <summary>
         /// Copies the template for enumTemplate to

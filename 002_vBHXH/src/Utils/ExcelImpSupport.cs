@@ -11,7 +11,7 @@ namespace vBHXH.Utils
   /// Opens an .xls workbook with NPOI or an .xlsx one with EPPlus, and returns one worksheet chosen
   /// by position or by name.
   /// </summary>
-  public static class ExcelImpSupport
+  public static partial class ExcelImpSupport
   {
     // 2003
     [MethodImpl(MethodImplOptions.NoInlining)]

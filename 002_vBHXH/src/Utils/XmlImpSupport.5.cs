@@ -10,7 +10,7 @@ namespace vBHXH.Utils
     /// <summary>
     /// Builds submission files for the social insurance agency from claim rows.
     /// </summary>
-    public static class XmlImpSupport
+    public static partial class XmlImpSupport
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static string Write_XML_M01B_HSB_166(string fileOutput, List<hs_M01_HSB_166_dt> list_dt, hs_M01_HSB_166_ms hs_ms, kykekhai kykekhai)

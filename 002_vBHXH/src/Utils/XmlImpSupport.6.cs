@@ -14,7 +14,7 @@ namespace vBHXH.Utils
    /// Builds the upload XML files. Each method writes one file and returns its full path, or null
    /// after reporting an error.
    /// </summary>
-   public static class XmlImpSupport
+   public static partial class XmlImpSupport
     {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -18,7 +18,7 @@ using System.Reflection;
 
 namespace vBHXH.Utils
 {
-     public static class ExcelImpSupport
+     public static partial class ExcelImpSupport
     {
         #region Fortmat
 
