@@ -25,9 +25,6 @@ namespace vBHXH
 {
     public partial class CapTheMau01 : FunctionControlHasGrid
     {
-        private DataTable TableNhanSu;
-        private PropertyDefault<CapTheMau01_dt> _mapName;
-        private List<ns_hosonhansu> _lstNhanSus;
 
         #region "THỤ"
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -148,8 +145,6 @@ namespace vBHXH
         }
 
 
-        public UltraGrid ugDanhSach;
-        private UltraTextEditor txtDenThang;
 
        
     }

@@ -28,11 +28,6 @@ namespace vBHXH
 {
     public partial class D02TS_959Moi : FunctionControlHasGrid
     {
-        /// <summary>
-        /// This resolves hs_D02TS_959_dt property names to grid column keys, so the key strings
-        /// follow the property names.
-        /// </summary>
-        PropertyDefault<hs_D02TS_959_dt> _mapName;
         #region Event Controls
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ugDanhSach_AfterCellUpdate(object sender, CellEventArgs e)

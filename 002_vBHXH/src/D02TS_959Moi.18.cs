@@ -16,7 +16,6 @@ namespace vBHXH
 {
     public partial class D02TS_959Moi : FunctionControlHasGrid
     {
-        public delegate void CustomHandler(object sender, DataChangeEventArgs dataChange);
         /// <summary>
         /// Carries the IDs of the linked records, the affected grid row and its state to whoever
         /// handles the change.

@@ -16,9 +16,6 @@ namespace vBHXH
 {
     public partial class D02TS_959_Moi : FunctionControlHasGrid
     {
-        private ns_hosonhansu ns;
-        private PropertyDefault<hs_D02TS_959_dt> _mapName = new PropertyDefault<hs_D02TS_959_dt>();
-        private PropertyDefault<ns_hosonhansu_Luong> _mapHSNS_Luong = new PropertyDefault<ns_hosonhansu_Luong>();
       
         /// <summary>
         /// Copies allowance and wage figures from a declaration row onto the salary record. Names

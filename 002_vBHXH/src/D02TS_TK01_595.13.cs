@@ -21,13 +21,6 @@ namespace vBHXH
 {
     public partial class D02TS_TK01_595 : FunctionControlHasGrid
     {
-        string key = null;
-        PropertyDefault<hs_D02TS_595_dt> _mapName;
-        bool dasua = false;
-        bool daSuaToBia;
-        bool daSuaToRoi;
-        public bool ThuTuc600 = false;
-        Infragistics.Win.UltraWinEditors.UltraNumericEditor txtsotheBHYT;
         private void ugDanhSach_AfterCellUpdate(object sender, CellEventArgs e)
         {
             UltraGridRow activeRow = e.Cell.Row;

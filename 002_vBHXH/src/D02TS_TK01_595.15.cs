@@ -11,7 +11,6 @@ namespace vBHXH
 {
     public partial class D02TS_TK01_595 : FunctionControlHasGrid
     {
-    	private PropertyDefault<hs_D02TS_595_dt> _mapName = new PropertyDefault<hs_D02TS_595_dt>();
         #region Customize functionality
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void loadlist(UltraGridRow row)

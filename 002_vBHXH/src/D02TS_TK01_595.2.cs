@@ -14,10 +14,6 @@ namespace vBHXH
 {
     public partial class D02TS_TK01_595 : FunctionControlHasGrid
     {
-        private readonly Ins_chucvuService _chucvuSrv;
-        private List<ns_chucvu> _chucVus;
-        private PropertyDefault<hs_D02TS_595_dt> _mapName;
-        public UltraGrid ugDanhSach;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void LoadChucVu()

@@ -62,17 +62,7 @@ namespace vBHXH
             // The caller's instance is replaced only when the rebuilt record differs.
             ns = !ns.Equals(newRec) ? newRec : ns;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private void txtToRoi_ValueChanged(object sender, EventArgs e)
-        {
-            daSuaToRoi = true;
-        }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private void txtToBia_ValueChanged(object sender, EventArgs e)
-        {
-            daSuaToBia = true;
-        }
        
         #endregion
     }

@@ -21,22 +21,6 @@ namespace vBHXH.Base
 {
     public static partial class CaseClass
     {
-        /// <summary>
-        /// Yields only the first element seen for each key and keeps the source order. Example:
-        /// keys 1, 2, 1, 3 yield the elements at positions 0, 1 and 3. Evaluation is deferred, so
-        /// nothing runs until the result is enumerated.
-        /// </summary>
-        public static IEnumerable<TSource> DistinctBy<TSource, TKey>(this IEnumerable<TSource> source, Func<TSource, TKey> keySelector)
-        {
-            var knownKeys = new HashSet<TKey>();
-            foreach (TSource element in source)
-            {
-                // HashSet.Add returns false for a key that is already present, so later duplicates
-                // are skipped. At most one element with a null key gets through.
-                if (knownKeys.Add(keySelector(element)))
-                    yield return element;
-            }
-        }
         public static ValueList VlstMoiQuanHe()
         {
             return CreateValueList(lstMoiQuanHe, "Ma_MoiQuanHe", "Ten_MoiQuanHe");

@@ -32,8 +32,6 @@ namespace vBHXH.Frm
     {
         #region "Excel"
 
-        private ValueList list;
-        public string FileName { get; set; }
 
         #endregion
 

@@ -18,9 +18,6 @@ namespace vBHXH.Frm
 {
     public partial class frmLayDuLieuBHXH : FGiaoDienMau
     {
-        PropertyDefault<ns_hosonhansu> map = new PropertyDefault<ns_hosonhansu>();
-        PropertyDefault<hoso_laodongVN> _map_hsld = new PropertyDefault<hoso_laodongVN>();
-        public IDictionary<string, qualaza.InputType> InputValidate { get; set; }
 
         #region Lấy hồ sơ BHXH
 

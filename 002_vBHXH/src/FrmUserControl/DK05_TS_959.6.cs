@@ -13,7 +13,6 @@ namespace vBHXH.FrmUserControl
     {
         #region Grid
         #region nhanSu
-        readonly PropertyDefault<hs_DK05TS_959_dt> _mapName = new PropertyDefault<hs_DK05TS_959_dt>();
         /// <summary>
         /// Grid
         /// </summary>

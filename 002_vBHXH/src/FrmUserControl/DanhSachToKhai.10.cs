@@ -20,11 +20,7 @@ namespace vBHXH.FrmUserControl
     {
         #region D04-959
 
-        private readonly Ihs_DK04_959_dtService _hsDK04Service;
-        private readonly Ihs_DK04_959_msService _ihsDK04msService;
-        private hs_DK04_959_ms dk04ms959;
         
-        private CommonDVi _CommonDvi;
 
         /// <summary>
         /// This preview export normalises name, birth date, amount, payment date and commune, then

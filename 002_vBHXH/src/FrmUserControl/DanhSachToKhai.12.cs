@@ -12,16 +12,6 @@ namespace vBHXH.FrmUserControl
 {
 	public partial class DanhSachToKhai : UserControl
     {
-        private readonly Ihs_C70B_HD_PA_Muc1_959_dtService _ihsC70BHD_PA1_Service;
-        private readonly Ihs_C70B_HD_PA_Muc2_959_dtService _ihsC70BHD_PA2_Service;
-        private readonly Ihs_C70B_HD_PB_Muc1_959_dtService _ihsC70BHD_PB1_Service;
-        private readonly Ihs_C70B_HD_PB_Muc2_959_dtService _ihsC70BHD_PB2_Service;
-        private readonly Ihs_C70B_HD_PC_959_dtService _ihsC70BHD_PC_Service;
-        private readonly Ihs_C70B_HD_PE_959_dtService _ihsC70BHD_PE_Service;
-        private readonly Ihs_C70B_HD_PA_959_msService _ihsC70BHD_PA_msService;
-        private readonly Ihs_C70B_HD_PB_959_msService _ihsC70BHD_PB_msService;
-        private readonly Ihs_C70B_HD_PC_959_msService _ihsC70BHD_PC_msService;
-        private CommonDVi _CommonDvi;
 
 		
 		/// <summary>

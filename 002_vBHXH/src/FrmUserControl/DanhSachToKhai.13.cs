@@ -23,9 +23,6 @@ namespace vBHXH.FrmUserControl
 {
     public partial class DanhSachToKhai : UserControl
     {
-        private readonly Ihs_TK01TS_595_dtService _hstk01595Sv;
-        private readonly IThanhVien_595Service _thanhvienSv;
-        private CommonDVi _CommonDvi;
 
         /// <summary>
         /// NoInlining keeps this method in its own stack frame, so MethodBase.GetCurrentMethod() in

@@ -31,21 +31,13 @@ namespace vBHXH.FrmUserControl
 {
     public partial class DanhSachToKhai : UserControl
     {
-        private readonly Ihs_D01TS_595_dtService _hsD01TS595Sv;
 
-        private readonly Ihs_D01TS_595_msService _hsD01TS595msSv;
 
-        private readonly Ihs_DNHDKCBService _ihs_DNHDKCBService;
 
-        private readonly Ihs_M05A_HSB_DSBenhNNService _ihs_M05A_HSB_DSBenhNNService;
 
-        private readonly Ihs_M05A_HSB_DSDonViService _ihs_M05A_HSB_DSDonViService;
 
-        private readonly Ihs_M05A_HSB_DSTaiNanLDService _ihs_M05A_HSB_DSTaiNanLDService;
 
-        private readonly Ihs_M05A_HSB_NoiDungService _ihs_M05A_HSB_NoiDungService;
 
-        private CommonDVi _CommonDvi;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private string D01TS_595_ExportXML(kykekhai kykekhai, string namefile)

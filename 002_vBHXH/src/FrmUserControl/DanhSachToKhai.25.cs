@@ -17,41 +17,20 @@ namespace vBHXH.FrmUserControl
 {
     public partial class DanhSachToKhai : UserControl
     {
-        private readonly Ihs_BBTT_dtService _hs_BBTT_dtSrv;
 
-        private readonly Idm_tinhService _tinhSrv;
 
-        private readonly Idm_benhvienService _dm_benhvienSrv;
 
-        private readonly Ihs_C83HDService _hs_C83hdsrv;
 
-        private readonly IhosoService _hosoSrv;
 
-        private readonly Ihs_C04TSService _hopdongBaohiemXhSrv;
 
-        private readonly Ihs_D03TS_dtService _hs_D03TS_dtSrv;
 
-        private readonly Ihs_D03TS_msService _hs_D03TS_msSrv;
 
-        private readonly Ihs_D07TS_dtService _hs_D07TS_dtSrv;
-        private bool _export;
 
-        private thongtincongty _thongtincty;
 
-        private hs_C83HD _hsC83Hd;
 
-        private hs_D03TS_ms _hsD03TsMs;
 
-        private hs_D07TS_dt _hsD07TS;
 
-        private PhieuGiaoNhanThamSo _thamSoPhieuGiaoNhan;
 
-        private ReportManager reportManager1;
-        private FileReportSlot rptC83_HD;
-        private FileReportSlot rptC04_TS;
-        private FileReportSlot rptD03TS_HS;
-        private FileReportSlot rptBBTT_BHYT;
-        private FileReportSlot rptHoSo_D07TS;
 
 
         /// <summary>

@@ -45,7 +45,6 @@ namespace vBHXH.FrmUserControl
 {
     public partial class DanhSachToKhai : UserControl
     {
-        private readonly Ihs_D03TS_msService _hs_D03TS_msSrv;
 
         #region Load bieu mau c03ts_dtk1935  (Tờ khai thay đổi)
 

@@ -20,35 +20,10 @@ namespace vBHXH.FrmUserControl
     public partial class DanhSachToKhai : UserControl
     {
         #region ========== Constructor ==========
-        private readonly IthanhphoService _thanhphoSrv;
-        private readonly Ihs_C65HD_dtService _hsC65HdDtSrv;
-        private readonly Ihs_11AHSB_dtService _hs11AhsbDtSrv;
-        private readonly Ihs_05BHSB_dtService _hs05BhsbDtSrv;
-        private readonly Ihs_11BHSB_dtService _hs11BhsbDtSrv;
-        private readonly Ihs_05AHSB_dtService _hs05AHSBdtSrv;
-        private readonly Ihs_02BHKV_dtService _hs02BhkvDtSrv;
-        private readonly Ihs_02BHKV_msService _hs02BhkvMsSrv;
-        private readonly Idm_quocgiaService _dmQuocgiaService;
-        private readonly Ihs_TK01TS_dtService _hs_TK01TS_dtSrv;
-        private readonly Ihs_TK01TS_poService _hs_TK01TS_poSrv;
-        private readonly Ins_dantocService _ns_dantocSrv;
-        private readonly Ins_chucvuService _ns_chucvuSrv;
-        private readonly Ins_hopdongService _ns_hopdongSrv;
 
-        private bool _export;
-        private thongtincongty _thongtincty;
-        private PhieuGiaoNhanThamSo _thamSoPhieuGiaoNhan;
 
 
         #region FileReportSloy
-        PerpetuumSoft.Reporting.Components.ReportManager reportManager1;
-        PerpetuumSoft.Reporting.Components.FileReportSlot rptC65HD;
-        PerpetuumSoft.Reporting.Components.FileReportSlot rpt5bSHB;
-        PerpetuumSoft.Reporting.Components.FileReportSlot rpt11aSHB;
-        PerpetuumSoft.Reporting.Components.FileReportSlot rpt11bHSB;
-        PerpetuumSoft.Reporting.Components.FileReportSlot rpt5aSHB;
-        PerpetuumSoft.Reporting.Components.FileReportSlot rpt02BHKV;
-        PerpetuumSoft.Reporting.Components.FileReportSlot rptTK01TS;
 
         #endregion
         #endregion

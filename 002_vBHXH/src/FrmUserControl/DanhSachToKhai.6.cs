@@ -11,8 +11,6 @@ namespace vBHXH.FrmUserControl
 {
     public partial class DanhSachToKhai : UserControl
     {
-        readonly nhibernateCor.IService.Ihs_D01bTS_msService _hs_D01bTS_msSrv;
-        private Utils.CommonDVi _CommonDvi;
         /// <summary>
         /// Writes one claimant's D01b record for the period into the D01b template and returns what
         /// the writer returns, or an empty string when no record exists.

@@ -15,8 +15,6 @@ namespace vBHXH.FrmUserControl
 {
     public partial class DanhSachToKhai : UserControl
     {
-        private readonly Ihs_TK01TS_959_dtService _hs_TK01TS_959_dtSrv;
-        private CommonDVi _CommonDvi;
 
         /// <summary>
         /// Builds the export for one filing period and returns a file path: the single workbook's

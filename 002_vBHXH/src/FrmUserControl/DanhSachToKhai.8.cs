@@ -13,10 +13,6 @@ namespace vBHXH.FrmUserControl {
     ///     usercontroller load danh sách tờ khai
     /// </summary>
     public partial class DanhSachToKhai : UserControl {
-        private readonly Ihs_C15aTS_msService _hs_C15aTS_msSrv;
-        private readonly Ihs_03a_DSCLTH_dtService _hs03ADsclthDtSrv;
-        private readonly Ihs_D05TS_959_dtService _ihsD05ts959Service;
-        private CommonDVi _CommonDvi;
         /// <summary>
         /// Builds the monthly-beneficiary workbook for one filing period; the result is whatever
         /// the Excel writer returns, or an empty string when the service gives back null.

@@ -19,14 +19,6 @@ namespace vBHXH.FrmUserControl
 {
     public partial class MS1_595 : FunctionControlHasGrid
     {
-        private readonly Ihs_MS1_595_dtService _DTSrv;    
-        private readonly Ins_hosonhansuService _nsHosonhansuSrv;
-        private readonly Ins_phongbanService _nsPhongBanSrv;
-        private readonly Ins_hosonhansu_GiaDinhService _nsgiadinhsrv;
-        private IThanhVien_595Service thanhvienSrv;
-        private List<string> listkey = new List<string>();
-        private string key;
-        private PropertyDefault<hs_MS1_595_dt> _mapName = new PropertyDefault<hs_MS1_595_dt>();
 
         private void uG_TK01_595_CellListSelect(object sender, CellEventArgs e)
         {

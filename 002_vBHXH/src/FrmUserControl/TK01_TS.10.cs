@@ -15,9 +15,7 @@ namespace vBHXH.FrmUserControl
 {
     public partial class TK01_TS : FunctionControlHasGrid
     {
-        int _keyRow = 0;
 
-        PropertyDefault<hs_TK01TS_dt> _mapName;
 
         /// <summary>
         /// Runs once per new grid row. The row gets a zero in one cell and the next running number

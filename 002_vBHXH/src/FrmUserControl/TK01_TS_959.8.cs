@@ -16,10 +16,7 @@ namespace vBHXH.FrmUserControl
 public partial class TK01_TS_959 : FunctionControlHasGrid
     {
         #region Khai báo
-        private readonly FrmChiTietTK01_TS_PhuLuc _frmChiTiet;
-        private Dictionary<int, IList<hs_TK01TS_po>> _dictionaryhsChiTiet;
 
-        private UltraGrid uG_TK01_959;
         #endregion
 
 

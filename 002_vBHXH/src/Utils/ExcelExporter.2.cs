@@ -59,40 +59,6 @@ namespace vBHXH.Utils
 
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static void Write_Excel_Row<T>(string v, T entity, IList<DictonaryWriteExcel> mapHeader, OfficeOpenXml.ExcelWorksheet wSheet, int startIndex, params string[] ignoreProperties)
-        {
-            // Properties are read by name through reflection. A map entry that names no property
-            // of the entity throws.
-            mapHeader.Where(x => x.Entity == v && !ignoreProperties.Contains<string>(x.DONVI_GUI_BTC)).ToList().ForEach(x =>
-            {
-                if (x.type == typeof(string).Name)
-                    wSheet.Cells[startIndex, x.ExcelSheetCol].Value = entity.GetType().GetProperty(x.DONVI_GUI_BTC).GetValue(entity) ?? "";
-                else
-                    wSheet.Cells[startIndex, x.ExcelSheetCol].Value = entity.GetType().GetProperty(x.DONVI_GUI_BTC).GetValue(entity);
-            });
-
-            if (entity.GetType() == typeof(nhibernateCor.Domain.C70A_636_dt))
-            {
-                // Merged cells get their height measured against the summed width of both columns.
-                // Unmerged cells use only their own column's width.
-                if (wSheet.Cells[startIndex, 5].Merge)
-                {
-                    //SỐ SỔ + HỌ TÊN
-                    double maxColWidth = wSheet.Column(5).Width + wSheet.Column(6).Width;
-                    wSheet.SetUpHeightRow(startIndex, 5, maxColWidth);
-                }
-                if (wSheet.Cells[startIndex, 7].Merge)
-                {
-                    double maxColWidth = wSheet.Column(7).Width + wSheet.Column(8).Width;
-
-                    wSheet.SetUpHeightRow(startIndex, 7, maxColWidth);
-                }
-
-                wSheet.SetUpHeightRow(startIndex, 9, wSheet.Column(9).Width);
-                wSheet.SetUpHeightRow(startIndex, 10, wSheet.Column(10).Width);
-            }
-        }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static void Write_Excel_Row_NPOI<T>(string v, T entity, IList<DictonaryWriteExcel> mapHeader, NPOI.SS.UserModel.ISheet wSheet, int startIndex, params string[] ignoreProperties)
         {
             mapHeader.Where(x => x.Entity == v && !ignoreProperties.Contains<string>(x.DONVI_GUI_BTC)).ToList().ForEach(x =>
@@ -103,19 +69,6 @@ namespace vBHXH.Utils
                     wSheet.SetCellNPOI(startIndex, x.ExcelSheetCol, entity.GetType().GetProperty(x.DONVI_GUI_BTC).GetValue(entity));
             });
 
-        }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static void Write_Excel_Row_NPOI<T>(string v, T entity, Dictionary<int, string> mapHeader, NPOI.SS.UserModel.ISheet wSheet, int index, params string[] ignoreProperties)
-        {
-            mapHeader.Where(x => !ignoreProperties.Contains<string>(x.Value)).ToList().ForEach(x =>
-            {
-                // Columns 33 and 35 are written as numbers. The cast throws if the property is
-                // null or not a double.
-                if (x.Key == 33 || x.Key == 35)
-                    wSheet.SetCellNPOI(index, x.Key, (double)entity.GetType().GetProperty(x.Value).GetValue(entity));
-                else
-                    wSheet.SetCellNPOI(index, x.Key, entity.GetType().GetProperty(x.Value).GetValue(entity)?.ToString(), false, true);
-            });
         }
         /// <summary>
         /// Cập nhập lại height của column mặc định trước khi ghi dữ liệu vào cell. Xét nếu nội dung dài hơn height hiện tại thì set lại. SỐ SỔ +Họ Tên

@@ -15,9 +15,6 @@ namespace vBHXH.FrmUserControl.QD_166_2019
 {
     public partial class M01_HSB_166 : FunctionControlHasGrid
     {
-        PropertyDefault<hs_M01_HSB_166_dt> _mapName = new PropertyDefault<hs_M01_HSB_166_dt>();
-        List<dm_NganHang> dmNganHang;
-        List<dm_NhomHuongC2> dmNhomHuong;
 
         /// <summary>
         /// Builds the dropdown for the cell just activated, so each row offers only the choices

@@ -349,9 +349,6 @@ namespace vBHXH.FrmUserControl.QD_166_2019
         }
         #endregion
 
-        public delegate void CustomHandlerClearDT();
-        public delegate void CustomHandlerOpenDT(string id, string loai);
-        public delegate void SendDatatableToGrid(DataTable dtOmDau, DataTable dtThaiSan, DataTable dtDuongSuc);
         List<dm_NganHang> dmNganHang;
         List<dm_NhomHuongC2> dmNhomHuong;
         bool editname = false;

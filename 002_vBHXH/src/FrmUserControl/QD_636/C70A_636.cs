@@ -241,21 +241,15 @@ namespace vBHXH.FrmUserControl.QD_636
         #endregion
 
         #region CustomsEvent        
-        public delegate void CustomHandler();
         public event CustomHandler ChangeData = null;
-        public delegate void C70ADetail(int val, DataRow Datarow);
         public event C70ADetail c70adetail = null;
 
-        public delegate void CustomHandlerCopy(ref C70A_636_dt dr);
         public event CustomHandlerCopy SaoChepToTab = null;
 
-        public delegate void CustomHandlerClearDT();
         public event CustomHandlerClearDT cleardt = null;
 
-        public delegate void CustomHandlerOpenDT();
         public event CustomHandlerOpenDT opendt = null;
 
-        public delegate DataTable SendDatatableToGrid(DateTime tungay, DateTime denngay);
         public event SendDatatableToGrid SetDataForGridByKey = null;
 
         #endregion
