@@ -1,7 +1,5 @@
 using Infragistics.Win.UltraWinGrid;
 using vBHXH.Utils;
-using vBHXH.NghiepVu.ThuTuc;
-using ExportToExcel;
 using Infragistics.Win.UltraWinTabControl;
 using vBHXH.Base;
 using Infragistics.Win;

@@ -9,15 +9,10 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win.UltraWinTabControl;
 using nhibernateCor.IService;
-using sd.data;
 using Infragistics.Win;
 using nhibernateHlp;
 using vBHXH.Frm;
-using vBHXH.HT;
-using vBHXH.Hpd;
 using vBHXH.Base;
-using vBHXH.KTGU_MSG;
-using vBHXH.Rpt.RptDK;
 using vBHXH.Utils;
 
 namespace vBHXH

@@ -7,7 +7,6 @@ using NHibernate.Cfg;
 using NHibernate.Criterion;
 using Infragistics.Win.UltraWinGrid;
 using log4net;
-using Microsoft.Office.Interop.Word;
 using nhibernateCor;
 using vBHXH.Base;
 using vBHXH.Utils;

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
-using nhibernateCor.Logic;
 using vBHXH.Base;
 using vBHXH.Frm;
 using vBHXH.Utils;

@@ -13,8 +13,6 @@ using System.Runtime.CompilerServices;
 using Infragistics.Win;
 using AppLimit.CloudComputing.SharpBox;
 using System.Linq.Expressions;
-using vBHXH.Frm.HanhChinhSuKien;
-using nhibernateCor.Service;
 using vBHXH.Base;
 
 namespace vBHXH

@@ -4,13 +4,11 @@ using System.Collections.Generic;
 using System.Linq;
 using vBHXH.Base;
 using vBHXH.Frm;
-using vBHXH.Reports;
 using vBHXH.Utils;
 using nhibernateCor.IService;
 using nhibernateCor.Domain;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using vBHXH.Params;
 
 namespace vBHXH
 {

@@ -4,20 +4,14 @@ using System.Data;
 using System.Windows.Forms;
 using nhibernateCor.Domain;
 using vBHXH.Base;
-using vBHXH.Fun;
 using vBHXH.Utils;
 using log4net;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
 using System.Linq;
-using nhibernateCor.Dao;
 using vBHXH.Frm;
 using Infragistics.Win;
-using nhibernateHlp.Domain;
-using Dao.ThuaSang;
-using vBHXH.Base.Dialog;
 using System.Data.SqlClient;
-using vBHXH.ThuaSang;
 using vBHXH;
 
 

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using vBHXH.Utils;
-using sdData;
 using vBHXH.Base;
 using nhibernateCor.Domain;
 

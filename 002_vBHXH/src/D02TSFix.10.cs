@@ -6,7 +6,6 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
-using vBHXH.Bangketonghop;
 using vBHXH.Base;
 using vBHXH.Utils;
 

@@ -1,12 +1,9 @@
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
-using SD;
 using vBHXH.Utils;
 using System.Data;
 using System.Drawing.Printing;
 using vBHXH.Base;
-using vBHXH.D02TSData;
-using vBHXH.SD.Data.Temp;
 
 namespace vBHXH
 {

@@ -5,7 +5,6 @@ using vBHXH.Utils;
 using System.Windows.Forms;
 using System.Data;
 using vBHXH.Base;
-using SD.Ivan.Data;
 using nhibernateCor.Domain;
 using tEmJcLITC8aeWAqhPA;
 namespace vBHXH

@@ -13,8 +13,6 @@ using nhibernateCor.IService;
 using nhibernateDa;
 using vBHXH.Base;
 using vBHXH.Frm;
-using vBHXH.Frm.ListForm;
-using vBHXH.Frm.TKhai;
 using vBHXH.Utils;
 using Rectangle = System.Drawing.Rectangle;
 

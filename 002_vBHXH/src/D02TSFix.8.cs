@@ -1,13 +1,9 @@
 namespace vBHXH
 {
     using Base;
-    using DataServices;
-    using EnumBiz;
     using Frm;
     using Infragistics.Win.UltraWinGrid;
     using nhibernateCor.Domain;
-    using PropertyBiz;
-    using PropertyClass;
     using System;
     using System.Collections.Generic;
     using System.Data;

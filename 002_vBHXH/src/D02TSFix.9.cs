@@ -11,7 +11,6 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using vBHXH.Base;
 using nhibernateDa;
-using vBHXH.Provider;
 
 namespace vBHXH
 {

@@ -1,9 +1,7 @@
 using NHibernate;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
-using nhibernateCor.Mapper;
 using System;
-using Utils;
 using vBHXH.Base;
 using vBHXH.Frm;
 using Infragistics.Win;
@@ -11,11 +9,9 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
 using vBHXH.Utils;
 using System.IO;
-using Model;
 using PerpetuumSoft.Reporting.DOM;
 using PerpetuumSoft.Reporting.Component;
 using PerpetuumSoft.Reporting.Chart;
-using PerpetuumSoft.Framework.Drawing;
 using Infragistics.Documents.Excel;
 using PerpetuumSoft.Reporting.FormatProviders;
 

@@ -7,11 +7,8 @@ using Infragistics.Documents.Excel;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
 using nhibernateHlp;
-using NHibernate.Expression;
 using vBHXH.Base;
-using vBHXH.Main;
 using vBHXH.Utils;
-using HSNS = sdenum.Domain.HSNS;
 using System.Runtime.CompilerServices;
 
 namespace vBHXH

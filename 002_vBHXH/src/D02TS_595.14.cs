@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using nhibernateCor.Domain;
 using System.Reflection;
 using vBHXH.Utils;
-using vBHXH.Library;
 using System.Linq.Expressions;
 using sdenum;
 

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using vBHXH.Base;
 using vBHXH.Utils;
-using vBHXH.File;
 using nhibernateCor.Domain;
 using Infragistics.Win.UltraWinGrid;
 

@@ -5,18 +5,10 @@ using System.Windows.Forms;
 using NHibernate;
 using NHibernate.Criterion;
 using nhibernateCor.Domain;
-using nhibernateCor.nQuanLyThuKy;
-using nhibernateCor.Object;
 using qualaza;
 using vBHXH.Base;
-using vBHXH.Function;
-using vBHXH.Object;
 using vBHXH.Utils;
-using VssAttribute;
-using VssFunction;
 using sdenum;
-using Msg = sdutility.Msg;
-using NumberProcess = vBHXH.Utils.NumberProcess;
 using System.Linq.Expressions;
 namespace vBHXH
 {

@@ -8,11 +8,9 @@ using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
 using Infragistics.Documents.Excel;
 using log4net;
-using nhibernateCor.Services;
 using sdenum;
 using vBHXH.Base;
 using vBHXH.Frm;
-using vBHXH.sdservice;
 using vBHXH.Utils;
 
 namespace vBHXH

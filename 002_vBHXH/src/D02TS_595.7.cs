@@ -6,14 +6,9 @@ using nhibernateDa;
 using vBHXH.Base;
 using vBHXH.Utils;
 using nhibernateCor.Domain;
-using vBHXH.Utils.Reports;
-using vBHXH.Utils.Reports.FromSource;
-using nhibernateDa.Service;
 using System.Resources;
 using System.Runtime.CompilerServices;
 using nhibernateCor;
-using vBHXH.Utils.SD_Sign;
-using sdData.DAO;
 using System.Net.NetworkInformation;
 
 namespace vBHXH

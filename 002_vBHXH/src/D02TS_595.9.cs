@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using log4net;
-using TabOrder;
 using nhibernateCor.Domain;
 using nhibernateDa;
 using vBHXH.Base;

@@ -5,7 +5,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinStatusBar;
 
 using vBHXH.Utils;
-using sddata.Common;
 using vBHXH.Base;
 using nhibernateCor.Domain;
 

@@ -5,17 +5,8 @@ using System.Windows.Forms;
 using vBHXH.Base;
 using vBHXH.Utils;
 using Infragistics.Win.UltraWinGrid;
-using nhibernateFnc.Domain;
-using nhibernateFnc.ServiceInterface;
-using nhibernateFnc.Service;
 using System.Data.SqlClient;
 using nhibernateCor.Domain;
-using nhibernateCor.ServiceInterface;
-using nhibernateCor.Service;
-using SDSql;
-using SDLib;
-using SDData;
-using SDControl;
 
 
 namespace vBHXH

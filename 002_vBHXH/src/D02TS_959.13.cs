@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using nhibernateCor.Domain;
-using nhibernateHlp.NHibernateHlp.Repository.Impl;
-using nhibernateCor.Domain.Repository.Interface;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using vBHXH.Utils;
@@ -12,7 +10,6 @@ using Infragistics.Documents.Excel;
 using vBHXH.Properties;
 using System.IO;
 using PerpetuumSoft.Reporting.DOM;
-using nhibernateCor.NHibernateCore.MapXml;
 using PerpetuumSoft.Reporting.Data;
 using sdenum;
 

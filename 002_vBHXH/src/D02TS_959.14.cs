@@ -12,7 +12,6 @@ using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using vBHXH.Base;
-using vBHXH.Class;
 using vBHXH.Frm;
 using vBHXH.Utils;
 

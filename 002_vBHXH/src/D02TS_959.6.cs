@@ -11,10 +11,7 @@ using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using System.Data;
-using  Hselect=nhibernateCor.Hibernate.hmlSelect;
 using Infragistics.Win;
-using vBHXH.Frm.FrCommonControl;
-using Ext=nhibernateCor.ExtentionMethod;
 
 namespace vBHXH
 {

@@ -10,7 +10,6 @@ using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using sdenum;
 using vBHXH.Base;
-using vBHXH.Controllers;
 using vBHXH.Frm;
 using vBHXH.Utils;
 

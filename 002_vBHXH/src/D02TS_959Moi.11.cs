@@ -6,23 +6,14 @@ using System.Windows.Forms;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
 using vBHXH.Base;
-using vBHXH.BHXHService;
-using vBHXH.Function;
-using vBHXH.Function.BaseRep;
 using vBHXH.Properties;
 using vBHXH.Utils;
-using vKeKhaiBHXH.Function;
-using vKeKhaiBHXH.Function.BaseRep;
-using Convert = vBHXH.Utils.Convert;
 using nhibernateCor;
 using nhibernateCor.Domain;
 using Infragistics.Win.UltraWinEditors;
 using NHibernate.Exceptions;
 using NHibernate.Mapping;
 using vBHXH;
-using vBHXH.BaseFunction;
-using vBHXH.BaseReports;
-using vBHXH.Repositories;
 
 namespace vBHXH
 {

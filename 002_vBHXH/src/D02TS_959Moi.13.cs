@@ -8,16 +8,11 @@ using System.Drawing;
 using vBHXH.Utils;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using dotnetSimpleRichEditor;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Documents.Excel;
-using Library.BaseForm;
-using vBHXHEdoc;
-using vBHXH.LOGIN_WS_EDOC;
-using nhibernateMux.Business;
 using System.Runtime.CompilerServices;
 
 namespace vBHXH

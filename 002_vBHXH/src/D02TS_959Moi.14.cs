@@ -6,14 +6,10 @@ using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
-using nhibernateCor.Model;
 using Infragistics.Win.UltraWinMaskedEdit;
 using vBHXH.Base;
-using vBHXH.D02TS;
-using vBHXH.Extension;
 using vBHXH.Frm;
 using vBHXH.Utils;
-using vBHXH.Utils.excel;
 
 namespace vBHXH
 {

@@ -9,33 +9,19 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
-using Lib.Net.ServiceBHXH;
-using nhibernateCor.DAO;
 using nhibernateCor.Domain;
 using NHibernate;
-using NHibernate.Expression;
 using PerpetuumSoft.Reporting.DOM;
 using PerpetuumSoft.Reporting.Export;
 using PerpetuumSoft.Reporting.Export.Pdf;
 using PerpetuumSoft.Reporting.OpenXmlExport;
-using Security.KeyManagement;
-using TreeGridItem=vBHXH.Base.TreeGridItem;
-using nhibernateCor.nhmodel;
-using vBHXH.Rules;
-using vBHXH.TabOrder;
 
 using Infragistics.Win;
 
-using ns.Common;
 
 using vBHXH.Base;
-using vBHXH.EComm;
 using DocumentFormat.OpenXml;
-using nhibernateHlp.Domain;
-using nhibernateHlp.nhmodel;
 using vBHXH.Utils;
-using vBHXH.Utils.Common;
-using vBHXH.VssWS;
 
 #endregion
 

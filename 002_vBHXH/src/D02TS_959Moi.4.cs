@@ -9,9 +9,7 @@ using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using sdenum;
 using vBHXH.Base;
-using vBHXH.DanhMuc;
 using vBHXH.Frm;
-using vBHXH.Infragistics;
 using vBHXH.Utils;
 
 namespace vBHXH

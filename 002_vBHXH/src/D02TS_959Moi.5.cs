@@ -2,15 +2,10 @@ using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
-using nhibernateCor.Iesi.Collections.Generic;
 using nhibernateHlp;
 using PerpetuumSoft.Reporting.Data;
 using PerpetuumSoft.Reporting.DOM;
 using vBHXH.Base;
-using vBHXH.BHYT.DanDong;
-using vBHXH.Reports.Controls;
-using vBHXH.Reports.Controls.Properties;
-using vBHXH.Services;
 using vBHXH.Utils;
 
 namespace vBHXH

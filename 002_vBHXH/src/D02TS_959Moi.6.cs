@@ -6,22 +6,16 @@ using System.Windows.Forms;
 using vBHXH;
 using Infragistics.Documents.Excel;
 using Infragistics.Win.UltraWinGrid;
-using sddh;
 using System.Web.Script.Serialization;
 using Infragistics.Win;
 using System.Data.SqlTypes;
 using System.Runtime.CompilerServices;
 
 using vBHXH.Base;
-using vBHXH.TabControls;
 using Infragistics.Win.UltraWinMaskedEdit;
-using vBHXH.D02_TS.DangKyThamGiaBaoHiem;
 using Infragistics.Win.UltraWinExplorerBar;
-using vBHXH.CSDataGiamDinhThe;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
-using vBHXH.BCCaNhan_New;
 
-using vBHXH.D02_TS.DangKyThamGiaBaoHiem.Function;
 namespace vBHXH
 {
     public partial class D02TS_959Moi : FunctionControlHasGrid

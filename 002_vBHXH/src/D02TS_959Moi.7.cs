@@ -6,13 +6,9 @@ using System.Windows.Forms;
 using vBHXH.Utils;
 using Infragistics.Win.UltraWinGrid;
 
-using nhibernateCor.Utils;
-using nhibernateCor.Service;
 using nhibernateCor.Domain;
-using CommonResource;
 using log4net;
 using log4net.Core;
-using nhibernateCor.DAO;
 
 namespace vBHXH
 {

@@ -5,20 +5,13 @@ using System.Windows.Forms;
 using Infragistics.Shared;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using nhibernateCor.Dao;
 using nhibernateCor.Domain;
-using nhibernateCor.Service;
 using NHibernate.Linq;
 using vBHXH.Base;
-using vBHXH.ControlCustom;
-using vBHXH.Objects;
 using vBHXH.Utils;
-using Microsoft.Office.Interop.Word;
-using nhibernateCor.dao;
 using SplitProcess = System.Diagnostics.Process;
 using SplitProcessThreadCollection = System.Diagnostics.ProcessThreadCollection;
 using SplitThreadState = System.Diagnostics.ThreadState;
-using window = Microsoft.Office.Interop.Word.Window;
 
 namespace vBHXH
 {

@@ -8,7 +8,6 @@ using Infragistics.Win.UltraWinGrid;
 using vBHXH.Frm;
 using log4net;
 using vBHXH.Base;
-using SD_Enum;
 using System.Collections.Generic;
 
 namespace vBHXH

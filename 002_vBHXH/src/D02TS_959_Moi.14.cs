@@ -5,12 +5,9 @@ using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;   
-using nhibernateCor.Base.NH;
-using nhibernateCor.Base;
 
 using NHibernate.Util;
 using vBHXH.Base;
-using vBHXH.Functions;
 using vBHXH.Utils;
 namespace vBHXH
 {

@@ -2,15 +2,11 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using vBHXH.Base;
-using SD.Ivan;
 using System.Security.Cryptography;
-using SD.Ivan.ErrorSystem;
-using vBHXH.Enum;
 using System.Web.Script.Serialization;
 using System.Drawing;
 using System.Web;
 using System.Xml.Serialization;
-using SD.Ivan.KySo;
 using System.Drawing.Imaging;
 
 namespace vBHXH

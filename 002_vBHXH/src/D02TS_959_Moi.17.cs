@@ -11,7 +11,6 @@ using PerpetuumSoft.Reporting.Data;
 using PerpetuumSoft.Reporting.Export.XLS;
 using System.Security.Cryptography;
 using vBHXH.Frm.BH.Util;
-using SD.Ivan.BHXH.XMLUtils;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Office2013.Word;
 using vBHXH.Frm;

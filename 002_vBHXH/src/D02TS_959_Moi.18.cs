@@ -9,7 +9,6 @@ using nhibernateCor.Domain;
 using vBHXH.Base;
 using vBHXH.Frm;
 using vBHXH.Utils;
-using vBHXH.Repository;
 using nhibernateHlp;
 using vBHXH;
 using AppLimit.CloudComputing.SharpBox;
@@ -18,7 +17,6 @@ using System.Security.Cryptography.X509Certificates;
 using SD.Ivan.Signning;
 using HtmlAgilityPack;
 using DocumentFormat.OpenXml;
-using nhibernateDa.Mapping;
 
 namespace vBHXH
 {

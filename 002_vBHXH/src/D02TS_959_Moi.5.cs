@@ -13,17 +13,14 @@ using qualaza;
 using HtmlAgilityPack;
 using log4net;
 using System.Data;
-using vBHXH.Conext;
 using PerpetuumSoft.Reporting.Enums;
 using RestSharp;
 using Newtonsoft.Json;
 using Infragistics.Documents.Excel;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
-using nhibernateDa.Utils.QueryHelper;
 using vBHXH;
 using vBHXH.Base;
 using vBHXH.Utils;
-using vBHXH.Template;
 
 namespace vBHXH
 {

@@ -1,23 +1,16 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using DateTimeANTS;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using log4net;
-using nhibernateCor.CategoryDomain;
 using nhibernateCor.Domain;
 using nhibernateDa;
 using NHibernate.Criterion;
 using PerpetuumSoft.Reporting.Components;
 using PerpetuumSoft.Reporting.DOM;
-using sddata.SystemDirectory;
 using vBHXH.Base;
-using vBHXH.Base.ChungTu;
-using vBHXH.Constant;
 using vBHXH.Utils;
-using vBHXH.DTO;
-using vBHXH.Utils.Interface;
 
 namespace vBHXH
 {

@@ -8,12 +8,10 @@ using vBHXH.Frm;
 using System.Linq.Expressions;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
-using nhibernateCor.Service;
 using vBHXH.Base;
 using NHibernate.Criterion;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
-using nhibernateCor.CustomModels;
 using System.Runtime.CompilerServices;
 namespace vBHXH
 {

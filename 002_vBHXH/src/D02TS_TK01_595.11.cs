@@ -4,22 +4,11 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using nhibernateCor.CorInterface.DM;
-using nhibernateCor.CorInterface.Report;
 using nhibernateCor.Domain;
-using nhibernateCor.FormController;
-using nhibernateCor.Process;
 using sdenum;
 using vBHXH.Base;
-using vBHXH.DataExchange;
 using vBHXH.Models;
 using vBHXH.Properties;
-using vBHXH.Services;
-using vBHXH.Services.Export;
-using vBHXH.Tct.Facade;
-using vBHXH.Tct.Services.Convert;
-using vBHXH.Tct.Services.Convert.ConvertModels;
-using vBHXH.Tct.Utilities;
 using vBHXH.Utils;
 
 namespace vBHXH

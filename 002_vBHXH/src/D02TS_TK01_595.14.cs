@@ -8,7 +8,6 @@ using nhibernateCor.Domain;
 using vBHXH.Base;
 using static vBHXH.Frm.DangNhap;
 using vBHXH.Utils;
-using vBHXHSig.Service.esbhxh;
 
 namespace vBHXH
 {

@@ -7,13 +7,9 @@ using vBHXH.Base;
 using vBHXH.Utils;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using vBHXH.Data;
-using vBHXH.Report;
 using System.Security.Cryptography;
-using vBHXH.ApiClient;
 using Infragistics.Win.UltraWinTabControl;
 using Newtonsoft.Json.Linq;
-using vBHXH.DalBase;
 using AppLimit.CloudComputing.SharpBox;
 using Newtonsoft.Json;
 

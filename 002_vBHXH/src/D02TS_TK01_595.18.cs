@@ -1,11 +1,8 @@
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Newtonsoft.Json.Linq;
-using nhibernateCor.Dao;
 using nhibernateCor.Domain;
 using qualaza;
-using sddata.SDError;
-using sddata.SDTable;
 using sdenum;
 using System;
 using System.Collections.Generic;
@@ -13,10 +10,8 @@ using System.Data;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using vBHXH.Base;
-using vBHXH.comon;
 using vBHXH.Frm;
 using static vBHXH.Frm.DangNhap;
-using vBHXH.Grid;
 using vBHXH.Utils;
 using static vBHXH.Base.CaseClass;
 

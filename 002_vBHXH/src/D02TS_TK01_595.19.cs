@@ -9,8 +9,6 @@ using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using nhibernateCor.Domain;
-using nhibernateDa.Helper;
-using sdenum.Bao_Hiem;
 using vBHXH.Frm;
 using vBHXH.Utils;
 using vBHXH.Base;

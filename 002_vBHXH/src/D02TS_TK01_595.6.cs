@@ -1,5 +1,3 @@
-using Common;
-using Common.Resource;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using System;

@@ -4,21 +4,12 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
 using vBHXH.Utils;
-using sdDAL;
 using nhibernateCor.Domain;
-using Utils;
-using sD_ENUM = vBHXH.Utils.SD_ENUM;
 using vBHXH.Base;
-using nhibernateCor.BLL.DanhSach;
-using nhibernateCor.Data;
 using sdDomain = nhibernateCor.Domain;
 using Castle.Windsor;
 using System.Windows.Forms;
-using nhibernateCor.BLL;
-using nhibernateCor.BLL.DanhSach;
 
-using nhibernateCor.Util;
-using D02TS_TK01_591;
 
 namespace vBHXH
 {

@@ -7,22 +7,9 @@ using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using log4net;
-using NHibernate.Proxies;
 using nhibernateCor.Domain;
-using nhibernateCor.NHibernate;
-using sdData;
-using sdData.BLL;
-using sdData.Common;
-using sdData.DTO;
-using sdEnum;
 using vBHXH.Base;
-using vBHXH.Cls;
-using vBHXH.Cls.Data;
-using vBHXH.Cls.D02TS;
-using vBHXH.Cls.D04TS;
-using nhibernateCor.Service;
 using vBHXH.Utils;
-using vBHXH.Utils.FormUtils;
 
 namespace vBHXH
 {

@@ -19,11 +19,8 @@ namespace vBHXH
 			using Infragistics.Win;
 			using Infragistics.Win.UltraWinGrid;
 			using nhibernateCor;
-			using nhibernateCor.Controller;
 			using nhibernateCor.Domain;
-			using Sdenum;
 			using Infragistics.Win.UltraWinGrid.ExcelExport;
-			using nhibernateHlp.Eximport;
 
 			public partial class C70A_636 : FunctionControlHasGrid
 			{

@@ -30,7 +30,6 @@ using vBHXH.Frm;
 using vBHXH.Models;
 using vBHXH.ServiceReference;
 using vBHXH.Utils;
-using vBHXH.Utils.AppConfig;
 using vBHXHSig;
 using Font = System.Drawing.Font;
 

@@ -17,7 +17,6 @@ using vBHXH.Models;
 using vBHXH.Models.HoSoVN;
 using nhibernateCor.Domain;
 using iLSGD = nhibernateCor.Domain.lichsugiaodich_dky;
-using iLSGDService = nhibernateCor.Services.lichsugiaodich_dkyService;
 
 
 

@@ -11,7 +11,6 @@ using sdenum;
 using qualaza;
 using vBHXH.Frm;
 using vBHXH.Utils;
-using vBHXH.Utils.CommonQuery;
 using vBHXH.Base;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
 using nhibernateCor.IService;

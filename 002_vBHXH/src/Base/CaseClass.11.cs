@@ -9,7 +9,6 @@ using OfficeOpenXml;
 using OfficeOpenXml.Style;
 using vBHXH.Utils;
 using nhibernateCor.Domain;
-using vBHXH.Base.Force;
 using System.Drawing;
 
 namespace vBHXH.Base

@@ -15,7 +15,6 @@ using System.Linq.Expressions;
 using System.Linq;
 using nhibernateHlp;
 using nhibernateCor.IService;
-using vBHXH.Utils.Pagging;
 
 namespace vBHXH.Base
 {

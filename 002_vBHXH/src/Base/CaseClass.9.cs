@@ -1,7 +1,5 @@
 using Infragistics.Win;
 using nhibernateCor.Domain;
-using nhibernateDa.InsBHXHService;
-using nhibernateHlp.DataDictionary;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -14,9 +14,7 @@ using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win.UltraWinStatusBar;
 using Infragistics.Win.UltraWinTree;
 using nhibernateCor;
-using nhibernateCor.Domain.ENum;
 using nhibernateDa;
-using vBHXH.Common;
 
 namespace vBHXH.Base
 {

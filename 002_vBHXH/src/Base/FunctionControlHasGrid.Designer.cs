@@ -11,12 +11,8 @@ using vBHXH.Frm;
 using System.Data;
 using nhibernateCor.IService;
 using vBHXH.Utils;
-using vBHXH.Utils.EventArgs;
-using vBHXH.Frm.Admincp;
-using hbhxh;
 using System.Text.RegularExpressions;
 using Newtonsoft.Json;
-using vBHXH.Report.Admincp;
 using vBHXH.FrmUserControl;
 using System.Reflection;
 namespace vBHXH.Base

@@ -6,13 +6,9 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
 using nhibernateCor;
 using nhibernateCor.Domain;
-using nhibernateCor.Domain.ENum;
 using nhibernateDa;
 using nhibernateHlp;
-using sdData;
-using sdData.Common;
 using vBHXH.Base;
-using sdData.BaoCao;
 using vBHXH.Properties;
 using static vBHXH.Common.Common;
 

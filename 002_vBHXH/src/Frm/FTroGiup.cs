@@ -6,15 +6,8 @@ using System.Diagnostics;
 using System.Timers;
 using System.Collections.Generic;
 using vBHXH.Base;
-using vBHXH.Business;
-using vBHXH.DM;
-using vBHXH.Enums;
 using vBHXH.Utils;
 
-using vBHXH.DAO;
-using vBHXH.Entities;
-using vBHXH.Nhs.Frm;
-using vBHXH.DTO;
 using vBHXH.Properties;
 
 namespace vBHXH.Frm

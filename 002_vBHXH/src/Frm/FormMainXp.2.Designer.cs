@@ -11,7 +11,6 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using vBHXH.Base;
 using vBHXH.Properties;
-using StringCodec;
 
 namespace vBHXH.Frm
 {

@@ -4,10 +4,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win.Misc;
-using Service.Biz.Common.Bussiness;
 using Infragistics.Win;
-using Service.Biz.Common.Utilities;
-using Data.Helper;
 
 namespace vBHXH.Frm
 {

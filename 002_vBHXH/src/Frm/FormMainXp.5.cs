@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 using vBHXH.Base;
-using vBHXH.BHXH.control;
-using vBHXH.BHXH.control.xp;
 using nhibernateCor;
 
 namespace vBHXH.Frm

@@ -1,7 +1,6 @@
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
-using nhibernateCor.DAO;
 using nhibernateCor.Domain;
 using qualaza;
 using System;

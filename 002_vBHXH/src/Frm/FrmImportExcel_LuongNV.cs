@@ -13,7 +13,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
 using System.Windows.Forms;
-using vBHXH.Frm.Instance;
 using vBHXH.FrmHeThong;
 using vBHXH.Models;
 using vBHXH.Properties;

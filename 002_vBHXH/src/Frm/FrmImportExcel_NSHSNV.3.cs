@@ -8,17 +8,13 @@ using System.Drawing;
 using System.Linq.Expressions;
 using vBHXH.Base;
 using nhibernateCor;
-using nhibernateCor.Context;
 using nhibernateCor.Domain;
 using System.Linq;
-using sddatadal;
 using nhibernateCor.IService;
 using Formatting = Newtonsoft.Json.Formatting;
 using System.Dynamic;
 using System.Xml;
 using System.Data.SQLite;
-using vBHXH.Rpt.DieuChinh;
-using sdtable;
 using vBHXH.Utils;
 using System.Runtime.CompilerServices;
 

@@ -2,7 +2,6 @@ using Infragistics.Win.UltraWinGrid;
 using log4net;
 using NHibernate.Linq;
 using nhibernateCor.Domain;
-using nhibernateDa.DataAccess;
 using sdenum;
 using qualaza;
 using System;
@@ -15,12 +14,8 @@ using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
 using System.Text;
 using System.Windows.Forms;
-using vBHXH.Core.Domain;
 using vBHXH.Frm;
-using vBHXH.Frm.T;
 using vBHXH.FrmHeThong;
-using vBHXH.Global.Core;
-using vBHXH.Power;
 using vBHXH.Utils;
 
 namespace vBHXH.Frm

@@ -13,14 +13,9 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
-using nhibernateCor.Da;
 using nhibernateCor.Domain;
-using Shared.QueryBuilder;
-using vBHXH.Class.Export.ExcelClass;
 using Convert = System.Convert;
-using nhibernateCor.DataAcess;
 using NHibernate.Criterion;
-using NHibernate.Expression;
 using Environment = System.Environment;
 using vBHXH.FrmHeThong;
 

@@ -6,21 +6,15 @@ using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using System.Windows.Forms;
-using nhibernateHlp.NHibernateDAO;
 using NHibernate;
 using NHibernate.Criterion;
-using Excel;
 using Infragistics.Documents.Excel;
 using NHibernate.Util;
-using vBHXHHelp;
-using globalData;
 using Infragistics.Win;
 using vBHXH.Utils;
 using sdenum;
-using nhibernateCor.HSO;
 using System.Data.SqlClient;
 using System.Data.OleDb;
-using nhibernateCor.HSO.BEN_BINH;
 using nhibernateHlp;
 
 namespace vBHXH.Frm

@@ -5,7 +5,6 @@ using Infragistics.Win.UltraWinGrid;
 using nhibernateCor;
 using nhibernateCor.Domain;
 using vBHXH.Properties;
-using vBHXH.Frm.Popup;
 using vBHXH.Utils;
 using vBHXH.Base;
 

@@ -8,10 +8,7 @@ using vBHXH.Utils;
 using System.Data;
 using nhibernateCor.Domain;
 using AppLimit.CloudComputing.SharpBox;
-using vBHXH.Controller;
-using AppLimit.CloudComputing.SharpBox.Exceptions;
 
-using vBHXH.rentaRel.ATT;
 using System.Linq.Expressions;
 
 namespace vBHXH.Frm

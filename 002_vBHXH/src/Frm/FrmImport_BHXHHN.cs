@@ -8,7 +8,6 @@ using System.Linq;
 using System.Reflection;
 using System.Linq.Expressions;
 using System.Windows.Forms;
-using LIBDTB;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using qualaza;
@@ -19,11 +18,9 @@ using Castle.Core;
 using vBHXH.Models.HoSoHN.HoSoLaoDong;
 using sdenum;
 using vBHXH.Utils;
-using vBHXH.Domain;
 using vBHXH.Base;
 using System.IO;
 using System.Security.Cryptography;
-using BaoCao_GiamDinh.Frm;
 using vBHXH.Properties;
 
 namespace vBHXH.Frm

@@ -9,8 +9,6 @@ using Infragistics.Win.UltraWinGrid;
 using vBHXH.Utils;
 using nhibernateCor.IService;
 using vBHXH.Base;
-using vBHXH.Core.Task;
-using vBHXH.Core.Base.Utility;
 using vBHXH.Properties;
 using nhibernateCor.Domain;
 

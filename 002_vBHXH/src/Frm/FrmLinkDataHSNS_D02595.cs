@@ -8,14 +8,11 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using log4net;
-using nhibernateCor.Common;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using nhibernateHlp;
 using vBHXH.Base;
-using vBHXH.Design;
 using vBHXH.Utils;
-using vBHXH.Utils.NotUsedWhileWindowsMobile;
 
 namespace vBHXH.Frm
 {

@@ -11,7 +11,6 @@ using vBHXH.Utils;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using nhibernateHlp;
-using vBHXH.ns_base.Base;
 
 namespace vBHXH.Frm
 {

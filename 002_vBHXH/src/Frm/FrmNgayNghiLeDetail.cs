@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using nhibernateCor;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
-using nhibernateCor.Util;
 using nhibernateHlp;
 using qualaza;
 using sdenum;

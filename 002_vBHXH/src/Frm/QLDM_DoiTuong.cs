@@ -8,7 +8,6 @@ using Infragistics.Win.UltraWinGrid;
 using vBHXH.Base;
 using vBHXH.Properties;
 using qualaza;
-using SD.Utils;
 using System.Windows.Forms;
 using vBHXH.Utils;
 using vBHXHSig;

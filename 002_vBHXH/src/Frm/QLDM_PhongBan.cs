@@ -1,6 +1,3 @@
-using vBHXH.KetnoiCSDL;
-using DataAccess.Lib;
-using DataAccess.Repositories;
 using System;
 using System.Windows.Forms;
 

@@ -14,7 +14,6 @@ using nhibernateHlp;
 using vBHXH.Base;
 using vBHXH.Utils;
 using qualaza;
-using vBHXH.Manager;
 namespace vBHXH.Frm
 {
     /// <summary>

@@ -9,7 +9,6 @@ using nhibernateCor.IService;
 using nhibernateHlp;
 using qualaza;
 using vBHXH.Base;
-using vBHXH.Class;
 using vBHXH.Properties;
 using vBHXH.Utils;
 

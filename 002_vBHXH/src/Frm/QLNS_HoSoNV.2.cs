@@ -9,7 +9,6 @@ using nhibernateCor.IService;
 using nhibernateCor.Domain;
 using nhibernateCor;
 using vBHXH.Base;
-using vBHXH.ClassConvert;
 using vBHXH.Utils;
 
 namespace vBHXH.Frm

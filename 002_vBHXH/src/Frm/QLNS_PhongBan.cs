@@ -8,7 +8,6 @@ namespace vBHXH.Frm
     using nhibernateCor.Domain;
     using nhibernateCor.IService;
     using nhibernateHlp;
-    using nhibernateHlp.Classes;
     using vBHXH.Base;
     using vBHXH.Utils;
 

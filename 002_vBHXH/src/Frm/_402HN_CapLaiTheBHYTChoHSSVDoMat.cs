@@ -7,26 +7,18 @@ using System.Reflection;
 using System.Threading;
 using vBHXH.Frm;
 using vBHXH.Utils;
-using nhibernateDa.Utils;
 using nhibernateCor.Domain;
 using sdenum;
 using NHibernate.Linq;
 using vBHXH.Base;
 using Infragistics.Win.UltraWinGrid;
 using qualaza;
-using LuaTestMQ_WS_ChonHSuaThe;
 using NHibernate.Criterion;
 using NHibernate;
-using vBHXH.FrmReport;
 using System.Data.OleDb;
 using System.Xml.Serialization;
-using vBHXH.FrmPrint;
 using System.Drawing;
 using System.ComponentModel;
-using sdenum.Utils;
-using Prilerio_Ws;
-using vBHXH.Ws_1_6;
-using Prilerio_Ws_1_12;
 
 namespace vBHXH.Frm
 {

@@ -1,4 +1,3 @@
-using MyLibrary;
 using vBHXH.Base;
 using vBHXH.Utils;
 using qualaza;

@@ -17,7 +17,6 @@ using Infragistics.Win.UltraWinTabControl;
 using log4net;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
-using nhibernateCor.Repository;
 using nhibernateDa;
 using nhibernateHlp;
 
@@ -28,7 +27,6 @@ using qualaza;
 using vBHXH.Base;
 using vBHXH.FrmUserControl;
 using vBHXH.FrmUserControl.QD_636;
-using vBHXH.FrmUserControl.QD_920;
 using vBHXH.Utils;
 
 namespace vBHXH.Frm

@@ -15,8 +15,6 @@ using vBHXH.Base;
 using NHibernate.Util;
 using NHibernate.Criterion;
 using NHibernate.Transform;
-using nhibernateHlp.DiContainers;
-using nhibernateDa.BaseRest.Controller.SqlRequest;
 using Infragistics.Win;
 using Infragistics.Shared;
 

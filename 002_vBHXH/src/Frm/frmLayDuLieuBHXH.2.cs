@@ -4,13 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using nhibernateCor.Cores;
 using nhibernateCor.Domain;
-using sdenum.HDSD;
-using vBHXH.Const;
-using vBHXH.Custom;
-using vBHXH.Custom.CustomReport;
-using vBHXH.Models.HoSo.HoSoSKKBienDong.XML.B05THAI_1357;
 using vBHXH.Models.HoSoHN.HoSoLaoDong;
 using vBHXH.Utils;
 

@@ -8,7 +8,6 @@ using nhibernateCor.IService;
 using vBHXH.Models;
 using vBHXH.Utils;
 using nhibernateHlp;
-using nhibernateHlp.Reflection;
 
 namespace vBHXH.Frm
 {

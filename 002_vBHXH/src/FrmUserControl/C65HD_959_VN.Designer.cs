@@ -2,10 +2,8 @@ using System;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 
-using sdDataModel.FilterModel;
 using Domain = nhibernateCor.Domain;
 using IService = nhibernateCor.IService;
-using Service = nhibernateCor.Service;
 using Infragistics.Win;
 
 using vBHXH.Utils;

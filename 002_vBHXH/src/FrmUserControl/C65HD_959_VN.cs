@@ -5,10 +5,8 @@ using System.Linq;
 using Infragistics.Win.UltraWinGrid;
 using System.Data;
 
-using sdDataModel.FilterModel;
 using Domain = nhibernateCor.Domain;
 using IService = nhibernateCor.IService;
-using Service = nhibernateCor.Service;
 using nhibernateHlp;
 using vBHXH.Utils;
 

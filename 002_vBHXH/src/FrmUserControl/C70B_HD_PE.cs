@@ -8,7 +8,6 @@ using qualaza;
 using vBHXH.Base;
 using vBHXH.Utils;
 using vBHXH.Frm;
-using vBHXH.DanhMuc;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;

@@ -7,14 +7,8 @@ using nhibernateCor.Domain;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.Misc;
 using log4net;
-using vBHXH.Config;
 using vBHXH.Utils;
-using vBHXH.ExportBHXH;
-using vBHXH.TinhBHYT;
 using vBHXH.Base;
-using vBHXH.Utils.SD_Service;
-using nhibernatePer;
-using nhibernateHlp.Mapping;
 using System.Linq.Expressions;
 
 namespace vBHXH.FrmUserControl

@@ -5,10 +5,8 @@ using System.Linq;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
-using ns_hosonhansu = nhibernateCor.Domain.ns_hosonhansu;
 using vBHXH.Base;
 using vBHXH.Frm;
-using vBHXH.Panel;
 using vBHXH.Utils;
 
 namespace vBHXH.FrmUserControl

@@ -7,10 +7,7 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
 using NHibernate;
-using SD.Zaldezo.Resources.Data;
 using vBHXH.Base;
-using vBHXH.Frm_ImportExcel;
-using vBHXH.Frm_InputData.Frm_D02TS_595_BSTT;
 using vBHXH.Utils;
 
 #endregion

@@ -11,7 +11,6 @@ using vBHXH.Frm;
 using vBHXH.Base;
 using vBHXH.Utils;
 using System.IO;
-using vBHXH.Frm.Report;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;

@@ -4,7 +4,6 @@ using System.Linq.Expressions;
 using System.Windows.Forms;
 using nhibernateCor.Domain;
 using vBHXH.Base;
-using vBHXH.Controls;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateHlp;
 using NHibernate.Criterion;

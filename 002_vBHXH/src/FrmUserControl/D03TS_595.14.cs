@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Linq;
 using log4net.Repository.Hierarchy;
-using Utils;
 using nhibernateDa;
 using vBHXH.Base;
 using Infragistics.Shared;
@@ -18,10 +17,7 @@ using AppLimit.CloudComputing.SharpBox;
 using System.Windows.Forms.VisualStyles;
 using vBHXH.Utils;
 using vBHXH.Frm;
-using nhibernateCor.Domain.Dto;
 using System.Linq.Expressions;
-using vbhxhModels.Models.Response;
-using vBHXH.Services;
 using static nhibernateCor.Domain.Dto.DanhSachThanhVien595;
 
 namespace vBHXH.FrmUserControl

@@ -1,15 +1,10 @@
 using System;
 using System.Windows.Forms;
-using vBHXH.NGHIEPVU.CommonClass;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
-using nhibernateCor.NghiepVu;
 using nhibernateCor;
 using Infragistics.Win;
-using vBMau.ClassBanMau;
 using vBHXH.Frm;
-using vBHXH.FrmThemMoi;
-using CommonFunction;
 using vBHXH.Base;
 
 namespace vBHXH.FrmUserControl

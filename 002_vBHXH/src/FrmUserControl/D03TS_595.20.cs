@@ -6,7 +6,6 @@ using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
 using NHibernate.Criterion;
 using vBHXH.Base;
-using vBHXH.HoGiaDinh;
 using vBHXH.Utils;
 
 namespace vBHXH.FrmUserControl

@@ -2,17 +2,13 @@ using System;
 using System.Data;
 using System.Linq;
 using vBHXH.Base;
-using vBHXH.Reports.Reference;
 using Infragistics.Win.UltraWinGrid;
 using vBHXH.Utils;
 using nhibernateCor.Domain;
-using qualaZa.DAO;
 using NHibernate;
 using NHibernate.Linq;
 using System.Dynamic;
-using vBHXH.Reports.Management;
 using System.Windows.Forms;
-using qualaZa.IFace;
 
 namespace vBHXH.FrmUserControl
 {

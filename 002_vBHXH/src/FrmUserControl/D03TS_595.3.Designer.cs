@@ -3,42 +3,25 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using vBHXH.Base;
-using vBHXH.Base.Columns;
 using vBHXH.Utils;
 
 using nhibernateCor.Domain;
-using nhibernateCor.SqlServices;
 using NHibernate;
-using sdData;
-using nhibernateDa.Da;
 using sdenum;
 using System.Linq;
 using qualaza;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
-using vBHXH.Utils.Validation;
-using nhibernateCor.Utils;
-using vBHXH.Forms.Common.MapColumnSelect;
-using Entities.Communicate;
-using ICSharpCode.SharpZipLib.Checksums;
-using vBHXH.Report;
 using Infragistics.Documents.Excel;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
 using System.Windows;
-using sddata.Utilities;
 using System.ServiceModel;
 using SD.Ivan.Signning;
 using Infragistics.Win;
 using Infragistics.Shared;
-using vBHXH.FrmHoSo;
 using System.Net.Http;
 using System.Net.Security;
 using AppLimit.CloudComputing.SharpBox;
-using SD.Scan;
-using vBHXH.FrmQuyetToan_CTI.KienNghi;
-using vBHXH.FrmUC;
-using vBHXH.FrmUC.DanhSachDoiTuong;
-using Helper = sdenum.Helper;
 
 namespace vBHXH.FrmUserControl
 {

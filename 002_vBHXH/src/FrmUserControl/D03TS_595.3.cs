@@ -6,21 +6,12 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
-using nhibernateCor.Service;
-using sdData;
-using sdData.EFRepository;
-using ClsDanhMuc;
 using System.Data;
 using vBHXH.Base;
 using static vBHXH.Frm.DangNhap;
 using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
 using vBHXH.Utils;
-using sdenum.DanhMuc;
-using sdenum.NhomChucNang;
-using ns.Service;
-using ns.Service.IService;
-using ns.Domain;
 using System.Windows;
 
 namespace vBHXH.FrmUserControl

@@ -6,9 +6,6 @@ using System.Runtime.CompilerServices;
 
 using vBHXH.Base;
 using vBHXH.Utils;
-using vBHXH.Domain;
-using vBHXH.WSBaoHiem.TGKhai;
-using vBHXH.Object;
 
 
 using Newtonsoft.Json.Linq;

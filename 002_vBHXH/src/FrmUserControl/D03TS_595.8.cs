@@ -6,10 +6,6 @@ using Infragistics.Win.UltraWinGrid;
 using NHibernate;
 using nhibernateCor.Domain;
 using vBHXH.Base;
-using vBHXH.Cls.Data;
-using vBHXH.FrmAdd;
-using nhibernateHlp.Helpers;
-using vBHXH.FrmList;
 using vBHXH.Utils;
 
 

@@ -9,14 +9,12 @@ using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
-using nhibernateCor.Filter;
 using nhibernateCor.IService;
 using nhibernateDa;
 using nhibernateHlp;
 using vBHXH.Base;
 using vBHXH.Frm;
 using static vBHXH.Frm.DangNhap;
-using vBHXH.Frm.Sign_Frm;
 using vBHXH.Utils;
 namespace vBHXH.FrmUserControl
 {

@@ -5,12 +5,10 @@ using System.Linq;
 using System.Windows.Forms;
 using vBHXH.Base;
 using Infragistics.Win.UltraWinGrid;
-using vBHXH.CacBangDanhMuc;
 using vBHXH.Service;
 using vBHXH.Utils;
 using vBHXH.Frm;
 using nhibernateCor.Domain;
-using vBHXH.Main;
 using sdenum;
 
 namespace vBHXH.FrmUserControl

@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using com.MELMELIN.DAL.D05;
 using nhibernateCor.Domain;
 using qualaza;
 using vBHXH.Base;
 using vBHXH.Utils;
-using vBHXH.Worker;
 
 namespace vBHXH.FrmUserControl
 {

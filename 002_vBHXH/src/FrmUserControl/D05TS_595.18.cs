@@ -2,14 +2,8 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
-using sdenum.D02TS;
-using sdenum.ETC;
-using sdenum.TK;
 using vBHXH.Base;
-using vBHXH.Tables;
 using vBHXH.Utils;
-using vBHXH.Utils.DouleValidation;
-using vBHXH.Utils.MVC.Interface;
 using vBHXHSig;
 
 namespace vBHXH.FrmUserControl

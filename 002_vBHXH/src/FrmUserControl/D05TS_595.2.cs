@@ -5,16 +5,13 @@ using System.Runtime.CompilerServices;
 using vBHXH.Base;
 using vBHXH.Utils;
 
-using nhibernateCor.Base;
 using nhibernateCor.Domain;
 using nhibernateHlp;
 
-using vBHXH.CommonForm;
 using sdenum;
 
 using AppLimit.CloudComputing.SharpBox;
 using qualaza;
-using nhibernateCor.Processor;
 using System.Linq.Expressions;
 
 namespace vBHXH.FrmUserControl

@@ -2,7 +2,6 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
-using nhibernateCor.Service;
 using nhibernateDa;
 using PerpetuumSoft.Reporting.Data;
 using PerpetuumSoft.Reporting.DOM;
@@ -12,9 +11,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using vBHXH.Base;
-using vBHXH.ConstEnum;
 using vBHXH.Frm;
-using vBHXH.Frm.Dialog;
 using vBHXH.Properties;
 using vBHXH.Utils;
 

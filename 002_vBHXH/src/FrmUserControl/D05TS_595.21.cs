@@ -6,8 +6,6 @@ using vBHXH.Utils;
 using vBHXH.Base;
 using vBHXH.Properties;
 using nhibernateCor.Domain;
-using vBHXH.Bussiness;
-using vBHXH.ReportDesign;
 using Infragistics.Win.UltraWinGrid;
 namespace vBHXH.FrmUserControl
 {

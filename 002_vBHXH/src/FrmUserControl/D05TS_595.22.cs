@@ -4,24 +4,14 @@ using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using vBHXH.Base;
-using vBHXH.Input;
 using vBHXH.Utils;
-using vBHXH.Welcome.UserControls;
-using vBHXH.FrmCommon.Common595;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.IO.Compression;
 using nhibernateCor.Domain;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
-using nhibernateDa.FilterIndex;
-using nhibernateDa.FilterProvider;
-using nhibernateDa.Helper;
-using nhibernateDa.CriterionCustom;
-using nhibernateDa.Base.NHSession;
-using vBHXH.Base.NHSession;
 using sdenum;
-using vBHXH.FrmCommon;
 
 namespace vBHXH.FrmUserControl
 {

@@ -13,37 +13,10 @@ using System.ServiceModel;
 using System.ServiceModel.Description;
 using System.Windows.Forms;
 using SystemIO = System.IO;
-using vbhxh.sd.data.util;
-using vbhxh.sd.data.Utils;
-using vBHXH.Admin;
-using vBHXH.Audit;
 using vBHXH.Base;
-using vBHXH.Certificate;
-using vBHXH.FrmDonVi;
-using vBHXH.FrmManagement;
-using vBHXH.FrmUserControl.CollectionSupport;
-using vBHXH.Process;
-using vBHXH.sd.data.bkth.data;
-using vBHXH.sd.data.catalog.domain;
-using vBHXH.sd.data.dao;
-using vBHXH.sd.data.daoimpl;
-using vBHXH.sd.data.daoimpl.quyettoan;
-using vBHXH.sd.data.dc;
-using vBHXH.sd.data.domain;
-using vBHXH.sd.data.hss.adapter;
-using vBHXH.sd.data.service.bean;
-using vBHXH.sd.data.service.clientservice;
-using vBHXH.sd.data.service.domain;
-using vBHXH.sd.data.service.ws;
-using vBHXH.sd.data.util;
-using vBHXH.Signvnpt;
-using vBHXH.sql;
-using vBHXH.Upload;
 using vBHXH.Utils;
-using ws.ca;
 using System.Security.Cryptography.X509Certificates;
 using PerpetuumSoft.Reporting.Components;
-using vBHXH.Advance;
 
 #endregion
 

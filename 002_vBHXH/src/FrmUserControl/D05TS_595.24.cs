@@ -2,7 +2,6 @@ using System.Data;
 using System.Linq;
 using Infragistics.Win.UltraWinGrid;
 using vBHXH.Base;
-using vBHXH.Enum;
 
 namespace vBHXH.FrmUserControl
 {

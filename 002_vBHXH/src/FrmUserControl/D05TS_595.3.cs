@@ -10,16 +10,10 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
 using log4net;
 using vBHXH.Base;
-using vBHXH.Data;
-using vBHXH.Data.Repositories;
-using vBHXH.DBOs;
-using vBHXH.FrmDialogs.Dialogs;
 using vBHXH.Utils;
-using vBHXH.Wait;
 using System.Data.OleDb;
 using nhibernateCor.Domain;
 using Infragistics.Win.UltraWinEditors;
-using vBHXH.enumVariablesv;
 
 namespace vBHXH.FrmUserControl
 {

@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using DataAccess.Provider;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using sdenum;

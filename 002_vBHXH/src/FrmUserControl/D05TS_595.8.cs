@@ -1,18 +1,13 @@
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
-using nhibernateCor.Utils;
-using sdData.IService;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using vBHXH.Base;
-using vBHXH.Function;
-using vBHXH.LibraryControl;
 using vBHXH.Utils;
-using vBHXH.Report;
 
 namespace vBHXH.FrmUserControl
 {

@@ -9,22 +9,17 @@ using System.Runtime.CompilerServices;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using vBHXH.Utils;
-using Compare;
 using static vBHXH.Frm.DangNhap;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinCalcManager;
-using vBHXH.OpenData.vBHXH;
-using nhibernateCor.Utils;
-using vBHXH.Frm.Utils;
 using nhibernateHlp;
 using Infragistics.Excel;
 using System.Xml.Serialization;
 using System.Security.Cryptography;
 using System.ServiceModel;
-using vBHXH.OpenData;
 
 namespace vBHXH.FrmUserControl
 {

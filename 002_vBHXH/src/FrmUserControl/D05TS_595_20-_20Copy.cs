@@ -22,13 +22,11 @@ using HtmlAgilityPack;
 using Microsoft.SqlServer.Management.Smo;
 using vBHXH.Utils;
 using DocumentFormat.OpenXml.Spreadsheet;
-using sddata.HSDLBanDau;
 using vBHXH.Frm;
 using iTextSharp.text;
 using sdenum;
 using Ionic.Zip;
 using RestSharp;
-using RestSharp.Serializer;
 
 namespace vBHXH.FrmUserControl
 {

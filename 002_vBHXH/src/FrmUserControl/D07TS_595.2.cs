@@ -8,7 +8,6 @@ using vBHXH.Frm;
 using vBHXH.Utils;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
-using vBHXH.IC.BLL;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
 

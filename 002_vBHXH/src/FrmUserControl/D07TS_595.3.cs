@@ -9,9 +9,6 @@ using nhibernateCor.IService;
 using nhibernateCor;
 using System.Linq;
 using System;
-using sddata.CorEntity;
-using sddata.CorEntity.Interface;
-using vBHXH.Reports;
 
 namespace vBHXH.FrmUserControl
 {

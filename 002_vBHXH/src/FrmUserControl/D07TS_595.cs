@@ -9,21 +9,14 @@ using nhibernateCor.Domain;
 using vBHXH.Utils;
 using vBHXH.Frm;
 using log4net;
-using nhibernateCor.Util;
 using nhibernateCor.IService;
-using nhibernateCor.Service;
 using System.ServiceModel;
-using vBHXHSig.Object;
 using static vBHXH.Frm.DangNhap;
 using System.Linq.Expressions;
 using System.Security.Cryptography;
 using System.Text.RegularExpressions;
 using Ionic.Zip;
-using nhibernateCor.Domain.Enums;
-using Common.Resources;
-using SignMessage;
 using System.ServiceProcess;
-using HQTHTKKhaiThueService;
 using System.Xml.Xsl;
 
 namespace vBHXH.FrmUserControl

@@ -11,7 +11,6 @@ using System.ServiceModel;
 using Infragistics.Win;
 using NHibernate;
 using vBHXH.Frm;
-using SD;
 using NHibernate.Type;
 using nhibernateDa;
 using nhibernateHlp;

@@ -3,7 +3,6 @@ using System.Linq;
 using nhibernateCor.Domain;
 using vBHXH.FrmUserControl;
 using System.Windows.Forms;
-using nhibernateHlp.Nhibernater;
 using vBHXH.Base;
 using Infragistics.Win;
 using AppLimit.CloudComputing.SharpBox;
@@ -12,11 +11,8 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateHlp;
-using nhibernateDa.Controller;
-using vBHXH.FrmCert;
 using Newtonsoft.Json;
 using System.ServiceModel;
-using vBHXH.Forms;
 
 namespace vBHXH.FrmUserControl
 {

@@ -1,13 +1,8 @@
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
-using sd.dev.sc.cls.data;
 using NHibernate;
 using NHibernate.Criterion;
-using vBHXH.Class;
 using vBHXH.Base;
-using vBHXH.Class.BusinessFunc;
-using vBHXH.NHibernateMap;
-using vBHXH.Enumerations;
 
 namespace vBHXH.FrmUserControl
 {

@@ -1,10 +1,8 @@
 using System;
 using System.Data;
-using nhibernateCor.Dao;
 using nhibernateCor.Domain;
 using System.Windows.Forms;
 using log4net;
-using SD.Family;
 using vBHXH.Base;
 using vBHXH.Utils;
 using Infragistics.Win.UltraWinGrid;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using vBHXH.Base;
-using nhibernateCor.Dao;
 using vBHXH.Utils;
 using qualaza;
 using HtmlAgilityPack;

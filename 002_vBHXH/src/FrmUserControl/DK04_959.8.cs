@@ -3,17 +3,12 @@ using System.Windows.Forms;
 using vBHXH.Base;
 using System.Linq.Expressions;
 using nhibernateCor;
-using vBHXH.Frm.QuanLyChung.PhanCong;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using nhibernateCor.Domain;
 using vBHXH.Utils;
-using SdData.Template;
 using Infragistics.Win.UltraWinEditors;
 using vBHXH.Frm;
-using vBHXH.Query;
-using sdData.Template;
-using sdenum.Template;
 using vBHXH.Service;
 
 namespace vBHXH.FrmUserControl

@@ -8,14 +8,10 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using System.Linq.Expressions;
 using vBHXH.Base;
-using Helper;
 using vBHXH.Utils;
 using Infragistics.Win;
 using vBHXH.Frm;
 
-using vBHXH.SD;
-using PhuongAnHelper;
-using sdData;
 using nhibernateCor.Domain;
 
 namespace vBHXH.FrmUserControl

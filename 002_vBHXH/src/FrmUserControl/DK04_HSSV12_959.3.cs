@@ -7,20 +7,16 @@ namespace vBHXH.FrmUserControl
     using System.Windows.Forms;
     using System.Runtime.CompilerServices;
 
-    using vBHXH.Env;
     using vBHXH.Base;
     using vBHXH.Utils;
     using vBHXH.Frm;
 
     using nhibernateCor.Domain;
     using nhibernateCor.IService;
-    using nhibernateCor.IService.Impl;
 
     using sdenum;
-    using sdenum.DataType;
 
     using Infragistics.Win.UltraWinGrid;
-    using vBHXH.Rpt;
     using Infragistics.Shared;
 
     public partial class DK04_HSSV12_959 : FunctionControlHasGrid

@@ -3,18 +3,9 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using nhibernateCor.Domain;
 using vBHXH.Base;
-using vBHXH.Case;
-using vBHXH.Case.HLP_HIS;
-using vBHXH.Case.InitData;
-using vBHXH.Cat;
-using vBHXH.Cat.BHXH;
-using vBHXH.Cat.DanhMucChung;
-using vBHXH.Catalogs;
 using vBHXH.Utils;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using nhibernateCor.Mapping.hbm;
-using vBHXH.FrmCatalogs;
 
 namespace vBHXH.FrmUserControl
 {

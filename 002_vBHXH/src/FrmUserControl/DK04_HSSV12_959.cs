@@ -8,17 +8,14 @@ using System.Windows.Forms;
 using Infragistics.Documents.Excel;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using Microsoft.Office.Interop.Word;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using nhibernateDa;
-using nhibernateDa.reportModel;
 using nhibernateHlp;
 using sdenum;
 using vBHXH.Base;
 using static vBHXH.Frm.DangNhap;
 using vBHXH.Utils;
-using dmchitiethanhchinh = nhibernateCor.Domain.dmchitiethanhchinh;
 using Font = System.Drawing.Font;
 
 namespace vBHXH.FrmUserControl

@@ -9,8 +9,6 @@ using vBHXH.Utils;
 using nhibernateCor.Domain;
 using vBHXH.Frm;
 using System.Data.SqlClient;
-using vBHXH.FrmListInfo;
-using nhibernateCor.Data;
 using nhibernateCor;
 using nhibernateDa;
 

@@ -9,11 +9,8 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
 using vBHXH.Base;
-using vBHXH.ClassThamChieu;
 using vBHXH.FrmUserControl;
-using vBHXH.Tools;
 using vBHXH.Utils;
-using vBHXHSignDigital;
 
 namespace vBHXH.FrmUserControl
 {

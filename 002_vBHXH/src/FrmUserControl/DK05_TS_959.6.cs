@@ -5,7 +5,6 @@ using Infragistics.Win.UltraWinGrid;
 using vBHXH.Base;
 using vBHXH.Utils;
 using nhibernateCor.Domain;
-using vBHXH.Report;
 
 namespace vBHXH.FrmUserControl
 {

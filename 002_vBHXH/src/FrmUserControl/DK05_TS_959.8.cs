@@ -9,11 +9,8 @@ namespace vBHXH.FrmUserControl
 
     using Utils;
     using nhibernateCor.Domain;
-    using nhibernateCor.Helper;
     using nhibernateCor.IService;
     using nhibernateHlp;
-    using vBHXH.Messages;
-    using vBHXH.Reports.Forms;
     using vBHXH.Base;
 
     public partial class DK05_TS_959 : FunctionControlHasGrid

@@ -4,14 +4,11 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using nhibernateCor.IService;
-using nhibernateCor.Service;
 using nhibernateCor.Domain;
 using vBHXH.Base;
 using vBHXH.Utils;
 using qualaza;
-using vBHXH.DTO;
 using System.Data;
-using vBHXH.Nghiep_vu.TroCapTNLD;
 
 
 namespace vBHXH.FrmUserControl

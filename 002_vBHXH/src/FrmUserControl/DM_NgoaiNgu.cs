@@ -13,8 +13,6 @@ using nhibernateCor;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
-using vBHXH.FrmMain;
-using vBHXH.FrmModal;
 using vBHXH.Utils;
 using vBHXH.Service;
 

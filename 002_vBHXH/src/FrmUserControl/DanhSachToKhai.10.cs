@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using vBHXH.Base;
-using vBHXH.Frm_XemIn;
 using vBHXH.Utils;
 
 #endregion

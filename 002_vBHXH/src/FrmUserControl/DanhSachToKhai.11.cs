@@ -2,9 +2,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
-using vBHXH.FrmCRUD;
-using vBHXH.FrmExportExcel;
-using vBHXH.FrmLogin;
 using vBHXH.Utils;
 
 namespace vBHXH.FrmUserControl

@@ -11,16 +11,11 @@ using nhibernateCor.IService;
 using PerpetuumSoft.Reporting.DOM;
 using vBHXH;
 using vBHXH.Base;
-using vBHXH.FrmDMDanhmuc;
 using vBHXH.Models;
 using vBHXH.Service;
 using vBHXH.Utils;
-using _13._1;
-using vBHXH.FrmCore;
-using vBHXH.FrmPercentage;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
 using DocumentFormat.OpenXml.Drawing.Charts;
-using FolderExplorer;
 
 namespace vBHXH.FrmUserControl
 {

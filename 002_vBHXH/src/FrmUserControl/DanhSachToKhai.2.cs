@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using vBHXH.Utils;
 using System.Security.Cryptography;
-using CertCheckInfo.Implements;
 using System.Linq;
 using log4net;
 using System.Threading;

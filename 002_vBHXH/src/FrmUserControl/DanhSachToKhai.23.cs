@@ -8,11 +8,9 @@ using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using vBHXH.Utils;
 using nhibernateCor;
-using nhibernateDa.Service;
 using PerpetuumSoft.Reporting.Components;
 using PerpetuumSoft.Reporting.View;
 using PerpetuumSoft.Reporting.Export.Pdf;
-using vBHXH.Resources;
 namespace vBHXH.FrmUserControl
 {
     public partial class DanhSachToKhai : UserControl

@@ -4,13 +4,10 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
-using nhibernateCor.DBContext;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using PerpetuumSoft.Reporting.Components;
 using PerpetuumSoft.Reporting.View;
-using vBHXH.FreeUI;
-using vBHXH.BraverixThoi.ChonTK;
 using vBHXH.Utils;
 
 namespace vBHXH.FrmUserControl

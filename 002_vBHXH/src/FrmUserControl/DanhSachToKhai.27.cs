@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using PerpetuumSoft.Reporting.Components;
 using PerpetuumSoft.Reporting.View;
-using nhibernateCor.Service;
 using nhibernateCor.Domain;
 using System.Globalization;
 

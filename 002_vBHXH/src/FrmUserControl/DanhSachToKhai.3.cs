@@ -3,14 +3,11 @@ using System.Data;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
-using nhibernateCor.NHibernateHelper;
 using log4net;
-using nhibernateCor.DataAccess;
 using NHibernate;
 using NHibernate.Criterion;
 using NPOI.HSSF.UserModel;
 
-using BH59p = vBHXH.Utils.BH59p;
 using PerpetuumSoft.Reporting.Export.OpenXml;
 using PerpetuumSoft.Reporting.Export.Rtf;
 using sdenum;
@@ -19,10 +16,8 @@ using System.ServiceModel;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinExplorerBar.Settings;
 using qualaza;
-using SD.Ivan.VNACCS.Publics;
 using vBHXH.ServiceReference;
 using vBHXH.Utils;
-using vBHXH.HangToKhai;
 using vBHXH.Frm;
 using log4net.Util;
 

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.IO;
-using vBHXH.DuLieu;
 using nhibernateCor.IService;
 using nhibernateCor.Domain;
 using vBHXH.Utils;
@@ -13,7 +12,6 @@ using NHibernate.Linq;
 using vBHXH.Base;
 using log4net;
 using System.Xml.Linq;
-using vBHXH.FrmChucNang;
 
 namespace vBHXH.FrmUserControl
 {

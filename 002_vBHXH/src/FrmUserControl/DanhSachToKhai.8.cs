@@ -2,11 +2,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using log4net;
-using nhibernateCor.Domain.ViewModel;
 using nhibernateCor.IService;
-using nhibernateCor.Service;
-using sdenum.Enum;
-using vBHXH.Common;
 using vBHXH.Utils;
 namespace vBHXH.FrmUserControl {
     /// <summary>

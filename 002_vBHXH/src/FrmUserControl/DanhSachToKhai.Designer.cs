@@ -13,12 +13,9 @@ using System.Diagnostics;
 using System.Security.Cryptography.X509Certificates;
 using System.Threading;
 using System.Windows.Forms;
-using vBHXH.Domain;
 using vBHXH.Frm;
-using vBHXH.HDTChuKy;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
-using vBHXH.Model;
 using vBHXH.ServiceReference;
 using vBHXH.Utils;
 

@@ -6,18 +6,15 @@ using System.Linq;
 using System.Windows.Forms;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
-using nhibernateCor.Service;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using vBHXH.Utils;
 using vBHXH.Base;
 using Infragistics.Shared;
 using vBHXH.Frm;
-using vBHXH.Frm.BienSan;
 using nhibernateDa;
 using nhibernateHlp;
 using System.Linq.Expressions;
-using nhibernateCor.Domain.Enumd;
 
 namespace vBHXH.FrmUserControl
 {

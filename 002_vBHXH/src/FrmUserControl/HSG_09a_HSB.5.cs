@@ -9,8 +9,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using vBHXH.Base;
-using vBHXH.Catalog;
-using vBHXH.FrmUserControl.Base;
 using vBHXH.Utils;
 
 

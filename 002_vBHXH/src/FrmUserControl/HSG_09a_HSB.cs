@@ -10,8 +10,6 @@ using nhibernateHlp;
 using qualaza;
 using sdenum;
 using vBHXH.Base;
-using vBHXH.Report;
-using vBHXH.Services;
 using vBHXH.Utils;
 using vBHXHSig;
 

@@ -4,7 +4,6 @@ using Infragistics.Win;
 using Infragistics.Win.FormattedLinkLabel;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
-using nhibernateCor.Entity;
 using nhibernateCor.IService;
 using nhibernateHlp;
 using vBHXH.Base;

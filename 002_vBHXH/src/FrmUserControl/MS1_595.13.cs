@@ -9,11 +9,9 @@ using qualaza;
 using vBHXH.Utils;
 using System.Data;
 using Castle.MicroKernel.Registration;
-using vBHXH.Utils.Export;
 using Infragistics.Win;
 using vBHXH.Frm;
 using sdenum;
-using TabOrder;
 using vBHXHSig;
 
 

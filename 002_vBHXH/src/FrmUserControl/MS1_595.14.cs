@@ -9,9 +9,7 @@ using vBHXH.Utils;
 using sdenum;
 using vBHXH.Base;
 using vBHXH.Frm;
-using vBHXH.Base.CaseClass;
 using vBHXH.Properties;
-using nhibernateHlp.Frm;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 

@@ -5,13 +5,7 @@ using System.Windows.Forms;
 using vBHXH.Base;
 using nhibernateCor.Domain;
 using Infragistics.Win.UltraWinGrid;
-using vBHXH.AppCode.Define;
-using vBHXH.ReportEngines;
 using vBHXH.Utils;
-using sdData.Contants;
-using vBHXHBus.Contants;
-using sdData.CustomException;
-using vBHXH.FrmViewData;
 
 namespace vBHXH.FrmUserControl
 {

@@ -10,7 +10,6 @@ using vBHXH.KhaiBaoThongTin;
 using vBHXH.Signing;
 using System.Windows.Forms;
 using vBHXH.Base;
-using SD.Ivan.Utils;
 using vBHXH.KhaiBaoThongTin.UI;
 using StringProtection;
 

@@ -5,12 +5,8 @@ using System.Windows.Forms;
 using vBHXH.Base;
 using Infragistics.Win.UltraWinGrid;
 using qualaza;
-using vBHXH.Resources;
 using nhibernateCor.Domain;
-using vBHXH.FrmChucNangs;
 using vBHXH.Utils;
-using nhibernateEnum;
-using nhibernateDa.Repository;
 using System.Linq;
 using System.Runtime.CompilerServices;
 

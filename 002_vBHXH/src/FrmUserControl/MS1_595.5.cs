@@ -13,7 +13,6 @@ using vBHXH.Utils;
 using vBHXH.Frm;
 using vBHXH.Base;
 using System.Linq;
-using vBHXH.MyControl;
 
 namespace vBHXH.FrmUserControl
 {

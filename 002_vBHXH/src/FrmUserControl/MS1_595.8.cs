@@ -3,13 +3,9 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using vBHXH.Base;
 using System.Linq.Expressions;
-using vBHXH.Bussiness;
 using vBHXH.Utils;
 using nhibernateCor.Domain;
-using nhibernateCor.NHibernateProject;
-using nhibernateFramework.Base;
 using Infragistics.Win;
-using vBHXH.Forms;
 
 namespace vBHXH.FrmUserControl
 {

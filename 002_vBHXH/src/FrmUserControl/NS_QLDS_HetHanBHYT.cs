@@ -14,7 +14,6 @@ using vBHXH.Base;
 using static vBHXH.Frm.DangNhap;
 using vBHXH.Properties;
 using vBHXH.Utils;
-using vBHXH.Utils.Excels;
 
 namespace vBHXH.FrmUserControl
 {

@@ -10,11 +10,7 @@ using nhibernateHlp;
 using nhibernateCor.IService;
 using qualaza;
 using vBHXH.Base;
-using vBHXH.FrmUserControl.NhanSu_Child;
-using vBHXH.FrmUserControl.NhanSu_Child.NS_QuaTrinhCongTac;
 using vBHXH.Utils;
-using vBHXH.WCF_BHXH_Public;
-using vBHXH.FrmUserControl.NhanSu_Child.NS_Param;
 
 namespace vBHXH.FrmUserControl
 {

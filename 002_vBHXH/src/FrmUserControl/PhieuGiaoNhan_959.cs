@@ -8,7 +8,6 @@ using Infragistics.Win.UltraWinGrid;
 using qualaza;
 using vBHXH.Base;
 using vBHXH.Frm;
-using vBHXH.Frm.CauHinh;
 using vBHXH.Utils;
 
 using nhibernateCor.IService;

@@ -5,7 +5,6 @@ using vBHXH.Base;
 using vBHXH.Frm;
 using vBHXH.Utils;
 using nhibernateCor.Domain;
-using nhibernateCor.Dao;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinMaskedEdit;
 using Newtonsoft.Json;

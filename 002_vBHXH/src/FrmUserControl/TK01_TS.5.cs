@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using vBHXH.Buttons;
 using vBHXH.Utils;
 using nhibernateCor.Domain;
 using Infragistics.Win;

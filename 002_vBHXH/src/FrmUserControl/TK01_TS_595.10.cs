@@ -2,14 +2,9 @@ using System;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
-using vBHXH.Bussiness;
-using vBHXH.Bussiness.dtoModel;
 using Infragistics.Win.UltraWinTabControl;
 using nhibernateCor.Domain;
 using vBHXH.Utils;
-using vBHXH.sdData.Transactions.HSCT_XML;
-using nhibernateCor.Domain.HSCT_XML;
-using sdEnum;
 
 namespace vBHXH.FrmUserControl
 {

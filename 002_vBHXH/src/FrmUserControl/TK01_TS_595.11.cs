@@ -7,7 +7,6 @@ using System.ServiceModel;
 using System.Runtime.CompilerServices;
 using nhibernateCor.Domain;
 using vBHXH.Base;
-using vBHXH.Bussiness;
 using vBHXH.Frm;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;

@@ -8,7 +8,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using vBHXH.Base;
-using vBHXH.FrmDialog;
 using vBHXH.Frm;
 using vBHXH.Utils;
 using System.IO;

@@ -7,12 +7,10 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
 using nhibernateCor.Domain;
-using nhibernateCor.Helpers;
 using nhibernateCor.IService;
 using vBHXH.Base;
 using vBHXH.Utils;
 using static vBHXH.Frm.DangNhap;
-using nhibernateDa.Implement.Service;
 using System.Linq.Expressions;
 
 namespace vBHXH.FrmUserControl

@@ -3,23 +3,9 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using vBHXH.Base;
-using vBHXH.Core.MessageBox.Base;
-using vBHXH.FrmReport;
-using vBHXH.FrmReport.Core;
-using vBHXH.Nghiepvu;
 using vBHXH.Utils;
 using System.Data;
-using vBHXH.Base.Core;
 using qualaza;
-using vBHXH.Nghiepvu.Import.CoQuan;
-using vBHXH.Nghiepvu.Export;
-using vBHXH.Nghiepvu.Import;
-using vBHXH.Base.PM.TSTY;
-using vBHXH.Nghiepvu.Export.CoQuan;
-using vBHXH.Base.PM;
-using vBHXH.Core.MessageBox;
-using vBHXH.MyConfig;
-using vBHXH.Utils.Core.Register;
 using Newtonsoft.Json.Linq;
 
 namespace vBHXH.FrmUserControl

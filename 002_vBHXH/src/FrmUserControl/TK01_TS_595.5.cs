@@ -6,22 +6,16 @@ using vBHXH.Base;
 using vBHXH.Utils;
 using nhibernateCor.Domain;
 using NHibernate.Criterion;
-using nhibernateCor.DAO;
 using Infragistics.Win.UltraWinGrid;
 using System.Data;
-using vBHXH.Bussiness;
-using vBHXH.Acc;
 using CertCheckInfo;
-using vBHXH.FrmPopup;
 using SD.Ivan.Signning;
-using vBHXH.Extension;
 using NHibernate.SqlCommand;
 using System.ServiceModel;
 using nhibernateCor;
 using System.Xml.XPath;
 using HtmlAgilityPack;
 using System.Xml.Xsl;
-using nhibernateCor.Common;
 
 namespace vBHXH.FrmUserControl
 {

@@ -9,17 +9,12 @@ using vBHXH.Utils;
 using nhibernateCor.Domain;
 using Infragistics.Win.UltraWinGrid;
 using System.Linq.Expressions;
-using SdCls;
-using SdCls.SdMath;
 
 using nhibernateCor.IService;
-using vBHXH.Utils.CrossCutting;
-using vBHXH.Report.Viewer;
 using PerpetuumSoft.Reporting.Parameters;
 using Infragistics.Win.UltraWinTabControl;
 using NHibernate;
 using PerpetuumSoft.Reporting.DOM;
-using vBHXH.CrossCutting;
 namespace vBHXH.FrmUserControl
 {
     public partial class TK01_TS_595 : vBHXH.Base.FunctionControlHasGrid

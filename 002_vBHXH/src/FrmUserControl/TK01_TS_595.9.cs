@@ -6,8 +6,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.ServiceModel;
 using System.Windows.Forms;
-using vBHXH.Report;
-using vBHXH.Bussiness;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
@@ -19,7 +17,6 @@ using vBHXH.Utils;
 using NHibernate.Criterion;
 using NHibernate.Mapping;
 using System.Linq.Expressions;
-using vbhxh.Static;
 
 namespace vBHXH.FrmUserControl
 {

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
-using nhibernateCor.Service;
 using vBHXH.Base;
 using vBHXH.Utils;
 using ValueList = Infragistics.Win.ValueList;

@@ -9,7 +9,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using System.Linq;
 using vBHXH.Base;
-using vBHXH.ReportWork;
 using nhibernateCor.Domain;
 using System.Linq.Expressions;
 

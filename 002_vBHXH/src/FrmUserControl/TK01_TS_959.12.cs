@@ -10,13 +10,10 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
 using nhibernateCor;
-using nhibernateCor.Business.Service;
 using nhibernateDa;
-using nhibernateCor.DomainDAO;
 using vBHXH.Base;
 using vBHXH;
 using nhibernateHlp;
-using nhibernateHlp.Filter;
 using System.Data.SqlClient;
 
 namespace vBHXH.FrmUserControl

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
-using vBHXH.libTable;
 using System.Runtime.ExceptionServices;
 using System.Linq;
 using System.Data.OleDb;
@@ -11,15 +10,12 @@ using PerpetuumSoft.Reporting.Components;
 using PerpetuumSoft.Reporting.DOM;
 using Infragistics.Win;
 using Infragistics.Documents.Excel;
-using comon;
 using System.Runtime.CompilerServices;
 using System.Net.Sockets;
 using log4net;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
 using HtmlAgilityPack;
 using System.Web;
-using vBHXH.Base.ModelERP;
-using DrameZo.DataAccess.ConnectionFactory;
 namespace vBHXH.FrmUserControl
 {
     public partial class TK01_TS_959 : vBHXH.Base.FunctionControlHasGrid

@@ -1,11 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
-using sdData;
-using sdData.DAL;
-using sdEnum;
 using vBHXH.Base;
-using vBHXH.FrmUserControl.UI;
 
 namespace vBHXH.FrmUserControl
 {

@@ -2,10 +2,8 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using nhibernateCor.Domain;
-using vBHXH.API;
 using vBHXH.Base;
 using vBHXH.Frm;
-using SDEnums;
 using System.Data;
 using NHibernate;
 using NHibernate.Criterion;
@@ -14,7 +12,6 @@ using System.ServiceProcess;
 using qualaza;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
-using Application.Ultilities;
 using PerpetuumSoft.Reporting.DOM;
 using log4net;
 using Infragistics.Win.UltraWinEditors;
@@ -22,11 +19,8 @@ using PerpetuumSoft.Reporting.Export.OpenXML.Presentation.Drawing;
 using SD.Ivan.Signning;
 using Infragistics.Win;
 using System.Net.NetworkInformation;
-using AppLimit.NetSec;
-using CheckCplusEx;
 using System.Xml.XPath;
 using vBHXH.Utils;
-using SD.IdentifityCMND;
 
 namespace vBHXH.FrmUserControl
 {

@@ -9,7 +9,6 @@ using nhibernateCor.IService;
 using vBHXH.Base;
 using vBHXH.Utils;
 using vBHXH.Frm;
-using sddata.Domain;
 
 namespace vBHXH.FrmUserControl
 {

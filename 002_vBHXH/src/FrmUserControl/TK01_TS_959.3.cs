@@ -1,7 +1,6 @@
 using Infragistics.Win.UltraWinGrid;
 using log4net;
 using nhibernateCor.Domain;
-using nhibernateCor.Utils;
 using NHibernate.Criterion;
 using NHibernate.Transform;
 using System;
@@ -10,14 +9,6 @@ using System.Data;
 using System.Linq.Expressions;
 using System.Windows.Forms;
 using vBHXH.Base;
-using vBHXH.Core;
-using vBHXH.Core.Base;
-using vBHXH.Core.Container;
-using vBHXH.Core.InterfaceSign;
-using vBHXH.FDBImport;
-using vBHXH.FDBSDate;
-using vBHXH.HRMExport;
-using vBHXH.SME;
 using vBHXH.Utils;
 
 namespace vBHXH.FrmUserControl

@@ -10,7 +10,6 @@ using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using vBHXH.Base;
-using vBHXH.FrmUserControl.Sp_959;
 using vBHXH.Utils;
 
 namespace vBHXH.FrmUserControl

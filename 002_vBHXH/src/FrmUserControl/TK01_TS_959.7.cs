@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Linq;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinGrid;
-using vBHXH.Entities;
 using vBHXH.Utils;
 using NHibernate.Criterion;
 using nhibernateCor.Domain;
@@ -13,8 +12,6 @@ using vBHXH.Base;
 using System.Linq.Expressions;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
-using vBHXH.Report;
-using vBHXH.Model;
 using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win.UltraWinEditors;
 

@@ -10,7 +10,6 @@ using nhibernateCor.Domain;
 using NHibernate;
 using NHibernate.Criterion;
 using vBHXH.Base;
-using vBHXH.Public;
 using vBHXH.Utils;
 using AutoCompleteMode = Infragistics.Win.AutoCompleteMode;
 

@@ -6,7 +6,6 @@ using nhibernateCor.Domain;
 using qualaza;
 using vBHXH.Base;
 using vBHXH.Properties;
-using vBHXH.Repositories;
 using vBHXH.Utils;
 using vBHXHSig;
 

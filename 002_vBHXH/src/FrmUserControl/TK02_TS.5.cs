@@ -10,12 +10,8 @@ using nhibernateCor.Domain;
 using vBHXH.Frm;
 using log4net;
 using Infragistics.Win.UltraWinEditors;
-using nhibernateDa.Session;
 using vBHXH;
-using sdenum.HIS;
 using NHibernate;
-using vBHXH.Frm.FilterList;
-using vBHXH.DAL;
 
 namespace vBHXH.FrmUserControl
 {

@@ -3,13 +3,10 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Linq;
 using nhibernateCor.Domain;
-using nhibernateCor.Service;
-using vBHXH.Core;
 using vBHXH.Utils;
 using Infragistics.Win.UltraWinGrid;
 using System.Text;
 using nhibernateCor.IService;
-using nhibernateCor.Method;
 
 namespace vBHXH.FrmUserControl
 {

@@ -13,12 +13,9 @@ using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using nhibernateHlp;
-using sddata.InputValidation;
-using nhibernateCor.ServiceImpl.hosonhansu;
 using vBHXH.Base;
 using vBHXH.Frm;
 using static vBHXH.Frm.DangNhap;
-using vBHXH.Frm.Messages;
 using vBHXH.Utils;
 
 namespace vBHXH.FrmUserControl

@@ -8,14 +8,12 @@ using System.Windows.Forms;
 using vBHXH.Frm;
 using vBHXH.Utils;
 using System.Reflection;
-using nhibernateCor.Utils;
 using sdenum;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using nhibernateHlp;
-using nhibernateDa.DouMonDao;
 
 
 namespace vBHXH.FrmUserControl

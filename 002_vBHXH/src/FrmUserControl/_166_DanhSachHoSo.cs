@@ -7,7 +7,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using vBHXH.Base;
-using vBHXH.ClassGridCollection;
 using vBHXH.Utils;
 using nhibernateHlp;
 using nhibernateCor.IService;

@@ -1,4 +1,3 @@
-using vBHXH.FrmReports;
 
 namespace vBHXH.FrmUserControl
 {

@@ -9,8 +9,6 @@ using OfficeOpenXml;
 using static vBHXH.Frm.DangNhap;
 using vBHXH.Utils;
 using nhibernateCor.Domain;
-using nhibernateCor.Repositories;
-using sdData.Global.Domain;
 using nhibernateHlp;
 namespace vBHXH.Utils
 {

@@ -9,13 +9,6 @@ using System.Runtime.CompilerServices;
 using System.Runtime.Serialization.Json;
 using System.Windows.Forms;
 using vBHXH.Base;
-using vBHXH.C2;
-using vBHXH.Controls;
-using vBHXH.NghiepVu;
-using vBHXH.NghiepVu.C70;
-using vBHXH.NghiepVu.DaiHan;
-using vBHXH.NghiepVu.TSData;
-using vBHXH.Report;
 using nhibernateCor.Domain;
 
 namespace vBHXH.Utils

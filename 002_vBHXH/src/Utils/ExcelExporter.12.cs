@@ -7,7 +7,6 @@ using NPOI.SS.Formula.Functions;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
 using nhibernateCor.Domain;
-using nhibernateResouce;
 using System;
 using System.Collections.Generic;
 using System.Data;

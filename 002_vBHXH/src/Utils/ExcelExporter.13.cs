@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using nhibernateCor.Domain;
-using nhibernateCor.Utill;
 using nhibernateDa;
-using sddata.Domain.Repository;
 
 
 namespace vBHXH.Utils

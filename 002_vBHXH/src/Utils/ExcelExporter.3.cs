@@ -3,7 +3,6 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using nhibernateCor.Domain;
-using nhibernateCor.Repositories.Interfaces;
 using Infragistics.Win.UltraWinGrid;
 using NPOI.XSSF.UserModel;
 using System.Data;
@@ -14,9 +13,7 @@ using NPOI.SS.UserModel;
 using NPOI.SS.Util;
 using Infragistics.Excel;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
-using nhibernateCor.Repositories;
 using System.Linq.Expressions;
-using vBHXH.Subsystems.QLHS.Dialog;
 
 namespace vBHXH.Utils
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using nhibernateCor.Domain;
-using nhibernateCor.Repositories;
 using System.Windows.Forms;
 using NPOI.SS.UserModel;
 using System.IO;
@@ -13,7 +12,6 @@ using NPOI.HSSF.Util;
 using sdenum;
 using vBHXH.Utils;
 using System.Runtime.CompilerServices;
-using vBHXH.Common;
 
 
 namespace vBHXH.Utils

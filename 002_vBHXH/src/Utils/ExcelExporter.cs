@@ -1,18 +1,13 @@
 using log4net;
 using nhibernateCor.Domain;
-using nhibernateDa.DAO;
 using NHibernate.Engine;
 using OfficeOpenXml;
-using sddata.Properties;
 using sdenum;
-using sdenum.OutputData;
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection.Emit;
-using vBHXH.CapNhatST.NhietNgoc.D01_D02;
-using vBHXHSig.CapNhatST.Daty;
 using System.Security.AccessControl;
 using System.Windows.Forms;
 

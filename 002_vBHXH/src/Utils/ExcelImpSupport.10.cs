@@ -1,6 +1,5 @@
 using Infragistics.Win.UltraWinGrid;
 using log4net;
-using nhibernateCor.Business;
 using nhibernateCor.Domain;
 using NPOI.HSSF.UserModel;
 using NPOI.HSSF.Util;

@@ -7,7 +7,6 @@ using NPOI.XSSF.UserModel;
 using NPOI.POIFS.FileSystem;
 using System.IO;
 using NPOI.SS.UserModel;
-using vBHXH.Entities;
 using System.Windows.Forms;
 using sdenum;
 using System.Data.SqlClient;

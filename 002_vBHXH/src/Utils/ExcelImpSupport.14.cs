@@ -1,4 +1,3 @@
-using nhibernateCor.Business.Service;
 using nhibernateCor.Domain;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;

@@ -8,7 +8,6 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using nhibernateCor.Domain;
-using vBHXH.AppSupport;
 namespace vBHXH.Utils
 {
     public static partial class ExcelImpSupport

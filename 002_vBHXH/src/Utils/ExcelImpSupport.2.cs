@@ -6,7 +6,6 @@ using System.Data;
 
 using vBHXH.Base;
 using vBHXH.Models;
-using vBHXH.DM;
 using vBHXH.Utils;
 
 using NHibernate;

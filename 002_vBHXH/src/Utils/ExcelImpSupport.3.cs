@@ -9,11 +9,7 @@ using System.Drawing.Drawing2D;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinTree;
 using nhibernateCor.Domain;
-using nhibernateCor.CommonData;
 using sdenum;
-using nhibernateDom.OtherDomain;
-using sddata.Utils;
-using vBHXH.Data.Templates;
 using System.IO;
 using System.Globalization;
 using NPOI.HSSF.UserModel;
@@ -23,7 +19,6 @@ using NPOI.SS.UserModel;
 using PerpetuumSoft.Reporting.Data;
 using PerpetuumSoft.Reporting.DataSchema;
 using vBHXH.Utils;
-using vBHXH.Data;
 
 namespace vBHXH.Utils
 {

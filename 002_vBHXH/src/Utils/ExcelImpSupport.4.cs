@@ -6,7 +6,6 @@ using sdenum;
 using System.IO;
 using System.Drawing;
 using Ionic.Zip;
-using vBHXH.Activity;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Globalization;

@@ -6,7 +6,6 @@ using System.Threading;
 using System.Windows.Forms;
 using HtmlAgilityPack;
 using nhibernateHlp;
-using nhibernateHlp.Extentions;
 using OfficeOpenXml;
 using OfficeOpenXml.Style;
 using sdenum;

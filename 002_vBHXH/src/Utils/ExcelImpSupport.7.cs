@@ -6,7 +6,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
-using compman.FrmUtilEx;
 using nhibernateCor.Domain;
 using NPOI.HSSF.Util;
 using NPOI.SS.UserModel;

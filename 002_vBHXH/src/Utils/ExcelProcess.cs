@@ -13,7 +13,6 @@ using nhibernateDa;
 using System.Data.SQLite;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
-using nhibernateCor.Service;
 using System.Data.SqlClient;
 namespace vBHXH.Utils
 {

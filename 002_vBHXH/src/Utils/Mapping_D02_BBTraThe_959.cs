@@ -1,7 +1,6 @@
 using nhibernateCor.Domain;
 using PerpetuumSoft.Reporting.Components;
 using System.Linq.Expressions;
-using Utils.Helper;
 
 namespace vBHXH.Utils
 {

@@ -1,7 +1,5 @@
 using System;
-using VBBase;
 using System.ServiceModel;
-using vBHXH.EVlService;
 
 namespace vBHXH.Utils
 {

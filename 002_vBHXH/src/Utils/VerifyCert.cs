@@ -1,5 +1,3 @@
-using SD.HDDT.BanDiaChiKinhDoanh;
-using SD.HDDT.BanDiaChiKinhDoanhSignService.Utils;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -6,9 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using DA;
-using Utils;
-using vBHXH.Models.HoSoVN.TK01_IVAN;
+using static vBHXH.Models.HoSoVN.TK01_IVAN;
 using D05Ivan = vBHXH.Models.HoSoVN.D05_IVAN;
 
 namespace vBHXH.Utils

@@ -1,8 +1,5 @@
 using HtmlAgilityPack;
 using nhibernateCor.Domain;
-using nhibernateCor.Repository;
-using nhibernateCor.Respository;
-using RepositoryIntf;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -10,9 +7,7 @@ using System.IO;
 using System.Linq;
 using System.Xml.Serialization;
 using vBHXH.Models;
-using vBHXH.Models.HoSoVN.TK01_IVAN;
-using vBHXH.View;
-using vUtils.Xml;
+using static vBHXH.Models.HoSoVN.TK01_IVAN;
 
 namespace vBHXH.Utils
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
-using vBHXH.Models.HoSoVN.M05A_HSB_IVAN;
 using nhibernateCor.Domain;
 
 namespace vBHXH.Utils {

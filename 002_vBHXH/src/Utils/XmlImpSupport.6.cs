@@ -5,8 +5,8 @@ using System.IO;
 using System.Windows.Forms;
 using vBHXH.Base;
 using vBHXH.Models.HoSoVN.C70a_IVAN;
-using vBHXH.Models.HoSoVN.DT01_IVAN;
-using vBHXH.Models.HoSoVN.DT02_IVAN;
+using static vBHXH.Models.HoSoVN.DT01_IVAN;
+using static vBHXH.Models.HoSoVN.DT02_IVAN;
 
 namespace vBHXH.Utils
 {

@@ -4,9 +4,7 @@ using System.Linq;
 using System.IO;
 using System.Windows.Forms;
 using nhibernateCor.Domain;
-using sdenum.HSENUM90;
 using System.Runtime.CompilerServices;
-using sddata.SDModel;
 using vBHXH.Models.HoSoVN;
 
 namespace vBHXH.Utils

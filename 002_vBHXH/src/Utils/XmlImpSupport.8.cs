@@ -1,6 +1,4 @@
-using ExportToXmlBase = vBHXH.Utils.XmlSupport.ExportToXmlBase;
 using ConvertProcess = nhibernateCor.ConvertProcess;
-using EnumProcess = nhibernateCor.EnumProcess;
 using FormatProcess = nhibernateCor.FormatProcess;
 using System;
 using System.Collections.Generic;

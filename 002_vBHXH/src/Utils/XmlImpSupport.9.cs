@@ -5,17 +5,13 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml.Linq;
-using NHibernate.Expression;
 using nhibernateCor.Domain;
-using nhibernateCor.NHibernateProvider;
-using nhibernateHlp.NHibernateProvider;
 using vBHXH.Base;
 using Newtonsoft.Json;
 using static vBHXH.Frm.DangNhap;
 using System.IO;
 using Ionic.Zip;
 using PerpetuumSoft.Reporting;
-using vBHXH.TroCap;
 
 namespace vBHXH.Utils
 {

@@ -4,20 +4,8 @@ using System.Text;
 using vBHXH.Base;
 using nhibernateCor.Domain;
 using System.IO;
-using vBHXH.Models.Report.Common;
-using vBHXH.Models.HoSoVN.D01_IVAN;
-using vBHXH.Models.HoSoVN.D01a_HSKT_IVAN;
-using vBHXH.Models.HoSoVN.D01a_TK_IVAN;
 using vBHXH.Models.HoSoVN.D02_IVAN;
 using vBHXH.Models.HoSoVN.D03_IVAN;
-using vBHXH.Models.HoSoVN.D04_IVAN;
-using vBHXH.Models.HoSoVN.D05_HSKT_IVAN;
-using vBHXH.Models.HoSoVN.D05_TK_IVAN;
-using vBHXH.Models.HoSoVN.D07_IVAN;
-using vBHXH.Models.HoSoVN.D08_IVAN;
-using vBHXH.Models.HoSoVN.D09_IVAN;
-using vBHXH.Models.HoSoVN.D10_IVAN;
-using vBHXH.Models.HoSoVN.D13_IVAN;
 
 namespace vBHXH.Utils
 {

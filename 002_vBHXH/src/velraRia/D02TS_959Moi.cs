@@ -9,14 +9,9 @@ using nhibernateCor.Domain;
 using System.ServiceModel;
 using CertCheckInfo;
 using nhibernateCor.IService;
-using nhibernateCor.service;
 using nhibernateDa;
 using vBHXH.Base;
-using vBHXH.Frm.ChuKyMoi;
-using vBHXH.Frm.ChuKyMoi.Dialog;
 using vBHXH.Utils;
-using Ins_hosonhansuService = nhibernateCor.service.Ins_hosonhansuService;
-using InsCtHdLdService = nhibernateCor.service.InsCtHdLdService;
 namespace vBHXH
 {
     public partial class D02TS_959Moi : vBHXH.Base.FunctionControlHasGrid

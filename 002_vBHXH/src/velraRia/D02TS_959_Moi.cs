@@ -1,12 +1,9 @@
 using System.Windows.Forms;
 using vBHXH.Base;
-using vBHXH.BC;
 using System.Runtime.CompilerServices;
 using nhibernateCor.Domain;
 using vBHXH.Utils;
-using vBHXH.BaoBien;
 using Infragistics.Win.UltraWinGrid;
-using vBHXH.Dialog;
 
 namespace vBHXH
 {

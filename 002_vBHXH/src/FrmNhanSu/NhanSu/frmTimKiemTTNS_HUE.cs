@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using drabetro.Common.Template;
-using sdesr.ServiceConfig;
 using Converter = sdesr.ServiceConfig.Converter;
 
 namespace vBHXH.FrmNhanSu.NhanSu

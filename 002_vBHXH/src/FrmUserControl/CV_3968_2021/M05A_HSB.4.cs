@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using nhibernateCor.Domain;
-using nhibernateDa.nhibernateMng;
 using NHibernate.Linq;
 using vBHXH.Utils;
 using NHibernate;
@@ -11,7 +10,6 @@ using NHibernate.Tool.hbm2ddl;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using vBHXH.Base;
-using ErrorMessage;
 using vBHXH.Frm;
 
 

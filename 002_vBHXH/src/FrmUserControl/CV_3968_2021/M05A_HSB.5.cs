@@ -1,33 +1,21 @@
 using System;
 using System.Windows.Forms;
 using nhibernateCor.Domain;
-using vBHXH.GridController;
 using vBHXH.Utils;
 using System.Data;
-using vBHXH.FrmGrids;
-using vBHXH.Repository;
 using System.ServiceModel;
 using System.Linq;
-using vBHXH.FrmDialog;
-using vBHXH.FrmGrids.nothread;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
 using qualaza;
 using Infragistics.Win.UltraWinTabControl;
 using sdenum;
 using System.ComponentModel;
 using Infragistics.Win.UltraWinGrid;
-using vBHXH.GridEvent;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
-using vBHXH.ComboBoxSource;
-using vBHXH.ComboBoxController;
 using Newtonsoft.Json;
-using vBHXH.ImportDataExcel;
 using nhibernateCor.IService;
-using vBHXH.Repository.DanhMuc;
-using nhibernateDa.Service;
 using vBHXH.Base;
-using AppLimit.CloudComputing.SharpBox.FileSystem.Local;
 
 namespace vBHXH.FrmUserControl.CV_3968_2021
 {

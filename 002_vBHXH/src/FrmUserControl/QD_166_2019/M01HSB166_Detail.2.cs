@@ -5,20 +5,11 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Documents.Excel;
-using MonthCalendar;
-using nhibernateCor.Logical;
-using sddata.ThongTinDonViBanHanhChinhSuNghiep;
 using vBHXH.Base;
 using vBHXH.Utils;
 using nhibernateCor.Domain;
 using NHibernate.Type;
-using vBHXH.Logic;
-using vBHXH.FrmMain;
-using sddata.HoSo.TNSV;
-using sddata.BaoHiem.CTBaoCao;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
-using sddata.HoSo;
-using vBHXH.FrmUserControl.QD_1111_2010;
 namespace vBHXH.FrmUserControl.QD_166_2019
 {
     public partial class M01HSB166_Detail : FunctionControlHasGrid

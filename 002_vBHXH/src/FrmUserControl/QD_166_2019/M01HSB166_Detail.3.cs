@@ -1,11 +1,9 @@
 using nhibernateCor.Domain;
-using nhibernateCor.Mapping;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using vBHXH.Base;
-using vBHXH.Common;
 using vBHXH.Utils;
 
 namespace vBHXH.FrmUserControl.QD_166_2019

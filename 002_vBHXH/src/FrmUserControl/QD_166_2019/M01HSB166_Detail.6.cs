@@ -6,9 +6,7 @@ using Infragistics.Win.UltraWinGrid;
 using vBHXH.Base;
 using vBHXH.Utils;
 using nhibernateCor.Domain;
-using vBHXH.FrmMain;
 using Castle.Windsor;
-using Hat;
 using Ionic.Zip;
 
 namespace vBHXH.FrmUserControl.QD_166_2019

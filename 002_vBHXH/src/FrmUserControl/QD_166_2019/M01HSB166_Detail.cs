@@ -10,8 +10,6 @@ using nhibernateCor.Domain;
 using nhibernateHlp;
 using qualaza;
 using vBHXH.Base;
-using vBHXH.ChungTuThu_BHXH;
-using vBHXH.Nhap.FrmUserControl;
 using vBHXH.Utils;
 
 namespace vBHXH.FrmUserControl.QD_166_2019

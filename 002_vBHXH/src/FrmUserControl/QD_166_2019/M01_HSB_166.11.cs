@@ -4,20 +4,16 @@ using System.Windows.Forms;
 using vBHXH.Base;
 using vBHXH.Frm;
 using vBHXH.Utils;
-using vBHXH.Frm.TYLE_DS;
 using nhibernateCor.Domain;
-using nhibernateCor.DAO;
 using Infragistics.Win.UltraWinGrid;
 using System.Data;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinEditors;
-using vBHXH.Frm.Common;
 using System.Windows.Threading;
 using Newtonsoft.Json;
 using Infragistics.Win.Misc;
 using HtmlAgilityPack;
-using vBHXH.TraCuu.HanhChinhSuNghiep;
 
 namespace vBHXH.FrmUserControl.QD_166_2019
 {

@@ -8,7 +8,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
-using nhibernateDa.Service;
 using vBHXH.Base;
 using vBHXH.Frm;
 using vBHXH.Utils;

@@ -9,8 +9,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
 using nhibernateCor.Domain;
 using vBHXH.Base;
-using vBHXH.BusinessRules;
-using vBHXH.FunctionCommon;
 using vBHXH.Utils;
 
 namespace vBHXH.FrmUserControl.QD_166_2019

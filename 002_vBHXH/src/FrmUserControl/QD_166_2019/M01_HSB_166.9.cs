@@ -3,14 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using nhibernateCor.Domain;
-using nhibernateCor.NHibernateHlp;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using vBHXH.Base;
 using Infragistics.Shared;
 using vBHXH.Utils;
 using System.Data.OleDb;
-using nhibernateCor.DataAccess;
 namespace vBHXH.FrmUserControl.QD_166_2019
 {
     public partial class M01_HSB_166 : FunctionControlHasGrid

@@ -7,9 +7,6 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using vBHXH.Base;
-using vBHXH.Controls.Uc_PeopleChoose;
-using vBHXH.Entities;
-using vBHXH.FrmUserControl.FrmDsChungTuGhiTang;
 using vBHXH.Frm;
 using vBHXH.Utils;
 

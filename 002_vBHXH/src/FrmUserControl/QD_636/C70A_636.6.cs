@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
 using vBHXH.Base;
-using nhibernateCor.Search;
 using vBHXH.Utils;
 using Infragistics.Win;
 using nhibernateHlp;

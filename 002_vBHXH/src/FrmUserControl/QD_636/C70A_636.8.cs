@@ -1,12 +1,8 @@
 using System;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
-using nhibernateCor.Controller.Service;
 using nhibernateCor.Domain;
 using vBHXH.Base;
-using vBHXH.Base.Util_Import;
-using vBHXH.MainTable.QD_636;
-using vBHXH.Payment;
 using vBHXH.Properties;
 using vBHXH.Utils;
 namespace vBHXH.FrmUserControl.QD_636

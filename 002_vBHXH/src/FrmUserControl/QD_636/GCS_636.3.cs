@@ -5,7 +5,6 @@ using Infragistics.Win.UltraWinGrid;
 using log4net;
 using nhibernateCor.Domain;
 using vBHXH.Base;
-using vBHXH.ThamChieu;
 using vBHXH.Utils;
 
 namespace vBHXH.FrmUserControl.QD_636

@@ -8,7 +8,6 @@ using vBHXH.Utils;
 using Infragistics.Win.UltraWinGrid;
 using System.Collections.Generic;
 using vBHXH.Frm;
-using vBHXH.Resources;
 
 namespace vBHXH.FrmUserControl.QD_636
 {

@@ -8,8 +8,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using vBHXH.Base;
-using vBHXH.FrmMain;
-using vBHXH.FrmUserControl.Ttkhac;
 using vBHXH.Properties;
 using vBHXH.Utils;
 

@@ -14,7 +14,6 @@ using System.Linq;
 using System.Windows.Forms;
 using vBHXH.Base;
 using vBHXH.Frm;
-using vBHXH.FrmUserControl.QD_166;
 using vBHXH.Utils;
 
 namespace vBHXH.FrmUserControl.QD_636

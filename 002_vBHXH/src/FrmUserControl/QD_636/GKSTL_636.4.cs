@@ -6,12 +6,9 @@ using System.Windows.Forms;
 using Infragistics.Documents.Excel;
 using Infragistics.Win.UltraWinGrid;
 using vBHXH.Base;
-using vBHXH.FrmUserControl.BaoCao;
-using vBHXH.IService.DTO;
 using vBHXH.Utils;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
-using nhibernateDa.ServiceImpl;
 using nhibernateHlp;
 
 namespace vBHXH.FrmUserControl.QD_636

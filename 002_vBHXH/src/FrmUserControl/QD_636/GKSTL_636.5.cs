@@ -7,7 +7,6 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
 using vBHXH.Base;
-using vBHXH.Db;
 using vBHXH.Utils;
 
 namespace vBHXH.FrmUserControl.QD_636

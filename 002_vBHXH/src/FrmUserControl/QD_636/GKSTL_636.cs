@@ -6,7 +6,6 @@ using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using nhibernateHlp;
 using vBHXH.Base;
-using vBHXH.BaseForm;
 using vBHXH.Utils;
 
 namespace vBHXH.FrmUserControl.QD_636

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using vbhxh.Entities;
 
 namespace vBHXH.Models.HoSoVN
 {

@@ -7,9 +7,7 @@ using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using vBHXH.Base;
-using vBHXH.Bus;
 using vBHXH.Frm;
-using vBHXH.Subs;
 using vBHXH.Utils;
 
 namespace vBHXH.FrmUserControl

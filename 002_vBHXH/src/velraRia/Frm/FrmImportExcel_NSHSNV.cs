@@ -9,12 +9,10 @@ using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
 using vBHXH.Base;
-using vBHXH.Bll.DanhMuc;
 using vBHXH.Utils;
 using nhibernateCor.Domain;
 using vBHXH.Properties;
 using Infragistics.Win.UltraWinEditors;
-using vBHXH.Bll.QuanTri;
 
 using Infragistics.Shared;
 using Infragistics.Win;
@@ -30,10 +28,8 @@ using Infragistics.Win.UltraWinGrid.ExcelExport;
 using Infragistics.Win.Printing;
 using Infragistics.Documents.Excel;
 
-using nhibernateDa.ServiceRef;
 using System.Data.Linq;
 using nhibernateDa;
-using vBHXH.Bll.NghiSanXuat;
 using System.ComponentModel.DataAnnotations;
 #endregion using directives
 

@@ -11,7 +11,6 @@ using System.Drawing;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
-using nhibernateCor.IDao;
 using nhibernateDa;
 using nhibernateHlp;
 using vBHXH.Base;

@@ -4,8 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using Infragistics.Win;
 using nhibernateCor.Domain;
-using nhibernateCor.Mapping;
-using vBHXH.Reports;
 using vBHXH.Base;
 using vBHXH.Utils;
 

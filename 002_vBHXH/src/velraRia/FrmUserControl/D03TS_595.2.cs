@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
-using nhibernateCor.Utils;
 using vBHXH.Base;
 using vBHXH.Frm;
 using vBHXH.Utils;

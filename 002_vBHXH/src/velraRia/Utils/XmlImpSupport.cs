@@ -2,9 +2,6 @@ using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
 
 using vBHXH.Base;
-using vBHXH.Base.CategoryType;
-using vBHXH.Base.Messenger;
-using vBHXH.Base.Object;
 using vBHXH.Utils;
 
 namespace vBHXH.Utils

@@ -1,9 +1,6 @@
-using ExtensionMap.Object;
 using System;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
-using vBHXH.Web.Share.Utils;
-using vBHXH.Web.Share.Utils.XmlUtils;
 
 namespace vBHXH.Web.Share.Domain
 {

@@ -6,15 +6,12 @@ using System.Linq.Expressions;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
 
-using nhibernateCor.Config;
 using nhibernateCor.Domain;
-using nhibernateCor.SqlExpression;
 
 using qualaza;
 
 using vBHXH.Utils;
 using vBHXH.Base;
-using vBHXH.Reports;
 
 using Expression = System.Linq.Expressions.Expression;
 

@@ -2,7 +2,6 @@ namespace vBHXH.FrmUserControl.QD_636
 {
     using Base;
 
-    using Galaxy;
 
     using Infragistics.Excel;
     using Infragistics.Win;
@@ -27,11 +26,7 @@ namespace vBHXH.FrmUserControl.QD_636
     using System.Windows.Forms;
 
     using vBHXH.Base;
-    using vBHXH.Boutins;
-    using vBHXH.RapChinh;
-    using vBHXH.Report;
     using vBHXH.Utils;
-    using sdbhxh;
     public partial class GKSTL_636 : FunctionControlHasGrid
     {
         private PropertyDefault<hs_GKSTL_636> _mapName;

@@ -4,12 +4,10 @@ using System.Linq;
 using System.Xml;
 using vBHXH.Base;
 using nhibernateCor.Domain;
-using vBHXH.Base.ComboDuLieu;
 using vBHXH.Utils;
-using vBHXH.FrmUserControl.DanhSachToKhai;
+using static vBHXH.FrmUserControl.DanhSachToKhai;
 using System.IO;
 using System.Windows.Forms;
-using vBHXH.Services;
 
 namespace vBHXH.Models.HoSoHN
 {
