@@ -1201,7 +1201,7 @@ namespace vBHXH
                         {
                             e.ErrorText = "Trường này phải là số dạng năm tháng và không để rỗng";
                         }
-                        else if (ultGrid.ActiveCell.Column.Style == ColumnStyle.Button)
+                        else if (ultGrid.ActiveCell.Column.Style == Infragistics.Win.UltraWinGrid.ColumnStyle.Button)
                         {
                             // Asterisks in the header are removed from the message.
                             e.ErrorText = "[Nhập đúng dạng số] '" + ultGrid.ActiveCell.Column.Header.Caption.Replace("*", "") + "' ";

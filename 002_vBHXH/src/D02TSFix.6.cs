@@ -15,6 +15,7 @@ using vBHXH.Base;
 using vBHXH.Frm;
 using vBHXH.Utils;
 using Rectangle = System.Drawing.Rectangle;
+using AutoCompleteMode = Infragistics.Win.AutoCompleteMode;
 
 namespace vBHXH
 {

@@ -73,7 +73,7 @@ namespace vBHXH
             ugDanhSach.InitializeLayout += new InitializeLayoutEventHandler(ugDanhSach_InitializeLayout);
             ugDanhSach.AfterExitEditMode += new EventHandler(ugDanhSach_AfterExitEditMode);
             ugDanhSach.AfterRowsDeleted += new EventHandler(ugDanhSach_AfterRowsDeleted);
-            ugDanhSach.Error += new ErrorEventHandler(ugDanhSach_Error);
+            ugDanhSach.Error += new Infragistics.Win.UltraWinGrid.ErrorEventHandler(ugDanhSach_Error);
             ugDanhSach.AfterCellUpdate += new CellEventHandler(ugDanhSach_AfterCellUpdate);
             linkLabel1.LinkClicked += new LinkLabelLinkClickedEventHandler(linkLabel1_LinkClicked);
             ((Control)ugDanhSach).KeyDown += new KeyEventHandler(ugDanhSach_KeyDown);

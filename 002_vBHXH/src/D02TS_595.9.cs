@@ -10,6 +10,7 @@ using vBHXH.Base;
 using vBHXH.Utils;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace vBHXH
 {

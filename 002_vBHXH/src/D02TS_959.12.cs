@@ -15,6 +15,7 @@ using Infragistics.Win.UltraWinDataSource;
 using nhibernateHlp;
 using System.Linq.Expressions;
 using Infragistics.Win;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace vBHXH
 {

@@ -14,6 +14,8 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Documents.Excel;
 using System.Runtime.CompilerServices;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
+using AutoCompleteMode = Infragistics.Win.AutoCompleteMode;
 
 namespace vBHXH
 {

@@ -105,8 +105,8 @@ namespace vBHXH
 
                 band.Columns[_mapName.NameProperty(p => p.PA)].ValueList = cb;
                 // DropDownValidate limits entries to values in the scheme list.
-                band.Columns[_mapName.NameProperty(p => p.PA)].Style = ColumnStyle.DropDownValidate;
-                band.Columns[_mapName.NameProperty(p => p.PA)].AutoCompleteMode = AutoCompleteMode.SuggestAppend;
+                band.Columns[_mapName.NameProperty(p => p.PA)].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownValidate;
+                band.Columns[_mapName.NameProperty(p => p.PA)].AutoCompleteMode = Infragistics.Win.AutoCompleteMode.SuggestAppend;
                 band.Columns[_mapName.NameProperty(p => p.PA)].AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;
             }
 
@@ -131,7 +131,7 @@ namespace vBHXH
                 var cb = CaseClass.CreateComboValueList(this, _lstNhanSus, Columns.MA_NS, Columns.HO_TEN, hiddenFields);
 
                 band.Columns[Columns.MA_NS].ValueList = cb;
-                band.Columns[Columns.MA_NS].AutoCompleteMode = AutoCompleteMode.SuggestAppend;
+                band.Columns[Columns.MA_NS].AutoCompleteMode = Infragistics.Win.AutoCompleteMode.SuggestAppend;
                 band.Columns[Columns.MA_NS].AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;
             }
 

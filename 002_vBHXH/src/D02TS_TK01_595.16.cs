@@ -144,7 +144,7 @@ namespace vBHXH
                 // The row selectors show each row's index number.
                 ugDanhSach.DisplayLayout.Override.RowSelectorNumberStyle = RowSelectorNumberStyle.RowIndex;
                 // IsChucVu is shown as a checkbox, centred in its cell.
-                ugDanhSach.DisplayLayout.Bands[0].Columns["IsChucVu"].Style = ColumnStyle.CheckBox;
+                ugDanhSach.DisplayLayout.Bands[0].Columns["IsChucVu"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.CheckBox;
                 ugDanhSach.DisplayLayout.Bands[0].Columns["IsChucVu"].CellAppearance.TextHAlign = HAlign.Center;
                 ugDanhSach.DisplayLayout.Bands[0].Columns["IsChucVu"].CellAppearance.TextVAlign = VAlign.Middle;
             }

@@ -141,7 +141,7 @@ namespace vBHXH
                 row.Cells["XemFile"].Activation = Activation.Disabled;
             }
             ugLSGD.DisplayLayout.Bands[0].Columns[_mapName.NameProperty(i => i.TrangThai)].Hidden = true;
-            ugLSGD.DisplayLayout.Bands[0].Columns["XemFile"].Style = ColumnStyle.Button;
+            ugLSGD.DisplayLayout.Bands[0].Columns["XemFile"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Button;
             ugLSGD.DisplayLayout.Bands[0].Columns["XemFile"].CellAppearance.TextHAlign = HAlign.Center;
             ugLSGD.DisplayLayout.Bands[0].Columns["XemFile"].CellAppearance.TextVAlign = VAlign.Middle;
             ugLSGD.DisplayLayout.Bands[0].Columns[_mapName.NameProperty(i => i.ThoiGianGui)].Width = 150;

@@ -223,7 +223,7 @@ namespace vBHXH.Base
             // Suggestions match the typed text anywhere in the display value, not just at its
             // start.
             uc.AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;
-            uc.AutoCompleteMode = AutoCompleteMode.Suggest;
+            uc.AutoCompleteMode = Infragistics.Win.AutoCompleteMode.Suggest;
             // columnDisplay must name a column of the data source, or this indexer fails.
             uc.Rows.Band.Columns[columnDisplay].Hidden = false;
             uc.Rows.Band.Columns[columnDisplay].Width = 150;
@@ -251,7 +251,7 @@ namespace vBHXH.Base
             uc.DisplayLayout.PerformAutoResizeColumns(false, PerformAutoSizeType.AllRowsInBand);
 
             uc.AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;
-            uc.AutoCompleteMode = AutoCompleteMode.Suggest;
+            uc.AutoCompleteMode = Infragistics.Win.AutoCompleteMode.Suggest;
             uc.Rows.Band.Columns[columnDisplay].Hidden = false;
             uc.Rows.Band.Columns[columnDisplay].Width = 150;
             uc.Rows.Band.ColHeadersVisible = false;

@@ -147,7 +147,7 @@ namespace vBHXH.Frm
             ugDanhSach.DisplayLayout.Override.DataErrorCellAppearance.ForeColor = Color.Red;
             ugDanhSach.DisplayLayout.Override.DataErrorRowAppearance.BackColor = Color.Transparent;
             ugDanhSach.DisplayLayout.Override.DataErrorRowSelectorAppearance.BackColor = Color.Red;
-            ultraGridBand.Columns["Chon"].Style = ColumnStyle.CheckBox;
+            ultraGridBand.Columns["Chon"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.CheckBox;
             // Starts every row unticked so the checkbox cells never show a null state.
             foreach (UltraGridRow ultraGridRow in ugDanhSach.Rows)
                 ultraGridRow.Cells["Chon"].Value = false;

@@ -20,6 +20,7 @@ using Infragistics.Documents.Excel;
 using RestSharp;
 using System.Xml.Linq;
 using Newtonsoft.Json;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 #endregion
 namespace vBHXH.Frm
 {

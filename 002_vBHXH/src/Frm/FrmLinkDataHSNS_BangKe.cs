@@ -120,7 +120,7 @@ namespace vBHXH.Frm
             ugDanhSach.DisplayLayout.Override.DataErrorRowAppearance.BackColor = Color.Transparent;
             ugDanhSach.DisplayLayout.Override.DataErrorRowSelectorAppearance.BackColor = Color.Red;
 
-            band.Columns["Nhập mới"].Style = ColumnStyle.CheckBox;
+            band.Columns["Nhập mới"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.CheckBox;
             // Every checkbox cell starts as false instead of DBNull, because the select-all and
             // confirm code reads these cells as text.
             foreach (var row in ugDanhSach.Rows) row.Cells["Nhập mới"].Value = false;

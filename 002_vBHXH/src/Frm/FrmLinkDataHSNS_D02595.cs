@@ -186,7 +186,7 @@ namespace vBHXH.Frm
             ugDanhSach.DisplayLayout.Override.DataErrorCellAppearance.ForeColor = System.Drawing.Color.Red;
             ugDanhSach.DisplayLayout.Override.DataErrorRowAppearance.BackColor = System.Drawing.Color.Transparent;
             ugDanhSach.DisplayLayout.Override.DataErrorRowSelectorAppearance.BackColor = System.Drawing.Color.Red;
-            b.Columns["Sel"].Style = ColumnStyle.CheckBox;
+            b.Columns["Sel"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.CheckBox;
 
             // Turns DBNull into false, so the later Value.ToString() checks against "True" and
             // "False" see a real bool. DBNull would give an empty string.

@@ -209,7 +209,7 @@ namespace vBHXH.Frm
             ugDanhSach.DisplayLayout.Override.DataErrorRowSelectorAppearance.BackColor = Color.Red;
 
             ugDanhSach.DisplayLayout.AutoFitStyle = AutoFitStyle.ResizeAllColumns;
-            band.Columns["LinkData"].Style = ColumnStyle.CheckBox;
+            band.Columns["LinkData"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.CheckBox;
             // New rows have DBNull in LinkData. Setting them to false lets later ToString() ==
             // "True" tests and bool handling see a real value.
             foreach (UltraGridRow row in ugDanhSach.Rows)

@@ -185,7 +185,7 @@ namespace vBHXH.Frm
                 = System.Drawing.Color.Red;
 
             ugDanhSach.DisplayLayout.AutoFitStyle = AutoFitStyle.ExtendLastColumn;
-            band0.Columns["Chon"].Style = ColumnStyle.CheckBox;
+            band0.Columns["Chon"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.CheckBox;
             // Starts every row unticked, so the "Chon" comparisons against "True" never meet
             // DBNull.
             foreach (var row in ugDanhSach.Rows)

@@ -183,7 +183,7 @@ namespace vBHXH.Frm
             ugDanhSach.DisplayLayout.Override.DataErrorCellAppearance.ForeColor = Color.Red;
             ugDanhSach.DisplayLayout.Override.DataErrorRowAppearance.BackColor = Color.Transparent;
             ugDanhSach.DisplayLayout.Override.DataErrorRowSelectorAppearance.BackColor = Color.Red;
-            _band.Columns["IsCheck"].Style = ColumnStyle.CheckBox;
+            _band.Columns["IsCheck"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.CheckBox;
             // New rows come from the table with no tick value. Setting false gives bool.Parse and
             // the "True" string checks below a value to read.
             foreach (UltraGridRow row in ugDanhSach.Rows)

@@ -193,7 +193,7 @@ namespace vBHXH.Frm
             // CapNhatStt.
             band.Columns[ns_hosonhansu_HoTroLD.Properties.STT].CellActivation = Activation.NoEdit;
             band.Columns[ns_hosonhansu_HoTroLD.Properties.TenHoTro].Width = 400;
-            band.Columns[ns_hosonhansu_HoTroLD.Properties.SoTienDaChi].Style = ColumnStyle.Double;
+            band.Columns[ns_hosonhansu_HoTroLD.Properties.SoTienDaChi].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Double;
             // N0 shows the amount without decimals, for example 1234567.8 appears as 1,234,568
             // with the current culture's separator. The stored double keeps its fraction.
             band.Columns[ns_hosonhansu_HoTroLD.Properties.SoTienDaChi].Format = "N0";

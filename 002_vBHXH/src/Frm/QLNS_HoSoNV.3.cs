@@ -8,6 +8,8 @@ using vBHXH.Base;
 using nhibernateCor.Domain;
 using nhibernateDa;
 using vBHXH.Properties;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
+using AutoCompleteMode = Infragistics.Win.AutoCompleteMode;
 
 namespace vBHXH.Frm
 {

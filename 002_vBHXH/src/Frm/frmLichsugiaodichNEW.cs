@@ -245,7 +245,7 @@ namespace vBHXH.Frm
             }
             ((UltraGrid)sender).FixGrid();
             this.ugLSGD.DisplayLayout.Override.RowSelectorNumberStyle = RowSelectorNumberStyle.SequentialNumber;
-            this.ugLSGD.DisplayLayout.Bands[0].Columns["button"].Style = ColumnStyle.Button;
+            this.ugLSGD.DisplayLayout.Bands[0].Columns["button"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Button;
             this.ugLSGD.DisplayLayout.Bands[0].Columns["button"].CellAppearance.TextHAlign = Infragistics.Win.HAlign.Center;
             this.ugLSGD.DisplayLayout.Bands[0].Columns["button"].CellAppearance.TextVAlign = Infragistics.Win.VAlign.Middle;
             this.ugLSGD.DisplayLayout.Bands[0].Columns["denngay"].Width = 150;          

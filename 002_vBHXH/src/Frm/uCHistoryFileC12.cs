@@ -197,7 +197,7 @@ namespace vBHXH.Frm
             band.Columns[4].Hidden = true;
             band.Columns[5].Hidden = true;
             band.Columns[2].CellButtonAppearance.Image = Resources.Chon_dinh_kem;
-            band.Columns[3].Style = ColumnStyle.FormattedText;
+            band.Columns[3].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.FormattedText;
             {
                 band.Columns["ID"].Header.Caption = "STT";
                 band.Columns["Tên"].Header.Caption = "Kỳ";

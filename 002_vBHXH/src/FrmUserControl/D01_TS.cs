@@ -22,6 +22,7 @@ namespace vBHXH.FrmUserControl
     using qualaza;
     using Infragistics.Win.UltraWinGrid.ExcelExport;
     using Infragistics.Documents.Excel;
+    using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
     /// <summary>
     /// Screen for the supplementary D01-TS list. Each grid row is one hs_D01TS_dt record of the
@@ -774,13 +775,13 @@ namespace vBHXH.FrmUserControl
                 // suggestions. Elsewhere only list values are accepted.
                 if (DangNhap.ThongTinCongTy.ThanhPhoId.StartsWith("01"))
                 {
-                    band.Columns["NoiCap"].AutoCompleteMode = AutoCompleteMode.Suggest;
+                    band.Columns["NoiCap"].AutoCompleteMode = Infragistics.Win.AutoCompleteMode.Suggest;
                     band.Columns["NoiCap"].AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;
                 }
                 else
                 {
                     band.Columns["NoiCap"].Style = ColumnStyle.DropDownValidate;
-                    band.Columns["NoiCap"].AutoCompleteMode = AutoCompleteMode.Suggest;
+                    band.Columns["NoiCap"].AutoCompleteMode = Infragistics.Win.AutoCompleteMode.Suggest;
                     band.Columns["NoiCap"].AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;
                 }
                 band.Columns["HoSoGuiKem"].Style = ColumnStyle.CheckBox;

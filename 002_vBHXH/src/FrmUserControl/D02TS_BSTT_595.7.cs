@@ -9,6 +9,8 @@ using nhibernateCor.Domain;
 using NHibernate;
 using vBHXH.Base;
 using vBHXH.Utils;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
+using AutoCompleteMode = Infragistics.Win.AutoCompleteMode;
 
 #endregion
 

@@ -104,7 +104,7 @@ namespace vBHXH.FrmUserControl
                 BaseClass.FixGrid(ugDanhSach, false, false);
 
                 //Editor
-                band.Columns[_mapName.NameProperty(c => c.PhuLuc)].Style = ColumnStyle.CheckBox;
+                band.Columns[_mapName.NameProperty(c => c.PhuLuc)].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.CheckBox;
                 band.Columns[_mapName.NameProperty(c => c.PhuLuc)].CellAppearance.TextHAlign = Infragistics.Win.HAlign.Center;
                 band.Columns[_mapName.NameProperty(c => c.PhuLuc)].CellAppearance.TextVAlign = Infragistics.Win.VAlign.Middle;
 

@@ -372,9 +372,9 @@ namespace vBHXH.FrmUserControl
 				band.Columns["STT"].CellActivation = Activation.Disabled;
 				band.Columns["NgayHieuLuc"].MaskInput = MainResource.txtddmmyyyy;
 				band.Columns["TuThang"].MaskInput = MainResource.txtddmmyyyy;
-				band.Columns["TyLeNsdd"].Style = ColumnStyle.Double;
+				band.Columns["TyLeNsdd"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Double;
 				band.Columns["Cap1"].EditorComponent = this.uc_TinhThanhPho;
-				band.Columns["Cap1"].Style = ColumnStyle.DropDownValidate;
+				band.Columns["Cap1"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownValidate;
 				this.uc_TinhThanhPho.Rows.Band.Columns["Ten"].Width = 150;
 				this.uc_TinhThanhPho.DropDownWidth = 0;
 				band.Columns["Ma"].GetValueListNhanSu(this._nhansu, false);

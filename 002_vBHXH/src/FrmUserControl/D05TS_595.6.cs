@@ -6,6 +6,8 @@ using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
 using vBHXH.Base;
 using vBHXH.Utils;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
+using AutoCompleteMode = Infragistics.Win.AutoCompleteMode;
 
 namespace vBHXH.FrmUserControl
 {

@@ -19,6 +19,7 @@ using nhibernateDa;
 using nhibernateHlp;
 using static vBHXH.Frm.DangNhap;
 using vBHXH.Base;
+using AutoCompleteMode = Infragistics.Win.AutoCompleteMode;
 
 namespace vBHXH.FrmUserControl
 {
@@ -251,7 +252,7 @@ namespace vBHXH.FrmUserControl
                 ugDanhSach.DisplayLayout.Override.RowSelectorNumberStyle = RowSelectorNumberStyle.VisibleIndex;
                 AddValuePhuongAn();
                 FormatProcess.GetValueListPhuongthucTK1_959(band.Columns[_mapName.NameProperty(bv=>bv.GROUPTEXT)],true);
-                band.Columns[_mapName.NameProperty(bv => bv.GROUPTEXT)].Style=ColumnStyle.DropDownValidate;
+                band.Columns[_mapName.NameProperty(bv => bv.GROUPTEXT)].Style=Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownValidate;
                 band.Columns[_mapName.NameProperty(bv => bv.GROUPTEXT)].AutoCompleteMode = AutoCompleteMode.Suggest;
                 band.Columns[_mapName.NameProperty(bv => bv.GROUPTEXT)].AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;
 

@@ -8,6 +8,7 @@ using sdenum;
 using System.Data.SqlClient;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace vBHXH.FrmUserControl
 {

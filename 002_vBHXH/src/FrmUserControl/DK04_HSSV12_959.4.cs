@@ -6,6 +6,7 @@ using vBHXH.Base;
 using vBHXH.Utils;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace vBHXH.FrmUserControl
 {

@@ -200,7 +200,7 @@ namespace vBHXH.FrmUserControl
 
                 // _folderLevel and Chon are drawn as check boxes. The _isRow header also shows a
                 // check box, which is set above.
-                ugDSToKhai.DisplayLayout.Bands[0].Columns["_folderLevel"].Style = ColumnStyle.CheckBox;
+                ugDSToKhai.DisplayLayout.Bands[0].Columns["_folderLevel"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.CheckBox;
                 ugDSToKhai.DisplayLayout.Bands[0].Columns["IdHS"].Hidden = true;
                 ugDSToKhai.DisplayLayout.Bands[0].Columns["maTK"].Hidden = true;
                 ugDSToKhai.DisplayLayout.Bands[0].Columns["hinhthuckhai"].Hidden = true;
@@ -219,7 +219,7 @@ namespace vBHXH.FrmUserControl
                 ugDSToKhai.DisplayLayout.Bands[0].Columns["lanPhatSinh"].Width = 20;
                 ugDSToKhai.DisplayLayout.Bands[0].Columns["GThang"].Width = 20;
                 ugDSToKhai.DisplayLayout.Bands[0].Columns["_isRow"].Width = 20;
-                ugDSToKhai.DisplayLayout.Bands[0].Columns["Chon"].Style = ColumnStyle.CheckBox;
+                ugDSToKhai.DisplayLayout.Bands[0].Columns["Chon"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.CheckBox;
                 ugDSToKhai.DisplayLayout.Bands[0].Columns["Chon"].Width = 20;
 
                 // A fixed 32-pixel default height is set after AutoFree sizing and multi-line

@@ -526,12 +526,12 @@ namespace vBHXH.FrmUserControl
                 band.Columns[4].CellActivation = Activation.Disabled;
                 band.Columns[1].CellAppearance.BackColor = Color.LightCyan;
 
-                band.Columns[3].Style = ColumnStyle.EditButton;
+                band.Columns[3].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.EditButton;
                 band.Columns[3].CellButtonAppearance.Image = Resources.Chon_dinh_kem;
-                band.Columns[3].ButtonDisplayStyle = ButtonDisplayStyle.Always;
+                band.Columns[3].ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle.Always;
                 band.Columns[3].CellActivation = Activation.Disabled;
 
-                band.Columns[4].Style = ColumnStyle.URL;
+                band.Columns[4].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.URL;
                 band.Override.HeaderAppearance.FontData.Bold = DefaultableBoolean.True;
 
                 // Setting the min, max and width to one value fixes the column's width.

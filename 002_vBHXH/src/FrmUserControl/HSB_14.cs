@@ -18,6 +18,7 @@ namespace vBHXH.FrmUserControl
     using vBHXH.Base;
     using static vBHXH.Frm.DangNhap;
     using vBHXH.Utils;
+    using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
     /// <summary>
     /// Hồ sơ B 14-BH

@@ -176,7 +176,7 @@ namespace vBHXH.FrmUserControl
                 band.Columns["COPY"].Header.Caption = @"Copy URL";
                 // The URL style makes the "Copy URL" text look like a link; the copy itself
                 // happens in ClickCell.
-                band.Columns["COPY"].Style = ColumnStyle.URL;
+                band.Columns["COPY"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.URL;
                 e.Layout.Override.RowSizing = RowSizing.AutoFree;
                 e.Layout.Override.CellMultiLine = DefaultableBoolean.True;
                 band.Override.HeaderAppearance.FontData.Bold = DefaultableBoolean.True;

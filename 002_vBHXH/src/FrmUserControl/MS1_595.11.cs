@@ -7,6 +7,8 @@ using Infragistics.Win;
 using vBHXH.Base;
 using vBHXH.Utils;
 using nhibernateCor.Domain;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
+using AutoCompleteMode = Infragistics.Win.AutoCompleteMode;
 
 namespace vBHXH.FrmUserControl
 {

@@ -325,7 +325,7 @@ namespace vBHXH.FrmUserControl
                 band.Columns[_mapName.NameProperty(p => p.TenBenh)].Width = 350;
                 band.Columns[_mapName.NameProperty(p => p.NoiKCB)].Width = 250;
                 band.Columns[_mapName.NameProperty(p => p.GhiChu)].Width = 250;
-                band.Columns[ColThaoTac].Style = ColumnStyle.Button;
+                band.Columns[ColThaoTac].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Button;
                 band.Columns[ColThaoTac].CellAppearance.TextHAlign = HAlign.Center;
                 // FixGrid receives the grid after all column settings above are applied.
                 BaseClass.FixGrid((UltraGrid)sender);

@@ -263,7 +263,7 @@ namespace vBHXH.FrmUserControl
                 mainBand.Columns["STT"].CellActivation = Activation.NoEdit;
                 mainBand.Columns["STT"].CellAppearance.BackColor = Color.LightCyan;
                 mainBand.Columns["STT"].Width = 40;
-                mainBand.Columns[_mapName.NameProperty(c => c.SoThangNghi)].Style = ColumnStyle.IntegerWithSpin;
+                mainBand.Columns[_mapName.NameProperty(c => c.SoThangNghi)].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.IntegerWithSpin;
                 // fix header (stt)
                 e.Layout.UseFixedHeaders = true;
                 mainBand.Override.FixedHeaderIndicator = FixedHeaderIndicator.Button;

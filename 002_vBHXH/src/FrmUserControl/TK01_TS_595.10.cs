@@ -73,7 +73,7 @@ namespace vBHXH.FrmUserControl
                 // These lines go through ugDanhSach rather than band, so they reach this layout
                 // only when the event comes from that grid. EditButton keeps the cell editable and
                 // adds a button that raises ClickCellButton.
-                ugDanhSach.DisplayLayout.Bands[0].Columns[_mapName.NameProperty(x => x.MaSoBHXH)].Style = ColumnStyle.EditButton;
+                ugDanhSach.DisplayLayout.Bands[0].Columns[_mapName.NameProperty(x => x.MaSoBHXH)].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.EditButton;
                 ugDanhSach.DisplayLayout.Bands[0].Columns[_mapName.NameProperty(x => x.MaSoBHXH)].CellAppearance.TextHAlign = HAlign.Center;
                 ugDanhSach.DisplayLayout.Bands[0].Columns[_mapName.NameProperty(x => x.MaSoBHXH)].CellAppearance.TextVAlign = VAlign.Middle;
             }

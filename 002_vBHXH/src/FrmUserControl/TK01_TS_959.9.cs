@@ -12,6 +12,7 @@ using NHibernate.Criterion;
 using vBHXH.Base;
 using vBHXH.Utils;
 using AutoCompleteMode = Infragistics.Win.AutoCompleteMode;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 #endregion
 

@@ -5,6 +5,7 @@ using vBHXH.Base;
 using System.Windows.Forms;
 using Infragistics.Win;
 using AutoCompleteMode = Infragistics.Win.AutoCompleteMode;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace vBHXH.FrmUserControl
 {

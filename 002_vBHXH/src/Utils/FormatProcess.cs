@@ -25,6 +25,7 @@ using vBHXH.Base;
 using vBHXH.Frm;
 using AutoCompleteMode = Infragistics.Win.AutoCompleteMode;
 using KhamGiamDinh = sdenum.KhamGiamDinh;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace vBHXH.Utils
 {

@@ -95,7 +95,7 @@ namespace vBHXH.Frm.Cloud
             b.Columns[_mapName.NameProperty<CloudData>(c => c.File_Size)].Width = 200;
 
             b.Columns["Col_Action"].Width = 300;
-            b.Columns["Col_Action"].Style = ColumnStyle.Button;
+            b.Columns["Col_Action"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Button;
             b.Columns["Col_Action"].CellAppearance.BackColor = Color.CadetBlue;
             b.Columns["Col_Action"].CellAppearance.ForeColor = Color.White;
             b.Columns["Col_Action"].CellButtonAppearance.Cursor = Cursors.Hand;

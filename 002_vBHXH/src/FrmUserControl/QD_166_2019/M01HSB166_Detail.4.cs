@@ -85,7 +85,7 @@ namespace vBHXH.FrmUserControl.QD_166_2019
                 band.Override.FixedHeaderIndicator = FixedHeaderIndicator.Button;
                 // DropDownValidate with Contains filtering lets the user type any part of a bank
                 // entry while keeping the cell limited to the list.
-                band.Columns[_mapName.NameProperty((hs_M01_HSB_166_dt c) => c.MaNganhang)].Style = ColumnStyle.DropDownValidate;
+                band.Columns[_mapName.NameProperty((hs_M01_HSB_166_dt c) => c.MaNganhang)].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownValidate;
                 band.Columns[_mapName.NameProperty((hs_M01_HSB_166_dt c) => c.MaNganhang)].AutoCompleteMode = Infragistics.Win.AutoCompleteMode.SuggestAppend;
                 band.Columns[_mapName.NameProperty((hs_M01_HSB_166_dt c) => c.MaNganhang)].AutoSuggestFilterMode = Infragistics.Win.AutoSuggestFilterMode.Contains;
                 // Only the G02 grid has the second benefit-group column, so its value list and
@@ -93,7 +93,7 @@ namespace vBHXH.FrmUserControl.QD_166_2019
                 if (gr.Name.Contains(CommonName.G02))
                 {
                     band.Columns[_mapName.NameProperty((hs_M01_HSB_166_dt c) => c.MaNhomHuongC2)].ValueList = CaseClass.Vlstdm_NhomHuong();
-                    band.Columns[_mapName.NameProperty((hs_M01_HSB_166_dt c) => c.MaNhomHuongC2)].Style = ColumnStyle.DropDownValidate;
+                    band.Columns[_mapName.NameProperty((hs_M01_HSB_166_dt c) => c.MaNhomHuongC2)].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownValidate;
                     band.Columns[_mapName.NameProperty((hs_M01_HSB_166_dt c) => c.MaNhomHuongC2)].AutoCompleteMode = Infragistics.Win.AutoCompleteMode.SuggestAppend;
                     band.Columns[_mapName.NameProperty((hs_M01_HSB_166_dt c) => c.MaNhomHuongC2)].AutoSuggestFilterMode = Infragistics.Win.AutoSuggestFilterMode.Contains;
                 }

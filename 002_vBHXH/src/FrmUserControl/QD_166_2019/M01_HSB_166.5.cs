@@ -152,7 +152,7 @@ namespace vBHXH.FrmUserControl.QD_166_2019
         {
             CaseClass.CreateUltraCombo (ulcbKemHSGiay, CaseClass.lstKemHSGiay, ChiTieu.LoaiChiTieu,
                 ChiTieu.MaChiTieu);
-            ulcbKemHSGiay.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
+            ulcbKemHSGiay.AutoCompleteMode = Infragistics.Win.AutoCompleteMode.SuggestAppend;
             ulcbKemHSGiay.AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;
         }
 
@@ -168,9 +168,9 @@ namespace vBHXH.FrmUserControl.QD_166_2019
                 CaseClass.Vlstdm_NhomHuong ();
             ugDanhSachThaiSan.DisplayLayout.Bands[0].Columns[
                 _mapName.NameProperty (p => p.MaNhomHuongC2)].Style =
-                ColumnStyle.DropDownValidate;
+                Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownValidate;
             ugDanhSachThaiSan.DisplayLayout.Bands[0].Columns[
-                _mapName.NameProperty (p => p.MaNhomHuongC2)].AutoCompleteMode = AutoCompleteMode.SuggestAppend;
+                _mapName.NameProperty (p => p.MaNhomHuongC2)].AutoCompleteMode = Infragistics.Win.AutoCompleteMode.SuggestAppend;
             ugDanhSachThaiSan.DisplayLayout.Bands[0].Columns[
                 _mapName.NameProperty (p => p.MaNhomHuongC2)].AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;
         }

@@ -890,11 +890,11 @@ namespace vBHXH.FrmUserControl.QD_636
             band.Columns[_mapName.NameProperty(o => o.PhuongPhapDieuTri)].Width = 300;
             FormatProcess.FormatInt(band.Columns[_mapName.NameProperty(o => o.Tuoi)], 3);
 
-            band.Columns[_mapName.NameProperty(o => o.NgayGioVaoVien)].Style = ColumnStyle.DateTime;
+            band.Columns[_mapName.NameProperty(o => o.NgayGioVaoVien)].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DateTime;
             band.Columns[_mapName.NameProperty(o => o.NgayGioVaoVien)].MaskInput = "dd/mm/yyyy hh:mm";
             band.Columns[_mapName.NameProperty(o => o.NgayGioVaoVien)].Format = "dd/MM/yyyy HH:mm";
 
-            band.Columns[_mapName.NameProperty(o => o.NgayGioRaVien)].Style = ColumnStyle.DateTime;
+            band.Columns[_mapName.NameProperty(o => o.NgayGioRaVien)].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DateTime;
             band.Columns[_mapName.NameProperty(o => o.NgayGioRaVien)].MaskInput = "dd/mm/yyyy hh:mm";
             band.Columns[_mapName.NameProperty(o => o.NgayGioRaVien)].Format = "dd/MM/yyyy HH:mm";
 

@@ -54,7 +54,7 @@ namespace vBHXH.FrmUserControl.QD_636
             // Định dạng hiển thị số nguyên
             bBand.Columns[_mapName.NameProperty(x => x.NamSinh)].FormatInt(TypeExtension.MaxLength4);
             //Hinh thuc
-            bBand.Columns[_mapName.NameProperty(x => x.ThoiGianSinh)].Style = ColumnStyle.DateTime;
+            bBand.Columns[_mapName.NameProperty(x => x.ThoiGianSinh)].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DateTime;
             // The mask and the display format use the same short-date pattern, so typed and shown
             // dates match.
             bBand.Columns[_mapName.NameProperty(x => x.ThoiGianSinh)].MaskInput = ConstFormat.FORMAT_SHORT_DATE;

@@ -607,7 +607,7 @@ namespace vBHXH.FrmUserControl.QD_636
             // The date of birth is entered as digits in the month/year mask, while the death time
             // uses a 24-hour date-time mask.
             band.Columns[_mapName.NameProperty(c => c.NgaySinh)].FormatChiNhapSo(MaskFormat.ThangNam);
-            band.Columns[_mapName.NameProperty(c => c.ThoiGiamChet)].Style = ColumnStyle.DateTime;
+            band.Columns[_mapName.NameProperty(c => c.ThoiGiamChet)].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DateTime;
             band.Columns[_mapName.NameProperty(c => c.ThoiGiamChet)].MaskInput = GlobalConstants.FormatETime24h;
             band.Columns[_mapName.NameProperty(c => c.ThoiGiamChet)].Format = GlobalConstants.FormatNgay;
 

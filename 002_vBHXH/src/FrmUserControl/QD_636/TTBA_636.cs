@@ -677,10 +677,10 @@ namespace vBHXH.FrmUserControl.QD_636
             band.Columns[_mapName.NameProperty(x => x.TomTatBenhAn)].MaxLength = 1000;
             band.Columns[_mapName.NameProperty(x => x.GhiChu)].MaxLength = 1000;
 
-            band.Columns[_mapName.NameProperty(x => x.NgayGioVaoVien)].Style = ColumnStyle.DateTime;
+            band.Columns[_mapName.NameProperty(x => x.NgayGioVaoVien)].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DateTime;
             band.Columns[_mapName.NameProperty(x => x.NgayGioVaoVien)].MaskInput = "00/00/0000 00:00";
             band.Columns[_mapName.NameProperty(x => x.NgayGioVaoVien)].Format = "yyyyMMdd";
-            band.Columns[_mapName.NameProperty(x => x.NgayGioRaVien)].Style = ColumnStyle.DateTime;
+            band.Columns[_mapName.NameProperty(x => x.NgayGioRaVien)].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DateTime;
             band.Columns[_mapName.NameProperty(x => x.NgayGioRaVien)].MaskInput = "00/00/0000 00:00";
             band.Columns[_mapName.NameProperty(x => x.NgayGioRaVien)].Format = "yyyyMMdd";
 

@@ -31,6 +31,7 @@ using Infragistics.Documents.Excel;
 using System.Data.Linq;
 using nhibernateDa;
 using System.ComponentModel.DataAnnotations;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 #endregion using directives
 
 namespace vBHXH.Frm

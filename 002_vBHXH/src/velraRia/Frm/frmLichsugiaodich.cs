@@ -247,8 +247,8 @@ namespace vBHXH.Frm
             band.Columns[_mapName.NameProperty(x => x.TrangThaiKy)].Width = 50;
             band.Columns[_mapName.NameProperty(x => x.CT6)].Width = 20;
             band.Columns["B1"].Width = 50;
-            band.Columns["B1"].Style = ColumnStyle.Button;
-            band.Columns["B2"].Style = ColumnStyle.Button;
+            band.Columns["B1"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Button;
+            band.Columns["B2"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Button;
             objOverRide.ActiveCellAppearance.Reset();
             objOverRide.ActiveRowAppearance.Reset();
             objOverRide.RowSizing = RowSizing.AutoFree;

@@ -392,7 +392,7 @@ namespace vBHXH.FrmUserControl
             if (listDTFilter != null && listDTFilter.Count() > 0)
             {
                 CaseClass.CreateUltraCombo(ultraCBDoiTuong, listDTFilter, dmKhoiKCB.MaKCB, dmKhoiKCB.TenKCB);
-                this.ultraCBDoiTuong.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
+                this.ultraCBDoiTuong.AutoCompleteMode = Infragistics.Win.AutoCompleteMode.SuggestAppend;
                 this.ultraCBDoiTuong.AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;
             }
             else

@@ -547,12 +547,12 @@ namespace vBHXH.FrmUserControl
 
                 band.Columns[_mapName.NameProperty(c => c.GioiTinh)].GetValueListGioiTinh();
                 band.Columns[_mapName.NameProperty(c => c.MaTinh_BV)].ValueList = CaseClass.VlstTinhsAll();
-                band.Columns[_mapName.NameProperty(c => c.MaTinh_BV)].Style = ColumnStyle.DropDownValidate;
+                band.Columns[_mapName.NameProperty(c => c.MaTinh_BV)].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownValidate;
                 band.Columns[_mapName.NameProperty(c => c.MaTinh_BV)].AutoCompleteMode = Infragistics.Win.AutoCompleteMode.Suggest;
                 band.Columns[_mapName.NameProperty(c => c.MaTinh_BV)].AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;
 
                 band.Columns[_mapName.NameProperty(c => c.Ma_BV)].ValueList = CaseClass.Vlstdm_benhvienAlls();
-                band.Columns[_mapName.NameProperty(c => c.Ma_BV)].Style = ColumnStyle.DropDownValidate;
+                band.Columns[_mapName.NameProperty(c => c.Ma_BV)].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownValidate;
                 band.Columns[_mapName.NameProperty(c => c.Ma_BV)].AutoCompleteMode = Infragistics.Win.AutoCompleteMode.Suggest;
                 band.Columns[_mapName.NameProperty(c => c.Ma_BV)].AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;
                 
