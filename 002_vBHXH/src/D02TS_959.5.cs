@@ -13,7 +13,6 @@ using vBHXH.Frm.Messages;
 using vBHXH.Utils;
 using vBHXH.Xml;
 using vBHXHSig;
-using MessageBox = vBHXH.Frm.Messages.MessageBox;
 using nhibernateCor.Domain;
 #endregion
 

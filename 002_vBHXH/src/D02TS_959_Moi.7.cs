@@ -12,7 +12,6 @@ using vBHXH.Base;
 using static vBHXH.Frm.DangNhap;
 using vBHXH.Properties;
 using vBHXH.Utils;
-using Message = vBHXH.Utility.Message;
 
 namespace vBHXH
 {

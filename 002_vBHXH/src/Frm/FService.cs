@@ -22,7 +22,6 @@ using nhibernateCor.IService;
 using nhibernateHlp;
 using ncEnums = sdenum.ncEnums;
 using CertCheckInfo = CertCheckInfo.CertInfo.ExpiredCheck;
-using Shared = SD.Ivan.Signning.Shared;
 using System.Web.Configuration;
 using Infragistics.Win;
 using System.Security.Cryptography.X509Certificates;

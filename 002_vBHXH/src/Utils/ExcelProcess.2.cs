@@ -10,8 +10,6 @@ using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
 using sd_defs;
-using con_cmd = FastDotNet.DbPl.con_cmd;
-using con_factory = FastDotNet.DbPl.con_factory;
 using DateTime = System.DateTime;
 using sd_constants;
 using sd_enums;
@@ -19,7 +17,6 @@ using ICell = NPOI.SS.UserModel.ICell;
 using IRow = NPOI.SS.UserModel.IRow;
 using IWorkbook = NPOI.SS.UserModel.IWorkbook;
 using Path = System.IO.Path;
-using Utils = vBHXH.Core.Utils;
 using vBHXH.Core.Params;
 using Column = DocumentFormat.OpenXml.Drawing.Spreadsheet.Column;
 

@@ -1,5 +1,5 @@
-using ConvertProcess = nhibernateCor.ConvertProcess;
-using FormatProcess = nhibernateCor.FormatProcess;
+using ConvertProcess = vBHXH.Utils.ConvertProcess;
+using FormatProcess = vBHXH.Utils.FormatProcess;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using System.Text;
 using System.Data;
 using vBHXH.Base;
-using ThongTinCongTy = vBHXH.Frm.DangNhap.ThongTinCongTy;
+using static vBHXH.Frm.DangNhap;
 using System.Runtime.CompilerServices;
 
 namespace vBHXH.Utils
