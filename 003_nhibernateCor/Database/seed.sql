@@ -1,0 +1,1 @@
+-- Rows of the catalogues the screens need first.
