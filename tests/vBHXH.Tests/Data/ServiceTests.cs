@@ -1,0 +1,132 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using nhibernateCor.Domain;
+using nhibernateCor.IService;
+using nhibernateDa;
+using nhibernateHlp;
+using Xunit;
+
+namespace vBHXH.Tests.Data
+{
+    /// <summary>
+    /// The services as the container resolves them, on a temporary copy of the database.
+    /// </summary>
+    [Collection("data")]
+    public class ServiceTests
+    {
+        public ServiceTests()
+        {
+            DataFixture.Init();
+        }
+
+        [Fact]
+        public void CreateNew_Update_Getbykey_read_back_what_was_written()
+        {
+            var svc = IoC.Resolve<Ins_chucvuService>();
+            var created = svc.CreateNew(new ns_chucvu { Ma = "GD", Ten = "Giam doc" });
+            Assert.NotEqual(0, created.ID);
+
+            // the screens pass an instance other than the one the session holds
+            svc.Getbykey(created.ID);
+            svc.Update(new ns_chucvu { ID = created.ID, Ma = "GD", Ten = "Tong giam doc" });
+
+            Assert.Equal("Tong giam doc", svc.Getbykey(created.ID).Ten);
+            Assert.Single(svc.GetAll(), x => x.ID == created.ID);
+        }
+
+        [Fact]
+        public void Reads_see_what_a_service_wrote_through_its_own_session()
+        {
+            var svc = IoC.Resolve<Ins_chucvuService>();
+            var row = svc.CreateNew(new ns_chucvu { Ma = "KT", Ten = "Ke toan" });
+            svc.Getbykey(row.ID);
+
+            svc.Update(new[] { new ns_chucvu { ID = row.ID, Ma = "KT", Ten = "Ke toan truong" } });
+
+            Assert.Equal("Ke toan truong", svc.Getbykey(row.ID).Ten);
+            Assert.Equal(row.ID, svc.Get_ByTen("Ke toan truong").Single().ID);
+        }
+
+        [Fact]
+        public void Query_by_IdRef_returns_only_the_rows_of_that_parent()
+        {
+            var svc = IoC.Resolve<ICapTheMau01_dtService>();
+            svc.CreateNew(new CapTheMau01_dt { IdRef = 7001, HoTen = "A" });
+            svc.CreateNew(new CapTheMau01_dt { IdRef = 7001, HoTen = "B" });
+            svc.CreateNew(new CapTheMau01_dt { IdRef = 7002, HoTen = "C" });
+
+            Assert.Equal(new[] { "A", "B" }, svc.GetAllByIdRef(7001).Select(x => x.HoTen).OrderBy(x => x));
+            Assert.Empty(svc.GetAllByIdRef(7999));
+        }
+
+        [Fact]
+        public void Import_as_the_restore_calls_it_merges_stored_rows_and_adds_new_ones()
+        {
+            object svc = IoC.Resolve<Ins_chucvuService>();
+            var existing = ((Ins_chucvuService)svc).CreateNew(new ns_chucvu { Ma = "PGD", Ten = "Pho giam doc" });
+            IList items = new List<ns_chucvu>
+            {
+                new ns_chucvu { ID = existing.ID, Ma = "PGD", Ten = "Pho giam doc 1" },
+                new ns_chucvu { Ma = "TP", Ten = "Truong phong" },
+            };
+            var worker = new BackgroundWorker { WorkerReportsProgress = true };
+
+            object res = svc.GetType().GetMethod("Import").Invoke(svc, new object[] { items, true, worker });
+
+            var all = ((Ins_chucvuService)svc).GetAll();
+            Assert.Equal(true, res);
+            Assert.Equal("Pho giam doc 1", all.Single(x => x.ID == existing.ID).Ten);
+            Assert.Single(all, x => x.Ten == "Truong phong");
+        }
+
+        [Fact]
+        public void Import_stores_nothing_when_an_item_fails()
+        {
+            var svc = IoC.Resolve<IbenhvienService>();
+            int before = svc.GetAll().Count;
+            // the second has no id, and benhvien ids are assigned by the caller
+            IList items = new List<benhvien> { new benhvien { ID = Guid.NewGuid().ToString() }, new benhvien() };
+
+            Assert.ThrowsAny<Exception>(() => svc.GetType().GetMethod("Import").Invoke(svc, new object[] { items, true, null }));
+            Assert.Equal(before, svc.GetAll().Count);
+        }
+
+        [Fact]
+        public void A_worker_thread_gets_its_own_session()
+        {
+            var svc = IoC.Resolve<Ins_chucvuService>();
+            svc.CreateNew(new ns_chucvu { Ma = "NV", Ten = "Nhan vien" });
+            int count = -1;
+            var t = new Thread(() => count = IoC.Resolve<Ins_chucvuService>().GetAll().Count(x => x.Ten == "Nhan vien"));
+            t.Start();
+            t.Join();
+
+            Assert.Equal(1, count);
+        }
+
+        [Fact]
+        public void CloseSessionFactoryOn_the_full_path_reopens_on_the_swapped_database()
+        {
+            var svc = IoC.Resolve<Ins_chucvuService>();
+            svc.CreateNew(new ns_chucvu { Ma = "X", Ten = "Before swap" });
+            try
+            {
+                // as Bootstrapper.InitializeNhibernateV320 after Program swaps the database file
+                NHibernateSessionManager.Instance.CloseSessionFactoryOn(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, DataFixture.SfPath));
+                DataFixture.UseDatabase(DataFixture.CopyDatabase());
+
+                Assert.DoesNotContain(IoC.Resolve<Ins_chucvuService>().GetAll(), x => x.Ten == "Before swap");
+            }
+            finally
+            {
+                NHibernateSessionManager.Instance.CloseSessionFactoryOn(DataFixture.SfPath);
+                DataFixture.UseDatabase(DataFixture.CopyDatabase());
+            }
+        }
+    }
+}
