@@ -25,6 +25,28 @@ namespace vBHXH.Tests.Data
         }
 
         [Fact]
+        public void Every_service_interface_resolves_from_the_castle_section()
+        {
+            var types = typeof(Ins_chucvuService).Assembly.GetTypes();
+            var served = types.Where(t => t.IsInterface && t.Namespace == "nhibernateCor.IService"
+                && types.Any(c => c.IsClass && !c.IsAbstract && t.IsAssignableFrom(c))).ToList();
+            var resolve = typeof(IoC).GetMethod("Resolve");
+
+            Assert.NotEmpty(served);
+            Assert.All(served, t => Assert.IsAssignableFrom(t, resolve.MakeGenericMethod(t).Invoke(null, null)));
+        }
+
+        [Fact]
+        public void The_built_database_matches_the_mappings()
+        {
+            // reading a row of each mapped class names its table and every mapped column
+            var factory = IoC.Resolve<Ins_chucvuService>().SessonFactory;
+            using (var session = factory.OpenStatelessSession())
+                foreach (string entity in factory.GetAllClassMetadata().Keys)
+                    session.CreateCriteria(entity).SetMaxResults(1).List();
+        }
+
+        [Fact]
         public void CreateNew_Update_Getbykey_read_back_what_was_written()
         {
             var svc = IoC.Resolve<Ins_chucvuService>();
