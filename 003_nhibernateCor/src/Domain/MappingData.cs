@@ -1,8 +1,6 @@
-using nhibernateCor.Mapping;
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using nhibernateCor.Common;
 
 namespace nhibernateCor.Domain
 {

@@ -1,5 +1,3 @@
-using nhibernateHlp.DomainBase;
-using sdEnum;
 namespace nhibernateCor.Domain
 {
     	/// <summary>

@@ -6,7 +6,6 @@ namespace nhibernateCor.Domain {
     # pragma warning disable 1591
     
     using nhibernateCor.Domain;
-    using nhibernateCor.Domain.Base;
     using nhibernateDa;
     using NHibernate;
     using NHibernate.Linq;

@@ -1,5 +1,4 @@
 using System.Xml.XPath;
-using sdEnum;
 using System.Runtime.Remoting.Contexts;
 using System.Runtime.CompilerServices;
 

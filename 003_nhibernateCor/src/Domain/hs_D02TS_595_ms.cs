@@ -1,5 +1,4 @@
 namespace nhibernateCor.Domain {
-    using nhibernateDa.Utility;
 
     #region Indici di entità "hs_D02TS_595_ms" classe (Tabella hs_D02TS_595_ms)
     using System;
@@ -11,7 +10,6 @@ namespace nhibernateCor.Domain {
     using NHibernate.Transform;
     using nhibernateDa;
     using nhibernateHlp;
-    using sde;
 
 
     #region Entity class "hs_D02TS_595_ms" mapping

@@ -5,7 +5,6 @@ namespace nhibernateCor.Domain
     using System.Runtime.CompilerServices;
     using NHibernate;
     using NHibernate.Type;
-    using sdenum.TienIch;
 
     /// <summary>
     /// Summary header for a batch of pupil and student enrolments; the detail rows point back here

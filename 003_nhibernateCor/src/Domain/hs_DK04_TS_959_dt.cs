@@ -6,7 +6,6 @@ namespace nhibernateCor.Domain
     using System.Runtime.CompilerServices;
     using NHibernate;
     using NHibernate.Type;
-    using sdenum.TienIch;
 
     /// <summary>
     /// One enrolment row per person, joined to its summary record through IdRef. Every field except

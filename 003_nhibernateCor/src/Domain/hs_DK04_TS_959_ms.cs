@@ -5,7 +5,6 @@ namespace nhibernateCor.Domain
     using System.Runtime.CompilerServices;
     using NHibernate;
     using NHibernate.Type;
-    using sdenum.TienIch;
 
     /// <summary>
     /// Summary header with the same shape as hs_DK04_HSSV12_959_ms but a different XML name, so

@@ -1,6 +1,5 @@
 using nhibernateCor.Domain;
 using nhibernateDa;
-using nhibernateHlp.DataReport;
 using System.Collections.Generic;
 
 namespace nhibernateCor.IService

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using nhibernateDa;
 using System.Collections;
-using nhibernateCor.Utility;
 using nhibernateCor.Domain;
 namespace nhibernateCor.IService
 {

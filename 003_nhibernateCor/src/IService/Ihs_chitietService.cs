@@ -1,5 +1,4 @@
 using nhibernateDa;
-using Sdenum;
 using nhibernateHlp;
 using nhibernateCor.Domain;
 using System.Collections.Generic;

@@ -4,7 +4,6 @@ using System.Linq;
 using nhibernateCor.IService;
 using nhibernateCor.Domain;
 using nhibernateDa;
-using nhibernateHlp.Helpers;
 using NHibernate.Criterion;
 using System.Xml.Serialization;
 

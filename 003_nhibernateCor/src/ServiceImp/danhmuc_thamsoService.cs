@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using nhibernateCor.IService;
 using nhibernateCor.Domain;
 using nhibernateDa;
-using nhibernateHlp.Helpers;
 using NHibernate.Criterion;
 using System.Xml.Serialization;
 

@@ -6,7 +6,6 @@ using nhibernateCor.Domain;
 using nhibernateDa;
 using NHibernate.Criterion;
 using nhibernateCor.IService;
-using nhibernateDa.util;
 
 namespace nhibernateCor.ServiceImp
 {

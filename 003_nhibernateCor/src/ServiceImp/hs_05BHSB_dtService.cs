@@ -1,11 +1,8 @@
 using System.Collections.Generic;
-using nhibernateCor.Dao;
 using nhibernateCor.Domain;
 using nhibernateDa;
 using nhibernateCor.IService;
-using nhibernateCor.Validation;
 using NHibernate;
-using nhibernateCor.Dao.interfaceDao;
 using System.Linq;
 
 

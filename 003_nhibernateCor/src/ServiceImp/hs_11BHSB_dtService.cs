@@ -2,7 +2,6 @@ using NHibernate;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using nhibernateDa;
-using nhibernateDa.ConnectionManager;
 using System.Collections.Generic;
 using System.Linq;
 using shukHIH51G8MGYO6l6;

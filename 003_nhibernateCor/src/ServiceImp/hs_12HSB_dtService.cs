@@ -2,12 +2,9 @@ using System.Collections.Generic;
 using NHibernate;
 using nhibernateDa;
 using NHibernate.Exceptions;
-using ExceptionHandling;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
-using nhibernateDa.ConnQueryCb;
 using NHibernate.Context;
-using nhibernateDa.ConnectionManager;
 using System.Data.SqlClient;
 
 using shukHIH51G8MGYO6l6;

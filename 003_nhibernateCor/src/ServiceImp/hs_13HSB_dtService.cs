@@ -2,8 +2,6 @@ using NHibernate;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using nhibernateDa;
-using nhibernateDa.ConnQueryCb;
-using nhibernateDa.ConnectionManager;
 using System.Collections.Generic;
 using System.Linq;
 

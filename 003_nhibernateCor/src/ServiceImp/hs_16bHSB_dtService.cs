@@ -4,7 +4,6 @@ using NHibernate.Linq;
 using nhibernateDa;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
-using nhibernateDa.nhibernateExt;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using sdenum;

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
+using nhibernateDa;
 namespace nhibernateCor.ServiceImp
 {
     /// <summary>

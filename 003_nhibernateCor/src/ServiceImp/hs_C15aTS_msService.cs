@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
+using nhibernateDa;
 using NHibernate;
 
 namespace nhibernateCor.ServiceImp

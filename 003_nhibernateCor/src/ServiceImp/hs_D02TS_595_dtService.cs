@@ -7,11 +7,6 @@ using nhibernateDa;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using nhibernateHlp;
-using nhibernateHlp.Extensions;
-using nhibernateCor.ServiceImp.DTO;
-using nhibernateCor.ServiceImp.VuViec;
-using nhibernateCor.Jobs;
-using nhibernateCor.Util;
 using sdenum;
 
 namespace nhibernateCor.ServiceImp

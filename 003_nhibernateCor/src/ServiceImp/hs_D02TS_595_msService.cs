@@ -6,7 +6,6 @@ using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using NHibernate;
 using nhibernateHlp;
-using nhibernateHlp.Extensions;
 
 namespace nhibernateCor.ServiceImp
 {

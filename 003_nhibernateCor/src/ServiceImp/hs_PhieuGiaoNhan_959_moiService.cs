@@ -7,7 +7,6 @@ using nhibernateCor.IService;
 using NHibernate;
 using NHibernate.Criterion;
 using nhibernateCor.Domain;
-using nhibernateCor.Criteria;
 using NHibernate.Linq;
 
 namespace nhibernateCor.ServiceImp

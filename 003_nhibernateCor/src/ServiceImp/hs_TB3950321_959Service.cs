@@ -4,7 +4,6 @@ using NHibernate;
 using NHibernate.Criterion;
 using nhibernateCor.Domain;
 using nhibernateDa;
-using nhibernateCor.Criteria;
 using nhibernateCor.IService;
 using NHibernate.Linq;
 

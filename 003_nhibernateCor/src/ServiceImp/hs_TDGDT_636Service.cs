@@ -5,7 +5,6 @@ using NHibernate.Linq;
 using nhibernateCor.Domain;
 using nhibernateDa;
 using nhibernateCor.IService;
-using nhibernateCor.Criteria;
 using System;
 
 

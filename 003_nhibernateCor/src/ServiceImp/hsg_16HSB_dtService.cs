@@ -8,7 +8,6 @@ using NHibernate;
 using NHibernate.Cfg;
 using nhibernateDa;
 using nhibernateCor.IService;
-using NHibernate.CfgXml;
 
 namespace nhibernateCor.ServiceImp
 {

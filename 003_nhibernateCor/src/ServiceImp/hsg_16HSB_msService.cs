@@ -5,7 +5,6 @@ using NHibernate;
 using NHibernate.Cfg;
 using System.Linq;
 using nhibernateCor.IService;
-using NHibernate.CfgXml;
 
 namespace nhibernateCor.ServiceImp
 {

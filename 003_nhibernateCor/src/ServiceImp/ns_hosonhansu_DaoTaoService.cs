@@ -6,7 +6,6 @@ using nhibernateCor.Domain;
 using NHibernate;
 using NHibernate.Criterion;
 using nhibernateDa;
-using sdenum.EnumGeneric;
 using nhibernateCor.IService;
 namespace nhibernateCor.ServiceImp
 {

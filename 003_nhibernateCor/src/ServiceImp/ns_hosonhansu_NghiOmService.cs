@@ -5,7 +5,6 @@ using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using nhibernateDa;
 using NHibernate.Cfg;
-using sdEnum;
 using nhibernateHlp;
 namespace nhibernateCor.ServiceImp
 {

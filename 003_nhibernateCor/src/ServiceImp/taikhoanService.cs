@@ -6,7 +6,6 @@ using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using nhibernateHlp;
 using NHibernate;
-using nhibernateCor.Message;
 
 namespace nhibernateCor.ServiceImp
 {

@@ -1,0 +1,16 @@
+using System;
+using System.Xml.Serialization;
+
+namespace nhibernateCor.Domain
+{
+	[Serializable]
+	[XmlType("danhmuc_tinhtrangHN")]
+	[XmlRoot("danhmuc_tinhtrangHN")]
+	public class danhmuc_tinhtrangHN
+	{
+		public virtual int? ID { get; set; }
+		public virtual int Index { get; set; }
+		public virtual string Ten { get; set; }
+		public virtual string tentinhtrang { get; set; }
+	}
+}

@@ -1,0 +1,16 @@
+using System;
+using System.Xml.Serialization;
+
+namespace nhibernateCor.Domain
+{
+	[Serializable]
+	[XmlType("dm_quocgia")]
+	[XmlRoot("dm_quocgia")]
+	public class dm_quocgia
+	{
+		public virtual int ID { get; set; }
+		public virtual string id_key { get; set; }
+		public virtual string ma_quoc_gia { get; set; }
+		public virtual string ten_quoc_gia { get; set; }
+	}
+}

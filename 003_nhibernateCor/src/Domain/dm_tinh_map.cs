@@ -1,0 +1,15 @@
+using System;
+using System.Xml.Serialization;
+
+namespace nhibernateCor.Domain
+{
+	[Serializable]
+	[XmlType("dm_tinh_map")]
+	[XmlRoot("dm_tinh_map")]
+	public class dm_tinh_map
+	{
+		public virtual int ID { get; set; }
+		public virtual string ma_cu { get; set; }
+		public virtual string ma_moi { get; set; }
+	}
+}

@@ -1,0 +1,14 @@
+using System;
+using System.Xml.Serialization;
+
+namespace nhibernateCor.Domain
+{
+	[Serializable]
+	[XmlType("dm_tinh_v2")]
+	[XmlRoot("dm_tinh_v2")]
+	public class dm_tinh_v2
+	{
+		public virtual int ID { get; set; }
+		public virtual string ma_tinh { get; set; }
+	}
+}

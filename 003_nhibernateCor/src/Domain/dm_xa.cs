@@ -1,0 +1,38 @@
+using System;
+using System.Xml.Serialization;
+
+namespace nhibernateCor.Domain
+{
+	[Serializable]
+	[XmlType("dm_xa")]
+	[XmlRoot("dm_xa")]
+	public class dm_xa
+	{
+		public virtual string donvi_id { get; set; }
+		public virtual string Huyen { get; set; }
+		public virtual string huyen_id { get; set; }
+		public virtual int ID { get; set; }
+		public virtual string Ma { get; set; }
+		[XmlIgnore]
+		public virtual string ma { get { return Ma; } set { Ma = value; } }
+		public virtual string ma_cha { get; set; }
+		public virtual string ma_hc { get; set; }
+		public virtual string ma_huyen { get; set; }
+		[XmlIgnore]
+		public virtual string MA_HUYEN { get { return ma_huyen; } set { ma_huyen = value; } }
+		public virtual string ma_tinh { get; set; }
+		public virtual string ma_xa { get; set; }
+		public virtual string Mahuyen { get; set; }
+		[XmlIgnore]
+		public virtual string MaHuyen { get { return Mahuyen; } set { Mahuyen = value; } }
+		public virtual string maquan { get; set; }
+		public virtual string MaTinh { get; set; }
+		public virtual string MaXa { get; set; }
+		[XmlIgnore]
+		public virtual string Maxa { get { return MaXa; } set { MaXa = value; } }
+		[XmlIgnore]
+		public virtual string MAXA { get { return MaXa; } set { MaXa = value; } }
+		public virtual string mo_ta { get; set; }
+		public virtual string ten_xa { get; set; }
+	}
+}

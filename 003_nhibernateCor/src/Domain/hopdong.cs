@@ -1,0 +1,13 @@
+using System;
+using System.Xml.Serialization;
+
+namespace nhibernateCor.Domain
+{
+	[Serializable]
+	[XmlType("hopdong")]
+	[XmlRoot("hopdong")]
+	public class hopdong
+	{
+
+	}
+}

@@ -1,0 +1,31 @@
+using System;
+using System.Xml.Serialization;
+
+namespace nhibernateCor.Domain
+{
+	[Serializable]
+	[XmlType("hs_02QD52_dt")]
+	[XmlRoot("hs_02QD52_dt")]
+	public class hs_02QD52_dt
+	{
+		public virtual string CT02 { get; set; }
+		public virtual string CT03 { get; set; }
+		public virtual string CT04 { get; set; }
+		public virtual string CT05 { get; set; }
+		public virtual string CT06 { get; set; }
+		public virtual string CT07 { get; set; }
+		public virtual string CT08 { get; set; }
+		public virtual string CT09 { get; set; }
+		public virtual string CT10 { get; set; }
+		public virtual string CT11 { get; set; }
+		public virtual string CT12 { get; set; }
+		public virtual string CT13 { get; set; }
+		public virtual string CT14 { get; set; }
+		public virtual string CT15 { get; set; }
+		public virtual string CT16 { get; set; }
+		public virtual string CT17 { get; set; }
+		public virtual string CT18 { get; set; }
+		public virtual int ID { get; set; }
+		public virtual int IDRef { get; set; }
+	}
+}

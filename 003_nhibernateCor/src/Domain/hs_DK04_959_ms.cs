@@ -1,0 +1,23 @@
+using System;
+using System.Xml.Serialization;
+
+namespace nhibernateCor.Domain
+{
+	[Serializable]
+	[XmlType("hs_DK04_959_ms")]
+	[XmlRoot("hs_DK04_959_ms")]
+	public class hs_DK04_959_ms
+	{
+		public virtual string _doiTuong { get; set; }
+		public virtual string _nam { get; set; }
+		public virtual string _thang { get; set; }
+		public virtual string DoiTuongThamGia { get; set; }
+		public virtual string Dot { get; set; }
+		public virtual int ID { get; set; }
+		public virtual int IdRef { get; set; }
+		public virtual string LuongToiThieu { get; set; }
+		public virtual string NamTinhThue { get; set; }
+		public virtual string ThangTinhThue { get; set; }
+		public virtual string TyLeNSHoTro { get; set; }
+	}
+}

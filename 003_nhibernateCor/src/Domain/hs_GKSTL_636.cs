@@ -1,0 +1,37 @@
+using System;
+using System.Xml.Serialization;
+
+namespace nhibernateCor.Domain
+{
+	[Serializable]
+	[XmlType("hs_GKSTL_636")]
+	[XmlRoot("hs_GKSTL_636")]
+	public class hs_GKSTL_636
+	{
+		public virtual string _Active { get; set; }
+		public virtual string CCNS { get; set; }
+		public virtual string DanToc { get; set; }
+		public virtual string DanTocCha { get; set; }
+		public virtual string DanTocMe { get; set; }
+		public virtual string GioiTinh { get; set; }
+		public virtual string HoTen { get; set; }
+		public virtual string HoTenCha { get; set; }
+		public virtual string HoTenMe { get; set; }
+		public virtual int ID { get; set; }
+		public virtual string IdC70A { get; set; }
+		public virtual int IdRef { get; set; }
+		public virtual string NamSinhCha { get; set; }
+		public virtual string NamSinhMe { get; set; }
+		public virtual string NgaySinh { get; set; }
+		public virtual string NoiCuTruCha { get; set; }
+		public virtual string NoiCuTruMe { get; set; }
+		public virtual string NoiSinh { get; set; }
+		public virtual string Prop { get; set; }
+		public virtual string QueQuan { get; set; }
+		public virtual string QuocTich { get; set; }
+		public virtual string QuocTichCha { get; set; }
+		public virtual string QuocTichMe { get; set; }
+		public virtual string So { get; set; }
+		public virtual string SoSoBHXH { get; set; }
+	}
+}

@@ -1,0 +1,25 @@
+using System;
+using System.Xml.Serialization;
+
+namespace nhibernateCor.Domain
+{
+	[Serializable]
+	[XmlType("ns_phongban")]
+	[XmlRoot("ns_phongban")]
+	public class ns_phongban
+	{
+		public virtual int ChaId { get; set; }
+		public virtual string CongTyId { get; set; }
+		public virtual string DVTrucThuoc { get; set; }
+		public virtual int ID { get; set; }
+		public virtual string Ma { get; set; }
+		public virtual string ma_phong { get; set; }
+		public virtual string MaDonVi { get; set; }
+		public virtual string MaPBCha { get; set; }
+		public virtual string MaPhongBan { get; set; }
+		public virtual string PhongBan_Ma { get; set; }
+		public virtual string Ten { get; set; }
+		public virtual string TenPhongban { get; set; }
+		public virtual string viTri { get; set; }
+	}
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Xml.Serialization;
+
+namespace nhibernateCor.Domain
+{
+	[Serializable]
+	[XmlType("ns_tongiao")]
+	[XmlRoot("ns_tongiao")]
+	public class ns_tongiao
+	{
+		public virtual int? ID { get; set; }
+		public virtual int Index { get; set; }
+		public virtual string Ten { get; set; }
+	}
+}
