@@ -247,7 +247,7 @@ namespace Infragistics.Win.UltraWinTabControl
         }
 
         public TextOrientation TextOrientation { get; set; }
-        public Size TabPadding { get => Padding; set => Padding = new Point(value.Width, value.Height); }
+        public Size TabPadding { get => new Size(Padding.X, Padding.Y); set => Padding = new Point(value.Width, value.Height); }
         public Size TabSize
         {
             get => tabSize;
