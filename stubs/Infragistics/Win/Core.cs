@@ -31,14 +31,15 @@ namespace Infragistics.Shared
     }
 }
 
-namespace Infragistics.Shared.Serialization { }
-namespace Infragistics.Excel { }
-namespace Infragistics.Versioning { }
-namespace Infragistics.Win.Printing { }
-namespace Infragistics.Win.UltraWinToolbars { }
-namespace Infragistics.Win.UltraWinDataSource { }
-namespace Infragistics.Win.UltraWinCalcManager.Utility { }
-namespace Infragistics.Win.UltraWinExplorerBar.Settings { }
+// Namespaces the program imports and uses nothing from; a namespace exists only with a type in it.
+namespace Infragistics.Shared.Serialization { internal static class NamespaceMarker { } }
+namespace Infragistics.Excel { internal static class NamespaceMarker { } }
+namespace Infragistics.Versioning { internal static class NamespaceMarker { } }
+namespace Infragistics.Win.Printing { internal static class NamespaceMarker { } }
+namespace Infragistics.Win.UltraWinToolbars { internal static class NamespaceMarker { } }
+namespace Infragistics.Win.UltraWinDataSource { internal static class NamespaceMarker { } }
+namespace Infragistics.Win.UltraWinCalcManager.Utility { internal static class NamespaceMarker { } }
+namespace Infragistics.Win.UltraWinExplorerBar.Settings { internal static class NamespaceMarker { } }
 
 namespace Infragistics.Win
 {
@@ -464,7 +465,7 @@ namespace Infragistics.Win
 
         public UltraControlBase()
         {
-            SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.OptimizedDoubleBuffer
+            SetStyle(ControlStyles.SupportsTransparentBackColor
                 | ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint | ControlStyles.ResizeRedraw, true);
         }
 

@@ -403,6 +403,7 @@ namespace Infragistics.Win.UltraWinEditors
 
         public UltraDateTimeEditor()
         {
+            base.Value = DateTime.Today;
             Format = DateTimePickerFormat.Custom;
             ApplyFormat();
         }
@@ -739,7 +740,7 @@ namespace Infragistics.Win.UltraWinEditors
             for (int i = 0; i < items.Count; i++)
             {
                 int index = i;
-                var r = new RadioButton { Text = items[i].DisplayText, AutoSize = true, Checked = i == checkedIndex, BackColor = Color.Transparent };
+                var r = new RadioButton { Text = items[i].DisplayText, AutoSize = false, Checked = i == checkedIndex, BackColor = Color.Transparent };
                 r.CheckedChanged += (s, e) => { if (r.Checked) CheckedIndex = index; };
                 radios.Add(r);
                 Controls.Add(r);
@@ -752,7 +753,8 @@ namespace Infragistics.Win.UltraWinEditors
             int x = itemOrigin.X, y = itemOrigin.Y, rowHeight = 0;
             foreach (var r in radios)
             {
-                var size = r.PreferredSize;
+                var size = new Size(TextRenderer.MeasureText(r.Text, Font).Width + 24, Math.Max(20, Font.Height + 4));
+                r.Size = size;
                 if (x > itemOrigin.X && x + size.Width > ClientSize.Width) { x = itemOrigin.X; y += rowHeight + spacingV; rowHeight = 0; }
                 r.Location = new Point(x, y);
                 x += size.Width + spacingH;

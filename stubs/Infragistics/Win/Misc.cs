@@ -268,7 +268,7 @@ namespace Infragistics.Win.Misc
         internal UltraPanelClientArea(UltraPanel owner)
         {
             this.owner = owner;
-            SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw, true);
+            SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.ResizeRedraw, true);
             Dock = DockStyle.Fill;
             BackColor = Color.Transparent;
         }
@@ -301,7 +301,7 @@ namespace Infragistics.Win.Misc
 
         public UltraPanel()
         {
-            SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw, true);
+            SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.ResizeRedraw, true);
             clientArea = new UltraPanelClientArea(this);
             Controls.Add(clientArea);
         }
@@ -710,6 +710,7 @@ namespace Infragistics.Win.UltraWinStatusBar
         {
             Panels = new StatusPanelsCollection(this);
             Dock = DockStyle.Bottom;
+            AutoSize = false;
             SizingGrip = false;
         }
 
