@@ -140,7 +140,19 @@ namespace Infragistics.Win.UltraWinTabControl
         }
 
         public DefaultableBoolean AllowClosing { get; set; }
-        public Appearance Appearance { get => appearance ?? (Appearance = new Appearance()); set { appearance = value; ApplyAppearance(); } }
+        public Appearance Appearance
+        {
+            get => appearance ?? (Appearance = new Appearance());
+            set
+            {
+                if (appearance != null) appearance.Changed -= OnAppearanceChanged;
+                appearance = value;
+                if (appearance != null) appearance.Changed += OnAppearanceChanged;
+                ApplyAppearance();
+            }
+        }
+
+        void OnAppearanceChanged(object sender, EventArgs e) => ApplyAppearance();
         public Appearance ActiveAppearance { get => activeAppearance ?? (activeAppearance = new Appearance()); set => activeAppearance = value; }
         public Appearance HotTrackAppearance { get => hotTrackAppearance ?? (hotTrackAppearance = new Appearance()); set => hotTrackAppearance = value; }
         public Appearance ClientAreaAppearance
@@ -154,6 +166,17 @@ namespace Infragistics.Win.UltraWinTabControl
             if (tabPage == null) return;
             var back = clientAreaAppearance?.BackColor ?? Color.Empty;
             if (!back.IsEmpty && back.A == 255) tabPage.BackColor = back;
+            var image = appearance?.ImageValue;
+            if (Owner == null || tabPage.Parent != Owner || (image == null && string.IsNullOrEmpty(tabPage.ImageKey))) return;
+            string key = "";
+            if (image != null)
+            {
+                if (Owner.ImageList == null) Owner.ImageList = new ImageList { ColorDepth = ColorDepth.Depth32Bit, ImageSize = new Size(16, 16) };
+                key = "img" + image.GetHashCode();
+                if (!Owner.ImageList.Images.ContainsKey(key)) Owner.ImageList.Images.Add(key, image);
+            }
+            if (image == null) tabPage.ImageIndex = -1;
+            else tabPage.ImageKey = key;
         }
     }
 
@@ -175,9 +198,9 @@ namespace Infragistics.Win.UltraWinTabControl
             {
                 tab.Owner = owner;
                 tabs.Add(tab);
-                tab.ApplyAppearance();
             }
             owner.SyncPages();
+            foreach (var tab in range) tab.ApplyAppearance();
         }
 
         internal int IndexOf(UltraTab tab) => tabs.IndexOf(tab);
@@ -310,6 +333,7 @@ namespace Infragistics.Win.UltraWinTabControl
                 foreach (var p in linked) TabPages.Remove(p);
                 foreach (var p in wanted) TabPages.Add(p);
                 if (selected != null && selected.Visible && selected.TabPage != null) base.SelectedTab = selected.TabPage;
+                foreach (var t in tabs) if (t.Visible) t.ApplyAppearance();
                 ResumeLayout();
             }
             finally { syncing = false; }
