@@ -152,8 +152,6 @@ namespace Infragistics.Win.UltraWinEditors
         public Appearance NullTextAppearance { get => nullTextAppearance ?? (nullTextAppearance = new Appearance()); set => nullTextAppearance = value; }
         public string NullText { get; set; }
         public bool AlwaysInEditMode { get; set; }
-        public bool UseAppStyling { get; set; } = true;
-        public DefaultableBoolean UseFlatMode { get; set; }
         public ScrollBars Scrollbars { get => ScrollBars; set => ScrollBars = value; }
         public EditorButtonsCollection ButtonsRight => buttonsRight;
 
@@ -245,7 +243,7 @@ namespace Infragistics.Win.UltraWinEditors
         string displayMember, valueMember;
         DropDownStyle dropDownStyle;
         Infragistics.Win.AutoCompleteMode autoCompleteMode;
-        Appearance appearance, buttonAppearance;
+        Appearance buttonAppearance;
         bool filling;
         object lastValue;
 
@@ -286,14 +284,7 @@ namespace Infragistics.Win.UltraWinEditors
         public bool AlwaysInEditMode { get; set; }
         public string NullText { get; set; }
         public UIElementBorderStyle BorderStyle { get; set; }
-        public bool UseAppStyling { get; set; } = true;
-        public DefaultableBoolean UseFlatMode { get; set; }
         public Appearance ButtonAppearance { get => buttonAppearance ?? (buttonAppearance = new Appearance()); set => buttonAppearance = value; }
-        public Appearance Appearance
-        {
-            get => appearance ?? (Appearance = new Appearance());
-            set { appearance = value; value?.ApplyTo(this); }
-        }
 
         public new ValueListItem SelectedItem
         {
@@ -420,8 +411,6 @@ namespace Infragistics.Win.UltraWinEditors
         public UIElementButtonStyle ButtonStyle { get; set; }
         public bool ReadOnly { get; set; }
         public bool AutoSize { get; set; }
-        public bool UseAppStyling { get; set; } = true;
-        public DefaultableBoolean UseFlatMode { get; set; }
         public ButtonDisplayStyle SpinButtonDisplayStyle
         {
             get => spinButtonDisplayStyle;
@@ -507,15 +496,6 @@ namespace Infragistics.Win.UltraWinEditors
         public bool SpinWrap { get; set; }
         public bool Nullable { get; set; }
         public IFormatProvider FormatProvider { get; set; }
-        public bool UseAppStyling { get; set; } = true;
-        public DefaultableBoolean UseFlatMode { get; set; }
-
-        Appearance appearance;
-        public Appearance Appearance
-        {
-            get => appearance ?? (Appearance = new Appearance());
-            set { appearance = value; value?.ApplyTo(this); if (value != null) TextAlign = value.HorizontalAlignment(TextAlign); }
-        }
 
         public event EventHandler ValueChanged;
 
@@ -641,7 +621,6 @@ namespace Infragistics.Win.UltraWinEditors
 
     public class UltraCurrencyEditor : UltraNumericEditorBase
     {
-        public UltraCurrencyEditor() { NumericType = NumericType.Decimal; FormatString = "#,##0.##"; }
     }
 
     public class UltraCheckEditor : CheckBox, ISupportInitialize
@@ -656,8 +635,6 @@ namespace Infragistics.Win.UltraWinEditors
         }
 
         public Color BackColorInternal { get => backColorInternal; set { backColorInternal = value; if (!value.IsEmpty) BackColor = value; } }
-        public bool UseAppStyling { get; set; } = true;
-        public DefaultableBoolean UseFlatMode { get; set; }
 
         // True or false as checked, null when indeterminate.
         public object CheckedValue
@@ -695,8 +672,6 @@ namespace Infragistics.Win.UltraWinEditors
         public Point ItemOrigin { get => itemOrigin; set { itemOrigin = value; LayoutItems(); } }
         public int ItemSpacingHorizontal { get => spacingH; set { spacingH = value; LayoutItems(); } }
         public int ItemSpacingVertical { get => spacingV; set { spacingV = value; LayoutItems(); } }
-        public bool UseAppStyling { get; set; } = true;
-        public DefaultableBoolean UseFlatMode { get; set; }
         public Color BackColorInternal { get => backColorInternal; set { backColorInternal = value; if (!value.IsEmpty) BackColor = value; } }
 
         public new UIElementBorderStyle BorderStyle
@@ -777,8 +752,6 @@ namespace Infragistics.Win.UltraWinEditors
         object defaultImage;
 
         public Color BorderShadowColor { get; set; }
-        public bool UseAppStyling { get; set; } = true;
-
         // Shown while no Image is set.
         public object DefaultImage
         {
@@ -842,8 +815,6 @@ namespace Infragistics.Win.UltraWinMaskedEdit
         public object MaxValue { get; set; }
         public string NullText { get; set; }
         public char PadChar { get; set; } = ' ';
-        public bool UseAppStyling { get; set; } = true;
-        public DefaultableBoolean UseFlatMode { get; set; }
 
         public new char PromptChar { get => base.PromptChar; set => base.PromptChar = value; }
 

@@ -383,8 +383,6 @@ namespace Infragistics.Win.Misc
     public class UltraGroupBox : GroupBox, ISupportInitialize
     {
         public GroupBoxViewStyle ViewStyle { get; set; }
-        public bool UseAppStyling { get; set; } = true;
-        public DefaultableBoolean UseFlatMode { get; set; }
 
         public void BeginInit() { }
         public void EndInit() { }

@@ -285,7 +285,6 @@ namespace Infragistics.Win.UltraWinTabControl
         public ViewStyle ViewStyle { get; set; }
         public UIElementButtonStyle ScrollButtonStyle { get; set; }
         public bool UseAppStyling { get; set; } = true;
-        public DefaultableBoolean UseFlatMode { get; set; }
 
         public Appearance Appearance { get => appearance ?? (Appearance = new Appearance()); set { appearance = value; value?.ApplyTo(this); } }
         public Appearance ActiveTabAppearance { get => activeTabAppearance ?? (activeTabAppearance = new Appearance()); set => activeTabAppearance = value; }

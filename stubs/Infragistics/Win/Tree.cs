@@ -198,8 +198,6 @@ namespace Infragistics.Win.UltraWinTree
 
         public new TreeNodesCollection Nodes => nodes;
         public Override Override => @override;
-        public bool UseAppStyling { get; set; } = true;
-        public DefaultableBoolean UseFlatMode { get; set; }
 
         public UltraTreeNode ActiveNode
         {
