@@ -264,6 +264,41 @@ namespace Infragistics.Win
         }
     }
 
+    // Lays appearance colours and font over a control and takes them off again, back to what the program set.
+    internal sealed class AppearanceTarget
+    {
+        readonly Control control;
+        bool applying;
+        Color userBack, userFore;
+        Font userFont;
+
+        internal AppearanceTarget(Control control)
+        {
+            this.control = control;
+            control.BackColorChanged += (s, e) => { if (!applying && Explicit("BackColor")) userBack = control.BackColor; };
+            control.ForeColorChanged += (s, e) => { if (!applying && Explicit("ForeColor")) userFore = control.ForeColor; };
+            control.FontChanged += (s, e) => { if (!applying && Explicit("Font")) userFont = control.Font; };
+        }
+
+        bool Explicit(string property) => TypeDescriptor.GetProperties(control)[property].ShouldSerializeValue(control);
+
+        internal void Apply(Color back, Color fore, FontData font)
+        {
+            applying = true;
+            try
+            {
+                var b = back.IsEmpty ? userBack : back;
+                if (b.IsEmpty) control.ResetBackColor();
+                else if (b.A == 255 || b == Color.Transparent) control.BackColor = b;
+                var f = fore.IsEmpty ? userFore : fore;
+                if (f.IsEmpty) control.ResetForeColor(); else control.ForeColor = f;
+                if (font != null && font.IsSet) control.Font = font.ToFont(userFont ?? control.Parent?.Font ?? Control.DefaultFont);
+                else if (userFont != null) control.Font = userFont;
+            }
+            finally { applying = false; }
+        }
+    }
+
     public interface IValueList
     {
         int SelectedItemIndex { get; set; }

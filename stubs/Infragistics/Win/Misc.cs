@@ -20,9 +20,12 @@ namespace Infragistics.Win.Misc
         Image sourceImage;
         Size imageSize;
 
+        readonly AppearanceTarget target;
+
         public ControlBase()
         {
             UseVisualStyleBackColor = false;
+            target = new AppearanceTarget(this);
         }
 
         public Appearance Appearance
@@ -75,9 +78,7 @@ namespace Infragistics.Win.Misc
             Color fore = state != null && !state.ForeColor.IsEmpty ? state.ForeColor
                 : appearance != null && !appearance.ForeColor.IsEmpty ? appearance.ForeColor : Color.Empty;
             if (appearance != null && appearance.BackColorAlpha == Alpha.Transparent) back = Color.Transparent;
-            if (!back.IsEmpty) BackColor = back; else ResetBackColor();
-            if (!fore.IsEmpty) ForeColor = fore; else ResetForeColor();
-            if (appearance != null && appearance.FontData.IsSet) Font = appearance.FontData.ToFont(Parent?.Font ?? DefaultFont);
+            target.Apply(back, fore, appearance?.FontData);
             if (appearance?.Cursor != null) Cursor = appearance.Cursor;
 
             FlatStyle = useFlatMode == DefaultableBoolean.True ? FlatStyle.Flat : FlatStyle.Standard;
@@ -168,9 +169,12 @@ namespace Infragistics.Win.Misc
         UIElementBorderStyle borderStyleInner;
         bool hot;
 
+        readonly AppearanceTarget target;
+
         public UltraLabel()
         {
             AutoSize = false;
+            target = new AppearanceTarget(this);
         }
 
         public Appearance Appearance
@@ -220,20 +224,19 @@ namespace Infragistics.Win.Misc
 
         void ApplyAppearance()
         {
-            if (!backColorInternal.IsEmpty) BackColor = backColorInternal;
-            if (appearance != null)
-            {
-                appearance.ApplyTo(this);
-                TextAlign = appearance.TextAlign(ContentAlignment.TopLeft);
-                Image = appearance.ImageValue;
-                if (Image != null) ImageAlign = appearance.ImageAlign(ContentAlignment.MiddleLeft);
-                AutoEllipsis = appearance.TextTrimming == TextTrimming.EllipsisCharacter;
-            }
-            if (hot && UseHotTracking != DefaultableBoolean.False && hotTrackAppearance != null)
-            {
-                if (!hotTrackAppearance.ForeColor.IsEmpty) ForeColor = hotTrackAppearance.ForeColor;
-                if (!hotTrackAppearance.BackColor.IsEmpty) BackColor = hotTrackAppearance.BackColor;
-            }
+            var state = hot && UseHotTracking != DefaultableBoolean.False ? hotTrackAppearance : null;
+            Color back = state != null && !state.BackColor.IsEmpty ? state.BackColor
+                : appearance != null && appearance.BackColorAlpha == Alpha.Transparent ? Color.Transparent
+                : appearance != null && !appearance.BackColor.IsEmpty ? appearance.BackColor : backColorInternal;
+            Color fore = state != null && !state.ForeColor.IsEmpty ? state.ForeColor
+                : appearance != null && !appearance.ForeColor.IsEmpty ? appearance.ForeColor : Color.Empty;
+            target.Apply(back, fore, appearance?.FontData);
+            if (appearance == null) return;
+            if (appearance.Cursor != null) Cursor = appearance.Cursor;
+            TextAlign = appearance.TextAlign(ContentAlignment.TopLeft);
+            Image = appearance.ImageValue;
+            if (Image != null) ImageAlign = appearance.ImageAlign(ContentAlignment.MiddleLeft);
+            AutoEllipsis = appearance.TextTrimming == TextTrimming.EllipsisCharacter;
         }
 
         protected override void OnParentChanged(EventArgs e)
@@ -252,11 +255,7 @@ namespace Infragistics.Win.Misc
         protected override void OnMouseLeave(EventArgs e)
         {
             hot = false;
-            if (hotTrackAppearance != null)
-            {
-                ResetForeColor(); ResetBackColor();
-                ApplyAppearance();
-            }
+            if (hotTrackAppearance != null) ApplyAppearance();
             base.OnMouseLeave(e);
         }
     }
