@@ -323,7 +323,7 @@ namespace vBHXH
                 // The signature covers the DANG_KY root, with the DU_LIEU_DKY node passed as the
                 // part to sign. A null result means signing produced nothing, and no file is
                 // written or sent.
-                var b64SignString = IvanSign.SignXmlDvi(xmlDoc, certificate, nodePath, nodeSign, out __log);
+                var b64SignString = IvanSign.SignXmlDvi(xmlDoc, certificate, nodePath, nodeSign, ref __log);
                 if (b64SignString == null)
                 {
                     ZMessageNotify.OkStop(AlertResource.Error_NotSigning,
