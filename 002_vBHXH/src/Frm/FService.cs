@@ -21,7 +21,6 @@ using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using nhibernateHlp;
 using ncEnums = sdenum.ncEnums;
-using CertCheckInfo = CertCheckInfo.CertInfo.ExpiredCheck;
 using Shared = SD.Ivan.Signning.Shared;
 using System.Web.Configuration;
 using Infragistics.Win;
@@ -315,7 +314,7 @@ namespace vBHXH.Frm
                                     {
 
                                         //check expired valid date
-                                        if (CertCheckInfo.isExpired(certificate))
+                                        if (CertCheckInfo.CertInfo.ExpiredCheck.isExpired(certificate))
                                         {
                                             ZMessageNotify.OkStop("Chữ ký số đã hết hạn sử dụng (hệ thống sẽ cho phép login nhưng sẽ không đăng ký được)", "Thông báo");
                                             return;

@@ -698,7 +698,7 @@ namespace vBHXH.FrmUserControl
                                     using (var copy = new FileStream(targetPath, FileMode.Create, FileAccess.Write, FileShare.None))
                                     {
                                         PdfWriter wri = PdfWriter.GetInstance(doc2, copy);
-                                        wri.SetPdfVersion(PdfWriter.PDF_VERSION_1_5);
+                                        wri.SetPdfVersion(PdfWriter.PdfVersion15);
                                         wri.CompressionLevel = 9;
                                         wri.SetFullCompression();
                                         doc2.Open();

@@ -899,12 +899,12 @@ namespace vBHXH.Utils
                         Image image = null;
                      if (ketquaum[ketquaum.Count() - 1].ToUpper().Equals("PNG"))
                       {
-                      // PNG files are loaded through System.Drawing. Other formats are read
+                      // PNG files are read from the open stream. Other formats are read
                       // directly by iTextSharp from the path.
                       using (FileStream pngImage = new FileStream(filepathImage, FileMode.Open))
                       {
                         
-                        image = Image.GetInstance(System.Drawing.Image.FromStream(pngImage), System.Drawing.Imaging.ImageFormat.Png);
+                        image = Image.GetInstance(pngImage);
                         // The image is shrunk to fit 600 by 850 points while keeping its aspect
                         // ratio.
                         image.ScaleToFit(600, 850);

@@ -340,7 +340,7 @@ namespace vBHXH.Utils
                     int cl = Int32.Parse(col);
                     for (int r = 3 + 13 + 1; r <= startRow; r++)
                     {
-                        string fml = wSheet.Cells[3 + 13 + 1, cl].GetFormula();
+                        string fml = wSheet.Cells[3 + 13 + 1, cl].Formula;
                         // Replace acts on every "17" in the text, so a formula like "=B17*17"
                         // would become "=B20*20" when copied to row 20.
                         wSheet.Cells[r, cl].Formula = fml.Replace((3 + 13 + 1).ToString(), r.ToString());

@@ -5,6 +5,8 @@ using nhibernateCor.Domain;
 using NPOI.HSSF.UserModel;
 using NPOI.HSSF.Util;
 using NPOI.SS.UserModel;
+using BorderStyle = NPOI.SS.UserModel.BorderStyle;
+using HorizontalAlignment = NPOI.SS.UserModel.HorizontalAlignment;
 using NPOI.XSSF.UserModel;
 using sdenum;
 using System;
@@ -153,7 +155,7 @@ namespace vBHXH.Utils
                                     var anchor = new XSSFClientAnchor(150, 0, 0, 0, _firstCol, _firstRow, _lastCol, _lastRow);
 
                                     IDrawing patriarch = sheet1.CreateDrawingPatriarch();
-                                    anchor.AnchorType = (int)AnchorType.MoveDontResize;
+                                    anchor.AnchorType = AnchorType.MoveDontResize;
                                     int pictureIdx;
                                     byte[] bytes = File.ReadAllBytes(pathBarcode);
                                     // The file is always added as JPEG, whatever format it
@@ -408,7 +410,7 @@ namespace vBHXH.Utils
                                             var anchor = new XSSFClientAnchor(150, 0, 0, 0, _firstCol, _firstRow, _lastCol, _lastRow);
 
                                             IDrawing patriarch = sheet1.CreateDrawingPatriarch();
-                                            anchor.AnchorType = (int)AnchorType.MoveDontResize;
+                                            anchor.AnchorType = AnchorType.MoveDontResize;
 
                                             int pictureIdx;
                                             byte[] bytes = File.ReadAllBytes(pathBarcode);
@@ -608,7 +610,7 @@ namespace vBHXH.Utils
                                     // hidden with it.
                                     var anchor = new XSSFClientAnchor(150, 0, 0, 0, _firstCol, _firstRow, _lastCol, _lastRow);
                                     IDrawing patriarch = sheet1.CreateDrawingPatriarch();
-                                    anchor.AnchorType = (int)AnchorType.MoveDontResize;
+                                    anchor.AnchorType = AnchorType.MoveDontResize;
 
                                     int pictureIdx;
                                     byte[] bytes = File.ReadAllBytes(pathBarcode);

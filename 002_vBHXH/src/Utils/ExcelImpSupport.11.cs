@@ -11,6 +11,8 @@ using NPOI.XSSF.UserModel;
 using NPOI.HSSF.UserModel;
 using NPOI.HSSF.Util;
 using NPOI.SS.UserModel;
+using BorderStyle = NPOI.SS.UserModel.BorderStyle;
+using HorizontalAlignment = NPOI.SS.UserModel.HorizontalAlignment;
 using nhibernateCor;
 using vBHXH.Frm.DangNhap;
 namespace vBHXH.Utils
@@ -214,7 +216,7 @@ namespace vBHXH.Utils
                     rowFrom2, colFrom2, rowTo2, colTo2);
                                     // 2 is the anchor type that lets the picture move with its
                                     // cells without being resized.
-                                    anchor.AnchorType = 2;
+                                    anchor.AnchorType = AnchorType.MoveDontResize;
                                     int pictureIdx = 0;
                                     byte[] picData = File.ReadAllBytes(pathBarcode);
                                     // The file bytes are registered as JPEG whatever their real
@@ -238,7 +240,7 @@ namespace vBHXH.Utils
                                     // Second copy of the same barcode, at columns 0 to 2 and rows
                                     // 2 to 4 under the same parameter order as above.
                                     XSSFClientAnchor anchor1 = new XSSFClientAnchor(150, 0, 0, 0, roffrom3, colform3, rowto3, colto3);
-                                    anchor1.AnchorType = 2;
+                                    anchor1.AnchorType = AnchorType.MoveDontResize;
 
 
                                     int pictureIdx = 0;
@@ -355,7 +357,7 @@ namespace vBHXH.Utils
                                         // columns 10 to 12 and rows 4 to 6.
                                         XSSFClientAnchor anchor = new XSSFClientAnchor(150, 0, 0, 0,
                         rowFrom2, colFrom2, rowTo2, colTo2);
-                                        anchor.AnchorType = 2;
+                                        anchor.AnchorType = AnchorType.MoveDontResize;
                                         int pictureIdx = 0;
                                         byte[] picData = File.ReadAllBytes(pathBarcode);
                                         pictureIdx = workbook.AddPicture(picData, PictureType.JPEG);

@@ -153,7 +153,7 @@ namespace vBHXH.Utils
                                     // inside the first cell.
                                     XSSFClientAnchor anchor = new XSSFClientAnchor(150, 0, 0, 0, row1, col1, row2, col2);
                                     // Move but don't resize
-                                    anchor.AnchorType = 2;
+                                    anchor.AnchorType = AnchorType.MoveDontResize;
                                     int pictureIdx = 0;
 
                                     byte[] pictureData = File.ReadAllBytes(pathBarcode);
@@ -297,7 +297,7 @@ namespace vBHXH.Utils
                                     // offsets, the same as in the methods beside it.
                                     XSSFClientAnchor anchor = new XSSFClientAnchor(150, 0, 0, 0, row1, col1, row2, col2);
                                     // Move but don't resize
-                                    anchor.AnchorType = 2;
+                                    anchor.AnchorType = AnchorType.MoveDontResize;
                                     int pictureIdx = 0;
 
                                     byte[] pictureData = File.ReadAllBytes(pathBarcode);
@@ -439,7 +439,7 @@ namespace vBHXH.Utils
                                     IDrawing drawing = sheet.CreateDrawingPatriarch();
                                     XSSFClientAnchor anchor = new XSSFClientAnchor(150, 0, 0, 0, row1, col1, row2, col2);
                                     // Move but don't resize
-                                    anchor.AnchorType = 2;
+                                    anchor.AnchorType = AnchorType.MoveDontResize;
                                     int pictureIdx = 0;
 
                                     byte[] pictureData = File.ReadAllBytes(pathBarcode);

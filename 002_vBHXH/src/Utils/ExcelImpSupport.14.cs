@@ -246,7 +246,7 @@ namespace vBHXH.Utils
 									var anchor = new XSSFClientAnchor(150, 0, 0, 0, row, col, row2, col2);
 									// The image moves with its cells when rows or columns are
 									// inserted, but it keeps its size.
-									anchor.AnchorType = (int)AnchorType.MoveDontResize;
+									anchor.AnchorType = AnchorType.MoveDontResize;
 									int p = 0;
 									// The file is read again for every record, so every sheet adds
 									// its own copy of the image bytes to the workbook.
@@ -398,7 +398,7 @@ namespace vBHXH.Utils
 								{
 									var drawing = sheet.CreateDrawingPatriarch();
 									var anchor = new XSSFClientAnchor(150, 0, 0, 0, row, col, row2, col2);
-									anchor.AnchorType = (int)AnchorType.MoveDontResize;
+									anchor.AnchorType = AnchorType.MoveDontResize;
 									int p = 0;
 									byte[] bytes = System.IO.File.ReadAllBytes(pathBarcode);
 									// The image is always added as JPEG, once per sheet.

@@ -169,7 +169,7 @@ namespace vBHXH.Utils
                                 {
                                     IDrawing drawing = sheetM.CreateDrawingPatriarch();
                                     XSSFClientAnchor anchor = new XSSFClientAnchor(150, 0, 0, 0, RowIndex, R1, R2, R3);
-                                    anchor.AnchorType = 2;
+                                    anchor.AnchorType = AnchorType.MoveDontResize;
                                     var pictureIdx = 0;
                                     byte[] bytes = File.ReadAllBytes(pathBarcode);
                                     // The picture is registered as JPEG whatever the file holds.

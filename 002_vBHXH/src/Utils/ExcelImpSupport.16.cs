@@ -1332,7 +1332,7 @@ namespace vBHXH.Utils
                                 {
                                     var drawings = sheet.CreateDrawingPatriarch();
                                     var anchor = new NPOI.XSSF.UserModel.XSSFClientAnchor(150, 0, 0, 0, rowIndexFrom, colIndexFrom, rowIndexTo, colIndexTo);
-                                    anchor.AnchorType = 2;
+                                    anchor.AnchorType = AnchorType.MoveDontResize;
                                     int pictureIndex = 0;
                                     byte[] imageBytes = System.IO.File.ReadAllBytes(pathBarcode);
                                     // The image bytes are registered as JPEG whatever the file

@@ -306,7 +306,7 @@ namespace vBHXH.Utils
                             {
                                 var drawing = sheet1.CreateDrawingPatriarch();
                                 var anchor = new XSSFClientAnchor(150, 0, 0, 0, firstCol1, firstRow1, lastCol1, lastRow1);
-                                anchor.AnchorType = 2;
+                                anchor.AnchorType = AnchorType.MoveDontResize;
                                 int pictureIdx = 0;
                                 byte[] sBarCodeContent = File.ReadAllBytes(pathBarcode);
                                 // The bytes are registered as JPEG whatever the actual file format
@@ -451,7 +451,7 @@ namespace vBHXH.Utils
                             {
                                 var drawing = sheet1.CreateDrawingPatriarch();
                                 var anchor = new XSSFClientAnchor(150, 0, 0, 0, firstCol1, firstRow1, lastCol1, lastRow1);
-                                anchor.AnchorType = 2;
+                                anchor.AnchorType = AnchorType.MoveDontResize;
                                 int pictureIdx = 0;
                                 byte[] sBarCodeContent = File.ReadAllBytes(pathBarcode);
                                 pictureIdx = keepWorkbook.AddPicture(sBarCodeContent, PictureType.JPEG);

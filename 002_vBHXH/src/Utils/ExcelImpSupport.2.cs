@@ -17,6 +17,8 @@ using vBHXH.Frm.DangNhap;
 using nhibernateCor.Domain;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
+using BorderStyle = NPOI.SS.UserModel.BorderStyle;
+using HorizontalAlignment = NPOI.SS.UserModel.HorizontalAlignment;
 using NPOI.XSSF.UserModel;
 using vBHXH.Frm;
 using System.Windows.Forms;
@@ -185,7 +187,7 @@ namespace vBHXH.Utils
                                     anchor.Row1 = row1_1;
                                     anchor.Col2 = col2_1;
                                     anchor.Row2 = row2_1;
-                                    anchor.AnchorType = 2;
+                                    anchor.AnchorType = AnchorType.MoveDontResize;
                                     IPicture picture = patriarch.CreatePicture(anchor, pictureIndex);
                                 }
 

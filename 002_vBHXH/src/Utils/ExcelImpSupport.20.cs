@@ -235,7 +235,7 @@ namespace vBHXH.Utils
                                         // cell. An AnchorType of 2 lets the picture move with its
                                         // cells without resizing.
                                         XSSFClientAnchor anchor = new XSSFClientAnchor(150, 0, 0, 0, positionXBarcode, positionYBarcode, positionXTemplateBarcode, positionYTemplateBarcode);
-                                        anchor.AnchorType = 2;
+                                        anchor.AnchorType = AnchorType.MoveDontResize;
 
                                         int exampImg = 0;
                                         byte[] img = File.ReadAllBytes(pathBarcode);
@@ -281,7 +281,7 @@ namespace vBHXH.Utils
                                     {
                                         IDrawing drawing = sheetnew.CreateDrawingPatriarch();
                                         XSSFClientAnchor anchor = new XSSFClientAnchor(150, 0, 0, 0, positionXBarcode, positionYBarcode, positionXTemplateBarcode, positionYTemplateBarcode);
-                                        anchor.AnchorType = 2;
+                                        anchor.AnchorType = AnchorType.MoveDontResize;
 
                                         int exampImg = 0;
                                         byte[] img = File.ReadAllBytes(pathBarcode);
@@ -304,7 +304,7 @@ namespace vBHXH.Utils
                                     {
                                         IDrawing drawing = sheetnew.CreateDrawingPatriarch();
                                         XSSFClientAnchor anchor = new XSSFClientAnchor(150, 0, 0, 0, positionXBarcode, positionYBarcode, positionXTemplateBarcode, positionYTemplateBarcode);
-                                        anchor.AnchorType = 2;
+                                        anchor.AnchorType = AnchorType.MoveDontResize;
 
                                         int exampImg = 0;
                                         byte[] img = File.ReadAllBytes(pathBarcode);
@@ -327,7 +327,7 @@ namespace vBHXH.Utils
                                     {
                                         IDrawing drawing = sheetnew.CreateDrawingPatriarch();
                                         XSSFClientAnchor anchor = new XSSFClientAnchor(150, 0, 0, 0, positionXBarcode, positionYBarcode, positionXTemplateBarcode, positionYTemplateBarcode);
-                                        anchor.AnchorType = 2;
+                                        anchor.AnchorType = AnchorType.MoveDontResize;
 
                                         int exampImg = 0;
                                         byte[] img = File.ReadAllBytes(pathBarcode);
@@ -349,7 +349,7 @@ namespace vBHXH.Utils
                                     {
                                         IDrawing drawing = sheetnew.CreateDrawingPatriarch();
                                         XSSFClientAnchor anchor = new XSSFClientAnchor(150, 0, 0, 0, positionXBarcode, positionYBarcode, positionXTemplateBarcode, positionYTemplateBarcode);
-                                        anchor.AnchorType = 2;
+                                        anchor.AnchorType = AnchorType.MoveDontResize;
 
                                         int exampImg = 0;
                                         byte[] img = File.ReadAllBytes(pathBarcode);

@@ -19,6 +19,7 @@ using nhibernateCor.Domain;
 using NPOI.HSSF.UserModel;
 using NPOI.HSSF.Util;
 using NPOI.SS.UserModel;
+using BorderStyle = NPOI.SS.UserModel.BorderStyle;
 using NPOI.XSSF.UserModel;
 using NPOI.XSSF.Util;
 using PerpetuumSoft.Reporting.Export;
@@ -213,7 +214,7 @@ namespace vBHXH.Utils
 										XSSFClientAnchor anchor = new XSSFClientAnchor(150, 0, 0, 0, rowspibarcode, celpibarcode, rowepibarcode, celepibarcode);
 										// Anchor type 2 lets the picture move with its cells
 										// without resizing.
-										anchor.AnchorType = 2;
+										anchor.AnchorType = AnchorType.MoveDontResize;
 										int pictureIndex = 0;
 										byte[] fileData = File.ReadAllBytes(pathBarcodexuat);
 										pictureIndex = hssfworkbook.AddPicture(fileData, PictureType.JPEG);
@@ -245,7 +246,7 @@ namespace vBHXH.Utils
 										IDrawing drawing = isSheet_Name.CreateDrawingPatriarch();
 
 										XSSFClientAnchor anchor = new XSSFClientAnchor(150, 0, 0, 0, rowspi, celpi, rowepi, celepi);
-										anchor.AnchorType = 2;
+										anchor.AnchorType = AnchorType.MoveDontResize;
 										int pictureIndex = 0;
 										byte[] fileData = File.ReadAllBytes(pathBarcodexuat);
 										pictureIndex = hssfworkbook.AddPicture(fileData, PictureType.JPEG);
@@ -269,7 +270,7 @@ namespace vBHXH.Utils
 										IDrawing drawing = isSheet_Name.CreateDrawingPatriarch();
 
 										XSSFClientAnchor anchor = new XSSFClientAnchor(150, 0, 0, 0, rowspibarcode, celpibarcode, rowepibarcode, celepibarcode);
-										anchor.AnchorType = 2;
+										anchor.AnchorType = AnchorType.MoveDontResize;
 										int pictureIndex = 0;
 										byte[] fileData = File.ReadAllBytes(pathBarcodexuat);
 										pictureIndex = hssfworkbook.AddPicture(fileData, PictureType.JPEG);
@@ -294,7 +295,7 @@ namespace vBHXH.Utils
 										IDrawing drawing = isSheet_Name.CreateDrawingPatriarch();
 
 										XSSFClientAnchor anchor = new XSSFClientAnchor(150, 0, 0, 0, rowspi, celpi, rowepi, celepi);
-										anchor.AnchorType = 2;
+										anchor.AnchorType = AnchorType.MoveDontResize;
 										int pictureIndex = 0;
 										byte[] fileData = File.ReadAllBytes(pathBarcodexuat);
 										pictureIndex = hssfworkbook.AddPicture(fileData, PictureType.JPEG);
@@ -316,7 +317,7 @@ namespace vBHXH.Utils
 										IDrawing drawing = isSheet_Name.CreateDrawingPatriarch();
 
 										XSSFClientAnchor anchor = new XSSFClientAnchor(150, 0, 0, 0, rowspi, celpi, rowepi, celepi);
-										anchor.AnchorType = 2;
+										anchor.AnchorType = AnchorType.MoveDontResize;
 										int pictureIndex = 0;
 										byte[] fileData = File.ReadAllBytes(pathBarcodexuat);
 										pictureIndex = hssfworkbook.AddPicture(fileData, PictureType.JPEG);

@@ -20,6 +20,8 @@ using NPOI.HSSF.UserModel;
 using NPOI.XSSF.UserModel;
 using NPOI.XSSF.Streaming;
 using NPOI.SS.UserModel;
+using BorderStyle = NPOI.SS.UserModel.BorderStyle;
+using HorizontalAlignment = NPOI.SS.UserModel.HorizontalAlignment;
 using PerpetuumSoft.Reporting.Data;
 using PerpetuumSoft.Reporting.DataSchema;
 using vBHXH.Utils;
@@ -113,7 +115,7 @@ namespace vBHXH.Utils
                                     {
                                         IDrawing patriarch = sheet.CreateDrawingPatriarch();
                                         XSSFClientAnchor anchor = new XSSFClientAnchor(150, 0, 0, 0, row, cell, cellL, rowL);
-                                        anchor.AnchorType = 2;
+                                        anchor.AnchorType = AnchorType.MoveDontResize;
                                         int pictureIdx = 0;
                                         byte[] imgBytes = System.IO.File.ReadAllBytes(pathBarcode);
                                         // The image bytes are always registered as JPEG, whatever
@@ -310,7 +312,7 @@ namespace vBHXH.Utils
                                     {
                                         IDrawing patriarch = sheet.CreateDrawingPatriarch();
                                         XSSFClientAnchor anchor = new XSSFClientAnchor(150, 0, 0, 0, row, cell, cellL, rowL);
-                                        anchor.AnchorType = 2;
+                                        anchor.AnchorType = AnchorType.MoveDontResize;
                                         int pictureIdx = 0;
                                         byte[] imgBytes = System.IO.File.ReadAllBytes(pathBarcode);
                                         pictureIdx = xssfworkbook.AddPicture(imgBytes, PictureType.JPEG);

@@ -10,6 +10,8 @@ using compman.FrmUtilEx;
 using nhibernateCor.Domain;
 using NPOI.HSSF.Util;
 using NPOI.SS.UserModel;
+using BorderStyle = NPOI.SS.UserModel.BorderStyle;
+using HorizontalAlignment = NPOI.SS.UserModel.HorizontalAlignment;
 using NPOI.XSSF.UserModel;
 using PerpetuumSoft.Reporting.Data;
 using sdenum;
@@ -246,7 +248,7 @@ namespace vBHXH.Utils
                                     IDrawing patriarch = sheet1.CreateDrawingPatriarch();
                                     XSSFClientAnchor anchor = new XSSFClientAnchor(150, 0, 0, 0,
                                         dtbl_col1, dtbl_row1, dtbl_col2, dtbl_row2);
-                                    anchor.AnchorType = 2;
+                                    anchor.AnchorType = AnchorType.MoveDontResize;
                                     var idx = 0;
                                     var imageData = System.IO.File.ReadAllBytes(pathBarcode);
                                     // The image is added as JPEG whatever the file holds.

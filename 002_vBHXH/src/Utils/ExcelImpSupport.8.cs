@@ -1,4 +1,6 @@
 using NPOI.SS.UserModel;
+using BorderStyle = NPOI.SS.UserModel.BorderStyle;
+using HorizontalAlignment = NPOI.SS.UserModel.HorizontalAlignment;
 using NPOI.XSSF.UserModel;
 using System;
 using System.Collections.Generic;
@@ -94,7 +96,7 @@ namespace vBHXH.Utils
                                     // AnchorType 2 means it moves with the cells but does not
                                     // resize with them.
                                     XSSFClientAnchor anchor = new XSSFClientAnchor(150, 0, 00, 0, row, subRow, col, subCol);
-                                    anchor.AnchorType = 2;
+                                    anchor.AnchorType = AnchorType.MoveDontResize;
                                     int pictureIdx = 0;
                                     var bytes = File.ReadAllBytes(pathBarcode);
                                     // The barcode bytes are always registered as JPEG, whatever

@@ -3,6 +3,8 @@ using System.IO;
 using System.Linq;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
+using BorderStyle = NPOI.SS.UserModel.BorderStyle;
+using HorizontalAlignment = NPOI.SS.UserModel.HorizontalAlignment;
 using NPOI.XSSF.UserModel;
 using System.Runtime.CompilerServices;
 using System.Collections.Generic;
@@ -106,7 +108,7 @@ namespace vBHXH.Utils
                                     // header, with a 150 EMU left offset. The image is always
                                     // registered as JPEG whatever the file's real format.
                                     XSSFClientAnchor anchor = new XSSFClientAnchor(150, 0, 0, 0, col, row, col2, row2);
-                                    anchor.AnchorType = 2;
+                                    anchor.AnchorType = AnchorType.MoveDontResize;
                                     int index = 0;
                                     Byte[] bytes = File.ReadAllBytes(pathBarcode);
                                     index = xssfWorkbook.AddPicture(bytes, PictureType.JPEG);

@@ -9,7 +9,7 @@ using OfficeOpenXml;
 
 namespace PerpetuumSoft.Reporting.Export
 {
-    public abstract class ExportFilter : Component
+    public abstract class ExportFilter : System.ComponentModel.Component
     {
         /// <summary>Writes the document to file; no dialog is shown.</summary>
         public abstract void Export(DOM.Document document, string file, bool showDialog);

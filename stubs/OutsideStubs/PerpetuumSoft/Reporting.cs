@@ -58,7 +58,7 @@ namespace PerpetuumSoft.Reporting.Components
         }
     }
 
-    public class ReportManager : Component
+    public class ReportManager : System.ComponentModel.Component
     {
         public ReportManager()
         {
@@ -109,7 +109,7 @@ namespace PerpetuumSoft.Reporting.Components
         }
     }
 
-    public abstract class ReportSlot : Component
+    public abstract class ReportSlot : System.ComponentModel.Component
     {
         private Document _document;
 

@@ -10,6 +10,7 @@ using Infragistics.Win.UltraWinGrid.ExcelExport;
 using NPOI.HSSF.UserModel;
 using NPOI.HSSF.Util;
 using NPOI.SS.UserModel;
+using BorderStyle = NPOI.SS.UserModel.BorderStyle;
 using NPOI.SS.Util;
 using System.Windows.Forms;
 using OfficeOpenXml;
@@ -87,20 +88,20 @@ namespace velraRia.Utils
                             font.FontName = "Arial";
 
                             font.FontHeightInPoints = 12;
-                            font.Boldweight = (short)FontBoldWeight.NORMAL;
-                            font.Color = HSSFColor.BLACK.index;
+                            font.Boldweight = (short)FontBoldWeight.Normal;
+                            font.Color = HSSFColor.Black.Index;
 
                             HSSFCellStyle style = (HSSFCellStyle)workbook.CreateCellStyle();
-                            style.FillPattern = FillPattern.SOLID_FOREGROUND;
-                            style.FillForegroundColor = HSSFColor.RED.index;
-                            style.BorderLeft = BorderStyle.THIN;
-                            style.BorderRight = BorderStyle.THIN;
-                            style.BorderTop = BorderStyle.THIN;
-                            style.BorderBottom = BorderStyle.THIN;
-                            style.LeftBorderColor = HSSFColor.BLACK.index;
-                            style.RightBorderColor = HSSFColor.BLACK.index;
-                            style.TopBorderColor = HSSFColor.BLACK.index;
-                            style.BottomBorderColor = HSSFColor.BLACK.index;
+                            style.FillPattern = FillPattern.SolidForeground;
+                            style.FillForegroundColor = HSSFColor.Red.Index;
+                            style.BorderLeft = BorderStyle.Thin;
+                            style.BorderRight = BorderStyle.Thin;
+                            style.BorderTop = BorderStyle.Thin;
+                            style.BorderBottom = BorderStyle.Thin;
+                            style.LeftBorderColor = HSSFColor.Black.Index;
+                            style.RightBorderColor = HSSFColor.Black.Index;
+                            style.TopBorderColor = HSSFColor.Black.Index;
+                            style.BottomBorderColor = HSSFColor.Black.Index;
                             style.WrapText = true;
                             style.SetFont(font);
                             // The error style stays unlocked so the same cell still passes the
@@ -112,16 +113,16 @@ namespace velraRia.Utils
                                 = workbook.CreateDataFormat().GetFormat("@");
                             // style xóa lỗi
                             var style_no = (HSSFCellStyle)workbook.CreateCellStyle();
-                            style_no.FillPattern = FillPattern.NO_FILL;
-                            style_no.FillForegroundColor = HSSFColor.WHITE.index;
-                            style_no.BorderLeft = BorderStyle.THIN;
-                            style_no.BorderRight = BorderStyle.THIN;
-                            style_no.BorderTop = BorderStyle.THIN;
-                            style_no.BorderBottom = BorderStyle.THIN;
-                            style_no.LeftBorderColor = HSSFColor.BLACK.index;
-                            style_no.RightBorderColor = HSSFColor.BLACK.index;
-                            style_no.TopBorderColor = HSSFColor.BLACK.index;
-                            style_no.BottomBorderColor = HSSFColor.BLACK.index;
+                            style_no.FillPattern = FillPattern.NoFill;
+                            style_no.FillForegroundColor = HSSFColor.White.Index;
+                            style_no.BorderLeft = BorderStyle.Thin;
+                            style_no.BorderRight = BorderStyle.Thin;
+                            style_no.BorderTop = BorderStyle.Thin;
+                            style_no.BorderBottom = BorderStyle.Thin;
+                            style_no.LeftBorderColor = HSSFColor.Black.Index;
+                            style_no.RightBorderColor = HSSFColor.Black.Index;
+                            style_no.TopBorderColor = HSSFColor.Black.Index;
+                            style_no.BottomBorderColor = HSSFColor.Black.Index;
                             style_no.WrapText = true;
                             style_no.SetFont(font);
 
@@ -151,7 +152,7 @@ namespace velraRia.Utils
                                                 if (errorCells.Contains(new KeyValuePair<int, int>(i, col)))
                                                 {
                                                     cell.CellStyle = style;
-                                                    cell.SetCellType(CellType.STRING);
+                                                    cell.SetCellType(CellType.String);
                                                 }
                                                 else
                                                 {
@@ -159,7 +160,7 @@ namespace velraRia.Utils
                                                     // the cell alone, so every cell using that style
                                                     // loses its fill, including cells already styled
                                                     // elsewhere.
-                                                    cell.CellStyle.FillPattern = FillPattern.NO_FILL;
+                                                    cell.CellStyle.FillPattern = FillPattern.NoFill;
                                                   
                                                     cell.CellStyle.SetFont(font);
                                                 }
@@ -193,11 +194,11 @@ namespace velraRia.Utils
                                                 if (errorCells_tv.Contains(new KeyValuePair<int, int>(i, col)))
                                                 {
                                                     cell.CellStyle = style;
-                                                    cell.SetCellType(CellType.STRING);
+                                                    cell.SetCellType(CellType.String);
                                                 }
                                                 else
                                                 {
-                                                    cell.CellStyle.FillPattern = FillPattern.NO_FILL;
+                                                    cell.CellStyle.FillPattern = FillPattern.NoFill;
 
                                                     cell.CellStyle.SetFont(font);
                                                 }
