@@ -16,6 +16,7 @@ using nhibernateCor.Domain;
 using NPOI.HSSF.UserModel;
 using NPOI.HSSF.Util;
 using NPOI.SS.UserModel;
+using BorderStyle = NPOI.SS.UserModel.BorderStyle;
 using NPOI.XSSF.UserModel;
 using NPOI.XSSF.Util;
 using PerpetuumSoft.Reporting.Export;
@@ -209,7 +210,7 @@ namespace vBHXH.Utils
 										XSSFClientAnchor anchor = new XSSFClientAnchor(150, 0, 0, 0, rowspibarcode, celpibarcode, rowepibarcode, celepibarcode);
 										// Anchor type 2 lets the picture move with its cells
 										// without resizing.
-										anchor.AnchorType = 2;
+										anchor.AnchorType = AnchorType.MoveDontResize;
 										int pictureIndex = 0;
 										byte[] fileData = File.ReadAllBytes(pathBarcodexuat);
 										pictureIndex = hssfworkbook.AddPicture(fileData, PictureType.JPEG);
@@ -241,7 +242,7 @@ namespace vBHXH.Utils
 										IDrawing drawing = isSheet_Name.CreateDrawingPatriarch();
 
 										XSSFClientAnchor anchor = new XSSFClientAnchor(150, 0, 0, 0, rowspi, celpi, rowepi, celepi);
-										anchor.AnchorType = 2;
+										anchor.AnchorType = AnchorType.MoveDontResize;
 										int pictureIndex = 0;
 										byte[] fileData = File.ReadAllBytes(pathBarcodexuat);
 										pictureIndex = hssfworkbook.AddPicture(fileData, PictureType.JPEG);
@@ -265,7 +266,7 @@ namespace vBHXH.Utils
 										IDrawing drawing = isSheet_Name.CreateDrawingPatriarch();
 
 										XSSFClientAnchor anchor = new XSSFClientAnchor(150, 0, 0, 0, rowspibarcode, celpibarcode, rowepibarcode, celepibarcode);
-										anchor.AnchorType = 2;
+										anchor.AnchorType = AnchorType.MoveDontResize;
 										int pictureIndex = 0;
 										byte[] fileData = File.ReadAllBytes(pathBarcodexuat);
 										pictureIndex = hssfworkbook.AddPicture(fileData, PictureType.JPEG);
@@ -290,7 +291,7 @@ namespace vBHXH.Utils
 										IDrawing drawing = isSheet_Name.CreateDrawingPatriarch();
 
 										XSSFClientAnchor anchor = new XSSFClientAnchor(150, 0, 0, 0, rowspi, celpi, rowepi, celepi);
-										anchor.AnchorType = 2;
+										anchor.AnchorType = AnchorType.MoveDontResize;
 										int pictureIndex = 0;
 										byte[] fileData = File.ReadAllBytes(pathBarcodexuat);
 										pictureIndex = hssfworkbook.AddPicture(fileData, PictureType.JPEG);
@@ -312,7 +313,7 @@ namespace vBHXH.Utils
 										IDrawing drawing = isSheet_Name.CreateDrawingPatriarch();
 
 										XSSFClientAnchor anchor = new XSSFClientAnchor(150, 0, 0, 0, rowspi, celpi, rowepi, celepi);
-										anchor.AnchorType = 2;
+										anchor.AnchorType = AnchorType.MoveDontResize;
 										int pictureIndex = 0;
 										byte[] fileData = File.ReadAllBytes(pathBarcodexuat);
 										pictureIndex = hssfworkbook.AddPicture(fileData, PictureType.JPEG);
