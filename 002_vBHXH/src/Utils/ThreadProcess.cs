@@ -1,0 +1,28 @@
+using System;
+using System.Linq.Expressions;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace vBHXH.Utils
+{
+    /// <summary>
+    /// Sets a control's property from any thread: from a worker thread the assignment is
+    /// marshalled to the control's UI thread.
+    /// </summary>
+    public static class ThreadProcess
+    {
+        public static void SetPropertyThreadSafe<TControl, TValue>(TControl control, Expression<Func<TControl, TValue>> property, TValue value)
+            where TControl : Control
+        {
+            var member = property.Body as MemberExpression;
+            var propertyInfo = member == null ? null : member.Member as PropertyInfo;
+            if (propertyInfo == null || !propertyInfo.CanWrite)
+                throw new ArgumentException("The expression must name a settable property of the control.", "property");
+
+            if (control.InvokeRequired)
+                control.Invoke(new Action(() => propertyInfo.SetValue(control, value, null)));
+            else
+                propertyInfo.SetValue(control, value, null);
+        }
+    }
+}

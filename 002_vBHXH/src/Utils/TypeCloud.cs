@@ -1,0 +1,8 @@
+namespace vBHXH.Utils
+{
+    /// <summary>The cloud services a backup can be kept in.</summary>
+    public enum TypeCloud
+    {
+        DropBox
+    }
+}
