@@ -1,4 +1,4 @@
-namespace vJALREROUpd
+namespace vBHXHUpd
 {
     using Infragistics.Win.Misc;
     using Infragistics.Win.UltraWinProgressBar;
@@ -435,7 +435,7 @@ namespace vJALREROUpd
             try
             {
                 Process process = new Process();
-                process.StartInfo.FileName = CONST.JALREROFileStart;
+                process.StartInfo.FileName = CONST.BHXHFileStart;
                 process.Start();
             }
             catch (Exception exception)

@@ -1,0 +1,13 @@
+// The updater's pictures are not in the commit: FrmLoading's close-button image, logo and
+// background are blank placeholders of the sizes the form shows them at.
+using System.Drawing;
+
+namespace vBHXHUpd.Properties
+{
+    internal static class Resources
+    {
+        internal static Bitmap AOsWcYSZIE() { return new Bitmap(26, 26); }
+        internal static Bitmap DKJW2sdV2Q() { return new Bitmap(80, 46); }
+        internal static Bitmap LlVWiboRAn() { return new Bitmap(378, 113); }
+    }
+}
