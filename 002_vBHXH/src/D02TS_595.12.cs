@@ -191,7 +191,7 @@ namespace vBHXH
                                     case TextConstants.PA_D02_1:
                                         tn.ChucVuNew = item.ChucVu;
                                         _nsHosonhansuSrv.AddOrUpdate(tn);
-                                        Settings.Default.isSyncHSNS = false;
+                                        Properties.Settings.Default.isSyncHSNS = false;
                                         countAddOrUpdate++;
                                         // PA_D02_1 changes only the job title and skips the
                                         // status, department, salary and contract handling below,
@@ -315,7 +315,7 @@ namespace vBHXH
                                 // The employee is saved first so its Ma and ID exist for the
                                 // report row, salary and contract records that follow.
                                 _nsHosonhansuSrv.AddOrUpdate(tn);
-                                Settings.Default.isSyncHSNS = false;
+                                Properties.Settings.Default.isSyncHSNS = false;
 
                                 // The employee code is written back to the report row, so a later
                                 // run finds this person by code before trying the insurance number

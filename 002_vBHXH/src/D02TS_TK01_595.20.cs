@@ -351,7 +351,7 @@ namespace vBHXH
                         {
                             _nsHosonhansuSrv.AddOrUpdate(DBNSTemp.Values.ToList());
                             // Resetting this flag marks the HR data for resynchronisation.
-                            Settings.Default.isSyncHSNS = false;
+                            Properties.Settings.Default.isSyncHSNS = false;
 
                             _hsD02Ts595DTSrv.AddUpdateDelete_20160321(maTheDict.Values, new List<int>());
 

@@ -237,7 +237,7 @@ namespace vBHXH.FrmUserControl
                         if (countSuccess > 0)
                         {
                             _nsHosonhansuSrv.AddOrUpdate(DBHSNSTemp.Values.ToList());
-                            Settings.Default.isSyncHSNS = false;
+                            Properties.Settings.Default.isSyncHSNS = false;
                             _dtService.AddOrUpdate(DBD05Temp.Values);
 
                             if (giadinhUpdate == true)

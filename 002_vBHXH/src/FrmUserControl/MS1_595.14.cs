@@ -249,7 +249,7 @@ namespace vBHXH.FrmUserControl
                             // Staff, declaration rows and family records are saved only after
                             // every row has been processed.
                             _nsHosonhansuSrv.AddOrUpdate(d_dsHoSoNS.Values.ToList());
-                            Settings.Default.isSyncHSNS = false;
+                            Properties.Settings.Default.isSyncHSNS = false;
                             _DTSrv.AddUpdateDelete(dicReportTk01.Values, new List<int>());
                             // The dictionary keys keep the IDs that family records had before this
                             // save.

@@ -104,10 +104,10 @@ namespace vBHXH
 
             // After a requested restart, waits 3 s so the previous instance can exit and release
             // the mutex. The flag is saved first, so the wait happens once.
-            if (Settings.Default.isRestart)
+            if (Properties.Settings.Default.isRestart)
             {
-                Settings.Default.isRestart = false;
-                Settings.Default.Save();
+                Properties.Settings.Default.isRestart = false;
+                Properties.Settings.Default.Save();
                 Thread.Sleep(3000);
             }
 

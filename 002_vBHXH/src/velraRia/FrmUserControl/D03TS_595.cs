@@ -258,7 +258,7 @@ namespace vBHXH.FrmUserControl
                         if (countUserImportSuccess > 0)
                         {
                             _nsHosonhansuSrv.AddOrUpdate(dictHoSo.Values.ToList());
-                            Settings.Default.isSyncHSNS = false;
+                            Properties.Settings.Default.isSyncHSNS = false;
                             _dtService.AddOrUpdate(dictD03.Values);
                             foreach (var item in dictGiaDinh.Values.Where(p => p.ID > 0))
                             {
