@@ -288,7 +288,7 @@ namespace vBHXH.Frm
             try
             {
                 // During a restart the form closes without asking for confirmation.
-                if (Settings.Default.isRestart) return;
+                if (Properties.Settings.Default.isRestart) return;
 
                 bool formClosing = MessageBox.Show(AlertResource.ThoatChuongTrinh, AlertResource.Error_Title,
                        MessageBoxButtons.OKCancel, MessageBoxIcon.Question,

@@ -266,7 +266,7 @@ namespace vBHXH.Frm
                             _ns_hosonhansuSrv.AddOrUpdate(lstHSNV);
 
                             // Clearing this setting marks the staff records as needing a sync.
-                            Settings.Default.isSyncHSNS = false;
+                            Properties.Settings.Default.isSyncHSNS = false;
                             _ns_hosonhansu_LuongSrv.Add(lstLuong);
                             _ns_hosonhansu_HDLDSrv.Add(ns_hosonhansu_HDLDs);
                             // The saved profiles are kept in listResult after the form closes.

@@ -118,7 +118,7 @@ namespace vBHXH.Frm
                             // Clearing isSyncHSNS marks the staff data as changed since the last
                             // sync. It is set only on full success here, but unconditionally in
                             // btnXoa_Click.
-                            Settings.Default.isSyncHSNS = false;
+                            Properties.Settings.Default.isSyncHSNS = false;
                             txtTimKiem.Text = "";
                             ds_cache_DataTable.Clear();
                             LoadGrid(MaPhongBan, 0, 100, true, "");
@@ -173,7 +173,7 @@ namespace vBHXH.Frm
                         _ns_hosonhansu_GiaDinhSrv.DeleteAllByMa(MANs);
                         ds_cache_DataTable.Clear();
                         LoadGrid(MaPhongBan, 0, 100, true, "");
-                        Settings.Default.isSyncHSNS = false;
+                        Properties.Settings.Default.isSyncHSNS = false;
                     }
                 }
                 else if (ugDanhSach.Selected.Cells.Count > 0)
@@ -193,7 +193,7 @@ namespace vBHXH.Frm
                         _ns_hosonhansu_GiaDinhSrv.DeleteAllByMa(MANs);
                         ds_cache_DataTable.Clear();
                         LoadGrid(MaPhongBan, 0, 100, true, "");
-                        Settings.Default.isSyncHSNS = false;
+                        Properties.Settings.Default.isSyncHSNS = false;
                     }
                 }
                 else
