@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using vBHXH.Dialog;
 using vBHXH.Utils;
 
 namespace vBHXH.Utils

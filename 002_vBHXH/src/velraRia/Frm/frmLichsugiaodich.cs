@@ -12,10 +12,8 @@ using System.Xml.Linq;
 using System.Security.Cryptography;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using vBHXH.Messages;
 using vBHXH.Utils;
 using nhibernateCor.IService;
-using nhibernateCor.Service;
 using nhibernateHlp;
 
 namespace vBHXH.Frm
