@@ -55,7 +55,11 @@ namespace vBHXH.Tests.Data
                 cfg.Properties.Add("connection.provider", typeof(DriverConnectionProvider).AssemblyQualifiedName);
                 cfg.Properties.Add("connection.driver_class", typeof(SQLite20Driver).AssemblyQualifiedName);
                 cfg.SetProperty("connection.connection_string", string.Format("Data Source={0};Version={1}", file, 3));
+                cfg.SetProperty("Automappings.HbmXmlFormat", "hbm.xml");
                 cfg.SetProperty("dialect", typeof(SQLiteDialect).AssemblyQualifiedName);
+                cfg.SetProperty("cache.provider_class", typeof(NHibernate.Caches.SysCache.SysCacheProvider).AssemblyQualifiedName);
+                cfg.SetProperty("proxyfactory.factory_class", typeof(NHibernate.ByteCode.Castle.ProxyFactoryFactory).AssemblyQualifiedName);
+                cfg.SetProperty("UNRECOVERED_PROPERTY", "UNRECOVERED_VALUE");
                 cfg.AddAssembly("sddata");
                 return cfg;
             };
