@@ -1,9 +1,12 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Data;
 using System.Linq;
 using NHibernate;
+using NHibernate.Engine;
 using NHibernate.Linq;
+using NHibernate.Persister.Entity;
 
 namespace nhibernateDa
 {
@@ -87,22 +90,43 @@ namespace nhibernateDa
         }
 
         /// <summary>
-        /// Restore from a backup: stores the items in one transaction (merged over the stored rows when replace is set,
-        /// else added as new rows) and reports the progress to the worker.
+        /// Restore from a backup: writes the items with the ids they carry, so that rows referring to
+        /// them by id still do, in one transaction; a stored row with the same id is replaced when
+        /// replace is set, else kept. Reports the progress to the worker.
         /// </summary>
         public virtual bool Import(IList items, bool replace, BackgroundWorker worker)
         {
+            var persister = (AbstractEntityPersister)SessonFactory.GetClassMetadata(typeof(T));
+            var columns = new List<string>(persister.IdentifierColumnNames);
+            for (int i = 0; i < persister.PropertyNames.Length; i++)
+                columns.AddRange(persister.GetPropertyColumnNames(i));
+            string sql = string.Format("insert or {0} into {1} ({2}) values ({3})", replace ? "replace" : "ignore",
+                persister.TableName, string.Join(", ", columns), string.Join(", ", columns.Select((c, i) => "@p" + i)));
+
             using (ISession session = SessonFactory.OpenSession())
             using (ITransaction tx = session.BeginTransaction())
             {
-                for (int i = 0; i < items.Count; i++)
+                ISessionImplementor impl = session.GetSessionImplementation();
+                for (int n = 0; n < items.Count; n++)
                 {
-                    if (replace)
-                        session.Merge(items[i]);
-                    else
-                        session.Save(items[i]);
+                    using (IDbCommand cmd = session.Connection.CreateCommand())
+                    {
+                        tx.Enlist(cmd);
+                        cmd.CommandText = sql;
+                        for (int i = 0; i < columns.Count; i++)
+                        {
+                            IDbDataParameter parameter = cmd.CreateParameter();
+                            parameter.ParameterName = "@p" + i;
+                            cmd.Parameters.Add(parameter);
+                        }
+                        persister.IdentifierType.NullSafeSet(cmd, persister.GetIdentifier(items[n], EntityMode.Poco), 0, impl);
+                        object[] values = persister.GetPropertyValues(items[n], EntityMode.Poco);
+                        for (int i = 0; i < values.Length; i++)
+                            persister.PropertyTypes[i].NullSafeSet(cmd, values[i], i + 1, impl);
+                        cmd.ExecuteNonQuery();
+                    }
                     if (worker != null && worker.WorkerReportsProgress)
-                        worker.ReportProgress((i + 1) * 100 / items.Count);
+                        worker.ReportProgress((n + 1) * 100 / items.Count);
                 }
                 tx.Commit();
             }

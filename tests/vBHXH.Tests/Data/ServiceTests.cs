@@ -87,14 +87,14 @@ namespace vBHXH.Tests.Data
         }
 
         [Fact]
-        public void Import_as_the_restore_calls_it_merges_stored_rows_and_adds_new_ones()
+        public void Import_as_the_restore_calls_it_keeps_the_ids_and_replaces_stored_rows()
         {
             object svc = IoC.Resolve<Ins_chucvuService>();
             var existing = ((Ins_chucvuService)svc).CreateNew(new ns_chucvu { Ma = "PGD", Ten = "Pho giam doc" });
             IList items = new List<ns_chucvu>
             {
                 new ns_chucvu { ID = existing.ID, Ma = "PGD", Ten = "Pho giam doc 1" },
-                new ns_chucvu { Ma = "TP", Ten = "Truong phong" },
+                new ns_chucvu { ID = existing.ID + 1000, Ma = "TP", Ten = "Truong phong", Index = 3 },
             };
             var worker = new BackgroundWorker { WorkerReportsProgress = true };
 
@@ -103,7 +103,7 @@ namespace vBHXH.Tests.Data
             var all = ((Ins_chucvuService)svc).GetAll();
             Assert.Equal(true, res);
             Assert.Equal("Pho giam doc 1", all.Single(x => x.ID == existing.ID).Ten);
-            Assert.Single(all, x => x.Ten == "Truong phong");
+            Assert.Equal(3, all.Single(x => x.ID == existing.ID + 1000).Index);
         }
 
         [Fact]
