@@ -43,6 +43,7 @@ namespace vBHXH.Tests.Data
         {
             string copy = Path.Combine(Path.GetTempPath(), "vbhxh-test-" + Guid.NewGuid().ToString("N") + ".db");
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "RENRATIAFullData.dll"), copy);
+            AppDomain.CurrentDomain.DomainUnload += (s, e) => File.Delete(copy);
             return copy;
         }
 
