@@ -19,7 +19,7 @@ namespace vBHXH.Utils
         public static string ConfigProxy = "";
         public static string Sendtimeout = "";
         public static string UpdateDB = @"DB\vBHXH9.exe";
-        public static string Database = @"Database\RENRATIAFullData.dll";
+        public static string Database = @"Database/RENRATIAFullData.dll";
         public static string AppDB = Database;
         public static string Teamview = "";
         /// <summary>
