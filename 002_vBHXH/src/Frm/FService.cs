@@ -21,7 +21,6 @@ using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using nhibernateHlp;
 using ncEnums = sdenum.ncEnums;
-using Shared = SD.Ivan.Signning.Shared;
 using System.Web.Configuration;
 using Infragistics.Win;
 using System.Security.Cryptography.X509Certificates;
