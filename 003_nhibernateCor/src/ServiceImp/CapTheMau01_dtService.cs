@@ -29,7 +29,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // Only detail rows whose IDREF equals the given header id are returned; no match
                 // gives an empty list, never null.
-                IList<CapTheMau01_dt> lstspe = _mySession.CreateQuery("from CapTheMau01_dt where IDREF=:id")
+                IList<CapTheMau01_dt> lstspe = _mySession.CreateQuery("from CapTheMau01_dt where IdRef=:id")
                      .SetParameter("id", IdRef)
                      .List<CapTheMau01_dt>();
                 return lstspe.ToList();
@@ -42,7 +42,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // Unlike GetAllByIdRef, an empty result comes back as null, so callers must check
                 // for null rather than for Count zero.
-                IList<CapTheMau01_dt> lstspe = _mySession.CreateQuery("from CapTheMau01_dt where IDREF=:id and dsdc=1")
+                IList<CapTheMau01_dt> lstspe = _mySession.CreateQuery("from CapTheMau01_dt where IdRef=:id and dsdc=1")
                      .SetParameter("id", IdRef)
                      .List<CapTheMau01_dt>();
                 if (lstspe.Count > 0)
@@ -89,7 +89,7 @@ namespace nhibernateCor.ServiceImp
                     // the save loop.
                     foreach (int t in ListDelete)
                     {
-                        query = "DELETE CapTheMau01_dt where id=:id";
+                        query = "DELETE CapTheMau01_dt where ID=:id";
                         var queryResult = session.CreateQuery(query);
                         queryResult.SetInt32("id", t);
                         queryResult.ExecuteUpdate();
@@ -138,7 +138,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // Removes every detail row of one header in a single bulk statement; the count in
                 // kq is not used, and the method always returns true.
-                int kq = _mySession.CreateQuery("delete from CapTheMau01_dt where IDREF=:id")
+                int kq = _mySession.CreateQuery("delete from CapTheMau01_dt where IdRef=:id")
                            .SetParameter("id", IdRef)
                            .ExecuteUpdate();
                 // CommitChanges belongs to the base class, while the flush that follows applies to

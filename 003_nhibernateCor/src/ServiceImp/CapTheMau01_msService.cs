@@ -18,7 +18,7 @@ namespace nhibernateCor.ServiceImp
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
                 // Looks the header up by its own id, even though the parameter is called IdRef.
-                IList<CapTheMau01_ms> lstspe = _mySession.CreateQuery("from CapTheMau01_ms where id=:id")
+                IList<CapTheMau01_ms> lstspe = _mySession.CreateQuery("from CapTheMau01_ms where ID=:id")
                      .SetParameter("id", IdRef)
                      .List<CapTheMau01_ms>();
                 // Returns the first match, or null when no header has that id.

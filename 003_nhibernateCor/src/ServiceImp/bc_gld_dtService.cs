@@ -31,7 +31,7 @@ namespace nhibernateCor.ServiceImp
             // each other's reference.
             using (this._mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                IList<bc_gld_dt> result = _mySession.CreateQuery("FROM bc_gld_dt WHERE idRef = :IDref")
+                IList<bc_gld_dt> result = _mySession.CreateQuery("FROM bc_gld_dt WHERE IdRef = :IDref")
                     .SetParameter("IDref", idRef).List<bc_gld_dt>();
 
                 // Callers always get a list, empty when no row matches, never null.
@@ -102,7 +102,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // Removes every detail row under one header, for example before it is rewritten or
                 // the header is deleted.
-                _mySession.CreateQuery("delete bc_gld_dt where idRef = :id")
+                _mySession.CreateQuery("delete bc_gld_dt where IdRef = :id")
                 .SetParameter("id", idRef).ExecuteUpdate();
                 this.CommitChanges();
                 this._mySession.Flush();

@@ -35,7 +35,7 @@ namespace nhibernateCor.ServiceImp
             // it afterwards is valid for plain properties.
             using (this.mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                IList<bc_gld_ms> infobc_gld_MS = mySession.CreateQuery("select hs from bc_gld_ms hs where hs.idRef = :Idref ")
+                IList<bc_gld_ms> infobc_gld_MS = mySession.CreateQuery("select hs from bc_gld_ms hs where hs.IdRef = :Idref ")
                    .SetParameter("Idref", Idref).List<bc_gld_ms>();
 
                 return infobc_gld_MS;
@@ -76,7 +76,7 @@ namespace nhibernateCor.ServiceImp
                 // int.Parse throws FormatException on text that is not a whole number and
                 // ArgumentNullException on null, before any query runs. Returns the number of rows
                 // deleted.
-                int infobc_gld_MS = mySession.CreateQuery("delete from  bc_gld_ms hs Where hs.idRef = :IdRef ")
+                int infobc_gld_MS = mySession.CreateQuery("delete from  bc_gld_ms hs Where hs.IdRef = :IdRef ")
                   .SetParameter("IdRef", int.Parse(IdRef)).ExecuteUpdate();
 
                 this.CommitChanges();
@@ -91,7 +91,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (this.mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                IList<bc_gld_ms> infobc_gld_MS = mySession.CreateQuery("select hs from bc_gld_ms hs where hs.idRef = :Idref ")
+                IList<bc_gld_ms> infobc_gld_MS = mySession.CreateQuery("select hs from bc_gld_ms hs where hs.IdRef = :Idref ")
                    .SetParameter("Idref", idRef).List<bc_gld_ms>();
                 // Only the first match is returned when several headers share an idRef; with none,
                 // a blank instance comes back instead of null.
@@ -113,7 +113,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // Month and year are bound as strings, so they must match the stored text form
                 // exactly, for example "01" versus "1".
-                var x = mySession.CreateQuery("FROM bc_gld_ms hs where hs.thang=:thang and hs.nam=:nam and hs.idRef=:iddd ")
+                var x = mySession.CreateQuery("FROM bc_gld_ms hs where hs.thang=:thang and hs.nam=:nam and hs.IdRef=:iddd ")
                     .SetParameter("thang", thang).SetParameter("nam", nam).SetParameter("iddd", int.Parse(idref)).List<bc_gld_ms>();
 
                 return x.ToList();

@@ -31,7 +31,7 @@ namespace nhibernateCor.ServiceImp
             using (this._mySession = NHibernateSession.SessionFactory.OpenSession())
             {
                 // Both filters must match; an empty list comes back rather than null.
-                IList<bc_sdld_dt> result = _mySession.CreateQuery("FROM bc_sdld_dt WHERE idRef = :IDref and frmType = :frm")
+                IList<bc_sdld_dt> result = _mySession.CreateQuery("FROM bc_sdld_dt WHERE IdRef = :IDref and frmType = :frm")
                     .SetParameter("IDref", idRef).SetParameter("frm", frmtype).List<bc_sdld_dt>();
 
                 if (result.Count > 0)
@@ -72,7 +72,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // idref is parsed to int here, unlike GetList where it is bound as a string; a
                 // non-numeric value throws before the query runs.
-                var x = _mySession.CreateQuery("FROM bc_sdld_dt hs where hs.thang=:thang and hs.nam=:nam and hs.idRef=:iddd ")
+                var x = _mySession.CreateQuery("FROM bc_sdld_dt hs where hs.thang=:thang and hs.nam=:nam and hs.IdRef=:iddd ")
                     .SetParameter("thang", thang).SetParameter("nam", nam).SetParameter("iddd", int.Parse(idref)).List<bc_sdld_dt>();
 
                 return x.ToList();
@@ -132,7 +132,7 @@ namespace nhibernateCor.ServiceImp
             using (this._mySession = NHibernateSession.SessionFactory.OpenSession())
             {
                 // Deletes every row for the header regardless of form type.
-                _mySession.CreateQuery("delete bc_sdld_dt where idRef = :id").SetParameter("id", idRef).ExecuteUpdate();
+                _mySession.CreateQuery("delete bc_sdld_dt where IdRef = :id").SetParameter("id", idRef).ExecuteUpdate();
                 this.CommitChanges();
                 this._mySession.Flush();
             }

@@ -44,7 +44,7 @@ namespace nhibernateCor.ServiceImp
             mySession = this.NHibernateSession.SessionFactory.OpenSession();
             try
             {
-                var results = mySession.CreateQuery("from dm_cqBHXH j where j.MA_CO_QUAN_BHXH=:ma_co_quan_bhxh")
+                var results = mySession.CreateQuery("from dm_cqBHXH j where j.ma_co_quan_bhxh=:ma_co_quan_bhxh")
                          .SetParameter("ma_co_quan_bhxh", ma_co_quan_bhxh)
                          .List<dm_cqBHXH>();
                 if (results.Count > 0)
@@ -68,7 +68,7 @@ namespace nhibernateCor.ServiceImp
             mySession = this.NHibernateSession.SessionFactory.OpenSession();
             try
             {
-                var results = mySession.CreateQuery("from dm_cqBHXH j where j.MA_TINH_TP=:ma_tinh_tp")
+                var results = mySession.CreateQuery("from dm_cqBHXH j where j.ma_tinh_tp=:ma_tinh_tp")
                     .SetParameter("ma_tinh_tp", ma_tinh_tp).List<dm_cqBHXH>();
                 return results;
             }
@@ -126,7 +126,7 @@ namespace nhibernateCor.ServiceImp
             mySession = this.NHibernateSession.SessionFactory.OpenSession();
             try
             {
-                var hql = ("delete from dm_cqBHXH j where j.MA_CO_QUAN_BHXH=:ma_co_quan_bhxh");
+                var hql = ("delete from dm_cqBHXH j where j.ma_co_quan_bhxh=:ma_co_quan_bhxh");
                 var entity = mySession.CreateQuery(hql);
                 entity.SetParameter("ma_co_quan_bhxh", ma_co_quan_bhxh);
                 entity.ExecuteUpdate();

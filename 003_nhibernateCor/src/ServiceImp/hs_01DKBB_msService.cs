@@ -37,7 +37,7 @@ namespace nhibernateCor.ServiceImp
                 //Lấy thông tin cty đăng ký bảo hiểm
                 var congtyregis = mySession.CreateQuery("SELECT ctin from thongtincongty as ctin where congtyId = :congtyid").SetParameter("congtyid", IdCongTy).List<thongtincongty>();
                 //Lấy thông tin bên dưới khi biết mã cty
-                var bhxh = mySession.CreateQuery("SELECT djbhxh from ttgdBHXH as djbhxh where djbhxh.CongTyID = :congty").SetParameter("congty", IdCongTy).List<ttgdBHXH>();
+                var bhxh = mySession.CreateQuery("SELECT djbhxh from ttgdBHXH as djbhxh where djbhxh.CongTyId = :congty").SetParameter("congty", IdCongTy).List<ttgdBHXH>();
                 // When the company has no ttgdBHXH row, KinhGui is left unset rather than failing.
                 if (bhxh != null && bhxh.Count > 0)
                 {

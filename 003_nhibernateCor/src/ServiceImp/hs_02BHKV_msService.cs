@@ -21,7 +21,7 @@ namespace nhibernateCor.ServiceImp
             using (_mySession = NHibernateSession.SessionFactory.OpenSession()) {
                 // Rows are matched on IDRef; an unmatched or empty idRef yields an empty list,
                 // never null.
-                IList<hs_02BHKV_ms> blist = _mySession.CreateQuery("from hs_02BHKV_ms where IDRef = :IDRef")
+                IList<hs_02BHKV_ms> blist = _mySession.CreateQuery("from hs_02BHKV_ms where IdRef = :IDRef")
                     .SetParameter("IDRef", idRef).List<hs_02BHKV_ms>();
                 if (blist.Count > 0) {
                     return blist.ToList();
@@ -90,7 +90,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // Removes every entry belonging to the parent in a single bulk statement,
                 // bypassing any loaded entities.
-                _mySession.CreateQuery("delete from hs_02BHKV_ms where IDRef=:RefId").SetParameter("RefId", idRef).ExecuteUpdate();
+                _mySession.CreateQuery("delete from hs_02BHKV_ms where IdRef=:RefId").SetParameter("RefId", idRef).ExecuteUpdate();
                 CommitChanges();
                 _mySession.Flush();
             }

@@ -79,7 +79,7 @@ namespace nhibernateCor.ServiceImp
 				// and ids with no row delete nothing.
 				foreach (var item in listId)
 				{
-					var query = _mySession.CreateQuery("delete hs_308_dt s where s.id = :id");
+					var query = _mySession.CreateQuery("delete hs_308_dt s where s.ID = :id");
 					query.SetInt32("id", item);
 					query.ExecuteUpdate();
 				}

@@ -66,7 +66,7 @@ namespace nhibernateCor.ServiceImp
             try
             {
                 // Filters on IDRef, unlike GetList, which filters on DSTSID.
-                var hsRekeyData = mySession.CreateQuery("FROM hs_A01TS_ms t WHERE t.IDRef = :id ")
+                var hsRekeyData = mySession.CreateQuery("FROM hs_A01TS_ms t WHERE t.IdRef = :id ")
                                    .SetParameter("id", Idref)
                                    .List<hs_A01TS_ms>();
                 return hsRekeyData;
@@ -115,7 +115,7 @@ namespace nhibernateCor.ServiceImp
             try
             {
                 // int.Parse throws on a non-numeric or null ID before the delete runs.
-                var record = mySession.CreateQuery("DELETE FROM hs_A01TS_ms t WHERE t.IDRef = :ID ")
+                var record = mySession.CreateQuery("DELETE FROM hs_A01TS_ms t WHERE t.IdRef = :ID ")
                                    .SetParameter("ID", int.Parse(ID))
                                    .ExecuteUpdate();
                 CommitChanges();
@@ -153,7 +153,7 @@ namespace nhibernateCor.ServiceImp
             try
             {
                 // A bulk delete by IDRef; the row count is not returned to the caller.
-                var record = mySession.CreateQuery("DELETE FROM hs_A01TS_ms t WHERE t.IDRef = :id ").SetParameter("id", IDref).ExecuteUpdate();
+                var record = mySession.CreateQuery("DELETE FROM hs_A01TS_ms t WHERE t.IdRef = :id ").SetParameter("id", IDref).ExecuteUpdate();
                 CommitChanges();
                 mySession.Clear();
             }

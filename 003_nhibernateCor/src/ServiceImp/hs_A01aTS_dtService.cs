@@ -43,7 +43,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // The list is fully loaded by List before the finally block disposes the session.
                 // Lazy associations on the returned rows cannot load afterwards.
-                var hsRekeyData = mySession.CreateQuery("FROM hs_A01aTS_dt t WHERE t.IDRef = :id ")
+                var hsRekeyData = mySession.CreateQuery("FROM hs_A01aTS_dt t WHERE t.IdRef = :id ")
                                                  .SetParameter("id", Idref)
                                                  .List<hs_A01aTS_dt>();
                 return hsRekeyData;
@@ -115,7 +115,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // int.Parse throws FormatException on a non-numeric ID and ArgumentNullException
                 // on null, before any delete runs.
-                var record = mySession.CreateQuery("DELETE FROM hs_A01aTS_dt t WHERE t.IDRef = :ID ")
+                var record = mySession.CreateQuery("DELETE FROM hs_A01aTS_dt t WHERE t.IdRef = :ID ")
                                                  .SetParameter("ID", int.Parse(ID))
                                                  .ExecuteUpdate();
                 CommitChanges();
@@ -135,7 +135,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // Removes every row whose IDRef matches. It matches nothing, without error, when
                 // no row has that reference.
-                var record = mySession.CreateQuery("DELETE FROM hs_A01aTS_dt t WHERE t.IDRef = :id ").SetParameter("id", idref).ExecuteUpdate();
+                var record = mySession.CreateQuery("DELETE FROM hs_A01aTS_dt t WHERE t.IdRef = :id ").SetParameter("id", idref).ExecuteUpdate();
                 CommitChanges();
                 mySession.Flush();
             }
@@ -204,7 +204,7 @@ namespace nhibernateCor.ServiceImp
             {
                 foreach (var hsId in listId)
                 {
-                    var iq = mySession.CreateQuery("DELETE FROM hs_A01aTS_dt t WHERE t.IDRef = :id ");
+                    var iq = mySession.CreateQuery("DELETE FROM hs_A01aTS_dt t WHERE t.IdRef = :id ");
                     iq.SetInt32("id", hsId);
                     iq.ExecuteUpdate();
                 }

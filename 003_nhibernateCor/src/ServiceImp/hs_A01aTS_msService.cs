@@ -31,7 +31,7 @@ namespace nhibernateCor.ServiceImp
             mySession = NHibernateSession.SessionFactory.OpenSession();
             try
             {
-                var hsRekeyData = mySession.CreateQuery("FROM hs_A01aTS_ms t WHERE t.IDRef = :id ")
+                var hsRekeyData = mySession.CreateQuery("FROM hs_A01aTS_ms t WHERE t.IdRef = :id ")
                                                  .SetParameter("id", Idref)
                                                  .List<hs_A01aTS_ms>();
                 return hsRekeyData;
@@ -101,7 +101,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // The HQL bulk delete ignores cascades, so detail rows that reference these
                 // masters are not removed by it.
-                var record = mySession.CreateQuery("DELETE FROM hs_A01aTS_ms t WHERE t.IDRef = :id ").SetParameter("id", Idref).ExecuteUpdate();
+                var record = mySession.CreateQuery("DELETE FROM hs_A01aTS_ms t WHERE t.IdRef = :id ").SetParameter("id", Idref).ExecuteUpdate();
                 CommitChanges();
                 mySession.Flush();
             }

@@ -81,7 +81,7 @@ namespace nhibernateCor.ServiceImp
             mySession = NHibernateSession.SessionFactory.OpenSession();
             using (mySession)
             {
-                var a = mySession.CreateQuery("delete   from  hs_BBTT_dt  b where b.IDref=:ID ").SetParameter("ID", IDref).ExecuteUpdate();
+                var a = mySession.CreateQuery("delete   from  hs_BBTT_dt  b where b.idref=:ID ").SetParameter("ID", IDref).ExecuteUpdate();
                 CommitChanges();
                 mySession.Clear();
             }

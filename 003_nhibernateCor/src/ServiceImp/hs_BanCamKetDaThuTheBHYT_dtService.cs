@@ -27,7 +27,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // Returns every detail row linked to the header through IDRef; no match gives an
                 // empty list.
-                IList<hs_BanCamKetDaThuTheBHYT_dt> lstSpec = mySession.CreateQuery("from hs_BanCamKetDaThuTheBHYT_dt where IDRef=:id")
+                IList<hs_BanCamKetDaThuTheBHYT_dt> lstSpec = mySession.CreateQuery("from hs_BanCamKetDaThuTheBHYT_dt where IdRef=:id")
                     .SetParameter("id", idref)
                     .List<hs_BanCamKetDaThuTheBHYT_dt>();
                 return lstSpec;
@@ -114,7 +114,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // Removes all detail rows of one header and returns how many were deleted, which
                 // is zero when none match.
-                int result = mySession.CreateQuery("delete hs_BanCamKetDaThuTheBHYT_dt where IDRef=:idref")
+                int result = mySession.CreateQuery("delete hs_BanCamKetDaThuTheBHYT_dt where IdRef=:idref")
                      .SetParameter("idref", idref)
                     .ExecuteUpdate();
                 this.CommitChanges();

@@ -19,7 +19,7 @@ namespace nhibernateCor.ServiceImp
             using(mySession = NHibernateSession.SessionFactory.OpenSession())
             {
                 // Filters headers on IDRef and may return several rows or an empty list.
-                IList<hs_BanCamKetThuTheBHYT_ms> lstSpec = mySession.CreateQuery("from hs_BanCamKetThuTheBHYT_ms where IDRef=:id")
+                IList<hs_BanCamKetThuTheBHYT_ms> lstSpec = mySession.CreateQuery("from hs_BanCamKetThuTheBHYT_ms where IdRef=:id")
                     .SetParameter("id", Idref)
                     .List<hs_BanCamKetThuTheBHYT_ms>();
                 return lstSpec;
@@ -68,7 +68,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                IList<hs_BanCamKetThuTheBHYT_ms> lstspe = mySession.CreateQuery("from hs_BanCamKetThuTheBHYT_ms where IDREF=:idref")
+                IList<hs_BanCamKetThuTheBHYT_ms> lstspe = mySession.CreateQuery("from hs_BanCamKetThuTheBHYT_ms where IdRef=:idref")
                      .SetParameter("idref", idRef)
                      .List<hs_BanCamKetThuTheBHYT_ms>();
                 if (lstspe.Count > 0)

@@ -43,7 +43,7 @@ namespace nhibernateCor.ServiceImp
             using (this.mySession = this.NHibernateSession.SessionFactory.OpenSession())
             {
                 IList<hs_BienBanTraTheBHYT_dt> List =
-                       this.mySession.CreateQuery("from hs_BienBanTraTheBHYT_dt where BienBanTraTheBHYTId = :id order by Id").SetParameter("id", idref).List<hs_BienBanTraTheBHYT_dt>();
+                       this.mySession.CreateQuery("from hs_BienBanTraTheBHYT_dt where BienBanTraTheBHYTId = :id order by ID").SetParameter("id", idref).List<hs_BienBanTraTheBHYT_dt>();
                 return List;
             }
         }

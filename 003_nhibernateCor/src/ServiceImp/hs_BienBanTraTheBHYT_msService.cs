@@ -87,7 +87,7 @@ namespace nhibernateCor.ServiceImp
 
             using (mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                IList<hs_BienBanTraTheBHYT_ms> List = mySession.CreateQuery("from hs_BienBanTraTheBHYT_ms where IDRef = :id order by Id")
+                IList<hs_BienBanTraTheBHYT_ms> List = mySession.CreateQuery("from hs_BienBanTraTheBHYT_ms where IdRef = :id order by ID")
                      .SetParameter("id", idRef).List<hs_BienBanTraTheBHYT_ms>();
 
                 if (List.Count > 0)

@@ -34,7 +34,7 @@ namespace nhibernateCor.ServiceImp
             using (this.mySession = this.NHibernateSession.SessionFactory.OpenSession())
             {
                 IList<hs_C04TS> List =
-                      this.mySession.CreateQuery("from hs_C04TS where IDRef = :id order by Id").SetParameter("id", idRef).List<hs_C04TS>();
+                      this.mySession.CreateQuery("from hs_C04TS where IdRef = :id order by ID").SetParameter("id", idRef).List<hs_C04TS>();
                 if (List.Count > 0)
                 {
                     return List.ToList();

@@ -51,7 +51,7 @@ namespace nhibernateCor.ServiceImp
             mySession = NHibernateSession.SessionFactory.OpenSession();
             using (mySession)
             {
-                var getall = mySession.CreateQuery("from hs_C15aTS_ms b where b.idref=:idref").SetParameter("idref", Idref).List<hs_C15aTS_ms>();
+                var getall = mySession.CreateQuery("from hs_C15aTS_ms b where b.IdRef=:idref").SetParameter("idref", Idref).List<hs_C15aTS_ms>();
                 return getall;
             }
         }
@@ -136,7 +136,7 @@ namespace nhibernateCor.ServiceImp
             mySession = NHibernateSession.SessionFactory.OpenSession();
             using (mySession)
             {
-                var a = mySession.CreateQuery("delete   from  hs_C15aTS_ms  b where b.IDref=:ID ").SetParameter("ID", IDref).ExecuteUpdate();
+                var a = mySession.CreateQuery("delete   from  hs_C15aTS_ms  b where b.IdRef=:ID ").SetParameter("ID", IDref).ExecuteUpdate();
                 CommitChanges();
                 mySession.Flush();
             }

@@ -35,7 +35,7 @@ namespace nhibernateCor.ServiceImp
             using (this._mySession = this.NHibernateSession.SessionFactory.OpenSession())
             {
                 IList<hs_C65B> List =
-                      this._mySession.CreateQuery("from hs_C65B where IDRef = :id order by DenNgay").SetParameter("id", idRef).List<hs_C65B>();
+                      this._mySession.CreateQuery("from hs_C65B where IdRef = :id order by DenNgay").SetParameter("id", idRef).List<hs_C65B>();
                 if (List.Count > 0)
                 {
                     return List.ToList();
@@ -135,7 +135,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (this._mySession = this.NHibernateSession.SessionFactory.OpenSession())
             {
-                this._mySession.CreateQuery("Delete from hs_C65B where IDRef = :id")
+                this._mySession.CreateQuery("Delete from hs_C65B where IdRef = :id")
                    .SetParameter("id", idRef).ExecuteUpdate();
                 this.CommitChanges();
                 this._mySession.Flush();

@@ -41,7 +41,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // The list is fully materialised by List before the session is disposed, so
                 // callers can use it after return.
-                var query = _mySession.CreateQuery("From hs_C65HD_959 where IDRef =:idVal").SetParameter("idVal", idref).List<hs_C65HD_959>();
+                var query = _mySession.CreateQuery("From hs_C65HD_959 where IdRef =:idVal").SetParameter("idVal", idref).List<hs_C65HD_959>();
                 return query;
             }
         }
@@ -125,7 +125,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // Removes the whole group under one parent reference; the count can be 0, 1 or
                 // many.
-                var rs = _mySession.CreateQuery("delete From hs_C65HD_959 where IDRef =:idref").SetParameter("idref", idref).ExecuteUpdate();
+                var rs = _mySession.CreateQuery("delete From hs_C65HD_959 where IdRef =:idref").SetParameter("idref", idref).ExecuteUpdate();
                 CommitChanges();
                 _mySession.Flush();
                 return rs;
@@ -158,7 +158,7 @@ namespace nhibernateCor.ServiceImp
                 var hs = new hs_C65HD_959();
                 // Filters on the parent reference, not the record ID, despite the method name
                 // taking an id.
-                var query = _mySession.CreateQuery("From hs_C65HD_959 where idRef =:idVal").SetParameter("idVal", idRef).List<hs_C65HD_959>();
+                var query = _mySession.CreateQuery("From hs_C65HD_959 where IdRef =:idVal").SetParameter("idVal", idRef).List<hs_C65HD_959>();
                 // When nothing matches, a new unsaved instance is returned instead of null, so
                 // callers never get null; only the first match is returned when several exist.
                 if (query.Count > 0)

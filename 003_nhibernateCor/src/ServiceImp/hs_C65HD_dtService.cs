@@ -27,7 +27,7 @@ namespace nhibernateCor.ServiceImp
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
                 // Ordering by STT keeps the lines in their form sequence for display.
-                var query = _mySession.CreateQuery("From hs_C65HD_dt where IDRef =:idVal Order By STT").SetParameter("idVal", idRef).List<hs_C65HD_dt>();
+                var query = _mySession.CreateQuery("From hs_C65HD_dt where IdRef =:idVal Order By STT").SetParameter("idVal", idRef).List<hs_C65HD_dt>();
                 // Always returns a list, empty when no lines match, never null.
                 return query.Count > 0 ? query.ToList() : new List<hs_C65HD_dt>();
             }
@@ -85,7 +85,7 @@ namespace nhibernateCor.ServiceImp
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
                 // Clears every detail line of a parent, typically before saving a replacement set.
-                _mySession.CreateQuery("Delete From hs_C65HD_dt where IDRef =:idVal").SetParameter("idVal", idRef)
+                _mySession.CreateQuery("Delete From hs_C65HD_dt where IdRef =:idVal").SetParameter("idVal", idRef)
                 .ExecuteUpdate();
                 CommitChanges();
                 _mySession.Flush();

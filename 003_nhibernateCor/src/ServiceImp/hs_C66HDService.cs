@@ -23,7 +23,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                var query = _mySession.CreateQuery("From hs_C66HD where IDRef =:idVal").SetParameter("idVal", idRef).List<hs_C66HD>();
+                var query = _mySession.CreateQuery("From hs_C66HD where IdRef =:idVal").SetParameter("idVal", idRef).List<hs_C66HD>();
                 // Unlike the other detail services, this returns null, not an empty list, when
                 // nothing matches, so callers must check for null.
                 return query.Count > 0 ? query.ToList() : null;
@@ -112,7 +112,7 @@ namespace nhibernateCor.ServiceImp
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
                 // Removes every record under the given parent reference in one statement.
-                _mySession.CreateQuery("Delete From hs_C66HD where IDRef =:idVal").SetParameter("idVal", idRef)
+                _mySession.CreateQuery("Delete From hs_C66HD where IdRef =:idVal").SetParameter("idVal", idRef)
                 .ExecuteUpdate();
                 CommitChanges();
                 _mySession.Flush();

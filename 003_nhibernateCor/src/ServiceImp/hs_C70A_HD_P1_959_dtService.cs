@@ -29,7 +29,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                var list = _mySession.CreateQuery("from hs_C70A_HD_P1_959_dt m where m.IDRef = :IDRef").SetInt32("IDRef", idRef).List<hs_C70A_HD_P1_959_dt>();
+                var list = _mySession.CreateQuery("from hs_C70A_HD_P1_959_dt m where m.IdRef = :IDRef").SetInt32("IDRef", idRef).List<hs_C70A_HD_P1_959_dt>();
                 if (list.Count > 0)
                 {
                     return list.ToList();
@@ -111,7 +111,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                IQuery hql = _mySession.CreateQuery("delete from hs_C70A_HD_P1_959_dt a where a.IDRef = :idRef");
+                IQuery hql = _mySession.CreateQuery("delete from hs_C70A_HD_P1_959_dt a where a.IdRef = :idRef");
                 hql.SetInt32("idRef", idRef);
                 hql.ExecuteUpdate();
                 CommitChanges();
@@ -127,7 +127,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                var list = _mySession.CreateQuery("from hs_C70A_HD_P1_959_dt m where m.IDRef = :IDRef")
+                var list = _mySession.CreateQuery("from hs_C70A_HD_P1_959_dt m where m.IdRef = :IDRef")
                     .SetInt32("IDRef", idRef).List<hs_C70A_HD_P1_959_dt>();
                 if (list.Count > 0)
                 {
@@ -183,7 +183,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                _mySession.CreateQuery("delete from hs_C70A_HD_P1_959_dt a where a.IDRef = :id")
+                _mySession.CreateQuery("delete from hs_C70A_HD_P1_959_dt a where a.IdRef = :id")
                            .SetParameter("id", idRef)
                            .ExecuteUpdate();
                 CommitChanges();

@@ -29,7 +29,7 @@ namespace nhibernateCor.ServiceImp
 
             using (mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                var hql = "from hs_C70A_HD_P1_959_ms where IDRef =:idRef";
+                var hql = "from hs_C70A_HD_P1_959_ms where IdRef =:idRef";
                 var query = mySession.CreateQuery(hql).SetParameter("idRef", Idref);
                 var lst = query.List<hs_C70A_HD_P1_959_ms>();
                 return lst;
@@ -66,7 +66,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                int FowardEform = mySession.CreateQuery("Delete from hs_C70A_HD_P1_959_ms where IDRef =:id").SetParameter("id", Idref).ExecuteUpdate();
+                int FowardEform = mySession.CreateQuery("Delete from hs_C70A_HD_P1_959_ms where IdRef =:id").SetParameter("id", Idref).ExecuteUpdate();
                 CommitChanges();
                 mySession.Flush();
             }
@@ -112,7 +112,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                mySession.CreateQuery("Delete from hs_C70A_HD_P1_959_ms where IDRef =:id").SetParameter("id", idRef).ExecuteUpdate();
+                mySession.CreateQuery("Delete from hs_C70A_HD_P1_959_ms where IdRef =:id").SetParameter("id", idRef).ExecuteUpdate();
                 CommitChanges();
                 mySession.Flush();
                 return true;

@@ -28,7 +28,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                var list = _mySession.CreateQuery("from hs_C70A_HD_P2_959_dt e where e.IDRef = :IDRef")
+                var list = _mySession.CreateQuery("from hs_C70A_HD_P2_959_dt e where e.IdRef = :IDRef")
                            .SetInt32("IDRef", idRef)
                            .List<hs_C70A_HD_P2_959_dt>();
                 if (list.Count > 0)
@@ -97,7 +97,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                IQuery hql = _mySession.CreateQuery("delete from hs_C70A_HD_P2_959_dt a where a.IDRef = :idRef");
+                IQuery hql = _mySession.CreateQuery("delete from hs_C70A_HD_P2_959_dt a where a.IdRef = :idRef");
                 hql.SetInt32("idRef", idRef);
                 hql.ExecuteUpdate();
                 CommitChanges();
@@ -111,7 +111,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                var list = _mySession.CreateQuery("from hs_C70A_HD_P2_959_dt e where e.IDRef = :IDRef")
+                var list = _mySession.CreateQuery("from hs_C70A_HD_P2_959_dt e where e.IdRef = :IDRef")
                     .SetInt32("IDRef", idRef).List<hs_C70A_HD_P2_959_dt>();
                 if (list.Count > 0)
                 {
@@ -166,7 +166,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                _mySession.CreateQuery("delete from hs_C70A_HD_P2_959_dt a where a.IDRef = :id")
+                _mySession.CreateQuery("delete from hs_C70A_HD_P2_959_dt a where a.IdRef = :id")
                            .SetParameter("id", idRef)
                            .ExecuteUpdate();
                 CommitChanges();

@@ -27,7 +27,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // The list is read before the session is disposed, so callers get fully loaded
                 // results.
-                IList<hs_C70B_HD_PA_959_ms> list = mySession.CreateQuery("from hs_C70B_HD_PA_959_ms where Idref=:id").SetParameter("id", Idref).List<hs_C70B_HD_PA_959_ms>();
+                IList<hs_C70B_HD_PA_959_ms> list = mySession.CreateQuery("from hs_C70B_HD_PA_959_ms where IdRef=:id").SetParameter("id", Idref).List<hs_C70B_HD_PA_959_ms>();
                 return list;
             }
         }

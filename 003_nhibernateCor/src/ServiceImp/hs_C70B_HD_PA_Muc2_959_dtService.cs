@@ -29,7 +29,7 @@ namespace nhibernateCor.ServiceImp
             // A new session is opened for every call and replaces the one held in the field.
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                var _tmp = _mySession.CreateQuery("from hs_C70B_HD_PA_Muc2_959_dt where Idref = :id").SetInt32("id", idRef).List<hs_C70B_HD_PA_Muc2_959_dt>();
+                var _tmp = _mySession.CreateQuery("from hs_C70B_HD_PA_Muc2_959_dt where IdRef = :id").SetInt32("id", idRef).List<hs_C70B_HD_PA_Muc2_959_dt>();
                 if (_tmp.Count > 0)
                 {
                     return _tmp.ToList();
@@ -114,7 +114,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                IQuery q = _mySession.CreateQuery("delete hs_C70B_HD_PA_Muc2_959_dt where idRef=:idRef");
+                IQuery q = _mySession.CreateQuery("delete hs_C70B_HD_PA_Muc2_959_dt where IdRef=:idRef");
                 q.SetInt32("idRef", idRef);
                 q.ExecuteUpdate();
                 CommitChanges();
@@ -129,7 +129,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                var _tmp = _mySession.CreateQuery("from hs_C70B_HD_PA_Muc2_959_dt where Idref = :id").SetInt32("id", idRef).List<hs_C70B_HD_PA_Muc2_959_dt>();
+                var _tmp = _mySession.CreateQuery("from hs_C70B_HD_PA_Muc2_959_dt where IdRef = :id").SetInt32("id", idRef).List<hs_C70B_HD_PA_Muc2_959_dt>();
                 if (_tmp.Count > 0)
                 {
                     return _tmp.ToList();
@@ -183,7 +183,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                _mySession.CreateQuery("delete hs_C70B_HD_PA_Muc2_959_dt where idRef=:idRef").SetParameter("idRef", idRef).ExecuteUpdate();
+                _mySession.CreateQuery("delete hs_C70B_HD_PA_Muc2_959_dt where IdRef=:idRef").SetParameter("idRef", idRef).ExecuteUpdate();
                 CommitChanges();
                 _mySession.Flush();
             }

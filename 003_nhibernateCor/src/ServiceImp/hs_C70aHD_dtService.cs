@@ -47,7 +47,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // Both parent reference and section must match, so the two sections of one parent
                 // are read separately, ordered by STT.
-                var query = _mySession.CreateQuery("From hs_C70aHD_dt where IDRef =:idVal and NamThuocNhom =:namCopy Order By STT").SetParameter("idVal", idRef).SetString("namCopy", namongroup).List<hs_C70aHD_dt>();
+                var query = _mySession.CreateQuery("From hs_C70aHD_dt where IdRef =:idVal and NamThuocNhom =:namCopy Order By STT").SetParameter("idVal", idRef).SetString("namCopy", namongroup).List<hs_C70aHD_dt>();
                 // Returns an empty list, never null, when the section has no lines.
                 return query.Count > 0 ? query.ToList() : new List<hs_C70aHD_dt>();
             }
@@ -108,7 +108,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // Only the chosen section is cleared; the other section of the same parent stays
                 // intact.
-                _mySession.CreateQuery("Delete From hs_C70aHD_dt where IDRef =:idVal and NamThuocNhom =:nameCopy")
+                _mySession.CreateQuery("Delete From hs_C70aHD_dt where IdRef =:idVal and NamThuocNhom =:nameCopy")
                 .SetParameter("idVal", idRef)
                 .SetParameter("nameCopy", namongroup).ExecuteUpdate();
                 CommitChanges();

@@ -27,7 +27,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                var query = _mySession.CreateQuery("From hs_C70aHD_ms where IDRef =:idVal").SetParameter("idVal", idRef).List<hs_C70aHD_ms>();
+                var query = _mySession.CreateQuery("From hs_C70aHD_ms where IdRef =:idVal").SetParameter("idVal", idRef).List<hs_C70aHD_ms>();
                 // Returns a new unsaved instance when none exists, so callers can edit and save
                 // without a null check; only the first match is used.
                 return query.Count > 0 ? query[0] : new hs_C70aHD_ms();
@@ -51,7 +51,7 @@ namespace nhibernateCor.ServiceImp
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
                 // Removes every record for the parent in one bulk statement.
-                _mySession.CreateQuery("Delete From hs_C70aHD_ms where IDRef =:idVal").SetParameter("idVal", idRef)
+                _mySession.CreateQuery("Delete From hs_C70aHD_ms where IdRef =:idVal").SetParameter("idVal", idRef)
                 .ExecuteUpdate();
                 CommitChanges();
                 _mySession.Flush();

@@ -30,7 +30,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                IList<hs_C84BHD> ils = _mySession.CreateQuery("From hs_C84BHD WHERE IDRef = :IDRef")
+                IList<hs_C84BHD> ils = _mySession.CreateQuery("From hs_C84BHD WHERE IdRef = :IDRef")
                         .SetParameter("IDRef", idRef)
                         .List<hs_C84BHD>();
                 // Callers must handle null: an IDRef with no rows yields null here, not an empty
@@ -132,7 +132,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // Bulk HQL delete by parent IDRef runs straight against the database and bypasses
                 // session cascades.
-                _mySession.CreateQuery("DELETE FROM hs_C84BHD WHERE IDRef = :IDRef")
+                _mySession.CreateQuery("DELETE FROM hs_C84BHD WHERE IdRef = :IDRef")
                     .SetParameter("IDRef", idRef)
                     .ExecuteUpdate();
                 CommitChanges();

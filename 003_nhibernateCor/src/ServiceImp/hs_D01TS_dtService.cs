@@ -32,7 +32,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (mySession = base.NHibernateSession.SessionFactory.OpenSession())
             {
-                IList<hs_D01TS_dt> ls = mySession.CreateQuery("From hs_D01TS_dt where IDRef = :IDRef")
+                IList<hs_D01TS_dt> ls = mySession.CreateQuery("From hs_D01TS_dt where IdRef = :IDRef")
                     .SetParameter("IDRef", Idref)
                     .List<hs_D01TS_dt>();
 
@@ -48,7 +48,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // NhomPB uses LIKE with Loai bound unchanged, so a match is exact unless the
                 // caller includes % or _ wildcards.
-                IList<hs_D01TS_dt> ls = mySession.CreateQuery("From hs_D01TS_dt where IDRef = :IDRef And NhomPB like :PB")
+                IList<hs_D01TS_dt> ls = mySession.CreateQuery("From hs_D01TS_dt where IdRef = :IDRef And NhomPB like :PB")
                     .SetParameter("IDRef", Idref)
                     .SetParameter("PB", Loai)
                     .List<hs_D01TS_dt>();
@@ -160,7 +160,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // The deleted count is read but not returned; callers cannot tell if any IDRef
                 // rows existed.
-                int count = mySession.CreateQuery("DELETE FROM hs_D01TS_dt WHERE IDRef = :IDRef")
+                int count = mySession.CreateQuery("DELETE FROM hs_D01TS_dt WHERE IdRef = :IDRef")
                     .SetParameter("IDRef", IDref)
                     .ExecuteUpdate();
 

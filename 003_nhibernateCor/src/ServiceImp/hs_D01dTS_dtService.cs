@@ -29,7 +29,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                IList<hs_D01dTS_dt> ils = _mySession.CreateQuery("From hs_D01dTS_dt WHERE IDRef = :IDRef")
+                IList<hs_D01dTS_dt> ils = _mySession.CreateQuery("From hs_D01dTS_dt WHERE IdRef = :IDRef")
                     .SetParameter("IDRef", idRef)
                     .List<hs_D01dTS_dt>();
                 // An empty result returns a new empty list, so callers can iterate without a null

@@ -27,7 +27,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                var result = mySession.CreateQuery("UPDATE hs_D02TS_595_BSTT_dt SET IsDel = 1 WHERE ID = :id")
+                var result = mySession.CreateQuery("UPDATE hs_D02TS_595_BSTT_dt SET IsDel = 1 WHERE Id = :id")
                       .SetParameter<int>("id", int.Parse(id)).ExecuteUpdate();
                 CommitChanges();
                 // Flush runs only after CommitChanges, so the bulk HQL update is already executed
@@ -43,7 +43,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // Marks every detail line of one parent declaration; returns the number of rows
                 // marked, 0 when the parent has none.
-                var result = mySession.CreateQuery("UPDATE hs_D02TS_595_BSTT_dt set IsDel = 1 WHERE idref = :idref")
+                var result = mySession.CreateQuery("UPDATE hs_D02TS_595_BSTT_dt set IsDel = 1 WHERE IdRef = :idref")
                       .SetParameter<int>("idref", idref).ExecuteUpdate();
                 CommitChanges();
                 mySession.Flush();
@@ -59,7 +59,7 @@ namespace nhibernateCor.ServiceImp
                 // duplicate ids simply re-mark the same row.
                 foreach (int id in listId)
                 {
-                    IQuery query = mySession.CreateQuery("UPDATE hs_D02TS_595_BSTT_dt set IsDel = 1 WHERE ID = :id");
+                    IQuery query = mySession.CreateQuery("UPDATE hs_D02TS_595_BSTT_dt set IsDel = 1 WHERE Id = :id");
                     query.SetInt32("id", id);
                     query.ExecuteUpdate();
 

@@ -101,7 +101,7 @@ namespace nhibernateCor.ServiceImp
                 {
 
                     IList<hs_D02TS_959_dt> lstGanTra = mySession
-                                                          .CreateQuery("from hs_D02TS_959_dt dt where dt.Idref=:Idref")
+                                                          .CreateQuery("from hs_D02TS_959_dt dt where dt.IdRef=:Idref")
                                                           .SetParameter("Idref", Idref)
                                                           .List<hs_D02TS_959_dt>();
 
@@ -171,7 +171,7 @@ namespace nhibernateCor.ServiceImp
                 {
 
                     IList<hs_D02TS_959_dt> lstGanTra = mySession
-                                                          .CreateQuery("from hs_D02TS_959_dt dt where dt.Idref=:Idref and dt.DotTrongThang=:dot")
+                                                          .CreateQuery("from hs_D02TS_959_dt dt where dt.IdRef=:Idref and dt.DotTrongThang=:dot")
                                                           .SetParameter("Idref", Idref)
                                                           .SetParameter("dot", dot)
                                                           .List<hs_D02TS_959_dt>();

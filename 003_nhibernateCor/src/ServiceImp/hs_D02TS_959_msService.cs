@@ -43,7 +43,7 @@ namespace nhibernateCor.ServiceImp
             try
             {
                 // Returns an empty list, never null, when the parent has no rows.
-                return mySession.CreateQuery("from hs_D02TS_959_ms where idref = :id").
+                return mySession.CreateQuery("from hs_D02TS_959_ms where IdRef = :id").
                 SetParameter("id", Idref).List<hs_D02TS_959_ms>();
             }
             finally
@@ -107,7 +107,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // A bulk HQL delete runs straight against the table. It skips cascades and the
                 // session cache, and it removes every row for this parent.
-                int result = mySession.CreateQuery("delete from hs_D02TS_959_ms where idref = :id").
+                int result = mySession.CreateQuery("delete from hs_D02TS_959_ms where IdRef = :id").
                 SetParameter("id", Idref).ExecuteUpdate();
                 CommitChanges();
                 mySession.Flush();
@@ -130,7 +130,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // With several matches only the first is returned, and which one that is is not
                 // ordered. Returns null when there is none.
-                IList<hs_D02TS_959_ms> list = mySession.CreateQuery("from hs_D02TS_959_ms where idRef=:idRef")
+                IList<hs_D02TS_959_ms> list = mySession.CreateQuery("from hs_D02TS_959_ms where IdRef=:idRef")
                     .SetParameter("idRef", idRef).List<hs_D02TS_959_ms>();
                 if (list.Count > 0)
                 {
@@ -178,7 +178,7 @@ namespace nhibernateCor.ServiceImp
         {
             // The caller owns the stateless session and any transaction around it. Nothing is
             // committed here, and the method always returns true, even when no row matched.
-            session.CreateQuery("delete from hs_D02TS_959_ms where idref = :id").SetParameter("id", idRef)
+            session.CreateQuery("delete from hs_D02TS_959_ms where IdRef = :id").SetParameter("id", idRef)
                 .ExecuteUpdate();
             return true;
         }
@@ -197,7 +197,7 @@ namespace nhibernateCor.ServiceImp
                 // Looks up the row for one period (thang, nam) under a parent. Returns null when
                 // absent, and only the first row if duplicates exist.
                 IList<hs_D02TS_959_ms> list =
-                    mySession.CreateQuery("from hs_D02TS_959_ms where thang=:thang and nam=:nam and idref =:idref ")
+                    mySession.CreateQuery("from hs_D02TS_959_ms where Thang=:thang and Nam=:nam and IdRef =:idref ")
                     .SetParameter("thang", thang)
                     .SetParameter("nam", nam)
                     .SetParameter( "idref",Idref)

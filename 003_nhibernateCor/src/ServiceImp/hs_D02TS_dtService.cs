@@ -49,7 +49,7 @@ namespace nhibernateCor.ServiceImp
             // calls on one instance overwrite each other's session reference.
             using (this.mySession = this.NHibernateSession.SessionFactory.OpenSession())
             {
-               var list = this.mySession.CreateQuery("from hs_D02TS_dt where idRef=:idRef and Loai=:loai")
+               var list = this.mySession.CreateQuery("from hs_D02TS_dt where IdRef=:idRef and Loai=:loai")
                             .SetParameter("idRef", idRef).SetParameter("loai", type).List<hs_D02TS_dt>();
                 // An empty result gives null rather than an empty list, so callers must check for
                 // null before iterating.
@@ -85,7 +85,7 @@ namespace nhibernateCor.ServiceImp
                 // Ordering by sapxep then loai keeps the copied rows in display order; dropping it
                 // leaves the order up to the database.
                 var list =
-                    this.mySession.CreateQuery("from hs_D02TS_dt where idRef_saochep=:idRef and Loai=:loai order by sapxep, loai")
+                    this.mySession.CreateQuery("from hs_D02TS_dt where idRef_saochep=:idRef and Loai=:loai order by sapxep, Loai")
                         .SetParameter("idRef", idRef).SetParameter("loai", type).List<hs_D02TS_dt>();
                 if (list.Count > 0)
                 {
@@ -112,7 +112,7 @@ namespace nhibernateCor.ServiceImp
                 // The subquery selects record ids from hs_D02TS_PhanKhaiThac, so the result is
                 // hoso rows, not hs_D02TS_dt rows; DISTINCT only trims the subquery and does not
                 // change which records match.
-                var list = this.mySession.CreateQuery("from hoso where id IN (SELECT distinct idRef FROM dbo.hs_D02TS_PhanKhaiThac)").List<hoso>();
+                var list = this.mySession.CreateQuery("from hoso where id IN (SELECT distinct IdRef FROM dbo.hs_D02TS_PhanKhaiThac)").List<hoso>();
                 return list;
             }
         }
@@ -149,7 +149,7 @@ namespace nhibernateCor.ServiceImp
                     // excluded whatever loai is.
                     var list =
                         this.mySession.CreateQuery(
-                            " FROM hs_D02TS_dt WHERE idRef = :Idref AND IDPhieu IS Null order by sapxep, loai").SetParameter("Idref",Idref).List<hs_D02TS_dt>();
+                            " FROM hs_D02TS_dt WHERE IdRef = :Idref AND IDPhieu IS Null order by sapxep, Loai").SetParameter("Idref",Idref).List<hs_D02TS_dt>();
 
                     if (list.Count > 0)
                     {
@@ -284,7 +284,7 @@ namespace nhibernateCor.ServiceImp
             using (this.mySession = this.NHibernateSession.SessionFactory.OpenSession())
             {
                 int count =
-                    this.mySession.CreateQuery("delete from hs_D02TS_dt where idRef = :ID")
+                    this.mySession.CreateQuery("delete from hs_D02TS_dt where IdRef = :ID")
                         .SetParameter("ID", idref)
                         .ExecuteUpdate();
                 this.CommitChanges();
@@ -461,7 +461,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // Limits the delete to one loai of the record, leaving rows of other loai values
                 // in place.
-                this.mySession.CreateQuery("delete from hs_D02TS_dt where idRef = :ID and Loai = :loai")
+                this.mySession.CreateQuery("delete from hs_D02TS_dt where IdRef = :ID and Loai = :loai")
                     .SetParameter("ID", idRef)
                     .SetParameter("loai", type)
                     .ExecuteUpdate();

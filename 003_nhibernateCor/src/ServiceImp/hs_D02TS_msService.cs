@@ -43,7 +43,7 @@ namespace nhibernateCor.ServiceImp
             using (this.mySession = this.NHibernateSession.SessionFactory.OpenSession())
             {
                 var list =
-                    this.mySession.CreateQuery("FROM hs_D02TS_ms WHERE idRef = :Idref")
+                    this.mySession.CreateQuery("FROM hs_D02TS_ms WHERE IdRef = :Idref")
                         .SetParameter("Idref", Idref)
                         .List<hs_D02TS_ms>();
                 return list;
@@ -96,7 +96,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // Removes every header row for the record; the returned count is not used.
                 int count =
-                    this.mySession.CreateQuery("DELETE from  hs_D02TS_ms where idRef=:ID")
+                    this.mySession.CreateQuery("DELETE from  hs_D02TS_ms where IdRef=:ID")
                         .SetParameter("ID", Idref)
                         .ExecuteUpdate();
                 this.CommitChanges();
@@ -119,7 +119,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // Only the first match is returned, so if several header rows share an idRef the
                 // rest are ignored; none gives null.
-                var list = this.mySession.CreateQuery("From hs_D02TS_ms where idRef = :idRef ")
+                var list = this.mySession.CreateQuery("From hs_D02TS_ms where IdRef = :idRef ")
                     .SetParameter("idRef", idRef)
                     .List<hs_D02TS_ms>();
                 if (list.Count > 0)
@@ -170,7 +170,7 @@ namespace nhibernateCor.ServiceImp
             using (this.mySession = this.NHibernateSession.SessionFactory.OpenSession())
             {
                 // Performs the same delete as Delete_D02TS but returns true.
-                this.mySession.CreateQuery("DELETE from  hs_D02TS_ms where idRef=:ID")
+                this.mySession.CreateQuery("DELETE from  hs_D02TS_ms where IdRef=:ID")
                     .SetParameter("ID", idRef)
                     .ExecuteUpdate();
                 this.CommitChanges();
@@ -201,7 +201,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // thang and nam are bound as strings and must match the stored text exactly,
                 // including any leading zero.
-                var list = this.mySession.CreateQuery("From hs_D02TS_ms where thang = :thangUp and years = :yearUp and idRef = :Idref ")
+                var list = this.mySession.CreateQuery("From hs_D02TS_ms where Thang = :thangUp and years = :yearUp and IdRef = :Idref ")
                     .SetParameter("thangUp", thang)
                     .SetParameter("yearUp", nam)
                     .SetParameter("Idref", Idref)

@@ -45,7 +45,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // Returns null, not an empty list, when nothing matches, so callers must check for
                 // null.
-                IList<hs_D03TSDTK_dt> list = mySession.CreateQuery("from hs_D03TSDTK_dt where idref=:idref and doituong=:doituong")
+                IList<hs_D03TSDTK_dt> list = mySession.CreateQuery("from hs_D03TSDTK_dt where IdRef=:idref and doituong=:doituong")
                     .SetParameter("idref", idRef).SetParameter("doituong",type).List<hs_D03TSDTK_dt>();
                 if (list.Count > 0)
                 {
@@ -67,7 +67,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // Takes the parent's rows of every other subject type, and always leaves out type
                 // 3. When type is 3, only type 3 is excluded. Returns null when empty.
-                IList<hs_D03TSDTK_dt> list = mySession.CreateQuery("from hs_D03TSDTK_dt where idref=:idref and doituong<>:doituong and doituong<>3")
+                IList<hs_D03TSDTK_dt> list = mySession.CreateQuery("from hs_D03TSDTK_dt where IdRef=:idref and doituong<>:doituong and doituong<>3")
                     .SetParameter("idref", idRef).SetParameter("doituong", type).List<hs_D03TSDTK_dt>();
                 if (list.Count > 0)
                 {
@@ -96,7 +96,7 @@ namespace nhibernateCor.ServiceImp
             mySession = NHibernateSession.SessionFactory.OpenSession();
             try
             {
-                IList<hs_D03TSDTK_dt> list = mySession.CreateQuery("from hs_D03TSDTK_dt where idref = :id").SetParameter("id", Idref).List<hs_D03TSDTK_dt>();
+                IList<hs_D03TSDTK_dt> list = mySession.CreateQuery("from hs_D03TSDTK_dt where IdRef = :id").SetParameter("id", Idref).List<hs_D03TSDTK_dt>();
                 // Returns null when the parent has no rows.
                 if (list.Count>0)
                 {
@@ -127,7 +127,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // int.Parse throws FormatException for non-numeric ID text, and OverflowException
                 // for values outside the int range.
-                int result = mySession.CreateQuery("delete from hs_D03TSDTK_dt where Id = :id").
+                int result = mySession.CreateQuery("delete from hs_D03TSDTK_dt where ID = :id").
                 SetParameter("id", int.Parse(ID)).ExecuteUpdate();
                 CommitChanges();
                 // Clear detaches anything the session holds after the bulk delete. The return
@@ -190,7 +190,7 @@ namespace nhibernateCor.ServiceImp
             try
             {
                 // Removes every detail row of the parent, whatever its subject type.
-                int result = mySession.CreateQuery("delete from hs_D03TSDTK_dt where idref = :idref").
+                int result = mySession.CreateQuery("delete from hs_D03TSDTK_dt where IdRef = :idref").
                 SetParameter("idref", idref).ExecuteUpdate();
                 CommitChanges();
                 mySession.Flush();
@@ -221,7 +221,7 @@ namespace nhibernateCor.ServiceImp
                     if ((id >= 1) && (id <= 15))
                         return false;
 
-                    IQuery query = mySession.CreateQuery("delete from hs_D03TSDTK_dt where idRef = :id");
+                    IQuery query = mySession.CreateQuery("delete from hs_D03TSDTK_dt where IdRef = :id");
                     query.SetInt32("id", id);
                     query.ExecuteUpdate();
                 }

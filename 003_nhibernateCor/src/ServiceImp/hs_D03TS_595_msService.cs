@@ -33,7 +33,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                var query = mySession.CreateQuery("from hs_D03TS_595_ms where id=:keyword");
+                var query = mySession.CreateQuery("from hs_D03TS_595_ms where ID=:keyword");
                 query.SetParameter("keyword", idRef);
                 IList<hs_D03TS_595_ms> PhiaDuoisList = query.List<hs_D03TS_595_ms>();
                 if (PhiaDuoisList.Count > 0)

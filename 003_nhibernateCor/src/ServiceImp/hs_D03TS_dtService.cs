@@ -43,7 +43,7 @@ namespace nhibernateCor.ServiceImp
                 // Only rows whose loai is 'NV' are returned. The single-row Add and Update below
                 // set that value, so rows saved through them are found here.
                 IList<hs_D03TS_dt> list =
-                    mySession.CreateQuery("from hs_D03TS_dt where idRef=:id and  loai ='NV' and doituong =:doituong")
+                    mySession.CreateQuery("from hs_D03TS_dt where IdRef=:id and  Loai ='NV' and doituong =:doituong")
                         .SetParameter("id", IdRef).SetInt32("doituong", doiTuong).List<hs_D03TS_dt>();
                 if (list.Count > 0)
                 {
@@ -75,7 +75,7 @@ namespace nhibernateCor.ServiceImp
                 // Same filter without the loai = 'NV' condition, so rows of every kind under the
                 // parent and type are returned.
                 IList<hs_D03TS_dt> list =
-                    mySession.CreateQuery("from hs_D03TS_dt where idRef=:id and doituong =:doituong")
+                    mySession.CreateQuery("from hs_D03TS_dt where IdRef=:id and doituong =:doituong")
                         .SetParameter("id", idRef).SetInt32("doituong", doiTuong).List<hs_D03TS_dt>();
                 if (list.Count > 0)
                 {
@@ -151,7 +151,7 @@ namespace nhibernateCor.ServiceImp
                 // without error.
                 foreach (int id in listId)
                 {
-                    IQuery query = mySession.CreateQuery("delete from hs_D03TS_dt where Id = :id");
+                    IQuery query = mySession.CreateQuery("delete from hs_D03TS_dt where ID = :id");
                     query.SetInt32("id", id);
                     query.ExecuteUpdate();
                 }
@@ -177,7 +177,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // The same delete as DeleteAll, except that idRef is bound as an int and doituong
                 // as a string. It removes rows of every loai, not only 'NV'.
-                IQuery query = mySession.CreateQuery("delete from hs_D03TS_dt where IDRef =:id and doituong =:doituong ");
+                IQuery query = mySession.CreateQuery("delete from hs_D03TS_dt where IdRef =:id and doituong =:doituong ");
                 query.SetInt32("id", idRef);
                 query.SetString("doituong", doituong);
                 query.ExecuteUpdate();
@@ -202,7 +202,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // Parameter types are the reverse of DeleteAll_hs_d03ts_dt: idRef is bound as a
                 // string and doituong as an int.
-                IQuery query = mySession.CreateQuery("delete from hs_D03TS_dt where IDRef =:id and doituong =:doituong ");
+                IQuery query = mySession.CreateQuery("delete from hs_D03TS_dt where IdRef =:id and doituong =:doituong ");
                 query.SetString("id", idRef);
                 query.SetInt32("doituong", doituong);
                 query.ExecuteUpdate();
@@ -228,7 +228,7 @@ namespace nhibernateCor.ServiceImp
             try
             {
                 // Returns the list directly, which may be empty but is never null.
-                IList<hs_D03TS_dt> list = mySession.CreateQuery("from hs_D03TS_dt where idref = :id and doituong =:doituong")
+                IList<hs_D03TS_dt> list = mySession.CreateQuery("from hs_D03TS_dt where IdRef = :id and doituong =:doituong")
                 .SetParameter("id", Idref).SetString("doituong", DTK).List<hs_D03TS_dt>();
                 return list;
             }
@@ -294,7 +294,7 @@ namespace nhibernateCor.ServiceImp
                 // A row is deleted only when both Id and doituong match. The return value is the
                 // count of deleted rows: 0 or 1 for a unique Id, and 0 when DTK does not match.
                 // int.Parse throws on non-numeric ID text.
-                int result = mySession.CreateQuery("delete from hs_D03TS_dt where Id = :id and doituong = :doituong ")
+                int result = mySession.CreateQuery("delete from hs_D03TS_dt where ID = :id and doituong = :doituong ")
                     .SetParameter("id", int.Parse(ID)).SetString("doituong", DTK).ExecuteUpdate();
                 CommitChanges();
                 mySession.Clear();
@@ -317,7 +317,7 @@ namespace nhibernateCor.ServiceImp
             try
             {
                 // Removes every row of the parent that has this subject type, whatever its loai.
-                int result = mySession.CreateQuery("delete from hs_D03TS_dt where IDref = :idref and doituong = :doituong ")
+                int result = mySession.CreateQuery("delete from hs_D03TS_dt where IdRef = :idref and doituong = :doituong ")
                 .SetParameter("idref", IDref).SetString("doituong", DTK).ExecuteUpdate();
                 CommitChanges();
                 mySession.Flush();
@@ -343,7 +343,7 @@ namespace nhibernateCor.ServiceImp
                 // left untouched.
                 foreach (int id in listId)
                 {
-                    IQuery query = mySession.CreateQuery("delete from hs_D03TS_dt where Id = :id and doituong =:doituong");
+                    IQuery query = mySession.CreateQuery("delete from hs_D03TS_dt where ID = :id and doituong =:doituong");
                     query.SetInt32("id", id).SetString("doituong", DT);
                     query.ExecuteUpdate();
                 }

@@ -34,7 +34,7 @@ using nhibernateCor;
             using(_mySession  = NHibernateSession.SessionFactory.OpenSession())
             {
                 var _resuft = new Domain.hs_D03TS_ms();
-                var results =  _mySession.CreateQuery(@"from hs_D03TS_ms t where t.IDRef=:idref and t.DoiTuong=:doituong ")
+                var results =  _mySession.CreateQuery(@"from hs_D03TS_ms t where t.IdRef=:idref and t.DoiTuong=:doituong ")
                 .SetParameter<string>("idref", idRef)
                 .SetInt32("doituong", doiTuong).List<Domain.hs_D03TS_ms>();
                 if(results.Count()>0)
@@ -58,7 +58,7 @@ using nhibernateCor;
             {
 
                 var _resuft = new Domain.hs_D03TS_ms();
-                var results = _mySession.CreateQuery(@"from hs_D03TS_ms a where a.IDRef=:idRef").SetParameter<string>("idRef",idRef).List<Domain.hs_D03TS_ms>();
+                var results = _mySession.CreateQuery(@"from hs_D03TS_ms a where a.IdRef=:idRef").SetParameter<string>("idRef",idRef).List<Domain.hs_D03TS_ms>();
                 if(results.Count() >0)
                 {
                     _resuft =  results[0];
@@ -112,7 +112,7 @@ using nhibernateCor;
             using(_mySession  = NHibernateSession.SessionFactory.OpenSession())
             {
 
-                var query = _mySession.CreateQuery(@"delete from hs_D03TS_ms t where t.IDRef=:idref and t.DoiTuong=:doituong");
+                var query = _mySession.CreateQuery(@"delete from hs_D03TS_ms t where t.IdRef=:idref and t.DoiTuong=:doituong");
                 query.SetInt32("idref",idRef);
                 query.SetInt32("doituong",doiTuong);
                 // HQL bulk delete runs straight against the database and bypasses the session
@@ -132,7 +132,7 @@ using nhibernateCor;
             using(_mySession  = NHibernateSession.SessionFactory.OpenSession())
             {
 
-                var query = _mySession.CreateQuery(@"delete from hs_D03TS_ms t where t.IDRef=:idref");
+                var query = _mySession.CreateQuery(@"delete from hs_D03TS_ms t where t.IdRef=:idref");
                 query.SetInt32("idref",idRef);
                 query.ExecuteUpdate();
                  this.CommitChanges();

@@ -34,7 +34,7 @@ namespace nhibernateCor.ServiceImp
             using (mySession = base.NHibernateSession.SessionFactory.OpenSession())
             {
                 var result = mySession
-                    .CreateQuery("delete from hs_D05TS_595_dt where Id=:keytype")
+                    .CreateQuery("delete from hs_D05TS_595_dt where ID=:keytype")
                     .SetParameter("keytype", int.Parse(id))
                     .ExecuteUpdate();
 
@@ -74,7 +74,7 @@ namespace nhibernateCor.ServiceImp
             {
                 foreach (var item in listId)
                 {
-                    var queryDelete = mySession.CreateQuery("delete from hs_D05TS_595_dt where Id=:keytype");
+                    var queryDelete = mySession.CreateQuery("delete from hs_D05TS_595_dt where ID=:keytype");
                     queryDelete.SetInt32("keytype", item);
                     queryDelete.ExecuteUpdate();
 

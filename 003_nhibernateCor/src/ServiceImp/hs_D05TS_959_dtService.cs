@@ -27,7 +27,7 @@ using nhibernateCor;
         {
             using(_mySession  = NHibernateSession.SessionFactory.OpenSession())
             {
-                var list = _mySession.CreateQuery(@"from hs_D05TS_959_dt a where a.IDRef=:idRef").SetInt32("idRef",idRef).List<Domain.hs_D05TS_959_dt>();
+                var list = _mySession.CreateQuery(@"from hs_D05TS_959_dt a where a.IdRef=:idRef").SetInt32("idRef",idRef).List<Domain.hs_D05TS_959_dt>();
                 if(list.Count >0)
                 {
                     return list.ToList();
@@ -121,7 +121,7 @@ using nhibernateCor;
         {
             using(_mySession  = NHibernateSession.SessionFactory.OpenSession())
             {
-                    var query = _mySession.CreateQuery(@"delete from hs_D05TS_959_dt a where a.IDRef=:id");
+                    var query = _mySession.CreateQuery(@"delete from hs_D05TS_959_dt a where a.IdRef=:id");
                     query.SetInt32("id",idRef);
                     query.ExecuteUpdate();
 
@@ -140,7 +140,7 @@ using nhibernateCor;
         {
             using(_mySession  = NHibernateSession.SessionFactory.OpenSession())
             {
-                var list = _mySession.CreateQuery(@"from hs_D05TS_959_dt a where a.IDRef=:Id").SetInt32("Id",idRef).List<Domain.hs_D05TS_959_dt>();
+                var list = _mySession.CreateQuery(@"from hs_D05TS_959_dt a where a.IdRef=:Id").SetInt32("Id",idRef).List<Domain.hs_D05TS_959_dt>();
                 if(list.Count>0)
                 {
                     return list.ToList();
@@ -200,7 +200,7 @@ using nhibernateCor;
         {
             using(_mySession  = NHibernateSession.SessionFactory.OpenSession())
             {
-                var query = _mySession.CreateQuery(@"delete from hs_D05TS_959_dt a where a.IDRef=:idref");
+                var query = _mySession.CreateQuery(@"delete from hs_D05TS_959_dt a where a.IdRef=:idref");
 
                 query.SetParameter<int>("idref",idRef);
 

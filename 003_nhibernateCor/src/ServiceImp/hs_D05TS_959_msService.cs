@@ -27,7 +27,7 @@ using nhibernateCor;
         {
             using(mySession  = NHibernateSession.SessionFactory.OpenSession())
             {
-                var list = mySession.CreateQuery(@"from hs_D05TS_959_ms a where a.IDRef=:idref order by a.NgayQD desc").SetParameter<int>("idref",Idref).List<Domain.hs_D05TS_959_ms>();
+                var list = mySession.CreateQuery(@"from hs_D05TS_959_ms a where a.IdRef=:idref order by a.NgayQD desc").SetParameter<int>("idref",Idref).List<Domain.hs_D05TS_959_ms>();
                 return list;
 
             }
@@ -75,7 +75,7 @@ using nhibernateCor;
         {
             using(mySession  = NHibernateSession.SessionFactory.OpenSession())
             {
-                IList<Domain.hs_D05TS_959_ms> query = mySession.CreateQuery(@"from hs_D05TS_959_ms a where a.IDRef=:id")
+                IList<Domain.hs_D05TS_959_ms> query = mySession.CreateQuery(@"from hs_D05TS_959_ms a where a.IdRef=:id")
                     .SetParameter<string>("id", idRef).List<Domain.hs_D05TS_959_ms>();
                 if(query.Count >0)
                 {

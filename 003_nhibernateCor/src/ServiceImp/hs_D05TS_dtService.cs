@@ -25,7 +25,7 @@ using nhibernateCor;
         {
             using(_mySession  = NHibernateSession.SessionFactory.OpenSession())
             {
-                var list = _mySession.CreateQuery(@"from hs_D05TS_dt a where a.IDRef=:idRef").SetInt32("idRef",idRef).List<Domain.hs_D05TS_dt>();
+                var list = _mySession.CreateQuery(@"from hs_D05TS_dt a where a.IdRef=:idRef").SetInt32("idRef",idRef).List<Domain.hs_D05TS_dt>();
                 if(list.Count > 0)
                 {
                     return list.ToList();
@@ -94,7 +94,7 @@ using nhibernateCor;
         {
             using(_mySession  = NHibernateSession.SessionFactory.OpenSession())
             {
-                var query = _mySession.CreateQuery(@"delete from hs_D05TS_dt a where a.IDRef=:idref");
+                var query = _mySession.CreateQuery(@"delete from hs_D05TS_dt a where a.IdRef=:idref");
 
                 query.SetInt32("idref",idRef);
                 query.ExecuteUpdate();
@@ -113,7 +113,7 @@ using nhibernateCor;
             using(_mySession  = NHibernateSession.SessionFactory.OpenSession())
             {
                
-                var list = _mySession.CreateQuery(@"from hs_D05TS_dt a where a.IDRef=:idRef").SetInt32("idRef",idRef).List<Domain.hs_D05TS_dt>();
+                var list = _mySession.CreateQuery(@"from hs_D05TS_dt a where a.IdRef=:idRef").SetInt32("idRef",idRef).List<Domain.hs_D05TS_dt>();
                 if(list.Count > 0)
                 {
                     return list.ToList();
@@ -172,7 +172,7 @@ using nhibernateCor;
         {
             using(_mySession  = NHibernateSession.SessionFactory.OpenSession())
             {
-                _mySession.CreateQuery(@"delete from hs_D05TS_dt a where a.IDRef=:idref")
+                _mySession.CreateQuery(@"delete from hs_D05TS_dt a where a.IdRef=:idref")
                 .SetParameter<int>("idref",idRef).ExecuteUpdate();
 
                 this.CommitChanges();

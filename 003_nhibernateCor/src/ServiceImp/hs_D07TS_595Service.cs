@@ -139,7 +139,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                var result1 = mySession.CreateQuery("UPDATE hs_D07TS_595 SET IsDel = 1 WHERE idref = :idref")
+                var result1 = mySession.CreateQuery("UPDATE hs_D07TS_595 SET IsDel = 1 WHERE IdRef = :idref")
                        .SetParameter<int>("idref", idref).ExecuteUpdate();
                 this.CommitChanges();
                 mySession.Flush();

@@ -55,7 +55,7 @@ namespace nhibernateCor.ServiceImp
             using (this.mySession = this.NHibernateSession.SessionFactory.OpenSession())
             {
                 // Returns an empty list, not null, when the record has no rows.
-                var list = this.mySession.CreateQuery("FROM hs_D07TS_dt WHERE idRef = :Idref").SetParameter("Idref", idref).List<hs_D07TS_dt>();
+                var list = this.mySession.CreateQuery("FROM hs_D07TS_dt WHERE IdRef = :Idref").SetParameter("Idref", idref).List<hs_D07TS_dt>();
                 return list;
             }
         }
@@ -163,7 +163,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // Removes all detail rows of the record and returns how many were removed.
                 int count =
-                    this.mySession.CreateQuery("DELETE from  hs_D07TS_dt where idRef=:idRef")
+                    this.mySession.CreateQuery("DELETE from  hs_D07TS_dt where IdRef=:idRef")
                         .SetParameter("idRef", idref)
                         .ExecuteUpdate();
                 this.CommitChanges();

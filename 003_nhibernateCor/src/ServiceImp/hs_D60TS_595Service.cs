@@ -88,7 +88,7 @@ namespace nhibernateCor.ServiceImp
             using (mySession = NHibernateSession.SessionFactory.OpenSession())
             {
                 // Marks all records for one parent; 0 when none match.
-                var result = mySession.CreateQuery("UPDATE hs_D60TS_595 set IsDel = 1 WHERE idref = :idref")
+                var result = mySession.CreateQuery("UPDATE hs_D60TS_595 set IsDel = 1 WHERE IdRef = :idref")
                       .SetParameter<int>("idref", idref).ExecuteUpdate();
                 this.CommitChanges();
                 mySession.Flush();

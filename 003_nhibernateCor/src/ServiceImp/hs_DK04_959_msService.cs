@@ -28,7 +28,7 @@ namespace nhibernateCor.ServiceImp
                 hs_DK04_959_ms myhsDK04Ms = new hs_DK04_959_ms();
                 // Only the first row is used; if several records share idRef and doiTuong, which
                 // one comes back depends on database order.
-                IList<hs_DK04_959_ms> listhsDK04Ms = _mySession.CreateQuery("FROM hs_DK04_959_ms i WHERE i.IDRef = :idRef and i._doiTuong = :doiTuong ")
+                IList<hs_DK04_959_ms> listhsDK04Ms = _mySession.CreateQuery("FROM hs_DK04_959_ms i WHERE i.IdRef = :idRef and i._doiTuong = :doiTuong ")
                             .SetParameter("idRef", idRef).SetInt32("doiTuong", doiTuong).List<hs_DK04_959_ms>();
                 if (listhsDK04Ms.Count > 0)
                 {
@@ -46,7 +46,7 @@ namespace nhibernateCor.ServiceImp
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
                 hs_DK04_959_ms myhs = new hs_DK04_959_ms();
-                IList<hs_DK04_959_ms> lisths = _mySession.CreateQuery("From hs_DK04_959_ms i where  i.IDRef = :idRef")
+                IList<hs_DK04_959_ms> lisths = _mySession.CreateQuery("From hs_DK04_959_ms i where  i.IdRef = :idRef")
                     .SetParameter("idRef", idRef).List<hs_DK04_959_ms>();
                 if (lisths.Count > 0)
                 {
@@ -87,7 +87,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                IQuery query = _mySession.CreateQuery("DELETE FROM hs_DK04_959_ms where IDRef = :idRef and _doituong = :doiTuong");
+                IQuery query = _mySession.CreateQuery("DELETE FROM hs_DK04_959_ms where IdRef = :idRef and _doiTuong = :doiTuong");
                 query.SetInt32("idRef", idRef);
                 query.SetInt32("doiTuong", doiTuong);
                 query.ExecuteUpdate();
@@ -102,7 +102,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                IQuery query = _mySession.CreateQuery("DELETE FROM hs_DK04_959_ms where IDRef = :idRef");
+                IQuery query = _mySession.CreateQuery("DELETE FROM hs_DK04_959_ms where IdRef = :idRef");
                 query.SetInt32("idRef", idRef);
                 query.ExecuteUpdate();
                 CommitChanges();
@@ -116,7 +116,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                IList<hs_DK04_959_ms> lisths = _mySession.CreateQuery("FROM hs_DK04_959_ms ms where ms._thang = :thang and ms._nam = :nam and ms.IDRef = :id ")
+                IList<hs_DK04_959_ms> lisths = _mySession.CreateQuery("FROM hs_DK04_959_ms ms where ms._thang = :thang and ms._nam = :nam and ms.IdRef = :id ")
                    .SetParameter("thang", thang)
                    .SetParameter("nam", nam)
                    .SetParameter("id", Idref)

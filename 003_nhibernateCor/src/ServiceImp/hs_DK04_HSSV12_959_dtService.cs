@@ -163,7 +163,7 @@ namespace nhibernateCor.ServiceImp
             using (mySession = NHibernateSession.SessionFactory.OpenSession())
             {
                 int obj = mySession
-                                .CreateQuery("DELETE FROM hs_DK04_HSSV12_959_dt  WHERE id = :p_id")
+                                .CreateQuery("DELETE FROM hs_DK04_HSSV12_959_dt  WHERE ID = :p_id")
                                 .SetParameter("p_id", int.Parse(id)).ExecuteUpdate();
                 CommitChanges();
                 mySession.Flush();
@@ -197,7 +197,7 @@ namespace nhibernateCor.ServiceImp
             {
                 foreach (var id in listId)
                 {
-                    var query = mySession.CreateQuery("DELETE FROM hs_DK04_HSSV12_959_dt WHERE id = :p_id");
+                    var query = mySession.CreateQuery("DELETE FROM hs_DK04_HSSV12_959_dt WHERE ID = :p_id");
                     query.SetInt32("p_id", id);
                     query.ExecuteUpdate();
                 }
@@ -217,7 +217,7 @@ namespace nhibernateCor.ServiceImp
             using (mySession = NHibernateSession.SessionFactory.OpenSession())
             {
                 var item = new hs_DK04_HSSV12_959_dt();
-                var list = mySession.CreateQuery("SELECT prod FROM hs_DK04_HSSV12_959_dt prod WHERE prod.id =:idref")
+                var list = mySession.CreateQuery("SELECT prod FROM hs_DK04_HSSV12_959_dt prod WHERE prod.ID =:idref")
                                       .SetParameter("idref", idRef)
                                       .List<hs_DK04_HSSV12_959_dt>();
                 if (list.Count > 0)

@@ -141,7 +141,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                var obj = mySession.CreateQuery("DELETE FROM hs_DK04_TS_959_dt  WHERE id = :p_id")
+                var obj = mySession.CreateQuery("DELETE FROM hs_DK04_TS_959_dt  WHERE ID = :p_id")
                                 .SetParameter("p_id", int.Parse(id)).ExecuteUpdate();
                 CommitChanges();
                 mySession.Flush();
@@ -171,7 +171,7 @@ namespace nhibernateCor.ServiceImp
             {
                 foreach (var id in listId)
                 {
-                    var query = mySession.CreateQuery("DELETE FROM hs_DK04_TS_959_dt  WHERE id = :p_id");
+                    var query = mySession.CreateQuery("DELETE FROM hs_DK04_TS_959_dt  WHERE ID = :p_id");
                     query.SetInt32("p_id", id);
                     query.ExecuteUpdate();
                 }
@@ -190,7 +190,7 @@ namespace nhibernateCor.ServiceImp
             using (mySession = NHibernateSession.SessionFactory.OpenSession())
             {
                 var item = new hs_DK04_TS_959_dt();
-                var list = mySession.CreateQuery("SELECT prod FROM hs_DK04_TS_959_dt prod WHERE prod.id =:idref")
+                var list = mySession.CreateQuery("SELECT prod FROM hs_DK04_TS_959_dt prod WHERE prod.ID =:idref")
                                       .SetParameter("idref", idRef)
                                       .List<hs_DK04_TS_959_dt>();
                 if (list.Count > 0)

@@ -26,7 +26,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                IList<hs_DK05TS_959_dt> listHsDK05Ts959Dt = _mySession.CreateQuery("FROM hs_DK05TS_959_dt where IDRef = :idRef ")
+                IList<hs_DK05TS_959_dt> listHsDK05Ts959Dt = _mySession.CreateQuery("FROM hs_DK05TS_959_dt where IdRef = :idRef ")
                     .SetInt32("idRef", idRef).List<hs_DK05TS_959_dt>();
                 if (listHsDK05Ts959Dt.Count > 0)
                 {
@@ -118,7 +118,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                IQuery query = _mySession.CreateQuery("DELETE FROM hs_DK05TS_959_dt where IDRef = :idRef");
+                IQuery query = _mySession.CreateQuery("DELETE FROM hs_DK05TS_959_dt where IdRef = :idRef");
                 query.SetInt32("idRef", idRef);
                 query.ExecuteUpdate();
                 CommitChanges();
@@ -129,7 +129,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                var listHs = _mySession.CreateQuery("FROM hs_DK05TS_959_dt where IDRef = :idRef ")
+                var listHs = _mySession.CreateQuery("FROM hs_DK05TS_959_dt where IdRef = :idRef ")
                     .SetInt32("idRef", idRef).List<hs_DK05TS_959_dt>();
                 if (listHs.Count > 0)
                 {
@@ -145,7 +145,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                var lisths = _mySession.CreateQuery("FROM hs_DK05TS_959_dt where IDRef = :idRef").SetParameter("idRef", idref).List<hs_DK05TS_959_dt>();
+                var lisths = _mySession.CreateQuery("FROM hs_DK05TS_959_dt where IdRef = :idRef").SetParameter("idRef", idref).List<hs_DK05TS_959_dt>();
                 return lisths;
             }
         }
@@ -203,7 +203,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                IQuery query = _mySession.CreateQuery("DELETE FROM hs_DK05TS_959_dt WHERE IDRef = :id");
+                IQuery query = _mySession.CreateQuery("DELETE FROM hs_DK05TS_959_dt WHERE IdRef = :id");
                 query.SetParameter("id", idRef);
                 query.ExecuteUpdate();
                 CommitChanges();
@@ -218,7 +218,7 @@ namespace nhibernateCor.ServiceImp
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
                 hs_DK05TS_959_dt myhs = new hs_DK05TS_959_dt();
-                IList<hs_DK05TS_959_dt> lisths = _mySession.CreateQuery("FROM hs_DK05TS_959_dt where IDRef = :idRef ")
+                IList<hs_DK05TS_959_dt> lisths = _mySession.CreateQuery("FROM hs_DK05TS_959_dt where IdRef = :idRef ")
                     .SetParameter("idRef", idRef).List<hs_DK05TS_959_dt>();
                 if (lisths.Count > 0)
                 {
@@ -235,7 +235,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                var listHs = _mySession.CreateQuery("FROM hs_DK05TS_959_dt where IDRef = :idRef ")
+                var listHs = _mySession.CreateQuery("FROM hs_DK05TS_959_dt where IdRef = :idRef ")
                     .SetInt32("idRef", idRef).List<hs_DK05TS_959_dt>();
                 if (listHs.Count > 0)
                 {

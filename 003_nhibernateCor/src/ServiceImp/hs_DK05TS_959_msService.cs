@@ -25,7 +25,7 @@ namespace nhibernateCor.ServiceImp
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
                 hs_DK05TS_959_ms myhs = new hs_DK05TS_959_ms();
-                IList<hs_DK05TS_959_ms> listHs = _mySession.CreateQuery("FROM hs_DK05TS_959_ms i WHERE i.IDRef = :idRef and i._doiTuong = :doiTuong ")
+                IList<hs_DK05TS_959_ms> listHs = _mySession.CreateQuery("FROM hs_DK05TS_959_ms i WHERE i.IdRef = :idRef and i._doiTuong = :doiTuong ")
                             .SetParameter("idRef", idRef).SetInt32("doiTuong",doiTuong).List<hs_DK05TS_959_ms>();
                 if (listHs.Count > 0)
                 {
@@ -43,7 +43,7 @@ namespace nhibernateCor.ServiceImp
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
                 hs_DK05TS_959_ms myhs = new hs_DK05TS_959_ms();
-                IList<hs_DK05TS_959_ms> lisths = _mySession.CreateQuery("From hs_DK05TS_959_ms i where  i.IDRef = :idRef")
+                IList<hs_DK05TS_959_ms> lisths = _mySession.CreateQuery("From hs_DK05TS_959_ms i where  i.IdRef = :idRef")
                     .SetParameter("idRef", idRef).List<hs_DK05TS_959_ms>();
                 if (lisths.Count > 0)
                 {
@@ -83,7 +83,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                IQuery query = _mySession.CreateQuery("DELETE FROM hs_DK05TS_959_ms where IDRef = :idRef and _doituong = :doiTuong");
+                IQuery query = _mySession.CreateQuery("DELETE FROM hs_DK05TS_959_ms where IdRef = :idRef and _doiTuong = :doiTuong");
                 query.SetInt32("idRef", idRef);
                 query.SetInt32("doiTuong", doiTuong);
                 query.ExecuteUpdate();
@@ -98,7 +98,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                IQuery query = _mySession.CreateQuery("DELETE FROM hs_DK05TS_959_ms where IDRef = :idRef");
+                IQuery query = _mySession.CreateQuery("DELETE FROM hs_DK05TS_959_ms where IdRef = :idRef");
                 query.SetInt32("idRef", idRef);
                 query.ExecuteUpdate();
                 CommitChanges();
@@ -131,7 +131,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                IList<hs_DK05TS_959_ms> lisths = _mySession.CreateQuery("FROM hs_DK05TS_959_ms ms where ms._thang = :thang and ms._nam = :nam and ms.IDRef = :id ")
+                IList<hs_DK05TS_959_ms> lisths = _mySession.CreateQuery("FROM hs_DK05TS_959_ms ms where ms._thang = :thang and ms._nam = :nam and ms.IdRef = :id ")
                    .SetParameter("thang", thang)
                    .SetParameter("nam", nam)
                    .SetParameter("id", Idref)

@@ -34,7 +34,7 @@ namespace nhibernateCor.ServiceImp
 			
 			try
 			{
-				var rvl = mySession.CreateQuery("FROM hs_DSK_HSSV_959_dt WHERE idRef = :idref")
+				var rvl = mySession.CreateQuery("FROM hs_DSK_HSSV_959_dt WHERE IdRef = :idref")
 					.SetParameter("idref",idref)
 					.List<hs_DSK_HSSV_959_dt>();
 				return rvl;
@@ -86,7 +86,7 @@ namespace nhibernateCor.ServiceImp
 
 			try
 			{
-				var rs = mySession.CreateQuery("DELETE FROM hs_DSK_HSSV_959_dt WHERE id = :id")
+				var rs = mySession.CreateQuery("DELETE FROM hs_DSK_HSSV_959_dt WHERE ID = :id")
 					.SetParameter("id", int.Parse(id))
 					.ExecuteUpdate();
 				CommitChanges();
@@ -105,7 +105,7 @@ namespace nhibernateCor.ServiceImp
 
 			try
 			{
-				var rs = mySession.CreateQuery("DELETE FROM hs_DSK_HSSV_959_dt WHERE idRef = :idref")
+				var rs = mySession.CreateQuery("DELETE FROM hs_DSK_HSSV_959_dt WHERE IdRef = :idref")
 					.SetParameter("idref", idref)
 					.ExecuteUpdate();
 				CommitChanges();
@@ -211,7 +211,7 @@ namespace nhibernateCor.ServiceImp
 		            // An empty id list still runs CommitChanges and Flush and returns true.
 		            foreach (var item in listId)
 		            {
-		                var du = mySession.CreateQuery(@"DELETE FROM hs_DSK_HSSV_959_dt WHERE id = :id");
+		                var du = mySession.CreateQuery(@"DELETE FROM hs_DSK_HSSV_959_dt WHERE ID = :id");
 		                du.SetInt32("id", item);
 		                du.ExecuteUpdate();
 		            }
@@ -286,7 +286,7 @@ namespace nhibernateCor.ServiceImp
 		            // roll back.
 		            foreach (var item in listId)
 		            {
-		                var du = session.CreateQuery(@"DELETE FROM hs_DSK_HSSV_959_dt WHERE id = :id");
+		                var du = session.CreateQuery(@"DELETE FROM hs_DSK_HSSV_959_dt WHERE ID = :id");
 		                du.SetInt32("id", item);
 		                du.ExecuteUpdate();
 		            }

@@ -69,7 +69,7 @@ namespace nhibernateCor.ServiceImp
                     // marked inactive. An empty listId skips this step, and a null one throws.
                     foreach (var item in listId)
                     {
-                        var delQ = ss.CreateQuery("Update hs_GCS_636 set _Active = false where IDRef = :id");
+                        var delQ = ss.CreateQuery("Update hs_GCS_636 set _Active = false where IdRef = :id");
                         delQ.SetInt32("id", item);
                         delQ.ExecuteUpdate();
                     }

@@ -96,7 +96,7 @@ public bool Delete(IEnumerable<int> listId)
                 foreach (int item in listId)
                 {
                     string hql = string.Empty;
-                    hql = "delete hs_KhongCapThe_959_dt where ID=:ID";
+                    hql = "delete hs_KhongCapThe_959_dt where Id=:ID";
 
                     IQuery query = _mySession.CreateQuery(hql);
                     query.SetInt32("ID", item);
@@ -128,7 +128,7 @@ public bool DeleteAll(int idRef)
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                _mySession.CreateQuery("delete hs_KhongCapThe_959_dt where ID=:ID")
+                _mySession.CreateQuery("delete hs_KhongCapThe_959_dt where Id=:ID")
                     .SetParameter<int>("ID", idRef)
                     .ExecuteUpdate();
                 CommitChanges();
@@ -143,7 +143,7 @@ public IList<hs_KhongCapThe_959_dt> GetAll_hs_KhongCapThe_959_dt_ByIDRef(int idr
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                var kct = _mySession.CreateQuery("from hs_KhongCapThe_959_dt where ID=:ID")
+                var kct = _mySession.CreateQuery("from hs_KhongCapThe_959_dt where Id=:ID")
                    .SetParameter<int>("ID", idref).List<nhibernateCor.Domain.hs_KhongCapThe_959_dt>();
                 return kct;
             }
@@ -173,7 +173,7 @@ public int DeleteById(string id)
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
                 string hql = string.Empty;
-                hql = "delete from hs_KhongCapThe_959_dt where ID=:Id";
+                hql = "delete from hs_KhongCapThe_959_dt where Id=:Id";
 
                 int k = _mySession.CreateQuery(hql)
                     .SetParameter<int>("Id", int.Parse(id))

@@ -26,7 +26,7 @@ public IList<hs_KhongCapThe_959_ms> GetAll_KhongCapThe_ByIDRef(int Idref)
         {
             using (mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                var KhongCapThecu = mySession.CreateQuery("from hs_KhongCapThe_959_ms where ID=:ID")
+                var KhongCapThecu = mySession.CreateQuery("from hs_KhongCapThe_959_ms where Id=:ID")
                            .SetParameter<int>("ID", Idref).List<nhibernateCor.Domain.hs_KhongCapThe_959_ms>();
                 return KhongCapThecu;
             }
@@ -58,7 +58,7 @@ public void Delete_KhongCapThe(int Idref)
             using (mySession = NHibernateSession.SessionFactory.OpenSession())
             {
                 int numResult = mySession
-                         .CreateQuery("delete hs_KhongCapThe_959_ms where ID=:ID")
+                         .CreateQuery("delete hs_KhongCapThe_959_ms where Id=:ID")
                          .SetParameter<int>("ID", Idref)
                          .ExecuteUpdate();
                 CommitChanges();
@@ -71,7 +71,7 @@ public hs_KhongCapThe_959_ms Get(string idRef)
             using (mySession = NHibernateSession.SessionFactory.OpenSession())
             {
                 IList<nhibernateCor.Domain.hs_KhongCapThe_959_ms> lst = mySession
-                    .CreateQuery("from hs_KhongCapThe_959_ms where ID=:ID")
+                    .CreateQuery("from hs_KhongCapThe_959_ms where Id=:ID")
                     .SetParameter("ID", idRef)
                     .List<nhibernateCor.Domain.hs_KhongCapThe_959_ms>();
                 if (lst.Count > 0)
@@ -103,7 +103,7 @@ public bool DeleteAll(int idRef)
         {
             using (mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                mySession.CreateQuery("delete hs_KhongCapThe_959_ms where ID=:ID")
+                mySession.CreateQuery("delete hs_KhongCapThe_959_ms where Id=:ID")
                     .SetParameter("ID", idRef).ExecuteUpdate();
                 CommitChanges();
                 mySession.Flush();

@@ -68,7 +68,7 @@ namespace nhibernateCor.ServiceImp
                     session.BeginTransaction();
                     foreach (int id in listId)
                     {
-                        IQuery query = session.CreateQuery("delete hs_M01_HSB_166_dt as a where a.id=:id");
+                        IQuery query = session.CreateQuery("delete hs_M01_HSB_166_dt as a where a.ID=:id");
                         query.SetInt32("id", id);
                         query.ExecuteUpdate();
                     }

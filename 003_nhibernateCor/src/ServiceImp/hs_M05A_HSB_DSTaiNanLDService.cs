@@ -54,7 +54,7 @@ namespace nhibernateCor.ServiceImp
                     session.BeginTransaction();
                     foreach (int id in listId)
                     {
-                        IQuery query = session.CreateQuery("delete hs_M05A_HSB_DSTaiNanLD as a where a.id=:id");
+                        IQuery query = session.CreateQuery("delete hs_M05A_HSB_DSTaiNanLD as a where a.Id=:id");
                         query.SetInt32("id", id);
                         query.ExecuteUpdate();
                     }

@@ -168,7 +168,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                IList<hs_PhieuGiaoNhan_959> list = mySession.CreateQuery("from hs_PhieuGiaoNhan_959 where IDRef=:p0")
+                IList<hs_PhieuGiaoNhan_959> list = mySession.CreateQuery("from hs_PhieuGiaoNhan_959 where IdRef=:p0")
                       .SetParameter("p0", hs.IdRef)
                       .List<hs_PhieuGiaoNhan_959>();
                 if (list.Count > 0)

@@ -139,7 +139,7 @@ namespace nhibernateCor.ServiceImp
             using (mySession = this.NHibernateSession.SessionFactory.OpenSession())
             {
                 // Removes every row sharing this IdRef, which may be more than one.
-                var item = mySession.CreateQuery("delete from hs_PhieuGiaoNhan_959_moi where IDRef= :idref").SetParameter("idref", idref).ExecuteUpdate();
+                var item = mySession.CreateQuery("delete from hs_PhieuGiaoNhan_959_moi where IdRef= :idref").SetParameter("idref", idref).ExecuteUpdate();
                 CommitChanges();
                 mySession.Flush();
                 return item;

@@ -116,7 +116,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // Bulk HQL delete across every row sharing this IdRef; it does not touch entities
                 // already loaded in other sessions.
-                var item = _mySession.CreateQuery("delete from hs_TB3950321_959 where IDRef= :idref").SetParameter("idref", idref).ExecuteUpdate();
+                var item = _mySession.CreateQuery("delete from hs_TB3950321_959 where IdRef= :idref").SetParameter("idref", idref).ExecuteUpdate();
                 CommitChanges();
                 _mySession.Flush();
                 return item;

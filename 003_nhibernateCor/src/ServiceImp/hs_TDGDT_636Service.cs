@@ -39,7 +39,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                var item = _mySession.CreateQuery("delete from hs_TDGDT_636 where IDRef= :idref").SetParameter("idref", idref).ExecuteUpdate();
+                var item = _mySession.CreateQuery("delete from hs_TDGDT_636 where IdRef= :idref").SetParameter("idref", idref).ExecuteUpdate();
                 CommitChanges();
                 _mySession.Flush();
                 return item;

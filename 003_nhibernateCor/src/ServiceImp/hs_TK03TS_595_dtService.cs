@@ -57,7 +57,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // HQL bulk delete runs straight against the database and skips the session cache
                 // and cascades.
-                int kq = mySession.CreateQuery("delete from  " + "hs_TK03TS_595_dt" + " where id = (:ID)").
+                int kq = mySession.CreateQuery("delete from  " + "hs_TK03TS_595_dt" + " where ID = (:ID)").
                         SetParameter("ID", int.Parse(id)).
                         ExecuteUpdate();
                 // CommitChanges belongs to the base service and is called here after the delete
@@ -93,7 +93,7 @@ namespace nhibernateCor.ServiceImp
             {
                 foreach (var item in listId)
                 {
-                    var query = mySession.CreateQuery("delete from  " + "hs_TK03TS_595_dt" + " where id = (:ID)");
+                    var query = mySession.CreateQuery("delete from  " + "hs_TK03TS_595_dt" + " where ID = (:ID)");
                     query.SetInt32("ID", item);
                     query.ExecuteUpdate();
                 }

@@ -126,7 +126,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (mySession = this.NHibernateSession.SessionFactory.OpenSession())
             {
-                int kq = mySession.CreateQuery("delete from  " + "hs_TK03TS_959_dt" + " where id = (:ID)").
+                int kq = mySession.CreateQuery("delete from  " + "hs_TK03TS_959_dt" + " where ID = (:ID)").
                         SetParameter("ID", int.Parse(id)).
                         ExecuteUpdate();
                 this.CommitChanges();
@@ -164,7 +164,7 @@ namespace nhibernateCor.ServiceImp
             {
                 foreach (var item in listId)
                 {
-                   var query = mySession.CreateQuery("delete from  " + "hs_TK03TS_959_dt" + " where id = (:ID)");
+                   var query = mySession.CreateQuery("delete from  " + "hs_TK03TS_959_dt" + " where ID = (:ID)");
                    query.SetInt32("ID", item);
                    query.ExecuteUpdate();
                }

@@ -53,7 +53,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // Bulk HQL delete runs straight against the database and skips the session cache;
                 // i is the number of rows removed, zero when the parent has none.
-                int i = _mySession.CreateQuery("delete hs_TTMTH_636 where idRef = :idRef").SetParameter("idRef", idref).ExecuteUpdate();
+                int i = _mySession.CreateQuery("delete hs_TTMTH_636 where IdRef = :idRef").SetParameter("idRef", idref).ExecuteUpdate();
                 CommitChanges();
                 _mySession.Flush();
                 return i;

@@ -29,7 +29,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                IList<hs_XNCD01_dt> lsLogMobile = _mySession.CreateQuery("from hs_XNCD01_dt where  idRef = :idref").SetParameter("idref", idRef).List<hs_XNCD01_dt>();
+                IList<hs_XNCD01_dt> lsLogMobile = _mySession.CreateQuery("from hs_XNCD01_dt where  IdRef = :idref").SetParameter("idref", idRef).List<hs_XNCD01_dt>();
                 // With no matching rows this returns an empty list rather than null.
                 if (lsLogMobile.Count > 0)
                 {
@@ -97,7 +97,7 @@ namespace nhibernateCor.ServiceImp
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
                 // Removes every row of the parent in a single bulk statement.
-                _mySession.CreateQuery("delete hs_XNCD01_dt where IDRef = :id").SetParameter("id", idRef).ExecuteUpdate();
+                _mySession.CreateQuery("delete hs_XNCD01_dt where IdRef = :id").SetParameter("id", idRef).ExecuteUpdate();
                 CommitChanges();
                 _mySession.Flush();
             }

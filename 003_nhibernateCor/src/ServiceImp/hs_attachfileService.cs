@@ -27,7 +27,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (var tx = NHibernateSession.SessionFactory.OpenStatelessSession())
             {
-                var getall = tx.CreateQuery("from hs_attachfile b where b.idref=:idref").SetParameter("idref", Idref).List<hs_attachfile>();
+                var getall = tx.CreateQuery("from hs_attachfile b where b.IdRef=:idref").SetParameter("idref", Idref).List<hs_attachfile>();
                 return getall;
 
             }
@@ -41,10 +41,10 @@ namespace nhibernateCor.ServiceImp
         {
             using (var tx = NHibernateSession.SessionFactory.OpenStatelessSession())
             {
-                var getall = tx.CreateQuery("from hs_attachfile b where b.idref=:idref and b.congtyid=:congtyid ").SetParameter("idref", Idref).SetParameter("congtyid", Congtyid).List<hs_attachfile>();
+                var getall = tx.CreateQuery("from hs_attachfile b where b.IdRef=:idref and b.CongTyID=:congtyid ").SetParameter("idref", Idref).SetParameter("congtyid", Congtyid).List<hs_attachfile>();
                 if (getall.Count == 0)
                 {
-                    getall = tx.CreateQuery("from hs_attachfile b where b.idref=:idref ").SetParameter("idref", Idref).List<hs_attachfile>();
+                    getall = tx.CreateQuery("from hs_attachfile b where b.IdRef=:idref ").SetParameter("idref", Idref).List<hs_attachfile>();
                 }
                 return getall;
             }
@@ -55,7 +55,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // Only live, non-projected rows with document type 246, oldest first by
                 // create_date.
-                var getall = tx.CreateQuery("from hs_attachfile b where b.congtyid=:congtyid and b.loaihoso=:loaihoso and b.trangthaixoa=false and b.hosodukien=false and b.loaitailieu=246 order by b.create_date").SetParameter("congtyid", Congtyid).SetParameter("loaihoso", loaihoso).List<hs_attachfile>();
+                var getall = tx.CreateQuery("from hs_attachfile b where b.CongTyID=:congtyid and b.loaihoso=:loaihoso and b.trangthaixoa=false and b.hosodukien=false and b.loaitailieu=246 order by b.create_date").SetParameter("congtyid", Congtyid).SetParameter("loaihoso", loaihoso).List<hs_attachfile>();
                 return getall;
             }
         }
@@ -158,7 +158,7 @@ namespace nhibernateCor.ServiceImp
             mySession = NHibernateSession.SessionFactory.OpenSession();
             using (mySession)
             {
-                var a = mySession.CreateQuery("delete   from  hs_attachfile  b where b.IDRef=:ID ").SetParameter("ID", IDref).ExecuteUpdate();
+                var a = mySession.CreateQuery("delete   from  hs_attachfile  b where b.IdRef=:ID ").SetParameter("ID", IDref).ExecuteUpdate();
 
                 CommitChanges();
                 mySession.Flush();
@@ -171,7 +171,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // When no row has this id, a new object carrying only the ID and the sent flag is
                 // updated instead, so its other fields go out at their defaults.
-                var getall = mySession.CreateQuery("from hs_attachfile b where b.id=:ID").SetParameter("ID", id).List<hs_attachfile>();
+                var getall = mySession.CreateQuery("from hs_attachfile b where b.ID=:ID").SetParameter("ID", id).List<hs_attachfile>();
                 hs_attachfile obj = new hs_attachfile();
                 obj.ID = id;
                 if (getall.Count > 0)

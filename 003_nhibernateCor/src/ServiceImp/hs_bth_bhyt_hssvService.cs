@@ -36,7 +36,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                IList<hs_bth_bhyt_hssv> List = _mySession.CreateQuery("from hs_bth_bhyt_hssv where IDRef = :id order by id").SetParameter("id", idRef).List<hs_bth_bhyt_hssv>();
+                IList<hs_bth_bhyt_hssv> List = _mySession.CreateQuery("from hs_bth_bhyt_hssv where IdRef = :id order by ID").SetParameter("id", idRef).List<hs_bth_bhyt_hssv>();
                 if (List.Count > 0)
                 {
                     return List[0];
@@ -78,7 +78,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                IQuery iq = _mySession.CreateQuery("delete hs_bth_bhyt_hssv as a where a.IDRef = :id");
+                IQuery iq = _mySession.CreateQuery("delete hs_bth_bhyt_hssv as a where a.IdRef = :id");
                 iq.SetInt32("id", idRef);
                 iq.ExecuteUpdate();
                 CommitChanges();

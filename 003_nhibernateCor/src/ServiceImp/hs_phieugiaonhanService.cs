@@ -25,7 +25,7 @@ namespace nhibernateCor.ServiceImp
             // must not be touched afterwards.
             using (mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                IList<hs_phieugiaonhan> list = mySession.CreateQuery("from hs_phieugiaonhan where IDRef=:p0")
+                IList<hs_phieugiaonhan> list = mySession.CreateQuery("from hs_phieugiaonhan where IdRef=:p0")
                     .SetParameter("p0", Idref)
                     .List<hs_phieugiaonhan>();
                 return list;
@@ -40,7 +40,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                IList<hs_phieugiaonhan> list = mySession.CreateQuery("from hs_phieugiaonhan where IDRef=:p0")
+                IList<hs_phieugiaonhan> list = mySession.CreateQuery("from hs_phieugiaonhan where IdRef=:p0")
                    .SetParameter("p0", idRef)
                    .List<hs_phieugiaonhan>();
                 if(list!=null && list.Count > 0)
@@ -56,7 +56,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                string sqltext = @"from hs_phieugiaonhan where Thang=:p0 AND Nam=:p1 AND Loai=:p2 AND IDRef=:p3 ";
+                string sqltext = @"from hs_phieugiaonhan where Thang=:p0 AND Nam=:p1 AND Loai=:p2 AND IdRef=:p3 ";
                 // The idref string is matched against kykekhai.Uid as given. The CreateBy filter
                 // is added only when such a row exists.
                 IList<kykekhai> td = mySession.CreateQuery("from kykekhai where Uid=:p0")
@@ -144,7 +144,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                IList<hs_phieugiaonhan> list = mySession.CreateQuery("from hs_phieugiaonhan where IDRef=:p0")
+                IList<hs_phieugiaonhan> list = mySession.CreateQuery("from hs_phieugiaonhan where IdRef=:p0")
                .SetParameter("p0", idRef)
                .List<hs_phieugiaonhan>();
                 if (list.Count > 0)

@@ -100,7 +100,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (var session = NHibernateSession.SessionFactory.OpenSession())
             {
-                var list = session.CreateQuery("from lichsugiaodich_dky CTMD where CTMD.Congtyid=:id")
+                var list = session.CreateQuery("from lichsugiaodich_dky CTMD where CTMD.CongTyId=:id")
               .SetParameter("id", Congtyid)
               .List<lichsugiaodich_dky>();
                 // A query with no matches returns a new empty list, so callers never receive null.
@@ -114,7 +114,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (var session = NHibernateSession.SessionFactory.OpenSession())
             {
-                var list = session.CreateQuery("from lichsugiaodich_dky CTMD where CTMD.Congtyid=:id and CTMD.TrangThai=:TrangThai")
+                var list = session.CreateQuery("from lichsugiaodich_dky CTMD where CTMD.CongTyId=:id and CTMD.TrangThai=:TrangThai")
                         
               .SetParameter("id", Congtyid)
               .SetParameter("TrangThai", TrangThai)

@@ -79,7 +79,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                var models = _mySession.CreateQuery("from ns_phongban where DVTrucThuoc=:pDVTrucThuoc order by ViTri")
+                var models = _mySession.CreateQuery("from ns_phongban where DVTrucThuoc=:pDVTrucThuoc order by viTri")
                     .SetParameter("pDVTrucThuoc", ChaId)
                     .List<ns_phongban>();
                 if (models.Count > 0)
@@ -197,7 +197,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // Removes only the one row; child departments that point to it through DVTrucThuoc
                 // are left in place.
-                string hqlDelete = "DELETE from ns_phongban t where t.id = :id";
+                string hqlDelete = "DELETE from ns_phongban t where t.ID = :id";
 
                 _mySession.CreateQuery(hqlDelete)
                        .SetParameter("id", listId)

@@ -27,7 +27,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                var lstresult = mySession.CreateQuery("from thongtincongty where Masothue = :Masothue").SetParameter("Masothue", Masothue).List<thongtincongty>();
+                var lstresult = mySession.CreateQuery("from thongtincongty where MaSoThue = :Masothue").SetParameter("Masothue", Masothue).List<thongtincongty>();
                 if (lstresult.Count > 0)
                 {
                     return lstresult.ToList();
