@@ -84,6 +84,14 @@ namespace nhibernateCor.Domain
 			set { _TrangThai = value; }
 		}
 		/// <summary>
+		/// Columns the declaration queries filter on: IsDelete 1 marks a deleted period, and a new
+		/// period starts with 0 in both IsDelete and HinhThucNopKykeKhai.
+		/// </summary>
+		public virtual int IsDelete { get; set; }
+		public virtual int HinhThucNopKykeKhai { get; set; }
+		public virtual int? DanhsachLaoDongAmID { get; set; }
+		public virtual int? DanhsachLaoViecDaKyHDID { get; set; }
+		/// <summary>
 		/// This property is read-only and is worked out from Loai on every get. XmlSerializer skips
 		/// get-only properties, so this value does not appear in the serialized XML.
 		/// </summary>

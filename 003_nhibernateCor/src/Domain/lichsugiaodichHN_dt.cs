@@ -506,6 +506,17 @@ namespace nhibernateCor.Domain
 		}
 
 
+		/// <summary>
+		/// Columns the reply queries read and update: the notification and error of the send,
+		/// and the callback that marks a transaction as answered.
+		/// </summary>
+		public virtual string SenderNotification { get; set; }
+		public virtual string Code { get; set; }
+		public virtual string ErrorDis { get; set; }
+		public virtual string MesgID { get; set; }
+		public virtual string CallBackId { get; set; }
+		public virtual int DaLaTransMessIDSendStatus { get; set; }
+
         #endregion
 
 	

@@ -287,6 +287,23 @@ namespace nhibernateCor.Domain
 			set { _MaTraVe = value; }
 		}
 
+		/// <summary>
+		/// Columns the transaction queries filter and update on: Record 0 marks a listed row,
+		/// TiepNhan is the receipt date, the others track the steps of the reply.
+		/// </summary>
+		public virtual int Record { get; set; }
+		public virtual string TiepNhan { get; set; }
+		public virtual string HoanThanhHT { get; set; }
+		public virtual string HoanThanhGS { get; set; }
+		public virtual string GuiGiayBaoPhi { get; set; }
+		public virtual int TTXuLy { get; set; }
+		public virtual int TrangThaiGiayPhepId { get; set; }
+		public virtual int TrangThaiGiayChungNhanId { get; set; }
+		public virtual string MaLoiBuoc1 { get; set; }
+		public virtual string MoTaBuoc1 { get; set; }
+		public virtual string MayChu { get; set; }
+		public virtual string CheckNull { get; set; }
+
 		private string _SoHoSo;
 		public virtual string SoHoSo
 		{

@@ -27,7 +27,7 @@ namespace nhibernateCor.ServiceImp
 
                 // Only round (Dot) 1 is matched. Thang and loai must parse as integers or
                 // int.Parse throws FormatException before the query runs.
-                var result = mySession.CreateQuery("from kykekhai e where e.IsDelete != 1 and e.Thang =:Thang and e.Nam =:Nam and e.LoaiKyKeKhaiID =:LoaiKyKeKhaiID and e.Dot=1 and e.DonViID=:DonViID and e.NguoiTaoID=:NguoiTaoID")
+                var result = mySession.CreateQuery("from kykekhai e where e.IsDelete != 1 and e.Thang =:Thang and e.Nam =:Nam and e.Loai =:LoaiKyKeKhaiID and e.Dot=1 and e.CongTyId=:DonViID and e.TaiKhoanId=:NguoiTaoID")
                     .SetParameter<int>("Thang", int.Parse(thang.ToString()))
                     .SetParameter<int>("Nam", int.Parse(nam))
                     .SetParameter<int>("LoaiKyKeKhaiID", int.Parse(loai.ToString()))
@@ -131,10 +131,10 @@ namespace nhibernateCor.ServiceImp
             // TrangThai is only bound in the else branch. In this branch the value is ignored, and
             // rows with status below 3 and a submission form outside -1, 3 and 4 are returned.
             if (TrangThai != 2)
-                sqlStr = "from kykekhai e where e.IsDelete != 1 and e.Dot=:Dot and e.Thang =:Thang and e.Nam =:Nam and e.LoaiKyKeKhaiID =:LoaiKyKeKhaiID and e.DonViID =:CongTyId and e.TrangThai<3 and e.HinhThucNopKykeKhai not in (-1,3,4)";
+                sqlStr = "from kykekhai e where e.IsDelete != 1 and e.Dot=:Dot and e.Thang =:Thang and e.Nam =:Nam and e.Loai =:LoaiKyKeKhaiID and e.CongTyId =:CongTyId and e.TrangThai<3 and e.HinhThucNopKykeKhai not in (-1,3,4)";
             else
             {
-                sqlStr = "from kykekhai e where e.IsDelete != 1  and e.Dot=:Dot  and e.Thang =:Thang and e.Nam =:Nam and e.LoaiKyKeKhaiID =:LoaiKyKeKhaiID and e.DonViID =:CongTyId and e.TrangThai=:TrangThai";
+                sqlStr = "from kykekhai e where e.IsDelete != 1  and e.Dot=:Dot  and e.Thang =:Thang and e.Nam =:Nam and e.Loai =:LoaiKyKeKhaiID and e.CongTyId =:CongTyId and e.TrangThai=:TrangThai";
             }
             using (mySession = this.NHibernateSession.SessionFactory.OpenSession())
             {
@@ -152,7 +152,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (mySession = this.NHibernateSession.SessionFactory.OpenSession())
             {
-                string sqlstr = "from kykekhai e where e.IsDelete != 1 and e.Dot=:Dot and e.Thang =:Thang and e.Nam =:Nam and e.LoaiKyKeKhaiID =:LoaiKyKeKhaiID and e.TenKyKeKhai =:Ten and e.DonViID=:DonViID";
+                string sqlstr = "from kykekhai e where e.IsDelete != 1 and e.Dot=:Dot and e.Thang =:Thang and e.Nam =:Nam and e.Loai =:LoaiKyKeKhaiID and e.Ten =:Ten and e.CongTyId=:DonViID";
                 // When idref is nonzero the record being edited is excluded, so renaming it to its
                 // own current name is not reported as a duplicate.
                 if (idref != 0)
@@ -182,7 +182,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // Deleted rows are not filtered here, and duplicates are not removed. For example,
                 // two periods in round 1 give [1, 1].
-                var sqlstr = "select  Dot from kykekhai e where  e.Nam =:Nam  and e.DonViID=:DonViID Order by Dot ASC";
+                var sqlstr = "select  Dot from kykekhai e where  e.Nam =:Nam  and e.CongTyId=:DonViID Order by Dot ASC";
                 var result = mySession.CreateQuery(sqlstr)
                                 .SetParameter<int>("Nam", int.Parse(nam.ToString()))
                                 .SetParameter<string>("DonViID", donviid);

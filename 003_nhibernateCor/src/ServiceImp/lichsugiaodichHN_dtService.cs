@@ -102,7 +102,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // Claims every row whose CongTyId is null or empty for the given company, so all
                 // unassigned history goes to whichever company calls first.
-                var list = _mySession.CreateQuery("SELECT dt FROM lichsugiaodichHN_dt as dt where ISNULL(dt.CongTyId, '') = '' ").List<lichsugiaodichHN_dt>();
+                var list = _mySession.CreateQuery("SELECT dt FROM lichsugiaodichHN_dt as dt where coalesce(dt.CongTyId, '') = '' ").List<lichsugiaodichHN_dt>();
                 if (list.Count > 0)
                 {
                     var _lichsugiaodichHN_dt = list.ToList();
@@ -141,7 +141,7 @@ namespace nhibernateCor.ServiceImp
                 {
                     // Rewrites stored absolute paths to their last three segments, e.g.
                     // C:\a\b\c\d\f.xml becomes c\d\f.xml.
-                    var list = session.CreateQuery("SELECT dt FROM lichsugiaodichHN_dt as dt where ISNULL(dt.DuongDan, '') <> '' ").List<lichsugiaodichHN_dt>();
+                    var list = session.CreateQuery("SELECT dt FROM lichsugiaodichHN_dt as dt where coalesce(dt.DuongDan, '') <> '' ").List<lichsugiaodichHN_dt>();
                     if (list.Count > 0)
                     {
                         try
@@ -193,7 +193,7 @@ namespace nhibernateCor.ServiceImp
                 string time = string.Empty;
                 try
                 {
-                    var list = session.CreateQuery("SELECT dt FROM lichsugiaodichHN_dt as dt where ISNULL(dt.SenderNotification, '') <> :senNotifacation Order by ID desc")
+                    var list = session.CreateQuery("SELECT dt FROM lichsugiaodichHN_dt as dt where coalesce(dt.SenderNotification, '') <> :senNotifacation Order by ID desc")
                         .SetParameter("senNotifacation", "")
                         .List<lichsugiaodichHN_dt>();
                     if (list.Count > 0)
@@ -308,7 +308,7 @@ namespace nhibernateCor.ServiceImp
                     {
                         try
                         {
-                            string sql = "update lichsugiaodichHN_dt set SoBienBan = :SoBienBan, DaTraLoiBHXHHN = :DaTraLoiBHXHHN, LyDoTraLoi = :LyDoTraLoi, DaTraLoiMotCua = :DaTraLoiMotCua, LyDoMotCuaTuChoi = :LyDoMotCuaTuChoi, DuongDanGiayHen = :DuongDanGiayHen where TransmessIDHN = :TransmessIDHN and DaLayDuLieuBHXH = :DaLayDuLieuBHXH";
+                            string sql = "update lichsugiaodichHN_dt set SoBienBan = :SoBienBan, TrangThaiBHXHHN = :DaTraLoiBHXHHN, LyDoBHXHHNTuChoi = :LyDoTraLoi, TrangThaiMotCua = :DaTraLoiMotCua, LyDoMotCuaTuChoi = :LyDoMotCuaTuChoi, DuongDanGiayHen = :DuongDanGiayHen where TransmessIDHN = :TransmessIDHN and DaLayDuLieuBHXH = :DaLayDuLieuBHXH";
                             // HQL over the mapped entity, so property names must match the
                             // mapping.
                             IQuery query = session.CreateQuery(sql);

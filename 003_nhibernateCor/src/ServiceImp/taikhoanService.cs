@@ -68,7 +68,7 @@ namespace nhibernateCor.ServiceImp
             {
                 if (!String.IsNullOrEmpty(username))
                 {
-                    var query = _StatelessSession.CreateQuery("from taikhoan where username =:username").SetParameter("username", username.ToString());
+                    var query = _StatelessSession.CreateQuery("from taikhoan where TaiKhoan =:username").SetParameter("username", username.ToString());
                     IList<taikhoan> iList = query.List<taikhoan>();
                     if (iList.Count > 0)
                     {
