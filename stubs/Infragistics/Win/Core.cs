@@ -299,6 +299,21 @@ namespace Infragistics.Win
         }
     }
 
+    // Drop-downs hold controls outside any form; they are disposed while the display is still open,
+    // since Mono's finalizers fail on controls left undisposed at exit.
+    internal static class ExitDisposer
+    {
+        static readonly List<IDisposable> items = new List<IDisposable>();
+
+        internal static void Add(IDisposable item)
+        {
+            if (items.Count == 0) Application.ApplicationExit += (s, e) => { foreach (var i in items.ToArray()) i.Dispose(); items.Clear(); };
+            items.Add(item);
+        }
+
+        internal static void Remove(IDisposable item) => items.Remove(item);
+    }
+
     public interface IValueList
     {
         int SelectedItemIndex { get; set; }

@@ -218,6 +218,7 @@ namespace Infragistics.Win.UltraWinEditors
             if (button.DropDown == null)
             {
                 button.DropDown = new ToolStripDropDown { Padding = Padding.Empty };
+                ExitDisposer.Add(button.DropDown);
                 var size = new Size(Math.Max(Width, button.Control.Width), button.Control.Height);
                 button.Control.Visible = true;
                 button.DropDown.Items.Add(new ToolStripControlHost(button.Control) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = size });
@@ -392,9 +393,11 @@ namespace Infragistics.Win.UltraWinEditors
         Appearance appearance;
         ButtonDisplayStyle spinButtonDisplayStyle;
 
+        DateTime committed = DateTime.Today;
+
         public UltraDateTimeEditor()
         {
-            base.Value = DateTime.Today;
+            base.Value = committed;
             Format = DateTimePickerFormat.Custom;
             ApplyFormat();
         }
@@ -438,7 +441,7 @@ namespace Infragistics.Win.UltraWinEditors
                         var d = value is DateTime dt ? dt : Convert.ToDateTime(value, FormatProvider ?? CultureInfo.CurrentCulture);
                         if (d < MinDate) d = MinDate;
                         if (d > MaxDate) d = MaxDate;
-                        base.Value = d;
+                        base.Value = committed = d;
                         isNull = false;
                     }
                     ApplyFormat();
@@ -454,7 +457,13 @@ namespace Infragistics.Win.UltraWinEditors
         {
             base.OnValueChanged(eventargs);
             if (setting) return;
-            if (ReadOnly) return;
+            if (ReadOnly)
+            {
+                setting = true;
+                try { base.Value = committed; } finally { setting = false; }
+                return;
+            }
+            committed = base.Value;
             isNull = false;
             ApplyFormat();
             ValueChanged?.Invoke(this, EventArgs.Empty);

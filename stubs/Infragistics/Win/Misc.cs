@@ -408,6 +408,7 @@ namespace Infragistics.Win.Misc
             if (dropDown == null)
             {
                 dropDown = new ToolStripDropDown { Padding = Padding.Empty, AutoClose = true };
+                ExitDisposer.Add(dropDown);
                 var size = PopupControl.Size;
                 PopupControl.Visible = true;
                 dropDown.Items.Add(new ToolStripControlHost(PopupControl) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = size });
@@ -418,7 +419,7 @@ namespace Infragistics.Win.Misc
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing) dropDown?.Dispose();
+            if (disposing && dropDown != null) { ExitDisposer.Remove(dropDown); dropDown.Dispose(); }
             base.Dispose(disposing);
         }
     }
