@@ -189,6 +189,13 @@ namespace Infragistics.Win.Misc
             set => Watch(ref hotTrackAppearance, value);
         }
 
+        // The space around the text, the same on both sides of each axis.
+        public new Size Padding
+        {
+            get => new Size(base.Padding.Left, base.Padding.Top);
+            set => base.Padding = new Padding(value.Width, value.Height, value.Width, value.Height);
+        }
+
         public DefaultableBoolean UseHotTracking { get; set; }
         public bool UseAppStyling { get; set; } = true;
         public DefaultableBoolean UseFlatMode { get; set; }
