@@ -28,7 +28,6 @@ using iTextSharp.text;
 using sdenum;
 using Ionic.Zip;
 using RestSharp;
-using RestSharp.Serializer;
 
 namespace vBHXH.FrmUserControl
 {

@@ -13,7 +13,6 @@ using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using nhibernateHlp;
 using sdenum;
-using TabOrderManager;
 using vBHXH.Base;
 using vBHXH.Frm;
 using vBHXH.Utils;

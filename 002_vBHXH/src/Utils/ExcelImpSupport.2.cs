@@ -17,8 +17,6 @@ using vBHXH.Frm.DangNhap;
 using nhibernateCor.Domain;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
-using BorderStyle = NPOI.SS.UserModel.BorderStyle;
-using HorizontalAlignment = NPOI.SS.UserModel.HorizontalAlignment;
 using NPOI.XSSF.UserModel;
 using vBHXH.Frm;
 using System.Windows.Forms;

@@ -19,7 +19,6 @@ using nhibernateCor.Domain;
 using NPOI.HSSF.UserModel;
 using NPOI.HSSF.Util;
 using NPOI.SS.UserModel;
-using BorderStyle = NPOI.SS.UserModel.BorderStyle;
 using NPOI.XSSF.UserModel;
 using NPOI.XSSF.Util;
 using PerpetuumSoft.Reporting.Export;

@@ -21,7 +21,7 @@ using IWorkbook = NPOI.SS.UserModel.IWorkbook;
 using Path = System.IO.Path;
 using Utils = vBHXH.Core.Utils;
 using vBHXH.Core.Params;
-using Column = DocumentFormat.OpenXml.Drawing.Spreadsheet.Column;
+using Column = DocumentFormat.OpenXml.Spreadsheet.Column;
 
 namespace vBHXH.Utils
 {
