@@ -20,6 +20,7 @@ using vBHXH.Utils.Validation;
 using nhibernateCor.Utils;
 using vBHXH.Forms.Common.MapColumnSelect;
 using Entities.Communicate;
+using ICSharpCode.SharpZipLib.Checksums;
 using vBHXH.Report;
 using Infragistics.Documents.Excel;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
