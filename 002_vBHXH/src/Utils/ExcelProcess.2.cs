@@ -18,7 +18,7 @@ using IRow = NPOI.SS.UserModel.IRow;
 using IWorkbook = NPOI.SS.UserModel.IWorkbook;
 using Path = System.IO.Path;
 using vBHXH.Core.Params;
-using Column = DocumentFormat.OpenXml.Drawing.Spreadsheet.Column;
+using Column = DocumentFormat.OpenXml.Spreadsheet.Column;
 
 namespace vBHXH.Utils
 {
