@@ -1,0 +1,13 @@
+namespace vBHXH.FrmUserControl
+{
+    /// <summary>An employee offered to the D01-TS list when its rows are taken from another declaration.</summary>
+    public class GetDataToD01
+    {
+        public string HovaTen { get; set; }
+        public string MaSoBHXH { get; set; }
+        public string GioiTinh { get; set; }
+        public string NgaySinh { get; set; }
+        public string PhongBan { get; set; }
+        public string ChucVu { get; set; }
+    }
+}
