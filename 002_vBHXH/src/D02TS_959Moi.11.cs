@@ -6,33 +6,19 @@ using System.Windows.Forms;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
 using vBHXH.Base;
-using vBHXH.BHXHService;
-using vBHXH.Function;
-using vBHXH.Function.BaseRep;
 using vBHXH.Properties;
 using vBHXH.Utils;
-using vKeKhaiBHXH.Function;
-using vKeKhaiBHXH.Function.BaseRep;
-using Convert = vBHXH.Utils.Convert;
 using nhibernateCor;
 using nhibernateCor.Domain;
 using Infragistics.Win.UltraWinEditors;
 using NHibernate.Exceptions;
 using NHibernate.Mapping;
 using vBHXH;
-using vBHXH.BaseFunction;
-using vBHXH.BaseReports;
-using vBHXH.Repositories;
 
 namespace vBHXH
 {
-    public class D02TS_959Moi : FunctionControlHasGrid
+    public partial class D02TS_959Moi : FunctionControlHasGrid
     {
-        /// <summary>
-        /// This resolves hs_D02TS_959_dt property names to grid column keys, so the key strings
-        /// follow the property names.
-        /// </summary>
-        PropertyDefault<hs_D02TS_959_dt> _mapName;
         #region Event Controls
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ugDanhSach_AfterCellUpdate(object sender, CellEventArgs e)

@@ -11,9 +11,6 @@ using vBHXH.Utils;
 using vBHXH.Service;
 using qualaza;
 using nhibernateCor.Domain;
-using nhibernateCor.ServiceInterface.Signature;
-using nhibernateCor.BusinessProcess;
-using nhibernateCor.ServiceInterface;
 using NHibernate.Hql.Ast.ANTLR.Tree;
 using Control = System.Windows.Forms.Control;
 using DocumentFormat.OpenXml.InkML;
@@ -21,13 +18,6 @@ namespace vBHXH
 {
     public partial class D02TS_TK01_595 : FunctionControlHasGrid
     {
-        string key = null;
-        PropertyDefault<hs_D02TS_595_dt> _mapName;
-        bool dasua = false;
-        bool daSuaToBia;
-        bool daSuaToRoi;
-        public bool ThuTuc600 = false;
-        Infragistics.Win.UltraWinEditors.UltraNumericEditor txtsotheBHYT;
         private void ugDanhSach_AfterCellUpdate(object sender, CellEventArgs e)
         {
             UltraGridRow activeRow = e.Cell.Row;

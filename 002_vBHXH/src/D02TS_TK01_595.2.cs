@@ -12,12 +12,8 @@ using vBHXH.Utils;
 
 namespace vBHXH
 {
-    public class D02TS_TK01_595 : FunctionControlHasGrid
+    public partial class D02TS_TK01_595 : FunctionControlHasGrid
     {
-        private readonly Ins_chucvuService _chucvuSrv;
-        private List<ns_chucvu> _chucVus;
-        private PropertyDefault<hs_D02TS_595_dt> _mapName;
-        public UltraGrid ugDanhSach;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void LoadChucVu()

@@ -1,11 +1,9 @@
 using Infragistics.Win;
 using nhibernateCor.Domain;
-using nhibernateDa.InsBHXHService;
-using nhibernateHlp.DataDictionary;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 
 namespace vBHXH.Base
 {

@@ -10,42 +10,33 @@ using nhibernateCor;
 using nhibernateCor.IService;
 using PerpetuumSoft.Reporting.Components;
 using PerpetuumSoft.Reporting.View;
-using sd;
 using Infragistics.Win.UltraWinEditors;
 using vBHXH.Utils;
 using System.Collections.Generic;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.Misc;
-using sd.Frm_Script;
 using vBHXH.FrmUserControl;
-using vBHXH.Report;
 using System.Globalization;
 using System.Collections.Generic;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using nhibernateCor.Domain;
 using vBHXH.Utils;
-using vBHXH.Report;
 using PerpetuumSoft.Reporting.Components;
 using sdenum;
-using nhibernateCor.Service;
 using PerpetuumSoft.Reporting.Export.Pdf;
 using PerpetuumSoft.Reporting.Export.Rtf;
 using PerpetuumSoft.Reporting.Export.Xml;
 using PerpetuumSoft.Reporting.View;
-using sd.Frm_Script;
 using DocumentFormat.OpenXml.Wordprocessing;
-using vBHXH.Caddy.Service;
 using vBHXH.FrmUserControl;
-using vBHXH.Report;
 using PerpetuumSoft.Reporting.Components;
 
 namespace vBHXH.FrmUserControl
 {
     public partial class DanhSachToKhai : UserControl
     {
-        private readonly Ihs_D03TS_msService _hs_D03TS_msSrv;
 
         #region Load bieu mau c03ts_dtk1935  (Tờ khai thay đổi)
 

@@ -6,11 +6,9 @@ using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 using OfficeOpenXml.Style;
 using OfficeOpenXml;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using vBHXH.Utils;
 using nhibernateCor.Domain;
-using nhibernateCor.Repositories;
-using sdData.Global.Domain;
 using nhibernateHlp;
 namespace vBHXH.Utils
 {

@@ -7,18 +7,17 @@ using NPOI.XSSF.UserModel;
 using NPOI.POIFS.FileSystem;
 using System.IO;
 using NPOI.SS.UserModel;
-using vBHXH.Entities;
 using System.Windows.Forms;
 using sdenum;
 using System.Data.SqlClient;
 using System.Drawing.Imaging;
 using System.Threading;
 using System.Globalization;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using vBHXH.Frm;
 namespace vBHXH.Utils
 {
-    public static class ExcelImpSupport
+    public static partial class ExcelImpSupport
     {
         #region Export excel v3
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -153,7 +152,7 @@ namespace vBHXH.Utils
                                     // inside the first cell.
                                     XSSFClientAnchor anchor = new XSSFClientAnchor(150, 0, 0, 0, row1, col1, row2, col2);
                                     // Move but don't resize
-                                    anchor.AnchorType = 2;
+                                    anchor.AnchorType = AnchorType.MoveDontResize;
                                     int pictureIdx = 0;
 
                                     byte[] pictureData = File.ReadAllBytes(pathBarcode);
@@ -297,7 +296,7 @@ namespace vBHXH.Utils
                                     // offsets, the same as in the methods beside it.
                                     XSSFClientAnchor anchor = new XSSFClientAnchor(150, 0, 0, 0, row1, col1, row2, col2);
                                     // Move but don't resize
-                                    anchor.AnchorType = 2;
+                                    anchor.AnchorType = AnchorType.MoveDontResize;
                                     int pictureIdx = 0;
 
                                     byte[] pictureData = File.ReadAllBytes(pathBarcode);
@@ -439,7 +438,7 @@ namespace vBHXH.Utils
                                     IDrawing drawing = sheet.CreateDrawingPatriarch();
                                     XSSFClientAnchor anchor = new XSSFClientAnchor(150, 0, 0, 0, row1, col1, row2, col2);
                                     // Move but don't resize
-                                    anchor.AnchorType = 2;
+                                    anchor.AnchorType = AnchorType.MoveDontResize;
                                     int pictureIdx = 0;
 
                                     byte[] pictureData = File.ReadAllBytes(pathBarcode);

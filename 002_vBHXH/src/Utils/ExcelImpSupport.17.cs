@@ -2,13 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using nhibernateCor.Domain;
-using nhibernateCor.Dao;
 using System.Windows.Forms;
 using System.Reflection;
 using System.Globalization;
 using System.Threading;
 using NHibernate;
-using sddata.Dao;
 using sdenum;
 using System.IO;
 using NPOI.XSSF.UserModel;
@@ -306,7 +304,7 @@ namespace vBHXH.Utils
                             {
                                 var drawing = sheet1.CreateDrawingPatriarch();
                                 var anchor = new XSSFClientAnchor(150, 0, 0, 0, firstCol1, firstRow1, lastCol1, lastRow1);
-                                anchor.AnchorType = 2;
+                                anchor.AnchorType = AnchorType.MoveDontResize;
                                 int pictureIdx = 0;
                                 byte[] sBarCodeContent = File.ReadAllBytes(pathBarcode);
                                 // The bytes are registered as JPEG whatever the actual file format
@@ -451,7 +449,7 @@ namespace vBHXH.Utils
                             {
                                 var drawing = sheet1.CreateDrawingPatriarch();
                                 var anchor = new XSSFClientAnchor(150, 0, 0, 0, firstCol1, firstRow1, lastCol1, lastRow1);
-                                anchor.AnchorType = 2;
+                                anchor.AnchorType = AnchorType.MoveDontResize;
                                 int pictureIdx = 0;
                                 byte[] sBarCodeContent = File.ReadAllBytes(pathBarcode);
                                 pictureIdx = keepWorkbook.AddPicture(sBarCodeContent, PictureType.JPEG);

@@ -5,8 +5,8 @@ using System.IO;
 using System.Windows.Forms;
 using vBHXH.Base;
 using vBHXH.Models.HoSoVN.C70a_IVAN;
-using vBHXH.Models.HoSoVN.DT01_IVAN;
-using vBHXH.Models.HoSoVN.DT02_IVAN;
+using static vBHXH.Models.HoSoVN.DT01_IVAN;
+using static vBHXH.Models.HoSoVN.DT02_IVAN;
 
 namespace vBHXH.Utils
 {
@@ -14,7 +14,7 @@ namespace vBHXH.Utils
    /// Builds the upload XML files. Each method writes one file and returns its full path, or null
    /// after reporting an error.
    /// </summary>
-   public static class XmlImpSupport
+   public static partial class XmlImpSupport
     {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -1,8 +1,7 @@
-namespace velraRia.FrmUserControl.QD_636
+namespace vBHXH.FrmUserControl.QD_636
 {
     using Base;
 
-    using Galaxy;
 
     using Infragistics.Excel;
     using Infragistics.Win;
@@ -26,12 +25,8 @@ namespace velraRia.FrmUserControl.QD_636
     using System.Linq;
     using System.Windows.Forms;
 
-    using velraRia.Base;
-    using velraRia.Boutins;
-    using velraRia.RapChinh;
-    using velraRia.Report;
-    using velraRia.Utils;
-    using sdbhxh;
+    using vBHXH.Base;
+    using vBHXH.Utils;
     public partial class GKSTL_636 : FunctionControlHasGrid
     {
         private PropertyDefault<hs_GKSTL_636> _mapName;
