@@ -79,7 +79,7 @@ namespace vBHXH
                 try
                 {
                     log2File.WriteLog("Lấy thông tin VNP TB65...", null);
-                    client.Process("ServiceGetData", DangNhap.TenTaiKhoan, DangNhap.MatKhau, "LoadLichSuGiaoDich", "MSGGUI300", MsgID, file, out obj);
+                    client.Process("ServiceGetData", DangNhap.TenTaiKhoan, DangNhap.MatKhau, "LoadLichSuGiaoDich", "MSGGUI300", MsgID, file, ref obj);
                     // Only a reply containing this exact UTF-8 XML declaration is parsed. Any
                     // other reply is ignored silently and no status is updated. A null first
                     // element throws and is handled by the catch below.

@@ -219,10 +219,10 @@ namespace vBHXH.Base
 
         /// <summary>
         /// Sets the same icon on all four appearance states of the tab, so the icon does not change
-        /// when the tab is hovered or selected. Only "com_tan" has an image. Any other type,
-        /// including null, clears the icon on all four states.
+        /// when the tab is hovered or selected. "com_tan" and "error_icon_24" (a tab with errors)
+        /// show the error image. Any other type, including null, clears the icon on all four states.
         /// </summary>
-        public static void SetIconOnTab(Infragistics.Win.UltraWinTabControl.UltraTabPageControl tabPageControl, string type)
+        public static void SetIconOnTab(this Infragistics.Win.UltraWinTabControl.UltraTabPageControl tabPageControl, string type)
         {
             // Reset first, so an unknown type clears the icon instead of reusing the image from
             // the previous call.
@@ -230,6 +230,7 @@ namespace vBHXH.Base
             switch (type)
             {
                 case "com_tan":
+                case "error_icon_24":
                     bmp = Resources.Untitled_21;
                     break;
                 default:

@@ -965,6 +965,7 @@ namespace vBHXH.Base
         protected virtual void ShowLoading()
         {
             _loading = new FrmLoading();
+            _loading.Cancel += _loading_Cancel;
             _loading.ShowDialog();
         }
 

@@ -387,10 +387,9 @@ namespace vBHXH.Frm
             try
             {
                 var dt = GetTable();
-                // A property count above the table's column count makes Rows.Add throw. The
-                // exception is shown, and the grid is not bound.
+                // One value per grid column: the leading properties of hoso_laodongVN, in order.
                 var props = TypeDescriptor.GetProperties(typeof(hoso_laodongVN));
-                var values = new object[props.Count];
+                var values = new object[dt.Columns.Count];
                 foreach (var item in ds)
                 {
                     // Values are taken by property index, so the property order of hoso_laodongVN

@@ -67,7 +67,7 @@ namespace vBHXH.Frm
 				byte[] msgSignature = new byte[0];
 				dangky_dichvu dangky = null;
 				ServicesClient client = FormMainXp.Client;
-				client.Process("8001", DangNhap.TenTaiKhoan, DangNhap.MatKhau, "DELDK", MauMaXoaHoSo.XOA_DANGKY_DICHVU, DangNhap.ThongTinCongTy.ID.ToString(), msgSignature, out param);
+				client.Process("8001", DangNhap.TenTaiKhoan, DangNhap.MatKhau, "DELDK", MauMaXoaHoSo.XOA_DANGKY_DICHVU, DangNhap.ThongTinCongTy.ID.ToString(), msgSignature, ref param);
 				// The reply is matched by substring. Any first value containing "-1" takes this
 				// branch, and one containing "-2" but not "-1" takes the branch below. When param
 				// is null, or neither code appears, the handler returns silently.
@@ -106,7 +106,7 @@ namespace vBHXH.Frm
 										// company's records on the service.
 										var nswx = DangNhap.ThongTinCongTy.MaDonVi + "-" + DangNhap.ThongTinCongTy.ThanhPhoId;
 										vBHXH.Utils.log2File.WriteLog("Xóa Hồ sơ ở hải hợp");
-										clients.Process("8001", DangNhap.TenTaiKhoan, DangNhap.MatKhau, "DELETE_DATA_HSLD", nswx, DangNhap.ThongTinCongTy.ID.ToString(), msgSign, out parameters);
+										clients.Process("8001", DangNhap.TenTaiKhoan, DangNhap.MatKhau, "DELETE_DATA_HSLD", nswx, DangNhap.ThongTinCongTy.ID.ToString(), msgSign, ref parameters);
 										if (parameters != null)
 										{
 											vBHXH.Utils.log2File.WriteLog("Xóa hồ sơ hải hợp thành công");

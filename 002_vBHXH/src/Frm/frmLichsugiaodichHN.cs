@@ -847,6 +847,7 @@ namespace vBHXH.Frm
         protected void ShowLoading()
         {
             _loading = new FrmLoading();
+            _loading.Cancel += _loading_Cancel;
             _loading.ShowDialog();
         }
         protected void _loading_Cancel(object sender, EventArgs e)

@@ -178,7 +178,7 @@ namespace vBHXH.Frm
                 // year and month pickers; the submission numbers for a chosen month are fetched
                 // again in LoadLanPhatSinh.
                 lstKykekhais = _kykekhaiSrv.GetAll().Where(x =>
-                        x.TaiKhoanId == vBHXH.Utils.FrmSettingSysInfor.donviHienTai?.id
+                        x.TaiKhoanId == DangNhap.TaiKhoanId
                     && x.TrangThai == "1"
                     && x.idref == Kykekhai.id).GroupBy(x => new
                     {

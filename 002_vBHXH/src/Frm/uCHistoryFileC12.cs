@@ -65,6 +65,7 @@ namespace vBHXH.Frm
         {
             // ShowDialog blocks the calling thread until KillLoading closes the form.
             this._loading = new FrmLoading();
+            _loading.Cancel += _loading_Cancel;
             _loading.ShowDialog();
         }
 

@@ -263,6 +263,7 @@ namespace vBHXH.FrmUserControl
         private void ShowLoading()
         {
             _loading = new FrmLoading();
+            _loading.Cancel += _loading_Cancel;
             _loading.ShowDialog();
         }
 

@@ -50,7 +50,7 @@ namespace vBHXH.FrmUserControl
                     return;
                 }
                 var flag = false;
-                var dicFileToKhai = new Dictionary<Guid, BaoHiemDienTuThongTinHoSoFileToKhai>();
+                var dicFileToKhai = new Dictionary<Guid, Models.FileToKhai>();
                 var dicFileSign = new Dictionary<Guid, FileSign>();
                 var dicFileOnlyXls = new Dictionary<Guid, FileSign>();
                 var t = 0;
@@ -145,8 +145,8 @@ namespace vBHXH.FrmUserControl
                                     var fileToKhai = (row.Cells[MainResource.colUgDSToKhaiLoaiThongTinDv].Value).ToString();
                                     tenFile = Path.GetFileNameWithoutExtension(Application.StartupPath + MainResource.rpPath + Application.StartupPath + MainResource.rpPath + (row.Cells[MainResource.colUgDSToKhaiTenBangToPhu].Value).ToString());
 
-                                    var fileHoSo = new BaoHiemDienTuThongTinHoSoFileToKhai();
-                                    var fileBangKe = new BaoHiemDienTuThongTinHoSoFileToKhai();
+                                    var fileHoSo = new Models.FileToKhai();
+                                    var fileBangKe = new Models.FileToKhai();
                                     // kyKeKhai is overwritten by each packed row, so the dossier
                                     // name and GetHoSoIVAN use the period of the last packed row
                                     // in the group.

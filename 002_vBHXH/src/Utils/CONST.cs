@@ -14,9 +14,11 @@ namespace vBHXH.Utils
         public static string linkXML = "http://update.example/updatesoftware/updateVersionChannelDVBHXH.aspx?t=";
         public static string ZipUpdateFile = "UpdateSoftware.rar";
         public static string UpdateFile = "capnhat.exe";
+        /// <summary>Process name of the updater, which must have ended before its package is unpacked.</summary>
+        public static string AppName = "capnhat";
         public static string startUpFile = "BHXHSign.exe";
-        public static string CaseLogin = "";
-        public static string ConfigProxy = "";
+        public static string CaseLogin = @"Config\login_config.config";
+        public static string ConfigProxy = @"Config\ConfigProxy.xml";
         public static string Sendtimeout = "";
         public static string UpdateDB = @"DB\vBHXH9.exe";
         public static string Database = @"Database\RENRATIAFullData.dll";
@@ -35,6 +37,9 @@ namespace vBHXH.Utils
 
         public static string AppSetting = "";
         public static string KeyAPI= "";
+        /// <summary>Settings of the gateway's signed tokens (off unless the file enables them).</summary>
+        public static string GatewayAuthConfig = @"Config\GatewayAuth.json";
+        public static string GatewayAuthSecret = "";
     }
 
     /// <summary>

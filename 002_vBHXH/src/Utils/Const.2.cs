@@ -39,6 +39,23 @@ namespace vBHXH.Utils
         /// </summary>
         public static string SPLIT_CONTENT_MESSAGE_CHAR = "<DLC_DLC>";
 
+        /// <summary>Gateway codes of the dossier submission (token, service, function).</summary>
+        public static string ServiceActionNew = "NOP_HOSO";
+        public static string ServiceVersion = "1.0";
+        public static string ServiceLoaiHS = "HOSO_BHXH";
+        /// <summary>Gateway token of the request that stops the e-service.</summary>
+        public static string PID_NGUNG_DOWNLOAD = "NGUNG_DICHVU";
+        /// <summary>Text the gateway's first return value holds when a call succeeded.</summary>
+        public static string CallServerSuccess = "<RETCODE>200";
+        /// <summary>Marker of an exception in the signer's error text.</summary>
+        public static string ExceptionLog = "Exception";
+        /// <summary>Part of a certificate subject that names the organisation.</summary>
+        public static string Organization = "O=";
+        public static string error_cer2 = "Chứng thư số không đúng với chứng thư đã đăng ký dịch vụ. Vui lòng chọn lại chứng thư số.";
+        public static string IE125 = "Bạn có chắc chắn muốn ngưng sử dụng dịch vụ kê khai BHXH điện tử?";
+        public static string IE170 = "Bạn có chắc chắn muốn thay đổi thông tin đăng ký dịch vụ?";
+        public static string IE185 = "Thông báo";
+
         /// <summary>
         /// Holds the id of the last declaration built by TaoGiaoDichToKhai. It is shared static
         /// state, so a later call overwrites it.

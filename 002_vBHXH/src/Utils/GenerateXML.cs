@@ -202,7 +202,7 @@ namespace vBHXH.Utils
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetHoSoIVAN(
-            List<BaoHiemDienTuThongTinHoSoFileToKhai> dsToKhai, nhibernateCor.Domain.kykekhai kykekhai, string filePath, CommonDVi _commonDvi)
+            List<Models.FileToKhai> dsToKhai, nhibernateCor.Domain.kykekhai kykekhai, string filePath, CommonDVi _commonDvi)
         {
             try
             {
@@ -262,14 +262,14 @@ namespace vBHXH.Utils
         /// null when the file does not exist.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static BaoHiemDienTuThongTinHoSoFileToKhai GetToKhaiIVAN(string filePath, string MaToKhai, LoaiToKhai loaiToKhai, string nameToKhai = "")
+        public static Models.FileToKhai GetToKhaiIVAN(string filePath, string MaToKhai, LoaiToKhai loaiToKhai, string nameToKhai = "")
         {
             if (File.Exists(filePath))
             {
                 string kieuFile = Path.GetExtension(filePath);
                 Byte[] bytes = File.ReadAllBytes(filePath);
 
-                BaoHiemDienTuThongTinHoSoFileToKhai t = new BaoHiemDienTuThongTinHoSoFileToKhai();
+                Models.FileToKhai t = new Models.FileToKhai();
 
                 // Any LoaiToKhai other than the three handled leaves MaToKhai and MoTaToKhai
                 // unset.
@@ -331,14 +331,14 @@ namespace vBHXH.Utils
         /// same description regardless of extension.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static BaoHiemDienTuThongTinHoSoFileToKhai GetToKhaiIVANPGN(string filePath, string MaToKhai, LoaiToKhai loaiToKhai, string nameToKhai = "")
+        public static Models.FileToKhai GetToKhaiIVANPGN(string filePath, string MaToKhai, LoaiToKhai loaiToKhai, string nameToKhai = "")
         {
             if (File.Exists(filePath))
             {
                 string kieuFile = Path.GetExtension(filePath);
                 Byte[] bytes = File.ReadAllBytes(filePath);
 
-                BaoHiemDienTuThongTinHoSoFileToKhai t = new BaoHiemDienTuThongTinHoSoFileToKhai();
+                Models.FileToKhai t = new Models.FileToKhai();
 
                 if (loaiToKhai == LoaiToKhai.TOKHAI)
                 {
@@ -364,13 +364,13 @@ namespace vBHXH.Utils
         /// into the description text.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static BaoHiemDienTuThongTinHoSoFileToKhai GetPGNHSIVAN(string filePath,  string loaiKeKhai, string MaToKhai, string nameToKhai = "")
+        public static Models.FileToKhai GetPGNHSIVAN(string filePath,  string loaiKeKhai, string MaToKhai, string nameToKhai = "")
         {
             if (File.Exists(filePath))
             {
                 Byte[] bytes = File.ReadAllBytes(filePath);
 
-                BaoHiemDienTuThongTinHoSoFileToKhai t = new BaoHiemDienTuThongTinHoSoFileToKhai();
+                Models.FileToKhai t = new Models.FileToKhai();
 
                 string mToKhai = CaseClass.GetMaPGNHSbyLoai(loaiKeKhai);
                 t.MaToKhai = mToKhai;
