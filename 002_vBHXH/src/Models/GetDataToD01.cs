@@ -1,4 +1,4 @@
-namespace vBHXH.FrmUserControl
+namespace vBHXH.Models
 {
     /// <summary>An employee offered to the D01-TS list when its rows are taken from another declaration.</summary>
     public class GetDataToD01
