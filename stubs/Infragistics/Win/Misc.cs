@@ -189,6 +189,13 @@ namespace Infragistics.Win.Misc
             set => Watch(ref hotTrackAppearance, value);
         }
 
+        // The space around the text, the same on both sides of each axis.
+        public new Size Padding
+        {
+            get => new Size(base.Padding.Left, base.Padding.Top);
+            set => base.Padding = new Padding(value.Width, value.Height, value.Width, value.Height);
+        }
+
         public DefaultableBoolean UseHotTracking { get; set; }
         public bool UseAppStyling { get; set; } = true;
         public DefaultableBoolean UseFlatMode { get; set; }
@@ -408,6 +415,7 @@ namespace Infragistics.Win.Misc
             if (dropDown == null)
             {
                 dropDown = new ToolStripDropDown { Padding = Padding.Empty, AutoClose = true };
+                ExitDisposer.Add(dropDown);
                 var size = PopupControl.Size;
                 PopupControl.Visible = true;
                 dropDown.Items.Add(new ToolStripControlHost(PopupControl) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = size });
@@ -418,7 +426,7 @@ namespace Infragistics.Win.Misc
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing) dropDown?.Dispose();
+            if (disposing && dropDown != null) { ExitDisposer.Remove(dropDown); dropDown.Dispose(); }
             base.Dispose(disposing);
         }
     }
