@@ -241,11 +241,15 @@ namespace Infragistics.Win
             return (bool)m.Invoke(c, new object[] { ControlStyles.SupportsTransparentBackColor });
         }
 
-        // Fills a rectangle with this appearance's back colour or gradient; false when it sets none.
-        internal bool PaintBackground(Graphics g, Rectangle r)
+        // Whether this appearance paints a back colour of its own over the whole background.
+        internal bool FillsBackground => !backColor.IsEmpty && backColorAlpha != Alpha.Transparent && backColor.A == 255;
+
+        // Paints this appearance's back colour or gradient, then its background image, in a rectangle.
+        internal void PaintBackground(Graphics g, Rectangle r)
         {
-            if (backColor.IsEmpty || backColorAlpha == Alpha.Transparent || r.Width <= 0 || r.Height <= 0) return false;
-            if (!backColor2.IsEmpty && backGradientStyle != GradientStyle.None && backGradientStyle != GradientStyle.Default)
+            if (r.Width <= 0 || r.Height <= 0) return;
+            if (!FillsBackground) { }
+            else if (!backColor2.IsEmpty && backGradientStyle != GradientStyle.None && backGradientStyle != GradientStyle.Default)
             {
                 var mode = backGradientStyle == GradientStyle.Horizontal ? System.Drawing.Drawing2D.LinearGradientMode.Horizontal
                     : backGradientStyle == GradientStyle.ForwardDiagonal ? System.Drawing.Drawing2D.LinearGradientMode.ForwardDiagonal
@@ -260,7 +264,6 @@ namespace Infragistics.Win
                     g.DrawImage(imageBackground, r.X + (r.Width - imageBackground.Width) / 2, r.Y + (r.Height - imageBackground.Height) / 2);
                 else g.DrawImage(imageBackground, r);
             }
-            return true;
         }
     }
 

@@ -80,6 +80,10 @@ namespace Infragistics.Win.Misc
             if (appearance != null && appearance.BackColorAlpha == Alpha.Transparent) back = Color.Transparent;
             target.Apply(back, fore, appearance?.FontData);
             if (appearance?.Cursor != null) Cursor = appearance.Cursor;
+            var bgFrom = state?.ImageBackground != null ? state : appearance;
+            if (BackgroundImage != bgFrom?.ImageBackground) BackgroundImage = bgFrom?.ImageBackground;
+            if (BackgroundImage != null)
+                BackgroundImageLayout = bgFrom.ImageBackgroundStyle == ImageBackgroundStyle.Centered ? ImageLayout.Center : ImageLayout.Stretch;
 
             FlatStyle = useFlatMode == DefaultableBoolean.True ? FlatStyle.Flat : FlatStyle.Standard;
             if (FlatStyle == FlatStyle.Flat)
@@ -240,6 +244,9 @@ namespace Infragistics.Win.Misc
             target.Apply(back, fore, appearance?.FontData);
             if (appearance == null) return;
             if (appearance.Cursor != null) Cursor = appearance.Cursor;
+            if (BackgroundImage != appearance.ImageBackground) BackgroundImage = appearance.ImageBackground;
+            if (BackgroundImage != null)
+                BackgroundImageLayout = appearance.ImageBackgroundStyle == ImageBackgroundStyle.Centered ? ImageLayout.Center : ImageLayout.Stretch;
             TextAlign = appearance.TextAlign(ContentAlignment.TopLeft);
             Image = appearance.ImageValue;
             if (Image != null) ImageAlign = appearance.ImageAlign(ContentAlignment.MiddleLeft);
@@ -281,8 +288,9 @@ namespace Infragistics.Win.Misc
 
         protected override void OnPaintBackground(PaintEventArgs e)
         {
-            if (owner.AppearanceOrNull == null || !owner.AppearanceOrNull.PaintBackground(e.Graphics, owner.ClientRectangle))
-                base.OnPaintBackground(e);
+            var a = owner.AppearanceOrNull;
+            if (a == null || !a.FillsBackground) base.OnPaintBackground(e);
+            a?.PaintBackground(e.Graphics, owner.ClientRectangle);
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -374,7 +382,8 @@ namespace Infragistics.Win.Misc
 
         protected override void OnPaintBackground(PaintEventArgs e)
         {
-            if (appearance == null || !appearance.PaintBackground(e.Graphics, ClientRectangle)) base.OnPaintBackground(e);
+            if (appearance == null || !appearance.FillsBackground) base.OnPaintBackground(e);
+            appearance?.PaintBackground(e.Graphics, ClientRectangle);
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -737,7 +746,8 @@ namespace Infragistics.Win.UltraWinStatusBar
 
         protected override void OnPaintBackground(PaintEventArgs e)
         {
-            if (appearance == null || !appearance.PaintBackground(e.Graphics, ClientRectangle)) base.OnPaintBackground(e);
+            if (appearance == null || !appearance.FillsBackground) base.OnPaintBackground(e);
+            appearance?.PaintBackground(e.Graphics, ClientRectangle);
         }
 
         public void BeginInit() { }
