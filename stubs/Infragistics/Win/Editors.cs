@@ -705,7 +705,7 @@ namespace Infragistics.Win.UltraWinEditors
             get => checkedIndex < items.Count ? checkedIndex : -1;
             set
             {
-                if (value < -1 || value >= items.Count) value = -1;
+                if (value < -1) value = -1;
                 if (value == checkedIndex) return;
                 checkedIndex = value;
                 for (int i = 0; i < radios.Count; i++) radios[i].Checked = i == value;
