@@ -534,54 +534,6 @@ namespace Infragistics.Win
         public virtual void BeginInit() { }
         public virtual void EndInit() { }
 
-        // Watches an appearance so that changes to it repaint the control and reach its colours and font.
-        internal void Watch(ref Appearance field, Appearance value)
-        {
-            if (field != null) field.Changed -= AppearanceChanged;
-            field = value;
-            if (field != null) field.Changed += AppearanceChanged;
-            AppearanceChanged(field, EventArgs.Empty);
-        }
-
-        protected virtual void AppearanceChanged(object sender, EventArgs e) => Invalidate();
-
-        internal static StringFormat Format(ContentAlignment a, bool wrap, bool ellipsis)
-        {
-            var f = new StringFormat();
-            int i = 0; while (((int)a >> i & 1) == 0 && i < 12) i++;
-            f.Alignment = (StringAlignment)(i % 4);
-            f.LineAlignment = (StringAlignment)(i / 4);
-            if (!wrap) f.FormatFlags |= StringFormatFlags.NoWrap;
-            if (ellipsis) f.Trimming = StringTrimming.EllipsisCharacter;
-            f.HotkeyPrefix = System.Drawing.Text.HotkeyPrefix.Show;
-            return f;
-        }
-
-        // Draws the appearance's image and the text in r, as the alignments of the appearance ask.
-        internal static void DrawContent(Graphics g, Rectangle r, string text, Font font, Color fore, Appearance app,
-            ContentAlignment defaultText, bool wrap)
-        {
-            Image img = app?.ImageValue;
-            if (img != null)
-            {
-                var ia = app.ImageAlign(string.IsNullOrEmpty(text) ? ContentAlignment.MiddleCenter : ContentAlignment.MiddleLeft);
-                var ip = Place(r, img.Size, ia);
-                g.DrawImage(img, new Rectangle(ip, img.Size));
-                if (!string.IsNullOrEmpty(text))
-                {
-                    if (ia == ContentAlignment.MiddleLeft || ia == ContentAlignment.TopLeft || ia == ContentAlignment.BottomLeft)
-                    { r.X += img.Width + 2; r.Width -= img.Width + 2; }
-                    else if (ia == ContentAlignment.MiddleRight || ia == ContentAlignment.TopRight || ia == ContentAlignment.BottomRight)
-                        r.Width -= img.Width + 2;
-                }
-            }
-            if (string.IsNullOrEmpty(text)) return;
-            var ta = app?.TextAlign(defaultText) ?? defaultText;
-            using (var f = Format(ta, wrap, app != null && app.TextTrimming == TextTrimming.EllipsisCharacter))
-            using (var b = new SolidBrush(fore))
-                g.DrawString(text, font, b, r, f);
-        }
-
         internal static Point Place(Rectangle r, Size s, ContentAlignment a)
         {
             int i = 0; while (((int)a >> i & 1) == 0 && i < 12) i++;

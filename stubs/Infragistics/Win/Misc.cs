@@ -1,5 +1,7 @@
-// Stand-in for the Infragistics WinForms control library (Infragistics.Win.Misc: buttons, label, panel, group box,
-// popup container), written for this project over System.Windows.Forms: only the types and members the program calls.
+// Stand-in for the Infragistics WinForms control library (Infragistics.Win.Misc: buttons, label, panel, group box, popup
+// container; also AppStyling, UltraWinCalcManager, FormattedLinkLabel, UltraActivityIndicator, UltraWinProgressBar,
+// UltraWinStatusBar, UltraWinToolTip, UltraWinExplorerBar), written for this project over System.Windows.Forms:
+// only the types and members the program calls.
 using System;
 using System.ComponentModel;
 using System.Drawing;
