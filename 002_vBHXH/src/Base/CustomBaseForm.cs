@@ -2,6 +2,7 @@ using SMcMaster;
 using System;
 using System.Windows.Forms;
 using vBHXH.Frm;
+using vBHXH.Utils;
 
 namespace vBHXH.Base
 {

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using sdenum;
+using vBHXH.Utils;
 
 namespace vBHXH.Frm
 {

@@ -45,7 +45,7 @@ namespace vBHXH.Utils
         }
 
         /// <summary>Writes the rows as an XML list of their entity type.</summary>
-        public static void WriteDataToXML(IList data, string pathFile)
+        public static void WriteDataToXML(IEnumerable data, string pathFile)
         {
             var itemType = ItemType(data);
             var listType = typeof(List<>).MakeGenericType(itemType);
@@ -123,14 +123,15 @@ namespace vBHXH.Utils
             }
         }
 
-        private static Type ItemType(IList data)
+        private static Type ItemType(IEnumerable data)
         {
             var listType = data.GetType();
             var generic = listType.GetInterfaces().Concat(new[] { listType })
-                .FirstOrDefault(t => t.IsGenericType && t.GetGenericTypeDefinition() == typeof(IList<>));
+                .FirstOrDefault(t => t.IsGenericType && t.GetGenericTypeDefinition() == typeof(IEnumerable<>));
             var itemType = generic != null ? generic.GetGenericArguments()[0] : typeof(object);
-            if (itemType == typeof(object) && data.Count > 0)
-                itemType = data[0].GetType();
+            var first = data.Cast<object>().FirstOrDefault();
+            if (itemType == typeof(object) && first != null)
+                itemType = first.GetType();
             // NHibernate proxies derive from the entity; the XML carries the entity itself.
             while (itemType.Assembly.IsDynamic && itemType.BaseType != null)
                 itemType = itemType.BaseType;
