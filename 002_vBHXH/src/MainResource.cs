@@ -4465,6 +4465,2753 @@ namespace vBHXH {
                 return ResourceManager.GetString("xnths", resourceCulture);
             }
         }
+        // Keys the screens use that the generated list above lacks; the switch labels among them are constants.
+        internal const string CAP = "CAP";
+        internal const string CHINH_HO = "CHINH_HO";
+        internal const string CVP = "CVP";
+        internal const string DC = "DC";
+        internal const string Extension_DOCX = ".docx";
+        internal const string Extension_HTML = ".html";
+        internal const string Extension_PDF = ".pdf";
+        internal const string Extension_XLS = ".xls";
+        internal const string Extension_XML = ".xml";
+        internal const string ND = "ND";
+        internal const string NV = "NV";
+        internal const string QT = "QT";
+        internal const int int959207 = 959207;
+        internal const int int959621 = 959621;
+        internal const int int959622 = 959622;
+        internal const int int959623 = 959623;
+        internal const int int959624 = 959624;
+        internal const int int959625 = 959625;
+        internal const int int959626 = 959626;
+        internal const int int959627 = 959627;
+        internal const string textCreateDC = "TC";
+        internal const string textCreateKH = "TM";
+        internal const string textCreateNQRTiep = "GH";
+        internal const string textCreateTNNghiKy = "KL";
+        internal const string textModify = "DC";
+        internal const string textUpdate = "CD";
+
+        internal static string BangDuLieu
+        {
+            get { return ResourceManager.GetString("BangDuLieu", resourceCulture); }
+        }
+
+        internal static string BizListDossierNonData
+        {
+            get { return ResourceManager.GetString("BizListDossierNonData", resourceCulture); }
+        }
+
+        internal static string BreakLine
+        {
+            get { return ResourceManager.GetString("BreakLine", resourceCulture); }
+        }
+
+        internal static string CapDoi_Lai
+        {
+            get { return ResourceManager.GetString("CapDoi_Lai", resourceCulture); }
+        }
+
+        internal static string ColUgDSToKhai_chon
+        {
+            get { return ResourceManager.GetString("ColUgDSToKhai_chon", resourceCulture); }
+        }
+
+        internal static string ColUgDSToKhaicbchon
+        {
+            get { return ResourceManager.GetString("ColUgDSToKhaicbchon", resourceCulture); }
+        }
+
+        internal static string CurrentCulture
+        {
+            get { return ResourceManager.GetString("CurrentCulture", resourceCulture); }
+        }
+
+        internal static string D01B_TS
+        {
+            get { return ResourceManager.GetString("D01B_TS", resourceCulture); }
+        }
+
+        internal static string D01B_TS1034
+        {
+            get { return ResourceManager.GetString("D01B_TS1034", resourceCulture); }
+        }
+
+        internal static string D01b_TS_1037
+        {
+            get { return ResourceManager.GetString("D01b_TS_1037", resourceCulture); }
+        }
+
+        internal static string DOCX
+        {
+            get { return ResourceManager.GetString("DOCX", resourceCulture); }
+        }
+
+        internal static string DataIsEmpty
+        {
+            get { return ResourceManager.GetString("DataIsEmpty", resourceCulture); }
+        }
+
+        internal static string DateformatSQL12h
+        {
+            get { return ResourceManager.GetString("DateformatSQL12h", resourceCulture); }
+        }
+
+        internal static string DonA_ID
+        {
+            get { return ResourceManager.GetString("DonA_ID", resourceCulture); }
+        }
+
+        internal static string Dona_VBDinhKem
+        {
+            get { return ResourceManager.GetString("Dona_VBDinhKem", resourceCulture); }
+        }
+
+        internal static string ERR
+        {
+            get { return ResourceManager.GetString("ERR", resourceCulture); }
+        }
+
+        internal static string ERROR_CANNOT_CONNECT_TO_SERVER
+        {
+            get { return ResourceManager.GetString("ERROR_CANNOT_CONNECT_TO_SERVER", resourceCulture); }
+        }
+
+        internal static string ERROR_CONFIG_BACK__UP
+        {
+            get { return ResourceManager.GetString("ERROR_CONFIG_BACK__UP", resourceCulture); }
+        }
+
+        internal static string ERROR_CONNECT
+        {
+            get { return ResourceManager.GetString("ERROR_CONNECT", resourceCulture); }
+        }
+
+        internal static string ERROR_DATABASE_USE
+        {
+            get { return ResourceManager.GetString("ERROR_DATABASE_USE", resourceCulture); }
+        }
+
+        internal static string ERROR_IMPORT_BANK_1
+        {
+            get { return ResourceManager.GetString("ERROR_IMPORT_BANK_1", resourceCulture); }
+        }
+
+        internal static string ERROR_IMPORT_NOT_SHOW_COLUMN
+        {
+            get { return ResourceManager.GetString("ERROR_IMPORT_NOT_SHOW_COLUMN", resourceCulture); }
+        }
+
+        internal static string ERROR_IS_NOT_HAVE_ID
+        {
+            get { return ResourceManager.GetString("ERROR_IS_NOT_HAVE_ID", resourceCulture); }
+        }
+
+        internal static string ERROR_NO_INSERT__DONVICONGVIEC
+        {
+            get { return ResourceManager.GetString("ERROR_NO_INSERT__DONVICONGVIEC", resourceCulture); }
+        }
+
+        internal static string ERROR_PASS_BACK_UP
+        {
+            get { return ResourceManager.GetString("ERROR_PASS_BACK_UP", resourceCulture); }
+        }
+
+        internal static string ERROR_SOCKET_FILE_IS_USED
+        {
+            get { return ResourceManager.GetString("ERROR_SOCKET_FILE_IS_USED", resourceCulture); }
+        }
+
+        internal static string ERROR_SQLEXPRESS_INSTANCE
+        {
+            get { return ResourceManager.GetString("ERROR_SQLEXPRESS_INSTANCE", resourceCulture); }
+        }
+
+        internal static string ERROR_SUM_TARGET
+        {
+            get { return ResourceManager.GetString("ERROR_SUM_TARGET", resourceCulture); }
+        }
+
+        internal static string ERROR_USER
+        {
+            get { return ResourceManager.GetString("ERROR_USER", resourceCulture); }
+        }
+
+        internal static string Error
+        {
+            get { return ResourceManager.GetString("Error", resourceCulture); }
+        }
+
+        internal static string Error_Tabpage
+        {
+            get { return ResourceManager.GetString("Error_Tabpage", resourceCulture); }
+        }
+
+        internal static string FalseisActive
+        {
+            get { return ResourceManager.GetString("FalseisActive", resourceCulture); }
+        }
+
+        internal static string FrmBaoCao_ChoosenFileOfCategory
+        {
+            get { return ResourceManager.GetString("FrmBaoCao_ChoosenFileOfCategory", resourceCulture); }
+        }
+
+        internal static string FrmBaoCao_FileOfCategory
+        {
+            get { return ResourceManager.GetString("FrmBaoCao_FileOfCategory", resourceCulture); }
+        }
+
+        internal static string HoSo_Path_CongThuc
+        {
+            get { return ResourceManager.GetString("HoSo_Path_CongThuc", resourceCulture); }
+        }
+
+        internal static string HoSo_Path_Report
+        {
+            get { return ResourceManager.GetString("HoSo_Path_Report", resourceCulture); }
+        }
+
+        internal static string HoSo_Path_Temp
+        {
+            get { return ResourceManager.GetString("HoSo_Path_Temp", resourceCulture); }
+        }
+
+        internal static string HoSo_Path_To_Khai
+        {
+            get { return ResourceManager.GetString("HoSo_Path_To_Khai", resourceCulture); }
+        }
+
+        internal static string IVAN_HoSo_ExcelFormatFileName
+        {
+            get { return ResourceManager.GetString("IVAN_HoSo_ExcelFormatFileName", resourceCulture); }
+        }
+
+        internal static string IVAN_HoSo_PDFFormatFileName
+        {
+            get { return ResourceManager.GetString("IVAN_HoSo_PDFFormatFileName", resourceCulture); }
+        }
+
+        internal static string IVAN_HoSo_XMLFormatFileName
+        {
+            get { return ResourceManager.GetString("IVAN_HoSo_XMLFormatFileName", resourceCulture); }
+        }
+
+        internal static string IVAN_NowFormatShortName
+        {
+            get { return ResourceManager.GetString("IVAN_NowFormatShortName", resourceCulture); }
+        }
+
+        internal static string IVAN_NowFormatShortName2
+        {
+            get { return ResourceManager.GetString("IVAN_NowFormatShortName2", resourceCulture); }
+        }
+
+        internal static string IVAN_X01_ToKhaiXMLFormatFileName
+        {
+            get { return ResourceManager.GetString("IVAN_X01_ToKhaiXMLFormatFileName", resourceCulture); }
+        }
+
+        internal static string IVAN_X02_ToKhaiXMLFormatFileName
+        {
+            get { return ResourceManager.GetString("IVAN_X02_ToKhaiXMLFormatFileName", resourceCulture); }
+        }
+
+        internal static string Infomation_Danhsach
+        {
+            get { return ResourceManager.GetString("Infomation_Danhsach", resourceCulture); }
+        }
+
+        internal static string KeyLienKet
+        {
+            get { return ResourceManager.GetString("KeyLienKet", resourceCulture); }
+        }
+
+        internal static string Liend
+        {
+            get { return ResourceManager.GetString("Liend", resourceCulture); }
+        }
+
+        internal static string Loading
+        {
+            get { return ResourceManager.GetString("Loading", resourceCulture); }
+        }
+
+        internal static string LoadingStatus
+        {
+            get { return ResourceManager.GetString("LoadingStatus", resourceCulture); }
+        }
+
+        internal static string LoadingText
+        {
+            get { return ResourceManager.GetString("LoadingText", resourceCulture); }
+        }
+
+        internal static string LoadingUpdateDSHS
+        {
+            get { return ResourceManager.GetString("LoadingUpdateDSHS", resourceCulture); }
+        }
+
+        internal static string LoaiHienThi
+        {
+            get { return ResourceManager.GetString("LoaiHienThi", resourceCulture); }
+        }
+
+        internal static string LoaiVanBan
+        {
+            get { return ResourceManager.GetString("LoaiVanBan", resourceCulture); }
+        }
+
+        internal static string M05A_TKhai
+        {
+            get { return ResourceManager.GetString("M05A_TKhai", resourceCulture); }
+        }
+
+        internal static string MaDef_Tokhai
+        {
+            get { return ResourceManager.GetString("MaDef_Tokhai", resourceCulture); }
+        }
+
+        internal static string MessageCaption
+        {
+            get { return ResourceManager.GetString("MessageCaption", resourceCulture); }
+        }
+
+        internal static string MsgCacHoSoDuocThemDaTonTai
+        {
+            get { return ResourceManager.GetString("MsgCacHoSoDuocThemDaTonTai", resourceCulture); }
+        }
+
+        internal static string MsgDangDuaHoSoHoSoNguoiSuDungLenUngDung
+        {
+            get { return ResourceManager.GetString("MsgDangDuaHoSoHoSoNguoiSuDungLenUngDung", resourceCulture); }
+        }
+
+        internal static string MsgHoSoNguoiSuDungTruocDo
+        {
+            get { return ResourceManager.GetString("MsgHoSoNguoiSuDungTruocDo", resourceCulture); }
+        }
+
+        internal static string MsgKhongCoDuLieuChuyen
+        {
+            get { return ResourceManager.GetString("MsgKhongCoDuLieuChuyen", resourceCulture); }
+        }
+
+        internal static string MsgPhongBanGiaDinhKhongXacDinh
+        {
+            get { return ResourceManager.GetString("MsgPhongBanGiaDinhKhongXacDinh", resourceCulture); }
+        }
+
+        internal static string MsgThemHoSoThanhCong
+        {
+            get { return ResourceManager.GetString("MsgThemHoSoThanhCong", resourceCulture); }
+        }
+
+        internal static string MsgThemPhongBanGiaDinh
+        {
+            get { return ResourceManager.GetString("MsgThemPhongBanGiaDinh", resourceCulture); }
+        }
+
+        internal static string PDF
+        {
+            get { return ResourceManager.GetString("PDF", resourceCulture); }
+        }
+
+        internal static string Pdf_Xml_Xls
+        {
+            get { return ResourceManager.GetString("Pdf_Xml_Xls", resourceCulture); }
+        }
+
+        internal static string PhongBanChinh
+        {
+            get { return ResourceManager.GetString("PhongBanChinh", resourceCulture); }
+        }
+
+        internal static string RO
+        {
+            get { return ResourceManager.GetString("RO", resourceCulture); }
+        }
+
+        internal static string STT
+        {
+            get { return ResourceManager.GetString("STT", resourceCulture); }
+        }
+
+        internal static string Semicolonans
+        {
+            get { return ResourceManager.GetString("Semicolonans", resourceCulture); }
+        }
+
+        internal static string SendNoThirteen
+        {
+            get { return ResourceManager.GetString("SendNoThirteen", resourceCulture); }
+        }
+
+        internal static string Send_Fail_Error
+        {
+            get { return ResourceManager.GetString("Send_Fail_Error", resourceCulture); }
+        }
+
+        internal static string SoLuong
+        {
+            get { return ResourceManager.GetString("SoLuong", resourceCulture); }
+        }
+
+        internal static string SuccessFileOutExcel
+        {
+            get { return ResourceManager.GetString("SuccessFileOutExcel", resourceCulture); }
+        }
+
+        internal static string TEXT_CAPTION
+        {
+            get { return ResourceManager.GetString("TEXT_CAPTION", resourceCulture); }
+        }
+
+        internal static string TK01_TS
+        {
+            get { return ResourceManager.GetString("TK01_TS", resourceCulture); }
+        }
+
+        internal static string TK02TS1
+        {
+            get { return ResourceManager.GetString("TK02TS1", resourceCulture); }
+        }
+
+        internal static string TK02_TS2
+        {
+            get { return ResourceManager.GetString("TK02_TS2", resourceCulture); }
+        }
+
+        internal static string TK02_TS3
+        {
+            get { return ResourceManager.GetString("TK02_TS3", resourceCulture); }
+        }
+
+        internal static string TableHeader_BenhDaiNgay_Ma
+        {
+            get { return ResourceManager.GetString("TableHeader_BenhDaiNgay_Ma", resourceCulture); }
+        }
+
+        internal static string TableHeader_BenhDaiNgay_MaICD
+        {
+            get { return ResourceManager.GetString("TableHeader_BenhDaiNgay_MaICD", resourceCulture); }
+        }
+
+        internal static string TableHeader_BenhDaiNgay_Mota
+        {
+            get { return ResourceManager.GetString("TableHeader_BenhDaiNgay_Mota", resourceCulture); }
+        }
+
+        internal static string TableHeader_GiamDinhYKhoa_Col_21
+        {
+            get { return ResourceManager.GetString("TableHeader_GiamDinhYKhoa_Col_21", resourceCulture); }
+        }
+
+        internal static string TableHeader_HSB01_Col_15
+        {
+            get { return ResourceManager.GetString("TableHeader_HSB01_Col_15", resourceCulture); }
+        }
+
+        internal static string TableHeader_HSB01_Col_16
+        {
+            get { return ResourceManager.GetString("TableHeader_HSB01_Col_16", resourceCulture); }
+        }
+
+        internal static string TableHeader_HSB01_Col_17
+        {
+            get { return ResourceManager.GetString("TableHeader_HSB01_Col_17", resourceCulture); }
+        }
+
+        internal static string TableHeader_HsbA01_Col10
+        {
+            get { return ResourceManager.GetString("TableHeader_HsbA01_Col10", resourceCulture); }
+        }
+
+        internal static string TableHeader_HsbA01_Col11
+        {
+            get { return ResourceManager.GetString("TableHeader_HsbA01_Col11", resourceCulture); }
+        }
+
+        internal static string TableHeader_HsbA01_Col12
+        {
+            get { return ResourceManager.GetString("TableHeader_HsbA01_Col12", resourceCulture); }
+        }
+
+        internal static string TableHeader_ns_hosonhansu_cccdCol13
+        {
+            get { return ResourceManager.GetString("TableHeader_ns_hosonhansu_cccdCol13", resourceCulture); }
+        }
+
+        internal static string TableIDRef
+        {
+            get { return ResourceManager.GetString("TableIDRef", resourceCulture); }
+        }
+
+        internal static string TableName
+        {
+            get { return ResourceManager.GetString("TableName", resourceCulture); }
+        }
+
+        internal static string TemplateHSK02SK1
+        {
+            get { return ResourceManager.GetString("TemplateHSK02SK1", resourceCulture); }
+        }
+
+        internal static string TextCaption
+        {
+            get { return ResourceManager.GetString("TextCaption", resourceCulture); }
+        }
+
+        internal static string TheastLoading_HSG
+        {
+            get { return ResourceManager.GetString("TheastLoading_HSG", resourceCulture); }
+        }
+
+        internal static string Thread_Loading_Message
+        {
+            get { return ResourceManager.GetString("Thread_Loading_Message", resourceCulture); }
+        }
+
+        internal static string Thread_Loading_Message_Export
+        {
+            get { return ResourceManager.GetString("Thread_Loading_Message_Export", resourceCulture); }
+        }
+
+        internal static string TitleFileOutExcel
+        {
+            get { return ResourceManager.GetString("TitleFileOutExcel", resourceCulture); }
+        }
+
+        internal static string TitleGridOutExcel
+        {
+            get { return ResourceManager.GetString("TitleGridOutExcel", resourceCulture); }
+        }
+
+        internal static string TokhaiXMLTagNameSign
+        {
+            get { return ResourceManager.GetString("TokhaiXMLTagNameSign", resourceCulture); }
+        }
+
+        internal static string TrangThaiChon
+        {
+            get { return ResourceManager.GetString("TrangThaiChon", resourceCulture); }
+        }
+
+        internal static string TrueInEntry
+        {
+            get { return ResourceManager.GetString("TrueInEntry", resourceCulture); }
+        }
+
+        internal static string TrueisActive
+        {
+            get { return ResourceManager.GetString("TrueisActive", resourceCulture); }
+        }
+
+        internal static string Txt602Luuy
+        {
+            get { return ResourceManager.GetString("Txt602Luuy", resourceCulture); }
+        }
+
+        internal static string Txt602ThoiHanXuLy
+        {
+            get { return ResourceManager.GetString("Txt602ThoiHanXuLy", resourceCulture); }
+        }
+
+        internal static string ValidateData
+        {
+            get { return ResourceManager.GetString("ValidateData", resourceCulture); }
+        }
+
+        internal static string _D01TS_595_XMLref
+        {
+            get { return ResourceManager.GetString("_D01TS_595_XMLref", resourceCulture); }
+        }
+
+        internal static string _D03_595_XML_TK1_CMuc
+        {
+            get { return ResourceManager.GetString("_D03_595_XML_TK1_CMuc", resourceCulture); }
+        }
+
+        internal static string _DNHDKCB_Xml_3968
+        {
+            get { return ResourceManager.GetString("_DNHDKCB_Xml_3968", resourceCulture); }
+        }
+
+        internal static string _TK01TS_595_XML_CMuc
+        {
+            get { return ResourceManager.GetString("_TK01TS_595_XML_CMuc", resourceCulture); }
+        }
+
+        internal static string _TK01TS_595_XML_CMucRef
+        {
+            get { return ResourceManager.GetString("_TK01TS_595_XML_CMucRef", resourceCulture); }
+        }
+
+        internal static string _TK01TS_595_XML_DNG
+        {
+            get { return ResourceManager.GetString("_TK01TS_595_XML_DNG", resourceCulture); }
+        }
+
+        internal static string _TK01TS_595_XML_QLy
+        {
+            get { return ResourceManager.GetString("_TK01TS_595_XML_QLy", resourceCulture); }
+        }
+
+        internal static string _TK01TS_595_XML_TCo
+        {
+            get { return ResourceManager.GetString("_TK01TS_595_XML_TCo", resourceCulture); }
+        }
+
+        internal static string _TK03TS_595_XML
+        {
+            get { return ResourceManager.GetString("_TK03TS_595_XML", resourceCulture); }
+        }
+
+        internal static string _hoso_M01_HSB_xml
+        {
+            get { return ResourceManager.GetString("_hoso_M01_HSB_xml", resourceCulture); }
+        }
+
+        internal static string _mau56A_HSB
+        {
+            get { return ResourceManager.GetString("_mau56A_HSB", resourceCulture); }
+        }
+
+        internal static string btnGhiTTs
+        {
+            get { return ResourceManager.GetString("btnGhiTTs", resourceCulture); }
+        }
+
+        internal static string btnLaiTen
+        {
+            get { return ResourceManager.GetString("btnLaiTen", resourceCulture); }
+        }
+
+        internal static string btnRefresh
+        {
+            get { return ResourceManager.GetString("btnRefresh", resourceCulture); }
+        }
+
+        internal static string btnThoats
+        {
+            get { return ResourceManager.GetString("btnThoats", resourceCulture); }
+        }
+
+        internal static string canhan
+        {
+            get { return ResourceManager.GetString("canhan", resourceCulture); }
+        }
+
+        internal static string colMa
+        {
+            get { return ResourceManager.GetString("colMa", resourceCulture); }
+        }
+
+        internal static string colTen
+        {
+            get { return ResourceManager.GetString("colTen", resourceCulture); }
+        }
+
+        internal static string colTenBPTT
+        {
+            get { return ResourceManager.GetString("colTenBPTT", resourceCulture); }
+        }
+
+        internal static string colTenChoBHXH
+        {
+            get { return ResourceManager.GetString("colTenChoBHXH", resourceCulture); }
+        }
+
+        internal static string colTenChoBHXH2
+        {
+            get { return ResourceManager.GetString("colTenChoBHXH2", resourceCulture); }
+        }
+
+        internal static string colTenChoBHXH3
+        {
+            get { return ResourceManager.GetString("colTenChoBHXH3", resourceCulture); }
+        }
+
+        internal static string colTenChoBHXHTT
+        {
+            get { return ResourceManager.GetString("colTenChoBHXHTT", resourceCulture); }
+        }
+
+        internal static string colTenDanToc
+        {
+            get { return ResourceManager.GetString("colTenDanToc", resourceCulture); }
+        }
+
+        internal static string colTenDieuKienLV
+        {
+            get { return ResourceManager.GetString("colTenDieuKienLV", resourceCulture); }
+        }
+
+        internal static string colTenHTSinh
+        {
+            get { return ResourceManager.GetString("colTenHTSinh", resourceCulture); }
+        }
+
+        internal static string colTenHuong
+        {
+            get { return ResourceManager.GetString("colTenHuong", resourceCulture); }
+        }
+
+        internal static string colTenHuyen
+        {
+            get { return ResourceManager.GetString("colTenHuyen", resourceCulture); }
+        }
+
+        internal static string colTenLoaiGiayTo
+        {
+            get { return ResourceManager.GetString("colTenLoaiGiayTo", resourceCulture); }
+        }
+
+        internal static string colTenMangThaiHo
+        {
+            get { return ResourceManager.GetString("colTenMangThaiHo", resourceCulture); }
+        }
+
+        internal static string colTenMoiQuanHe
+        {
+            get { return ResourceManager.GetString("colTenMoiQuanHe", resourceCulture); }
+        }
+
+        internal static string colTenMucHuong
+        {
+            get { return ResourceManager.GetString("colTenMucHuong", resourceCulture); }
+        }
+
+        internal static string colTenMucHuong2
+        {
+            get { return ResourceManager.GetString("colTenMucHuong2", resourceCulture); }
+        }
+
+        internal static string colTenPhuongAn
+        {
+            get { return ResourceManager.GetString("colTenPhuongAn", resourceCulture); }
+        }
+
+        internal static string colTenQuocGia
+        {
+            get { return ResourceManager.GetString("colTenQuocGia", resourceCulture); }
+        }
+
+        internal static string colTenTinh
+        {
+            get { return ResourceManager.GetString("colTenTinh", resourceCulture); }
+        }
+
+        internal static string colTenTuyenBenhVien
+        {
+            get { return ResourceManager.GetString("colTenTuyenBenhVien", resourceCulture); }
+        }
+
+        internal static string colTenXa
+        {
+            get { return ResourceManager.GetString("colTenXa", resourceCulture); }
+        }
+
+        internal static string colUgDSToKhaiDinhKemID
+        {
+            get { return ResourceManager.GetString("colUgDSToKhaiDinhKemID", resourceCulture); }
+        }
+
+        internal static string colUgDSToKhaiIDBaoHiemDienTu
+        {
+            get { return ResourceManager.GetString("colUgDSToKhaiIDBaoHiemDienTu", resourceCulture); }
+        }
+
+        internal static string colUgDSToKhaiIDTKyKeKhai
+        {
+            get { return ResourceManager.GetString("colUgDSToKhaiIDTKyKeKhai", resourceCulture); }
+        }
+
+        internal static string colUgDSToKhaiID_Ref
+        {
+            get { return ResourceManager.GetString("colUgDSToKhaiID_Ref", resourceCulture); }
+        }
+
+        internal static string colUgDSToKhaiLoaiThongTinDv
+        {
+            get { return ResourceManager.GetString("colUgDSToKhaiLoaiThongTinDv", resourceCulture); }
+        }
+
+        internal static string colUgDSToKhaiMaToKhai
+        {
+            get { return ResourceManager.GetString("colUgDSToKhaiMaToKhai", resourceCulture); }
+        }
+
+        internal static string colUgDSToKhaiNgayLap
+        {
+            get { return ResourceManager.GetString("colUgDSToKhaiNgayLap", resourceCulture); }
+        }
+
+        internal static string colUgDSToKhaiTenBangToPhu
+        {
+            get { return ResourceManager.GetString("colUgDSToKhaiTenBangToPhu", resourceCulture); }
+        }
+
+        internal static string colUgDSToKhaiTenToKhai
+        {
+            get { return ResourceManager.GetString("colUgDSToKhaiTenToKhai", resourceCulture); }
+        }
+
+        internal static string colUgDSToKhaiThangNam
+        {
+            get { return ResourceManager.GetString("colUgDSToKhaiThangNam", resourceCulture); }
+        }
+
+        internal static string colUgDSToKhai_GUID
+        {
+            get { return ResourceManager.GetString("colUgDSToKhai_GUID", resourceCulture); }
+        }
+
+        internal static string constKeysChotBHXH
+        {
+            get { return ResourceManager.GetString("constKeysChotBHXH", resourceCulture); }
+        }
+
+        internal static string crpttailieudaotao
+        {
+            get { return ResourceManager.GetString("crpttailieudaotao", resourceCulture); }
+        }
+
+        internal static string currentDate
+        {
+            get { return ResourceManager.GetString("currentDate", resourceCulture); }
+        }
+
+        internal static string defaultValue
+        {
+            get { return ResourceManager.GetString("defaultValue", resourceCulture); }
+        }
+
+        internal static string defaultnguoitao
+        {
+            get { return ResourceManager.GetString("defaultnguoitao", resourceCulture); }
+        }
+
+        internal static string errcode
+        {
+            get { return ResourceManager.GetString("errcode", resourceCulture); }
+        }
+
+        internal static string fastFont
+        {
+            get { return ResourceManager.GetString("fastFont", resourceCulture); }
+        }
+
+        internal static string file_name
+        {
+            get { return ResourceManager.GetString("file_name", resourceCulture); }
+        }
+
+        internal static string filexmldelete
+        {
+            get { return ResourceManager.GetString("filexmldelete", resourceCulture); }
+        }
+
+        internal static string filexmldeleteD02
+        {
+            get { return ResourceManager.GetString("filexmldeleteD02", resourceCulture); }
+        }
+
+        internal static string filexmldeleteD03
+        {
+            get { return ResourceManager.GetString("filexmldeleteD03", resourceCulture); }
+        }
+
+        internal static string filexmldeleteD05
+        {
+            get { return ResourceManager.GetString("filexmldeleteD05", resourceCulture); }
+        }
+
+        internal static string hoso_166_M01
+        {
+            get { return ResourceManager.GetString("hoso_166_M01", resourceCulture); }
+        }
+
+        internal static string hoso_166_M01_Xuat
+        {
+            get { return ResourceManager.GetString("hoso_166_M01_Xuat", resourceCulture); }
+        }
+
+        internal static string hoso_207_HSG_16
+        {
+            get { return ResourceManager.GetString("hoso_207_HSG_16", resourceCulture); }
+        }
+
+        internal static string hoso_3968_M05A
+        {
+            get { return ResourceManager.GetString("hoso_3968_M05A", resourceCulture); }
+        }
+
+        internal static string hoso_3968_M05A_Xuat
+        {
+            get { return ResourceManager.GetString("hoso_3968_M05A_Xuat", resourceCulture); }
+        }
+
+        internal static string hoso_503_HSG_09A_HD
+        {
+            get { return ResourceManager.GetString("hoso_503_HSG_09A_HD", resourceCulture); }
+        }
+
+        internal static string hoso_503_HSG_09A_Xuat
+        {
+            get { return ResourceManager.GetString("hoso_503_HSG_09A_Xuat", resourceCulture); }
+        }
+
+        internal static string hoso_623_HSG_01
+        {
+            get { return ResourceManager.GetString("hoso_623_HSG_01", resourceCulture); }
+        }
+
+        internal static string hoso_636_C70A_HD
+        {
+            get { return ResourceManager.GetString("hoso_636_C70A_HD", resourceCulture); }
+        }
+
+        internal static string hoso_636_C70A_HD_Xuat
+        {
+            get { return ResourceManager.GetString("hoso_636_C70A_HD_Xuat", resourceCulture); }
+        }
+
+        internal static string hoso_636_DT01
+        {
+            get { return ResourceManager.GetString("hoso_636_DT01", resourceCulture); }
+        }
+
+        internal static string hoso_636_DT01_Xuat
+        {
+            get { return ResourceManager.GetString("hoso_636_DT01_Xuat", resourceCulture); }
+        }
+
+        internal static string hoso_636_DT02
+        {
+            get { return ResourceManager.GetString("hoso_636_DT02", resourceCulture); }
+        }
+
+        internal static string hoso_636_DT02_Xuat
+        {
+            get { return ResourceManager.GetString("hoso_636_DT02_Xuat", resourceCulture); }
+        }
+
+        internal static string hoso_636_DT03
+        {
+            get { return ResourceManager.GetString("hoso_636_DT03", resourceCulture); }
+        }
+
+        internal static string hoso_636_DT03_Xuat
+        {
+            get { return ResourceManager.GetString("hoso_636_DT03_Xuat", resourceCulture); }
+        }
+
+        internal static string hoso_636_DT04
+        {
+            get { return ResourceManager.GetString("hoso_636_DT04", resourceCulture); }
+        }
+
+        internal static string hoso_636_DT04_Xuat
+        {
+            get { return ResourceManager.GetString("hoso_636_DT04_Xuat", resourceCulture); }
+        }
+
+        internal static string hoso_636_DT05
+        {
+            get { return ResourceManager.GetString("hoso_636_DT05", resourceCulture); }
+        }
+
+        internal static string hoso_636_DT05_Xuat
+        {
+            get { return ResourceManager.GetString("hoso_636_DT05_Xuat", resourceCulture); }
+        }
+
+        internal static string hoso_636_DT06
+        {
+            get { return ResourceManager.GetString("hoso_636_DT06", resourceCulture); }
+        }
+
+        internal static string hoso_636_DT06_Xuat
+        {
+            get { return ResourceManager.GetString("hoso_636_DT06_Xuat", resourceCulture); }
+        }
+
+        internal static string hoso_636_DT07
+        {
+            get { return ResourceManager.GetString("hoso_636_DT07", resourceCulture); }
+        }
+
+        internal static string hoso_636_DT07_Xuat
+        {
+            get { return ResourceManager.GetString("hoso_636_DT07_Xuat", resourceCulture); }
+        }
+
+        internal static string hoso_636_DT08
+        {
+            get { return ResourceManager.GetString("hoso_636_DT08", resourceCulture); }
+        }
+
+        internal static string hoso_636_DT08_Xuat
+        {
+            get { return ResourceManager.GetString("hoso_636_DT08_Xuat", resourceCulture); }
+        }
+
+        internal static string hoso_636_DT09
+        {
+            get { return ResourceManager.GetString("hoso_636_DT09", resourceCulture); }
+        }
+
+        internal static string hoso_636_DT09_Xuat
+        {
+            get { return ResourceManager.GetString("hoso_636_DT09_Xuat", resourceCulture); }
+        }
+
+        internal static string hoso_636_DT10
+        {
+            get { return ResourceManager.GetString("hoso_636_DT10", resourceCulture); }
+        }
+
+        internal static string hoso_636_DT10_Xuat
+        {
+            get { return ResourceManager.GetString("hoso_636_DT10_Xuat", resourceCulture); }
+        }
+
+        internal static string hoso_636_DT11
+        {
+            get { return ResourceManager.GetString("hoso_636_DT11", resourceCulture); }
+        }
+
+        internal static string hoso_898_HSG_19
+        {
+            get { return ResourceManager.GetString("hoso_898_HSG_19", resourceCulture); }
+        }
+
+        internal static string hoso_d01ts595
+        {
+            get { return ResourceManager.GetString("hoso_d01ts595", resourceCulture); }
+        }
+
+        internal static string hoso_d01ts_bangker_ref
+        {
+            get { return ResourceManager.GetString("hoso_d01ts_bangker_ref", resourceCulture); }
+        }
+
+        internal static string hoso_d02ts595
+        {
+            get { return ResourceManager.GetString("hoso_d02ts595", resourceCulture); }
+        }
+
+        internal static string hoso_d02ts_tk01595
+        {
+            get { return ResourceManager.GetString("hoso_d02ts_tk01595", resourceCulture); }
+        }
+
+        internal static string hoso_d03ts
+        {
+            get { return ResourceManager.GetString("hoso_d03ts", resourceCulture); }
+        }
+
+        internal static string hoso_d03ts595_tk01ts
+        {
+            get { return ResourceManager.GetString("hoso_d03ts595_tk01ts", resourceCulture); }
+        }
+
+        internal static string hoso_d05ts_ref
+        {
+            get { return ResourceManager.GetString("hoso_d05ts_ref", resourceCulture); }
+        }
+
+        internal static string hoso_d05ts_tk01ts
+        {
+            get { return ResourceManager.GetString("hoso_d05ts_tk01ts", resourceCulture); }
+        }
+
+        internal static string hoso_da_DNHDKCB
+        {
+            get { return ResourceManager.GetString("hoso_da_DNHDKCB", resourceCulture); }
+        }
+
+        internal static string hoso_da_DNHDKCB_Xuat
+        {
+            get { return ResourceManager.GetString("hoso_da_DNHDKCB_Xuat", resourceCulture); }
+        }
+
+        internal static string hoso_hsg_01A_DSNS
+        {
+            get { return ResourceManager.GetString("hoso_hsg_01A_DSNS", resourceCulture); }
+        }
+
+        internal static string hoso_hsg_01A_DSNS_XML
+        {
+            get { return ResourceManager.GetString("hoso_hsg_01A_DSNS_XML", resourceCulture); }
+        }
+
+        internal static string hoso_tk01ts
+        {
+            get { return ResourceManager.GetString("hoso_tk01ts", resourceCulture); }
+        }
+
+        internal static string hoso_tk01ts595
+        {
+            get { return ResourceManager.GetString("hoso_tk01ts595", resourceCulture); }
+        }
+
+        internal static string hoso_tk03ts595
+        {
+            get { return ResourceManager.GetString("hoso_tk03ts595", resourceCulture); }
+        }
+
+        internal static string hoso_tk03ts_d03595
+        {
+            get { return ResourceManager.GetString("hoso_tk03ts_d03595", resourceCulture); }
+        }
+
+        internal static string hs_id
+        {
+            get { return ResourceManager.GetString("hs_id", resourceCulture); }
+        }
+
+        internal static string hsg_02a_export
+        {
+            get { return ResourceManager.GetString("hsg_02a_export", resourceCulture); }
+        }
+
+        internal static string hsg_1
+        {
+            get { return ResourceManager.GetString("hsg_1", resourceCulture); }
+        }
+
+        internal static string httpImageError
+        {
+            get { return ResourceManager.GetString("httpImageError", resourceCulture); }
+        }
+
+        internal static string id_lienket
+        {
+            get { return ResourceManager.GetString("id_lienket", resourceCulture); }
+        }
+
+        internal static string intHSBanGiay
+        {
+            get { return ResourceManager.GetString("intHSBanGiay", resourceCulture); }
+        }
+
+        internal static string item_252png
+        {
+            get { return ResourceManager.GetString("item_252png", resourceCulture); }
+        }
+
+        internal static string lbdm01bts
+        {
+            get { return ResourceManager.GetString("lbdm01bts", resourceCulture); }
+        }
+
+        internal static string lbdm01ts
+        {
+            get { return ResourceManager.GetString("lbdm01ts", resourceCulture); }
+        }
+
+        internal static string m_LuuLai1
+        {
+            get { return ResourceManager.GetString("m_LuuLai1", resourceCulture); }
+        }
+
+        internal static string m_LuuLai2
+        {
+            get { return ResourceManager.GetString("m_LuuLai2", resourceCulture); }
+        }
+
+        internal static string m_LuuLaiSuccess
+        {
+            get { return ResourceManager.GetString("m_LuuLaiSuccess", resourceCulture); }
+        }
+
+        internal static string msDulieusaikhonghople
+        {
+            get { return ResourceManager.GetString("msDulieusaikhonghople", resourceCulture); }
+        }
+
+        internal static string msgBanNhapHetDuLieu
+        {
+            get { return ResourceManager.GetString("msgBanNhapHetDuLieu", resourceCulture); }
+        }
+
+        internal static string msgCapnhatthanhcong
+        {
+            get { return ResourceManager.GetString("msgCapnhatthanhcong", resourceCulture); }
+        }
+
+        internal static string msgCaptionError
+        {
+            get { return ResourceManager.GetString("msgCaptionError", resourceCulture); }
+        }
+
+        internal static string msgCheckThemmoi
+        {
+            get { return ResourceManager.GetString("msgCheckThemmoi", resourceCulture); }
+        }
+
+        internal static string msgChuacotokhai
+        {
+            get { return ResourceManager.GetString("msgChuacotokhai", resourceCulture); }
+        }
+
+        internal static string msgDVKhongduocNhoHon3
+        {
+            get { return ResourceManager.GetString("msgDVKhongduocNhoHon3", resourceCulture); }
+        }
+
+        internal static string msgDangCapNhatDuLieu
+        {
+            get { return ResourceManager.GetString("msgDangCapNhatDuLieu", resourceCulture); }
+        }
+
+        internal static string msgDanhSachLoi
+        {
+            get { return ResourceManager.GetString("msgDanhSachLoi", resourceCulture); }
+        }
+
+        internal static string msgEditAll
+        {
+            get { return ResourceManager.GetString("msgEditAll", resourceCulture); }
+        }
+
+        internal static string msgErrorCheckValHoSo
+        {
+            get { return ResourceManager.GetString("msgErrorCheckValHoSo", resourceCulture); }
+        }
+
+        internal static string msgErrorDanhSach
+        {
+            get { return ResourceManager.GetString("msgErrorDanhSach", resourceCulture); }
+        }
+
+        internal static string msgErrorDsHoSo
+        {
+            get { return ResourceManager.GetString("msgErrorDsHoSo", resourceCulture); }
+        }
+
+        internal static string msgErrorFormatNgay
+        {
+            get { return ResourceManager.GetString("msgErrorFormatNgay", resourceCulture); }
+        }
+
+        internal static string msgErrorGhi1
+        {
+            get { return ResourceManager.GetString("msgErrorGhi1", resourceCulture); }
+        }
+
+        internal static string msgErrorGhiSoLieu
+        {
+            get { return ResourceManager.GetString("msgErrorGhiSoLieu", resourceCulture); }
+        }
+
+        internal static string msgErrorGhi_DanhsachTS
+        {
+            get { return ResourceManager.GetString("msgErrorGhi_DanhsachTS", resourceCulture); }
+        }
+
+        internal static string msgErrorGhi_KhaiTS
+        {
+            get { return ResourceManager.GetString("msgErrorGhi_KhaiTS", resourceCulture); }
+        }
+
+        internal static string msgErrorGhi_QD595
+        {
+            get { return ResourceManager.GetString("msgErrorGhi_QD595", resourceCulture); }
+        }
+
+        internal static string msgErrorThoughojsvien
+        {
+            get { return ResourceManager.GetString("msgErrorThoughojsvien", resourceCulture); }
+        }
+
+        internal static string msgError_D02TSChungThuc
+        {
+            get { return ResourceManager.GetString("msgError_D02TSChungThuc", resourceCulture); }
+        }
+
+        internal static string msgError_Text
+        {
+            get { return ResourceManager.GetString("msgError_Text", resourceCulture); }
+        }
+
+        internal static string msgInformation_Text
+        {
+            get { return ResourceManager.GetString("msgInformation_Text", resourceCulture); }
+        }
+
+        internal static string msgKhongDuocBoTrongvsBST
+        {
+            get { return ResourceManager.GetString("msgKhongDuocBoTrongvsBST", resourceCulture); }
+        }
+
+        internal static string msgKiemTraThongTin
+        {
+            get { return ResourceManager.GetString("msgKiemTraThongTin", resourceCulture); }
+        }
+
+        internal static string msgLoading
+        {
+            get { return ResourceManager.GetString("msgLoading", resourceCulture); }
+        }
+
+        internal static string msgLoadingPatient
+        {
+            get { return ResourceManager.GetString("msgLoadingPatient", resourceCulture); }
+        }
+
+        internal static string msgLuuerror
+        {
+            get { return ResourceManager.GetString("msgLuuerror", resourceCulture); }
+        }
+
+        internal static string msgNoRowsInResult
+        {
+            get { return ResourceManager.GetString("msgNoRowsInResult", resourceCulture); }
+        }
+
+        internal static string msgSuaDVC
+        {
+            get { return ResourceManager.GetString("msgSuaDVC", resourceCulture); }
+        }
+
+        internal static string msgThreadLoadingMsg
+        {
+            get { return ResourceManager.GetString("msgThreadLoadingMsg", resourceCulture); }
+        }
+
+        internal static string msgTruongBatBuocNhap
+        {
+            get { return ResourceManager.GetString("msgTruongBatBuocNhap", resourceCulture); }
+        }
+
+        internal static string msg_DanhSachHoSo
+        {
+            get { return ResourceManager.GetString("msg_DanhSachHoSo", resourceCulture); }
+        }
+
+        internal static string msg_them_thanhcong
+        {
+            get { return ResourceManager.GetString("msg_them_thanhcong", resourceCulture); }
+        }
+
+        internal static string msgcheckgh
+        {
+            get { return ResourceManager.GetString("msgcheckgh", resourceCulture); }
+        }
+
+        internal static string msgchuanhaptennoidung
+        {
+            get { return ResourceManager.GetString("msgchuanhaptennoidung", resourceCulture); }
+        }
+
+        internal static string msgtontai
+        {
+            get { return ResourceManager.GetString("msgtontai", resourceCulture); }
+        }
+
+        internal static string nullInt32
+        {
+            get { return ResourceManager.GetString("nullInt32", resourceCulture); }
+        }
+
+        internal static string nullObject
+        {
+            get { return ResourceManager.GetString("nullObject", resourceCulture); }
+        }
+
+        internal static string realCCCD
+        {
+            get { return ResourceManager.GetString("realCCCD", resourceCulture); }
+        }
+
+        internal static string realCMND
+        {
+            get { return ResourceManager.GetString("realCMND", resourceCulture); }
+        }
+
+        internal static string realGKS
+        {
+            get { return ResourceManager.GetString("realGKS", resourceCulture); }
+        }
+
+        internal static string realHC
+        {
+            get { return ResourceManager.GetString("realHC", resourceCulture); }
+        }
+
+        internal static string realKhac
+        {
+            get { return ResourceManager.GetString("realKhac", resourceCulture); }
+        }
+
+        internal static string rpPath
+        {
+            get { return ResourceManager.GetString("rpPath", resourceCulture); }
+        }
+
+        internal static string savedSuccessfull1
+        {
+            get { return ResourceManager.GetString("savedSuccessfull1", resourceCulture); }
+        }
+
+        internal static string stbinhluunv
+        {
+            get { return ResourceManager.GetString("stbinhluunv", resourceCulture); }
+        }
+
+        internal static string stt
+        {
+            get { return ResourceManager.GetString("stt", resourceCulture); }
+        }
+
+        internal static string ten
+        {
+            get { return ResourceManager.GetString("ten", resourceCulture); }
+        }
+
+        internal static string tenfileDaoTaoDonBHXH
+        {
+            get { return ResourceManager.GetString("tenfileDaoTaoDonBHXH", resourceCulture); }
+        }
+
+        internal static string textError
+        {
+            get { return ResourceManager.GetString("textError", resourceCulture); }
+        }
+
+        internal static string textInformation
+        {
+            get { return ResourceManager.GetString("textInformation", resourceCulture); }
+        }
+
+        internal static string textKetNoiDuLieu
+        {
+            get { return ResourceManager.GetString("textKetNoiDuLieu", resourceCulture); }
+        }
+
+        internal static string textLoadingMess
+        {
+            get { return ResourceManager.GetString("textLoadingMess", resourceCulture); }
+        }
+
+        internal static string textOk
+        {
+            get { return ResourceManager.GetString("textOk", resourceCulture); }
+        }
+
+        internal static string thongTinHoSo
+        {
+            get { return ResourceManager.GetString("thongTinHoSo", resourceCulture); }
+        }
+
+        internal static string thongkedanhsachnhansutanggiam
+        {
+            get { return ResourceManager.GetString("thongkedanhsachnhansutanggiam", resourceCulture); }
+        }
+
+        internal static string threadwaiting
+        {
+            get { return ResourceManager.GetString("threadwaiting", resourceCulture); }
+        }
+
+        internal static string thumucxmldk599
+        {
+            get { return ResourceManager.GetString("thumucxmldk599", resourceCulture); }
+        }
+
+        internal static string thumucxmlxh599
+        {
+            get { return ResourceManager.GetString("thumucxmlxh599", resourceCulture); }
+        }
+
+        internal static string titleErro
+        {
+            get { return ResourceManager.GetString("titleErro", resourceCulture); }
+        }
+
+        internal static string titleInformation
+        {
+            get { return ResourceManager.GetString("titleInformation", resourceCulture); }
+        }
+
+        internal static string titleWarn
+        {
+            get { return ResourceManager.GetString("titleWarn", resourceCulture); }
+        }
+
+        internal static string tittleSTT
+        {
+            get { return ResourceManager.GetString("tittleSTT", resourceCulture); }
+        }
+
+        internal static string tk02ts_error
+        {
+            get { return ResourceManager.GetString("tk02ts_error", resourceCulture); }
+        }
+
+        internal static string tochuc
+        {
+            get { return ResourceManager.GetString("tochuc", resourceCulture); }
+        }
+
+        internal static string tokhai
+        {
+            get { return ResourceManager.GetString("tokhai", resourceCulture); }
+        }
+
+        internal static string tokhai_d01ts_595
+        {
+            get { return ResourceManager.GetString("tokhai_d01ts_595", resourceCulture); }
+        }
+
+        internal static string tokhai_khacnam
+        {
+            get { return ResourceManager.GetString("tokhai_khacnam", resourceCulture); }
+        }
+
+        internal static string tokhai_thang
+        {
+            get { return ResourceManager.GetString("tokhai_thang", resourceCulture); }
+        }
+
+        internal static string tsdttnghiepdt
+        {
+            get { return ResourceManager.GetString("tsdttnghiepdt", resourceCulture); }
+        }
+
+        internal static string tsdttnm
+        {
+            get { return ResourceManager.GetString("tsdttnm", resourceCulture); }
+        }
+
+        internal static string tsdtxht
+        {
+            get { return ResourceManager.GetString("tsdtxht", resourceCulture); }
+        }
+
+        internal static string ttLoading
+        {
+            get { return ResourceManager.GetString("ttLoading", resourceCulture); }
+        }
+
+        internal static string txCapLaiTheBhytViTri
+        {
+            get { return ResourceManager.GetString("txCapLaiTheBhytViTri", resourceCulture); }
+        }
+
+        internal static string txt103LuuY
+        {
+            get { return ResourceManager.GetString("txt103LuuY", resourceCulture); }
+        }
+
+        internal static string txt106CapLaiTheBhyt
+        {
+            get { return ResourceManager.GetString("txt106CapLaiTheBhyt", resourceCulture); }
+        }
+
+        internal static string txt2011ngayxuly
+        {
+            get { return ResourceManager.GetString("txt2011ngayxuly", resourceCulture); }
+        }
+
+        internal static string txt202NgayBatDauThamGia
+        {
+            get { return ResourceManager.GetString("txt202NgayBatDauThamGia", resourceCulture); }
+        }
+
+        internal static string txt202ThamGiaBhxhtn
+        {
+            get { return ResourceManager.GetString("txt202ThamGiaBhxhtn", resourceCulture); }
+        }
+
+        internal static string txt202ThoitGianGiaiQuyetLuuY
+        {
+            get { return ResourceManager.GetString("txt202ThoitGianGiaiQuyetLuuY", resourceCulture); }
+        }
+
+        internal static string txt202UyQuyenDongBHYTSVHSSV
+        {
+            get { return ResourceManager.GetString("txt202UyQuyenDongBHYTSVHSSV", resourceCulture); }
+        }
+
+        internal static string txt202_C66HD
+        {
+            get { return ResourceManager.GetString("txt202_C66HD", resourceCulture); }
+        }
+
+        internal static string txt202_D03TS_TNM
+        {
+            get { return ResourceManager.GetString("txt202_D03TS_TNM", resourceCulture); }
+        }
+
+        internal static string txt202_TK01TS
+        {
+            get { return ResourceManager.GetString("txt202_TK01TS", resourceCulture); }
+        }
+
+        internal static string txt203BHYTChuaXuLy
+        {
+            get { return ResourceManager.GetString("txt203BHYTChuaXuLy", resourceCulture); }
+        }
+
+        internal static string txt203Bhxh
+        {
+            get { return ResourceManager.GetString("txt203Bhxh", resourceCulture); }
+        }
+
+        internal static string txt203Bhyt
+        {
+            get { return ResourceManager.GetString("txt203Bhyt", resourceCulture); }
+        }
+
+        internal static string txt260B03
+        {
+            get { return ResourceManager.GetString("txt260B03", resourceCulture); }
+        }
+
+        internal static string txt301CapBhtn
+        {
+            get { return ResourceManager.GetString("txt301CapBhtn", resourceCulture); }
+        }
+
+        internal static string txt301LuuY
+        {
+            get { return ResourceManager.GetString("txt301LuuY", resourceCulture); }
+        }
+
+        internal static string txt301ThamGiaBhxhtn
+        {
+            get { return ResourceManager.GetString("txt301ThamGiaBhxhtn", resourceCulture); }
+        }
+
+        internal static string txt301ThoitGianGiaiQuyetLuuY
+        {
+            get { return ResourceManager.GetString("txt301ThoitGianGiaiQuyetLuuY", resourceCulture); }
+        }
+
+        internal static string txt302LuuY
+        {
+            get { return ResourceManager.GetString("txt302LuuY", resourceCulture); }
+        }
+
+        internal static string txt303DieuChinhBHYT
+        {
+            get { return ResourceManager.GetString("txt303DieuChinhBHYT", resourceCulture); }
+        }
+
+        internal static string txt303ThoiHanGiaiQuyet
+        {
+            get { return ResourceManager.GetString("txt303ThoiHanGiaiQuyet", resourceCulture); }
+        }
+
+        internal static string txt304DieuChinhThongTinTH
+        {
+            get { return ResourceManager.GetString("txt304DieuChinhThongTinTH", resourceCulture); }
+        }
+
+        internal static string txt304LuuY
+        {
+            get { return ResourceManager.GetString("txt304LuuY", resourceCulture); }
+        }
+
+        internal static string txt304ThongTinThoitGianGiaiQuyet
+        {
+            get { return ResourceManager.GetString("txt304ThongTinThoitGianGiaiQuyet", resourceCulture); }
+        }
+
+        internal static string txt305DieuChinhThongTinTHChuyenCq
+        {
+            get { return ResourceManager.GetString("txt305DieuChinhThongTinTHChuyenCq", resourceCulture); }
+        }
+
+        internal static string txt305LuuY
+        {
+            get { return ResourceManager.GetString("txt305LuuY", resourceCulture); }
+        }
+
+        internal static string txt305NgayApDung
+        {
+            get { return ResourceManager.GetString("txt305NgayApDung", resourceCulture); }
+        }
+
+        internal static string txt305ThongTinThoitGianGiaiQuyet
+        {
+            get { return ResourceManager.GetString("txt305ThongTinThoitGianGiaiQuyet", resourceCulture); }
+        }
+
+        internal static string txt306KhaiBaoBhychHstg
+        {
+            get { return ResourceManager.GetString("txt306KhaiBaoBhychHstg", resourceCulture); }
+        }
+
+        internal static string txt306LuuY
+        {
+            get { return ResourceManager.GetString("txt306LuuY", resourceCulture); }
+        }
+
+        internal static string txt307DieuChinhDanhMuc
+        {
+            get { return ResourceManager.GetString("txt307DieuChinhDanhMuc", resourceCulture); }
+        }
+
+        internal static string txt307ThongTinThoitGianGiaiQuyet
+        {
+            get { return ResourceManager.GetString("txt307ThongTinThoitGianGiaiQuyet", resourceCulture); }
+        }
+
+        internal static string txt308DieuChinhNgoaiGioiHanTG
+        {
+            get { return ResourceManager.GetString("txt308DieuChinhNgoaiGioiHanTG", resourceCulture); }
+        }
+
+        internal static string txt308DieuChinhSoBHXH
+        {
+            get { return ResourceManager.GetString("txt308DieuChinhSoBHXH", resourceCulture); }
+        }
+
+        internal static string txt308LyDoDieuChinh
+        {
+            get { return ResourceManager.GetString("txt308LyDoDieuChinh", resourceCulture); }
+        }
+
+        internal static string txt308ThoitGianGiaiQuyetLuuY
+        {
+            get { return ResourceManager.GetString("txt308ThoitGianGiaiQuyetLuuY", resourceCulture); }
+        }
+
+        internal static string txt309DieuChinhNgoaiTht
+        {
+            get { return ResourceManager.GetString("txt309DieuChinhNgoaiTht", resourceCulture); }
+        }
+
+        internal static string txt309LoaiHoSoKhac
+        {
+            get { return ResourceManager.GetString("txt309LoaiHoSoKhac", resourceCulture); }
+        }
+
+        internal static string txt309ThoitGianGiaiQuyetLuuY
+        {
+            get { return ResourceManager.GetString("txt309ThoitGianGiaiQuyetLuuY", resourceCulture); }
+        }
+
+        internal static string txt310KhongDuocCapTheBhyt
+        {
+            get { return ResourceManager.GetString("txt310KhongDuocCapTheBhyt", resourceCulture); }
+        }
+
+        internal static string txt311CopyBienBanGiamDinh
+        {
+            get { return ResourceManager.GetString("txt311CopyBienBanGiamDinh", resourceCulture); }
+        }
+
+        internal static string txt311ThoitGianGiaiQuyetLuuY
+        {
+            get { return ResourceManager.GetString("txt311ThoitGianGiaiQuyetLuuY", resourceCulture); }
+        }
+
+        internal static string txt312DiChuyenNguon
+        {
+            get { return ResourceManager.GetString("txt312DiChuyenNguon", resourceCulture); }
+        }
+
+        internal static string txt312LuuY
+        {
+            get { return ResourceManager.GetString("txt312LuuY", resourceCulture); }
+        }
+
+        internal static string txt312UyQuyen
+        {
+            get { return ResourceManager.GetString("txt312UyQuyen", resourceCulture); }
+        }
+
+        internal static string txt313DieuChinhTinTangGiam
+        {
+            get { return ResourceManager.GetString("txt313DieuChinhTinTangGiam", resourceCulture); }
+        }
+
+        internal static string txt313LuuY
+        {
+            get { return ResourceManager.GetString("txt313LuuY", resourceCulture); }
+        }
+
+        internal static string txt313ThoitGianGiaiQuyetLuuY
+        {
+            get { return ResourceManager.GetString("txt313ThoitGianGiaiQuyetLuuY", resourceCulture); }
+        }
+
+        internal static string txt314DieuChinhTtNguoiLaoDong
+        {
+            get { return ResourceManager.GetString("txt314DieuChinhTtNguoiLaoDong", resourceCulture); }
+        }
+
+        internal static string txt314LuuY
+        {
+            get { return ResourceManager.GetString("txt314LuuY", resourceCulture); }
+        }
+
+        internal static string txt314ThoitGianGiaiQuyetLuuY
+        {
+            get { return ResourceManager.GetString("txt314ThoitGianGiaiQuyetLuuY", resourceCulture); }
+        }
+
+        internal static string txt315LuuY
+        {
+            get { return ResourceManager.GetString("txt315LuuY", resourceCulture); }
+        }
+
+        internal static string txt316KhaiBaoBhychHstg_KhongTheBhxh
+        {
+            get { return ResourceManager.GetString("txt316KhaiBaoBhychHstg_KhongTheBhxh", resourceCulture); }
+        }
+
+        internal static string txt316LuuY
+        {
+            get { return ResourceManager.GetString("txt316LuuY", resourceCulture); }
+        }
+
+        internal static string txt316ThoiGianGiaiQuyetLuuY
+        {
+            get { return ResourceManager.GetString("txt316ThoiGianGiaiQuyetLuuY", resourceCulture); }
+        }
+
+        internal static string txt317DieuChinhTheoQd595
+        {
+            get { return ResourceManager.GetString("txt317DieuChinhTheoQd595", resourceCulture); }
+        }
+
+        internal static string txt317Luuay
+        {
+            get { return ResourceManager.GetString("txt317Luuay", resourceCulture); }
+        }
+
+        internal static string txt321KhaiBaoNguoiHuongHstc
+        {
+            get { return ResourceManager.GetString("txt321KhaiBaoNguoiHuongHstc", resourceCulture); }
+        }
+
+        internal static string txt321LuuY
+        {
+            get { return ResourceManager.GetString("txt321LuuY", resourceCulture); }
+        }
+
+        internal static string txt321ThoitGianGiaiQuyetLuuY
+        {
+            get { return ResourceManager.GetString("txt321ThoitGianGiaiQuyetLuuY", resourceCulture); }
+        }
+
+        internal static string txt333KhongPhatHanhPhieuBhyt
+        {
+            get { return ResourceManager.GetString("txt333KhongPhatHanhPhieuBhyt", resourceCulture); }
+        }
+
+        internal static string txt400UyQuyenTruNoiSinh
+        {
+            get { return ResourceManager.GetString("txt400UyQuyenTruNoiSinh", resourceCulture); }
+        }
+
+        internal static string txt401CaNhan
+        {
+            get { return ResourceManager.GetString("txt401CaNhan", resourceCulture); }
+        }
+
+        internal static string txt401LuuY
+        {
+            get { return ResourceManager.GetString("txt401LuuY", resourceCulture); }
+        }
+
+        internal static string txt401Uyquyen
+        {
+            get { return ResourceManager.GetString("txt401Uyquyen", resourceCulture); }
+        }
+
+        internal static string txt402CoQuan
+        {
+            get { return ResourceManager.GetString("txt402CoQuan", resourceCulture); }
+        }
+
+        internal static string txt402LuuY
+        {
+            get { return ResourceManager.GetString("txt402LuuY", resourceCulture); }
+        }
+
+        internal static string txt402NgayApDung
+        {
+            get { return ResourceManager.GetString("txt402NgayApDung", resourceCulture); }
+        }
+
+        internal static string txt403DieuChinh
+        {
+            get { return ResourceManager.GetString("txt403DieuChinh", resourceCulture); }
+        }
+
+        internal static string txt404UyQuyenTruCSYT
+        {
+            get { return ResourceManager.GetString("txt404UyQuyenTruCSYT", resourceCulture); }
+        }
+
+        internal static string txt500DoiTuongHuongCdom
+        {
+            get { return ResourceManager.GetString("txt500DoiTuongHuongCdom", resourceCulture); }
+        }
+
+        internal static string txt500Luuy
+        {
+            get { return ResourceManager.GetString("txt500Luuy", resourceCulture); }
+        }
+
+        internal static string txt500ThoiHanXuLy
+        {
+            get { return ResourceManager.GetString("txt500ThoiHanXuLy", resourceCulture); }
+        }
+
+        internal static string txt505ThongTinThoitGianGiaiQuyet
+        {
+            get { return ResourceManager.GetString("txt505ThongTinThoitGianGiaiQuyet", resourceCulture); }
+        }
+
+        internal static string txt506DieuChinhChedom
+        {
+            get { return ResourceManager.GetString("txt506DieuChinhChedom", resourceCulture); }
+        }
+
+        internal static string txt507KhamChuaBenhTra
+        {
+            get { return ResourceManager.GetString("txt507KhamChuaBenhTra", resourceCulture); }
+        }
+
+        internal static string txt507LuuyGiaiQuyetCdom
+        {
+            get { return ResourceManager.GetString("txt507LuuyGiaiQuyetCdom", resourceCulture); }
+        }
+
+        internal static string txt52HTV595
+        {
+            get { return ResourceManager.GetString("txt52HTV595", resourceCulture); }
+        }
+
+        internal static string txt53bc595
+        {
+            get { return ResourceManager.GetString("txt53bc595", resourceCulture); }
+        }
+
+        internal static string txt601LuuYGqtc
+        {
+            get { return ResourceManager.GetString("txt601LuuYGqtc", resourceCulture); }
+        }
+
+        internal static string txt601QuyetDinhTroCap
+        {
+            get { return ResourceManager.GetString("txt601QuyetDinhTroCap", resourceCulture); }
+        }
+
+        internal static string txt602GiayGoiTienTroCap
+        {
+            get { return ResourceManager.GetString("txt602GiayGoiTienTroCap", resourceCulture); }
+        }
+
+        internal static string txt604DeNghiTttc
+        {
+            get { return ResourceManager.GetString("txt604DeNghiTttc", resourceCulture); }
+        }
+
+        internal static string txt605DeNghi
+        {
+            get { return ResourceManager.GetString("txt605DeNghi", resourceCulture); }
+        }
+
+        internal static string txt605Quyetdinh
+        {
+            get { return ResourceManager.GetString("txt605Quyetdinh", resourceCulture); }
+        }
+
+        internal static string txt606Luuy
+        {
+            get { return ResourceManager.GetString("txt606Luuy", resourceCulture); }
+        }
+
+        internal static string txt606Luuy1
+        {
+            get { return ResourceManager.GetString("txt606Luuy1", resourceCulture); }
+        }
+
+        internal static string txt606Luuy2
+        {
+            get { return ResourceManager.GetString("txt606Luuy2", resourceCulture); }
+        }
+
+        internal static string txt606Luuy3
+        {
+            get { return ResourceManager.GetString("txt606Luuy3", resourceCulture); }
+        }
+
+        internal static string txt606Luuy4
+        {
+            get { return ResourceManager.GetString("txt606Luuy4", resourceCulture); }
+        }
+
+        internal static string txt606tttc11Ngay
+        {
+            get { return ResourceManager.GetString("txt606tttc11Ngay", resourceCulture); }
+        }
+
+        internal static string txt607DeNghi
+        {
+            get { return ResourceManager.GetString("txt607DeNghi", resourceCulture); }
+        }
+
+        internal static string txt607Luuy
+        {
+            get { return ResourceManager.GetString("txt607Luuy", resourceCulture); }
+        }
+
+        internal static string txt607Luuy1
+        {
+            get { return ResourceManager.GetString("txt607Luuy1", resourceCulture); }
+        }
+
+        internal static string txt607Luuy2
+        {
+            get { return ResourceManager.GetString("txt607Luuy2", resourceCulture); }
+        }
+
+        internal static string txt607Luuy3
+        {
+            get { return ResourceManager.GetString("txt607Luuy3", resourceCulture); }
+        }
+
+        internal static string txt607Luuy4
+        {
+            get { return ResourceManager.GetString("txt607Luuy4", resourceCulture); }
+        }
+
+        internal static string txt607PhieuCung
+        {
+            get { return ResourceManager.GetString("txt607PhieuCung", resourceCulture); }
+        }
+
+        internal static string txt608GiayChungNhan
+        {
+            get { return ResourceManager.GetString("txt608GiayChungNhan", resourceCulture); }
+        }
+
+        internal static string txt608Luuy
+        {
+            get { return ResourceManager.GetString("txt608Luuy", resourceCulture); }
+        }
+
+        internal static string txt609GiayChungNhanChuyen
+        {
+            get { return ResourceManager.GetString("txt609GiayChungNhanChuyen", resourceCulture); }
+        }
+
+        internal static string txt609Luuy
+        {
+            get { return ResourceManager.GetString("txt609Luuy", resourceCulture); }
+        }
+
+        internal static string txt609ThoiHanXuLy
+        {
+            get { return ResourceManager.GetString("txt609ThoiHanXuLy", resourceCulture); }
+        }
+
+        internal static string txt610GiayChuyenTien
+        {
+            get { return ResourceManager.GetString("txt610GiayChuyenTien", resourceCulture); }
+        }
+
+        internal static string txt610Luuy
+        {
+            get { return ResourceManager.GetString("txt610Luuy", resourceCulture); }
+        }
+
+        internal static string txt610ThoiHanXuLy
+        {
+            get { return ResourceManager.GetString("txt610ThoiHanXuLy", resourceCulture); }
+        }
+
+        internal static string txt612DeNghiChuyenTienTc
+        {
+            get { return ResourceManager.GetString("txt612DeNghiChuyenTienTc", resourceCulture); }
+        }
+
+        internal static string txt614GiayNghiHuongTc
+        {
+            get { return ResourceManager.GetString("txt614GiayNghiHuongTc", resourceCulture); }
+        }
+
+        internal static string txt614Luuy
+        {
+            get { return ResourceManager.GetString("txt614Luuy", resourceCulture); }
+        }
+
+        internal static string txt614ThoiHanXuLy
+        {
+            get { return ResourceManager.GetString("txt614ThoiHanXuLy", resourceCulture); }
+        }
+
+        internal static string txt615CongNhanHuongTc
+        {
+            get { return ResourceManager.GetString("txt615CongNhanHuongTc", resourceCulture); }
+        }
+
+        internal static string txt615Luuy
+        {
+            get { return ResourceManager.GetString("txt615Luuy", resourceCulture); }
+        }
+
+        internal static string txt616GiayNghiHoTroTc
+        {
+            get { return ResourceManager.GetString("txt616GiayNghiHoTroTc", resourceCulture); }
+        }
+
+        internal static string txt616Luuy
+        {
+            get { return ResourceManager.GetString("txt616Luuy", resourceCulture); }
+        }
+
+        internal static string txt616ThoiHanXuLy
+        {
+            get { return ResourceManager.GetString("txt616ThoiHanXuLy", resourceCulture); }
+        }
+
+        internal static string txt617GiayXnnhTroCapTinhTrang
+        {
+            get { return ResourceManager.GetString("txt617GiayXnnhTroCapTinhTrang", resourceCulture); }
+        }
+
+        internal static string txt617Luuy
+        {
+            get { return ResourceManager.GetString("txt617Luuy", resourceCulture); }
+        }
+
+        internal static string txt618HoTroThaiSanNghiHoc
+        {
+            get { return ResourceManager.GetString("txt618HoTroThaiSanNghiHoc", resourceCulture); }
+        }
+
+        internal static string txt619TroCapThaiSanDoi
+        {
+            get { return ResourceManager.GetString("txt619TroCapThaiSanDoi", resourceCulture); }
+        }
+
+        internal static string txt620KhaiBaoThaiSanSdlao
+        {
+            get { return ResourceManager.GetString("txt620KhaiBaoThaiSanSdlao", resourceCulture); }
+        }
+
+        internal static string txt620Luuy
+        {
+            get { return ResourceManager.GetString("txt620Luuy", resourceCulture); }
+        }
+
+        internal static string txt621Luuy
+        {
+            get { return ResourceManager.GetString("txt621Luuy", resourceCulture); }
+        }
+
+        internal static string txt621ThoiHanXuLy
+        {
+            get { return ResourceManager.GetString("txt621ThoiHanXuLy", resourceCulture); }
+        }
+
+        internal static string txt621XacNhanThaisanTheoHs
+        {
+            get { return ResourceManager.GetString("txt621XacNhanThaisanTheoHs", resourceCulture); }
+        }
+
+        internal static string txt622DecuNuocNgoai
+        {
+            get { return ResourceManager.GetString("txt622DecuNuocNgoai", resourceCulture); }
+        }
+
+        internal static string txt622GiayXacNhanThaiSan
+        {
+            get { return ResourceManager.GetString("txt622GiayXacNhanThaiSan", resourceCulture); }
+        }
+
+        internal static string txt622Luuy
+        {
+            get { return ResourceManager.GetString("txt622Luuy", resourceCulture); }
+        }
+
+        internal static string txt623GiayRutBhxhLd
+        {
+            get { return ResourceManager.GetString("txt623GiayRutBhxhLd", resourceCulture); }
+        }
+
+        internal static string txt623Luu
+        {
+            get { return ResourceManager.GetString("txt623Luu", resourceCulture); }
+        }
+
+        internal static string txt624DeNghiRutBhxhLd
+        {
+            get { return ResourceManager.GetString("txt624DeNghiRutBhxhLd", resourceCulture); }
+        }
+
+        internal static string txt624Luu
+        {
+            get { return ResourceManager.GetString("txt624Luu", resourceCulture); }
+        }
+
+        internal static string txt94
+        {
+            get { return ResourceManager.GetString("txt94", resourceCulture); }
+        }
+
+        internal static string txt95
+        {
+            get { return ResourceManager.GetString("txt95", resourceCulture); }
+        }
+
+        internal static string txt96
+        {
+            get { return ResourceManager.GetString("txt96", resourceCulture); }
+        }
+
+        internal static string txtBangDuLieuLoi
+        {
+            get { return ResourceManager.GetString("txtBangDuLieuLoi", resourceCulture); }
+        }
+
+        internal static string txtBaoHiemBaoHiemYTQuanSuCoQuan
+        {
+            get { return ResourceManager.GetString("txtBaoHiemBaoHiemYTQuanSuCoQuan", resourceCulture); }
+        }
+
+        internal static string txtCT2
+        {
+            get { return ResourceManager.GetString("txtCT2", resourceCulture); }
+        }
+
+        internal static string txtCapDungCM
+        {
+            get { return ResourceManager.GetString("txtCapDungCM", resourceCulture); }
+        }
+
+        internal static string txtCapLaiTheBhyt
+        {
+            get { return ResourceManager.GetString("txtCapLaiTheBhyt", resourceCulture); }
+        }
+
+        internal static string txtCapLaiTheBhytMat
+        {
+            get { return ResourceManager.GetString("txtCapLaiTheBhytMat", resourceCulture); }
+        }
+
+        internal static string txtCdttt1Luuy
+        {
+            get { return ResourceManager.GetString("txtCdttt1Luuy", resourceCulture); }
+        }
+
+        internal static string txtCdttt2Luuy
+        {
+            get { return ResourceManager.GetString("txtCdttt2Luuy", resourceCulture); }
+        }
+
+        internal static string txtCdttt3Luuy
+        {
+            get { return ResourceManager.GetString("txtCdttt3Luuy", resourceCulture); }
+        }
+
+        internal static string txtD03TS_DC
+        {
+            get { return ResourceManager.GetString("txtD03TS_DC", resourceCulture); }
+        }
+
+        internal static string txtD03TS_DTK_EXCEL
+        {
+            get { return ResourceManager.GetString("txtD03TS_DTK_EXCEL", resourceCulture); }
+        }
+
+        internal static string txtD03TS_HS_EXCEL
+        {
+            get { return ResourceManager.GetString("txtD03TS_HS_EXCEL", resourceCulture); }
+        }
+
+        internal static string txtD1_595
+        {
+            get { return ResourceManager.GetString("txtD1_595", resourceCulture); }
+        }
+
+        internal static string txtDNHDKCB3986HSB
+        {
+            get { return ResourceManager.GetString("txtDNHDKCB3986HSB", resourceCulture); }
+        }
+
+        internal static string txtDangXuLy
+        {
+            get { return ResourceManager.GetString("txtDangXuLy", resourceCulture); }
+        }
+
+        internal static string txtDefaultText
+        {
+            get { return ResourceManager.GetString("txtDefaultText", resourceCulture); }
+        }
+
+        internal static string txtDieuChinhTuNgay
+        {
+            get { return ResourceManager.GetString("txtDieuChinhTuNgay", resourceCulture); }
+        }
+
+        internal static string txtExcel
+        {
+            get { return ResourceManager.GetString("txtExcel", resourceCulture); }
+        }
+
+        internal static string txtException2
+        {
+            get { return ResourceManager.GetString("txtException2", resourceCulture); }
+        }
+
+        internal static string txtF8ghi_va_sua_F8
+        {
+            get { return ResourceManager.GetString("txtF8ghi_va_sua_F8", resourceCulture); }
+        }
+
+        internal static string txtFalseShort
+        {
+            get { return ResourceManager.GetString("txtFalseShort", resourceCulture); }
+        }
+
+        internal static string txtFileData
+        {
+            get { return ResourceManager.GetString("txtFileData", resourceCulture); }
+        }
+
+        internal static string txtFileExcel
+        {
+            get { return ResourceManager.GetString("txtFileExcel", resourceCulture); }
+        }
+
+        internal static string txtFilterExcelxlsx
+        {
+            get { return ResourceManager.GetString("txtFilterExcelxlsx", resourceCulture); }
+        }
+
+        internal static string txtGTNam
+        {
+            get { return ResourceManager.GetString("txtGTNam", resourceCulture); }
+        }
+
+        internal static string txtHoSo
+        {
+            get { return ResourceManager.GetString("txtHoSo", resourceCulture); }
+        }
+
+        internal static string txtHoSoChung
+        {
+            get { return ResourceManager.GetString("txtHoSoChung", resourceCulture); }
+        }
+
+        internal static string txtHoaSonBoSungGhiDieuChinh
+        {
+            get { return ResourceManager.GetString("txtHoaSonBoSungGhiDieuChinh", resourceCulture); }
+        }
+
+        internal static string txtHsD01Ts
+        {
+            get { return ResourceManager.GetString("txtHsD01Ts", resourceCulture); }
+        }
+
+        internal static string txtIDLienket
+        {
+            get { return ResourceManager.GetString("txtIDLienket", resourceCulture); }
+        }
+
+        internal static string txtIHeSobigoc2nam
+        {
+            get { return ResourceManager.GetString("txtIHeSobigoc2nam", resourceCulture); }
+        }
+
+        internal static string txtId
+        {
+            get { return ResourceManager.GetString("txtId", resourceCulture); }
+        }
+
+        internal static string txtIdRefSave
+        {
+            get { return ResourceManager.GetString("txtIdRefSave", resourceCulture); }
+        }
+
+        internal static string txtItemNewAttachFile
+        {
+            get { return ResourceManager.GetString("txtItemNewAttachFile", resourceCulture); }
+        }
+
+        internal static string txtKhaiBaoBhyt
+        {
+            get { return ResourceManager.GetString("txtKhaiBaoBhyt", resourceCulture); }
+        }
+
+        internal static string txtLabel
+        {
+            get { return ResourceManager.GetString("txtLabel", resourceCulture); }
+        }
+
+        internal static string txtLabel2
+        {
+            get { return ResourceManager.GetString("txtLabel2", resourceCulture); }
+        }
+
+        internal static string txtLoaiBoSungDieuChinh
+        {
+            get { return ResourceManager.GetString("txtLoaiBoSungDieuChinh", resourceCulture); }
+        }
+
+        internal static string txtNgayBatDauThamGiaBHYT
+        {
+            get { return ResourceManager.GetString("txtNgayBatDauThamGiaBHYT", resourceCulture); }
+        }
+
+        internal static string txtNgayPhatSinhChayTheCu
+        {
+            get { return ResourceManager.GetString("txtNgayPhatSinhChayTheCu", resourceCulture); }
+        }
+
+        internal static string txtNgayThangNamBoSung
+        {
+            get { return ResourceManager.GetString("txtNgayThangNamBoSung", resourceCulture); }
+        }
+
+        internal static string txtNgayThangNamNopPGN
+        {
+            get { return ResourceManager.GetString("txtNgayThangNamNopPGN", resourceCulture); }
+        }
+
+        internal static string txtNgaydeNghiCoQuanBHXH
+        {
+            get { return ResourceManager.GetString("txtNgaydeNghiCoQuanBHXH", resourceCulture); }
+        }
+
+        internal static string txtNgaydeNghiCoQuanBHYT
+        {
+            get { return ResourceManager.GetString("txtNgaydeNghiCoQuanBHYT", resourceCulture); }
+        }
+
+        internal static string txtNgaydeNghiO
+        {
+            get { return ResourceManager.GetString("txtNgaydeNghiO", resourceCulture); }
+        }
+
+        internal static string txtNguoiSDLD
+        {
+            get { return ResourceManager.GetString("txtNguoiSDLD", resourceCulture); }
+        }
+
+        internal static string txtNguoiTao
+        {
+            get { return ResourceManager.GetString("txtNguoiTao", resourceCulture); }
+        }
+
+        internal static string txtPanel
+        {
+            get { return ResourceManager.GetString("txtPanel", resourceCulture); }
+        }
+
+        internal static string txtPanelHD
+        {
+            get { return ResourceManager.GetString("txtPanelHD", resourceCulture); }
+        }
+
+        internal static string txtPgnBhytQsCqLuuY
+        {
+            get { return ResourceManager.GetString("txtPgnBhytQsCqLuuY", resourceCulture); }
+        }
+
+        internal static string txtPleaseWaiting
+        {
+            get { return ResourceManager.GetString("txtPleaseWaiting", resourceCulture); }
+        }
+
+        internal static string txtProduct
+        {
+            get { return ResourceManager.GetString("txtProduct", resourceCulture); }
+        }
+
+        internal static string txtQuestionCaption
+        {
+            get { return ResourceManager.GetString("txtQuestionCaption", resourceCulture); }
+        }
+
+        internal static string txtReport
+        {
+            get { return ResourceManager.GetString("txtReport", resourceCulture); }
+        }
+
+        internal static string txtSauNgayKyQuyet
+        {
+            get { return ResourceManager.GetString("txtSauNgayKyQuyet", resourceCulture); }
+        }
+
+        internal static string txtSauNgayXuLy
+        {
+            get { return ResourceManager.GetString("txtSauNgayXuLy", resourceCulture); }
+        }
+
+        internal static string txtSauThoiHanXemXet
+        {
+            get { return ResourceManager.GetString("txtSauThoiHanXemXet", resourceCulture); }
+        }
+
+        internal static string txtSauThoiHanXemXetPhieu
+        {
+            get { return ResourceManager.GetString("txtSauThoiHanXemXetPhieu", resourceCulture); }
+        }
+
+        internal static string txtThoiHanGiaiQuyet
+        {
+            get { return ResourceManager.GetString("txtThoiHanGiaiQuyet", resourceCulture); }
+        }
+
+        internal static string txtTongCty
+        {
+            get { return ResourceManager.GetString("txtTongCty", resourceCulture); }
+        }
+
+        internal static string txtTrangThaiKy
+        {
+            get { return ResourceManager.GetString("txtTrangThaiKy", resourceCulture); }
+        }
+
+        internal static string txtTrangThaiKy2
+        {
+            get { return ResourceManager.GetString("txtTrangThaiKy2", resourceCulture); }
+        }
+
+        internal static string txtZero
+        {
+            get { return ResourceManager.GetString("txtZero", resourceCulture); }
+        }
+
+        internal static string txt_0
+        {
+            get { return ResourceManager.GetString("txt_0", resourceCulture); }
+        }
+
+        internal static string txt_BangKe_959
+        {
+            get { return ResourceManager.GetString("txt_BangKe_959", resourceCulture); }
+        }
+
+        internal static string txt_D01B
+        {
+            get { return ResourceManager.GetString("txt_D01B", resourceCulture); }
+        }
+
+        internal static string txt_D05_BTS
+        {
+            get { return ResourceManager.GetString("txt_D05_BTS", resourceCulture); }
+        }
+
+        internal static string txt_DanhSachHoSo
+        {
+            get { return ResourceManager.GetString("txt_DanhSachHoSo", resourceCulture); }
+        }
+
+        internal static string txt_DauDu_TK01_TS
+        {
+            get { return ResourceManager.GetString("txt_DauDu_TK01_TS", resourceCulture); }
+        }
+
+        internal static string txt_DauDu_TK03_TS
+        {
+            get { return ResourceManager.GetString("txt_DauDu_TK03_TS", resourceCulture); }
+        }
+
+        internal static string txt_DinhKem
+        {
+            get { return ResourceManager.GetString("txt_DinhKem", resourceCulture); }
+        }
+
+        internal static string txt_InsertFileDinhKem
+        {
+            get { return ResourceManager.GetString("txt_InsertFileDinhKem", resourceCulture); }
+        }
+
+        internal static string txt_InsertidLienKet
+        {
+            get { return ResourceManager.GetString("txt_InsertidLienKet", resourceCulture); }
+        }
+
+        internal static string txt_LoaiVbHoSo4023
+        {
+            get { return ResourceManager.GetString("txt_LoaiVbHoSo4023", resourceCulture); }
+        }
+
+        internal static string txt_SaveError
+        {
+            get { return ResourceManager.GetString("txt_SaveError", resourceCulture); }
+        }
+
+        internal static string txt_TenFile
+        {
+            get { return ResourceManager.GetString("txt_TenFile", resourceCulture); }
+        }
+
+        internal static string txt_ThreadLoading
+        {
+            get { return ResourceManager.GetString("txt_ThreadLoading", resourceCulture); }
+        }
+
+        internal static string txt_TraTheBHYT
+        {
+            get { return ResourceManager.GetString("txt_TraTheBHYT", resourceCulture); }
+        }
+
+        internal static string txt_attachfile
+        {
+            get { return ResourceManager.GetString("txt_attachfile", resourceCulture); }
+        }
+
+        internal static string txt_blank
+        {
+            get { return ResourceManager.GetString("txt_blank", resourceCulture); }
+        }
+
+        internal static string txt_hs_dinhkem
+        {
+            get { return ResourceManager.GetString("txt_hs_dinhkem", resourceCulture); }
+        }
+
+        internal static string txt_hs_dinhkem_filename
+        {
+            get { return ResourceManager.GetString("txt_hs_dinhkem_filename", resourceCulture); }
+        }
+
+        internal static string txt_hs_dinhkem_idlienket
+        {
+            get { return ResourceManager.GetString("txt_hs_dinhkem_idlienket", resourceCulture); }
+        }
+
+        internal static string txt_idLienket
+        {
+            get { return ResourceManager.GetString("txt_idLienket", resourceCulture); }
+        }
+
+        internal static string txt_newfile
+        {
+            get { return ResourceManager.GetString("txt_newfile", resourceCulture); }
+        }
+
+        internal static string txt_zero
+        {
+            get { return ResourceManager.GetString("txt_zero", resourceCulture); }
+        }
+
+        internal static string txta_03DS_CLTH
+        {
+            get { return ResourceManager.GetString("txta_03DS_CLTH", resourceCulture); }
+        }
+
+        internal static string txtd02ts959moi
+        {
+            get { return ResourceManager.GetString("txtd02ts959moi", resourceCulture); }
+        }
+
+        internal static string txtd02ts_error
+        {
+            get { return ResourceManager.GetString("txtd02ts_error", resourceCulture); }
+        }
+
+        internal static string txtd_tk02_ts
+        {
+            get { return ResourceManager.GetString("txtd_tk02_ts", resourceCulture); }
+        }
+
+        internal static string txtdangtai
+        {
+            get { return ResourceManager.GetString("txtdangtai", resourceCulture); }
+        }
+
+        internal static string txtdathem
+        {
+            get { return ResourceManager.GetString("txtdathem", resourceCulture); }
+        }
+
+        internal static string txtds_clth
+        {
+            get { return ResourceManager.GetString("txtds_clth", resourceCulture); }
+        }
+
+        internal static string txtelXML
+        {
+            get { return ResourceManager.GetString("txtelXML", resourceCulture); }
+        }
+
+        internal static string txthosoD01Ts
+        {
+            get { return ResourceManager.GetString("txthosoD01Ts", resourceCulture); }
+        }
+
+        internal static string txths_yes
+        {
+            get { return ResourceManager.GetString("txths_yes", resourceCulture); }
+        }
+
+        internal static string txtiBCLD1_Tail
+        {
+            get { return ResourceManager.GetString("txtiBCLD1_Tail", resourceCulture); }
+        }
+
+        internal static string txtiBCLD2_Tail
+        {
+            get { return ResourceManager.GetString("txtiBCLD2_Tail", resourceCulture); }
+        }
+
+        internal static string txtinsertThem_moi
+        {
+            get { return ResourceManager.GetString("txtinsertThem_moi", resourceCulture); }
+        }
+
+        internal static string txtnguoitra
+        {
+            get { return ResourceManager.GetString("txtnguoitra", resourceCulture); }
+        }
+
+        internal static string txtpgnLuuY
+        {
+            get { return ResourceManager.GetString("txtpgnLuuY", resourceCulture); }
+        }
+
+        internal static string txtrg52_595
+        {
+            get { return ResourceManager.GetString("txtrg52_595", resourceCulture); }
+        }
+
+        internal static string txtso0
+        {
+            get { return ResourceManager.GetString("txtso0", resourceCulture); }
+        }
+
+        internal static string txttk01ts959moi
+        {
+            get { return ResourceManager.GetString("txttk01ts959moi", resourceCulture); }
+        }
+
+        internal static string txttk02tsSaoLucFormat
+        {
+            get { return ResourceManager.GetString("txttk02tsSaoLucFormat", resourceCulture); }
+        }
+
+        internal static string txttk02tsSaoLucMau4
+        {
+            get { return ResourceManager.GetString("txttk02tsSaoLucMau4", resourceCulture); }
+        }
+
+        internal static string valueInsertRow
+        {
+            get { return ResourceManager.GetString("valueInsertRow", resourceCulture); }
+        }
+
+        internal static string visualBasics
+        {
+            get { return ResourceManager.GetString("visualBasics", resourceCulture); }
+        }
     }
 }
 
