@@ -1155,7 +1155,7 @@ namespace vBHXH
 
     internal static string Warning_Missdata
     {
-        get { return ResourceManager.GetString("Warning_Missdata", resourceCulture); }
+        get { return ResourceManager.GetString("Warning_MissData", resourceCulture); }
     }
 
     internal static string Warning_NhapTk01_NgaySinh

@@ -4960,7 +4960,7 @@ namespace vBHXH {
 
         internal static string TextCaption
         {
-            get { return ResourceManager.GetString("TextCaption", resourceCulture); }
+            get { return ResourceManager.GetString("textCaption", resourceCulture); }
         }
 
         internal static string TheastLoading_HSG
@@ -5640,7 +5640,7 @@ namespace vBHXH {
 
         internal static string msgCapnhatthanhcong
         {
-            get { return ResourceManager.GetString("msgCapnhatthanhcong", resourceCulture); }
+            get { return ResourceManager.GetString("msgCapNhatThanhCong", resourceCulture); }
         }
 
         internal static string msgCaptionError
@@ -5865,7 +5865,7 @@ namespace vBHXH {
 
         internal static string stt
         {
-            get { return ResourceManager.GetString("stt", resourceCulture); }
+            get { return ResourceManager.GetString("STT", resourceCulture); }
         }
 
         internal static string ten
@@ -7110,7 +7110,7 @@ namespace vBHXH {
 
         internal static string txtd02ts959moi
         {
-            get { return ResourceManager.GetString("txtd02ts959moi", resourceCulture); }
+            get { return ResourceManager.GetString("txtd02ts959Moi", resourceCulture); }
         }
 
         internal static string txtd02ts_error
@@ -7190,7 +7190,7 @@ namespace vBHXH {
 
         internal static string txttk01ts959moi
         {
-            get { return ResourceManager.GetString("txttk01ts959moi", resourceCulture); }
+            get { return ResourceManager.GetString("txttk01ts959Moi", resourceCulture); }
         }
 
         internal static string txttk02tsSaoLucFormat
