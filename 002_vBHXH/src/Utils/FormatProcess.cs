@@ -1346,6 +1346,12 @@ namespace vBHXH.Utils
             }
         }
 
+        /// <summary>A screen's text by its key ("Frm|screen|kind|number"), from FormResource.</summary>
+        public static string GetResourceString(string key)
+        {
+            return FormResource.ResourceManager.GetString(key, FormResource.Culture);
+        }
+
         /// <summary>
         /// Opens the saved file with its associated program only when a path came back, so a
         /// cancelled dialog or a missing resource starts nothing.

@@ -19,7 +19,6 @@ using nhibernateDa;
 using log4net.Config;
 using Infragistics.Win.AppStyling;
 using nhibernateHlp;
-using CommonHelper;
 using vBHXH.Base;
 using Ionic.Zip;
 using vBHXH;
