@@ -34,7 +34,7 @@ namespace vBHXH.Frm
         readonly HSB_13 _usercontrol_13_HSB;
         readonly HSB_14 _usercontrol_14_HSB;
         readonly PhieuGiaoNhan_601 _usercontrol_PGN_601;
-        readonly KyKeKhai _usercontrolKyKeKhai;
+        readonly FrmUserControl.KyKeKhai _usercontrolKyKeKhai;
         #endregion
         #region Biến
         /// <summary>
@@ -93,7 +93,7 @@ namespace vBHXH.Frm
             {
                 InitializeComponent();
 
-                _usercontrolKyKeKhai = new KyKeKhai();
+                _usercontrolKyKeKhai = new FrmUserControl.KyKeKhai();
                 _usercontrolKyKeKhai.LoadAllForm += SetIdRefAllTab;
                 _usercontrolKyKeKhai.LoadAllDanhSach += Load_DanhSach;
                 _usercontrolKyKeKhai.HideAllForm += Hide_All_TabControl;
