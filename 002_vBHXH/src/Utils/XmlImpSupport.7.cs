@@ -402,6 +402,146 @@ namespace vBHXH.Utils
             }
         }
 
+        /// <summary>
+        /// Adoption records (nhận nuôi con). Builds one XML file and returns its full path, or null after any error.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string Write_XML_DT09_595(string FileOutput, List<hs_NNC_636> lst)
+        {
+            try
+            {
+                string NgayTao = DateTime.Now.ToString("yyyyMMdd");
+                string TimeT = ConvertProcess.ConvertLongDateSignToString(DateTime.Now);
+                Guid g = Guid.NewGuid();
+                string pathFolder = Application.StartupPath + "\\bin\\DAU_RA_XML\\" + NgayTao;
+                if (!Directory.Exists(pathFolder))
+                    Directory.CreateDirectory(pathFolder);
+                string FileName = TimeT + "-" + g.ToString() + "-" + "DT09" + "-" + FileOutput + ".xml";
+                string path = pathFolder + "\\" + FileName;
+                vBHXH.Models.HoSoVN.DT09_IVAN.DT09 DT = new vBHXH.Models.HoSoVN.DT09_IVAN.DT09();
+                List<vBHXH.Models.HoSoVN.DT09_IVAN.ChungTu> lst_ct = new List<vBHXH.Models.HoSoVN.DT09_IVAN.ChungTu>();
+                foreach (hs_NNC_636 item in lst)
+                {
+                    var ct = new vBHXH.Models.HoSoVN.DT09_IVAN.ChungTu();
+                    ct.ID = item.IdC70A ?? "";
+                    ct.NoiCapTrichLuc = item.NoiCapTrichLuc ?? "";
+                    ct.SoTrichLuc = item.SoTrichLuc ?? "";
+                    ct.TenChaNuoi = item.TenChaNuoi ?? "";
+                    ct.SoDinhDanhChaNuoi = item.SoCMND_ChaNuoi ?? "";
+                    ct.TenMeNuoi = item.TenMeNuoi ?? "";
+                    ct.SoDinhDanhMeNuoi = item.SoCMND_MeNuoi ?? "";
+                    ct.TenConNuoi = item.TenConNuoi ?? "";
+                    ct.NgaySinhConNuoi = item.NgaySinhConNuoi ?? "";
+                    ct.NoiDKNhanNuoi = item.NoiDKNhanNuoi ?? "";
+                    ct.TrichLucTuSoDK = item.TrichLucTuSoDK ?? "";
+                    ct.NgayNhanCon = item.NgayNhanCon ?? "";
+                    lst_ct.Add(ct);
+                }
+                DT.NoiDung = lst_ct;
+                DT.Cky = "";
+                GenerateXML.CreatePO<vBHXH.Models.HoSoVN.DT09_IVAN.DT09>(DT, path);
+                return path;
+            }
+            catch (Exception ex)
+            {
+                FormatProcess.ShowException(ex, false, "");
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Surrogacy agreements (thỏa thuận mang thai hộ). Builds one XML file and returns its full path, or null after any error.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string Write_XML_DT10_595(string FileOutput, List<hs_TTMTH_636> lst)
+        {
+            try
+            {
+                string NgayTao = DateTime.Now.ToString("yyyyMMdd");
+                string TimeT = ConvertProcess.ConvertLongDateSignToString(DateTime.Now);
+                Guid g = Guid.NewGuid();
+                string pathFolder = Application.StartupPath + "\\bin\\DAU_RA_XML\\" + NgayTao;
+                if (!Directory.Exists(pathFolder))
+                    Directory.CreateDirectory(pathFolder);
+                string FileName = TimeT + "-" + g.ToString() + "-" + "DT10" + "-" + FileOutput + ".xml";
+                string path = pathFolder + "\\" + FileName;
+                vBHXH.Models.HoSoVN.DT10_IVAN.DT10 DT = new vBHXH.Models.HoSoVN.DT10_IVAN.DT10();
+                List<vBHXH.Models.HoSoVN.DT10_IVAN.ChungTu> lst_ct = new List<vBHXH.Models.HoSoVN.DT10_IVAN.ChungTu>();
+                foreach (hs_TTMTH_636 item in lst)
+                {
+                    var ct = new vBHXH.Models.HoSoVN.DT10_IVAN.ChungTu();
+                    ct.ID = item.IdC70A ?? "";
+                    ct.NgayLap = item.NgayLap ?? "";
+                    ct.ChungThuc = item.ChungThuc ?? "";
+                    ct.TenVoNMTH = item.TenVoNMTH ?? "";
+                    ct.CMNDVoNMTH = item.CMNDVoNMTH ?? "";
+                    ct.TenChongNMTH = item.TenChongNMTH ?? "";
+                    ct.CMNDChongNMTH = item.CMNDChongNMTH ?? "";
+                    ct.TenVoMTH = item.TenVoMTH ?? "";
+                    ct.CMNDVoMTH = item.CMNDVoMTH ?? "";
+                    ct.TenChongMTH = item.TenChongMTH ?? "";
+                    ct.CMNDChongMTH = item.CMNDChongMTH ?? "";
+                    lst_ct.Add(ct);
+                }
+                DT.NoiDung = lst_ct;
+                DT.Cky = "";
+                GenerateXML.CreatePO<vBHXH.Models.HoSoVN.DT10_IVAN.DT10>(DT, path);
+                return path;
+            }
+            catch (Exception ex)
+            {
+                FormatProcess.ShowException(ex, false, "");
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Hand-overs of a surrogate-born child (bàn giao đứa trẻ). Builds one XML file and returns its full path, or null after any error.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string Write_XML_DT11_595(string FileOutput, List<hs_TDGDT_636> lst)
+        {
+            try
+            {
+                string NgayTao = DateTime.Now.ToString("yyyyMMdd");
+                string TimeT = ConvertProcess.ConvertLongDateSignToString(DateTime.Now);
+                Guid g = Guid.NewGuid();
+                string pathFolder = Application.StartupPath + "\\bin\\DAU_RA_XML\\" + NgayTao;
+                if (!Directory.Exists(pathFolder))
+                    Directory.CreateDirectory(pathFolder);
+                string FileName = TimeT + "-" + g.ToString() + "-" + "DT11" + "-" + FileOutput + ".xml";
+                string path = pathFolder + "\\" + FileName;
+                vBHXH.Models.HoSoVN.DT11_IVAN.DT11 DT = new vBHXH.Models.HoSoVN.DT11_IVAN.DT11();
+                List<vBHXH.Models.HoSoVN.DT11_IVAN.ChungTu> lst_ct = new List<vBHXH.Models.HoSoVN.DT11_IVAN.ChungTu>();
+                foreach (hs_TDGDT_636 item in lst)
+                {
+                    var ct = new vBHXH.Models.HoSoVN.DT11_IVAN.ChungTu();
+                    ct.ID = item.IdC70A ?? "";
+                    ct.TenVoNMTH = item.TenVoNMTH ?? "";
+                    ct.CMNDVoNMTH = item.CMNDVoNMTH ?? "";
+                    ct.TenChongNMTH = item.TenChongNMTH ?? "";
+                    ct.CMNDChongNMTH = item.CMNDChongNMTH ?? "";
+                    ct.TenVoMTH = item.TenVoMTH ?? "";
+                    ct.CMNDVoMTH = item.CMNDVoMTH ?? "";
+                    ct.TenChongMTH = item.TenChongMTH ?? "";
+                    ct.CMNDChongMTH = item.CMNDChongMTH ?? "";
+                    ct.TenDuaTre = item.HoTenDuaTre ?? "";
+                    ct.NgaySinhDuaTre = item.NgaySinhDuaTre ?? "";
+                    ct.NoiBanGiao = item.NoiBanGiao ?? "";
+                    lst_ct.Add(ct);
+                }
+                DT.NoiDung = lst_ct;
+                DT.Cky = "";
+                GenerateXML.CreatePO<vBHXH.Models.HoSoVN.DT11_IVAN.DT11>(DT, path);
+                return path;
+            }
+            catch (Exception ex)
+            {
+                FormatProcess.ShowException(ex, false, "");
+                return null;
+            }
+        }
+
         #endregion
     }
 }
