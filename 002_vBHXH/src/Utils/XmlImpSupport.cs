@@ -346,5 +346,57 @@ namespace vBHXH.Utils
                 return null;
             }
         }
+
+        /// <summary>
+        /// Writes the D01-TS list of documents (bảng kê hồ sơ) as its gateway XML: title and
+        /// attachments from the last header record, one BangKe entry per document. Returns the
+        /// file's path, or null after an error.
+        /// </summary>
+        public static string Write_XML_D01_TS_595(string fileOutput, List<hs_D01TS_595_dt> listD01_595_dt, List<hs_D01TS_595_ms> listD01_595_ms)
+        {
+            try
+            {
+                string datenow = DateTime.Now.ToString("d-M-yyyy");
+                string timenow = ConvertProcess.ConvertLongDateSignToString(DateTime.Now);
+                Guid _guid = Guid.NewGuid();
+
+                string pathFolder = System.Windows.Forms.Application.StartupPath + "\\DOC\\" + datenow;
+                if (!System.IO.Directory.Exists(pathFolder)) System.IO.Directory.CreateDirectory(pathFolder);
+                string PathFileName = pathFolder + "\\" + timenow + "_" + _guid.ToString() + "_" + fileOutput + ".xml";
+
+                vBHXH.Models.HoSoVN.D01_IVAN.D01_TS D01 = new vBHXH.Models.HoSoVN.D01_IVAN.D01_TS();
+                foreach (hs_D01TS_595_ms x in listD01_595_ms)
+                {
+                    D01.NoiDung.TenBangKe = x.TenBangKe ?? "";
+                    D01.NoiDung.KemTheo = x.KemTheo ?? "";
+                }
+                D01.NoiDung.BangKe = new List<vBHXH.Models.HoSoVN.D01_IVAN.ThongTin>();
+                int i = 1;
+                foreach (hs_D01TS_595_dt x in listD01_595_dt)
+                {
+                    D01.NoiDung.BangKe.Add(new vBHXH.Models.HoSoVN.D01_IVAN.ThongTin
+                    {
+                        STT = (i++).ToString(),
+                        HoTen = x.HoTen ?? "",
+                        MasoBHXH = x.MasoBHXH ?? "",
+                        TenLoaiVanBan = x.TenLoaiVanBan ?? "",
+                        SoVanBan = x.SoVanBan ?? "",
+                        NgayBanHanh = x.NgayBanHanh ?? "",
+                        NgayHieuLuc = x.NgayHieuLuc ?? "",
+                        CoQuanBanHanh = x.CoQuanBanHanh == null ? "" : x.CoQuanBanHanh.ToString(),
+                        TrichYeu = x.TrichYeu ?? "",
+                        NoiDungThamDinh = x.NoiDungThamDinh ?? ""
+                    });
+                }
+
+                GenerateXML.CreatePO(D01, PathFileName);
+                return PathFileName;
+            }
+            catch (Exception ex)
+            {
+                FormatProcess.ShowException(ex);
+                return null;
+            }
+        }
     }
 }
