@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
+using vBHXH.Models.HoSoVN.M05A_HSB_IVAN;
+using M05A = vBHXH.Models.HoSoVN.M05A_HSB_IVAN;
 using nhibernateCor.Domain;
 
 namespace vBHXH.Utils {
@@ -33,9 +35,9 @@ namespace vBHXH.Utils {
 
                 // NoiDung assigned here is replaced later by the filled NoiDung instance.
                 M05A_HSB M05A_HSB = new M05A_HSB();
-                M05A_HSB.NoiDung = new NoiDung();
+                M05A_HSB.NoiDung = new M05A.NoiDung();
 
-                NoiDung NoiDung = new NoiDung();
+                M05A.NoiDung NoiDung = new M05A.NoiDung();
                 List<DonVi> DSDonVi = new List<DonVi>();
                 List<TaiNanLD> DSTaiNanLD = new List<TaiNanLD>();
                 List<BenhNN> DSBenhNN = new List<BenhNN>();
@@ -241,6 +243,47 @@ namespace vBHXH.Utils {
             }
         }
 
+
+        /// <summary>
+        /// Writes a request to contract for health-insurance care (DNHDKCB, CV 3968) as its
+        /// gateway XML; returns the file's path, or null after an error.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static string Write_XML_DNHDKCB_3968(string FileOutput, hs_DNHDKCB hoso)
+        {
+            try
+            {
+                string DateStr = DateTime.Now.ToString("yyyyMMdd");
+                string SenderDateStr = ConvertProcess.ConvertLongDateSignToString(DateTime.Now);
+                string Newdir = Application.StartupPath + "\\TempInFile_HS_DNHDKCB_" + DateStr;
+                if (!Directory.Exists(Newdir)) Directory.CreateDirectory(Newdir);
+                string fileNoiDung = Newdir + "\\" + SenderDateStr + Guid.NewGuid() + "__" + FileOutput + "__DNHDKCB_3968__BHXH.xml";
+
+                var dnhdkcb = new vBHXH.Models.HoSoVN.DNHDKCB_IVAN.DNHDKCB();
+                dnhdkcb.NoiDung = new vBHXH.Models.HoSoVN.DNHDKCB_IVAN.NoiDung
+                {
+                    SoYTe = hoso.SoYTe ?? "",
+                    CoSoKCB = hoso.CoSoKcb ?? "",
+                    CongVanSo = hoso.CongVanSo ?? "",
+                    GiayPhepHD = hoso.GiayPhepHd ?? "",
+                    NgayCapPhep = hoso.NgayCapPhep ?? "",
+                    Diachi = hoso.Diachi ?? "",
+                    Matinh = hoso.Matinh ?? "",
+                    Mahuyen = hoso.Mahuyen ?? "",
+                    Maxa = hoso.Maxa ?? "",
+                    NamDeNghi = hoso.NamDeNghi ?? "",
+                    ThuTruong = hoso.ThuTruong ?? ""
+                };
+                dnhdkcb.Cky = "";
+                GenerateXML.CreatePO(dnhdkcb, fileNoiDung);
+                return fileNoiDung;
+            }
+            catch (Exception ex)
+            {
+                FormatProcess.ShowException(ex);
+                return null;
+            }
+        }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static string ReverseString(string s) {
