@@ -5,6 +5,7 @@ using System.IO;
 using System.Windows.Forms;
 using vBHXH.Base;
 using vBHXH.Models.HoSoVN.C70a_IVAN;
+using C70aMsg = vBHXH.Models.HoSoVN.C70a_IVAN;
 using static vBHXH.Models.HoSoVN.DT01_IVAN;
 using static vBHXH.Models.HoSoVN.DT02_IVAN;
 
@@ -37,7 +38,7 @@ namespace vBHXH.Utils
                 var file = direct + @"\" + detail;
 
                 var u = new C70a();
-                var noidung = new NoiDung();
+                var noidung = new C70aMsg.NoiDung();
                 var phatsinh = new PhatSinh();
                 var dieuchinh = new DieuChinh();
                 var tt_khac = new ThongTinKhac();
