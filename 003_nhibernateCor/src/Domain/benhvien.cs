@@ -16,5 +16,9 @@ namespace nhibernateCor.Domain
 		public virtual string ThanhPhoId { get; set; }
 		public virtual string Ma { get; set; }
 		public virtual string DiaChi { get; set; }
+		/// <summary>1 marks a deleted hospital; the lists skip it.</summary>
+		public virtual int Isdelete { get; set; }
+		[XmlIgnore]
+		public virtual string tinhID { get { return ThanhPhoId; } set { ThanhPhoId = value; } }
 	}
 }

@@ -60,7 +60,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (mySession = this.NHibernateSession.SessionFactory.OpenSession())
             {
-                var result = mySession.CreateQuery("from benhvien where Isdelete != 1 and TinhID =:TinhID")
+                var result = mySession.CreateQuery("from benhvien where Isdelete != 1 and ThanhPhoId =:TinhID")
                                       .SetParameter<int>("TinhID", cityId)
                                       .List<benhvien>();
                 // The list is returned as NHibernate produced it, not copied with ToList as in

@@ -64,7 +64,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // Newest effective date comes first, so element 0 is the employee's current salary
                 // row. Null when the employee has none.
-                var result = _mySession.CreateQuery(@"from ns_hosonhansu_Luong as p Where p.IDNhanVien = :id order by NgayHieuLuc desc
+                var result = _mySession.CreateQuery(@"from ns_hosonhansu_Luong as p Where p.MaNhanVien = :id order by TuNgay desc
                             ").SetParameter("id", Id_NV)
                     .List<ns_hosonhansu_Luong>();
                 if (result.Count > 0)
@@ -210,7 +210,7 @@ namespace nhibernateCor.ServiceImp
             {
                 IQuery TsMasterQueryDelete =
                     _mySession.CreateQuery(
-                        @"Delete ns_hosonhansu_Luong as p where p.Ma= :id");
+                        @"Delete ns_hosonhansu_Luong as p where p.Ma_Luong= :id");
                 TsMasterQueryDelete.SetParameter("id", Ma);
                 TsMasterQueryDelete.ExecuteUpdate();
                 CommitChanges();
@@ -219,7 +219,7 @@ namespace nhibernateCor.ServiceImp
             return true;
         }
         /// <summary>
-        /// Removes every salary row of one employee, matched on IDNhanVien, not on the Ma code.
+        /// Removes every salary row of one employee, matched on MaNhanVien, not on the Ma_Luong code.
         /// </summary>
         public bool DeleteByMaNV(int MaNV)
         {
@@ -227,7 +227,7 @@ namespace nhibernateCor.ServiceImp
             {
                 IQuery TsMasterQueryDelete =
                     _mySession.CreateQuery(
-                        @"Delete ns_hosonhansu_Luong as p where p.IDNhanVien = :MaNV");
+                        @"Delete ns_hosonhansu_Luong as p where p.MaNhanVien = :MaNV");
                 TsMasterQueryDelete.SetParameter("MaNV", MaNV);
                 TsMasterQueryDelete.ExecuteUpdate();
                 CommitChanges();
@@ -255,7 +255,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // The code string is compared against LanUT, not against an employee code column,
                 // so results follow whatever LanUT holds.
-                var result = _mySession.CreateQuery(@"from ns_hosonhansu_Luong as p Where p.LanUT = :id")
+                var result = _mySession.CreateQuery(@"from ns_hosonhansu_Luong as p Where p.MaNhanVien = :id")
                     .SetParameter("id", Ma_NV)
                     .List<ns_hosonhansu_Luong>();
                 if (result.Count > 0)
@@ -278,7 +278,7 @@ namespace nhibernateCor.ServiceImp
                 {
                     foreach (var maPhongBan in lstMa)
                     {
-                        s.CreateQuery("Delete ns_hosonhansu_Luong as p where p.Ma= :id").SetParameter("id", maPhongBan)
+                        s.CreateQuery("Delete ns_hosonhansu_Luong as p where p.Ma_Luong= :id").SetParameter("id", maPhongBan)
                             .ExecuteUpdate();
                     }
                     tx.Commit();
