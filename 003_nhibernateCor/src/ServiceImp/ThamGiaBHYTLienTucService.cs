@@ -80,7 +80,7 @@ public bool SaveOrDelete(IEnumerable<ThamGiaBHYTLienTuc> ListAdd, List<int> List
         [MethodImpl(MethodImplOptions.NoInlining)]
 public void DeleteByMa(IStatelessSession session, string ma)
         {
-            string hql = "delete ThamGiaBHYTLienTuc where Ma=:Ma";
+            string hql = "delete ThamGiaBHYTLienTuc where HoTen=:Ma";
             var query = session.CreateQuery(hql);
             query.SetParameter("Ma", ma);
             query.ExecuteUpdate();

@@ -9,7 +9,7 @@ using nhibernateCor.IService;
 namespace nhibernateCor.ServiceImp
 {
     /// <summary>
-    /// Service for hs_01DCNT_chitiet rows, grouped by IdParent rather than IdRef.
+    /// Service for hs_01DCNT_chitiet rows, grouped by their parent row IdDt rather than IdRef.
     /// </summary>
     public class hs_01DCNT_chitietService : BaseService<hs_01DCNT_chitiet, int>, Ihs_01DCNT_chitietService
     {
@@ -27,7 +27,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                IList<hs_01DCNT_chitiet> res = _mySession.CreateQuery("from hs_01DCNT_chitiet model where model.IdParent=:idparent").SetParameter("idparent", idParent).List<hs_01DCNT_chitiet>();
+                IList<hs_01DCNT_chitiet> res = _mySession.CreateQuery("from hs_01DCNT_chitiet model where model.IdDt=:idparent").SetParameter("idparent", idParent).List<hs_01DCNT_chitiet>();
                 if (res.Count > 0)
                 {
                     return res.ToList();
@@ -93,7 +93,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                _mySession.CreateQuery("delete from hs_01DCNT_chitiet where IdParent=:IdParent").SetParameter("IdParent", idParent).ExecuteUpdate();
+                _mySession.CreateQuery("delete from hs_01DCNT_chitiet where IdDt=:IdParent").SetParameter("IdParent", idParent).ExecuteUpdate();
                 CommitChanges();
                 _mySession.Flush();
             }

@@ -25,9 +25,9 @@ namespace nhibernateCor.ServiceImp
         {
 			using (_mySession = NHibernateSession.SessionFactory.OpenSession())
 			{
-				// Matches on idrefmaster with a string parameter. An empty result gives a new
+				// Matches on IdRef with a string parameter. An empty result gives a new
 				// empty list, so callers never get null.
-				var results = _mySession.CreateQuery("from hs_401aTHE_dt as s where s.idrefmaster = :idRef").SetParameter("idRef", idRef).List<hs_401aTHE_dt>();
+				var results = _mySession.CreateQuery("from hs_401aTHE_dt as s where s.IdRef = :idRef").SetParameter("idRef", idRef).List<hs_401aTHE_dt>();
 				if (results.Count > 0)
 				{
 					return results.ToList();
@@ -94,8 +94,8 @@ namespace nhibernateCor.ServiceImp
 		{
 			using (_mySession = NHibernateSession.SessionFactory.OpenSession())
 			{
-					// Compares idrefmaster with an int here, while GetList passes a string.
-					_mySession.CreateQuery("DELETE hs_401aTHE_dt WHERE idrefmaster=:id").SetParameter("id", idRef).ExecuteUpdate();
+					// Compares IdRef with an int here, while GetList passes a string.
+					_mySession.CreateQuery("DELETE hs_401aTHE_dt WHERE IdRef=:id").SetParameter("id", idRef).ExecuteUpdate();
 				CommitChanges();
 				_mySession.Flush();
 			}

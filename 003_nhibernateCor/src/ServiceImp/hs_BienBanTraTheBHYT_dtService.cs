@@ -16,7 +16,7 @@ namespace nhibernateCor.ServiceImp
 
     /// <summary>
     /// Data access for card-return report detail lines, each tied to its parent report through
-    /// BienBanTraTheBHYTId.
+    /// IdRef.
     /// </summary>
     public class hs_BienBanTraTheBHYT_dtService : BaseService<hs_BienBanTraTheBHYT_dt, Int32>, Ihs_BienBanTraTheBHYT_dtService
     {
@@ -43,7 +43,7 @@ namespace nhibernateCor.ServiceImp
             using (this.mySession = this.NHibernateSession.SessionFactory.OpenSession())
             {
                 IList<hs_BienBanTraTheBHYT_dt> List =
-                       this.mySession.CreateQuery("from hs_BienBanTraTheBHYT_dt where BienBanTraTheBHYTId = :id order by ID").SetParameter("id", idref).List<hs_BienBanTraTheBHYT_dt>();
+                       this.mySession.CreateQuery("from hs_BienBanTraTheBHYT_dt where IdRef = :id order by ID").SetParameter("id", idref).List<hs_BienBanTraTheBHYT_dt>();
                 return List;
             }
         }
@@ -133,7 +133,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                int kq = mySession.CreateQuery("Delete from hs_BienBanTraTheBHYT_dt where BienBanTraTheBHYTId = :id")
+                int kq = mySession.CreateQuery("Delete from hs_BienBanTraTheBHYT_dt where IdRef = :id")
                     .SetParameter("id", idref)
                    .ExecuteUpdate();
                 CommitChanges();

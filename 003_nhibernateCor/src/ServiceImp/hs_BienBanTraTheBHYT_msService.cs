@@ -15,7 +15,7 @@ namespace nhibernateCor.ServiceImp
     using NHibernate.Criterion;
 
     /// <summary>
-    /// Data access for card-return report summary lines, grouped by hs_BienBanTraTheBHYTId.
+    /// Data access for card-return report summary lines, grouped by IdRef.
     /// </summary>
     public class hs_BienBanTraTheBHYT_msService : BaseService<hs_BienBanTraTheBHYT_ms, Int32>, Ihs_BienBanTraTheBHYT_msService
     {
@@ -36,7 +36,7 @@ namespace nhibernateCor.ServiceImp
             using (mySession = NHibernateSession.SessionFactory.OpenSession())
             {
                 IList<hs_BienBanTraTheBHYT_ms> list =
-                      mySession.CreateQuery("from hs_BienBanTraTheBHYT_ms where hs_BienBanTraTheBHYTId = :id order by ID")
+                      mySession.CreateQuery("from hs_BienBanTraTheBHYT_ms where IdRef = :id order by ID")
                       .SetParameter("id", Idref).List<hs_BienBanTraTheBHYT_ms>();
                 return list;
             }
@@ -72,7 +72,7 @@ namespace nhibernateCor.ServiceImp
 
             using (mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                int Id = mySession.CreateQuery("Delete from hs_BienBanTraTheBHYT_ms where hs_BienBanTraTheBHYTId = :id")
+                int Id = mySession.CreateQuery("Delete from hs_BienBanTraTheBHYT_ms where IdRef = :id")
                    .SetParameter("id", Idref).ExecuteUpdate();
                 CommitChanges();
                 mySession.Flush();
@@ -123,7 +123,7 @@ namespace nhibernateCor.ServiceImp
             int rs;
             using (mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                rs = mySession.CreateQuery("Delete from hs_BienBanTraTheBHYT_ms where hs_BienBanTraTheBHYTId = :id")
+                rs = mySession.CreateQuery("Delete from hs_BienBanTraTheBHYT_ms where IdRef = :id")
                    .SetParameter("id", idRef).ExecuteUpdate();
                 CommitChanges();
                 mySession.Flush();

@@ -9,7 +9,7 @@ using NHibernate;
 namespace nhibernateCor.ServiceImp
 {
     /// <summary>
-    /// Data access for hs_C15aTS_ms rows, looked up by the code Ma or by parent IDref.
+    /// Data access for hs_C15aTS_ms rows, looked up by parent IDref.
     /// </summary>
     public class hs_C15aTS_msService : BaseService<hs_C15aTS_ms, int>, Ihs_C15aTS_msService
     {
@@ -28,8 +28,7 @@ namespace nhibernateCor.ServiceImp
             mySession = NHibernateSession.SessionFactory.OpenSession();
             using (mySession)
             {
-                // Despite the parameter name, idRef is matched against Ma, not against idref.
-                var getall = mySession.CreateQuery("from hs_C15aTS_ms b where b.Ma=:Ma").SetParameter("Ma", idRef).List<hs_C15aTS_ms>();
+                var getall = mySession.CreateQuery("from hs_C15aTS_ms b where b.IdRef=:Ma").SetParameter("Ma", idRef).List<hs_C15aTS_ms>();
                 if (getall.Count > 0)
                 {
                     return getall.ToList();
@@ -95,14 +94,14 @@ namespace nhibernateCor.ServiceImp
 
 
         /// <summary>
-        /// Bulk delete of all rows sharing this Ma; returns true even when none matched.
+        /// Bulk delete of all rows whose HoTen holds this code; returns true even when none matched.
         /// </summary>
         public bool DeleteByMa(string ma)
         {
             mySession = NHibernateSession.SessionFactory.OpenSession();
             using (mySession)
             {
-                IQuery query = mySession.CreateQuery("delete from hs_C15aTS_ms where Ma=:Ma");
+                IQuery query = mySession.CreateQuery("delete from hs_C15aTS_ms where HoTen=:Ma");
                 query.SetParameter("Ma", ma);
                 query.ExecuteUpdate();
                 CommitChanges();

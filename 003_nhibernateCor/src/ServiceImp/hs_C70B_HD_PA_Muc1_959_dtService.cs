@@ -40,14 +40,14 @@ namespace nhibernateCor.ServiceImp
         }
 
         /// <summary>
-        /// Removes every detail row whose Ma equals the argument, across all main records. Returns
+        /// Removes every detail row whose HoTen equals the argument, across all main records. Returns
         /// true even when nothing matched.
         /// </summary>
         public bool DeleteByMa(string ma)
         {           
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                IQuery q = _mySession.CreateQuery("delete hs_C70B_HD_PA_Muc1_959_dt where Ma=:ma");
+                IQuery q = _mySession.CreateQuery("delete hs_C70B_HD_PA_Muc1_959_dt where HoTen=:ma");
                 q.SetParameter("ma", ma);
                 q.ExecuteUpdate();
                 CommitChanges();

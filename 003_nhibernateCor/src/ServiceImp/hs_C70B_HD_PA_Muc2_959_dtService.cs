@@ -42,14 +42,14 @@ namespace nhibernateCor.ServiceImp
         }
 
         /// <summary>
-        /// Removes every section 2 row whose Ma equals the argument, across all main records.
+        /// Removes every section 2 row whose HoTen equals the argument, across all main records.
         /// Returns true even when nothing matched.
         /// </summary>
         public bool DeleteByMa(string ma)
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                IQuery q = _mySession.CreateQuery("delete hs_C70B_HD_PA_Muc2_959_dt where Ma=:ma");
+                IQuery q = _mySession.CreateQuery("delete hs_C70B_HD_PA_Muc2_959_dt where HoTen=:ma");
                 q.SetParameter("ma", ma);
                 q.ExecuteUpdate();
                 CommitChanges();

@@ -53,7 +53,7 @@ namespace nhibernateCor.ServiceImp
            {
                // Deletes every row sharing this code, not just one; a null code matches no rows
                // under SQL comparison.
-               var query = _mySession.CreateQuery("Delete from hs_C70B_HD_PB_Muc1_959_dt hs WHERE hs.ma=:pMa");
+               var query = _mySession.CreateQuery("Delete from hs_C70B_HD_PB_Muc1_959_dt hs WHERE hs.HoTen=:pMa");
                query.SetParameter("pMa", ma);
                query.ExecuteUpdate();
                CommitChanges();

@@ -50,7 +50,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // Removes all rows carrying this code in one statement; returns true whether or
                 // not any row matched.
-                var query = _mySession.CreateQuery("Delete from hs_C70B_HD_PB_Muc2_959_dt hs WHERE hs.ma=:pMa");
+                var query = _mySession.CreateQuery("Delete from hs_C70B_HD_PB_Muc2_959_dt hs WHERE hs.HoTen=:pMa");
                 query.SetParameter("pMa", ma);
                 query.ExecuteUpdate();
                 CommitChanges();

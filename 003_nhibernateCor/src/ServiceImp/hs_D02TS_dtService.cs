@@ -358,7 +358,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (this.mySession = this.NHibernateSession.SessionFactory.OpenSession())
             {
-                IQuery query = this.mySession.CreateQuery("delete from hs_D02TS_dt where ma = :ma");
+                IQuery query = this.mySession.CreateQuery("delete from hs_D02TS_dt where CT02 = :ma");
                 query.SetParameter("ma", ma);
                 query.ExecuteUpdate();
                 this.CommitChanges();

@@ -26,7 +26,7 @@ namespace nhibernateCor.ServiceImp
         }
 
         /// <summary>
-        /// Returns every row whose idrf equals idref; an empty list when none match. The session is
+        /// Returns every row whose IdRef equals idref; an empty list when none match. The session is
         /// disposed on return, so lazy members are not loadable afterwards.
         /// </summary>
         public IList<hs_DK04_HSSV12_959_dt> GetAll_hs_DK04_HSSV12_959_dt_ByIDRef(int idref)
@@ -35,21 +35,21 @@ namespace nhibernateCor.ServiceImp
             {
 
                 var obj = mySession
-                                  .CreateQuery("select prod from hs_DK04_HSSV12_959_dt prod  where prod.idrf= :p_idref")
+                                  .CreateQuery("select prod from hs_DK04_HSSV12_959_dt prod  where prod.IdRef= :p_idref")
                                   .SetParameter("p_idref", idref).List<hs_DK04_HSSV12_959_dt>();
                 return obj;
             }
         }
 
         /// <summary>
-        /// Bulk HQL delete of every row whose mahs equals ma; zero matches still returns true, as
+        /// Bulk HQL delete of every row whose HoTen equals ma; zero matches still returns true, as
         /// the result is never read.
         /// </summary>
         public bool DeleteByMahsns(string ma)
         {
             using (mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                string sql = "DELETE FROM hs_DK04_HSSV12_959_dt  WHERE mahs = :p_ma";
+                string sql = "DELETE FROM hs_DK04_HSSV12_959_dt  WHERE HoTen = :p_ma";
                 var query = mySession.CreateQuery(sql);
                 query.SetParameter("p_ma", ma);
                 query.ExecuteUpdate();
@@ -65,7 +65,7 @@ namespace nhibernateCor.ServiceImp
         /// </summary>
         public void DeleteByMa(IStatelessSession session, string ma)
         {
-            string hql="DELETE FROM hs_DK04_HSSV12_959_dt  WHERE mahs = :p_ma";
+            string hql="DELETE FROM hs_DK04_HSSV12_959_dt  WHERE HoTen = :p_ma";
             var query = session.CreateQuery(hql);
             query.SetParameter("p_ma",ma);
             query.ExecuteUpdate();
@@ -179,7 +179,7 @@ namespace nhibernateCor.ServiceImp
             using (mySession = NHibernateSession.SessionFactory.OpenSession())
             {
                 int obj = mySession
-                                .CreateQuery("DELETE FROM hs_DK04_HSSV12_959_dt  WHERE idrf = :p_idref")
+                                .CreateQuery("DELETE FROM hs_DK04_HSSV12_959_dt  WHERE IdRef = :p_idref")
                                 .SetParameter("p_idref", idref).ExecuteUpdate();
                 CommitChanges();
                 mySession.Flush();

@@ -30,7 +30,7 @@ namespace nhibernateCor.ServiceImp
             using (var session = this.NHibernateSession.SessionFactory.OpenStatelessSession())
             {
                 var item = new hs_DK04_HSSV12_959_ms();
-                var list = session.CreateQuery("SELECT prod FROM hs_DK04_HSSV12_959_ms prod WHERE prod.Mahs=:ma and doituong=:doi")
+                var list = session.CreateQuery("SELECT prod FROM hs_DK04_HSSV12_959_ms prod WHERE prod.IdRef=:ma and DoiTuongThamGia=:doi")
                                       .SetParameter("ma", idRef).SetInt32("doi",doiTuong)
                                       .List<hs_DK04_HSSV12_959_ms>();
                 if (list.Count > 0)
@@ -51,7 +51,7 @@ namespace nhibernateCor.ServiceImp
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
                 var item = new hs_DK04_HSSV12_959_ms();
-                var list = _mySession.CreateQuery("SELECT prod FROM hs_DK04_HSSV12_959_ms prod WHERE prod.Mahs=:ma")
+                var list = _mySession.CreateQuery("SELECT prod FROM hs_DK04_HSSV12_959_ms prod WHERE prod.IdRef=:ma")
                                       .SetParameter("ma", idRef)
                                       .List<hs_DK04_HSSV12_959_ms>();
                 if (list.Count > 0)
@@ -91,7 +91,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                var query = _mySession.CreateQuery("DELETE FROM hs_DK04_HSSV12_959_ms  WHERE idrf = :p_id and doituong = :p_doi");
+                var query = _mySession.CreateQuery("DELETE FROM hs_DK04_HSSV12_959_ms  WHERE IdRef = :p_id and DoiTuongThamGia = :p_doi");
                 query.SetInt32("p_id", idRef);
                 query.SetInt32("p_doi", doiTuong);
                 query.ExecuteUpdate();
@@ -107,7 +107,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                var query = _mySession.CreateQuery("DELETE FROM hs_DK04_HSSV12_959_ms  WHERE idrf = :p_id");
+                var query = _mySession.CreateQuery("DELETE FROM hs_DK04_HSSV12_959_ms  WHERE IdRef = :p_id");
                 query.SetInt32("p_id", idRef);
                 query.ExecuteUpdate();
                 CommitChanges();
@@ -123,7 +123,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                var dandoeit = _mySession.CreateQuery("SELECT prod FROM hs_DK04_HSSV12_959_ms prod WHERE prod.Thanghs=:thang and prod.Namhs=:nam and prod.IDHS=:id")
+                var dandoeit = _mySession.CreateQuery("SELECT prod FROM hs_DK04_HSSV12_959_ms prod WHERE prod.Thang=:thang and prod.Nam=:nam and prod.IdRef=:id")
                                       .SetParameter("thang", thang)
                                       .SetParameter("nam", nam)
                                       .SetParameter("id", Idref)

@@ -27,7 +27,7 @@ namespace nhibernateCor.ServiceImp
         }
 
         /// <summary>
-        /// Rows belonging to parent idrf; empty list when the parent has none.
+        /// Rows belonging to parent IdRef; empty list when the parent has none.
         /// </summary>
         public IList<hs_DK04_TS_959_dt> GetAll_hs_DK04_TS_959_dt_ByIDRef(int idref)
         {
@@ -35,7 +35,7 @@ namespace nhibernateCor.ServiceImp
             {
 
                 var obj = mySession
-                                  .CreateQuery("select prod from hs_DK04_TS_959_dt prod  where prod.idrf= :p_idref")
+                                  .CreateQuery("select prod from hs_DK04_TS_959_dt prod  where prod.IdRef= :p_idref")
                                   .SetParameter("p_idref", idref).List<hs_DK04_TS_959_dt>();
                 return obj;
             }
@@ -47,7 +47,7 @@ namespace nhibernateCor.ServiceImp
         /// </summary>
         public void DeleteByMa(IStatelessSession session, string ma)
         {
-            string hql="DELETE FROM hs_DK04_TS_959_dt  WHERE mahs = :p_ma";
+            string hql="DELETE FROM hs_DK04_TS_959_dt  WHERE HoTen = :p_ma";
             var query = session.CreateQuery(hql);
             query.SetParameter("p_ma",ma);
             query.ExecuteUpdate();
@@ -153,7 +153,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                var obj = mySession.CreateQuery("DELETE FROM hs_DK04_TS_959_dt  WHERE idrf = :p_idref")
+                var obj = mySession.CreateQuery("DELETE FROM hs_DK04_TS_959_dt  WHERE IdRef = :p_idref")
                                 .SetParameter("p_idref", idref).ExecuteUpdate();
                 CommitChanges();
                 mySession.Flush();

@@ -190,7 +190,7 @@ namespace nhibernateCor.ServiceImp
         /// </summary>
         public void DeleteByMa(IStatelessSession session, string ma)
         {
-            string hql = @"DELETE FROM hs_DSK_HSSV_959_dt WHERE nMa = :Ma";
+            string hql = @"DELETE FROM hs_DSK_HSSV_959_dt WHERE HoTen = :Ma";
             var rs = session.CreateQuery(hql);
             rs.SetParameter("Ma", ma);
             rs.ExecuteUpdate();

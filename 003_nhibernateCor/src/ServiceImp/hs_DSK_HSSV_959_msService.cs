@@ -82,7 +82,7 @@ namespace nhibernateCor.ServiceImp
 
 
         /// <summary>
-        /// Looks up by the code field nMa, not by a reference id, and returns a new, unsaved object
+        /// Looks up by the reference IdRef and returns a new, unsaved object
         /// instead of null when nothing matches.
         /// </summary>
         public hs_DSK_HSSV_959_ms Get(string idRef)
@@ -97,7 +97,7 @@ namespace nhibernateCor.ServiceImp
 
                 var query =
                        mySession.CreateQuery(@"SELECT DISTINCT tt
-											  FROM hs_DSK_HSSV_959_ms tt WHERE tt.nMa = :sid ")
+											  FROM hs_DSK_HSSV_959_ms tt WHERE tt.IdRef = :sid ")
                               .SetParameter("sid", idRef).List<hs_DSK_HSSV_959_ms>();
 
                 if (query.Count > 0)

@@ -74,7 +74,7 @@ public bool DeleteByMa(string ma)
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
                 string hql = string.Empty;
-                hql = "delete hs_KhongCapThe_959_dt where Ma=:Ma";
+                hql = "delete hs_KhongCapThe_959_dt where HoTen=:Ma";
                 IQuery query = _mySession.CreateQuery(hql);
                 query.SetParameter("Ma", ma);
                 query.ExecuteUpdate();

@@ -40,7 +40,7 @@ public void Add(IStatelessSession session, hs_MS1_595_dt hs)
         [MethodImpl(MethodImplOptions.NoInlining)]
 public void DeleteByMa(IStatelessSession session, string ma)
         {
-            string hql = "delete hs_MS1_595_dt where Ma=:Ma";
+            string hql = "delete hs_MS1_595_dt where HoTen=:Ma";
             var query = session.CreateQuery(hql);
             query.SetParameter("Ma", ma);
             query.ExecuteUpdate();

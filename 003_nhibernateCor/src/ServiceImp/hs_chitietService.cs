@@ -8,7 +8,7 @@ using nhibernateCor.Domain;
 namespace nhibernateCor.ServiceImp
 {
     /// <summary>
-    /// Data service for hs_chitiet rows keyed by ID_Parent; each call uses a fresh session.
+    /// Data service for hs_chitiet rows keyed by their parent IdMas; each call uses a fresh session.
     /// </summary>
     public class hs_chitietService : nhibernateDa.BaseService<hs_chitiet, int>, nhibernateCor.IService.Ihs_chitietService
     {
@@ -26,7 +26,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                IList<hs_chitiet> ils = _mySession.CreateQuery("From hs_chitiet WHERE ID_Parent = :ID_Parent")
+                IList<hs_chitiet> ils = _mySession.CreateQuery("From hs_chitiet WHERE IdMas = :ID_Parent")
                     .SetParameter("ID_Parent", idParent)
                     .List<hs_chitiet>();
                 // Unlike the hs_C84BHD service, no rows gives an empty list, never null.
@@ -98,7 +98,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // Removes every detail row under one parent in a single statement, whatever the
                 // count.
-                _mySession.CreateQuery("DELETE FROM hs_chitiet WHERE ID_Parent = :ID_Parent")
+                _mySession.CreateQuery("DELETE FROM hs_chitiet WHERE IdMas = :ID_Parent")
                     .SetParameter("ID_Parent", idParent)
                     .ExecuteUpdate();
                 CommitChanges();
