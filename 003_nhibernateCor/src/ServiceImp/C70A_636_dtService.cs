@@ -40,7 +40,7 @@ namespace nhibernateCor.ServiceImp
         /// </summary>
         public void DeleteByMa(NHibernate.IStatelessSession session, string ma)
         {
-            string hql = "delete FROM C70A_636_dt WHERE MaCongViec=:ma";
+            string hql = "delete FROM C70A_636_dt WHERE Ma=:ma";
             IQuery query = session.CreateQuery(hql);
             query.SetParameter("ma", ma);
             query.ExecuteUpdate();

@@ -59,14 +59,14 @@ namespace nhibernateCor.ServiceImp
         }
 
         /// <summary>
-        /// Bulk HQL delete on records whose IdBenhNhan equals the given value; it returns true
+        /// Bulk HQL delete on records whose IdRef equals the given value; it returns true
         /// whether or not rows matched.
         /// </summary>
         public bool DeleteAll(int idRef)
         {
             using (mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                mySession.CreateQuery("delete from PGN_606_ms hs where hs.IdBenhNhan = :IdRef").SetParameter("IdRef", idRef).ExecuteUpdate();
+                mySession.CreateQuery("delete from PGN_606_ms hs where hs.IdRef = :IdRef").SetParameter("IdRef", idRef).ExecuteUpdate();
             }
             return true;
         }

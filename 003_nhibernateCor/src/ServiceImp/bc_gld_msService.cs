@@ -113,7 +113,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // Month and year are bound as strings, so they must match the stored text form
                 // exactly, for example "01" versus "1".
-                var x = mySession.CreateQuery("FROM bc_gld_ms hs where hs.thang=:thang and hs.nam=:nam and hs.IdRef=:iddd ")
+                var x = mySession.CreateQuery("FROM bc_gld_ms hs where hs.ThangTinhThue=:thang and hs.NamTinhThue=:nam and hs.IdRef=:iddd ")
                     .SetParameter("thang", thang).SetParameter("nam", nam).SetParameter("iddd", int.Parse(idref)).List<bc_gld_ms>();
 
                 return x.ToList();

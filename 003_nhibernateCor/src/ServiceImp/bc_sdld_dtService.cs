@@ -49,9 +49,9 @@ namespace nhibernateCor.ServiceImp
         {
             using (this._mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                // Looks a row up by the dd_25_sd_hd_mshd column rather than by idRef; only the
+                // Looks a row up by IdRef; only the
                 // first match is used, and a new empty object is returned when nothing matches.
-                IList<bc_sdld_dt> result = _mySession.CreateQuery("select hs from bc_sdld_dt hs where hs.dd_25_sd_hd_mshd = :IDref")
+                IList<bc_sdld_dt> result = _mySession.CreateQuery("select hs from bc_sdld_dt hs where hs.IdRef = :IDref")
                     .SetParameter("IDref", IDref).List<bc_sdld_dt>();
 
                 if (result.Count > 0)
@@ -72,7 +72,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // idref is parsed to int here, unlike GetList where it is bound as a string; a
                 // non-numeric value throws before the query runs.
-                var x = _mySession.CreateQuery("FROM bc_sdld_dt hs where hs.thang=:thang and hs.nam=:nam and hs.IdRef=:iddd ")
+                var x = _mySession.CreateQuery("FROM bc_sdld_dt hs where hs.ThangTinhThue=:thang and hs.NamTinhThue=:nam and hs.IdRef=:iddd ")
                     .SetParameter("thang", thang).SetParameter("nam", nam).SetParameter("iddd", int.Parse(idref)).List<bc_sdld_dt>();
 
                 return x.ToList();

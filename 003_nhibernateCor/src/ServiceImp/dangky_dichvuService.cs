@@ -22,8 +22,8 @@ namespace nhibernateCor.ServiceImp
         {
             using (ISession session = NHibernateSession.SessionFactory.OpenSession())
             {
-                // Newest registrations first, ordered by ngay_dang_ky descending.
-                var listValue = session.CreateQuery("from dangky_dichvu d order by d.ngay_dang_ky DESC").List<dangky_dichvu>();
+                // Newest registrations first, ordered by NgayLap descending.
+                var listValue = session.CreateQuery("from dangky_dichvu d order by d.NgayLap DESC").List<dangky_dichvu>();
                 return listValue.ToList();
             }
         }

@@ -21,14 +21,14 @@ namespace nhibernateCor.ServiceImp
         }
 
         /// <summary>
-        /// Lists the authorities under one city code, matched on ma_so_bhxh_thanh_pho; no match
+        /// Lists the authorities under one city code, matched on ThanhPhoId; no match
         /// yields an empty list.
         /// </summary>
         public System.Collections.Generic.IList<danhmuc_cqquanlyBHXH> GetQuanLyBHXHByThanhPho(string thanhPhoId)
         {
             using (ISession session = NHibernateSession.SessionFactory.OpenSession())
             {
-                var list = session.CreateQuery("from danhmuc_cqquanlyBHXH p where p.ma_so_bhxh_thanh_pho=:thanhPhoId")
+                var list = session.CreateQuery("from danhmuc_cqquanlyBHXH p where p.ThanhPhoId=:thanhPhoId")
                     .SetParameter("thanhPhoId", thanhPhoId)
                     .List<danhmuc_cqquanlyBHXH>();
                 return list.ToList();
@@ -55,7 +55,7 @@ namespace nhibernateCor.ServiceImp
         }
 
         /// <summary>
-        /// Looks up an authority by ma_so; returns the first match, or null for a null, empty or
+        /// Looks up an authority by Ma; returns the first match, or null for a null, empty or
         /// unknown code.
         /// </summary>
         public danhmuc_cqquanlyBHXH laycoquanBHXH_TheoMa(string ma)
@@ -64,7 +64,7 @@ namespace nhibernateCor.ServiceImp
             {
                 if (!string.IsNullOrEmpty(ma))
                 {
-                    var listRecords = session.CreateQuery("from danhmuc_cqquanlyBHXH p where p.ma_so=:ma_so")
+                    var listRecords = session.CreateQuery("from danhmuc_cqquanlyBHXH p where p.Ma=:ma_so")
                         .SetParameter("ma_so", ma).List<danhmuc_cqquanlyBHXH>();
                     if (listRecords.Count > 0)
                     {

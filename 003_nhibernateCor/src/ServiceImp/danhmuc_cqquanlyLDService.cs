@@ -19,20 +19,20 @@ namespace nhibernateCor.ServiceImp
         }
 
         /// <summary>
-        /// Filters on ma_so_lao_dong_thanh_pho; an unknown city code yields an empty list.
+        /// Filters on ThanhPhoId; an unknown city code yields an empty list.
         /// </summary>
         public System.Collections.Generic.IList<danhmuc_cqquanlyLD> GetQuanLyLDByThanhPho(string ThanhPhoId)
         {
             using (ISession session = NHibernateSession.SessionFactory.OpenSession())
             {
-                var list = session.CreateQuery("from danhmuc_cqquanlyLD p where p.ma_so_lao_dong_thanh_pho=:ThanhPhoId")
+                var list = session.CreateQuery("from danhmuc_cqquanlyLD p where p.ThanhPhoId=:ThanhPhoId")
                     .SetParameter("ThanhPhoId", ThanhPhoId).List<danhmuc_cqquanlyLD>();
                 return list.ToList();
             }
         }
 
         /// <summary>
-        /// Returns the first row whose ma_so matches, or null when the code is null, empty or not
+        /// Returns the first row whose Ma matches, or null when the code is null, empty or not
         /// found; duplicate codes are not reported.
         /// </summary>
         public danhmuc_cqquanlyLD laycoquanLD_TheoMa(string Ma)
@@ -41,7 +41,7 @@ namespace nhibernateCor.ServiceImp
             {
                 if (!string.IsNullOrEmpty(Ma))
                 {
-                    var listRecords = session.CreateQuery("from danhmuc_cqquanlyLD p where p.ma_so=:ma_so")
+                    var listRecords = session.CreateQuery("from danhmuc_cqquanlyLD p where p.Ma=:ma_so")
                         .SetParameter("ma_so", Ma).List<danhmuc_cqquanlyLD>();
                     if (listRecords.Count > 0)
                     {

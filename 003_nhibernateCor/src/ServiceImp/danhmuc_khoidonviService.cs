@@ -19,7 +19,7 @@ namespace nhibernateCor.ServiceImp
         { }
 
         /// <summary>
-        /// Looks up by ma_so; returns the first match, or null for a null, empty or unknown code.
+        /// Looks up by Ma; returns the first match, or null for a null, empty or unknown code.
         /// </summary>
         public danhmuc_khoidonvi layKhoiDonVi_TheoMa(string Ma)
         {
@@ -27,7 +27,7 @@ namespace nhibernateCor.ServiceImp
             {
                 if (!string.IsNullOrEmpty(Ma))
                 {
-                    var listRecords = session.CreateQuery("from danhmuc_khoidonvi p where p.ma_so=:ma_so")
+                    var listRecords = session.CreateQuery("from danhmuc_khoidonvi p where p.Ma=:ma_so")
                         .SetParameter("ma_so", Ma).List<danhmuc_khoidonvi>();
                     if (listRecords.Count > 0)
                     {

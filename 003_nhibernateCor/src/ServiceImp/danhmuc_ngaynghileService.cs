@@ -58,7 +58,7 @@ namespace nhibernateCor.ServiceImp
                     {
                         // Bulk HQL delete runs straight against the database and bypasses any
                         // loaded entities or cascades.
-                        IQuery query = session.CreateQuery("DELETE danhmuc_ngaynghile b where b.danhmuc_ngaynghileID=:doituongId");
+                        IQuery query = session.CreateQuery("DELETE danhmuc_ngaynghile b where b.ID=:doituongId");
                         query.SetParameter("doituongId", id);
                         int k = query.ExecuteUpdate();
                         // When no row matches, the transaction is left uncommitted and disposed,

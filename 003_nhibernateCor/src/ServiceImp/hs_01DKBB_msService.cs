@@ -27,8 +27,8 @@ namespace nhibernateCor.ServiceImp
             {
                 tt_dk_hs_bh = new hs_01DKBB_ms();
                 //Kiểm ta nếu id ref tồn tại thì lấy gán giá trị sang viewmodel
-                var regisexists = mySession.CreateQuery("SELECT tt FROM hs_01DKBB_ms as tt WHERE tt.ID_ref = :id_ref").SetParameter("id_ref", IDref).List<hs_01DKBB_ms>();
-                // Only the first match is used when several rows share the same ID_ref.
+                var regisexists = mySession.CreateQuery("SELECT tt FROM hs_01DKBB_ms as tt WHERE tt.IdRef = :id_ref").SetParameter("id_ref", IDref).List<hs_01DKBB_ms>();
+                // Only the first match is used when several rows share the same IdRef.
                 if (regisexists.Count > 0)
                 {
                     tt_dk_hs_bh = regisexists[0];
@@ -73,12 +73,12 @@ namespace nhibernateCor.ServiceImp
         /// <returns></returns>
         public hs_01DKBB_ms Get_DangKi_BaoHiem_ByIDref(string IDref)
         {
-            // Unlike Load_DangKi_BaoHiem, a missing ID_ref yields an empty new form with no
+            // Unlike Load_DangKi_BaoHiem, a missing IdRef yields an empty new form with no
             // pre-filled company data.
             using (ISession session = mySession = NHibernateSession.SessionFactory.OpenSession())
             {
                 //Kiểm ta nếu id ref tồn tại thì lấy gán giá trị sang viewmodel
-                var regisexists = mySession.CreateQuery("SELECT tt FROM hs_01DKBB_ms as tt WHERE tt.ID_ref = :id_ref").SetParameter("id_ref", IDref).List<hs_01DKBB_ms>();
+                var regisexists = mySession.CreateQuery("SELECT tt FROM hs_01DKBB_ms as tt WHERE tt.IdRef = :id_ref").SetParameter("id_ref", IDref).List<hs_01DKBB_ms>();
                 if (regisexists.Count > 0)
                 {
                     return regisexists[0];
@@ -140,7 +140,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (ISession session = mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                int t = mySession.CreateQuery("delete from hs_01DKBB_ms as ms where ms.ID_ref = :idref ").SetParameter("idref", idref).ExecuteUpdate();
+                int t = mySession.CreateQuery("delete from hs_01DKBB_ms as ms where ms.IdRef = :idref ").SetParameter("idref", idref).ExecuteUpdate();
                 CommitChanges();
                 mySession.Flush();
             }

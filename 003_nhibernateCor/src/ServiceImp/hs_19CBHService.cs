@@ -10,7 +10,7 @@ using sdenum;
 namespace nhibernateCor.ServiceImp
 {
     /// <summary>
-    /// A single record is handled here, looked up by swbh, unlike the line-record services.
+    /// A single record is handled here, looked up by IdRef, unlike the line-record services.
     /// </summary>
     public class hs_19CBHService : BaseService<hs_19CBH, int>, Ihs_19CBHService
     {
@@ -24,9 +24,9 @@ namespace nhibernateCor.ServiceImp
         {
 			using (_mySession = NHibernateSession.SessionFactory.OpenSession())
 			{
-				// If several rows share the swbh, only the first is returned. With no match, a new
+				// If several rows share the IdRef, only the first is returned. With no match, a new
 				// blank hs_19CBH comes back instead of null.
-				var results = _mySession.CreateQuery("from hs_19CBH as s where s.swbh = :idRef").SetParameter("idRef", idRef).List<hs_19CBH>();
+				var results = _mySession.CreateQuery("from hs_19CBH as s where s.IdRef = :idRef").SetParameter("idRef", idRef).List<hs_19CBH>();
 				if (results.Count > 0)
 				{
 					return results[0];
@@ -56,9 +56,9 @@ namespace nhibernateCor.ServiceImp
 		{
 			using (_mySession = NHibernateSession.SessionFactory.OpenSession())
 			{
-				// Deletes by pid, not by swbh as Get does. It is a bulk HQL delete, so it bypasses
+				// Deletes by IdRef, as Get looks up. It is a bulk HQL delete, so it bypasses
 				// the session cache.
-				var query = _mySession.CreateQuery("delete hs_19CBH s where s.pid = :idRef");
+				var query = _mySession.CreateQuery("delete hs_19CBH s where s.IdRef = :idRef");
 				query.SetInt32("idRef", idRef);
 				query.ExecuteUpdate();
 				CommitChanges();

@@ -29,14 +29,14 @@ namespace nhibernateCor.ServiceImp
         #endregion
 
         /// <summary>
-        /// Filters on DSTSID. The result is never null: it is an empty list when nothing matches.
+        /// Filters on IdRef. The result is never null: it is an empty list when nothing matches.
         /// </summary>
         public List<hs_A01TS_ms> GetList(string idRef)
         {
             mySession = NHibernateSession.SessionFactory.OpenSession();
             try
             {
-                var hsRekeyData = mySession.CreateQuery("FROM hs_A01TS_ms t WHERE t.DSTSID = :idref ")
+                var hsRekeyData = mySession.CreateQuery("FROM hs_A01TS_ms t WHERE t.IdRef = :idref ")
                         .SetParameter("idref", idRef)
                         .List<hs_A01TS_ms>();
                 if (hsRekeyData.Count > 0)
@@ -65,7 +65,7 @@ namespace nhibernateCor.ServiceImp
             mySession = NHibernateSession.SessionFactory.OpenSession();
             try
             {
-                // Filters on IDRef, unlike GetList, which filters on DSTSID.
+                // Filters on IdRef, like GetList.
                 var hsRekeyData = mySession.CreateQuery("FROM hs_A01TS_ms t WHERE t.IdRef = :id ")
                                    .SetParameter("id", Idref)
                                    .List<hs_A01TS_ms>();

@@ -112,7 +112,7 @@ namespace nhibernateCor.ServiceImp
         }
 
         /// <summary>
-        /// idRef is matched against DSTSID, not IDRef. When several rows match, only the first in
+        /// idRef is matched against IdRef. When several rows match, only the first in
         /// query order is returned. The result is null when none match.
         /// </summary>
         public hs_A01aTS_ms Get(string idRef)
@@ -120,7 +120,7 @@ namespace nhibernateCor.ServiceImp
             mySession = NHibernateSession.SessionFactory.OpenSession();
             try
             {
-                var hsRekeyData = mySession.CreateQuery("FROM hs_A01aTS_ms t WHERE t.DSTSID = :idref ")
+                var hsRekeyData = mySession.CreateQuery("FROM hs_A01aTS_ms t WHERE t.IdRef = :idref ")
                                                  .SetParameter("idref", idRef)
                                                  .List<hs_A01aTS_ms>();
                 if (hsRekeyData.Count > 0)

@@ -23,7 +23,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (var session = _mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                IList<hs_A03TS_po> lst = _mySession.CreateQuery("FROM hs_A03TS_po t where t.hs_A03TS_dt.ID = :id")
+                IList<hs_A03TS_po> lst = _mySession.CreateQuery("FROM hs_A03TS_po t where t.IdChiTiet = :id")
                                                      .SetParameter("id", idParent).List<hs_A03TS_po>();
                 if (lst.Count > 0)
                 {
@@ -107,7 +107,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // The association path in this bulk delete is resolved against the parent key
                 // column.
-                var query = _mySession.CreateQuery("DELETE FROM hs_A03TS_po t WHERE t.hs_A03TS_dt.ID = :id")
+                var query = _mySession.CreateQuery("DELETE FROM hs_A03TS_po t WHERE t.IdChiTiet = :id")
                                       .SetParameter("id", idParent).ExecuteUpdate();
                 CommitChanges();
                 _mySession.Flush();

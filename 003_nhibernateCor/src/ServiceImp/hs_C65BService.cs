@@ -28,14 +28,14 @@ namespace nhibernateCor.ServiceImp
 
         /// <summary>
         /// Returns null, not an empty list, when no lines match, so callers must check for null;
-        /// otherwise lines come in DenNgay order.
+        /// otherwise lines come in Ngay order.
         /// </summary>
         public List<hs_C65B> GetList(string idRef)
         {
             using (this._mySession = this.NHibernateSession.SessionFactory.OpenSession())
             {
                 IList<hs_C65B> List =
-                      this._mySession.CreateQuery("from hs_C65B where IdRef = :id order by DenNgay").SetParameter("id", idRef).List<hs_C65B>();
+                      this._mySession.CreateQuery("from hs_C65B where IdRef = :id order by Ngay").SetParameter("id", idRef).List<hs_C65B>();
                 if (List.Count > 0)
                 {
                     return List.ToList();

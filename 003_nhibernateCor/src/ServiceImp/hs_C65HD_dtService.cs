@@ -27,7 +27,7 @@ namespace nhibernateCor.ServiceImp
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
                 // Ordering by STT keeps the lines in their form sequence for display.
-                var query = _mySession.CreateQuery("From hs_C65HD_dt where IdRef =:idVal Order By STT").SetParameter("idVal", idRef).List<hs_C65HD_dt>();
+                var query = _mySession.CreateQuery("From hs_C65HD_dt where IdRef =:idVal Order By ID").SetParameter("idVal", idRef).List<hs_C65HD_dt>();
                 // Always returns a list, empty when no lines match, never null.
                 return query.Count > 0 ? query.ToList() : new List<hs_C65HD_dt>();
             }

@@ -72,7 +72,7 @@ namespace nhibernateCor.ServiceImp
             }
         }
         /// <summary>
-        /// Filters on ID_Ref, a different property from the IDRef used elsewhere, and takes a
+        /// Filters on IdRef and takes a
         /// string. With no match it returns a new blank entity rather than null, and with several
         /// matches only the first is returned.
         /// </summary>
@@ -80,7 +80,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                var list = mySession.CreateQuery("from hs_C70A_HD_P1_959_ms e where e.ID_Ref = :id_Ref").SetParameter("id_Ref", idRef).List<hs_C70A_HD_P1_959_ms>();
+                var list = mySession.CreateQuery("from hs_C70A_HD_P1_959_ms e where e.IdRef = :id_Ref").SetParameter("id_Ref", idRef).List<hs_C70A_HD_P1_959_ms>();
                 if (list.Count > 0)
                 {
                     return list[0];

@@ -78,7 +78,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                IList<hs_C70B_HD_PA_959_ms> hsC70B_PA_search1 = mySession.CreateQuery("from hs_C70B_HD_PA_959_ms where Ref=:item").SetParameter("item", idRef).List<hs_C70B_HD_PA_959_ms>();
+                IList<hs_C70B_HD_PA_959_ms> hsC70B_PA_search1 = mySession.CreateQuery("from hs_C70B_HD_PA_959_ms where IdRef=:item").SetParameter("item", idRef).List<hs_C70B_HD_PA_959_ms>();
                 if (hsC70B_PA_search1.Count > 0)
                 {
                     return hsC70B_PA_search1[0];

@@ -32,7 +32,7 @@ namespace nhibernateCor.ServiceImp
            using (mySession = NHibernateSession.SessionFactory.OpenSession())
 
            {
-               IList<hs_C70B_HD_PB_959_ms> Allhs = mySession.CreateQuery("FROM hs_C70B_HD_PB_959_ms hs where hs.hs_C70B_HD_PB_959.Id=:pId")
+               IList<hs_C70B_HD_PB_959_ms> Allhs = mySession.CreateQuery("FROM hs_C70B_HD_PB_959_ms hs where hs.IdRef=:pId")
                 .SetParameter("pId", Idref).List<hs_C70B_HD_PB_959_ms>();
 
                        return Allhs;
@@ -70,7 +70,7 @@ namespace nhibernateCor.ServiceImp
            {
                // Bulk HQL delete runs straight against the database, skipping cascades and
                // second-level cache; the affected-row count is not used.
-               int i = mySession.CreateQuery("Delete from hs_C70B_HD_PB_959_ms where hs_C70B_HD_PB_959.Id=:pId")
+               int i = mySession.CreateQuery("Delete from hs_C70B_HD_PB_959_ms where IdRef=:pId")
                    .SetParameter("pId", Idref).ExecuteUpdate();
                CommitChanges();
                mySession.Flush();
@@ -79,7 +79,7 @@ namespace nhibernateCor.ServiceImp
        }
 
        /// <summary>
-       /// Looks up by MaPhieu; when nothing matches, returns a new empty entity rather than null,
+       /// Looks up by IdRef; when nothing matches, returns a new empty entity rather than null,
        /// so callers cannot tell a miss by a null check.
        /// </summary>
        [MethodImpl(MethodImplOptions.NoInlining)]
@@ -87,9 +87,9 @@ namespace nhibernateCor.ServiceImp
        {
            using (mySession = NHibernateSession.SessionFactory.OpenSession())
            {
-               IList<hs_C70B_HD_PB_959_ms> hsc70Pb_ms = mySession.CreateQuery("FROM hs_C70B_HD_PB_959_ms hs WHERE hs.MaPhieu=:MaPhieu")
+               IList<hs_C70B_HD_PB_959_ms> hsc70Pb_ms = mySession.CreateQuery("FROM hs_C70B_HD_PB_959_ms hs WHERE hs.IdRef=:MaPhieu")
                    .SetParameter("MaPhieu", idRef).List<hs_C70B_HD_PB_959_ms>();
-               // With duplicate MaPhieu values only the first row in query order is returned.
+               // With duplicate IdRef values only the first row in query order is returned.
                return hsc70Pb_ms.Count > 0 ? hsc70Pb_ms[0] : new hs_C70B_HD_PB_959_ms();
            }
 
@@ -117,7 +117,7 @@ namespace nhibernateCor.ServiceImp
        {
            using (mySession = NHibernateSession.SessionFactory.OpenSession())
            {
-               mySession.CreateQuery("Delete from hs_C70B_HD_PB_959_ms hs where hs.hs_C70B_HD_PB_959.Id=:pId")
+               mySession.CreateQuery("Delete from hs_C70B_HD_PB_959_ms hs where hs.IdRef=:pId")
                    .SetParameter("pId", idRef).ExecuteUpdate();
 
                CommitChanges();

@@ -34,7 +34,7 @@ namespace nhibernateCor.ServiceImp
                // Filters on the hs_C70B_959_ms path, while the other queries here use different
                // association paths; all must exist in the mapping or the query fails at run time.
                IList<hs_C70B_HD_PB_Muc1_959_dt> listHs =
-                   _mySession.CreateQuery("FROM hs_C70B_HD_PB_Muc1_959_dt I WHERE I.hs_C70B_959_ms.Id=:_idRef")
+                   _mySession.CreateQuery("FROM hs_C70B_HD_PB_Muc1_959_dt I WHERE I.IdRef=:_idRef")
                        .SetInt32("_idRef", idRef).List<hs_C70B_HD_PB_Muc1_959_dt>();
                if (listHs.Count > 0)
                {
@@ -130,7 +130,7 @@ namespace nhibernateCor.ServiceImp
            using (_mySession = NHibernateSession.SessionFactory.OpenSession())
            {
 
-               var query = _mySession.CreateQuery("Delete from hs_C70B_HD_PB_Muc1_959_dt hs where hs.hs_C70B_HD_PB_959.Id=:_pId");
+               var query = _mySession.CreateQuery("Delete from hs_C70B_HD_PB_Muc1_959_dt hs where hs.IdRef=:_pId");
                query.SetInt32("_pId", idRef);
                query.ExecuteUpdate();
                CommitChanges();
@@ -139,7 +139,7 @@ namespace nhibernateCor.ServiceImp
        }
 
        /// <summary>
-       /// Navigates through msBaoCaoRef.ID; returns an empty list, never null, when no rows match.
+       /// Filters on IdRef; returns an empty list, never null, when no rows match.
        /// </summary>
        [MethodImpl(MethodImplOptions.NoInlining)]
        public List<hs_C70B_HD_PB_Muc1_959_dt> GetAll_hs_C70B_HD_PB_Muc1_959_dt_ByIDRef(int idRef)
@@ -147,7 +147,7 @@ namespace nhibernateCor.ServiceImp
            using (_mySession = NHibernateSession.SessionFactory.OpenSession())
            {
                IList<hs_C70B_HD_PB_Muc1_959_dt> listHs =
-                   _mySession.CreateQuery("FROM hs_C70B_HD_PB_Muc1_959_dt hs WHERE hs.hs_C70B_HD_PB.msBaoCaoRef.ID =:_pIdRef")
+                   _mySession.CreateQuery("FROM hs_C70B_HD_PB_Muc1_959_dt hs WHERE hs.IdRef =:_pIdRef")
                        .SetInt32("_pIdRef", idRef).List<hs_C70B_HD_PB_Muc1_959_dt>();
                if (listHs.Count > 0)
                {
@@ -211,7 +211,7 @@ namespace nhibernateCor.ServiceImp
        {
            using (_mySession = NHibernateSession.SessionFactory.OpenSession())
            {
-               var query = _mySession.CreateQuery("Delete from hs_C70B_HD_PB_Muc1_959_dt hs where hs.hs_C70B_HD_PB_959.Id=:_pId");
+               var query = _mySession.CreateQuery("Delete from hs_C70B_HD_PB_Muc1_959_dt hs where hs.IdRef=:_pId");
                query.SetParameter("_pId", idRef);
                query.ExecuteUpdate();
                CommitChanges();

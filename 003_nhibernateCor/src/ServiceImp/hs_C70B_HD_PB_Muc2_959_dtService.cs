@@ -33,7 +33,7 @@ namespace nhibernateCor.ServiceImp
                 // Filters on the hs_C70B_959_ms association path, unlike the hs_C70B_HD_PB_959
                 // path used by the other queries in this class.
                 IList<hs_C70B_HD_PB_Muc2_959_dt> listHs =
-                    _mySession.CreateQuery("FROM hs_C70B_HD_PB_Muc2_959_dt I WHERE I.hs_C70B_959_ms.Id=:_idRef")
+                    _mySession.CreateQuery("FROM hs_C70B_HD_PB_Muc2_959_dt I WHERE I.IdRef=:_idRef")
                         .SetInt32("_idRef", idRef).List<hs_C70B_HD_PB_Muc2_959_dt>();
                 if (listHs.Count > 0)
                 {
@@ -122,7 +122,7 @@ namespace nhibernateCor.ServiceImp
           {
               using (_mySession = NHibernateSession.SessionFactory.OpenSession())
               {
-                  var query = _mySession.CreateQuery("Delete from hs_C70B_HD_PB_Muc2_959_dt hs WHERE hs.hs_C70B_HD_PB_959.Id =:_pIdRef");
+                  var query = _mySession.CreateQuery("Delete from hs_C70B_HD_PB_Muc2_959_dt hs WHERE hs.IdRef =:_pIdRef");
                   query.SetInt32("_pIdRef", idRef);
                   query.ExecuteUpdate();
                   CommitChanges();
@@ -140,7 +140,7 @@ namespace nhibernateCor.ServiceImp
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
                 IList<hs_C70B_HD_PB_Muc2_959_dt> listHs =
-                    _mySession.CreateQuery("FROM hs_C70B_HD_PB_Muc2_959_dt hs WHERE hs.hs_C70B_HD_PB_959.Id =:_pIdRef")
+                    _mySession.CreateQuery("FROM hs_C70B_HD_PB_Muc2_959_dt hs WHERE hs.IdRef =:_pIdRef")
                         .SetInt32("_pIdRef", idRef).List<hs_C70B_HD_PB_Muc2_959_dt>();
                 if (listHs.Count > 0)
                 {
@@ -203,7 +203,7 @@ namespace nhibernateCor.ServiceImp
       {
           using (_mySession = NHibernateSession.SessionFactory.OpenSession())
           {
-              var query = _mySession.CreateQuery("Delete from hs_C70B_HD_PB_Muc2_959_dt hs where hs.hs_C70B_HD_PB_959.Id=:_pId");
+              var query = _mySession.CreateQuery("Delete from hs_C70B_HD_PB_Muc2_959_dt hs where hs.IdRef=:_pId");
               query.SetParameter("_pId", idRef);
               query.ExecuteUpdate();
               CommitChanges();

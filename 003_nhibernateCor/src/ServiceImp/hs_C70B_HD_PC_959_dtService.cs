@@ -44,7 +44,7 @@ namespace nhibernateCor.ServiceImp
                 }
             }
             /// <summary>
-            /// Removes every line carrying the given codereferenceHDPC code and returns true
+            /// Removes every line whose HoTen carries the given code and returns true
             /// whether or not any rows matched.
             /// </summary>
             public bool DeleteByMa(String ma)
@@ -53,7 +53,7 @@ namespace nhibernateCor.ServiceImp
                 {
                     // A bulk HQL delete goes straight to the database, so entities already loaded
                     // in other sessions are not updated.
-                    var q = _mySession.CreateQuery("delete from hs_C70B_HD_PC_959_dt as c where  c.codereferenceHDPC =:code");
+                    var q = _mySession.CreateQuery("delete from hs_C70B_HD_PC_959_dt as c where  c.HoTen =:code");
                     q.SetParameter("code", ma);
                     q.ExecuteUpdate();
                     // CommitChanges belongs to the base service and the Flush runs after it on the

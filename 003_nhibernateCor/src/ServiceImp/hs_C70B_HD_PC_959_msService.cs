@@ -70,7 +70,7 @@ namespace nhibernateCor.ServiceImp
                 }
             }
             /// <summary>
-            /// Hides the base Get and looks the record up by codereferenceHDPC. With several
+            /// Hides the base Get and looks the record up by IdRef. With several
             /// matches only the first is returned; with none a new empty entity comes back, never
             /// null.
             /// </summary>
@@ -78,7 +78,7 @@ namespace nhibernateCor.ServiceImp
             {
                 using (mySession = NHibernateSession.SessionFactory.OpenSession())
                 {
-                    var q = mySession.CreateQuery("from hs_C70B_HD_PC_959_ms where codereferenceHDPC=:idRef").SetParameter("idRef", idRef);
+                    var q = mySession.CreateQuery("from hs_C70B_HD_PC_959_ms where IdRef=:idRef").SetParameter("idRef", idRef);
                     IList<hs_C70B_HD_PC_959_ms> list = q.List<hs_C70B_HD_PC_959_ms>();
                     if (list.Count > 0)
                     {

@@ -60,8 +60,8 @@ namespace nhibernateCor.ServiceImp
                     session.BeginTransaction();
                     foreach (int item in listId)
                     {
-                        // The deletes match on ID_HV, not ID, so listId must hold those values.
-                        var quertUpdate = session.CreateQuery("delete from hs_TDGDT_636 where ID_HV= :id");
+                        // The deletes match on ID.
+                        var quertUpdate = session.CreateQuery("delete from hs_TDGDT_636 where ID= :id");
                         quertUpdate.SetInt32("id", item);
 
                         quertUpdate.ExecuteUpdate();
