@@ -941,6 +941,13 @@ namespace nhibernateCor.Domain
         }
 
         #endregion
+		/// <summary>
+		/// Form the row was moved to (null while it is in the list), its sort order, and the
+		/// declaration it was copied from, as the list queries read them.
+		/// </summary>
+		public virtual int? IDPhieu { get; set; }
+		public virtual int? sapxep { get; set; }
+		public virtual int? idRef_saochep { get; set; }
     }
 
  

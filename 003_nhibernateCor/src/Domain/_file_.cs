@@ -256,6 +256,10 @@ namespace nhibernateCor.Domain
 		{
 			o2gnkm49wKAohVBvNL.apJ6PADzhKIUJ();
 		}
+		/// <summary>
+		/// 1 marks a row deleted by the service; deletes only set it.
+		/// </summary>
+		public virtual int IsDel { get; set; }
 	}
 	/// <summary>
 	/// Maps one student row for health insurance registration, with IdRef pointing to the parent

@@ -390,5 +390,9 @@ namespace nhibernateCor.Domain
         {
 
         }
+		/// <summary>
+		/// 1 marks a row deleted by the service; deletes only set it.
+		/// </summary>
+		public virtual int IsDel { get; set; }
     }
 }

@@ -346,5 +346,9 @@ namespace nhibernateCor.Domain
         public hs_D02TS_959_dt()
         {
         }
+		/// <summary>
+		/// Kind of row within the declaration, as the queries select and delete by it.
+		/// </summary>
+		public virtual int Type { get; set; }
     }
 }

@@ -13,7 +13,7 @@ namespace nhibernateCor.Domain
 		public virtual string HoTen { get; set; }
 		public virtual int ID { get; set; }
 		public virtual int IdRef { get; set; }
-		public virtual bool? IsDel { get; set; }
+		public virtual int IsDel { get; set; }
 		public virtual string MucDong { get; set; }
 		public virtual string NgaySinh { get; set; }
 	}

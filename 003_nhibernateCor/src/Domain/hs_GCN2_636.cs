@@ -305,5 +305,9 @@ namespace nhibernateCor.Domain
 		public hs_GCN2_636()
 		{
 		}
+		/// <summary>
+		/// Cleared when the rows of a declaration are replaced.
+		/// </summary>
+		public virtual bool _Active { get; set; }
 	}
 }

@@ -270,5 +270,9 @@ namespace nhibernateCor.Domain {
                 this._idSort = value;
             }
         }
+		/// <summary>
+		/// Cleared when the rows of a declaration are replaced.
+		/// </summary>
+		public virtual bool _Active { get; set; }
     }
 }

@@ -250,5 +250,9 @@ namespace nhibernateCor.Domain
         public hs_GDYK_636()
         {
         }
+		/// <summary>
+		/// Cleared when the rows of a declaration are replaced.
+		/// </summary>
+		public virtual bool _Active { get; set; }
     }
 }

@@ -31,7 +31,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // Sorting by Ngay_Tao descending and taking the first row returns the most
                 // recently created record for this IDref and Loai pair.
-                IList<hs_D01bTS_ms> ct = mySession.CreateQuery("from hs_D01bTS_ms as u where u.IdRef =:IDref and u.Loai=:Loai order by Ngay_Tao desc").SetParameter("IDref", IDref).SetParameter("Loai", loai).List<hs_D01bTS_ms>();
+                IList<hs_D01bTS_ms> ct = mySession.CreateQuery("from hs_D01bTS_ms as u where u.IdRef =:IDref and u.Loai=:Loai order by ID desc").SetParameter("IDref", IDref).SetParameter("Loai", loai).List<hs_D01bTS_ms>();
                 if (ct.Count > 0)
                 {
                     tt = ct[0];
@@ -149,7 +149,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // Rows for the dossier come back newest first; the list is fully materialised
                 // before the session is disposed.
-                IList<hs_D02bTS_dt> hs = mySession.CreateQuery("from hs_D02bTS_dt as u where u.IdRef=:Idref order by Ngay_Tao desc").SetParameter("Idref", Idref).List<hs_D02bTS_dt>();
+                IList<hs_D02bTS_dt> hs = mySession.CreateQuery("from hs_D02bTS_dt as u where u.IdRef=:Idref order by ID desc").SetParameter("Idref", Idref).List<hs_D02bTS_dt>();
 
                 return hs;
             }
@@ -250,7 +250,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                IList<hs_D02bTS_ms> hs = mySession.CreateQuery("from hs_D02bTS_ms as u where u.IdRef=:Idref order by Ngay_Tao desc").SetParameter("Idref", Idref).List<hs_D02bTS_ms>();
+                IList<hs_D02bTS_ms> hs = mySession.CreateQuery("from hs_D02bTS_ms as u where u.IdRef=:Idref order by ID desc").SetParameter("Idref", Idref).List<hs_D02bTS_ms>();
                 return hs;
             }
         }

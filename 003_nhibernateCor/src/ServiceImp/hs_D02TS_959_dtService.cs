@@ -346,7 +346,7 @@ namespace nhibernateCor.ServiceImp
         {
             // Runs on the caller's stateless session, so the change takes effect only when the
             // caller commits.
-            var s = "UPDATE hs_D02TS_959_dt set CT9=:CT9 where ID=:ID";
+            var s = "UPDATE hs_D02TS_959_dt set CT09=:CT9 where ID=:ID";
             var query = session.CreateQuery(s);
             query.SetParameter("CT9", ma);
             query.SetParameter("ID", id);
