@@ -127,5 +127,9 @@ namespace nhibernateCor.Domain
 		public virtual string TrinhDoVanHoa { get; set; }
 		public virtual string tuThang { get; set; }
 		public virtual string Xoa { get; set; }
+		/// <summary>
+		/// Position name that the bulk update writes from ns_chucvu.
+		/// </summary>
+		public virtual string ChucVuText { get; set; }
 	}
 }

@@ -94,7 +94,7 @@ namespace nhibernateCor.ServiceImp
 		{
 			using (this.mySession = base.NHibernateSession.SessionFactory.OpenSession())
 			{
-				IList<string> list = mySession.CreateSQLQuery("SELECT top 1 [mo_ta] FROM [nhibernate].[dbo].[dm_tinh] where ma_hc = :ID").SetParameter("ID", ID).List<string>();
+				IList<string> list = mySession.CreateSQLQuery("SELECT [mo_ta] FROM [dm_tinh] where ma_hc = :ID limit 1").SetParameter("ID", ID).List<string>();
 				if (list != null && list.Count > 0)
 				{
 					return list.ToList();

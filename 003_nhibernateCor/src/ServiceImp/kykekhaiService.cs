@@ -263,7 +263,7 @@ namespace nhibernateCor.ServiceImp
                                 // tinhtrang is an int formatted into the SQL, while the name is
                                 // passed as a bound parameter.
                                 var result = session.CreateSQLQuery(string.Format(@"update kykekhai set Dot={0}
-                                ,NguoiCapNhat='SYSTEM',NgayCapNhat=GETDATE() where TenKyKeKhai =:ten", tinhtrang))
+                                ,NguoiCapNhat='SYSTEM',NgayCapNhat=CURRENT_TIMESTAMP where TenKyKeKhai =:ten", tinhtrang))
                                .SetParameter<string>("ten", tenHienTai)
                                 ;
                                 result.ExecuteUpdate();

@@ -291,7 +291,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // Selects employees who joined within the last three months, using database date
                 // functions in the query text.
-                IList<ns_hosonhansu> ilist = _mySession.CreateQuery("from ns_hosonhansu u where NgayVaoCty >= dateadd(month, -3, getDate())")
+                IList<ns_hosonhansu> ilist = _mySession.CreateQuery("from ns_hosonhansu u where NgayVaoCty >= date('now', '-3 month')")
                     .List<ns_hosonhansu>();
                 if (ilist.Count > 0)
                 {
@@ -945,7 +945,7 @@ namespace nhibernateCor.ServiceImp
                                             // Copies the position name into ChucVuText for every
                                             // employee whose position is found; rows with no
                                             // position or an unknown one are left as they are.
-                                            count = ses.CreateSQLQuery("UPDATE [dbo].[ns_hosonhansu] SET [ChucVuText] = :chucvu where MaNhanVien = :maNV")
+                                            count = ses.CreateSQLQuery("UPDATE [ns_hosonhansu] SET [ChucVuText] = :chucvu where MaNhanVien = :maNV")
                                                 .SetParameter("chucvu", chucvu.Ten)
                                                 .SetParameter("maNV", item.Ma)
                                                 .ExecuteUpdate();
