@@ -1,4 +1,5 @@
 using nhibernateCor.Domain;
+using System.Collections.Generic;
 using nhibernateDa;
 
 namespace nhibernateCor.IService
@@ -11,5 +12,6 @@ namespace nhibernateCor.IService
         HSB_12_ms GetAll_Hsb12_ByIdRef(int IdRef);
         bool AddOrUpdate(HSB_12_ms hs);
         bool DeleteAll(int idRef);
+        IList<HSB_12_ms> GetAll_ByIDRef(int idref);
     }
 }

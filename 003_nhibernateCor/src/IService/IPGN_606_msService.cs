@@ -1,4 +1,5 @@
 using nhibernateCor.Domain;
+using System.Collections.Generic;
 using nhibernateDa;
 
 namespace nhibernateCor.IService
@@ -11,5 +12,6 @@ namespace nhibernateCor.IService
         PGN_606_ms GetAll_PGN_606_ms_ByIdRef(int IdRef);
         bool AddOrUpdate(PGN_606_ms hs);
         bool DeleteAll(int idRef);
+        IList<PGN_606_ms> GetAll_ByIDRef(int idref);
     }
 }

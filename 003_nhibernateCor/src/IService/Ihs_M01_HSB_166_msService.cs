@@ -1,4 +1,5 @@
 using nhibernateCor.Domain;
+using System.Collections.Generic;
 using nhibernateDa;
 
 namespace nhibernateCor.IService
@@ -14,5 +15,6 @@ namespace nhibernateCor.IService
         /// One call saves or updates the header.
         /// </summary>
         bool AddUpdateDelete(hs_M01_HSB_166_ms hs);
+        IList<hs_M01_HSB_166_ms> GetAll_ByIDRef(int idref);
     }
 }

@@ -1,4 +1,5 @@
 using nhibernateDa;
+using System.Collections.Generic;
 using nhibernateCor.Domain;
 namespace nhibernateCor.IService
 {
@@ -12,5 +13,6 @@ namespace nhibernateCor.IService
         /// The bool reports whether the delete succeeded.
         /// </summary>
         bool DeleteByIdRef(int idref);
+        List<hsg_01A_DSNS_ms> GetAllByIdref(int idref);
     }
 }

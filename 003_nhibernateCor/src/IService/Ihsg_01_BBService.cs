@@ -1,4 +1,5 @@
 using nhibernateCor.Domain;
+using System.Collections.Generic;
 using nhibernateDa;
 namespace nhibernateCor.IService
 {
@@ -9,5 +10,6 @@ namespace nhibernateCor.IService
     {
         hsg_01_BB GetByIdRef(int idref);
         int DeleteByIdRef(int idref);
+        IList<hsg_01_BB> GetAll_ByIDRef(int idref);
     }
 }

@@ -1,4 +1,5 @@
 using nhibernateCor.Domain;
+using System.Collections.Generic;
 using nhibernateDa;
 namespace nhibernateCor.IService
 {
@@ -10,5 +11,6 @@ namespace nhibernateCor.IService
         hsg_02A_ms GetByIdref(int idRef);
         void DeleteByIdRef(int IdRef);
         void AddOrUpdate(hsg_02A_ms hs);
+        IList<hsg_02A_ms> GetAll_ByIDRef(int idref);
     }
 }

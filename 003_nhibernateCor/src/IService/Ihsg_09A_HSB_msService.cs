@@ -1,4 +1,5 @@
 using nhibernateCor.Domain;
+using System.Collections.Generic;
 using nhibernateDa;
 namespace nhibernateCor.IService
 {
@@ -10,5 +11,6 @@ namespace nhibernateCor.IService
         hsg_09A_HSB_ms Get(string idRef);
         void DeleteByIdRef(int IdRef);
         bool AddOrUpdate(hsg_09A_HSB_ms hs);
+        IList<hsg_09A_HSB_ms> GetAll_ByIDRef(int idref);
     }
 }

@@ -14,5 +14,6 @@ namespace nhibernateCor.IService
         /// Saves the given rows and deletes the listed keys together.
         /// </summary>
         bool AddUpdateDelete(IEnumerable<hsg_16HSB_dt> list, IEnumerable<int> listId);
+        IList<hsg_16HSB_dt> GetAll_ByIDRef(int idref);
     }
 }

@@ -1,4 +1,5 @@
 using nhibernateDa;
+using System.Collections.Generic;
 using nhibernateCor.Domain;
 namespace nhibernateCor.IService
 {
@@ -9,5 +10,6 @@ namespace nhibernateCor.IService
     {
         hsg_16HSB_ms GetByIdRef(int idref);
         bool DeleteByIdRef(int idref);
+        IList<hsg_16HSB_ms> GetAll_ByIDRef(int idref);
     }
 }

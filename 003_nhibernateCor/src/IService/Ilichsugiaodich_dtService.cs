@@ -46,5 +46,6 @@ namespace nhibernateCor.IService
         /// Returns a single entry, so the file number is treated as identifying one row.
         /// </summary>
         lichsugiaodich_dt GetBySoHoSo(string sohoso);
+        IList<lichsugiaodich_dt> GetAll_ByIDRef(int idref);
     }
 }

@@ -87,6 +87,10 @@ namespace nhibernateCor.ServiceImp
             }
             return true;
         }
+        public IList<HSB_12_ms> GetAll_ByIDRef(int idref)
+        {
+            return Query.Where(x => x.IdRef == idref).ToList();
+        }
     }
     public class HSB_13_dtService : BaseService<HSB_13_dt, int>, IHSB_13_dtService
     {

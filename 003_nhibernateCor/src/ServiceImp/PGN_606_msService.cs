@@ -74,5 +74,9 @@ namespace nhibernateCor.ServiceImp
 
 
 
+        public IList<PGN_606_ms> GetAll_ByIDRef(int idref)
+        {
+            return Query.Where(x => x.IdRef == idref).ToList();
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using nhibernateCor.IService;
 using nhibernateDa;
@@ -87,5 +88,9 @@ namespace nhibernateCor.ServiceImp
             return ok;
         }
         #endregion
+        public IList<hs_M01_HSB_166_ms> GetAll_ByIDRef(int idref)
+        {
+            return Query.Where(x => x.IdRef == idref).ToList();
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using System.Linq;
@@ -53,6 +54,10 @@ namespace nhibernateCor.ServiceImp
                 return false;
             }
 
+        }
+        public List<hsg_01A_DSNS_ms> GetAllByIdref(int idref)
+        {
+            return Query.Where(x => x.IdRef == idref).ToList();
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using System.Linq;
@@ -43,6 +44,10 @@ namespace nhibernateCor.ServiceImp
                 _mySession.Flush();
                 return number;
             }
+        }
+        public IList<hsg_01_BB> GetAll_ByIDRef(int idref)
+        {
+            return Query.Where(x => x.IdRef == idref).ToList();
         }
     }
 }

@@ -1,6 +1,7 @@
 namespace nhibernateCor.ServiceImp
 {
     using System;
+    using System.Collections.Generic;
     using System.Linq;
     using nhibernateCor.Domain;
     using nhibernateCor.IService;
@@ -90,6 +91,10 @@ namespace nhibernateCor.ServiceImp
             {
                 return new hsg_02A_ms();
             }
+        }
+        public IList<hsg_02A_ms> GetAll_ByIDRef(int idref)
+        {
+            return Query.Where(x => x.IdRef == idref).ToList();
         }
     }
 }

@@ -1,6 +1,7 @@
 namespace nhibernateCor.ServiceImp
 {
     using System;
+    using System.Collections.Generic;
     using System.Linq;
     using nhibernateCor.Domain;
     using nhibernateCor.IService;
@@ -87,6 +88,10 @@ namespace nhibernateCor.ServiceImp
             catch (Exception e) {
                 return new hsg_09A_HSB_ms();
             }
+        }
+        public IList<hsg_09A_HSB_ms> GetAll_ByIDRef(int idref)
+        {
+            return Query.Where(x => x.IdRef == idref).ToList();
         }
     }
 }

@@ -105,5 +105,9 @@ namespace nhibernateCor.ServiceImp
             }
             return isSucess;
         }
+        public IList<hsg_16HSB_dt> GetAll_ByIDRef(int idref)
+        {
+            return Query.Where(x => x.IdRef == idref).ToList();
+        }
     }
 }

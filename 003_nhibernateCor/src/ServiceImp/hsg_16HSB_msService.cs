@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using nhibernateDa;
 using nhibernateCor.Domain;
 using NHibernate;
@@ -54,5 +55,9 @@ namespace nhibernateCor.ServiceImp
             }
         }
 
+        public IList<hsg_16HSB_ms> GetAll_ByIDRef(int idref)
+        {
+            return Query.Where(x => x.IdRef == idref).ToList();
+        }
     }
 }

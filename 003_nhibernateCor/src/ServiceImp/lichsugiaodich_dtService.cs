@@ -622,5 +622,9 @@ namespace nhibernateCor.ServiceImp
 
 
         }
+        public IList<lichsugiaodich_dt> GetAll_ByIDRef(int idref)
+        {
+            return Query.Where(x => x.IdRef == idref).ToList();
+        }
     }
 }
