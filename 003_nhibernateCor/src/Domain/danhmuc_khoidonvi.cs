@@ -32,5 +32,9 @@ namespace nhibernateCor.Domain
             set { this._Ten = value; }
         }
 		#endregion
+		/// <summary>
+		/// Zone of the agency Ma (1 or X inner city, 2, 10 or 12 outer).
+		/// </summary>
+		public virtual string Ma_Khoi { get; set; }
 	}
 }

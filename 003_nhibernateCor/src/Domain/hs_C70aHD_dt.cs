@@ -306,5 +306,10 @@ namespace nhibernateCor.Domain
 		public hs_C70aHD_dt()
 		{
 		}
+		/// <summary>
+		/// Section of the form the line belongs to ("1" or "2") and its order, as the lists read them.
+		/// </summary>
+		public virtual string NamThuocNhom { get; set; }
+		public virtual int STT { get; set; }
 	}
 }

@@ -14,5 +14,6 @@ namespace nhibernateCor.IService
         /// Returns a List, where the other reference contracts return an IList.
         /// </summary>
         List<nhibernateCor.Domain.danhmuc_khoidonvi> Get_All();
+        List<danhmuc_khoidonvi> GetKhoiDonViByMaCoQuanBHXH(string maCoQuanBHXH);
     }
 }

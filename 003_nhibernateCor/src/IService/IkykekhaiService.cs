@@ -40,5 +40,6 @@ namespace nhibernateCor.IService
         /// selects whether the batch runs in a transaction.
         /// </summary>
         void InsertWithBWorker(IList<kykekhai> entity, bool isTransaction, ref BackgroundWorker worker);
+        IList<kykekhai> GetDataBySynchronize(int thang, int nam, string congTyId);
     }
 }

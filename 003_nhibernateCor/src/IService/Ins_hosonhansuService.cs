@@ -104,5 +104,6 @@ namespace nhibernateCor.IService
             List<ns_hosonhansu_GiaDinh> ns_Hosonhansu_GiaDinhs,
             List<ns_hosonhansu_Luong> ns_Hosonhansu_Luongs,
             List<ns_hosonhansu_HDLD> ns_Hosonhansu_HDLDs);
+        void UnbindSession(List<ns_hosonhansu> list);
     }
 }

@@ -58,5 +58,10 @@ namespace nhibernateCor.ServiceImp
                 return null;
             }
         }
+        /// <summary>The zone rows of the insurance agency maCoQuanBHXH.</summary>
+        public System.Collections.Generic.List<danhmuc_khoidonvi> GetKhoiDonViByMaCoQuanBHXH(string maCoQuanBHXH)
+        {
+            return Query.Where(x => x.Ma == maCoQuanBHXH).ToList();
+        }
     }
 }

@@ -24,7 +24,10 @@ namespace nhibernateCor.ServiceImp
         public enum TypeGrid
         {
             Phan1,
-            Phan2
+            Phan2,
+            // the names the copy screen gives the two sections
+            HSC70AHD = Phan1,
+            HSC70AHDKyLai = Phan2
         }
 
         /// <summary>

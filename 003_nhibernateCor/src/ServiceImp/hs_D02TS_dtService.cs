@@ -471,5 +471,13 @@ namespace nhibernateCor.ServiceImp
 
             return true;
         }
+        /// <summary>
+        /// The lists of a D02-TS declaration, as the Loai that GetList and GetListSaoChep take.
+        /// </summary>
+        public enum TypeGrid
+        {
+            TaiLieu,
+            ThamGiaDong
+        }
     }
 }

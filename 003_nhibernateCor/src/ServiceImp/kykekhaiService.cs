@@ -305,5 +305,17 @@ namespace nhibernateCor.ServiceImp
             }
         }
 
+        /// <summary>
+        /// The company's declaration periods from month thang of year nam on, for synchronisation.
+        /// </summary>
+        public IList<kykekhai> GetDataBySynchronize(int thang, int nam, string congTyId)
+        {
+            using (mySession = this.NHibernateSession.SessionFactory.OpenSession())
+            {
+                return mySession.CreateQuery("from kykekhai e where e.IsDelete != 1 and e.CongTyId = :CongTyId and (e.Nam > :Nam or (e.Nam = :Nam and e.Thang >= :Thang))")
+                    .SetParameter("CongTyId", congTyId).SetParameter("Nam", nam).SetParameter("Thang", thang)
+                    .List<kykekhai>();
+            }
+        }
     }
 }

@@ -1687,5 +1687,13 @@ namespace nhibernateCor.ServiceImp
                 }
             }
         }
+        /// <summary>Detaches the given staff records from the service's session.</summary>
+        public void UnbindSession(List<ns_hosonhansu> list)
+        {
+            foreach (ns_hosonhansu item in list)
+            {
+                NHibernateSession.Evict(item);
+            }
+        }
     }
 }
