@@ -1425,6 +1425,24 @@ namespace nhibernateCor.Domain
                 this.idNV = value;
             }
         }
+		/// <summary>
+		/// Columns of the C70a-HD (636) report rows that the HTML and Excel exports write.
+		/// </summary>
+		public virtual string HO { get; set; }
+		public virtual string TEN { get; set; }
+		public virtual string MASOBHXH { get; set; }
+		public virtual string NGAYTHAMGIA { get; set; }
+		public virtual string GIOITINH { get; set; }
+		public virtual string NGAYSINH { get; set; }
+		public virtual decimal HESO { get; set; }
+		public virtual string MUCLUONG { get; set; }
+		public virtual string LoaiHSB { get; set; }
+		public virtual string CHUNGTUGOC { get; set; }
+		public virtual string Te_lao_dong { get; set; }
+		public virtual int Sl_phai_dong { get; set; }
+		public virtual int Tl_phai_dong { get; set; }
+		[XmlIgnore]
+		public virtual string MaNhomhuong { get { return MaNhomHuong; } set { MaNhomHuong = value; } }
     }
 
 }

@@ -78,5 +78,13 @@ namespace nhibernateCor.Domain
 
         public virtual string messid { get; set; }
 
+		/// <summary>
+		/// Step of the registration history that the first-registration screen lists.
+		/// </summary>
+		public virtual string Sohoso { get; set; }
+		public virtual int Buoc { get; set; }
+		public virtual int BuocType { get; set; }
+		public virtual int TrangThai { get; set; }
+		public virtual string GhiChu { get; set; }
     }
 }

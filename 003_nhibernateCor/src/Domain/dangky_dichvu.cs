@@ -190,5 +190,9 @@ namespace nhibernateCor.Domain
             set { _ma_co_quan_ql = value; }
         }
 		#endregion
+		[XmlIgnore]
+		public virtual string CongTyId { get { return IdCongTy; } set { IdCongTy = value; } }
+		[XmlIgnore]
+		public virtual bool IsActive { get { return DangHoatDong; } set { DangHoatDong = value; } }
 	}
 }

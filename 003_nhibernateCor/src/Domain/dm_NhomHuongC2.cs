@@ -16,5 +16,7 @@ namespace nhibernateCor.Domain
         public virtual string MaNhomHuong { get; set; }
         public virtual string MaNhomHuongC2 { get; set; }
         public virtual string TenNhomHuongC2 { get; set; }
+		[XmlIgnore]
+		public virtual string MaPhucap { get { return MaNhomHuongC2; } set { MaNhomHuongC2 = value; } }
     }
 }

@@ -52,5 +52,6 @@ namespace nhibernateCor.Domain
         public virtual string TrangThaiSua { get; set; }
         public virtual int IdSort { get; set; }
         public virtual int STT { get; set; }
+		public virtual bool IsSave { get; set; }
     }
 }

@@ -130,5 +130,6 @@ namespace nhibernateCor.Domain
             set { this._GhiChu = value; }
         }
         #endregion
+		public virtual bool HasDeleted { get; set; }
     }
 }

@@ -1464,5 +1464,19 @@ namespace nhibernateCor.Domain
         }
 
 
+		/// <summary>
+		/// Columns the D02-TS (595) screens and exports read and set on the rows.
+		/// </summary>
+		public virtual string ChucVuNew { get; set; }
+		public virtual string HoVaTen { get; set; }
+		public virtual int hs_D02TS_id { get; set; }
+		public virtual string IsBienTheTinhTrangTangDuKhong { get; set; }
+		public virtual bool IsBienTheTinhTrangTangGiam { get; set; }
+		public virtual int KyKeKhaiID { get; set; }
+		public virtual string LoaiShow { get; set; }
+		public virtual string MaNhanVien { get; set; }
+		public virtual bool TienDongQuy { get; set; }
+		public virtual string TypeReport { get; set; }
+		public virtual int XoaDuLieu { get; set; }
     }
 }

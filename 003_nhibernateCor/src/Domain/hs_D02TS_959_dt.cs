@@ -350,5 +350,18 @@ namespace nhibernateCor.Domain
 		/// Kind of row within the declaration, as the queries select and delete by it.
 		/// </summary>
 		public virtual int Type { get; set; }
+		/// <summary>
+		/// Columns the D02-TS (959) screens read and set on the rows.
+		/// </summary>
+		public virtual bool ChuaTraTheBool { get; set; }
+		public virtual string GiaiTrinhTangGiam { get; set; }
+		public virtual string NgayCapTheBHYT { get; set; }
+		public virtual string NgayHetHanBHYT { get; set; }
+		public virtual string NoiCapSoBHXH { get; set; }
+		public virtual string NoiDungThayDoi { get; set; }
+		public virtual string NOIKHAI { get; set; }
+		public virtual string PCBS_DK { get; set; }
+		public virtual string PCLuong_DK { get; set; }
+		public virtual bool TinhlaiBool { get; set; }
     }
 }

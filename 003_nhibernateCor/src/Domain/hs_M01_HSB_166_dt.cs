@@ -152,6 +152,28 @@ namespace nhibernateCor.Domain
 		public virtual string TuNgayDuyetTruoc { get; set; }
 
 		#endregion
+		/// <summary>
+		/// Benefit kinds of the row (1 when it applies: OM/OD sickness, TS/CC/SAY maternity,
+		/// DS/KH/SK/CY recovery) and the columns the M01 exports write.
+		/// </summary>
+		public virtual int OM { get; set; }
+		public virtual int OD { get; set; }
+		public virtual int TS { get; set; }
+		public virtual int CC { get; set; }
+		public virtual int SAY { get; set; }
+		public virtual int DS { get; set; }
+		public virtual int KH { get; set; }
+		public virtual int SK { get; set; }
+		public virtual int CY { get; set; }
+		public virtual decimal? SoTien { get; set; }
+		public virtual decimal? DieuChinhTangGiam { get; set; }
+		public virtual string HoVaTenThanhVien { get; set; }
+		public virtual string LoaiHSB { get; set; }
+		public virtual string MaLyDoBienDongName { get; set; }
+		public virtual string MaSoNguoiHuong { get; set; }
+		public virtual string MaThe { get; set; }
+		public virtual string NgayBienDong { get; set; }
+		public virtual int STT { get; set; }
 	}
 
 }

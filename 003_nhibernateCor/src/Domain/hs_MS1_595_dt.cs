@@ -139,5 +139,6 @@ namespace nhibernateCor.Domain
 		{ 
 		}
 		#endregion constructer
+		public virtual int OrderNumber { get; set; }
 	}
 }

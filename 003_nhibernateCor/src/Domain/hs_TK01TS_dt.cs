@@ -647,5 +647,7 @@ namespace nhibernateCor.Domain
         }
         #endregion
 
+		public virtual int HDLDLoai { get; set; }
+		public virtual string MaHoSo { get; set; }
     }
 }

@@ -982,5 +982,10 @@ namespace nhibernateCor.Domain
 		public hs_TK02TS_dt()
 		{
 		}
+		/// <summary>The staff code, which the rows keep in HoTen.</summary>
+		[XmlIgnore]
+		public virtual string Ma { get { return HoTen; } set { HoTen = value; } }
+		[XmlIgnore]
+		public virtual int ID_Ref { get { return IdRef; } set { IdRef = value; } }
 	}
 }

@@ -184,6 +184,7 @@
                 set { this.idSort = value; }
             }
     
+		public virtual int STT { get; set; }
     }
      
   }

@@ -30,5 +30,6 @@ namespace nhibernateCor.Domain
         public virtual string GhiChu { get; set; }
 
         public virtual int? IdRef { get; set; }
+		public virtual int STT { get; set; }
     }
 }

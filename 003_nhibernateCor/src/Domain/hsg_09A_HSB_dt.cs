@@ -211,5 +211,6 @@ namespace nhibernateCor.Domain
 
         #endregion
 
+		public virtual int SoTT { get; set; }
     }
 }

@@ -106,5 +106,6 @@ namespace nhibernateCor.Domain
 
         #endregion
 
+		public virtual int SoTT { get; set; }
     }
 }

@@ -615,6 +615,8 @@ namespace nhibernateCor.Domain
 
         #endregion
 
+		[XmlIgnore]
+		public virtual string TenChucVu { get { return Ten; } set { Ten = value; } }
     }
 
 	[Serializable]

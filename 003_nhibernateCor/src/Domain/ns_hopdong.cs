@@ -67,5 +67,7 @@ namespace nhibernateCor.Domain
             set { this._Index = value; }
         }
 		#endregion
+		[XmlIgnore]
+		public virtual string KyHieu { get { return Ma; } set { Ma = value; } }
 	}
 }

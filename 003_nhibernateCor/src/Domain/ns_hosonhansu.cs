@@ -131,5 +131,10 @@ namespace nhibernateCor.Domain
 		/// Position name that the bulk update writes from ns_chucvu.
 		/// </summary>
 		public virtual string ChucVuText { get; set; }
+		/// <summary>"Nam" for GioiTinh 1, otherwise "Nữ".</summary>
+		public virtual string GetGioiTinhStr()
+		{
+		    return GioiTinh == 1 ? "Nam" : "Nữ";
+		}
 	}
 }

@@ -550,5 +550,7 @@ namespace nhibernateCor.Domain
                    sourceLuong.CacKhoanBoSung == targetLuong.CacKhoanBoSung;
         }
         #endregion
+		[XmlIgnore]
+		public virtual string Ngay { get { return TuNgay; } set { TuNgay = value; } }
     }
 }
