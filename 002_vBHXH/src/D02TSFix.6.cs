@@ -13,10 +13,9 @@ using nhibernateCor.IService;
 using nhibernateDa;
 using vBHXH.Base;
 using vBHXH.Frm;
-using vBHXH.Frm.ListForm;
-using vBHXH.Frm.TKhai;
 using vBHXH.Utils;
 using Rectangle = System.Drawing.Rectangle;
+using AutoCompleteMode = Infragistics.Win.AutoCompleteMode;
 
 namespace vBHXH
 {

@@ -7,13 +7,12 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using vBHXH.Base;
 using vBHXH.Frm;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using vBHXH.Frm.Functions.TS;
 using vBHXH.Frm.Messages;
 using vBHXH.Utils;
 using vBHXH.Xml;
 using vBHXHSig;
-using MessageBox = vBHXH.Frm.Messages.MessageBox;
 using nhibernateCor.Domain;
 #endregion
 

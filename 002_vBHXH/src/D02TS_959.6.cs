@@ -5,16 +5,13 @@ using System.Linq;
 using Infragistics.Documents.Excel;
 using Infragistics.Win.UltraWinEditors;
 using vBHXH.Base;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using vBHXH.Utils;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using System.Data;
-using  Hselect=nhibernateCor.Hibernate.hmlSelect;
 using Infragistics.Win;
-using vBHXH.Frm.FrCommonControl;
-using Ext=nhibernateCor.ExtentionMethod;
 
 namespace vBHXH
 {

@@ -79,7 +79,7 @@ namespace vBHXH
                 try
                 {
                     log2File.WriteLog("Lấy thông tin VNP TB65...", null);
-                    client.Process("ServiceGetData", DangNhap.TenTaiKhoan, DangNhap.MatKhau, "LoadLichSuGiaoDich", "MSGGUI300", MsgID, file, out obj);
+                    client.Process("ServiceGetData", DangNhap.TenTaiKhoan, DangNhap.MatKhau, "LoadLichSuGiaoDich", "MSGGUI300", MsgID, file, ref obj);
                     // Only a reply containing this exact UTF-8 XML declaration is parsed. Any
                     // other reply is ignored silently and no status is updated. A null first
                     // element throws and is handled by the catch below.
@@ -141,7 +141,7 @@ namespace vBHXH
                 row.Cells["XemFile"].Activation = Activation.Disabled;
             }
             ugLSGD.DisplayLayout.Bands[0].Columns[_mapName.NameProperty(i => i.TrangThai)].Hidden = true;
-            ugLSGD.DisplayLayout.Bands[0].Columns["XemFile"].Style = ColumnStyle.Button;
+            ugLSGD.DisplayLayout.Bands[0].Columns["XemFile"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Button;
             ugLSGD.DisplayLayout.Bands[0].Columns["XemFile"].CellAppearance.TextHAlign = HAlign.Center;
             ugLSGD.DisplayLayout.Bands[0].Columns["XemFile"].CellAppearance.TextVAlign = VAlign.Middle;
             ugLSGD.DisplayLayout.Bands[0].Columns[_mapName.NameProperty(i => i.ThoiGianGui)].Width = 150;

@@ -4,13 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using nhibernateCor.Cores;
 using nhibernateCor.Domain;
-using sdenum.HDSD;
-using vBHXH.Const;
-using vBHXH.Custom;
-using vBHXH.Custom.CustomReport;
-using vBHXH.Models.HoSo.HoSoSKKBienDong.XML.B05THAI_1357;
 using vBHXH.Models.HoSoHN.HoSoLaoDong;
 using vBHXH.Utils;
 
@@ -18,9 +12,6 @@ namespace vBHXH.Frm
 {
     public partial class frmLayDuLieuBHXH : FGiaoDienMau
     {
-        PropertyDefault<ns_hosonhansu> map = new PropertyDefault<ns_hosonhansu>();
-        PropertyDefault<hoso_laodongVN> _map_hsld = new PropertyDefault<hoso_laodongVN>();
-        public IDictionary<string, qualaza.InputType> InputValidate { get; set; }
 
         #region Lấy hồ sơ BHXH
 

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using vBHXH.Base;
-using nhibernateCor.Dao;
 using vBHXH.Utils;
 using qualaza;
 using HtmlAgilityPack;
@@ -9,6 +8,7 @@ using sdenum;
 using System.Data.SqlClient;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace vBHXH.FrmUserControl
 {

@@ -16,7 +16,7 @@ using nhibernateHlp;
 using qualaza;
 using vBHXH.Base;
 using vBHXH.Frm;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using vBHXH.Properties;
 using vBHXH.Utils;
 using iTextSharp.text;
@@ -526,12 +526,12 @@ namespace vBHXH.FrmUserControl
                 band.Columns[4].CellActivation = Activation.Disabled;
                 band.Columns[1].CellAppearance.BackColor = Color.LightCyan;
 
-                band.Columns[3].Style = ColumnStyle.EditButton;
+                band.Columns[3].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.EditButton;
                 band.Columns[3].CellButtonAppearance.Image = Resources.Chon_dinh_kem;
-                band.Columns[3].ButtonDisplayStyle = ButtonDisplayStyle.Always;
+                band.Columns[3].ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle.Always;
                 band.Columns[3].CellActivation = Activation.Disabled;
 
-                band.Columns[4].Style = ColumnStyle.URL;
+                band.Columns[4].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.URL;
                 band.Override.HeaderAppearance.FontData.Bold = DefaultableBoolean.True;
 
                 // Setting the min, max and width to one value fixes the column's width.
@@ -698,7 +698,7 @@ namespace vBHXH.FrmUserControl
                                     using (var copy = new FileStream(targetPath, FileMode.Create, FileAccess.Write, FileShare.None))
                                     {
                                         PdfWriter wri = PdfWriter.GetInstance(doc2, copy);
-                                        wri.SetPdfVersion(PdfWriter.PDF_VERSION_1_5);
+                                        wri.SetPdfVersion(PdfWriter.PdfVersion15);
                                         wri.CompressionLevel = 9;
                                         wri.SetFullCompression();
                                         doc2.Open();

@@ -8,12 +8,11 @@ using Infragistics.Win.UltraWinGrid;
 using qualaza;
 using vBHXH.Base;
 using vBHXH.Frm;
-using vBHXH.Frm.CauHinh;
 using vBHXH.Utils;
 
 using nhibernateCor.IService;
 using nhibernateCor.Domain;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using System.Linq;
 
 namespace vBHXH.FrmUserControl

@@ -5,7 +5,6 @@ using vBHXH.Base;
 using vBHXH.Frm;
 using vBHXH.Utils;
 using nhibernateCor.Domain;
-using nhibernateCor.Dao;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinMaskedEdit;
 using Newtonsoft.Json;
@@ -15,9 +14,7 @@ namespace vBHXH.FrmUserControl
 {
     public partial class TK01_TS : FunctionControlHasGrid
     {
-        int _keyRow = 0;
 
-        PropertyDefault<hs_TK01TS_dt> _mapName;
 
         /// <summary>
         /// Runs once per new grid row. The row gets a zero in one cell and the next running number

@@ -2,14 +2,9 @@ using System;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
-using vBHXH.Bussiness;
-using vBHXH.Bussiness.dtoModel;
 using Infragistics.Win.UltraWinTabControl;
 using nhibernateCor.Domain;
 using vBHXH.Utils;
-using vBHXH.sdData.Transactions.HSCT_XML;
-using nhibernateCor.Domain.HSCT_XML;
-using sdEnum;
 
 namespace vBHXH.FrmUserControl
 {
@@ -78,7 +73,7 @@ namespace vBHXH.FrmUserControl
                 // These lines go through ugDanhSach rather than band, so they reach this layout
                 // only when the event comes from that grid. EditButton keeps the cell editable and
                 // adds a button that raises ClickCellButton.
-                ugDanhSach.DisplayLayout.Bands[0].Columns[_mapName.NameProperty(x => x.MaSoBHXH)].Style = ColumnStyle.EditButton;
+                ugDanhSach.DisplayLayout.Bands[0].Columns[_mapName.NameProperty(x => x.MaSoBHXH)].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.EditButton;
                 ugDanhSach.DisplayLayout.Bands[0].Columns[_mapName.NameProperty(x => x.MaSoBHXH)].CellAppearance.TextHAlign = HAlign.Center;
                 ugDanhSach.DisplayLayout.Bands[0].Columns[_mapName.NameProperty(x => x.MaSoBHXH)].CellAppearance.TextVAlign = VAlign.Middle;
             }

@@ -1,4 +1,3 @@
-using nhibernateCor.Business.Service;
 using nhibernateCor.Domain;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
@@ -12,11 +11,11 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 
 namespace vBHXH.Utils
 {
-	public static class ExcelImpSupport
+	public static partial class ExcelImpSupport
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string Write_XLSX_ListToGrid_PGN_601<T>(string fileOutput, TemplateExcel enumTemplate, List<hs_PGN_601> inputObject, List<DictonaryWriteExcel> input,CommonDVi _commonDvi,string pathBarcode)
@@ -246,7 +245,7 @@ namespace vBHXH.Utils
 									var anchor = new XSSFClientAnchor(150, 0, 0, 0, row, col, row2, col2);
 									// The image moves with its cells when rows or columns are
 									// inserted, but it keeps its size.
-									anchor.AnchorType = (int)AnchorType.MoveDontResize;
+									anchor.AnchorType = AnchorType.MoveDontResize;
 									int p = 0;
 									// The file is read again for every record, so every sheet adds
 									// its own copy of the image bytes to the workbook.
@@ -398,7 +397,7 @@ namespace vBHXH.Utils
 								{
 									var drawing = sheet.CreateDrawingPatriarch();
 									var anchor = new XSSFClientAnchor(150, 0, 0, 0, row, col, row2, col2);
-									anchor.AnchorType = (int)AnchorType.MoveDontResize;
+									anchor.AnchorType = AnchorType.MoveDontResize;
 									int p = 0;
 									byte[] bytes = System.IO.File.ReadAllBytes(pathBarcode);
 									// The image is always added as JPEG, once per sheet.

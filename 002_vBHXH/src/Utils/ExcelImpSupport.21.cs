@@ -8,11 +8,8 @@ using System.Data;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
 using Infragistics.Win.UltraWinGrid;
-using BRINENOR.Zaldezo.Signning;
-using nhibernateCor.Utils;
-using nhibernateCor.BLL;
 using Infragistics.Excel;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using vBHXH.Models;
 using OfficeOpenXml;
 using nhibernateCor.Domain;
@@ -24,7 +21,6 @@ using NPOI.XSSF.Util;
 using PerpetuumSoft.Reporting.Export;
 using Newtonsoft.Json;
 using HtmlAgilityPack;
-using vBHXH.Frm.sdTabcontrol;
 using System.Threading;
 using System.Globalization;
 using BorderStyle = NPOI.SS.UserModel.BorderStyle;
@@ -213,7 +209,7 @@ namespace vBHXH.Utils
 										XSSFClientAnchor anchor = new XSSFClientAnchor(150, 0, 0, 0, rowspibarcode, celpibarcode, rowepibarcode, celepibarcode);
 										// Anchor type 2 lets the picture move with its cells
 										// without resizing.
-										anchor.AnchorType = 2;
+										anchor.AnchorType = AnchorType.MoveDontResize;
 										int pictureIndex = 0;
 										byte[] fileData = File.ReadAllBytes(pathBarcodexuat);
 										pictureIndex = hssfworkbook.AddPicture(fileData, PictureType.JPEG);
@@ -245,7 +241,7 @@ namespace vBHXH.Utils
 										IDrawing drawing = isSheet_Name.CreateDrawingPatriarch();
 
 										XSSFClientAnchor anchor = new XSSFClientAnchor(150, 0, 0, 0, rowspi, celpi, rowepi, celepi);
-										anchor.AnchorType = 2;
+										anchor.AnchorType = AnchorType.MoveDontResize;
 										int pictureIndex = 0;
 										byte[] fileData = File.ReadAllBytes(pathBarcodexuat);
 										pictureIndex = hssfworkbook.AddPicture(fileData, PictureType.JPEG);
@@ -269,7 +265,7 @@ namespace vBHXH.Utils
 										IDrawing drawing = isSheet_Name.CreateDrawingPatriarch();
 
 										XSSFClientAnchor anchor = new XSSFClientAnchor(150, 0, 0, 0, rowspibarcode, celpibarcode, rowepibarcode, celepibarcode);
-										anchor.AnchorType = 2;
+										anchor.AnchorType = AnchorType.MoveDontResize;
 										int pictureIndex = 0;
 										byte[] fileData = File.ReadAllBytes(pathBarcodexuat);
 										pictureIndex = hssfworkbook.AddPicture(fileData, PictureType.JPEG);
@@ -294,7 +290,7 @@ namespace vBHXH.Utils
 										IDrawing drawing = isSheet_Name.CreateDrawingPatriarch();
 
 										XSSFClientAnchor anchor = new XSSFClientAnchor(150, 0, 0, 0, rowspi, celpi, rowepi, celepi);
-										anchor.AnchorType = 2;
+										anchor.AnchorType = AnchorType.MoveDontResize;
 										int pictureIndex = 0;
 										byte[] fileData = File.ReadAllBytes(pathBarcodexuat);
 										pictureIndex = hssfworkbook.AddPicture(fileData, PictureType.JPEG);
@@ -316,7 +312,7 @@ namespace vBHXH.Utils
 										IDrawing drawing = isSheet_Name.CreateDrawingPatriarch();
 
 										XSSFClientAnchor anchor = new XSSFClientAnchor(150, 0, 0, 0, rowspi, celpi, rowepi, celepi);
-										anchor.AnchorType = 2;
+										anchor.AnchorType = AnchorType.MoveDontResize;
 										int pictureIndex = 0;
 										byte[] fileData = File.ReadAllBytes(pathBarcodexuat);
 										pictureIndex = hssfworkbook.AddPicture(fileData, PictureType.JPEG);

@@ -9,21 +9,18 @@ using System.Drawing.Drawing2D;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinTree;
 using nhibernateCor.Domain;
-using nhibernateCor.CommonData;
 using sdenum;
-using nhibernateDom.OtherDomain;
-using sddata.Utils;
-using vBHXH.Data.Templates;
 using System.IO;
 using System.Globalization;
 using NPOI.HSSF.UserModel;
 using NPOI.XSSF.UserModel;
 using NPOI.XSSF.Streaming;
 using NPOI.SS.UserModel;
+using BorderStyle = NPOI.SS.UserModel.BorderStyle;
+using HorizontalAlignment = NPOI.SS.UserModel.HorizontalAlignment;
 using PerpetuumSoft.Reporting.Data;
 using PerpetuumSoft.Reporting.DataSchema;
 using vBHXH.Utils;
-using vBHXH.Data;
 
 namespace vBHXH.Utils
 {
@@ -113,7 +110,7 @@ namespace vBHXH.Utils
                                     {
                                         IDrawing patriarch = sheet.CreateDrawingPatriarch();
                                         XSSFClientAnchor anchor = new XSSFClientAnchor(150, 0, 0, 0, row, cell, cellL, rowL);
-                                        anchor.AnchorType = 2;
+                                        anchor.AnchorType = AnchorType.MoveDontResize;
                                         int pictureIdx = 0;
                                         byte[] imgBytes = System.IO.File.ReadAllBytes(pathBarcode);
                                         // The image bytes are always registered as JPEG, whatever
@@ -310,7 +307,7 @@ namespace vBHXH.Utils
                                     {
                                         IDrawing patriarch = sheet.CreateDrawingPatriarch();
                                         XSSFClientAnchor anchor = new XSSFClientAnchor(150, 0, 0, 0, row, cell, cellL, rowL);
-                                        anchor.AnchorType = 2;
+                                        anchor.AnchorType = AnchorType.MoveDontResize;
                                         int pictureIdx = 0;
                                         byte[] imgBytes = System.IO.File.ReadAllBytes(pathBarcode);
                                         pictureIdx = xssfworkbook.AddPicture(imgBytes, PictureType.JPEG);

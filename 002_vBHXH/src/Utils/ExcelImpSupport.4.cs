@@ -6,7 +6,6 @@ using sdenum;
 using System.IO;
 using System.Drawing;
 using Ionic.Zip;
-using vBHXH.Activity;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Globalization;
@@ -16,7 +15,7 @@ using nhibernateCor.Domain;
 using vBHXH.Models;
 namespace vBHXH.Utils
 {
-    public static class ExcelImpSupport
+    public static partial class ExcelImpSupport
     {
         #region ---A. D02_TS------------------------
         /// <summary>

@@ -1,7 +1,5 @@
-using ExportToXmlBase = vBHXH.Utils.XmlSupport.ExportToXmlBase;
-using ConvertProcess = nhibernateCor.ConvertProcess;
-using EnumProcess = nhibernateCor.EnumProcess;
-using FormatProcess = nhibernateCor.FormatProcess;
+using ConvertProcess = vBHXH.Utils.ConvertProcess;
+using FormatProcess = vBHXH.Utils.FormatProcess;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -10,7 +8,7 @@ using System.Windows.Forms;
 using System.Text;
 using System.Data;
 using vBHXH.Base;
-using ThongTinCongTy = vBHXH.Frm.DangNhap.ThongTinCongTy;
+using static vBHXH.Frm.DangNhap;
 using System.Runtime.CompilerServices;
 
 namespace vBHXH.Utils

@@ -1,14 +1,11 @@
 using System.Windows.Forms;
-using velraRia.Base;
-using velraRia.BC;
+using vBHXH.Base;
 using System.Runtime.CompilerServices;
 using nhibernateCor.Domain;
-using velraRia.Utils;
-using velraRia.BaoBien;
+using vBHXH.Utils;
 using Infragistics.Win.UltraWinGrid;
-using velraRia.Dialog;
 
-namespace velraRia
+namespace vBHXH
 {
     public partial class D02TS_959_Moi : FunctionControlHasGrid
     {

@@ -3,21 +3,16 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using nhibernateCor.Domain;
-using nhibernateCor.NHibernateHlp;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using vBHXH.Base;
 using Infragistics.Shared;
 using vBHXH.Utils;
 using System.Data.OleDb;
-using nhibernateCor.DataAccess;
 namespace vBHXH.FrmUserControl.QD_166_2019
 {
     public partial class M01_HSB_166 : FunctionControlHasGrid
     {
-        PropertyDefault<hs_M01_HSB_166_dt> _mapName = new PropertyDefault<hs_M01_HSB_166_dt>();
-        List<dm_NganHang> dmNganHang;
-        List<dm_NhomHuongC2> dmNhomHuong;
 
         /// <summary>
         /// Builds the dropdown for the cell just activated, so each row offers only the choices

@@ -8,13 +8,11 @@ using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
-using velraRia.Base;
-using velraRia.Bll.DanhMuc;
-using velraRia.Utils;
+using vBHXH.Base;
+using vBHXH.Utils;
 using nhibernateCor.Domain;
-using velraRia.Properties;
+using vBHXH.Properties;
 using Infragistics.Win.UltraWinEditors;
-using velraRia.Bll.QuanTri;
 
 using Infragistics.Shared;
 using Infragistics.Win;
@@ -30,14 +28,13 @@ using Infragistics.Win.UltraWinGrid.ExcelExport;
 using Infragistics.Win.Printing;
 using Infragistics.Documents.Excel;
 
-using nhibernateDa.ServiceRef;
 using System.Data.Linq;
 using nhibernateDa;
-using velraRia.Bll.NghiSanXuat;
 using System.ComponentModel.DataAnnotations;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 #endregion using directives
 
-namespace velraRia.Frm
+namespace vBHXH.Frm
 {
     public partial class FrmImportExcel_NSHSNV : FGiaoDienMau
     {
