@@ -1,0 +1,95 @@
+using System.Collections.Generic;
+using System.Linq;
+using nhibernateCor.Domain;
+using nhibernateCor.IService;
+using nhibernateCor.ServiceImp;
+using nhibernateHlp;
+using Xunit;
+
+namespace vBHXH.Tests.Data
+{
+    /// <summary>
+    /// The declaration and staff services whose classes, query texts or entities were missing,
+    /// through the container as the screens reach them.
+    /// </summary>
+    [Collection("data")]
+    public class DeclarationServiceTests
+    {
+        public DeclarationServiceTests()
+        {
+            DataFixture.Init();
+        }
+
+        [Fact]
+        public void Login_finds_the_account_by_its_user_name()
+        {
+            var svc = IoC.Resolve<ItaikhoanService>();
+            svc.AddTaiKhoan(new taikhoan { TaiKhoan = "ketoan01", MatKhau = "x", CongTyId = "C1" });
+
+            Assert.Equal("C1", svc.GetByName("ketoan01").CongTyId);
+            Assert.Null(svc.GetByName("khongco"));
+        }
+
+        [Fact]
+        public void TK1_TS_rows_are_saved_with_their_family_members_and_deleted_by_declaration()
+        {
+            var rows = IoC.Resolve<Ihs_TK01TS_dtService>();
+            var members = IoC.Resolve<Ihs_TK01TS_poService>();
+            var row = new hs_TK01TS_dt { IdRef = 7101, HoTen = "NV01" };
+            row.dsCon_hs_TK01TS_po.Add(new hs_TK01TS_po { BHXHType = "3", CT01 = "Con" });
+            row.dsCon_hs_TK01TS_po.Add(new hs_TK01TS_po { BHXHType = "4", CT01 = "Vo" });
+
+            Assert.True(rows.Add(new[] { row }));
+
+            int id = rows.GetList("7101").Single().ID;
+            Assert.Equal("Con", members.Get_ByParent(id, "3").Single().CT01);
+            Assert.Equal(2, members.GetList(id).Count);
+
+            rows.DeleteAll(7101);
+            Assert.Empty(rows.GetList("7101"));
+        }
+
+        [Fact]
+        public void TK2_TS_lists_of_one_declaration_are_kept_apart_by_their_kind()
+        {
+            var svc = IoC.Resolve<Ihs_TK02TS_dtService>();
+            svc.AddUpdateDelete(new[]
+            {
+                new hs_TK02TS_dt { IdRef = 7201, HoTen = "NV01", Loai = hs_TK02TS_dtService.LayLoai(hs_TK02TS_dtService.Loai.Cha) },
+                new hs_TK02TS_dt { IdRef = 7201, HoTen = "NV02", Loai = hs_TK02TS_dtService.LayLoai(hs_TK02TS_dtService.Loai.Con) },
+            }, new int[0]);
+
+            Assert.Equal("NV01", svc.GetList("7201", hs_TK02TS_dtService.Loai.Cha).Single().HoTen);
+            Assert.Equal(2, svc.GetList("7201", hs_TK02TS_dtService.Loai.Null).Count);
+
+            svc.DeleteAll(7201, hs_TK02TS_dtService.Loai.Cha);
+            Assert.Equal("NV02", svc.GetList("7201", hs_TK02TS_dtService.Loai.Null).Single().HoTen);
+        }
+
+        [Fact]
+        public void A_deleted_labour_contract_leaves_the_employee_s_contracts()
+        {
+            var svc = IoC.Resolve<Ins_hosonhansu_HDLDService>();
+            svc.Add(new[] { new ns_hosonhansu_HDLD { MaNhanVien = 7301, SoHopDong = "01/HDLD" } });
+
+            var contract = svc.Get_ByIDNhanVien(7301).Single();
+            Assert.True(svc.Delete(contract.ID));
+
+            Assert.Null(svc.Get_ByIDNhanVien(7301));
+        }
+
+        [Fact]
+        public void The_01_DSXNS_rows_of_a_declaration_are_read_and_deleted_by_their_reference()
+        {
+            var svc = IoC.Resolve<Ihs_01DSXNS_dtService>();
+            svc.Add_hs_01dsxns(new hs_01DSXNS_dt { IdRef = 7401 });
+            svc.Add_hs_01dsxns(new hs_01DSXNS_dt { IdRef = 7402 });
+
+            Assert.Single(svc.GetAll_hs_01DSXNS_ms_ByIDRef(7401));
+
+            svc.Delete_IDref(7401);
+            Assert.Empty(svc.GetAll_hs_01DSXNS_ms_ByIDRef(7401));
+            Assert.Single(svc.GetAll_hs_01DSXNS_ms_ByIDRef(7402));
+        }
+    }
+}
