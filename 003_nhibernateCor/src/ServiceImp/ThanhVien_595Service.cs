@@ -75,14 +75,13 @@ namespace nhibernateCor.ServiceImp
             }
         }
         /// <summary>
-        /// The HQL targets WefilePQT, not ThanhVien_595, so this removes a row from that entity's
-        /// table by ID.
+        /// Removes the member row with this ID.
         /// </summary>
         public void DeleteById(int id)
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                var query = _mySession.CreateQuery(" Delete from WefilePQT where ID = :id").SetParameter("id", id);
+                var query = _mySession.CreateQuery(" Delete from ThanhVien_595 where ID = :id").SetParameter("id", id);
                 query.ExecuteUpdate();
                 // CommitChanges acts on the base service's own session, not on _mySession opened
                 // here.

@@ -101,7 +101,7 @@ namespace nhibernateCor.ServiceImp
 				{
 					// This delete runs before the transaction is opened, so the rollback below
 					// cannot restore the deleted rows; an empty list leaves the table empty.
-					string queryString = "DELETE from dmxa";
+					string queryString = "DELETE from dm_xa";
 					IQuery query = statelessSession.CreateQuery(queryString);
 					query.ExecuteUpdate();
 					statelessSession.BeginTransaction();

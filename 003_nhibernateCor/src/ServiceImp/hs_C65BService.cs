@@ -117,7 +117,7 @@ namespace nhibernateCor.ServiceImp
                 {
                     // The entity name here differs from the hs_C65B used by the other queries in
                     // this class.
-                    IQuery iq = this._mySession.CreateQuery("delete from c65b as a where a.ID = :id");
+                    IQuery iq = this._mySession.CreateQuery("delete from hs_C65B as a where a.ID = :id");
                     iq.SetInt32("id", item);
                     iq.ExecuteUpdate();
                 }

@@ -39,14 +39,13 @@ namespace nhibernateCor.ServiceImp
         }
 
         /// <summary>
-        /// Deletes every entry of the DM_Ma_Dan_Toc code list whose Ma equals the argument, not a
-        /// row of this service's own entity. Returns true whether or not any row matched.
+        /// Deletes every part 1 row whose HoTen holds the given staff code. Returns true whether or not any row matched.
         /// </summary>
         public bool DeleteByMa(string ma)
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                var q = _mySession.CreateQuery("delete from DM_Ma_Dan_Toc h where h.Ma = :ma");
+                var q = _mySession.CreateQuery("delete from hs_C70A_HD_P1_959_dt h where h.HoTen = :ma");
                 q.SetParameter("ma", ma);
                 q.ExecuteUpdate();
                 CommitChanges();

@@ -175,14 +175,13 @@ namespace nhibernateCor.ServiceImp
         }
 
         /// <summary>
-        /// Deletes entries from the DM_Ma_Dan_Toc code list by Ma, the same as the part 1 service
-        /// does, and does not touch the part 2 rows.
+        /// Deletes every part 2 row whose HoTen holds the given staff code, as the part 1 service does.
         /// </summary>
         public bool DeleteByMa(string ma)
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                var hql = "delete from DM_Ma_Dan_Toc h where h.Ma = :ma";
+                var hql = "delete from hs_C70A_HD_P2_959_dt h where h.HoTen = :ma";
                 var q = _mySession.CreateQuery(hql);
                 q.SetParameter("ma", ma);
                 q.ExecuteUpdate();

@@ -41,8 +41,8 @@ namespace nhibernateCor.ServiceImp
                 // object type; their order is not fixed by the query.
                 var query =
                      session.CreateQuery(@"SELECT DISTINCT a
-										   FROM   hs_DoituongDK a
-										   WHERE  a.Idref = :sid and a.DoiTuong = :nDoitg")
+										   FROM   hs_DK04_TS_959_ms a
+										   WHERE  a.IdRef = :sid and a.DoiTuongThamGia = :nDoitg")
 						  .SetParameter("sid", idRef)
                           .SetInt32("nDoitg", doiTuong)
 						  .List<hs_DK04_TS_959_ms>();
@@ -78,8 +78,8 @@ namespace nhibernateCor.ServiceImp
 
                 var query =
                _mySession.CreateQuery(@"SELECT DISTINCT a
-										   FROM   hs_DoituongDK a
-										   WHERE  a.Idref = :sid ")
+										   FROM   hs_DK04_TS_959_ms a
+										   WHERE  a.IdRef = :sid ")
 					   .SetParameter("sid", idRef).List<hs_DK04_TS_959_ms>();
 
                 if (query.Count > 0)
@@ -153,7 +153,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // A bulk HQL delete runs straight against the database, skipping any entity
                 // cascades or per-entity events, and removes every row matching both values.
-                var du = _mySession.CreateQuery("DELETE FROM hs_DoituongDK WHERE idref  = :Idcha and doituong= :Dtg");
+                var du = _mySession.CreateQuery("DELETE FROM hs_DK04_TS_959_ms WHERE IdRef  = :Idcha and DoiTuongThamGia= :Dtg");
                 du.SetInt32("Idcha", idRef);
                 du.SetInt32("Dtg", doiTuong);
                 du.ExecuteUpdate();
@@ -174,7 +174,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // Removes all rows for the reference id whatever their object type; matching
                 // nothing is not an error.
-                var du = _mySession.CreateQuery("DELETE FROM hs_DoituongDK WHERE idref  = :Idcha ");
+                var du = _mySession.CreateQuery("DELETE FROM hs_DK04_TS_959_ms WHERE IdRef  = :Idcha ");
                 du.SetInt32("Idcha", idRef);
                 du.ExecuteUpdate();
                 CommitChanges();
@@ -197,13 +197,12 @@ namespace nhibernateCor.ServiceImp
             _mySession = NHibernateSession.SessionFactory.OpenSession();
             try
             {
-                // The Idref argument is compared with Doituong, not with a reference id column;
-                // month and year are bound as strings.
+                // Month and year are bound as strings.
                 const string sHql = @"SELECT DISTINCT tt
-									  FROM hs_DoituongDK tt 
+									  FROM hs_DK04_TS_959_ms tt 
 									  WHERE tt.Thang = :nThang
 									  and tt.Nam= :nNam
-									  and tt.Doituong = :nIdchitiet
+									  and tt.IdRef = :nIdchitiet
 									  ";
                 var rvl = _mySession.CreateQuery(sHql)
                                     .SetParameter("nThang", thang)
