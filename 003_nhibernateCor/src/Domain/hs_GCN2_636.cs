@@ -306,8 +306,8 @@ namespace nhibernateCor.Domain
 		{
 		}
 		/// <summary>
-		/// Cleared when the rows of a declaration are replaced.
+		/// True for a live row; cleared when the rows of a declaration are replaced.
 		/// </summary>
-		public virtual bool _Active { get; set; }
+		public virtual bool _Active { get; set; } = true;
 	}
 }

@@ -8,7 +8,7 @@ namespace nhibernateCor.Domain
 	[XmlRoot("hs_GKSTL_636")]
 	public class hs_GKSTL_636
 	{
-		public virtual bool _Active { get; set; }
+		public virtual bool _Active { get; set; } = true;
 		public virtual string CCNS { get; set; }
 		public virtual string DanToc { get; set; }
 		public virtual string DanTocCha { get; set; }

@@ -8,7 +8,7 @@ namespace nhibernateCor.Domain
 	[XmlRoot("hs_GKTTL_636")]
 	public class hs_GKTTL_636
 	{
-		public virtual bool _Active { get; set; }
+		public virtual bool _Active { get; set; } = true;
 		public virtual string CoQuanCapGBT { get; set; }
 		public virtual string DanToc { get; set; }
 		public virtual string GiayToTuyThan { get; set; }

@@ -11,5 +11,9 @@ namespace nhibernateCor.Domain
         public virtual string MaNV { get; set; }
         public virtual string SoSoBHXH { get; set; }
         public virtual string GhiChu { get; set; }
+		/// <summary>
+		/// False once the row is deleted; deletes only clear it.
+		/// </summary>
+		public virtual bool Act { get; set; } = true;
     }
 }

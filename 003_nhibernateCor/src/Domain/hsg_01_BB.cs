@@ -42,5 +42,9 @@ namespace nhibernateCor.Domain
         public virtual int IdRef { get; set; }
         public virtual string Gio { get; set; }
         public virtual string Ngay { get; set; }
+		/// <summary>
+		/// False once the row is deleted; deletes only clear it.
+		/// </summary>
+		public virtual bool Act { get; set; } = true;
     }
 }

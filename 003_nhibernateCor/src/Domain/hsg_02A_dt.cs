@@ -21,5 +21,9 @@ namespace nhibernateCor.Domain
         public virtual int? IdRef { get; set; }
 
         public virtual string GhiChu { get; set; }
+		/// <summary>
+		/// False once the row is deleted; deletes only clear it.
+		/// </summary>
+		public virtual bool Act { get; set; } = true;
     }
 }

@@ -248,7 +248,7 @@ namespace nhibernateCor.ServiceImp
 
                 var query =
                        mySession.CreateQuery(@"SELECT DISTINCT tt
-											  FROM hs_DSK_HSSV_959_dt tt WHERE tt.nMa = :sid ")
+											  FROM hs_DSK_HSSV_959_dt tt WHERE tt.IdRef = :sid ")
                               .SetParameter("sid", idRef).List<hs_DSK_HSSV_959_dt>();
 
                 if (query.Count > 0)

@@ -42,7 +42,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                var lst = _mySession.CreateQuery("From ns_hosonhansu_GiaDinh where [ID]=:ID").SetParameter("ID", ID).List<ns_hosonhansu_GiaDinh>();
+                var lst = _mySession.CreateQuery("From ns_hosonhansu_GiaDinh where ID=:ID").SetParameter("ID", ID).List<ns_hosonhansu_GiaDinh>();
                 if (lst.Count > 0)
                 {
                     return lst.ToList();
@@ -83,7 +83,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                var lst = _mySession.CreateQuery("From ns_hosonhansu_GiaDinh where [DM_Ma_NhanVien]=:DM_Ma_NhanVien")
+                var lst = _mySession.CreateQuery("From ns_hosonhansu_GiaDinh where DM_Ma_NhanVien=:DM_Ma_NhanVien")
                          .SetParameter("DM_Ma_NhanVien", MaNV).List<ns_hosonhansu_GiaDinh>();
                 if (lst.Count > 0)
                 {

@@ -227,7 +227,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // An empty MaPB list gives an empty IN list, which may not produce valid SQL on
                 // every database.
-                var models = _mySession.CreateQuery("from ns_phongban where MaPhongBan in :pMaPhongBan")
+                var models = _mySession.CreateQuery("from ns_phongban where MaPhongBan in (:pMaPhongBan)")
                     .SetParameterList("pMaPhongBan", MaPB)
                     .List<ns_phongban>();
                 if (models.Count > 0)
