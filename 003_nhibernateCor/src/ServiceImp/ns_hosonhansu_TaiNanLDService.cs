@@ -30,26 +30,8 @@ namespace nhibernateCor.ServiceImp
             // and the using block disposes the same object.
             using (var session = _mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                // HQL over the mapped entity name NsHosonhansuTaiNanLD rather than a table name;
-                // the selected columns must exist as mapped properties.
-                string queryStringGet_All = @"SELECT STT,
-                                                    ID,
-                                                    MaPhong,
-                                                    TenPhong,                                                    
-                                                    Hoten,
-                                                    Id_NV,
-                                                    MaNV,
-                                                    MaPhongQLNV,
-                                                    TenPhongQLNV,
-                                                    NgayTaiNanLD,
-                                                    NoiTaiNanLD,
-                                                    ChiTietNgheNghiep,
-                                                    ViecDangLam,
-                                                    ThongTinTaiNanLD,
-                                                    Anh,
-                                                    GhiChu,
-                                                    LaBienBanDieuTra
-                                                     from NsHosonhansuTaiNanLD";
+                // HQL over the mapped entity name NsHosonhansuTaiNanLD rather than a table name.
+                string queryStringGet_All = @"from NsHosonhansuTaiNanLD";
                 var queryGet_All = _mySession.CreateQuery(queryStringGet_All);
                 IList<ns_hosonhansu_TaiNanLD> list = queryGet_All.List<ns_hosonhansu_TaiNanLD>();
                 // An empty result is returned as null rather than an empty list, so callers must
@@ -70,24 +52,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (var session = _mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                string queryStringGet_ByID = @"SELECT STT,
-                                                    ID,
-                                                    MaPhong,
-                                                    TenPhong,                                                    
-                                                    Hoten,
-                                                    Id_NV,
-                                                    MaNV,
-                                                    MaPhongQLNV,
-                                                    TenPhongQLNV,
-                                                    NgayTaiNanLD,
-                                                    NoiTaiNanLD,
-                                                    ChiTietNgheNghiep,
-                                                    ViecDangLam,
-                                                    ThongTinTaiNanLD,
-                                                    Anh,
-                                                    GhiChu,
-                                                    LaBienBanDieuTra
-                                                     from NsHosonhansuTaiNanLD where ID = :Id";
+                string queryStringGet_ByID = @"from NsHosonhansuTaiNanLD where ID = :Id";
                 var queryGet_ByID = _mySession.CreateQuery(queryStringGet_ByID);
                 // The value is bound as a named parameter, so it is never spliced into the query
                 // text.
@@ -102,31 +67,14 @@ namespace nhibernateCor.ServiceImp
         }
 
         /// <summary>
-        /// Filters by employee id Id_NV; the parameter is still named Id in the query, and the
+        /// Filters by employee id IDNhanVien; the parameter is still named Id in the query, and the
         /// names must match.
         /// </summary>
         public List<ns_hosonhansu_TaiNanLD> Get_ByIDNhanVien(int Id_NV)
         {
             using (var session = _mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                string queryStringGet_ByIDNhanVien = @"SELECT STT,
-                                                    ID,
-                                                    MaPhong,
-                                                    TenPhong,                                                    
-                                                    Hoten,
-                                                    Id_NV,
-                                                    MaNV,
-                                                    MaPhongQLNV,
-                                                    TenPhongQLNV,
-                                                    NgayTaiNanLD,
-                                                    NoiTaiNanLD,
-                                                    ChiTietNgheNghiep,
-                                                    ViecDangLam,
-                                                    ThongTinTaiNanLD,
-                                                    Anh,
-                                                    GhiChu,
-                                                    LaBienBanDieuTra
-                                                     from NsHosonhansuTaiNanLD where Id_NV = :Id";
+                string queryStringGet_ByIDNhanVien = @"from NsHosonhansuTaiNanLD where IDNhanVien = :Id";
                 var queryGet_ByIDNhanVien = _mySession.CreateQuery(queryStringGet_ByIDNhanVien);
                 queryGet_ByIDNhanVien.SetParameter<int>("Id", Id_NV);
                 IList<ns_hosonhansu_TaiNanLD> list = queryGet_ByIDNhanVien.List<ns_hosonhansu_TaiNanLD>();

@@ -28,17 +28,7 @@ namespace nhibernateCor.ServiceImp
             {
                 // HQL against the mapped entity NsHosonhansuThietBi; selected names must match
                 // mapped properties.
-                string queryStringGet_All = @"SELECT STT,
-                                                    ID,
-                                                    MaPhong,
-                                                    TenPhong,
-                                                    MaPhongQLNV,
-                                                    TenPhongQLNV,
-                                                    Hoten,
-                                                    Id_NV,
-                                                    MaNV,
-                                                    GhiChu
-                                                     from NsHosonhansuThietBi";
+                string queryStringGet_All = @"from NsHosonhansuThietBi";
                 var queryGet_All = _mySession.CreateQuery(queryStringGet_All);
                 IList<ns_hosonhansu_ThietBi> list = queryGet_All.List<ns_hosonhansu_ThietBi>();
                 // No rows give null, not an empty list.
@@ -57,17 +47,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (var session = _mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                string queryStringGet_ByID = @"SELECT STT,
-                                                    ID,
-                                                    MaPhong,
-                                                    TenPhong,
-                                                    MaPhongQLNV,
-                                                    TenPhongQLNV,
-                                                    Hoten,
-                                                    Id_NV,
-                                                    MaNV,
-                                                    GhiChu
-                                                     from NsHosonhansuThietBi where ID = :Id";
+                string queryStringGet_ByID = @"from NsHosonhansuThietBi where ID = :Id";
                 var queryGet_ByID = _mySession.CreateQuery(queryStringGet_ByID);
                 queryGet_ByID.SetParameter<int>("Id", ID);
                 IList<ns_hosonhansu_ThietBi> list = queryGet_ByID.List<ns_hosonhansu_ThietBi>();
@@ -88,17 +68,7 @@ namespace nhibernateCor.ServiceImp
             // name.
             using (var session = _mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                string queryStringGet_ByIDNhanVien = @"SELECT STT,
-                                                    ID,
-                                                    MaPhong,
-                                                    TenPhong,
-                                                    MaPhongQLNV,
-                                                    TenPhongQLNV,
-                                                    Hoten,
-                                                    Id_NV,
-                                                    MaNV,
-                                                    GhiChu
-                                                     from NsHosonhansuThietBi where Id_NV = :Id";
+                string queryStringGet_ByIDNhanVien = @"from NsHosonhansuThietBi where MaNhanVien = :Id";
                 var queryGet_ByIDNhanVien = _mySession.CreateQuery(queryStringGet_ByIDNhanVien);
                 queryGet_ByIDNhanVien.SetParameter<int>("Id", Id_NV);
                 IList<ns_hosonhansu_ThietBi> list = queryGet_ByIDNhanVien.List<ns_hosonhansu_ThietBi>();

@@ -26,17 +26,7 @@ namespace nhibernateCor.ServiceImp
             using (var session = _mySession = NHibernateSession.SessionFactory.OpenSession())
             {
                 // HQL against the mapped entity NsHosonhansuTrinhDo.
-                string queryStringGet_All = @"SELECT STT,
-                                                    ID,
-                                                    MaPhong,
-                                                    TenPhong,
-                                                    MaPhongQLNV,
-                                                    TenPhongQLNV,
-                                                    Hoten,
-                                                    Id_NV,
-                                                    MaNV,
-                                                    GhiChu
-                                                     from NsHosonhansuTrinhDo";
+                string queryStringGet_All = @"from NsHosonhansuTrinhDo";
                 var queryGet_All = _mySession.CreateQuery(queryStringGet_All);
                 IList<ns_hosonhansu_TrinhDo> list = queryGet_All.List<ns_hosonhansu_TrinhDo>();
                 // Returns null when there are no rows.
@@ -55,17 +45,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (var session = _mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                string queryStringGet_ByID = @"SELECT STT,
-                                                    ID,
-                                                    MaPhong,
-                                                    TenPhong,
-                                                    MaPhongQLNV,
-                                                    TenPhongQLNV,
-                                                    Hoten,
-                                                    Id_NV,
-                                                    MaNV,
-                                                    GhiChu
-                                                     from NsHosonhansuTrinhDo where ID = :Id";
+                string queryStringGet_ByID = @"from NsHosonhansuTrinhDo where ID = :Id";
                 var queryGet_ByID = _mySession.CreateQuery(queryStringGet_ByID);
                 queryGet_ByID.SetParameter<int>("Id", ID);
                 IList<ns_hosonhansu_TrinhDo> list = queryGet_ByID.List<ns_hosonhansu_TrinhDo>();
@@ -78,23 +58,13 @@ namespace nhibernateCor.ServiceImp
         }
 
         /// <summary>
-        /// Employee filter; binds Id_NV to the parameter named Id.
+        /// Employee filter; binds MaNhanVien to the parameter named Id.
         /// </summary>
         public List<ns_hosonhansu_TrinhDo> Get_ByIDNhanVien(int Id_NV)
         {
             using (var session = _mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                string queryStringGet_ByIDNhanVien = @"SELECT STT,
-                                                    ID,
-                                                    MaPhong,
-                                                    TenPhong,
-                                                    MaPhongQLNV,
-                                                    TenPhongQLNV,
-                                                    Hoten,
-                                                    Id_NV,
-                                                    MaNV,
-                                                    GhiChu
-                                                     from NsHosonhansuTrinhDo where Id_NV = :Id";
+                string queryStringGet_ByIDNhanVien = @"from NsHosonhansuTrinhDo where MaNhanVien = :Id";
                 var queryGet_ByIDNhanVien = _mySession.CreateQuery(queryStringGet_ByIDNhanVien);
                 queryGet_ByIDNhanVien.SetParameter<int>("Id", Id_NV);
                 IList<ns_hosonhansu_TrinhDo> list = queryGet_ByIDNhanVien.List<ns_hosonhansu_TrinhDo>();

@@ -26,9 +26,7 @@ namespace nhibernateCor.ServiceImp
             using (var session = _mySession = NHibernateSession.SessionFactory.OpenSession())
             {
                 // Only ID and TenLoaiTNLD are selected from the mapped entity NsLoaitainanlaodong.
-                string queryStringGet_All = @"SELECT ID,
-                                                    TenLoaiTNLD                                           
-                                                          from NsLoaitainanlaodong";
+                string queryStringGet_All = @"from NsLoaitainanlaodong";
                 var queryGet_All = _mySession.CreateQuery(queryStringGet_All);
                 IList<ns_loaitainanlaodong> list = queryGet_All.List<ns_loaitainanlaodong>();
                 if (list.Count > 0)
@@ -47,9 +45,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (var session = _mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                string queryStringGet_ByID = @"SELECT ID,
-                                                    TenLoaiTNLD                                                  
-                                                     from NsLoaitainanlaodong where ID = :Id";
+                string queryStringGet_ByID = @"from NsLoaitainanlaodong where ID = :Id";
                 var queryGet_ByID = _mySession.CreateQuery(queryStringGet_ByID);
                 queryGet_ByID.SetParameter<string>("Id", ID);
                 IList<ns_loaitainanlaodong> list = queryGet_ByID.List<ns_loaitainanlaodong>();
