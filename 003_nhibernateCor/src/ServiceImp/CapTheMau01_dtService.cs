@@ -125,7 +125,7 @@ namespace nhibernateCor.ServiceImp
         /// </summary>
         public void DeleteByMa(IStatelessSession session, string ma)
         {
-            string query = "DELETE CapTheMau01_dt where ngoaitru=:ma";
+            string query = "DELETE CapTheMau01_dt where HoTen=:ma";
             var queryResult = session.CreateQuery(query);
             queryResult.SetParameter("ma", ma);
             queryResult.ExecuteUpdate();

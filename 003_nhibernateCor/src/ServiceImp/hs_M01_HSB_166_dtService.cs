@@ -47,7 +47,7 @@ namespace nhibernateCor.ServiceImp
         /// </summary>
         public void DeleteByMa(IStatelessSession session, string ma)
         {
-            string query = "DELETE FROM hs_M01_HSB_166_dt WHERE id_chung_tu=:ma_bn";
+            string query = "DELETE FROM hs_M01_HSB_166_dt WHERE HoTen=:ma_bn";
             IQuery iQuery = session.CreateQuery(query);
             iQuery.SetParameter("ma_bn", ma);
             iQuery.ExecuteUpdate();
