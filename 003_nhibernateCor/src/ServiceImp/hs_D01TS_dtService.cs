@@ -46,9 +46,9 @@ namespace nhibernateCor.ServiceImp
         {
             using (mySession = base.NHibernateSession.SessionFactory.OpenSession())
             {
-                // NhomPB uses LIKE with Loai bound unchanged, so a match is exact unless the
+                // BHXHType (which the screen sets to Loai) uses LIKE with Loai bound unchanged, so a match is exact unless the
                 // caller includes % or _ wildcards.
-                IList<hs_D01TS_dt> ls = mySession.CreateQuery("From hs_D01TS_dt where IdRef = :IDRef And NhomPB like :PB")
+                IList<hs_D01TS_dt> ls = mySession.CreateQuery("From hs_D01TS_dt where IdRef = :IDRef And BHXHType like :PB")
                     .SetParameter("IDRef", Idref)
                     .SetParameter("PB", Loai)
                     .List<hs_D01TS_dt>();
