@@ -213,6 +213,17 @@ namespace nhibernateCor.Domain
         }
         
 		#endregion
+		/// <summary>
+		/// 1 when the person is listed for no card (IsKCT) or for long-term sickness (IsOD).
+		/// </summary>
+		public virtual int IsKCT { get; set; }
+		public virtual int IsOD { get; set; }
+		
+		/// <summary>Grid column names of the rows.</summary>
+		public static class Columns
+		{
+		    public const string STT = "STT";
+		}
 	}
 
 	/// <summary>
