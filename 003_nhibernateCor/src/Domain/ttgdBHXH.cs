@@ -15,7 +15,7 @@ namespace nhibernateCor.Domain
 		public virtual int idRef { get; set; }
 		public virtual string Ma_DonViYTe { get; set; }
 		public virtual string ThanhPhoId { get; set; }
-		public virtual int TinhId { get; set; }
+		public virtual string TinhId { get; set; }
 		public virtual string ValueType { get; set; }
 	}
 }
