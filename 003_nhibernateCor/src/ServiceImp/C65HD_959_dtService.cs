@@ -40,9 +40,9 @@ namespace nhibernateCor.ServiceImp
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                // Only rows with IdC65HD above 1 are returned, so a row with id 1 is skipped even
+                // Only rows with ID above 1 are returned, so a row with id 1 is skipped even
                 // when its IdRef matches.
-                IList<nhibernateCor.Domain.hs_C65HD_959> list = _mySession.CreateQuery(@"From hs_C65HD_959 hs Where hs.IdC65HD > 1 and hs.IdRef = :idref ")
+                IList<nhibernateCor.Domain.hs_C65HD_959> list = _mySession.CreateQuery(@"From hs_C65HD_959 hs Where hs.ID > 1 and hs.IdRef = :idref ")
                 .SetParameter("idref", idref).List<hs_C65HD_959>();
                 return list;
             }
@@ -105,7 +105,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                IQuery querry = _mySession.CreateQuery(@"DELETE FROM hs_C65HD_959 WHERE IdC65HD=:id");
+                IQuery querry = _mySession.CreateQuery(@"DELETE FROM hs_C65HD_959 WHERE ID=:id");
                 querry.SetParameter("id", id);
                 // A bulk HQL delete runs straight against the database, bypassing cascades and any
                 // entities already loaded.
@@ -139,7 +139,7 @@ namespace nhibernateCor.ServiceImp
             {
                 foreach (int id in listId)
                 {
-                    var query = _mySession.CreateQuery(@"DELETE FROM hs_C65HD_959 WHERE IdC65HD=:id");
+                    var query = _mySession.CreateQuery(@"DELETE FROM hs_C65HD_959 WHERE ID=:id");
                     query.SetInt32("id", id);
                     query.ExecuteUpdate();
                 }
@@ -157,8 +157,8 @@ namespace nhibernateCor.ServiceImp
             {
                 hs_C65HD_959 ret_Lst = new hs_C65HD_959();
                 // Unlike GetAll_hs_C65HD_dt_ByIDRef this accepts id 1, because the filter here is
-                // IdC65HD above 0.
-                IList<hs_C65HD_959> lst = _mySession.CreateQuery(@" From hs_C65HD_959 hs Where hs.IdC65HD > 0 and hs.IdRef = :idRef")
+                // ID above 0.
+                IList<hs_C65HD_959> lst = _mySession.CreateQuery(@" From hs_C65HD_959 hs Where hs.ID > 0 and hs.IdRef = :idRef")
                     .SetParameter("idRef", idRef).List<hs_C65HD_959>();
                 // With no match a new empty object comes back rather than null, so callers cannot
                 // test for null to see a miss.
