@@ -91,6 +91,8 @@ namespace nhibernateCor.Domain
 		public virtual int HinhThucNopKykeKhai { get; set; }
 		public virtual int? DanhsachLaoDongAmID { get; set; }
 		public virtual int? DanhsachLaoViecDaKyHDID { get; set; }
+		/// <summary>Identifier the delivery-slip lookup matches a period by.</summary>
+		public virtual string Uid { get; set; }
 		/// <summary>
 		/// This property is read-only and is worked out from Loai on every get. XmlSerializer skips
 		/// get-only properties, so this value does not appear in the serialized XML.
