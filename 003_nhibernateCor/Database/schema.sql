@@ -61,7 +61,20 @@ create table C70A_636_dt (
        PhatSinh_DieuChinh INT,
        C70ADetail TEXT,
        IdSort INT,
-       IdNV TEXT
+       IdNV TEXT,
+       HO TEXT,
+       TEN TEXT,
+       MASOBHXH TEXT,
+       NGAYTHAMGIA TEXT,
+       GIOITINH TEXT,
+       NGAYSINH TEXT,
+       HESO NUMERIC,
+       MUCLUONG TEXT,
+       LoaiHSB TEXT,
+       CHUNGTUGOC TEXT,
+       Te_lao_dong TEXT,
+       Sl_phai_dong INT,
+       Tl_phai_dong INT
     );
 create table C70A_636_ms (
         ID  integer primary key autoincrement,
@@ -104,7 +117,9 @@ create table CapTheMau01_dt (
        Tinh_BenhVien TEXT,
        BenhVien TEXT,
        NoiDung TEXT,
-       GhiChu TEXT
+       GhiChu TEXT,
+       IsKCT INT,
+       IsOD INT
     );
 create table CapTheMau01_ms (
         ID  integer primary key autoincrement,
@@ -461,6 +476,7 @@ create table benhvien (
        ThanhPhoId TEXT,
        Ma TEXT,
        DiaChi TEXT,
+       Isdelete INT,
        primary key (ID)
     );
 create table dangky_dichvu (
@@ -534,7 +550,8 @@ create table danhmuc_cqquanlyLD (
 create table danhmuc_khoidonvi (
         Id  integer primary key autoincrement,
        Ma TEXT,
-       Ten TEXT
+       Ten TEXT,
+       Ma_Khoi TEXT
     );
 create table danhmuc_nganh (
         ID  integer primary key autoincrement,
@@ -1766,7 +1783,8 @@ create table hs_BV01_636 (
        MaTinh_BV TEXT,
        TrangThaiSua TEXT,
        IdSort INT,
-       STT INT
+       STT INT,
+       IsSave BOOL
     );
 create table hs_BanCamKetChuaThuTheBHYT_dt (
         ID  integer primary key autoincrement,
@@ -2020,7 +2038,8 @@ create table hs_C70A_HD_P2_959_dt (
        IdMas INT,
        STT INT,
        HinhThucTroCap TEXT,
-       GhiChu TEXT
+       GhiChu TEXT,
+       HasDeleted BOOL
     );
 create table hs_C70B_HD_PA_959_ms (
         ID  integer primary key autoincrement,
@@ -2179,7 +2198,9 @@ create table hs_C70aHD_dt (
        CT_D TEXT,
        Loai TEXT,
        HoSoId INT,
-       IdMas INT
+       IdMas INT,
+       NamThuocNhom TEXT,
+       STT INT
     );
 create table hs_C70aHD_ms (
         ID  integer primary key autoincrement,
@@ -2390,7 +2411,8 @@ create table hs_D02TS_595_BSTT_dt (
        MaHuyen_HS TEXT,
        MaXa_HS TEXT,
        DiaChi_HS TEXT,
-       GhiChu TEXT
+       GhiChu TEXT,
+       IsDel INT
     );
 create table hs_D02TS_595_dt (
         ID  integer primary key autoincrement,
@@ -2479,7 +2501,18 @@ create table hs_D02TS_595_dt (
        DenNgayHDLD TEXT,
        TuNgayDocHai TEXT,
        DenNgayDocHai TEXT,
-       NganhNgheDocHai BOOL
+       NganhNgheDocHai BOOL,
+       ChucVuNew TEXT,
+       HoVaTen TEXT,
+       hs_D02TS_id INT,
+       IsBienTheTinhTrangTangDuKhong TEXT,
+       IsBienTheTinhTrangTangGiam BOOL,
+       KyKeKhaiID INT,
+       LoaiShow TEXT,
+       MaNhanVien TEXT,
+       TienDongQuy BOOL,
+       TypeReport TEXT,
+       XoaDuLieu INT
     );
 create table hs_D02TS_595_ms (
         ID  integer primary key autoincrement,
@@ -2607,7 +2640,6 @@ create table hs_D02TS_959_dt (
        CT35 TEXT,
        TYLE TEXT,
        CT36 TEXT,
-       TINHLAIBool BOOL,
        CT37 TEXT,
        CT38 TEXT,
        DACOSO TEXT,
@@ -2636,7 +2668,18 @@ create table hs_D02TS_959_dt (
        CT52 TEXT,
        CT53 TEXT,
        ChiCoNamSinh BOOL,
-       MaNhanVien TEXT
+       MaNhanVien TEXT,
+       Type INT,
+       ChuaTraTheBool BOOL,
+       GiaiTrinhTangGiam TEXT,
+       NgayCapTheBHYT TEXT,
+       NgayHetHanBHYT TEXT,
+       NoiCapSoBHXH TEXT,
+       NoiDungThayDoi TEXT,
+       NOIKHAI TEXT,
+       PCBS_DK TEXT,
+       PCLuong_DK TEXT,
+       TinhlaiBool BOOL
     );
 create table hs_D02TS_959_ms (
         ID  integer primary key autoincrement,
@@ -2783,7 +2826,10 @@ create table hs_D02TS_dt (
        CT52 TEXT,
        CT53 TEXT,
        ChiCoNamSinh BOOL,
-       MaNhanVien TEXT
+       MaNhanVien TEXT,
+       IDPhieu INT,
+       sapxep INT,
+       idRef_saochep INT
     );
 create table hs_D02TS_ms (
         ID  integer primary key autoincrement,
@@ -3145,7 +3191,7 @@ create table hs_D07TS_595 (
        GhiChu TEXT,
        HoTen TEXT,
        IdRef INT,
-       IsDel BOOL,
+       IsDel INT,
        MucDong TEXT,
        NgaySinh TEXT
     );
@@ -3194,7 +3240,8 @@ create table hs_D60TS_595 (
        GhiChu TEXT,
        MaNV TEXT,
        MaTinh_BV TEXT,
-       Ma_BV TEXT
+       Ma_BV TEXT,
+       IsDel INT
     );
 create table hs_DK04_959_dt (
         ID  integer primary key autoincrement,
@@ -3443,7 +3490,8 @@ create table hs_GCN2_636 (
        IdC70A TEXT,
        IdRef INT,
        IdSort INT,
-       STT INT
+       STT INT,
+       _Active BOOL
     );
 create table hs_GCS_636 (
         ID  integer primary key autoincrement,
@@ -3467,7 +3515,8 @@ create table hs_GCS_636 (
        TenConDuKien TEXT,
        GhiChu TEXT,
        IdC70A TEXT,
-       IdSort INT
+       IdSort INT,
+       _Active BOOL
     );
 create table hs_GDYK_636 (
         ID  integer primary key autoincrement,
@@ -3491,11 +3540,12 @@ create table hs_GDYK_636 (
        TyLeSuyGiam TEXT,
        GhiChu TEXT,
        IdC70A TEXT,
-       IdSort INT
+       IdSort INT,
+       _Active BOOL
     );
 create table hs_GKSTL_636 (
         ID  integer primary key autoincrement,
-       _Active TEXT,
+       _Active BOOL,
        CCNS TEXT,
        DanToc TEXT,
        DanTocCha TEXT,
@@ -3522,7 +3572,7 @@ create table hs_GKSTL_636 (
     );
 create table hs_GKTTL_636 (
         ID  integer primary key autoincrement,
-       _Active TEXT,
+       _Active BOOL,
        CoQuanCapGBT TEXT,
        DanToc TEXT,
        GiayToTuyThan TEXT,
@@ -3623,7 +3673,25 @@ create table hs_M01_HSB_166_dt (
        PhatSinh_DieuChinh INT,
        DotDaGiaiQuyet TEXT,
        LyDoDieuChinh TEXT,
-       TuNgayDuyetTruoc TEXT
+       TuNgayDuyetTruoc TEXT,
+       OM INT,
+       OD INT,
+       TS INT,
+       CC INT,
+       SAY INT,
+       DS INT,
+       KH INT,
+       SK INT,
+       CY INT,
+       SoTien NUMERIC,
+       DieuChinhTangGiam NUMERIC,
+       HoVaTenThanhVien TEXT,
+       LoaiHSB TEXT,
+       MaLyDoBienDongName TEXT,
+       MaSoNguoiHuong TEXT,
+       MaThe TEXT,
+       NgayBienDong TEXT,
+       STT INT
     );
 create table hs_M01_HSB_166_ms (
         ID  integer primary key autoincrement,
@@ -3748,7 +3816,8 @@ create table hs_MS1_595_dt (
        MaXa_HK TEXT,
        DiaChi_KS TEXT,
        ThonXom TEXT,
-       IsChuHo TEXT
+       IsChuHo TEXT,
+       OrderNumber INT
     );
 create table hs_NNC_636 (
         ID  integer primary key autoincrement,
@@ -3932,8 +4001,7 @@ create table hs_TK01TS_959_dt (
        MapDK05 TEXT,
        MapDK04 TEXT,
        MaNhanVien TEXT,
-       CCNS TEXT,
-       CCNSBool BOOL
+       CCNS TEXT
     );
 create table hs_TK01TS_dt (
         ID  integer primary key autoincrement,
@@ -4014,7 +4082,8 @@ create table hs_TK01TS_dt (
        CanCuDong TEXT,
        BHXH TEXT,
        BHTN TEXT,
-       CCNSBool BOOL
+       HDLDLoai INT,
+       MaHoSo TEXT
     );
 create table hs_TK01TS_po (
         ID  integer primary key autoincrement,
@@ -4236,7 +4305,8 @@ create table hs_XNDT_636 (
        TuNgay TEXT,
        DenNgay TEXT,
        IdC70A TEXT,
-       IdSort INT
+       IdSort INT,
+       STT INT
     );
 create table hs_attachfile (
         ID  integer primary key autoincrement,
@@ -4345,7 +4415,8 @@ create table hsg_01A_DSNS_dt (
        HovaTen TEXT,
        MaNV TEXT,
        SoSoBHXH TEXT,
-       GhiChu TEXT
+       GhiChu TEXT,
+       Act BOOL
     );
 create table hsg_01A_DSNS_ms (
         Id  integer primary key autoincrement,
@@ -4371,7 +4442,8 @@ create table hsg_01_BB (
        Ngay_PGN TEXT,
        IdRef INT,
        Gio TEXT,
-       Ngay TEXT
+       Ngay TEXT,
+       Act BOOL
     );
 create table hsg_02A_dt (
         Id  integer primary key autoincrement,
@@ -4380,7 +4452,8 @@ create table hsg_02A_dt (
        SoSoBHXH TEXT,
        LyDo TEXT,
        IdRef INT,
-       GhiChu TEXT
+       GhiChu TEXT,
+       Act BOOL
     );
 create table hsg_02A_ms (
         Id  integer primary key autoincrement,
@@ -4406,7 +4479,8 @@ create table hsg_02_DS (
        TuThang TEXT,
        DenThang TEXT,
        GhiChu TEXT,
-       IdRef INT
+       IdRef INT,
+       STT INT
     );
 create table hsg_09A_HSB_dt (
         Id  integer primary key autoincrement,
@@ -4423,7 +4497,8 @@ create table hsg_09A_HSB_dt (
        MaGiaDinh INT,
        IdRef INT,
        NgaySinhNam TEXT,
-       NgaySinhNu TEXT
+       NgaySinhNu TEXT,
+       SoTT INT
     );
 create table hsg_09A_HSB_dt2 (
         Id  integer primary key autoincrement,
@@ -4432,7 +4507,8 @@ create table hsg_09A_HSB_dt2 (
        MoiQuanHe TEXT,
        SoDinhDanh TEXT,
        DiaChi TEXT,
-       IdRef INT
+       IdRef INT,
+       SoTT INT
     );
 create table hsg_09A_HSB_ms (
         Id  integer primary key autoincrement,
@@ -4490,7 +4566,12 @@ create table kykekhai (
        Ten TEXT,
        Loai INT,
        TaiKhoanId INT,
-       TrangThai INT
+       TrangThai INT,
+       IsDelete INT,
+       HinhThucNopKykeKhai INT,
+       DanhsachLaoDongAmID INT,
+       DanhsachLaoViecDaKyHDID INT,
+       Uid TEXT
     );
 create table lichsu_madonvi (
         Id TEXT not null,
@@ -4550,7 +4631,13 @@ create table lichsugiaodichHN_dt (
        TrangThaiKy BOOL,
        DuongDan TEXT,
        TrangThaiGui BOOL,
-       CongTyId TEXT
+       CongTyId TEXT,
+       SenderNotification TEXT,
+       Code TEXT,
+       ErrorDis TEXT,
+       MesgID TEXT,
+       CallBackId TEXT,
+       DaLaTransMessIDSendStatus INT
     );
 create table lichsugiaodich_dky (
         ID  integer primary key autoincrement,
@@ -4601,6 +4688,18 @@ create table lichsugiaodich_dt (
        HoanThanhHS TEXT,
        LyDo TEXT,
        MaTraVe TEXT,
+       Record INT,
+       TiepNhan TEXT,
+       HoanThanhHT TEXT,
+       HoanThanhGS TEXT,
+       GuiGiayBaoPhi TEXT,
+       TTXuLy INT,
+       TrangThaiGiayPhepId INT,
+       TrangThaiGiayChungNhanId INT,
+       MaLoiBuoc1 TEXT,
+       MoTaBuoc1 TEXT,
+       MayChu TEXT,
+       CheckNull TEXT,
        SoHoSo TEXT
     );
 create table ns_bac (
@@ -4810,7 +4909,8 @@ create table ns_hosonhansu (
        TrinhDo INT,
        TrinhDoVanHoa TEXT,
        tuThang TEXT,
-       Xoa TEXT
+       Xoa TEXT,
+       ChucVuText TEXT
     );
 create table ns_hosonhansu_DanhGia (
         ID  integer primary key autoincrement,
@@ -5176,7 +5276,7 @@ create table ttgdBHXH (
        idRef INT,
        Ma_DonViYTe TEXT,
        ThanhPhoId TEXT,
-       TinhId INT,
+       TinhId TEXT,
        ValueType TEXT
     );
 create table ttgdQLLD (
