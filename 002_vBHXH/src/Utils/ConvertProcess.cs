@@ -832,7 +832,7 @@ namespace vBHXH.Utils
             // The FileStream is not closed here. An existing file at pathFile is overwritten.
             PdfWriter.GetInstance(document, new FileStream(pathFile, FileMode.Create));
             document.Open();
-            HTMLWorker worker = new HTMLWorker(document);
+            HtmlWorker worker = new HtmlWorker(document);
             worker.Parse(new StringReader(html));
             document.Close();
             
