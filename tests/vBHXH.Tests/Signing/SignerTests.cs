@@ -1,7 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.IO.Packaging;
 using System.Linq;
+using System.Security.Cryptography;
+using System.Security.Cryptography.Xml;
+using System.Text;
+using System.Xml;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using vBHXHSig;
@@ -58,6 +63,61 @@ namespace vBHXH.Tests.Signing
             Signer.SignPdf(serial, new Dictionary<string, string> { { source, target } });
 
             Assert.True(Verifies(File.ReadAllBytes(target)));
+        }
+
+        private static readonly Uri DocumentPart = new Uri("/word/document.xml", UriKind.Relative);
+
+        private static void WriteDocumentPart(Package package, string text)
+        {
+            using (Stream stream = package.GetPart(DocumentPart).GetStream(FileMode.Create, FileAccess.Write))
+            {
+                byte[] bytes = Encoding.UTF8.GetBytes("<w:document xmlns:w=\"http://schemas.openxmlformats.org/wordprocessingml/2006/main\"><w:body><w:p><w:r><w:t>" + text + "</w:t></w:r></w:p></w:body></w:document>");
+                stream.Write(bytes, 0, bytes.Length);
+            }
+        }
+
+        /// <summary>The signature checks out and every part the manifest names still has its digest.</summary>
+        private static bool OfficeVerifies(string file)
+        {
+            using (Package package = Package.Open(file, FileMode.Open, FileAccess.Read))
+            {
+                var doc = new XmlDocument { PreserveWhitespace = true };
+                using (Stream stream = package.GetPart(new Uri("/_xmlsignatures/sig1.xml", UriKind.Relative)).GetStream(FileMode.Open, FileAccess.Read))
+                    doc.Load(stream);
+                var signedXml = new SignedXml(doc);
+                signedXml.LoadXml(doc.DocumentElement);
+                if (!signedXml.CheckSignature(Signer.GetCertificate(IntPtr.Zero), true))
+                    return false;
+                foreach (XmlElement reference in doc.GetElementsByTagName("Manifest", SignedXml.XmlDsigNamespaceUrl)[0].ChildNodes.OfType<XmlElement>())
+                {
+                    string uri = reference.GetAttribute("URI");
+                    using (Stream stream = package.GetPart(new Uri(uri.Substring(0, uri.IndexOf('?')), UriKind.Relative)).GetStream(FileMode.Open, FileAccess.Read))
+                    using (var sha = SHA256.Create())
+                        if (Convert.ToBase64String(sha.ComputeHash(stream)) != reference.LastChild.InnerText)
+                            return false;
+                }
+                return true;
+            }
+        }
+
+        [Fact]
+        public void SignedOfficeDocumentVerifiesAndTamperedOneFails()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".docx");
+            using (Package package = Package.Open(file, FileMode.Create))
+            {
+                package.CreatePart(DocumentPart, "application/vnd.openxmlformats-officedocument.wordprocessingml.document.main+xml");
+                package.CreateRelationship(DocumentPart, TargetMode.Internal, "http://schemas.openxmlformats.org/officeDocument/2006/relationships/officeDocument");
+                WriteDocumentPart(package, "To khai BHXH");
+            }
+
+            var signed = Signer.SignOfficeDocument(new List<string> { file }, Signer.GetCertificate(IntPtr.Zero), DateTime.Now);
+
+            Assert.Equal(new List<string> { file }, signed);
+            Assert.True(OfficeVerifies(file));
+            using (Package package = Package.Open(file, FileMode.Open, FileAccess.ReadWrite))
+                WriteDocumentPart(package, "To khai da sua");
+            Assert.False(OfficeVerifies(file));
         }
     }
 }
