@@ -167,6 +167,8 @@ namespace PerpetuumSoft.Reporting.Components
                 var items = ((IEnumerable)data).Cast<object>().ToList();
                 if (items.Count == 0)
                     return Enumerable.Empty<string>();
+                if (items[0] is string || items[0].GetType().IsPrimitive)
+                    return items.Select(Convert.ToString);
                 var properties = TypeDescriptor.GetProperties(items[0]).Cast<PropertyDescriptor>().ToList();
                 return new[] { string.Join("\t", properties.Select(p => p.Name)) }
                     .Concat(items.Select(i => string.Join("\t", properties.Select(p => p.GetValue(i)))));
