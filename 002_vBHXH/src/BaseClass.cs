@@ -9,15 +9,10 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win.UltraWinTabControl;
 using nhibernateCor.IService;
-using sd.data;
 using Infragistics.Win;
 using nhibernateHlp;
 using vBHXH.Frm;
-using vBHXH.HT;
-using vBHXH.Hpd;
 using vBHXH.Base;
-using vBHXH.KTGU_MSG;
-using vBHXH.Rpt.RptDK;
 using vBHXH.Utils;
 
 namespace vBHXH
@@ -1206,7 +1201,7 @@ namespace vBHXH
                         {
                             e.ErrorText = "Trường này phải là số dạng năm tháng và không để rỗng";
                         }
-                        else if (ultGrid.ActiveCell.Column.Style == ColumnStyle.Button)
+                        else if (ultGrid.ActiveCell.Column.Style == Infragistics.Win.UltraWinGrid.ColumnStyle.Button)
                         {
                             // Asterisks in the header are removed from the message.
                             e.ErrorText = "[Nhập đúng dạng số] '" + ultGrid.ActiveCell.Column.Header.Caption.Replace("*", "") + "' ";

@@ -6,9 +6,9 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
-using vBHXH.Bangketonghop;
 using vBHXH.Base;
 using vBHXH.Utils;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace vBHXH
 {

@@ -4,13 +4,13 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using log4net;
-using TabOrder;
 using nhibernateCor.Domain;
 using nhibernateDa;
 using vBHXH.Base;
 using vBHXH.Utils;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace vBHXH
 {

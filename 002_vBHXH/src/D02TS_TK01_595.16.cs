@@ -7,13 +7,9 @@ using vBHXH.Base;
 using vBHXH.Utils;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using vBHXH.Data;
-using vBHXH.Report;
 using System.Security.Cryptography;
-using vBHXH.ApiClient;
 using Infragistics.Win.UltraWinTabControl;
 using Newtonsoft.Json.Linq;
-using vBHXH.DalBase;
 using AppLimit.CloudComputing.SharpBox;
 using Newtonsoft.Json;
 
@@ -148,7 +144,7 @@ namespace vBHXH
                 // The row selectors show each row's index number.
                 ugDanhSach.DisplayLayout.Override.RowSelectorNumberStyle = RowSelectorNumberStyle.RowIndex;
                 // IsChucVu is shown as a checkbox, centred in its cell.
-                ugDanhSach.DisplayLayout.Bands[0].Columns["IsChucVu"].Style = ColumnStyle.CheckBox;
+                ugDanhSach.DisplayLayout.Bands[0].Columns["IsChucVu"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.CheckBox;
                 ugDanhSach.DisplayLayout.Bands[0].Columns["IsChucVu"].CellAppearance.TextHAlign = HAlign.Center;
                 ugDanhSach.DisplayLayout.Bands[0].Columns["IsChucVu"].CellAppearance.TextVAlign = VAlign.Middle;
             }

@@ -8,14 +8,10 @@ using System.Data;
 using log4net;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
-using vbhxh_sync_bience;
 using System.Linq.Expressions;
 using Infragistics.Win.UltraWinEditors;
-using UIForm;
-using UIForm.Hosonhansu.Helpers;
 using nhibernateCor.Domain;
 using vBHXH.Utils;
-using vbhxhsms_tiepnhan;
 using vBHXH.Base;
 using AppLimit.CloudComputing.SharpBox;
 using DateTime = System.DateTime;
@@ -24,6 +20,7 @@ using Infragistics.Documents.Excel;
 using RestSharp;
 using System.Xml.Linq;
 using Newtonsoft.Json;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 #endregion
 namespace vBHXH.Frm
 {

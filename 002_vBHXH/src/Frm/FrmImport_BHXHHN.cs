@@ -8,7 +8,6 @@ using System.Linq;
 using System.Reflection;
 using System.Linq.Expressions;
 using System.Windows.Forms;
-using LIBDTB;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using qualaza;
@@ -19,11 +18,9 @@ using Castle.Core;
 using vBHXH.Models.HoSoHN.HoSoLaoDong;
 using sdenum;
 using vBHXH.Utils;
-using vBHXH.Domain;
 using vBHXH.Base;
 using System.IO;
 using System.Security.Cryptography;
-using BaoCao_GiamDinh.Frm;
 using vBHXH.Properties;
 
 namespace vBHXH.Frm
@@ -390,10 +387,9 @@ namespace vBHXH.Frm
             try
             {
                 var dt = GetTable();
-                // A property count above the table's column count makes Rows.Add throw. The
-                // exception is shown, and the grid is not bound.
+                // One value per grid column: the leading properties of hoso_laodongVN, in order.
                 var props = TypeDescriptor.GetProperties(typeof(hoso_laodongVN));
-                var values = new object[props.Count];
+                var values = new object[dt.Columns.Count];
                 foreach (var item in ds)
                 {
                     // Values are taken by property index, so the property order of hoso_laodongVN

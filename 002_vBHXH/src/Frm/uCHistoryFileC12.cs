@@ -65,6 +65,7 @@ namespace vBHXH.Frm
         {
             // ShowDialog blocks the calling thread until KillLoading closes the form.
             this._loading = new FrmLoading();
+            _loading.Cancel += _loading_Cancel;
             _loading.ShowDialog();
         }
 
@@ -197,7 +198,7 @@ namespace vBHXH.Frm
             band.Columns[4].Hidden = true;
             band.Columns[5].Hidden = true;
             band.Columns[2].CellButtonAppearance.Image = Resources.Chon_dinh_kem;
-            band.Columns[3].Style = ColumnStyle.FormattedText;
+            band.Columns[3].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.FormattedText;
             {
                 band.Columns["ID"].Header.Caption = "STT";
                 band.Columns["Tên"].Header.Caption = "Kỳ";

@@ -22,7 +22,6 @@ using HtmlAgilityPack;
 using Microsoft.SqlServer.Management.Smo;
 using vBHXH.Utils;
 using DocumentFormat.OpenXml.Spreadsheet;
-using sddata.HSDLBanDau;
 using vBHXH.Frm;
 using iTextSharp.text;
 using sdenum;

@@ -5,7 +5,6 @@ using Infragistics.Win.UltraWinGrid;
 using vBHXH.Base;
 using vBHXH.Utils;
 using nhibernateCor.Domain;
-using vBHXH.Report;
 
 namespace vBHXH.FrmUserControl
 {
@@ -13,7 +12,6 @@ namespace vBHXH.FrmUserControl
     {
         #region Grid
         #region nhanSu
-        readonly PropertyDefault<hs_DK05TS_959_dt> _mapName = new PropertyDefault<hs_DK05TS_959_dt>();
         /// <summary>
         /// Grid
         /// </summary>

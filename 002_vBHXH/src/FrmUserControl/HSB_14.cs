@@ -16,8 +16,9 @@ namespace vBHXH.FrmUserControl
     using nhibernateHlp;
     using qualaza;
     using vBHXH.Base;
-    using vBHXH.Frm.DangNhap;
+    using static vBHXH.Frm.DangNhap;
     using vBHXH.Utils;
+    using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
     /// <summary>
     /// Hồ sơ B 14-BH

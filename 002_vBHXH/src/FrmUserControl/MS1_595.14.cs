@@ -9,9 +9,7 @@ using vBHXH.Utils;
 using sdenum;
 using vBHXH.Base;
 using vBHXH.Frm;
-using vBHXH.Base.CaseClass;
 using vBHXH.Properties;
-using nhibernateHlp.Frm;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 
@@ -19,14 +17,6 @@ namespace vBHXH.FrmUserControl
 {
     public partial class MS1_595 : FunctionControlHasGrid
     {
-        private readonly Ihs_MS1_595_dtService _DTSrv;    
-        private readonly Ins_hosonhansuService _nsHosonhansuSrv;
-        private readonly Ins_phongbanService _nsPhongBanSrv;
-        private readonly Ins_hosonhansu_GiaDinhService _nsgiadinhsrv;
-        private IThanhVien_595Service thanhvienSrv;
-        private List<string> listkey = new List<string>();
-        private string key;
-        private PropertyDefault<hs_MS1_595_dt> _mapName = new PropertyDefault<hs_MS1_595_dt>();
 
         private void uG_TK01_595_CellListSelect(object sender, CellEventArgs e)
         {
@@ -259,7 +249,7 @@ namespace vBHXH.FrmUserControl
                             // Staff, declaration rows and family records are saved only after
                             // every row has been processed.
                             _nsHosonhansuSrv.AddOrUpdate(d_dsHoSoNS.Values.ToList());
-                            Settings.Default.isSyncHSNS = false;
+                            Properties.Settings.Default.isSyncHSNS = false;
                             _DTSrv.AddUpdateDelete(dicReportTk01.Values, new List<int>());
                             // The dictionary keys keep the IDs that family records had before this
                             // save.

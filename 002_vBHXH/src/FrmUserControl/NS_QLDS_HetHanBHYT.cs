@@ -11,10 +11,9 @@ using nhibernateCor.IService;
 using nhibernateHlp;
 using qualaza;
 using vBHXH.Base;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using vBHXH.Properties;
 using vBHXH.Utils;
-using vBHXH.Utils.Excels;
 
 namespace vBHXH.FrmUserControl
 {

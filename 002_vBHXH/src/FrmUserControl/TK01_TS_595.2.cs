@@ -7,12 +7,10 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
 using nhibernateCor.Domain;
-using nhibernateCor.Helpers;
 using nhibernateCor.IService;
 using vBHXH.Base;
 using vBHXH.Utils;
-using vBHXH.Frm.DangNhap;
-using nhibernateDa.Implement.Service;
+using static vBHXH.Frm.DangNhap;
 using System.Linq.Expressions;
 
 namespace vBHXH.FrmUserControl

@@ -10,9 +10,9 @@ using nhibernateCor.Domain;
 using NHibernate;
 using NHibernate.Criterion;
 using vBHXH.Base;
-using vBHXH.Public;
 using vBHXH.Utils;
 using AutoCompleteMode = Infragistics.Win.AutoCompleteMode;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 #endregion
 

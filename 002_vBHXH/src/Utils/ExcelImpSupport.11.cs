@@ -14,14 +14,14 @@ using NPOI.SS.UserModel;
 using BorderStyle = NPOI.SS.UserModel.BorderStyle;
 using HorizontalAlignment = NPOI.SS.UserModel.HorizontalAlignment;
 using nhibernateCor;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 namespace vBHXH.Utils
 {
     /// <summary>
     /// Fills embedded Excel templates and saves each result under Output\&lt;timestamp&gt;\ next to
     /// the executable. Cell positions are fixed to the template layouts and are zero-based.
     /// </summary>
-    public static class ExcelImpSupport
+    public static partial class ExcelImpSupport
     {
         /// <summary>
         /// NoInlining keeps each generator as its own frame in stack traces shown by the exception

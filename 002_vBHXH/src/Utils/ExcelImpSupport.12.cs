@@ -7,18 +7,17 @@ using NPOI.XSSF.UserModel;
 using NPOI.POIFS.FileSystem;
 using System.IO;
 using NPOI.SS.UserModel;
-using vBHXH.Entities;
 using System.Windows.Forms;
 using sdenum;
 using System.Data.SqlClient;
 using System.Drawing.Imaging;
 using System.Threading;
 using System.Globalization;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using vBHXH.Frm;
 namespace vBHXH.Utils
 {
-    public static class ExcelImpSupport
+    public static partial class ExcelImpSupport
     {
         #region Export excel v3
         [MethodImpl(MethodImplOptions.NoInlining)]

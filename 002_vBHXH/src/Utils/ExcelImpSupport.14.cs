@@ -1,4 +1,3 @@
-using nhibernateCor.Business.Service;
 using nhibernateCor.Domain;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
@@ -12,11 +11,11 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 
 namespace vBHXH.Utils
 {
-	public static class ExcelImpSupport
+	public static partial class ExcelImpSupport
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string Write_XLSX_ListToGrid_PGN_601<T>(string fileOutput, TemplateExcel enumTemplate, List<hs_PGN_601> inputObject, List<DictonaryWriteExcel> input,CommonDVi _commonDvi,string pathBarcode)

@@ -6,14 +6,13 @@ using System.Data;
 
 using vBHXH.Base;
 using vBHXH.Models;
-using vBHXH.DM;
 using vBHXH.Utils;
 
 using NHibernate;
 using System.Threading;
 using System.Globalization;
 using sdenum;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 using nhibernateCor.Domain;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
-using compman.FrmUtilEx;
 using nhibernateCor.Domain;
 using NPOI.HSSF.Util;
 using NPOI.SS.UserModel;
@@ -15,7 +14,7 @@ using HorizontalAlignment = NPOI.SS.UserModel.HorizontalAlignment;
 using NPOI.XSSF.UserModel;
 using PerpetuumSoft.Reporting.Data;
 using sdenum;
-using vBHXH.Frm.DangNhap;
+using static vBHXH.Frm.DangNhap;
 
 namespace vBHXH.Utils
 {

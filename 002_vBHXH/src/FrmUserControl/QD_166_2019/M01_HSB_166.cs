@@ -14,11 +14,9 @@ using nhibernateHlp;
 using vBHXH;
 using vBHXH.Base;
 using vBHXH.Utils;
-using nhibernateCor.Helpers;
 using Infragistics.Win.UltraWinTabControl;
 using nhibernateCor.IService;
 using DocumentFormat.OpenXml.Math;
-using nhibernateCor.Declaration;
 using System.Xml.Serialization;
 using System.IO;
 using PerpetuumSoft.Reporting.DOM;
@@ -349,9 +347,6 @@ namespace vBHXH.FrmUserControl.QD_166_2019
         }
         #endregion
 
-        public delegate void CustomHandlerClearDT();
-        public delegate void CustomHandlerOpenDT(string id, string loai);
-        public delegate void SendDatatableToGrid(DataTable dtOmDau, DataTable dtThaiSan, DataTable dtDuongSuc);
         List<dm_NganHang> dmNganHang;
         List<dm_NhomHuongC2> dmNhomHuong;
         bool editname = false;

@@ -11,11 +11,11 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using velraRia.Base;
-using velraRia.Frm;
-using velraRia.Utils;
+using vBHXH.Base;
+using vBHXH.Frm;
+using vBHXH.Utils;
 
-namespace velraRia.FrmUserControl
+namespace vBHXH.FrmUserControl
 {
     public class D60TS_595 : FunctionControlHasGrid
     {
@@ -78,7 +78,7 @@ namespace velraRia.FrmUserControl
 
         public void FileMau()
         {
-            FormatProcess.SaveAndRunFileEmbedded("velraRia.FrmUserControl.D60TS_EXCEL.xlsx", "D60TS_EXCEL.xls", "Excel 97 - 2003 Workbook 12.0", new[] { "Excel" });
+            FormatProcess.SaveAndRunFileEmbedded("vBHXH.FrmUserControl.D60TS_EXCEL.xlsx", "D60TS_EXCEL.xls", "Excel 97 - 2003 Workbook 12.0", new[] { "Excel" });
         }
 
 
@@ -547,12 +547,12 @@ namespace velraRia.FrmUserControl
 
                 band.Columns[_mapName.NameProperty(c => c.GioiTinh)].GetValueListGioiTinh();
                 band.Columns[_mapName.NameProperty(c => c.MaTinh_BV)].ValueList = CaseClass.VlstTinhsAll();
-                band.Columns[_mapName.NameProperty(c => c.MaTinh_BV)].Style = ColumnStyle.DropDownValidate;
+                band.Columns[_mapName.NameProperty(c => c.MaTinh_BV)].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownValidate;
                 band.Columns[_mapName.NameProperty(c => c.MaTinh_BV)].AutoCompleteMode = Infragistics.Win.AutoCompleteMode.Suggest;
                 band.Columns[_mapName.NameProperty(c => c.MaTinh_BV)].AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;
 
                 band.Columns[_mapName.NameProperty(c => c.Ma_BV)].ValueList = CaseClass.Vlstdm_benhvienAlls();
-                band.Columns[_mapName.NameProperty(c => c.Ma_BV)].Style = ColumnStyle.DropDownValidate;
+                band.Columns[_mapName.NameProperty(c => c.Ma_BV)].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownValidate;
                 band.Columns[_mapName.NameProperty(c => c.Ma_BV)].AutoCompleteMode = Infragistics.Win.AutoCompleteMode.Suggest;
                 band.Columns[_mapName.NameProperty(c => c.Ma_BV)].AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;
                 

@@ -17,9 +17,9 @@ using OfficeOpenXml;
 using OfficeOpenXml.Style;
 using System.Reflection;
 
-namespace velraRia.Utils
+namespace vBHXH.Utils
 {
-     public static class ExcelImpSupport
+     public static partial class ExcelImpSupport
     {
         #region Fortmat
 
