@@ -63,6 +63,8 @@ namespace vBHXH.Tests.Signing
             Signer.SignPdf(serial, new Dictionary<string, string> { { source, target } });
 
             Assert.True(Verifies(File.ReadAllBytes(target)));
+            File.Delete(source);
+            File.Delete(target);
         }
 
         private static readonly Uri DocumentPart = new Uri("/word/document.xml", UriKind.Relative);
@@ -118,6 +120,7 @@ namespace vBHXH.Tests.Signing
             using (Package package = Package.Open(file, FileMode.Open, FileAccess.ReadWrite))
                 WriteDocumentPart(package, "To khai da sua");
             Assert.False(OfficeVerifies(file));
+            File.Delete(file);
         }
     }
 }
