@@ -305,5 +305,9 @@ namespace nhibernateCor.Domain
 		public hs_GCN2_636()
 		{
 		}
+		/// <summary>
+		/// True for a live row; cleared when the rows of a declaration are replaced.
+		/// </summary>
+		public virtual bool _Active { get; set; } = true;
 	}
 }

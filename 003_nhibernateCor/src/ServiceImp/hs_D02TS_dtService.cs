@@ -358,7 +358,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (this.mySession = this.NHibernateSession.SessionFactory.OpenSession())
             {
-                IQuery query = this.mySession.CreateQuery("delete from hs_D02TS_dt where ma = :ma");
+                IQuery query = this.mySession.CreateQuery("delete from hs_D02TS_dt where CT02 = :ma");
                 query.SetParameter("ma", ma);
                 query.ExecuteUpdate();
                 this.CommitChanges();
@@ -470,6 +470,14 @@ namespace nhibernateCor.ServiceImp
             }
 
             return true;
+        }
+        /// <summary>
+        /// The lists of a D02-TS declaration, as the Loai that GetList and GetListSaoChep take.
+        /// </summary>
+        public enum TypeGrid
+        {
+            TaiLieu,
+            ThamGiaDong
         }
     }
 }

@@ -190,7 +190,7 @@ namespace nhibernateCor.ServiceImp
         /// </summary>
         public void DeleteByMa(IStatelessSession session, string ma)
         {
-            string hql = @"DELETE FROM hs_DSK_HSSV_959_dt WHERE nMa = :Ma";
+            string hql = @"DELETE FROM hs_DSK_HSSV_959_dt WHERE HoTen = :Ma";
             var rs = session.CreateQuery(hql);
             rs.SetParameter("Ma", ma);
             rs.ExecuteUpdate();
@@ -248,7 +248,7 @@ namespace nhibernateCor.ServiceImp
 
                 var query =
                        mySession.CreateQuery(@"SELECT DISTINCT tt
-											  FROM hs_DSK_HSSV_959_dt tt WHERE tt.nMa = :sid ")
+											  FROM hs_DSK_HSSV_959_dt tt WHERE tt.IdRef = :sid ")
                               .SetParameter("sid", idRef).List<hs_DSK_HSSV_959_dt>();
 
                 if (query.Count > 0)

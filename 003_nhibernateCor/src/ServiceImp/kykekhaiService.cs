@@ -263,7 +263,7 @@ namespace nhibernateCor.ServiceImp
                                 // tinhtrang is an int formatted into the SQL, while the name is
                                 // passed as a bound parameter.
                                 var result = session.CreateSQLQuery(string.Format(@"update kykekhai set Dot={0}
-                                ,NguoiCapNhat='SYSTEM',NgayCapNhat=GETDATE() where TenKyKeKhai =:ten", tinhtrang))
+                                ,NguoiCapNhat='SYSTEM',NgayCapNhat=CURRENT_TIMESTAMP where TenKyKeKhai =:ten", tinhtrang))
                                .SetParameter<string>("ten", tenHienTai)
                                 ;
                                 result.ExecuteUpdate();
@@ -305,5 +305,17 @@ namespace nhibernateCor.ServiceImp
             }
         }
 
+        /// <summary>
+        /// The company's declaration periods from month thang of year nam on, for synchronisation.
+        /// </summary>
+        public IList<kykekhai> GetDataBySynchronize(int thang, int nam, string congTyId)
+        {
+            using (mySession = this.NHibernateSession.SessionFactory.OpenSession())
+            {
+                return mySession.CreateQuery("from kykekhai e where e.IsDelete != 1 and e.CongTyId = :CongTyId and (e.Nam > :Nam or (e.Nam = :Nam and e.Thang >= :Thang))")
+                    .SetParameter("CongTyId", congTyId).SetParameter("Nam", nam).SetParameter("Thang", thang)
+                    .List<kykekhai>();
+            }
+        }
     }
 }

@@ -4,9 +4,9 @@ using System.Xml.Serialization;
 namespace nhibernateCor.Domain
 {
 	[Serializable]
-	[XmlType("dmchitiethanhchinh")]
-	[XmlRoot("dmchitiethanhchinh")]
-	public class dmchitiethanhchinh
+	[XmlType("D03TS_166_dt")]
+	[XmlRoot("D03TS_166_dt")]
+	public class D03TS_166_dt
 	{
 
 	}
