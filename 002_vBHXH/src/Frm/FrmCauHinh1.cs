@@ -173,7 +173,7 @@ namespace vBHXH.Frm
                     {
                         try
                         {
-                            ZThreadLoadingFrm.ShowForm("Tiến hành cập nhật dữ liệu", 0);
+                            ZThreadLoadingFrm.ShowForm("Tiến hành cập nhật dữ liệu", IntPtr.Zero);
                             // The bool result of UpdateDB is ignored. Login follows even when an
                             // import failed, because UpdateDB catches its own exceptions.
                             UpdateDB(fileList);

@@ -11,7 +11,7 @@ namespace vBHXH.Utils
     public class CONST
     {
         public static string LocalVersionApp = "LocalVersionApp.xml";
-        public static string linkXML = "http://update.example/updatesoftware/updateVersionChannelDVBHXH.aspx?t=";
+        public static string linkXML = System.Configuration.ConfigurationManager.AppSettings["linkXML"] ?? "http://update.example/updatesoftware/updateVersionChannelDVBHXH.aspx?t=";
         public static string ZipUpdateFile = "UpdateSoftware.rar";
         public static string UpdateFile = "capnhat.exe";
         /// <summary>Process name of the updater, which must have ended before its package is unpacked.</summary>
