@@ -111,10 +111,17 @@ namespace vBHXH.Frm
 
         private static string ReadCaseLogin()
         {
-            if (!File.Exists(CONST.CaseLogin)) return "";
-            var x = XElement.Parse(EncryptionHelper.Decrypt(File.ReadAllText(CONST.CaseLogin), Convert.ToInt32(588281).ToString()));
-            var data = x.Element("Data");
-            return data == null ? "" : (string)data.Element("UserName") ?? "";
+            try
+            {
+                var x = XElement.Parse(EncryptionHelper.Decrypt(File.ReadAllText(CONST.CaseLogin), Convert.ToInt32(588281).ToString()));
+                var data = x.Element("Data");
+                return data == null ? "" : (string)data.Element("UserName") ?? "";
+            }
+            catch (IOException)
+            {
+                // No cached login yet.
+                return "";
+            }
         }
 
         private static void WriteCaseLogin()

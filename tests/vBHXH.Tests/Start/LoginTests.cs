@@ -1,0 +1,64 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using vBHXH.Frm;
+using vBHXH.Utils;
+using Xunit;
+
+namespace vBHXH.Tests.Start
+{
+    /// <summary>
+    /// Logs in through the login form against the sign-in stand-in (stubs/SignInServer) started on this machine
+    /// with the account of its data file (demo / 123456).
+    /// </summary>
+    public class LoginTests : IDisposable
+    {
+        private readonly Process server;
+
+        public LoginTests()
+        {
+            string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../.."));
+            string exe = Path.Combine(root, "stubs/SignInServer/bin/Release/net48/SignInServer.exe");
+            server = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" \"" + Path.Combine(root, "stubs/SignInServer/accounts.json") + "\" http://127.0.0.1:18081/")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true
+            });
+            server.StandardOutput.ReadLine();
+            DangNhap.Uri = "http://127.0.0.1:18081";
+            DangNhap.UserLogin = null;
+            DangNhap.OrgLogin = null;
+            Directory.CreateDirectory("Config");
+        }
+
+        [Fact]
+        public void RightPasswordLogsInAndKeepsTheCachedLogin()
+        {
+            using (var form = new DangNhap())
+            {
+                Assert.True(form.Login("demo", "123456"));
+            }
+            Assert.Equal("demo", DangNhap.UserLogin.UserName);
+            Assert.Equal("DV0001", DangNhap.OrgLogin.to_chuc_id);
+            Assert.Equal("DV0001", DangNhap.IDCongTy);
+            Assert.Contains("<UserName>demo</UserName>", EncryptionHelper.Decrypt(File.ReadAllText(CONST.CaseLogin), "588281"));
+        }
+
+        [Fact]
+        public void WrongPasswordIsRefused()
+        {
+            using (var form = new DangNhap())
+            {
+                Assert.False(form.Login("demo", "sai-mat-khau"));
+            }
+            Assert.Null(DangNhap.UserLogin);
+        }
+
+        public void Dispose()
+        {
+            server.Kill();
+            server.WaitForExit();
+        }
+    }
+}
