@@ -4,6 +4,7 @@ using System.Linq;
 using System.Security.Cryptography;
 using Ionic.Zip;
 using vBHXH.Frm;
+using vBHXH.SharedObject;
 using System.Windows.Forms;
 using nhibernateCor.Domain;
 using AppLimit.CloudComputing.SharpBox;
