@@ -11,6 +11,14 @@ namespace vBHXH
     {
         
         public delegate void CustomHandler(object sender, DataChangeEventArgs dataChange);
+
+        /// <summary>
+        /// Sent with the D02-TS row changed: the field mapping the receiving form uses to carry the row's values over.
+        /// </summary>
+        public class DataChangeEventArgs : System.EventArgs
+        {
+            public System.Collections.Generic.Dictionary<string, string> dicMap_TK01_D02 = vBHXH.Utils.Mapping_D02_TK01.mapping;
+        }
     }
 
     /// <summary>

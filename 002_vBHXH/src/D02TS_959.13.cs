@@ -12,6 +12,7 @@ using System.IO;
 using PerpetuumSoft.Reporting.DOM;
 using PerpetuumSoft.Reporting.Data;
 using sdenum;
+using D02TS959Enum = vBHXH.D02TS_959_Moi.D02TS959Enum;
 
 namespace vBHXH
 {

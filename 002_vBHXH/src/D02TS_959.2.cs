@@ -12,6 +12,7 @@ using vBHXH.Base;
 using vBHXH.Utils;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
+using D02TS959Enum = vBHXH.D02TS_959_Moi.D02TS959Enum;
 
 namespace vBHXH
 {

@@ -12,6 +12,7 @@ using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using System.Data;
 using Infragistics.Win;
+using D02TS959Enum = vBHXH.D02TS_959_Moi.D02TS959Enum;
 
 namespace vBHXH
 {

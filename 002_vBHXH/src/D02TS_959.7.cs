@@ -12,6 +12,7 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using vBHXH.Base;
 using vBHXH.Utils;
+using D02TS959Enum = vBHXH.D02TS_959_Moi.D02TS959Enum;
 
 namespace vBHXH
 {

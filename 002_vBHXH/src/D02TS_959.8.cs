@@ -11,6 +11,7 @@ using Infragistics.Win.UltraWinEditors;
 using sdenum;
 using nhibernateCor.IService;
 using nhibernateCor.Domain;
+using D02TS959Enum = vBHXH.D02TS_959_Moi.D02TS959Enum;
 
 namespace vBHXH
 {

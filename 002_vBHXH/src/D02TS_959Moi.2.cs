@@ -8,6 +8,7 @@ using nhibernateCor.Domain;
 using sdenum;
 using static vBHXH.Frm.DangNhap;
 using vBHXH.Utils;
+using D02TS959Enum = vBHXH.D02TS_959_Moi.D02TS959Enum;
 
 namespace vBHXH
 {

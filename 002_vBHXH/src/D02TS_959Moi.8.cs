@@ -15,6 +15,7 @@ using System.Xml.Serialization;
 using Infragistics.Win.UltraWinEditors;
 using vBHXH.Frm;
 using System.ServiceModel;
+using D02TS959Enum = vBHXH.D02TS_959_Moi.D02TS959Enum;
 
 namespace vBHXH
 {

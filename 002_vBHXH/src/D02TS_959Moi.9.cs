@@ -12,6 +12,7 @@ using vBHXH.Utils;
 using SplitProcess = System.Diagnostics.Process;
 using SplitProcessThreadCollection = System.Diagnostics.ProcessThreadCollection;
 using SplitThreadState = System.Diagnostics.ThreadState;
+using D02TS959Enum = vBHXH.D02TS_959_Moi.D02TS959Enum;
 
 namespace vBHXH
 {

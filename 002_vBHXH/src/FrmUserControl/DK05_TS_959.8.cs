@@ -21,6 +21,14 @@ namespace vBHXH.FrmUserControl
         public delegate void CustomHandler(object sender, DataChangeEventArgs dataChange);
 
         /// <summary>
+        /// Sent with the DK05 row changed: the field mapping the receiving form uses to carry the row's values over.
+        /// </summary>
+        public class DataChangeEventArgs : System.EventArgs
+        {
+            public System.Collections.Generic.Dictionary<string, string> dicMap_DK05_TK01 = vBHXH.Utils.Mapping_DK05_TK01.mapping;
+        }
+
+        /// <summary>
         /// Row kinds of the declaration. The hundreds digit is the block: 1 for increase, 2 for
         /// decrease, 3 for the grand total. In a block, x99 is the block subtotal. In a section, a
         /// units digit of 0 is the heading and 1 is the detail row, e.g. 120/121.
