@@ -127,5 +127,14 @@ namespace nhibernateCor.Domain
 		public virtual string TrinhDoVanHoa { get; set; }
 		public virtual string tuThang { get; set; }
 		public virtual string Xoa { get; set; }
+		/// <summary>
+		/// Position name that the bulk update writes from ns_chucvu.
+		/// </summary>
+		public virtual string ChucVuText { get; set; }
+		/// <summary>"Nam" for GioiTinh 1, otherwise "Nữ".</summary>
+		public virtual string GetGioiTinhStr()
+		{
+		    return GioiTinh == 1 ? "Nam" : "Nữ";
+		}
 	}
 }
