@@ -319,6 +319,12 @@ namespace Infragistics.Win.UltraWinGrid
         public void AddRange(UltraGridColumn[] range)
         {
             foreach (var c in range) Add(c);
+            foreach (var c in range.Where(c => c.Header.Position.HasValue).OrderBy(c => c.Header.Position.Value))
+            {
+                band.Order.Remove(c);
+                band.Order.Insert(Math.Min(c.Header.Position.Value, band.Order.Count), c);
+                c.Header.Position = null;
+            }
             band.Changed();
         }
 
@@ -369,7 +375,7 @@ namespace Infragistics.Win.UltraWinGrid
             set
             {
                 var order = OwnerColumn.Band?.Order;
-                if (order == null) return;
+                if (order == null) { Position = value; return; }
                 order.Remove(OwnerColumn);
                 order.Insert(Math.Max(0, Math.Min(value, order.Count)), OwnerColumn);
                 Changed();
@@ -377,6 +383,9 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         internal Appearance AppearanceIfSet => appearance;
+
+        // A VisiblePosition set before the column joins a band (designer code), applied when it joins.
+        internal int? Position { get; set; }
 
         internal void CopyFrom(HeaderBase h)
         {

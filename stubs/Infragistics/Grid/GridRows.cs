@@ -29,7 +29,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         void SetExpanded(bool expanded)
         {
-            foreach (var g in GetRowEnumerator(GridRowType.GroupByRow).Cast<UltraGridGroupByRow>()) g.Expanded = expanded;
+            foreach (var g in GetRowEnumerator(GridRowType.GroupByRow).Cast<UltraGridGroupByRow>()) grid.SetExpanded(g, expanded);
             grid.RowsChanged();
         }
 

@@ -4,6 +4,8 @@ using System;
 using System.ComponentModel;
 using Infragistics.Win;
 
+namespace Infragistics.Win.UltraWinGrid.Mail { }
+
 namespace Infragistics.Win.UltraWinGrid
 {
     public enum Activation { AllowEdit, ActivateOnly, NoEdit, Disabled }
