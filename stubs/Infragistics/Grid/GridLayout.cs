@@ -363,7 +363,7 @@ namespace Infragistics.Win.UltraWinGrid
         }
         public string Caption
         {
-            get => caption ?? OwnerColumn.Prop?.DisplayName ?? OwnerColumn.Key;
+            get => caption ?? OwnerColumn.SourceCaption ?? OwnerColumn.Prop?.DisplayName ?? OwnerColumn.Key;
             set { caption = value; Changed(); }
         }
         public bool Fixed { get => isFixed; set { isFixed = value; Changed(); } }
@@ -437,6 +437,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal UltraGridBand Band { get; set; }
         internal PropertyDescriptor Prop { get; set; }
+        internal string SourceCaption { get; set; }
         internal void Changed() => Band?.Changed();
 
         public DefaultableBoolean AllowRowFiltering { get; set; }
