@@ -154,7 +154,8 @@ namespace Infragistics.Win.UltraWinGrid
         public Appearance SelectedRowAppearance { get => Get(ref selectedRow); set => Put(ref selectedRow, value); }
         public Appearance TemplateAddRowAppearance { get => Get(ref templateAddRow); set => Put(ref templateAddRow, value); }
 
-        public AllowAddNew AllowAddNew { get; set; }
+        AllowAddNew allowAddNew;
+        public AllowAddNew AllowAddNew { get => allowAddNew; set { allowAddNew = value; layout?.Grid?.RowsChanged(); } }
         public AllowColMoving AllowColMoving { get; set; }
         public AllowColSizing AllowColSizing { get; set; }
         public AllowColSwapping AllowColSwapping { get; set; }
@@ -206,6 +207,7 @@ namespace Infragistics.Win.UltraWinGrid
         internal Appearance SelectedRowApp => selectedRow;
         internal Appearance RowSelectorApp => rowSelector;
         internal Appearance GroupByRowApp => groupByRow;
+        internal Appearance TemplateAddRowApp => templateAddRow;
 
         internal void CopyFrom(UltraGridOverride o)
         {

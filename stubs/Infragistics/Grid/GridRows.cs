@@ -109,7 +109,10 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal Appearance AppearanceIfSet => appearance;
         internal Appearance CellAppearanceIfSet => cellAppearance;
-        internal bool IsDataRow => !(this is UltraGridGroupByRow);
+        internal bool IsDataRow => !(this is UltraGridGroupByRow) && !IsTemplate;
+
+        // The add-row the grid shows while the band allows adding; typing into it adds a row to the data source.
+        internal bool IsTemplate { get; set; }
 
         public bool Activate() => Grid.ActivateRow(this);
         public bool Delete() => Delete(true);
