@@ -343,6 +343,12 @@ namespace Infragistics.Win.UltraWinGrid
             band.Order.Add(column);
         }
 
+        internal void Remove(UltraGridColumn column)
+        {
+            columns.Remove(column);
+            band.Order.Remove(column);
+        }
+
         internal int IndexOf(UltraGridColumn column) => columns.IndexOf(column);
 
         public IEnumerator<UltraGridColumn> GetEnumerator() => columns.GetEnumerator();
@@ -439,6 +445,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal UltraGridBand Band { get; set; }
         internal PropertyDescriptor Prop { get; set; }
+        internal bool FromSource { get; set; }
         internal string SourceCaption { get; set; }
         internal void Changed() => Band?.Changed();
 
