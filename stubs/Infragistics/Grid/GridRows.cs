@@ -94,7 +94,9 @@ namespace Infragistics.Win.UltraWinGrid
             set { cellAppearance = value; if (value != null) value.Changed += (s, e) => Grid.InvalidateRow(this); Grid.InvalidateRow(this); }
         }
         public CellsCollection Cells => cells ?? (cells = new CellsCollection(this));
-        public virtual string Description => string.Empty;
+        string description;
+        public string Description { get => description ?? DefaultDescription; set { description = value; Grid.InvalidateRow(this); } }
+        internal virtual string DefaultDescription => string.Empty;
         public bool Hidden { get => hidden; set { hidden = value; Grid.RowsChanged(); } }
         public int Index => ParentCollection?.Items.IndexOf(this) ?? -1;
         public bool IsAddRow => false;
@@ -178,7 +180,7 @@ namespace Infragistics.Win.UltraWinGrid
         public object Value { get; }
         internal bool Expanded { get; set; }
 
-        public override string Description
+        internal override string DefaultDescription
         {
             get
             {

@@ -4,7 +4,11 @@ using System;
 using System.ComponentModel;
 using Infragistics.Win;
 
-namespace Infragistics.Win.UltraWinGrid.Mail { }
+namespace Infragistics.Win.UltraWinGrid.Mail
+{
+    // The program only imports this namespace; a type keeps it in the assembly.
+    internal static class NamespaceMarker { }
+}
 
 namespace Infragistics.Win.UltraWinGrid
 {
