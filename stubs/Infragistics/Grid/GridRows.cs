@@ -236,7 +236,7 @@ namespace Infragistics.Win.UltraWinGrid
             set { appearance = value; if (value != null) value.Changed += (s, e) => Row.Grid.InvalidateRow(Row); Row.Grid.InvalidateRow(Row); }
         }
         public Appearance ButtonAppearance { get => buttonAppearance ?? (buttonAppearance = new Appearance()); set => buttonAppearance = value; }
-        public bool DroppedDown { get; set; }
+        public bool DroppedDown { get => Row.Grid.IsDroppedDown(this); set => Row.Grid.DropDownList(this, value); }
         public bool Hidden { get => hidden; set { hidden = value; Row.Grid.InvalidateRow(Row); } }
         public bool IsInEditMode => Row.Grid.IsEditing(this);
         public bool Selected { get => Row.Grid.IsCellSelected(this); set => Row.Grid.SelectCell(this, value); }
