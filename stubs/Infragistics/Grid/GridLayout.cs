@@ -154,7 +154,8 @@ namespace Infragistics.Win.UltraWinGrid
         public Appearance SelectedRowAppearance { get => Get(ref selectedRow); set => Put(ref selectedRow, value); }
         public Appearance TemplateAddRowAppearance { get => Get(ref templateAddRow); set => Put(ref templateAddRow, value); }
 
-        public AllowAddNew AllowAddNew { get; set; }
+        AllowAddNew allowAddNew;
+        public AllowAddNew AllowAddNew { get => allowAddNew; set { allowAddNew = value; layout?.Grid?.RowsChanged(); } }
         public AllowColMoving AllowColMoving { get; set; }
         public AllowColSizing AllowColSizing { get; set; }
         public AllowColSwapping AllowColSwapping { get; set; }
@@ -206,6 +207,7 @@ namespace Infragistics.Win.UltraWinGrid
         internal Appearance SelectedRowApp => selectedRow;
         internal Appearance RowSelectorApp => rowSelector;
         internal Appearance GroupByRowApp => groupByRow;
+        internal Appearance TemplateAddRowApp => templateAddRow;
 
         internal void CopyFrom(UltraGridOverride o)
         {
@@ -319,6 +321,12 @@ namespace Infragistics.Win.UltraWinGrid
         public void AddRange(UltraGridColumn[] range)
         {
             foreach (var c in range) Add(c);
+            foreach (var c in range.Where(c => c.Header.Position.HasValue).OrderBy(c => c.Header.Position.Value))
+            {
+                band.Order.Remove(c);
+                band.Order.Insert(Math.Min(c.Header.Position.Value, band.Order.Count), c);
+                c.Header.Position = null;
+            }
             band.Changed();
         }
 
@@ -333,6 +341,12 @@ namespace Infragistics.Win.UltraWinGrid
             column.Band = band;
             columns.Add(column);
             band.Order.Add(column);
+        }
+
+        internal void Remove(UltraGridColumn column)
+        {
+            columns.Remove(column);
+            band.Order.Remove(column);
         }
 
         internal int IndexOf(UltraGridColumn column) => columns.IndexOf(column);
@@ -357,7 +371,7 @@ namespace Infragistics.Win.UltraWinGrid
         }
         public string Caption
         {
-            get => caption ?? OwnerColumn.Prop?.DisplayName ?? OwnerColumn.Key;
+            get => caption ?? OwnerColumn.SourceCaption ?? OwnerColumn.Prop?.DisplayName ?? OwnerColumn.Key;
             set { caption = value; Changed(); }
         }
         public bool Fixed { get => isFixed; set { isFixed = value; Changed(); } }
@@ -369,7 +383,7 @@ namespace Infragistics.Win.UltraWinGrid
             set
             {
                 var order = OwnerColumn.Band?.Order;
-                if (order == null) return;
+                if (order == null) { Position = value; return; }
                 order.Remove(OwnerColumn);
                 order.Insert(Math.Max(0, Math.Min(value, order.Count)), OwnerColumn);
                 Changed();
@@ -377,6 +391,9 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         internal Appearance AppearanceIfSet => appearance;
+
+        // A VisiblePosition set before the column joins a band (designer code), applied when it joins.
+        internal int? Position { get; set; }
 
         internal void CopyFrom(HeaderBase h)
         {
@@ -428,6 +445,8 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal UltraGridBand Band { get; set; }
         internal PropertyDescriptor Prop { get; set; }
+        internal bool FromSource { get; set; }
+        internal string SourceCaption { get; set; }
         internal void Changed() => Band?.Changed();
 
         public DefaultableBoolean AllowRowFiltering { get; set; }

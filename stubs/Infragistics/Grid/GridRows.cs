@@ -29,7 +29,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         void SetExpanded(bool expanded)
         {
-            foreach (var g in GetRowEnumerator(GridRowType.GroupByRow).Cast<UltraGridGroupByRow>()) g.Expanded = expanded;
+            foreach (var g in GetRowEnumerator(GridRowType.GroupByRow).Cast<UltraGridGroupByRow>()) grid.SetExpanded(g, expanded);
             grid.RowsChanged();
         }
 
@@ -94,7 +94,9 @@ namespace Infragistics.Win.UltraWinGrid
             set { cellAppearance = value; if (value != null) value.Changed += (s, e) => Grid.InvalidateRow(this); Grid.InvalidateRow(this); }
         }
         public CellsCollection Cells => cells ?? (cells = new CellsCollection(this));
-        public virtual string Description => string.Empty;
+        string description;
+        public string Description { get => description ?? DefaultDescription; set { description = value; Grid.InvalidateRow(this); } }
+        internal virtual string DefaultDescription => string.Empty;
         public bool Hidden { get => hidden; set { hidden = value; Grid.RowsChanged(); } }
         public int Index => ParentCollection?.Items.IndexOf(this) ?? -1;
         public bool IsAddRow => false;
@@ -109,7 +111,10 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal Appearance AppearanceIfSet => appearance;
         internal Appearance CellAppearanceIfSet => cellAppearance;
-        internal bool IsDataRow => !(this is UltraGridGroupByRow);
+        internal bool IsDataRow => !(this is UltraGridGroupByRow) && !IsTemplate;
+
+        // The add-row the grid shows while the band allows adding; typing into it adds a row to the data source.
+        internal bool IsTemplate { get; set; }
 
         public bool Activate() => Grid.ActivateRow(this);
         public bool Delete() => Delete(true);
@@ -175,7 +180,7 @@ namespace Infragistics.Win.UltraWinGrid
         public object Value { get; }
         internal bool Expanded { get; set; }
 
-        public override string Description
+        internal override string DefaultDescription
         {
             get
             {
@@ -231,7 +236,7 @@ namespace Infragistics.Win.UltraWinGrid
             set { appearance = value; if (value != null) value.Changed += (s, e) => Row.Grid.InvalidateRow(Row); Row.Grid.InvalidateRow(Row); }
         }
         public Appearance ButtonAppearance { get => buttonAppearance ?? (buttonAppearance = new Appearance()); set => buttonAppearance = value; }
-        public bool DroppedDown { get; set; }
+        public bool DroppedDown { get => Row.Grid.IsDroppedDown(this); set => Row.Grid.DropDownList(this, value); }
         public bool Hidden { get => hidden; set { hidden = value; Row.Grid.InvalidateRow(Row); } }
         public bool IsInEditMode => Row.Grid.IsEditing(this);
         public bool Selected { get => Row.Grid.IsCellSelected(this); set => Row.Grid.SelectCell(this, value); }
