@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using nhibernateCor.Domain;
 using qualaza;
-using nhibernateCor.Dao;
 using System.Net;
 
 namespace vBHXH.Base

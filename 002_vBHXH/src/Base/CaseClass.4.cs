@@ -1,7 +1,6 @@
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
-using sddata.ham;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,6 +1,3 @@
-using vBHXH.Model;
-using vBHXH.DAO;
-using sdData.DAO;
 
 namespace vBHXH.Service
 {

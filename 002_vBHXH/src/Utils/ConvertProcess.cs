@@ -9,8 +9,6 @@ using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using System.Globalization;
-using Application.Utils;
-using Application.Presenter;
 using HtmlAgilityPack;
 using iTextSharp.text;
 using iTextSharp.text.html.simpleparser;

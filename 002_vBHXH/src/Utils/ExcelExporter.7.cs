@@ -12,7 +12,6 @@ using NPOI.HSSF.Util;
 using NPOI.SS.UserModel;
 using System.Windows.Forms;
 using sdenum;
-using sddata.Repositories;
 using vBHXH.Models;
 using vBHXH;
 using nhibernateCor.Domain;

@@ -1,5 +1,4 @@
 using HtmlAgilityPack;
-using FenvaDor.Utils;
 using nhibernateCor;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
@@ -7,11 +6,8 @@ using nhibernateHlp;
 using NPOI.HSSF.Util;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
-using nsScanDossiers;
-using NSVBHXH.Utils;
 using PerpetuumSoft.Toolkit;
 using sdenum;
-using sdenum.Domain;
 using SD.Ivan.Signning;
 using System;
 using System.Collections.Generic;
@@ -23,8 +19,6 @@ using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using TabOrder.Management;
-using TreeBuilder.Domain;
 
 namespace vBHXH.Utils
 {

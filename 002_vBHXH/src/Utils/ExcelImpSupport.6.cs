@@ -10,10 +10,8 @@ using OfficeOpenXml.Style;
 using log4net;
 using NPOI.HSSF.UserModel;
 using System.Drawing;
-using vBHXH.FrmDanhMuc;
 using static vBHXH.Frm.DangNhap;
 using OfficeOpenXml.Drawing;
-using vFactories.Lifetime;
 
 namespace vBHXH.Utils
 {

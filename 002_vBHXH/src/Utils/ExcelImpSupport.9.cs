@@ -14,7 +14,6 @@ using System.Globalization;
 using sdenum;
 using qualaza;
 using System.Threading;
-using vBHXH.Resources;
 using nhibernateCor.Domain;
 using vBHXH.Models;
 

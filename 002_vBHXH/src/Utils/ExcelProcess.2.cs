@@ -9,15 +9,11 @@ using Infragistics.Win.UltraWinGrid;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
-using sd_defs;
 using DateTime = System.DateTime;
-using sd_constants;
-using sd_enums;
 using ICell = NPOI.SS.UserModel.ICell;
 using IRow = NPOI.SS.UserModel.IRow;
 using IWorkbook = NPOI.SS.UserModel.IWorkbook;
 using Path = System.IO.Path;
-using vBHXH.Core.Params;
 using Column = DocumentFormat.OpenXml.Spreadsheet.Column;
 
 namespace vBHXH.Utils

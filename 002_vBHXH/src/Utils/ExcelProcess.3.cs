@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using sd;
 using nhibernateCor.Domain;
 using nhibernateCor;
 using System.Data;
@@ -14,7 +13,6 @@ using vBHXH.Utils;
 using System.Globalization;
 using NPOI.XSSF.UserModel;
 using NPOI.HSSF.UserModel;
-using vBHXH.Report;
 
 namespace vBHXH.Utils
 {
