@@ -127,7 +127,7 @@ namespace vBHXH
             }
         }
 
-        public override bool IsHasData()
+        public override bool HasData()
         {
             // IdRef must be a numeric string, or int.Parse throws. The form counts as having data
             // once at least one detail record is linked to that id.

@@ -182,7 +182,7 @@ namespace vBHXH.Base
         /// <typeparam name="T">Kiểu Class Object</typeparam>
         /// <param name="lstObject">Danh sách đối tượng Class</param>
         /// <returns>Thành công trả về 2 Properties</returns>
-        public static ValueList CreateValueList<T>(List<T> lstObject)
+        public static ValueList CreateValueList<T>(this List<T> lstObject)
         {
             ValueList lst = new ValueList();
             // A null list gives an empty ValueList, not null.

@@ -446,7 +446,7 @@ namespace vBHXH.Base
             if (string.IsNullOrEmpty(id)) return result;
             // The lookup is by ID on LstTinhs. GetTentinhByMatinh below matches ma_tinh on the
             // same list.
-            var rs = LstTinhs.FirstOrDefault(t => t.ID == id);
+            var rs = LstTinhs.FirstOrDefault(t => t.ID.ToString() == id);
             if (rs != null)
             {
                 result = rs.ten_tinh;

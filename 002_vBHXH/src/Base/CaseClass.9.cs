@@ -314,7 +314,7 @@ namespace vBHXH.Base
 
             // Convert.ToInt32 runs for every entry and throws FormatException on text that is not
             // numeric. Only null and empty input are guarded against.
-            danhmuc_quocgia cdt = LstQuocgias.FirstOrDefault(delegate(danhmuc_quocgia a1) { return (a1.ID == Convert.ToInt32(id)); });
+            danhmuc_quocgia cdt = LstQuocgias.FirstOrDefault(delegate(danhmuc_quocgia a1) { return (a1.ID == Convert.ToInt32(id).ToString()); });
             if (cdt != null)
             {
                 ten = cdt.Ten;

@@ -10,7 +10,6 @@ using nhibernateDa;
 using nhibernateHlp;
 using vBHXH.Base;
 using vBHXH.Properties;
-using static vBHXH.Common.Common;
 
 namespace vBHXH.Base
 {

@@ -49,5 +49,8 @@ namespace vBHXH.Utils
         {
             return false;
         }
+        public void AfterCreateChildElements(Infragistics.Win.UIElement parent)
+        {
+        }
     }
 }

@@ -8,7 +8,7 @@ namespace nhibernateCor.Domain
 	[XmlRoot("ThanhVien_595")]
 	public class ThanhVien_595
 	{
-		public virtual int CanCuocCongDanID { get; set; }
+		public virtual string CanCuocCongDanID { get; set; }
 		public virtual string CCCD { get; set; }
 		public virtual string CCNS { get; set; }
 		public virtual int checkCH { get; set; }

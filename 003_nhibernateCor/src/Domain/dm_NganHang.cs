@@ -13,6 +13,7 @@ namespace nhibernateCor.Domain
         public virtual string Ci_Name { get; set; }
         public virtual string Branch_Name { get; set; }
 		[System.Xml.Serialization.XmlIgnore]
+		public virtual string Ma { get { return Ma_NganHang; } set { Ma_NganHang = value; } }
 		public virtual string Ci_MaSo { get { return Ma_NganHang; } set { Ma_NganHang = value; } }
     }
 }

@@ -75,6 +75,8 @@ namespace nhibernateCor.Domain
                 _QuanHuyenId = value;
             }
         }
+
+        public virtual quanhuyen quanhuyen { get; set; }
         /// <summary>
         /// Required by NHibernate and XmlSerializer, so it must stay parameterless.
         /// </summary>

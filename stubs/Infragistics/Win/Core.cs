@@ -165,6 +165,7 @@ namespace Infragistics.Win
                 }
                 return fontData;
             }
+            set => fontData = value;
         }
 
         public void Reset()
@@ -339,7 +340,7 @@ namespace Infragistics.Win
             set => displayText = value;
         }
         public CheckState CheckState { get; set; }
-        public Appearance DisplayTextAppearance => displayTextAppearance ?? (displayTextAppearance = new Appearance());
+        public Appearance DisplayTextAppearance { get => displayTextAppearance ?? (displayTextAppearance = new Appearance()); set => displayTextAppearance = value; }
 
         public override string ToString() => DisplayText;
     }

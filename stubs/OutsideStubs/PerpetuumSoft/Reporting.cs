@@ -244,6 +244,11 @@ namespace PerpetuumSoft.Reporting.DOM
             _parameters.Add(parameter);
         }
 
+        public void Add(string name, object value)
+        {
+            Add(new Parameter { Name = name, Value = value });
+        }
+
         public IEnumerator<Parameter> GetEnumerator()
         {
             return _parameters.GetEnumerator();

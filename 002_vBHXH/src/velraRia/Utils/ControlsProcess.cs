@@ -154,7 +154,7 @@ namespace vBHXH.Utils
             System.Windows.Forms.Form formMain = null;
             foreach (System.Windows.Forms.Form item in formMainList)
             {
-                if (item.Name == nameof(_103_2015) || item.Name == nameof(_103_DanhSachHoSo_2015))
+                if (item.Name == "_103_2015" || item.Name == "_103_DanhSachHoSo_2015")
                 {
                     return item;
                 }

@@ -1,0 +1,26 @@
+using System.Net;
+using System.Net.Mail;
+
+namespace vBHXH.Utils
+{
+    // Sends mail through the SMTP server of the settings EmailAccount loads.
+    public class MailProcess
+    {
+        public string EmailSend { get; set; }
+        public string AddressMailServer { get; set; }
+        public string EmailUsername { get; set; }
+        public string EmailPassword { get; set; }
+        public int Port { get; set; }
+        public bool EnableSsl { get; set; }
+
+        public void Send(string subject, string body, params string[] addressTo)
+        {
+            using (var message = new MailMessage { From = new MailAddress(EmailSend), Subject = subject, Body = body, IsBodyHtml = true })
+            using (var client = new SmtpClient(AddressMailServer, Port) { EnableSsl = EnableSsl, Credentials = new NetworkCredential(EmailUsername, EmailPassword) })
+            {
+                foreach (var address in addressTo) message.To.Add(address);
+                client.Send(message);
+            }
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace vBHXH.Models
+{
+    // Payload of TraCuuNghiViecHuongBHXHResponse.
+    public class TraCuuNghiViecHuongBHXHResult
+    {
+    }
+}

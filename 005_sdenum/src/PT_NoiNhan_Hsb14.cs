@@ -1,0 +1,10 @@
+using System.ComponentModel;
+
+namespace sdenum
+{
+    public enum PT_NoiNhan_Hsb14 : int
+    {
+        [Description("Cơ quan BHXH chi trả")]
+        ChiTraBHXH = 1
+    }
+}
