@@ -5,7 +5,6 @@ using Infragistics.Win.UltraWinEditors;
 using System.Linq.Expressions;
 using vBHXH.Base;
 using vBHXH.Utils;
-using nhibernateCor.Domain.MapEnum;
 using nhibernateCor.Domain;
 
 namespace vBHXH

@@ -11,9 +11,6 @@ using System.Linq;
 using System.Windows.Forms;
 using vBHXH.Base;
 using vBHXH.Frm;
-using vBHXH.MyData;
-using vBHXH.Reports;
-using vBHXH.Res;
 using vBHXH.Utils;
 using Ecd = vBHXH.Res.Ecd;
 

@@ -9,23 +9,18 @@ using vBHXH.Utils;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor;
 using qualaza;
-using vBHXH.NghiepVu.GM.GiamMo;
 using nhibernateHlp;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win;
 using log4net;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
-using si18n;
 using sdenum;
-using nhibernateHelper;
 using System.Globalization;
-using vBHXH.NghiepVu.TS;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Spreadsheet;
 using Infragistics.Documents.Excel;
-using vBHXH.NghiepVu.TS.D02TS_595;
 
 namespace vBHXH
 {

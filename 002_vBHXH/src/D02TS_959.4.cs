@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using sdCommon;
 using Infragistics.Win.UltraWinGrid;
 using vBHXH.Utils;
 using Infragistics.Win;
@@ -9,18 +8,14 @@ using nhibernateCor;
 using Infragistics.Shared;
 using nhibernateCor.Domain;
 using nhibernateDa;
-using vBHXH.TienIch;
 using System.Windows.Forms;
-using sddata.Base;
 using sdenum;
 using Infragistics.Win.UltraWinTabControl;
 using System.Diagnostics.Eventing.Reader;
 using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinToolbars;
 using NHibernate.Hql.Ast.ANTLR;
-using sdplugins;
 using qualaza;
-using vBHXH.frmExcel;
 using System.Dynamic;
 using NHibernate.Linq;
 

@@ -8,10 +8,7 @@ using System.Windows.Forms;
 using vBHXH.Base;
 using vBHXH.Frm;
 using static vBHXH.Frm.DangNhap;
-using vBHXH.Frm.Functions.TS;
-using vBHXH.Frm.Messages;
 using vBHXH.Utils;
-using vBHXH.Xml;
 using vBHXHSig;
 using nhibernateCor.Domain;
 #endregion

@@ -6,10 +6,8 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinMaskedEdit;
 using log4net;
 using nhibernateCor.Domain;
-using nhibernateDa.DA;
 using sdenum;
 using vBHXH.Base;
-using vBHXH.Dialog;
 using vBHXH.Utils;
 
 namespace vBHXH

@@ -8,19 +8,15 @@ using nhibernateCor.Domain;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.AppStyling;
-using Domain.Data.Man.Domain;
 using vBHXH.Frm;
 using vBHXH.Utils;
 using AppLimit.CloudComputing.SharpBox;
 using sdenum;
 using vBHXH.Base;
 using System.Timers;
-using sddata.DataHelper;
 using RestSharp;
 using Newtonsoft.Json;
-using vBHXH.Frm.HSNSLD;
 using System.Diagnostics.Eventing.Reader;
-using vBHXH.Frm.Common;
 
 namespace vBHXH
 {

@@ -10,7 +10,6 @@ using System.IO;
 using PerpetuumSoft.Reporting.Data;
 using PerpetuumSoft.Reporting.Export.XLS;
 using System.Security.Cryptography;
-using vBHXH.Frm.BH.Util;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Office2013.Word;
 using vBHXH.Frm;

@@ -11,8 +11,6 @@ using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using vBHXH.Base;
 using vBHXH.Utils;
-using nhibernateDa.PGBase;
-using vBHXH.ValueList;
 using sdenum;
 using qualaza;
 

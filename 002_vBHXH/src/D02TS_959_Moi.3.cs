@@ -5,8 +5,6 @@ using vBHXH.Base;
 using qualaza;
 using sdenum;
 using nhibernateCor.Domain;
-using HolaXmlType.DM;
-using HolaXmlType.CHITIEU_NOIBO;
 using vBHXH.Utils;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;

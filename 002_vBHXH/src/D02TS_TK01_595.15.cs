@@ -1,12 +1,10 @@
 using System;
 using System.Windows.Forms;
-using vBHXH.ReportEngine;
 using nhibernateCor.Domain;
 using qualaza;
 using vBHXH.Base;
 using vBHXH.Utils;
 using Infragistics.Win.UltraWinGrid;
-using vBHXH_ASP.DAL;
 namespace vBHXH
 {
     public partial class D02TS_TK01_595 : FunctionControlHasGrid

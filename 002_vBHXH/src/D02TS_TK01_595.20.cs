@@ -6,10 +6,8 @@ using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using vBHXH.Base;
 using vBHXH.Frm;
-using vBHXH.Frm.Properties;
 using vBHXH.Properties;
 using vBHXH.Utils;
-using vBHXH_Client_BHXH.Resources;
 using System.Runtime.CompilerServices;
 
 namespace vBHXH

@@ -5,7 +5,6 @@ using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using nhibernateCor.Domain;
-using nhibernateCor.DTO;
 using nhibernateCor.IService;
 using sdenum;
 using Infragistics.Win;

@@ -12,7 +12,6 @@ using qualaza;
 using vBHXH.Base;
 using vBHXH.Frm;
 using static vBHXH.Frm.DangNhap;
-using vBHXH.FrmUserControl._Public;
 using vBHXH.Models;
 using vBHXH.Properties;
 using vBHXH.Utils;

@@ -1,7 +1,5 @@
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
-using nhibernateCor.Service;
-using nhibernateCor.Utils;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -6,12 +6,9 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
 using vBHXH.Utils;
 using vBHXH.Frm;
-using vBHXH.DAO;
 using vBHXH.Base;
 using qualaza;
 using sdenum;
-using vBHXH.Model;
-using vBHXH.Grid;
 
 namespace vBHXH.FrmUserControl
 {

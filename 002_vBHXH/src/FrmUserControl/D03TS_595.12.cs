@@ -14,24 +14,9 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using vBHXH.Base;
-using vBHXH.BUSD03;
-using vBHXH.Controller;
 using vBHXH.Frm;
-using vBHXH.Frm.BieuMau;
 using vBHXH.Utils;
-using nhibernateCor.NHibernateUtil;
-using vBHXH.Frm.QuanTriChung;
-using vBHXH.FrmReport;
-using vBHXH.FrmUserControl.D02TK1_3PL2_TS;
-using nhibernateCor.ViewModels;
 using log4net;
-using vBHXH.FrmUserControl.TK1_TS;
-using vBHXH.FrmUserControl.D01BS_TS;
-using vBHXH.BaoHiemYTe.Core.Business.BusUnitOfWork;
-using vBHXH.BaoHiemYTe.Core.Helper;
-using vBHXH.BaoHiemYTe.Core.Business.Repository;
-using nhibernateDa.Domain;
-using vBHXH.BaoHiemYTe.Core.Business;
 
 namespace vBHXH.FrmUserControl
 {

@@ -11,7 +11,6 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using vBHXH.Base;
 using vBHXH.Utils;
-using vConstant;
 
 namespace vBHXH.FrmUserControl
 {

@@ -7,13 +7,9 @@ using Infragistics.Excel;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
-using nhibernateCor.Service;
-using sddata.Data.Entity;
 using sdenum;
-using vBHXH.FrmMessageBox;
 using vBHXH.Base;
 using vBHXH.Frm;
-using vBHXH.FrmD05;
 using vBHXH.Utils;
 
 namespace vBHXH.FrmUserControl

@@ -7,9 +7,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using vBHXH.Base;
 using vBHXH.Utils;
-using nhibernateCor.Dao;
-using vBHXH.Busy;
-using SD.Utils;
 
 namespace vBHXH.FrmUserControl
 {

@@ -6,7 +6,6 @@ using vBHXH.FrmUserControl;
 using vBHXH.Utils;
 using nhibernateCor.IService;
 using nhibernateCor.Domain;
-using nhibernateCor.Helper;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using System.Linq;

@@ -2,15 +2,10 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using vBHXH.Base;
-using vBHXH.CauHinh;
 using vBHXH.Utils;
 using nhibernateCor.Domain;
-using nhibernateCor.DomainEx;
 using nhibernateCor.IService;
-using nhibernateCor.Service;
 using Infragistics.Win.UltraWinGrid;
-using vBHXH.ThamSo;
-using vBHXH.FrmDanhMucNhanSu;
 using nhibernateHlp;
 namespace vBHXH.FrmUserControl
 {

@@ -1,8 +1,6 @@
 using System.Linq;
 using nhibernateCor.Domain;
 using qualaza;
-using sdenum.NewTypeFunc;
-using sdenum.Sys_System;
 using static vBHXH.Frm.DangNhap;
 using vBHXH.Utils;
 using System;
@@ -12,9 +10,7 @@ using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateDa;
-using vBHXH.FrmUserControl.Extensions;
 using vBHXH.Frm;
-using sdenum.Danhmuc;
 
 
 namespace vBHXH.FrmUserControl

@@ -3,15 +3,12 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using vBHXH.Base;
 using vBHXH.Properties;
-using vBHXH.Framework;
 using vBHXH.Utils;
 
 using nhibernateCor.Domain;
 using System.Linq.Expressions;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
 using Infragistics.Win.UltraWinGrid;
-using vBHXH.FrmEditor;
-using nhibernateCor.Domain.Util;
 
 namespace vBHXH.FrmUserControl
 {

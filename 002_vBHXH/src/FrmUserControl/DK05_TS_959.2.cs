@@ -1,4 +1,3 @@
-using sdhelper.AttributeMore;
 using System.ComponentModel;
 using sdenum;
 using qualaza;
@@ -9,7 +8,6 @@ using System.Data;
 using System.Windows.Forms;
 using System;
 using System.Runtime.CompilerServices;
-using sdhelper;
 namespace vBHXH.FrmUserControl
 {
     public partial class DK05_TS_959 : FunctionControlHasGrid

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
-using sddata.Repositories;
 using sdenum;
 using vBHXH.Base;
 using vBHXH.Frm;
@@ -13,12 +12,8 @@ using vBHXH.Utils;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Excel;
 using System.Drawing;
-using nhibernateCor.Common;
-using sdenum.HoSoNhanSu;
-using Special_Code;
 using Infragistics.Win;
 using System.ComponentModel.Design;
-using vBHXH.Utils.FormTinhThuLaoChuTich;
 using HtmlAgilityPack;
 
 namespace vBHXH.FrmUserControl

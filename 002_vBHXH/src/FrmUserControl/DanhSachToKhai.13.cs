@@ -15,8 +15,6 @@ using nhibernateCor.Domain;
 using vBHXH.Base;
 using sdenum;
 using vBHXH.Models;
-using vBHXH.DAL.Data;
-using vBHXH.DAL.Biz;
 
 
 namespace vBHXH.FrmUserControl

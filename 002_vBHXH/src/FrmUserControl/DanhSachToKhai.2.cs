@@ -10,7 +10,6 @@ using System.Threading;
 using nhibernateCor.Domain;
 using nhibernateHlp;
 using NHibernate;
-using vBHXH.Classlib;
 namespace vBHXH.FrmUserControl
 {
     public partial class DanhSachToKhai : UserControl

@@ -7,19 +7,12 @@ using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using nhibernateHlp;
 using vBHXH.Frm;
-using vBHXH.Frm.kekhai;
-using vBHXH.Frm.mail;
-using vBHXH.Frm.tracking;
-using vBHXH.Frm.tracking.attachfile;
-using vBHXH.Frm.Uc;
 using vBHXH.Properties;
 using vBHXH.Utils;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using vBHXH;
-using nhibernateHlp.Service;
 using System.ServiceModel;
-using vBHXH.FrmUserControl.Kyso;
 using System.Xml.Serialization;
 
 #endregion

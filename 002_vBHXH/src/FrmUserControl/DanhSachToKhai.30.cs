@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
 using PerpetuumSoft.Reporting.Components;
-using nhibernateCor.Service;
 using nhibernateCor.Domain;
-using vBHXH.Report;
 using PerpetuumSoft.Reporting.View;
 using nhibernateCor.IService;
 using vBHXH.Utils;

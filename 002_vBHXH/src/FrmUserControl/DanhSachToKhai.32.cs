@@ -9,15 +9,11 @@ using nhibernateCor.Domain;
 using System.Data.OleDb;
 using Infragistics.Win.UltraWinGrid;
 using System.Linq;
-using vBHXH.FrmCrud;
-using nhibernateCor.Utils;
-using vBHXH.FrmSearch;
 using nhibernateDa;
 using PerpetuumSoft.Reporting.Components;
 using PerpetuumSoft.Reporting.View;
 using vBHXH.Utils;
 using System.Runtime.CompilerServices;
-using ServerFile;
 using AppLimit.CloudComputing.SharpBox;
 
 namespace vBHXH.FrmUserControl

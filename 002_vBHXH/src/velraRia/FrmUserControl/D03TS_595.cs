@@ -11,9 +11,7 @@ using Infragistics.Win.UltraWinEditors;
 using System.Linq.Expressions;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using nhibernateCor.ExternalService.Service;
 using nhibernateCor.Domain;
-using nhibernateCor.ExternalService;
 using nhibernateCor.IService;
 using vBHXH.Base;
 using HtmlAgilityPack;
@@ -21,7 +19,6 @@ using RestSharp;
 using vBHXH.Frm;
 using vBHXH.Properties;
 using vBHXH.Utils;
-using vBHXH.Operations;
 using System.Security.Permissions;
 using Deserializer = RestSharp.Deserializers.JsonDeserializer;
 
