@@ -4,6 +4,7 @@ using vBHXH.Utils;
 using System.Data;
 using System.Drawing.Printing;
 using vBHXH.Base;
+using static vBHXH.D02TS_959_Moi;
 
 namespace vBHXH
 {

@@ -12,6 +12,7 @@ using System.IO;
 using PerpetuumSoft.Reporting.DOM;
 using PerpetuumSoft.Reporting.Data;
 using sdenum;
+using static vBHXH.D02TS_959_Moi;
 
 namespace vBHXH
 {

@@ -9,6 +9,7 @@ using System.Data;
 using System.Windows.Forms;
 using vBHXH.Base;
 using vBHXH.Utils;
+using static vBHXH.D02TS_959_Moi;
 
 namespace vBHXH
 {

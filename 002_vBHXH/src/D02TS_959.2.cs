@@ -12,6 +12,7 @@ using vBHXH.Base;
 using vBHXH.Utils;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
+using static vBHXH.D02TS_959_Moi;
 
 namespace vBHXH
 {

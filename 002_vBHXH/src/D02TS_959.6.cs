@@ -12,6 +12,7 @@ using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using System.Data;
 using Infragistics.Win;
+using static vBHXH.D02TS_959_Moi;
 
 namespace vBHXH
 {

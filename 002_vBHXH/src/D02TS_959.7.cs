@@ -12,6 +12,7 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using vBHXH.Base;
 using vBHXH.Utils;
+using static vBHXH.D02TS_959_Moi;
 
 namespace vBHXH
 {

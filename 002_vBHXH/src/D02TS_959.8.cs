@@ -11,6 +11,7 @@ using Infragistics.Win.UltraWinEditors;
 using sdenum;
 using nhibernateCor.IService;
 using nhibernateCor.Domain;
+using static vBHXH.D02TS_959_Moi;
 
 namespace vBHXH
 {

@@ -17,6 +17,7 @@ using sdenum;
 using vBHXH.Base;
 using vBHXH.Frm;
 using vBHXH.Utils;
+using static vBHXH.D02TS_959_Moi;
 
 
 namespace vBHXH

@@ -124,7 +124,7 @@ namespace vBHXH
             llbHuongDan.Hide();
         }
 
-        public override void HideTitle(bool isHide)
+        public void HideTitle(bool isHide)
         {
             // Collapsing Panel1 hides the title area and leaves the grid panel in place.
             splitContainer.Panel1Collapsed = isHide;

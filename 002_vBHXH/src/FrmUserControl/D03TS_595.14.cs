@@ -18,7 +18,6 @@ using System.Windows.Forms.VisualStyles;
 using vBHXH.Utils;
 using vBHXH.Frm;
 using System.Linq.Expressions;
-using static nhibernateCor.Domain.Dto.DanhSachThanhVien595;
 
 namespace vBHXH.FrmUserControl
 {

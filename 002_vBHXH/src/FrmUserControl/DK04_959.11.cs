@@ -3,6 +3,7 @@ using Infragistics.Win.UltraWinGrid;
 using NHibernate;
 using NHibernate.Criterion;
 using vBHXH.Base;
+using static vBHXH.D02TS_959_Moi;
 
 namespace vBHXH.FrmUserControl
 {

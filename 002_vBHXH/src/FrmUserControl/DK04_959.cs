@@ -17,6 +17,7 @@ using System.Collections;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win;
+using static vBHXH.D02TS_959_Moi;
 namespace vBHXH.FrmUserControl
 {
     public partial class DK04_959 : FunctionControlHasGrid

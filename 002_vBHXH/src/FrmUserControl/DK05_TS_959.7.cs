@@ -42,7 +42,7 @@ namespace vBHXH.FrmUserControl
         {
             try
             {
-                var frmLinkDataHSNS_ToKhai = new FrmLinkDataHSNS_DK05();
+                var frmLinkDataHSNS_ToKhai = new FrmLinkDataHSNS_ToKhai();
                 // ShowDialog is modal, so the loading form appears only after the user closes the
                 // picker.
                 frmLinkDataHSNS_ToKhai.ShowDialog();
@@ -62,7 +62,7 @@ namespace vBHXH.FrmUserControl
             }
         }
 
-        private void LayDuLieu_HSNS(FrmLinkDataHSNS_DK05 frmLinkDataHSNS_ToKhai)
+        private void LayDuLieu_HSNS(FrmLinkDataHSNS_ToKhai frmLinkDataHSNS_ToKhai)
         {
             try
             {

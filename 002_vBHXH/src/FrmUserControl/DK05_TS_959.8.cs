@@ -1,3 +1,4 @@
+using static vBHXH.D02TS_959_Moi;
 namespace vBHXH.FrmUserControl
 {
     using System.Windows.Forms;

@@ -13,6 +13,7 @@ using nhibernateCor.IService;
 using nhibernateHlp;
 using vBHXH.Base;
 using vBHXH.Utils;
+using static vBHXH.D02TS_959_Moi;
 
 namespace vBHXH.FrmUserControl
 {

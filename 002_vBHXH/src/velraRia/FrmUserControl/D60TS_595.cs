@@ -131,7 +131,7 @@ namespace vBHXH.FrmUserControl
             }
         }
 
-        public override bool IsHasData()
+        public bool IsHasData()
         {
             return _hsD60Srv.GetAll_ByIDRef(int.Parse(IdRef)).Count > 0;
         }
