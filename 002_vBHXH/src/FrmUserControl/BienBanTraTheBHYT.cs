@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
-using nhibernateCor.Service;
 using nhibernateDa;
 using nhibernateHlp;
 using sdenum;

@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using vBHXH.FrmUserControl;
 using nhibernateCor.Domain;
 using vBHXH.Base;
-using nhibernateCor.Service;
 using Infragistics.Win.Misc;
 using vBHXH.Utils;
 using vBHXH.Service;

@@ -11,7 +11,6 @@ namespace vBHXH.FrmUserControl
 
     using Utils;
     using nhibernateCor.Domain;
-    using nhibernateCor.Helper;
     using nhibernateCor.IService;
     using nhibernateHlp;
     using vBHXH.Base;

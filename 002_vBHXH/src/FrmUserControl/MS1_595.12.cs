@@ -5,11 +5,8 @@ using System.Linq;
 using Infragistics.Win.UltraWinTabControl;
 using vBHXH.Base;
 using vBHXH.Utils;
-using Core.Common;
-using Core.Data;
 using nhibernateCor.Domain;
 using Infragistics.Win.UltraWinGrid;
-using nhibernateCor.Mapping;
 using Infragistics.Win;
 using vBHXH.Frm;
 

@@ -2,16 +2,10 @@ using System;
 using System.Data;
 using nhibernateCor;
 using vBHXH.Utils;
-using sdData;
 using nhibernateCor.Domain;
 using nhibernateDa;
-using vBHXH.Utils.Import;
-using vBHXH.KhaiBaoThongTin;
-using vBHXH.Signing;
 using System.Windows.Forms;
 using vBHXH.Base;
-using vBHXH.KhaiBaoThongTin.UI;
-using StringProtection;
 
 namespace vBHXH.FrmUserControl
 {

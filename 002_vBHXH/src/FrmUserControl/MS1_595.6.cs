@@ -7,13 +7,8 @@ using vBHXH.Base;
 using System.Data;
 using vBHXH.Utils;
 using nhibernateCor.Domain;
-using vBHXH.Report;
 using nhibernateDa;
-using SD.Commons;
-using vBHXH.Resources;
-using IMainData;
 using qualaza;
-using vBHXH.Phuluc;
 
 namespace vBHXH.FrmUserControl
 {

@@ -5,10 +5,7 @@ using System.Windows.Forms;
 using Infragistics.Shared;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
-using nhibernateCor.Utils;
 using vBHXH.Base;
-using vBHXH.Function.Addendum;
-using vBHXH.Function.Shortcut;
 using vBHXH.Service;
 using vBHXH.Utils;
 namespace vBHXH.FrmUserControl

@@ -142,7 +142,7 @@ namespace vBHXH.FrmUserControl
             }
         }
 
-        public override bool IsHasData()
+        public override bool HasData()
         {
             return _DTSrv.IsHasData(int.Parse(IdRef));
         }

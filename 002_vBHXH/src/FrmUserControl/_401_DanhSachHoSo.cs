@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using vBHXH.Frm;
-using vBHXH.Report;
 using nhibernateCor.IService;
 using nhibernateCor.Domain;
 using nhibernateHlp;

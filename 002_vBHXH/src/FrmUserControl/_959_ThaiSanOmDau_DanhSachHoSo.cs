@@ -16,9 +16,6 @@ using System.Linq;
 using System.Windows.Forms;
 using vBHXH.Base;
 using vBHXH.Frm;
-using vBHXH.Frm_RadialMenu_Teather.DesignUserControl;
-using vBHXH.Frm_RadialMenu_Teather.Domain;
-using vBHXH.FrmUserControl.ChungTuThanhToan;
 using vBHXH.Utils;
 namespace vBHXH.FrmUserControl
 {

@@ -14,7 +14,6 @@ using Infragistics.Win.Misc;
 using nhibernateDa;
 using qualaza;
 using vBHXH.Base;
-using vBHXH.Cache;
 using vBHXH.Utils;
 using vBHXH.Properties;
 

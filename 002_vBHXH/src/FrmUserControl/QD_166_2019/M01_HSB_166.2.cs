@@ -7,21 +7,12 @@ using Castle.Windsor;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using vBHXH.Base;
-using vBHXH.CauHinh171;
 using vBHXH.Frm;
-using vBHXH.QD_166_2019;
 using vBHXH.Utils;
-using ZXml.Signer;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
-using nhibernateCor.Domain.ResultNHibernate;
-using nhibernateCor.Domain.ResultNHibernate.ThamGia;
-using nhibernateCor.IService.ThamGia_197;
-using nhibernateCor.IService._21_QD595;
-using ecm.FileDinhKem.Base;
-using EPForm;
 
 namespace vBHXH.FrmUserControl.QD_166_2019
 {

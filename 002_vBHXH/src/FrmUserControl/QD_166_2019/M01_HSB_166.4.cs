@@ -1,16 +1,9 @@
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
-using QueryPartner.Utils;
-using sdenum.QD_166_2019.ChiDinh;
 using System;
 using System.Data;
-using TabOrder;
 using vBHXH.Base;
-using vBHXH.Base.Cell;
-using vBHXH.Dung_chung;
-using vBHXH.QD_166_2019;
 using vBHXH.Utils;
-using vBHXH.Utils.Cell;
 
 namespace vBHXH.FrmUserControl.QD_166_2019
 {

@@ -1,11 +1,7 @@
 using System;
-using vBHXH.Bungdung;
 using vBHXH.Utils;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
-using nhibernateCor.DAO;
-using nhibernateCor.DAO.New;
-using nhibernateCor.Domain.NewDomain;
 using NHibernate;
 using NHibernate.Linq;
 

@@ -13,7 +13,6 @@ using vBHXH.Base;
 using vBHXH.Utils;
 using Infragistics.Win.UltraWinToolTip;
 using Infragistics.Win.UltraWinEditors;
-using vBHXH.SqlMapper;
 using System.Linq.Expressions;
 using log4net;
 namespace vBHXH.FrmUserControl.QD_636

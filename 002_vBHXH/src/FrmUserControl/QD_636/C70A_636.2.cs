@@ -4,26 +4,18 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using vBHXH.Utils;
-using vbhxhObject.sdEnum;
 using vBHXH.Properties;
 using nhibernateCor.Domain;
 using Infragistics.Win.UltraWinGrid;
 using vBHXH.Base;
-using vBHXH.Flog;
-using sd.data.converstions;
-using sd.data.wspublicidc;
-using sd.data.wsbaohiem;
 using SD.IVan.Signning.EngineObject;
 using SD.IVan.Signning.Utils;
 using Infragistics.Win.UltraWinTabControl;
 using SD.IVan.Signning.Engine;
-using vBHXH.Dialog;
 using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 using Infragistics.Win;
 using sdenum;
-using vBHXH.FrmUserControl.QD_505;
-using vBHXH.SIGService;
 
 
 namespace vBHXH.FrmUserControl.QD_636

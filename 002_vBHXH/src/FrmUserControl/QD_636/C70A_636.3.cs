@@ -9,13 +9,9 @@ using System.Data;
 using vBHXH.Utils;
 using Infragistics.Win;
 using nhibernateCor.IService;
-using qualaZa.DTO;
-using qualaZa.API;
 using vBHXH.Frm;
 using Newtonsoft.Json;
-using vBHXH.Frm.SignningVssId;
 using System.Runtime.CompilerServices;
-using vBHXH.API;
 
 namespace vBHXH.FrmUserControl.QD_636
 {

@@ -5,7 +5,6 @@ using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinTree;
-using nhibernateCor.Business;
 using nhibernateCor.Domain;
 using qualaza;
 using sdenum;
@@ -18,16 +17,11 @@ using System.Linq.Expressions;
 using System.Windows.Forms;
 using vBHXH.Base;
 using vBHXH.FrmUserControl;
-using vBHXH.Frm.Config;
-using vBHXH.Frm.Signning;
-using vBHXH.Frm.SoFlords;
 using vBHXH.Models;
 using vBHXH.Utils;
 using vBHXH;
 using vBHXH.Frm;
 using vBHXH.Properties;
-using vBHXH.Object;
-using vBHXH.LaymauXML;
 
 namespace vBHXH.FrmUserControl.QD_636
 {

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
-using sdenum.NghiepVuBHXH;
 using vBHXH.Base;
 using vBHXH.Frm;
 using static vBHXH.Frm.DangNhap;

@@ -4,10 +4,7 @@ using vBHXH.Base;
 using vBHXH.Utils;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
-using vBHXHConfig;
-using vBHXHConfig.Keyvaluebasic;
 using nhibernateCor.Domain;
-using vBHXHConfig.Util;
 
 namespace vBHXH.FrmUserControl.QD_636
 {

@@ -13,7 +13,6 @@ using System.Linq.Expressions;
 using nhibernateCor;
 using nhibernateCor.IService;
 using nhibernateHlp;
-using nhibernateDa.Service;
 
 using qualaza;
 namespace vBHXH.FrmUserControl.QD_636

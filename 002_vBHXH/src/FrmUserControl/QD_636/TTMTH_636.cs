@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using System.Linq;
 using vBHXH.Base;
-using vBHXH.Caching;
 using vBHXH.FrmUserControl;
 using vBHXH.Frm;
 using vBHXH.Utils;

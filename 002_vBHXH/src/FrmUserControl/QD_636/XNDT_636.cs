@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using vBHXH.Base;
-using nhibernateCor.Service;
 using qualaza;
 using Infragistics.Win;
 using Infragistics.Win.Misc;

@@ -5,10 +5,7 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
 using vBHXH.Base;
-using vBHXH.DAL;
-using vBHXH.DSO;
 using vBHXH.Utils;
-using vBHXH.Utils.Filer;
 
 namespace vBHXH.FrmUserControl.QD_166_2019
 {

@@ -1,4 +1,3 @@
-using InfoGKS.Common;
 using nhibernateCor.Domain;
 using System;
 using System.Data;
