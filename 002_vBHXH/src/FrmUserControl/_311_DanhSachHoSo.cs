@@ -242,7 +242,7 @@ namespace vBHXH.FrmUserControl
                     // For an existing receipt, Update_Sign and Update_Send always follow the
                     // update, in this order. The same pattern is used for each row below.
                     _hsPhieugiaonhanSrv.Update_Phieugiaonhan(itphieu);
-                    _hsPhieugiaonhanSrv.Update_Sign(itphieu.ID);
+                    _hsPhieugiaonhanSrv.Update_Sign(itphieu.ID, "");
                     _hsPhieugiaonhanSrv.Update_Send(itphieu.ID);
                 }
                 UltraGridBand band = uG_DanhMucHS.DisplayLayout.Bands[0];
@@ -268,7 +268,7 @@ namespace vBHXH.FrmUserControl
                     {
                         ids.ID = int.Parse(id_hoso);
                         _danhsachhosoSrv.Update_danhsachhoso(ids);
-                        _danhsachhosoSrv.Update_Sign(ids.ID);
+                        _danhsachhosoSrv.Update_Sign(ids.ID, "");
                         _danhsachhosoSrv.Update_Send(ids.ID);
                     }
                     else

@@ -25,6 +25,7 @@ namespace nhibernateCor.Domain
 		public virtual string MaCoQuan { get; set; }
 		public virtual string MaCTY { get; set; }
 		public virtual string MaDonVi { get; set; }
+		public virtual string ma_huyen { get; set; }
 		public virtual string MaLHinhDN { get; set; }
 		public virtual string MaLoaiHinhKD { get; set; }
 		public virtual string MaSoThue { get; set; }
@@ -35,7 +36,7 @@ namespace nhibernateCor.Domain
 		public virtual string NguoiKyToKhai { get; set; }
 		public virtual string NoiMoTaiKhoan { get; set; }
 		public virtual string PhuongThucNhanKQ { get; set; }
-		public virtual int PhuongXaId { get; set; }
+		public virtual string PhuongXaId { get; set; }
 		public virtual string QuanHuyen { get; set; }
 		public virtual string QuanHuyenId { get; set; }
 		public virtual string SoTaiKhoan { get; set; }
