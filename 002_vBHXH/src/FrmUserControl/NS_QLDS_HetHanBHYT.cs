@@ -20,6 +20,7 @@ namespace vBHXH.FrmUserControl
     public partial class NS_QLDS_HetHanBHYT : BaseGridNhanSu
     {
         private readonly Ins_hosonhansuService _ns_hosonhansuSrv;
+        private const string Key_MauKetXuat = "NS_QLDS_HetHanBHYT";
         private IList<ns_hosonhansu> _danhsachhs = new List<ns_hosonhansu>();
         private readonly Idm_benhvienService _benhvien;
         private IList<string> _list = new List<string>();
