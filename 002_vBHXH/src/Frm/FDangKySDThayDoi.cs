@@ -21,12 +21,7 @@ namespace vBHXH.Frm
     using Newtonsoft.Json.Schema;
     using Newtonsoft.Json.Serialization;
     using nhibernateCor.Domain;
-    using nhibernateCor.Domain.ChuyenBase;
     using nhibernateCor.IService;
-    using nhibernateCor.Service;
-    using nhibernateCor.Service.ChuyenBase;
-    using nhibernateCor.Service.ServicePattern;
-    using nhibernateCor.Service.ServicePattern.ChuyenBase;
     using nhibernateHlp;
     using NHibernate;
     using NHibernate.AdoNet;
@@ -59,7 +54,6 @@ namespace vBHXH.Frm
     using SD.Ivan.Signning;
     using qualaza;
     using sdenum;
-    using sdenum.An_ninh;
     using System;
     using System.Collections.Generic;
     using System.Data;

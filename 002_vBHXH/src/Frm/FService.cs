@@ -13,8 +13,6 @@ using PerpetuumSoft.Reporting.View;
 using SD.Ivan.Signning;
 using qualaza;
 using vBHXH.Base;
-using vBHXH.Frm.XacTinhKhoanDan;
-using vBHXH.Frm.XuatHoSo;
 using vBHXH.FrmUserControl;
 using vBHXH.Utils;
 using nhibernateCor.Domain;

@@ -3,10 +3,8 @@ using System;
 using System.Data;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using SDNgonNgu.NgonNgu;
 using nhibernateCor.Domain;
 using NHibernate.Criterion;
-using nhibernateHlp.DAO;
 using System.Linq.Expressions;
 using vBHXH.Utils;
 

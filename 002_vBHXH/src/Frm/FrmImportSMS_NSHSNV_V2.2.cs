@@ -9,10 +9,8 @@ using System.Linq.Expressions;
 using System.Data;
 using NHibernate.Criterion;
 using nhibernateCor.Domain;
-using nhibernateCor.Service;
 using vBHXH.Utils;
 using vBHXH.Base;
-using vBHXH.Custom;
 using vBHXH;
 
 namespace vBHXH.Frm

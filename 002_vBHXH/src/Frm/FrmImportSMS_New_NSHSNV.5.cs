@@ -9,7 +9,7 @@ using vBHXH.FrmHeThong;
 
 namespace vBHXH.Frm
 {
-    public partial class FrmImportSMS_New_NSHSNV : vBHXH.FrmHeThong.FGiaoDienMau
+    public partial class FrmImportSMS_New_NSHSNV : FGiaoDienMau
     {
         public System.Windows.Forms.DialogResult Import()
         {

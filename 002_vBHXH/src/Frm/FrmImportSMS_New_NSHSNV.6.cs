@@ -13,7 +13,6 @@ using System.Linq;
 using nhibernateCor.IService;
 using System.Windows.Forms;
 using System.Linq.Expressions;
-using vBHXH.FrmDanhMuc;
 
 namespace vBHXH.Frm
 {

@@ -7,8 +7,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinProgressBar;
-using Security;
-using vBHXH.Entities;
 using vBHXH.FrmHeThong;
 using vBHXH.Models;
 using vBHXH.Utils;

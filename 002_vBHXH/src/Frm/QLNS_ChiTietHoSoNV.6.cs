@@ -5,11 +5,6 @@ using Infragistics.Win.UltraWinMaskedEdit;
 using NPOI.HSSF.UserModel;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
-using nhibernateCor.XmlDb.XmlType;
-using SD.Data.Core;
-using sdData.Database;
-using sdData.FileUtils;
-using sdData.sdPath;
 using sdenum;
 using System.Collections.Generic;
 using System.Data;
@@ -17,9 +12,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using vBHXH.Base;
-using vBHXH.Dialog;
 using vBHXH.Utils;
-using vBHXH.Utils.XML;
 
 namespace vBHXH.Frm
 {

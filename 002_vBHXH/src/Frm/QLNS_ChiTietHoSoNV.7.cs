@@ -2,15 +2,10 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using sdData;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using sdEnum;
 using vBHXH.Base;
 using vBHXH.Utils;
-using KeToan.BO.DanhMuc;
-using KeToan.BO;
-using sdCore.Lib;
 
 namespace vBHXH.Frm
 {

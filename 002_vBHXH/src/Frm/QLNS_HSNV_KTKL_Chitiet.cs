@@ -9,7 +9,6 @@ using nhibernateCor.IService;
 using nhibernateCor.Domain;
 using nhibernateHlp;
 using vBHXH.Utils;
-using nhibernateCor.NConstant;
 
 namespace vBHXH.Frm
 {

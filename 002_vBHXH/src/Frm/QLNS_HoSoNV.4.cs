@@ -15,15 +15,11 @@ using System.IO;
 using nhibernateCor;
 using nhibernateCor.Domain;
 using NPOI.Util;
-using TabOrder;
 using System.Windows.Forms;
 using vBHXH.Base;
-using vBHXH.Dal;
-using vBHXH.FrmBiemDe;
 using vBHXH.FrmHeThong;
 using vBHXH.FrmNhanSu;
 using vBHXH.Utils;
-using vBHXH.Widget;
 using DateTime = System.DateTime;
 
 

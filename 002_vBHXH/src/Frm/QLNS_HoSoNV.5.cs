@@ -10,7 +10,6 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
-using nhibernateCor.Service;
 using System.IO;
 using NPOI.XSSF.UserModel;
 using NPOI.SS.UserModel;
@@ -18,15 +17,11 @@ using NPOI.HSSF.UserModel;
 using System.Diagnostics;
 using vBHXH.FrmNhanSu;
 using Infragistics.Win.UltraWinTree;
-using vBHXH.FrmQuanLyHoSo;
-using vBHXH.FrmQuanLyHoSo.FrmNhanVienNghiViec;
 using vBHXH.FrmNhanSu.NhanSu;
 using System.Xml.Linq;
 using vBHXH.ServiceReference;
 using vBHXH.Models.HoSoHN.HoSoLaoDong;
-using vBHXH.FrmQuanLyHoSo.FrmLayDuLieuBHXH;
 using vBHXH.Base;
-using ZModel;
 using NHibernate.Linq;
 
 namespace vBHXH.Frm

@@ -20,7 +20,6 @@ using nhibernateHlp;
 using SD.Ivan.Signning;
 using sdenum;
 using vBHXH.Base;
-using vBHXH.Reports;
 using vBHXH.Utils;
 
 namespace vBHXH.Frm

@@ -22,7 +22,6 @@ namespace vBHXH.Frm
 
         private readonly Bitmap _bmp;
         #region Khởi tạo
-        [Obfuscation(Exclude = false, Feature = "-rename")]
         public ThongTinDonVi()
         {
             try

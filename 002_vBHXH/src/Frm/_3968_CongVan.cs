@@ -9,7 +9,6 @@ using Infragistics.Shared;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinTabControl;
 using nhibernateCor.Domain;
-using SD.Infrastructure.Domain;
 using vBHXH.Base;
 using vBHXH.Frm;
 using vBHXH.FrmUserControl;

@@ -7,7 +7,6 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using sdenum;
-using MyLibrary;
 using vBHXH.Base;
 using vBHXH.FrmUserControl;
 using vBHXH.Utils;

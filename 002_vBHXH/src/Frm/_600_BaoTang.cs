@@ -19,7 +19,6 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using log4net;
 using NHibernate;
-using WInformThreadLoading;
 
 namespace vBHXH.Frm
 {

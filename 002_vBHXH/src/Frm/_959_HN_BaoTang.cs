@@ -22,7 +22,6 @@ using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using nhibernateHlp;
 using sdenum;
-using TabIndex;
 
 using nhibernateDa;
 

@@ -13,14 +13,11 @@ using qualaza;
 using Infragistics.Win.Misc;
 using System.Collections.Generic;
 using System.Drawing;
-using vBHXH.Print;
-using vBHXH.Report;
 using System.IO;
 using System.Reflection;
 using vBHXH.Properties;
 using nhibernateCor.IService;
 using nhibernateHlp;
-using nhibernateCor.Service;
 namespace vBHXH.Frm
 {
     /// <summary>

@@ -8,7 +8,7 @@ using nhibernateCor.Domain;
 
 namespace vBHXH.Frm
 {
-    public partial class frmKetXuatBaoCao : vBHXH.FGiaoDienMau
+    public partial class frmKetXuatBaoCao : FGiaoDienMau
     {
         #region Init Form
         public string IDRef { get; set; }

@@ -11,7 +11,6 @@ using vBHXH.Base;
 using vBHXH.Models;
 using vBHXH.Models.HoSoHN.HoSoLaoDong;
 using vBHXH.Utils;
-using static vBHXH.Utils.MyDel;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinMaskedEdit;
 using System.ServiceModel;

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using nhibernateCor.Domain;
-using nhibernateCor.Service;
 using Infragistics.Win.UltraWinGrid;
 
 using vBHXH.Models;

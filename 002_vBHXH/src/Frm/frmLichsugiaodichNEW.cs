@@ -34,9 +34,9 @@ namespace vBHXH.Frm
         private Infragistics.Win.Misc.UltraLabel lbDaXuLyThanhCong;
         private Infragistics.Win.Misc.UltraLabel lbTatCaGiaoDich;
         private System.Windows.Forms.Panel panel3;
-        private TienIch.TabSchemeProvider tabSchemeProvider1;
-        private TienIch.TabSchemeProvider tabSchemeProvider2;
-        private TienIch.TabSchemeProvider tabSchemeProvider3;
+        private SMcMaster.TabSchemeProvider tabSchemeProvider1;
+        private SMcMaster.TabSchemeProvider tabSchemeProvider2;
+        private SMcMaster.TabSchemeProvider tabSchemeProvider3;
         private System.Windows.Forms.Panel panel6;
         private System.Windows.Forms.LinkLabel linkHosoloi;
         private System.Windows.Forms.LinkLabel linkHosodangxuly;
@@ -485,9 +485,9 @@ namespace vBHXH.Frm
             this.ultraLabel1 = new Infragistics.Win.Misc.UltraLabel();
             this.btnTraCuu = new Infragistics.Win.Misc.UltraButton();
             this.panel2 = new System.Windows.Forms.Panel();
-            this.tabSchemeProvider1 = new TienIch.TabSchemeProvider();
-            this.tabSchemeProvider2 = new TienIch.TabSchemeProvider();
-            this.tabSchemeProvider3 = new TienIch.TabSchemeProvider();
+            this.tabSchemeProvider1 = new SMcMaster.TabSchemeProvider();
+            this.tabSchemeProvider2 = new SMcMaster.TabSchemeProvider();
+            this.tabSchemeProvider3 = new SMcMaster.TabSchemeProvider();
             this.panel1.SuspendLayout();
             this.panel3.SuspendLayout();
             this.panel6.SuspendLayout();

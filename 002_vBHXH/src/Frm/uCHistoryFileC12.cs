@@ -10,7 +10,6 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
-using nhibernateCor.IService.IServiceCommon;
 using nhibernateHlp;
 using vBHXH.Properties;
 using vBHXH.ServiceReference;

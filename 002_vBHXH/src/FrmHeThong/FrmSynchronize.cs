@@ -24,17 +24,12 @@ using System.Threading;
 using System.Windows.Forms;
 using vBHXH;
 using vBHXH.Base;
-using vBHXH.Bll;
 using vBHXH.Frm;
 using vBHXH.Frm.Controls;
-using vBHXH.FrmCommon;
 using vBHXH.FrmNhanSu;
 using vBHXH.Models;
-using vBHXH.Models.Web;
 using vBHXH.Properties;
-using vBHXH.Provider;
 using vBHXH.Utils;
-using vBHXH.View;
 using vBHXH.Web.Client.Ultils;
 using vBHXH.Web.Share.Domain;
 

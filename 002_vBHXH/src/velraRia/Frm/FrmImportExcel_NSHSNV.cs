@@ -23,7 +23,6 @@ using Infragistics.Win.UltraWinCalcManager;
 using Infragistics.Win.UltraWinCalcManager.Utility;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
-using Infragistics.Win.UltraWinGrid.Mail;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
 using Infragistics.Win.Printing;
 using Infragistics.Documents.Excel;
