@@ -52,6 +52,9 @@ namespace vBHXH.FrmUserControl
         public string Nam { get => nam; set => nam = value; }
         public bool ValidData { get => validData; private set => validData = value; }
 
+        /// <summary>Code of the procedure whose document list and delivery slip this list holds.</summary>
+        protected virtual string MaThuTuc => MainResource.txt502;
+
         public _502_DanhSachHoSo()
         {
             LstDanhMucHs = new List<TrangThaiHoSo>();
@@ -68,6 +71,19 @@ namespace vBHXH.FrmUserControl
         public void Enable_Gridview(bool b)
         {
             Enabled = b;
+        }
+
+        /// <summary>Ticks or clears the row of the form whose table is hoso and tells the host.</summary>
+        public void ChangCheckHoSo(bool check, string hoso)
+        {
+            foreach (UltraGridRow row in uG_DanhMucHS.Rows)
+            {
+                if (row.Cells["BangDuLieu"].Value.ToString().Equals(hoso, StringComparison.OrdinalIgnoreCase))
+                {
+                    row.Cells["TrangThaiChon"].Value = check;
+                    CheckHoSo?.Invoke(new object(), check, hoso, "", "");
+                }
+            }
         }
 
         public void Load_FormDanhSach()
@@ -145,7 +161,7 @@ namespace vBHXH.FrmUserControl
                 {
                     // The defaults are the common list for this form plus the list for the
                     // declaration's own Loai, merged and sorted by ThuTu.
-                    List<nhibernateCor.Domain.hoso> lstHs = _hosoSrv.layTatCaHoSo_TheoLoai(MainResource.txt502).ToList();
+                    List<nhibernateCor.Domain.hoso> lstHs = _hosoSrv.layTatCaHoSo_TheoLoai(MaThuTuc).ToList();
                     int loai = vBHXH.Base.CaseClass.IkykekhaiService.Getbykey(ConvertProcess.ConvertToInt(IdRef)).Loai;
                     IList<nhibernateCor.Domain.hoso> lsths = _hosoSrv.layTatCaHoSo_TheoLoai(loai.ToString());
                     if (lsths != null) lstHs.AddRange(lsths);
@@ -233,7 +249,7 @@ namespace vBHXH.FrmUserControl
                     IdRef = idref,
                     Thang = int.Parse(Thang),
                     Nam = int.Parse(Nam),
-                    Loai = int.Parse(MainResource.txt502),
+                    Loai = int.Parse(MaThuTuc),
                     CT4 = "yyyyMMddhhmmss",
                     CT7 = vBHXH.Frm.DangNhap.TaiKhoanId.ToString(),
                     CT8 = "Kê khai",
