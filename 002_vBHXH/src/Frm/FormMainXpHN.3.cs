@@ -18,8 +18,6 @@ using qualaza;
 using log4net;
 using Timer = System.Timers.Timer;
 using vBHXH.Properties;
-using vBHXH.Dictionary;
-using nhibernateCor.Service;
 using System.Security.Cryptography;
 using vBHXH.Utils;
 using Infragistics.Shared.Serialization;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using System.Threading;
-using ns_export;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using vBHXH.Properties;
@@ -26,27 +25,9 @@ using Microsoft.Win32;
 using Newtonsoft.Json;
 using PerpetuumSoft.Reporting.Export.Pdf;
 using RestSharp;
-using SD_Database;
 using SD.Ivan.Signning;
-using TaiLieu.T_DuLieuGoc;
 using vBHXH.Base;
-using vBHXH.DieuChinh;
-using vBHXH.Filter;
-using vBHXH.Frm.BANG1;
-using vBHXH.Frm.BANG2;
-using vBHXH.CauHinh;
-using vBHXH.Frm.BangTongHop;
-using vBHXH.Frm.ExportExcelFull;
-using vBHXH.Frm.ThongKeChi;
-using vBHXH.Frm.ThongKeThu;
-using vBHXH.HuongDan;
-using vBHXH.TroGiup;
-using sdenum.Chung;
-using vBHXH.Bang;
-using vBHXH.ExportTTGD;
 using System.Resources;
-using vBHXH.Frm.CongTag;
-using vBHXH.ThongTinKhac;
 
 namespace vBHXH.Frm
 {

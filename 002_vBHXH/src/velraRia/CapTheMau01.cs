@@ -8,7 +8,6 @@ using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using nhibernateHlp;
 using vBHXH.Base;
-using vBHXH.Enums;
 using vBHXH.Utils;
 using vBHXH.Frm;
 using Infragistics.Win;
