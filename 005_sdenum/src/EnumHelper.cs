@@ -19,6 +19,11 @@ namespace sdenum
             return attribute == null ? value.ToString() : attribute.Description;
         }
 
+        public static string GetDescription<TEnum>(TEnum value)
+        {
+            return GetDescription((Enum)(object)value);
+        }
+
         /// <summary>
         /// Every member of TEnum as a value (ValueInt) and its description (ValueString), in
         /// declaration order, for binding to a combo. The argument only names the enum type.

@@ -372,7 +372,7 @@ namespace vBHXH.Utils
             // The first reply element is the text parsed below. The empty byte array is sent as
             // the payload argument.
             vBhXHSrvClient.Process("DM_SYNC_SER_INFO", DangNhap.TenTaiKhoan, DangNhap.MatKhau, "IVAN-CLIENT", "MAINTAIN",
-                            id_cong_ty, b, out a);
+                            id_cong_ty, b, ref a);
 
             // "<RETCODE>200" is looked for anywhere in the first reply element.
             if (a != null && a[0].ToString().IndexOf("<RETCODE>200") != -1)

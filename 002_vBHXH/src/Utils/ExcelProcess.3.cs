@@ -196,8 +196,8 @@ namespace vBHXH.Utils
                                             // the text is converted to Unicode.
                                             if (IsTCVN3)
                                             {
-                                                row[col.ColumnName] = UnicodeConverter.TCVN3ToUnicode(
-                                                                UnicodeConverter.MultiSpaceToOneSpace(cellStyle.Value.ToString().Trim()));
+                                                row[col.ColumnName] = ConverterTCVN3.TCVN3ToUnicode(
+                                                                ConverterTCVN3.MultiSpaceToOneSpace(cellStyle.Value.ToString().Trim()));
                                             }
                                             else
                                             {

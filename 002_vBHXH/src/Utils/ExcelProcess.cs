@@ -164,7 +164,7 @@ namespace vBHXH.Utils
                             {
                                 // All other text cells are converted from TCVN3 to Unicode;
                                 // numeric cells and DBNull are left unchanged.
-                                row[i] = Converter.TCVN3ToUnicode(row[i].ToString());
+                                row[i] = ConverterTCVN3.TCVN3ToUnicode(row[i].ToString());
                             }
                         }
                         // Column 8 is inverted: a sheet value of 0 becomes 1 and 1 becomes 0. Only

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Net;
 using System.Net.Mail;
 
@@ -15,10 +16,21 @@ namespace vBHXH.Utils
 
         public void Send(string subject, string body, params string[] addressTo)
         {
+            Send(subject, body, (IEnumerable<string>)addressTo);
+        }
+
+        public void Send(string subject, string body, string addressTo, params string[] pathFileAttach)
+        {
+            Send(subject, body, new[] { addressTo }, pathFileAttach);
+        }
+
+        public void Send(string subject, string body, IEnumerable<string> addressTo, params string[] pathFileAttach)
+        {
             using (var message = new MailMessage { From = new MailAddress(EmailSend), Subject = subject, Body = body, IsBodyHtml = true })
             using (var client = new SmtpClient(AddressMailServer, Port) { EnableSsl = EnableSsl, Credentials = new NetworkCredential(EmailUsername, EmailPassword) })
             {
                 foreach (var address in addressTo) message.To.Add(address);
+                foreach (var path in pathFileAttach) message.Attachments.Add(new Attachment(path));
                 client.Send(message);
             }
         }

@@ -703,7 +703,7 @@ namespace vBHXH.Utils
                                     // is set, runs of spaces are collapsed and the text is
                                     // converted from TCVN3 to Unicode.
                                     dr[item.Value] = IsTCVN3
-                                        ? UnicodeConverter.TCVN3ToUnicode(UnicodeConverter.MultiSpaceToOneSpace(rs))
+                                        ? ConverterTCVN3.TCVN3ToUnicode(ConverterTCVN3.MultiSpaceToOneSpace(rs))
                                         : rs; break;
                                         #endregion
                             }
