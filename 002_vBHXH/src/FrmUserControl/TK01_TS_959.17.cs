@@ -10,11 +10,11 @@ namespace vBHXH.FrmUserControl
         public delegate void CustomHandler(object sender, DataChangeEventArgs dataChange);
 
         /// <summary>
-        /// Sent with the TK1-TS row changed: the field mapping the receiving form uses to carry the row's values over.
+        /// Change details raised with a TK01 row; carries the TK01-to-D02 column mapping.
         /// </summary>
         public class DataChangeEventArgs : System.EventArgs
         {
-            public System.Collections.Generic.Dictionary<string, string> dicMap_TK01_D02 = vBHXH.Utils.Mapping_TK01_D02_959.mapping;
+            public System.Collections.Generic.Dictionary<string, string> dicMap_TK01_D02 = vBHXH.Utils.Mapping_D02_TK01_959.mapping;
         }
     }
 }

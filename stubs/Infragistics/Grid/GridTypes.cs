@@ -4,6 +4,12 @@ using System;
 using System.ComponentModel;
 using Infragistics.Win;
 
+namespace Infragistics.Win.UltraWinGrid.Mail
+{
+    // The program only imports this namespace; a type keeps it in the assembly.
+    internal static class NamespaceMarker { }
+}
+
 namespace Infragistics.Win.UltraWinGrid
 {
     public enum Activation { AllowEdit, ActivateOnly, NoEdit, Disabled }
@@ -20,7 +26,7 @@ namespace Infragistics.Win.UltraWinGrid
     public enum ColumnStyle
     {
         Default, Button, CheckBox, Date, DateTime, Double, DropDown, DropDownList, DropDownValidate, EditButton,
-        IntegerNonNegativeWithSpin, MaskedInput
+        IntegerNonNegativeWithSpin, MaskedInput, URL
     }
     public enum ErrorType { Generic, Data, MultiCellOperation, Validation }
     public enum FilterClearButtonLocation { Default, Row, RowAndCell }
