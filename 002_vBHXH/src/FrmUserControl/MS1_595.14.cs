@@ -68,7 +68,7 @@ namespace vBHXH.FrmUserControl
             {
                 // Refresh the cached department list, since the transfer may have created
                 // departments.
-                CaseClass.LstNsPhongban = _nsPhongBanSrv.Get_All(DangNhap.ThongTinCongTy.ID) ?? new List<ns_phongban>();
+                CaseClass.LstPhongBan = _nsPhongBanSrv.Get_All(DangNhap.ThongTinCongTy.ID) ?? new List<ns_phongban>();
                 LoadDetail();
             }
         }

@@ -244,7 +244,7 @@ namespace vBHXH
             AddValueListNhanSu();
 
             // phòng ban
-            vBHXH.Base.CaseClass.LstNsPhongban = _PhongBanSrv.Get_All(Frm.DangNhap.ThongTinCongTy.ID) ?? new List<ns_phongban>();
+            vBHXH.Base.CaseClass.LstPhongBan = _PhongBanSrv.Get_All(Frm.DangNhap.ThongTinCongTy.ID) ?? new List<ns_phongban>();
         }
         /// <summary>
         /// lấy dữ liệu hồ sơ nhân sự
