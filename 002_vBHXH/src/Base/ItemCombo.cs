@@ -36,6 +36,7 @@ namespace vBHXH.Base
     {
         public String Ma_QuanHe { get; set; }
         public String Ten_QuanHe { get; set; }
+        public int idmoiquanhe { get; set; }
     }
     public class LoaiDoiTuong
     {
