@@ -41,3 +41,11 @@ public static class Конвертер
 {
     public static string Decode(int id) { return "[d" + id + "]"; }
 }
+
+public static class EncodedStrings
+{
+    public static class Table
+    {
+        public static string Decode(int id) { return "[e" + id + "]"; }
+    }
+}

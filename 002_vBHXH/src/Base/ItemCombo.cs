@@ -17,6 +17,7 @@ namespace vBHXH.Base
     {
         public int ID { get; set; }
         public string TenGiayTo { get; set; }
+        public int MaID { get { return ID; } }
     }
     public class Cbb_BenhVien
     {
@@ -37,6 +38,7 @@ namespace vBHXH.Base
         public String Ma_QuanHe { get; set; }
         public String Ten_QuanHe { get; set; }
         public int idmoiquanhe { get; set; }
+        public String Ma { get { return Ma_QuanHe; } }
     }
     public class LoaiDoiTuong
     {

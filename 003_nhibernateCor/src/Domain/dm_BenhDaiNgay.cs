@@ -36,6 +36,8 @@ namespace nhibernateCor.Domain {
             set { _MaBenh_ICD10 = value; }
         }
 
+        public virtual string ma { get { return MaBenh_ICD10; } set { MaBenh_ICD10 = value; } }
+
         public virtual string MaBenh_TT33
         {
             get { return _MaBenh_TT33; }

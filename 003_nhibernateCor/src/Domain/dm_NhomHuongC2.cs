@@ -18,5 +18,6 @@ namespace nhibernateCor.Domain
         public virtual string TenNhomHuongC2 { get; set; }
 		[XmlIgnore]
 		public virtual string MaPhucap { get { return MaNhomHuongC2; } set { MaNhomHuongC2 = value; } }
+		public virtual string manhomc2 { get { return MaNhomHuongC2; } set { MaNhomHuongC2 = value; } }
     }
 }

@@ -15,6 +15,7 @@ namespace nhibernateCor.Domain
 		public virtual string MA_BV { get; set; }
 		[XmlIgnore]
 		public virtual string ma_bv { get { return MA_BV; } set { MA_BV = value; } }
+		public virtual string mabenhvien { get { return MA_BV; } set { MA_BV = value; } }
 		public virtual string ma_cskcb { get; set; }
 		public virtual string ma_huyen { get; set; }
 		public virtual string ma_tinh { get; set; }

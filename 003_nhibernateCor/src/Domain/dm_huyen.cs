@@ -24,6 +24,7 @@ namespace nhibernateCor.Domain
 		public virtual string Mahuyen { get { return MaHuyen; } set { MaHuyen = value; } }
 		[XmlIgnore]
 		public virtual string MAHUYEN { get { return MaHuyen; } set { MaHuyen = value; } }
+		public virtual string mahuyen { get { return MaHuyen; } set { MaHuyen = value; } }
 		public virtual string MaTinh { get; set; }
 		[XmlIgnore]
 		public virtual string Matinh { get { return MaTinh; } set { MaTinh = value; } }

@@ -14,6 +14,7 @@ namespace nhibernateCor.Domain
 		public virtual string ma_pa { get; set; }
 		public virtual string ma_phuong_an { get; set; }
 		public virtual string ma_phuongan { get; set; }
+		public virtual string maphuongan { get { return ma_phuongan; } set { ma_phuongan = value; } }
 		public virtual string ten_phuong_an { get; set; }
 	}
 }

@@ -10,6 +10,7 @@ namespace nhibernateCor.Domain
 	{
 		public virtual int ID { get; set; }
 		public virtual string ma_pa { get; set; }
+		public virtual string maphuongan { get { return ma_pa; } set { ma_pa = value; } }
 		public virtual string ma_phuongan_khoila { get; set; }
 		public virtual string ten_phuong_an { get; set; }
 	}

@@ -11,6 +11,7 @@ namespace nhibernateCor.Domain
 		public virtual int ID { get; set; }
 		public virtual string id_key { get; set; }
 		public virtual string ma_quoc_gia { get; set; }
+		public virtual string maquocgia { get { return ma_quoc_gia; } set { ma_quoc_gia = value; } }
 		public virtual string ten_quoc_gia { get; set; }
 	}
 }

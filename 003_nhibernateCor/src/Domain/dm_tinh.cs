@@ -23,6 +23,7 @@ namespace nhibernateCor.Domain
 		public virtual string Matinh { get { return MaTinh; } set { MaTinh = value; } }
 		[XmlIgnore]
 		public virtual string MATINH { get { return MaTinh; } set { MaTinh = value; } }
+		public virtual string matinh { get { return MaTinh; } set { MaTinh = value; } }
 		public virtual string mo_ta { get; set; }
 		public virtual string ten_tinh { get; set; }
 		public virtual string tentinhKs { get; set; }

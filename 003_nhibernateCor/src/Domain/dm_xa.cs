@@ -32,6 +32,7 @@ namespace nhibernateCor.Domain
 		public virtual string Maxa { get { return MaXa; } set { MaXa = value; } }
 		[XmlIgnore]
 		public virtual string MAXA { get { return MaXa; } set { MaXa = value; } }
+		public virtual string maxa { get { return MaXa; } set { MaXa = value; } }
 		public virtual string mo_ta { get; set; }
 		public virtual string ten_xa { get; set; }
 	}

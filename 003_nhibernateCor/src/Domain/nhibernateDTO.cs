@@ -667,6 +667,8 @@ namespace nhibernateCor.Domain
         {
             get; set;
         }
+        public virtual string madantoc { get { return Ma; } set { Ma = value; } }
+        public virtual string MaXa { get; set; }
         #endregion
 
     }
