@@ -266,7 +266,7 @@ namespace vBHXH.Base
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string ReverseDatetime(string req)
+        public static string ReverseDatetime(this string req)
         {
             string re = "";
             try

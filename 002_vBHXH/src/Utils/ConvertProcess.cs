@@ -971,5 +971,11 @@ namespace vBHXH.Utils
             sb.Replace(" ", "_");
             return sb.ToString();
         }
+
+        // An amount with thousands grouping and no decimals, as the M01B-HSB report prints it.
+        public static string GetMoneyFormat(decimal value)
+        {
+            return value.ToString("#,##0");
+        }
     }
 }

@@ -208,9 +208,9 @@ namespace vBHXH.Utils
                         // Family members are matched to the participant by STT, so the STT values
                         // in both lists must line up. With no match, DSThanhVien is set to null
                         // rather than left as an empty list.
-                        if (listthanhvien_595.Where(r => r.STT == itemD02595dt.STT).ToList().Count > 0)
+                        if (listthanhvien_595.Where(r => r.stt == itemD02595dt.STT).ToList().Count > 0)
                         {
-                            foreach (var item in listthanhvien_595.Where(r => r.STT == itemD02595dt.STT).ToList())
+                            foreach (var item in listthanhvien_595.Where(r => r.stt == itemD02595dt.STT).ToList())
                             {
                                 thanhVien = new ThanhVien();
                                 // Member numbering restarts at 1 for each household.

@@ -46,6 +46,7 @@ namespace nhibernateCor.Domain
 		public virtual string IdThanhVien { get; set; }
 		public virtual string IdThanhVien_595 { get; set; }
 		public virtual string LaTreEm { get; set; }
+		public virtual string TTS { get; set; }
 		public virtual int Loai { get; set; }
 		public virtual string Ma_HoGiaDinh { get; set; }
 		public virtual string MaBHXH { get; set; }
