@@ -483,6 +483,17 @@ namespace vBHXH.Utils
             column.Nullable = Infragistics.Win.UltraWinGrid.Nullable.EmptyString;
         }
 
+        // Sex picked from sdenum.GioiTinh: the value kept is its number, the text its description.
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void GetValueListGioiTinh(this UltraGridColumn column, bool isEdit = true) {
+            ValueList combo = new ValueList();
+            foreach (var item in EnumHelper.GetDescriptionForBind<GioiTinh>()) combo.ValueListItems.Add(item.ValueInt, item.ValueString);
+            column.ValueList = combo;
+            column.Style = isEdit ? ColumnStyle.DropDown : ColumnStyle.DropDownList;
+            column.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
+            column.AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void GetValueListNguoiThamGia(this UltraGridColumn column, bool isEdit = true) {
             ValueList combo = new ValueList();

@@ -103,6 +103,34 @@ namespace vBHXH.Utils
             return NameProperty<string>(property);
         }
 
+        // Adds the property's column (text) captioned "index. name".
+        public void NameCaption(DataTable table, Expression<Func<T, object>> property, int index)
+        {
+            NameCaptionAndMap<string>(table, property, null, index, null);
+        }
+
+        public void NameCaptionAndMap(DataTable table, Expression<Func<T, object>> property, Expression<Func<nhibernateCor.Domain.ns_hosonhansu, object>> staffProperty, int index, Action<string, string> mapTable)
+        {
+            NameCaptionAndMap<string>(table, property, staffProperty, index, mapTable);
+        }
+
+        // As NameCaption, with a column of type TCol, mapped through mapTable to the staff-record field.
+        public void NameCaptionAndMap<TCol>(DataTable table, Expression<Func<T, object>> property, Expression<Func<nhibernateCor.Domain.ns_hosonhansu, object>> staffProperty, int index, Action<string, string> mapTable)
+        {
+            var name = MemberName(property.Body);
+            var column = table.Columns.Add(name, System.Nullable.GetUnderlyingType(typeof(TCol)) ?? typeof(TCol));
+            column.Caption = string.Format("{0}. {1}", index, name);
+            if (staffProperty != null) mapTable(name, MemberName(staffProperty.Body));
+        }
+
+        private static string MemberName(Expression body)
+        {
+            var member = (body is UnaryExpression ? ((UnaryExpression)body).Operand : body) as MemberExpression;
+            if (member == null)
+                throw new ArgumentException("'expression' should be a member expression");
+            return member.Member.Name;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string NameProperty<TR>(Expression<Func<T, TR>> property)
         {
