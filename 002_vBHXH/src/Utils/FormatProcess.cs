@@ -1705,6 +1705,32 @@ namespace vBHXH.Utils
 
         #region COMMON
 
+        public const string FormatShortDate = "dd/MM/yyyy";
+
+        // District, commune and hospital lists of a cell: the CaseClass value lists of those catalogues.
+        public static ValueList comboHuyen(List<dm_huyen> lst) { return CaseClass.Vlstdm_huyenAllbyTinh(lst); }
+        public static ValueList comboXa(List<dm_xa> lst) { return CaseClass.Vlstdm_xaAllbyHuyen(lst); }
+        public static ValueList ComboBenhVien(List<dm_benhvien> lst) { return CaseClass.Vlstdm_benhvienAlls2(lst); }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static bool ConfirmMsg(string message) {
+            return MessageBox.Show(message, MainResource.msgInformation_Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void OpenExcel(string path) {
+            path.ShowFile();
+        }
+
+        // A file still held open by another program stays.
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void DeleteFile(string path) {
+            try {
+                if (File.Exists(path)) File.Delete(path);
+            } catch (IOException) {
+            }
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool CheckOfficeVersion() {
             // Always reports true. No version is checked.
