@@ -151,7 +151,7 @@ namespace vBHXH.Base
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static ValueList CreateValueList<T>(List<T> lstObject, string nameValue, string nameText)
+        public static ValueList CreateValueList<T>(this List<T> lstObject, string nameValue, string nameText)
         {
             ValueList valuelist = new ValueList();
             if (lstObject != null)
