@@ -129,9 +129,9 @@ namespace vBHXH
                                                         // CT50 is filled with a new Guid when it is null,
                                                         // DBNull or empty, so every imported row ends up
                                                         // with a value.
-                                                        if (((row3[_mapName.NameProperty<hs_D02TS_dt>(x => x.CT50)] == null) || (row3[_mapName.NameProperty<hs_D02TS_dt>(x => x.CT50)] is DBNull)) || string.IsNullOrEmpty(row3[_mapName.NameProperty<hs_D02TS_dt>(x => x.CT50)].ToString()))
+                                                        if (((row3[_mapName.NameProperty(x => x.CT50)] == null) || (row3[_mapName.NameProperty(x => x.CT50)] is DBNull)) || string.IsNullOrEmpty(row3[_mapName.NameProperty(x => x.CT50)].ToString()))
                                                         {
-                                                            row3[_mapName.NameProperty<hs_D02TS_dt>(x => x.CT50)] = Guid.NewGuid();
+                                                            row3[_mapName.NameProperty(x => x.CT50)] = Guid.NewGuid();
                                                         }
                                                         // Rows whose ID is empty are dropped, so the sheet's
                                                         // ID column decides which rows are kept.
@@ -143,9 +143,9 @@ namespace vBHXH
                                                         // DataRow object is already in the table, so the
                                                         // inserted row gets it too. Only null or DBNull gets
                                                         // the default.
-                                                        if ((row3[_mapName.NameProperty<hs_D02TS_dt>(x => x.TyleDong)] == null) || (row3[_mapName.NameProperty<hs_D02TS_dt>(x => x.TyleDong)] is DBNull))
+                                                        if ((row3[_mapName.NameProperty(x => x.TyleDong)] == null) || (row3[_mapName.NameProperty(x => x.TyleDong)] is DBNull))
                                                         {
-                                                            row3[_mapName.NameProperty<hs_D02TS_dt>(x => x.TyleDong)] = 32.5;
+                                                            row3[_mapName.NameProperty(x => x.TyleDong)] = 32.5;
                                                         }
                                                         columnIndex++;
                                                     }
@@ -200,23 +200,23 @@ namespace vBHXH
                         ugDanhSach.DataSource = _tableNhanSu;
                         foreach (UltraGridRow row8 in ugDanhSach.Rows)
                         {
-                            CaseClass.ThanhPhoConvertMaToID(row8.Cells[_mapName.NameProperty<hs_D02TS_dt>(x => x.NOIKHAITINH)]);
-                            CaseClass.ThanhPhoConvertMaToID(row8.Cells[_mapName.NameProperty<hs_D02TS_dt>(x => x.DIACHITINH)]);
-                            CaseClass.ThanhPhoConvertMaToID(row8.Cells[_mapName.NameProperty<hs_D02TS_dt>(x => x.HOKHAUTINH)]);
-                            CaseClass.ThanhPhoConvertMaToID(row8.Cells[_mapName.NameProperty<hs_D02TS_dt>(x => x.NOICAP)]);
-                            CaseClass.ThanhPhoConvertMaToID(row8.Cells[_mapName.NameProperty<hs_D02TS_dt>(x => x.MA_TINH)]);
-                            CaseClass.QuanHuyen_ConvertMaToID(row8.Cells[_mapName.NameProperty<hs_D02TS_dt>(x => x.NOIKHAIQUANHUYEN)]);
-                            CaseClass.PhuongXa_ConvertMaToID(row8.Cells[_mapName.NameProperty<hs_D02TS_dt>(x => x.NOIKHAIPHUONGXA)]);
-                            CaseClass.QuanHuyen_ConvertMaToID(row8.Cells[_mapName.NameProperty<hs_D02TS_dt>(x => x.DIACHIQUANHUYEN)]);
-                            CaseClass.PhuongXa_ConvertMaToID(row8.Cells[_mapName.NameProperty<hs_D02TS_dt>(x => x.DIACHIPHUONGXA)]);
-                            CaseClass.QuanHuyen_ConvertMaToID(row8.Cells[_mapName.NameProperty<hs_D02TS_dt>(x => x.HOKHAUQUANHUYEN)]);
-                            CaseClass.PhuongXa_ConvertMaToID(row8.Cells[_mapName.NameProperty<hs_D02TS_dt>(x => x.HOKHAUPHUONGXA)]);
-                            UltraGridCell cell = row8.Cells[_mapName.NameProperty<hs_D02TS_dt>(x => x.MA_BV)];
+                            CaseClass.ThanhPhoConvertMaToID(row8.Cells[_mapName.NameProperty(x => x.NOIKHAITINH)]);
+                            CaseClass.ThanhPhoConvertMaToID(row8.Cells[_mapName.NameProperty(x => x.DIACHITINH)]);
+                            CaseClass.ThanhPhoConvertMaToID(row8.Cells[_mapName.NameProperty(x => x.HOKHAUTINH)]);
+                            CaseClass.ThanhPhoConvertMaToID(row8.Cells[_mapName.NameProperty(x => x.NOICAP)]);
+                            CaseClass.ThanhPhoConvertMaToID(row8.Cells[_mapName.NameProperty(x => x.MA_TINH)]);
+                            CaseClass.QuanHuyen_ConvertMaToID(row8.Cells[_mapName.NameProperty(x => x.NOIKHAIQUANHUYEN)]);
+                            CaseClass.PhuongXa_ConvertMaToID(row8.Cells[_mapName.NameProperty(x => x.NOIKHAIPHUONGXA)]);
+                            CaseClass.QuanHuyen_ConvertMaToID(row8.Cells[_mapName.NameProperty(x => x.DIACHIQUANHUYEN)]);
+                            CaseClass.PhuongXa_ConvertMaToID(row8.Cells[_mapName.NameProperty(x => x.DIACHIPHUONGXA)]);
+                            CaseClass.QuanHuyen_ConvertMaToID(row8.Cells[_mapName.NameProperty(x => x.HOKHAUQUANHUYEN)]);
+                            CaseClass.PhuongXa_ConvertMaToID(row8.Cells[_mapName.NameProperty(x => x.HOKHAUPHUONGXA)]);
+                            UltraGridCell cell = row8.Cells[_mapName.NameProperty(x => x.MA_BV)];
                             // This reads MA_TINH after the province conversion above has already
                             // run on that cell. Moving this call above it changes the value passed
                             // for the hospital lookup.
-                            CaseClass.dm_BenhVien_ConvertMaToID(cell, row8.Cells[_mapName.NameProperty<hs_D02TS_dt>(x => x.MA_TINH)].Value.ToString());
-                            CaseClass.Dantoc_ConvertMaToID(row8.Cells[_mapName.NameProperty<hs_D02TS_dt>(x => x.DANTOC)]);
+                            CaseClass.dm_BenhVien_ConvertMaToID(cell, row8.Cells[_mapName.NameProperty(x => x.MA_TINH)].Value.ToString());
+                            CaseClass.Dantoc_ConvertMaToID(row8.Cells[_mapName.NameProperty(x => x.DANTOC)]);
                             base.LoadValueListToRow(row8);
                         }
                         Stt();

@@ -297,12 +297,12 @@ namespace vBHXH
                                 //ktra 1
                                 row["CCheck"] = false;
                                 //ktra 2
-                                if (row[_mapName.NameProperty<hs_D02TS_959_dt>(x => x.CT50)] is System.DBNull || row[_mapName.NameProperty<hs_D02TS_959_dt>(x => x.CT50)] == null ||
-                                    string.IsNullOrEmpty(row[_mapName.NameProperty<hs_D02TS_959_dt>(x => x.CT50)].ToString()))
+                                if (row[_mapName.NameProperty(x => x.CT50)] is System.DBNull || row[_mapName.NameProperty(x => x.CT50)] == null ||
+                                    string.IsNullOrEmpty(row[_mapName.NameProperty(x => x.CT50)].ToString()))
                                 {
                                     // An empty CT50 (DBNull, null or empty text) gets a new Guid,
                                     // so every loaded row carries an identifier.
-                                    row[_mapName.NameProperty<hs_D02TS_959_dt>(x => x.CT50)] = Guid.NewGuid();
+                                    row[_mapName.NameProperty(x => x.CT50)] = Guid.NewGuid();
                                 }
 
                                 // lấy đợt  hồ sơ của nhân sự

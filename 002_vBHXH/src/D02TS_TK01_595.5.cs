@@ -39,15 +39,15 @@ namespace vBHXH
                     CellsCollection cells = dr.Cells;
                     // The value is read before the row can be renumbered, so a heading row passes
                     // on its own code.
-                    string y = cells[_mapName.NameProperty<hs_D02TS_595_dt>(x => x.CT01)].Value.ToString();
-                    _e = (D02TS595Enum)dr.Cells[_mapName.NameProperty<hs_D02TS_595_dt>(x => x.Kieu)].Value;
+                    string y = cells[_mapName.NameProperty(x => x.CT01)].Value.ToString();
+                    _e = (D02TS595Enum)dr.Cells[_mapName.NameProperty(x => x.Kieu)].Value;
                     // Any row that fails this check is treated as a heading or total row.
                     if (CheckEnumD02TS595.IsColumnEdit(dr))
                     {
                         count++;
                         // Example: after a heading whose CT01 is "2", the detail rows become
                         // "4.2.1", "4.2.2". If the heading code is empty they become "4.1", "4.2".
-                        dr.Cells[_mapName.NameProperty<hs_D02TS_595_dt>(x => x.CT01)].Value =
+                        dr.Cells[_mapName.NameProperty(x => x.CT01)].Value =
                                 string.IsNullOrEmpty(matbao)
                                     ? string.Format("4.{0}", count.ToString())
                                     : string.Format("4.{0}.{1}", matbao, count.ToString());
@@ -60,17 +60,17 @@ namespace vBHXH
                             case D02TS595Enum.TangLaoDongBHTN:
                                 // Totals are never reset, so an increase total row gets the sum of
                                 // every increase row above it, even rows under earlier headings.
-                                tienlaoDongCu = tienlaoDongCu + (dr.Cells[_mapName.NameProperty<hs_D02TS_595_dt>(x => x.TienLuong)].Value != null && !string.IsNullOrEmpty(dr.Cells[_mapName.NameProperty<hs_D02TS_595_dt>(x => x.TienLuong)].Value.ToString()) ? decimal.Parse(dr.Cells[_mapName.NameProperty<hs_D02TS_595_dt>(x => x.TienLuong)].Value.ToString()) : decimal.Zero);
-                                phucapcvCu = phucapcvCu + (dr.Cells[_mapName.NameProperty<hs_D02TS_595_dt>(x => x.PhuCapCV)].Value != null && !string.IsNullOrEmpty(dr.Cells[_mapName.NameProperty<hs_D02TS_595_dt>(x => x.PhuCapCV)].Value.ToString()) ? decimal.Parse(dr.Cells[_mapName.NameProperty<hs_D02TS_595_dt>(x => x.PhuCapCV)].Value.ToString()) : decimal.Zero);
-                                phucaplCu = phucaplCu + (dr.Cells[_mapName.NameProperty<hs_D02TS_595_dt>(x => x.PhuCapLuong)].Value != null && !string.IsNullOrEmpty(dr.Cells[_mapName.NameProperty<hs_D02TS_595_dt>(x => x.PhuCapLuong)].Value.ToString()) ? decimal.Parse(dr.Cells[_mapName.NameProperty<hs_D02TS_595_dt>(x => x.PhuCapLuong)].Value.ToString()) : decimal.Zero);
-                                pccu = pccu + (dr.Cells[_mapName.NameProperty<hs_D02TS_595_dt>(x => x.PhuCapBoSung)].Value != null && !string.IsNullOrEmpty(dr.Cells[_mapName.NameProperty<hs_D02TS_595_dt>(x => x.PhuCapBoSung)].Value.ToString()) ? decimal.Parse(dr.Cells[_mapName.NameProperty<hs_D02TS_595_dt>(x => x.PhuCapBoSung)].Value.ToString()) : decimal.Zero);
+                                tienlaoDongCu = tienlaoDongCu + (dr.Cells[_mapName.NameProperty(x => x.TienLuong)].Value != null && !string.IsNullOrEmpty(dr.Cells[_mapName.NameProperty(x => x.TienLuong)].Value.ToString()) ? decimal.Parse(dr.Cells[_mapName.NameProperty(x => x.TienLuong)].Value.ToString()) : decimal.Zero);
+                                phucapcvCu = phucapcvCu + (dr.Cells[_mapName.NameProperty(x => x.PhuCapCV)].Value != null && !string.IsNullOrEmpty(dr.Cells[_mapName.NameProperty(x => x.PhuCapCV)].Value.ToString()) ? decimal.Parse(dr.Cells[_mapName.NameProperty(x => x.PhuCapCV)].Value.ToString()) : decimal.Zero);
+                                phucaplCu = phucaplCu + (dr.Cells[_mapName.NameProperty(x => x.PhuCapLuong)].Value != null && !string.IsNullOrEmpty(dr.Cells[_mapName.NameProperty(x => x.PhuCapLuong)].Value.ToString()) ? decimal.Parse(dr.Cells[_mapName.NameProperty(x => x.PhuCapLuong)].Value.ToString()) : decimal.Zero);
+                                pccu = pccu + (dr.Cells[_mapName.NameProperty(x => x.PhuCapBoSung)].Value != null && !string.IsNullOrEmpty(dr.Cells[_mapName.NameProperty(x => x.PhuCapBoSung)].Value.ToString()) ? decimal.Parse(dr.Cells[_mapName.NameProperty(x => x.PhuCapBoSung)].Value.ToString()) : decimal.Zero);
                                 break;
                             case D02TS595Enum.GiamLaoDong:
                             case D02TS595Enum.GiamLaoDongMucDong:
-                                tienlaoDongMoi = tienlaoDongMoi + (dr.Cells[_mapName.NameProperty<hs_D02TS_595_dt>(x => x.TienLuong)].Value != null && !string.IsNullOrEmpty(dr.Cells[_mapName.NameProperty<hs_D02TS_595_dt>(x => x.TienLuong)].Value.ToString()) ? decimal.Parse(dr.Cells[_mapName.NameProperty<hs_D02TS_595_dt>(x => x.TienLuong)].Value.ToString()) : decimal.Zero);
-                                phucapcvMoi = phucapcvMoi + (dr.Cells[_mapName.NameProperty<hs_D02TS_595_dt>(x => x.PhuCapCV)].Value != null && !string.IsNullOrEmpty(dr.Cells[_mapName.NameProperty<hs_D02TS_595_dt>(x => x.PhuCapCV)].Value.ToString()) ? decimal.Parse(dr.Cells[_mapName.NameProperty<hs_D02TS_595_dt>(x => x.PhuCapCV)].Value.ToString()) : decimal.Zero);
-                                phucaplMoi = phucaplMoi + (dr.Cells[_mapName.NameProperty<hs_D02TS_595_dt>(x => x.PhuCapLuong)].Value != null && !string.IsNullOrEmpty(dr.Cells[_mapName.NameProperty<hs_D02TS_595_dt>(x => x.PhuCapLuong)].Value.ToString()) ? decimal.Parse(dr.Cells[_mapName.NameProperty<hs_D02TS_595_dt>(x => x.PhuCapLuong)].Value.ToString()) : decimal.Zero);
-                                pcMoi = pcMoi + (dr.Cells[_mapName.NameProperty<hs_D02TS_595_dt>(x => x.PhuCapBoSung)].Value != null && !string.IsNullOrEmpty(dr.Cells[_mapName.NameProperty<hs_D02TS_595_dt>(x => x.PhuCapBoSung)].Value.ToString()) ? decimal.Parse(dr.Cells[_mapName.NameProperty<hs_D02TS_595_dt>(x => x.PhuCapBoSung)].Value.ToString()) : decimal.Zero);
+                                tienlaoDongMoi = tienlaoDongMoi + (dr.Cells[_mapName.NameProperty(x => x.TienLuong)].Value != null && !string.IsNullOrEmpty(dr.Cells[_mapName.NameProperty(x => x.TienLuong)].Value.ToString()) ? decimal.Parse(dr.Cells[_mapName.NameProperty(x => x.TienLuong)].Value.ToString()) : decimal.Zero);
+                                phucapcvMoi = phucapcvMoi + (dr.Cells[_mapName.NameProperty(x => x.PhuCapCV)].Value != null && !string.IsNullOrEmpty(dr.Cells[_mapName.NameProperty(x => x.PhuCapCV)].Value.ToString()) ? decimal.Parse(dr.Cells[_mapName.NameProperty(x => x.PhuCapCV)].Value.ToString()) : decimal.Zero);
+                                phucaplMoi = phucaplMoi + (dr.Cells[_mapName.NameProperty(x => x.PhuCapLuong)].Value != null && !string.IsNullOrEmpty(dr.Cells[_mapName.NameProperty(x => x.PhuCapLuong)].Value.ToString()) ? decimal.Parse(dr.Cells[_mapName.NameProperty(x => x.PhuCapLuong)].Value.ToString()) : decimal.Zero);
+                                pcMoi = pcMoi + (dr.Cells[_mapName.NameProperty(x => x.PhuCapBoSung)].Value != null && !string.IsNullOrEmpty(dr.Cells[_mapName.NameProperty(x => x.PhuCapBoSung)].Value.ToString()) ? decimal.Parse(dr.Cells[_mapName.NameProperty(x => x.PhuCapBoSung)].Value.ToString()) : decimal.Zero);
                                 break;
                         }
                     }
@@ -98,17 +98,17 @@ namespace vBHXH
                         {
                             // A zero total is written as DBNull, so the cell shows blank rather
                             // than 0.
-                            dr.Cells[_mapName.NameProperty<hs_D02TS_595_dt>(x => x.TienLuong)].Value = tienlaoDongCu == decimal.Zero ? DBNull.Value : (object)tienlaoDongCu;
-                            dr.Cells[_mapName.NameProperty<hs_D02TS_595_dt>(x => x.PhuCapCV)].Value = phucapcvCu == decimal.Zero ? DBNull.Value : (object)phucapcvCu;
-                            dr.Cells[_mapName.NameProperty<hs_D02TS_595_dt>(x => x.PhuCapLuong)].Value = phucaplCu == decimal.Zero ? DBNull.Value : (object)phucaplCu;
-                            dr.Cells[_mapName.NameProperty<hs_D02TS_595_dt>(x => x.PhuCapBoSung)].Value = pccu == decimal.Zero ? DBNull.Value : (object)pccu;
+                            dr.Cells[_mapName.NameProperty(x => x.TienLuong)].Value = tienlaoDongCu == decimal.Zero ? DBNull.Value : (object)tienlaoDongCu;
+                            dr.Cells[_mapName.NameProperty(x => x.PhuCapCV)].Value = phucapcvCu == decimal.Zero ? DBNull.Value : (object)phucapcvCu;
+                            dr.Cells[_mapName.NameProperty(x => x.PhuCapLuong)].Value = phucaplCu == decimal.Zero ? DBNull.Value : (object)phucaplCu;
+                            dr.Cells[_mapName.NameProperty(x => x.PhuCapBoSung)].Value = pccu == decimal.Zero ? DBNull.Value : (object)pccu;
                         }
                         else if (_e == D02TS595Enum.CongGiam)
                         {
-                            dr.Cells[_mapName.NameProperty<hs_D02TS_595_dt>(x => x.TienLuong)].Value = tienlaoDongMoi == decimal.Zero ? DBNull.Value : (object)tienlaoDongMoi;
-                            dr.Cells[_mapName.NameProperty<hs_D02TS_595_dt>(x => x.PhuCapCV)].Value = phucapcvMoi == decimal.Zero ? DBNull.Value : (object)phucapcvMoi;
-                            dr.Cells[_mapName.NameProperty<hs_D02TS_595_dt>(x => x.PhuCapLuong)].Value = phucaplMoi == decimal.Zero ? DBNull.Value : (object)phucaplMoi;
-                            dr.Cells[_mapName.NameProperty<hs_D02TS_595_dt>(x => x.PhuCapBoSung)].Value = pcMoi == decimal.Zero ? DBNull.Value : (object)pcMoi;
+                            dr.Cells[_mapName.NameProperty(x => x.TienLuong)].Value = tienlaoDongMoi == decimal.Zero ? DBNull.Value : (object)tienlaoDongMoi;
+                            dr.Cells[_mapName.NameProperty(x => x.PhuCapCV)].Value = phucapcvMoi == decimal.Zero ? DBNull.Value : (object)phucapcvMoi;
+                            dr.Cells[_mapName.NameProperty(x => x.PhuCapLuong)].Value = phucaplMoi == decimal.Zero ? DBNull.Value : (object)phucaplMoi;
+                            dr.Cells[_mapName.NameProperty(x => x.PhuCapBoSung)].Value = pcMoi == decimal.Zero ? DBNull.Value : (object)pcMoi;
                             // This break leaves the foreach, not just the if, so rows after the
                             // decrease total row are neither numbered, summed nor styled. The
                             // selection is still cleared below.

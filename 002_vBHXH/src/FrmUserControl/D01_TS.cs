@@ -204,21 +204,21 @@ namespace vBHXH.FrmUserControl
             {
                 // Highlights from the previous run are cleared before the date checks mark cells
                 // again.
-                r.HighlightColumnInColumnClear(r.Table.Columns[mapName.NameProperty<hs_D01TS_dt>(_ => _.NgayCap)]);
-                r.HighlightColumnInColumnClear(r.Table.Columns[mapName.NameProperty<hs_D01TS_dt>(_ => _.NgaySinh)]);
-                if (!string.IsNullOrEmpty(r[mapName.NameProperty<hs_D01TS_dt>(_ => _.NgayCap)].ToString())&&
-                    !string.IsNullOrEmpty(r[mapName.NameProperty<hs_D01TS_dt>(_ => _.NgaySinh)].ToString()))
+                r.HighlightColumnInColumnClear(r.Table.Columns[mapName.NameProperty(_ => _.NgayCap)]);
+                r.HighlightColumnInColumnClear(r.Table.Columns[mapName.NameProperty(_ => _.NgaySinh)]);
+                if (!string.IsNullOrEmpty(r[mapName.NameProperty(_ => _.NgayCap)].ToString())&&
+                    !string.IsNullOrEmpty(r[mapName.NameProperty(_ => _.NgaySinh)].ToString()))
                 {
-                    r.HighlightColumnInColumnClear(r.Table.Columns[mapName.NameProperty<hs_D01TS_dt>(_ => _.NgaySinh)]);
-                    r.HighlightColumnInColumnClear(r.Table.Columns[mapName.NameProperty<hs_D01TS_dt>(_ => _.NgayCap)]);
-                    DateTime NgayCap = (DateTime)r[mapName.NameProperty<hs_D01TS_dt>(_ => _.NgayCap)];
-                    DateTime NgaySinh = (DateTime)r[mapName.NameProperty<hs_D01TS_dt>(_ => _.NgaySinh)];
+                    r.HighlightColumnInColumnClear(r.Table.Columns[mapName.NameProperty(_ => _.NgaySinh)]);
+                    r.HighlightColumnInColumnClear(r.Table.Columns[mapName.NameProperty(_ => _.NgayCap)]);
+                    DateTime NgayCap = (DateTime)r[mapName.NameProperty(_ => _.NgayCap)];
+                    DateTime NgaySinh = (DateTime)r[mapName.NameProperty(_ => _.NgaySinh)];
                     // A birth date on or after the issue date is flagged. The active row's issue
                     // date, cell 8, is emptied.
                     if (NgaySinh >= NgayCap)
                     {
-                        r.HighlightColumnInRowGet(r.Table.Columns[mapName.NameProperty<hs_D01TS_dt>(_ => _.NgayCap)],"Ngày Cập phải lớn hơn hoặc bằng ngày cấp");
-                        r.HighlightColumnInRowGet(r.Table.Columns[mapName.NameProperty<hs_D01TS_dt>(_ => _.NgaySinh)], "Ngày Cập phải lớn hơn hoặc bằng ngày cấp");
+                        r.HighlightColumnInRowGet(r.Table.Columns[mapName.NameProperty(_ => _.NgayCap)],"Ngày Cập phải lớn hơn hoặc bằng ngày cấp");
+                        r.HighlightColumnInRowGet(r.Table.Columns[mapName.NameProperty(_ => _.NgaySinh)], "Ngày Cập phải lớn hơn hoặc bằng ngày cấp");
                         uG_D01TS.ActiveCell.Row.Cells[8].Value = DBNull.Value;
                         ok = true;
                     }
@@ -227,21 +227,21 @@ namespace vBHXH.FrmUserControl
                     // before the birthday.
                     if ((NgayCap.Year - NgaySinh.Year) < 14)//Tuổi làm việc Bắt đầu từ 14 tuổi
                     {
-                        r.HighlightColumnInRowGet(r.Table.Columns[mapName.NameProperty<hs_D01TS_dt>(_ => _.NgayCap)], "Tuổi làm việc Bắt đầu từ 14 tuổi");
-                        r.HighlightColumnInRowGet(r.Table.Columns[mapName.NameProperty<hs_D01TS_dt>(_ => _.NgaySinh)], "Tuổi làm việc Bắt đầu từ 14 tuổi");
+                        r.HighlightColumnInRowGet(r.Table.Columns[mapName.NameProperty(_ => _.NgayCap)], "Tuổi làm việc Bắt đầu từ 14 tuổi");
+                        r.HighlightColumnInRowGet(r.Table.Columns[mapName.NameProperty(_ => _.NgaySinh)], "Tuổi làm việc Bắt đầu từ 14 tuổi");
                         uG_D01TS.ActiveCell.Row.Cells[8].Value = DBNull.Value;
                         ok = true;
                     }
                 }
-                if (!string.IsNullOrEmpty(r[mapName.NameProperty<hs_D01TS_dt>(_ => _.NgayCap)].ToString()))
+                if (!string.IsNullOrEmpty(r[mapName.NameProperty(_ => _.NgayCap)].ToString()))
                 {
-                    r.HighlightColumnInColumnClear(r.Table.Columns[mapName.NameProperty<hs_D01TS_dt>(_ => _.NgayCap)]);
-                    DateTime NgayNgayLam = (DateTime)r[mapName.NameProperty<hs_D01TS_dt>(_ => _.NgayCap)];
+                    r.HighlightColumnInColumnClear(r.Table.Columns[mapName.NameProperty(_ => _.NgayCap)]);
+                    DateTime NgayNgayLam = (DateTime)r[mapName.NameProperty(_ => _.NgayCap)];
                     DateTime toDay = DateTime.Today;
                     // An issue date of today or later is flagged and cleared.
                     if (NgayNgayLam >= toDay)
                     {
-                        r.HighlightColumnInRowGet(r.Table.Columns[mapName.NameProperty<hs_D01TS_dt>(_ => _.NgayCap)], "Ngày cấp lớn hơn hoặc bằng ngày làm");
+                        r.HighlightColumnInRowGet(r.Table.Columns[mapName.NameProperty(_ => _.NgayCap)], "Ngày cấp lớn hơn hoặc bằng ngày làm");
                         uG_D01TS.ActiveCell.Row.Cells[8].Value = DBNull.Value;
                         ok = true;
                     }
@@ -252,20 +252,20 @@ namespace vBHXH.FrmUserControl
                         // About 36,500 days or more counts as over 100.
                         if (time / 365 > 100)
                         {
-                            r.HighlightColumnInRowGet(r.Table.Columns[mapName.NameProperty<hs_D01TS_dt>(_ => _.NgayCap)], "Ngày Làm Bắt đầu từ 100 tuổi trở xuống");
+                            r.HighlightColumnInRowGet(r.Table.Columns[mapName.NameProperty(_ => _.NgayCap)], "Ngày Làm Bắt đầu từ 100 tuổi trở xuống");
                             uG_D01TS.ActiveCell.Row.Cells[8].Value = DBNull.Value;
                             ok = true;
                         }
                     }
                 }
-                if (!string.IsNullOrEmpty(r[mapName.NameProperty<hs_D01TS_dt>(_ => _.NgaySinh)].ToString()))
+                if (!string.IsNullOrEmpty(r[mapName.NameProperty(_ => _.NgaySinh)].ToString()))
                 {
-                    r.HighlightColumnInColumnClear(r.Table.Columns[mapName.NameProperty<hs_D01TS_dt>(_ => _.NgaySinh)]);
-                    DateTime NgayNamSinh = (DateTime)r[mapName.NameProperty<hs_D01TS_dt>(_ => _.NgaySinh)];
+                    r.HighlightColumnInColumnClear(r.Table.Columns[mapName.NameProperty(_ => _.NgaySinh)]);
+                    DateTime NgayNamSinh = (DateTime)r[mapName.NameProperty(_ => _.NgaySinh)];
                     DateTime toDay = DateTime.Today;
                     if (NgayNamSinh >= toDay)
                     {
-                        r.HighlightColumnInRowGet(r.Table.Columns[mapName.NameProperty<hs_D01TS_dt>(_ => _.NgaySinh)], "Ngày sinh lớn hơn hoặc bằng ngày làm");
+                        r.HighlightColumnInRowGet(r.Table.Columns[mapName.NameProperty(_ => _.NgaySinh)], "Ngày sinh lớn hơn hoặc bằng ngày làm");
                         uG_D01TS.ActiveCell.Row.Cells[4].Value = DBNull.Value;
                         ok = true;
                     }
@@ -278,7 +278,7 @@ namespace vBHXH.FrmUserControl
                         {
                             if (time / 365 < 16)
                             {
-                                r.HighlightColumnInRowGet(r.Table.Columns[mapName.NameProperty<hs_D01TS_dt>(_ => _.NgaySinh)], "Tham gia bảo hiểm bắt đầu từ 16 tuổi, dăng nhập Hà Nội tuổi tối thiểu vẫn là 15 tuổi");
+                                r.HighlightColumnInRowGet(r.Table.Columns[mapName.NameProperty(_ => _.NgaySinh)], "Tham gia bảo hiểm bắt đầu từ 16 tuổi, dăng nhập Hà Nội tuổi tối thiểu vẫn là 15 tuổi");
                                 uG_D01TS.ActiveCell.Row.Cells[4].Value = DBNull.Value;
                                 ok = true;
                             }
@@ -288,7 +288,7 @@ namespace vBHXH.FrmUserControl
                         if (time / 365 > 130)
                         {
                             r.HighlightColumnInRowGet(r.Table.Columns[4], "Bắt đầu từ 130 tuổi trở xuống");
-                            uG_D01TS.ActiveCell.Row.Cells[mapName.NameProperty<hs_D01TS_dt>(_ => _.NgaySinh)].Value = DBNull.Value;
+                            uG_D01TS.ActiveCell.Row.Cells[mapName.NameProperty(_ => _.NgaySinh)].Value = DBNull.Value;
                             ok = true;
                         }
                     }

@@ -21,26 +21,26 @@ namespace vBHXH.FrmUserControl
                 {
                     string dob = "";
                     // Rows with a blank name are neither saved nor added to the delete list.
-                    if (row.Cells[_mapName.NameProperty<hs_D02TS_595_BSTT_dt>(x => x.HoTen)].Value.ToString().Trim() == string.Empty)
+                    if (row.Cells[_mapName.NameProperty(x => x.HoTen)].Value.ToString().Trim() == string.Empty)
                     {
                         continue;
                     }
-                    if (!row.Cells[_mapName.NameProperty<hs_D02TS_595_BSTT_dt>(x => x.CCNS)].Value.IsNullOrEmpty())
+                    if (!row.Cells[_mapName.NameProperty(x => x.CCNS)].Value.IsNullOrEmpty())
                     {
                         // An empty birth date becomes default(DateTime), so dob stays "". A value
                         // DateTime.Parse cannot read throws, and the catch below then stops the
                         // whole save.
-                        DateTime? value = !row.Cells[_mapName.NameProperty<hs_D02TS_595_BSTT_dt>(x => x.NgaySinh)].Value.IsNotNullOrEmpty() ? default(DateTime) : DateTime.Parse(row.Cells[_mapName.NameProperty<hs_D02TS_595_BSTT_dt>(x => x.NgaySinh)].Value.ToString());
+                        DateTime? value = !row.Cells[_mapName.NameProperty(x => x.NgaySinh)].Value.IsNotNullOrEmpty() ? default(DateTime) : DateTime.Parse(row.Cells[_mapName.NameProperty(x => x.NgaySinh)].Value.ToString());
                         if (value != null && value != default(DateTime))
                         {
                             // The precision code decides how much of the date is kept. With SN,
                             // 15/08/1990 becomes "01/01/1990". With DB, it becomes "01/8/1990",
                             // because the month is not zero-padded. Otherwise the first 10
                             // characters of the current culture's ToString are kept.
-                            if (row.Cells[_mapName.NameProperty<hs_D02TS_595_BSTT_dt>(x => x.CCNS)].Value.ToString() == ((int)E_DanhMucDieuKien.SN).ToString())
+                            if (row.Cells[_mapName.NameProperty(x => x.CCNS)].Value.ToString() == ((int)E_DanhMucDieuKien.SN).ToString())
                                 dob = string.Format("01/01/{0}", value.Value.Year);
                             else
-                                if (row.Cells[_mapName.NameProperty<hs_D02TS_595_BSTT_dt>(x => x.CCNS)].Value.ToString() == ((int)E_DanhMucDieuKien.DB).ToString())
+                                if (row.Cells[_mapName.NameProperty(x => x.CCNS)].Value.ToString() == ((int)E_DanhMucDieuKien.DB).ToString())
                                     dob = string.Format("01/{0}/{1}", value.Value.Month, value.Value.Year);
                                 else
                                     dob = value.ToString().Substring(0, 10);
@@ -51,26 +51,26 @@ namespace vBHXH.FrmUserControl
                     Dt.IdRef = int.Parse(IdRef);
                     // A blank Id becomes 0.
                     Dt.Id = int.Parse(string.IsNullOrEmpty(row.Cells["Id"].Value.ToString()) ? "0" : row.Cells["Id"].Value.ToString());
-                    Dt.HoTen = row.Cells[_mapName.NameProperty<hs_D02TS_595_BSTT_dt>(x => x.HoTen)].Value.ToString().Trim();
-                    Dt.MaSoBHXH = row.Cells[_mapName.NameProperty<hs_D02TS_595_BSTT_dt>(x => x.MaSoBHXH)].Value.ToString().Trim();
-                    Dt.ChucVu = row.Cells[_mapName.NameProperty<hs_D02TS_595_BSTT_dt>(x => x.ChucVu)].Value.ToString().Trim();
+                    Dt.HoTen = row.Cells[_mapName.NameProperty(x => x.HoTen)].Value.ToString().Trim();
+                    Dt.MaSoBHXH = row.Cells[_mapName.NameProperty(x => x.MaSoBHXH)].Value.ToString().Trim();
+                    Dt.ChucVu = row.Cells[_mapName.NameProperty(x => x.ChucVu)].Value.ToString().Trim();
                     Dt.NgaySinh = dob;
-                    Dt.CCNS = row.Cells[_mapName.NameProperty<hs_D02TS_595_BSTT_dt>(x => x.CCNS)].Value.ToString().Trim();
-                    Dt.GioiTinh = row.Cells[_mapName.NameProperty<hs_D02TS_595_BSTT_dt>(x => x.GioiTinh)].Value.ToString().Trim();
-                    Dt.SDT = row.Cells[_mapName.NameProperty<hs_D02TS_595_BSTT_dt>(x => x.SDT)].Value.ToString().Trim();
-                    Dt.CMND = row.Cells[_mapName.NameProperty<hs_D02TS_595_BSTT_dt>(x => x.CMND)].Value.ToString().Trim();
-                    Dt.QuocGia = row.Cells[_mapName.NameProperty<hs_D02TS_595_BSTT_dt>(x => x.QuocGia)].Value.ToString().Trim();
-                    Dt.DanToc =  row.Cells[_mapName.NameProperty<hs_D02TS_595_BSTT_dt>(x => x.DanToc)].Value.ToString().Trim();
-                    Dt.MaTinh_KS = row.Cells[_mapName.NameProperty<hs_D02TS_595_BSTT_dt>(x => x.MaTinh_KS)].Value.ToString().Trim();
-                    Dt.MaHuyen_KS = row.Cells[_mapName.NameProperty<hs_D02TS_595_BSTT_dt>(x => x.MaHuyen_KS)].Value.ToString().Trim();
-                    Dt.MaXa_KS = row.Cells[_mapName.NameProperty<hs_D02TS_595_BSTT_dt>(x => x.MaXa_KS)].Value.ToString().Trim();
-                    Dt.MaTinh_HS = row.Cells[_mapName.NameProperty<hs_D02TS_595_BSTT_dt>(x => x.MaTinh_HS)].Value.ToString().Trim();
-                    Dt.MaHuyen_HS = row.Cells[_mapName.NameProperty<hs_D02TS_595_BSTT_dt>(x => x.MaHuyen_HS)].Value.ToString().Trim();
-                    Dt.MaXa_HS = row.Cells[_mapName.NameProperty<hs_D02TS_595_BSTT_dt>(x => x.MaXa_HS)].Value.ToString().Trim();
-                    Dt.DiaChi_HS = row.Cells[_mapName.NameProperty<hs_D02TS_595_BSTT_dt>(x => x.DiaChi_HS)].Value.ToString().Trim();
+                    Dt.CCNS = row.Cells[_mapName.NameProperty(x => x.CCNS)].Value.ToString().Trim();
+                    Dt.GioiTinh = row.Cells[_mapName.NameProperty(x => x.GioiTinh)].Value.ToString().Trim();
+                    Dt.SDT = row.Cells[_mapName.NameProperty(x => x.SDT)].Value.ToString().Trim();
+                    Dt.CMND = row.Cells[_mapName.NameProperty(x => x.CMND)].Value.ToString().Trim();
+                    Dt.QuocGia = row.Cells[_mapName.NameProperty(x => x.QuocGia)].Value.ToString().Trim();
+                    Dt.DanToc =  row.Cells[_mapName.NameProperty(x => x.DanToc)].Value.ToString().Trim();
+                    Dt.MaTinh_KS = row.Cells[_mapName.NameProperty(x => x.MaTinh_KS)].Value.ToString().Trim();
+                    Dt.MaHuyen_KS = row.Cells[_mapName.NameProperty(x => x.MaHuyen_KS)].Value.ToString().Trim();
+                    Dt.MaXa_KS = row.Cells[_mapName.NameProperty(x => x.MaXa_KS)].Value.ToString().Trim();
+                    Dt.MaTinh_HS = row.Cells[_mapName.NameProperty(x => x.MaTinh_HS)].Value.ToString().Trim();
+                    Dt.MaHuyen_HS = row.Cells[_mapName.NameProperty(x => x.MaHuyen_HS)].Value.ToString().Trim();
+                    Dt.MaXa_HS = row.Cells[_mapName.NameProperty(x => x.MaXa_HS)].Value.ToString().Trim();
+                    Dt.DiaChi_HS = row.Cells[_mapName.NameProperty(x => x.DiaChi_HS)].Value.ToString().Trim();
                     // A note that is empty before trimming takes the trimmed phone number instead.
                     // A note of only spaces is stored as "".
-                    Dt.GhiChu = row.Cells[_mapName.NameProperty<hs_D02TS_595_BSTT_dt>(x => x.GhiChu)].Value.ToString().IsNullOrEmpty() ? row.Cells[_mapName.NameProperty<hs_D02TS_595_BSTT_dt>(x => x.SDT)].Value.ToString().Trim() : row.Cells[_mapName.NameProperty<hs_D02TS_595_BSTT_dt>(x => x.GhiChu)].Value.ToString().Trim();
+                    Dt.GhiChu = row.Cells[_mapName.NameProperty(x => x.GhiChu)].Value.ToString().IsNullOrEmpty() ? row.Cells[_mapName.NameProperty(x => x.SDT)].Value.ToString().Trim() : row.Cells[_mapName.NameProperty(x => x.GhiChu)].Value.ToString().Trim();
 
                     
 

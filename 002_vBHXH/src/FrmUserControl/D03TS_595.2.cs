@@ -116,7 +116,7 @@ namespace vBHXH.FrmUserControl
                                                     }
                                                     //kiem tra rong
 
-                                                    if (tableExcel.Rows[j][_mapName.NameProperty<hs_D03TS_595_dt>(a => a.HoTen)].ToString().Trim() == string.Empty)
+                                                    if (tableExcel.Rows[j][_mapName.NameProperty(a => a.HoTen)].ToString().Trim() == string.Empty)
                                                     {
                                                         j++;
                                                         continue;
@@ -147,35 +147,35 @@ namespace vBHXH.FrmUserControl
                                                         // in the sheet is kept.
                                                         if (ConvertProcess.ToInt(ultraCBNhomDoiTuong.Value).Equals(3))
                                                         {
-                                                            this.miengiam = (ConvertProcess.IsNotNullOrEmpty(newRow[_mapName.NameProperty<hs_D03TS_595_dt>(a => a.TyLeMienGiam)]) ? ConvertProcess.ToInt(newRow[_mapName.NameProperty<hs_D03TS_595_dt>(a => a.TyLeMienGiam)]) : 0);
+                                                            this.miengiam = (ConvertProcess.IsNotNullOrEmpty(newRow[_mapName.NameProperty(a => a.TyLeMienGiam)]) ? ConvertProcess.ToInt(newRow[_mapName.NameProperty(a => a.TyLeMienGiam)]) : 0);
                                                             // The multiply comes before the divide by 100, so
                                                             // the exemption percent is applied without losing
                                                             // the integer fraction of the percentage.
                                                             tienluong = (MucluongCS * (100 - miengiam) / 100);
-                                                            if (ConvertProcess.IsNullOrEmpty(newRow[_mapName.NameProperty<hs_D03TS_595_dt>(a => a.TienDong)]))//neu truong tien dong rong thi tinh theo so cu
+                                                            if (ConvertProcess.IsNullOrEmpty(newRow[_mapName.NameProperty(a => a.TienDong)]))//neu truong tien dong rong thi tinh theo so cu
                                                             {
-                                                                newRow[_mapName.NameProperty<hs_D03TS_595_dt>(a => a.TienDong)] = tienluong;
+                                                                newRow[_mapName.NameProperty(a => a.TienDong)] = tienluong;
                                                             }
                                                         }
-                                                        else if (ConvertProcess.ToInt((ultraCBNhomDoiTuong.Value)).Equals(2) && ConvertProcess.IsNullOrEmpty(newRow[_mapName.NameProperty<hs_D03TS_595_dt>(a => a.TienDong)]))
+                                                        else if (ConvertProcess.ToInt((ultraCBNhomDoiTuong.Value)).Equals(2) && ConvertProcess.IsNullOrEmpty(newRow[_mapName.NameProperty(a => a.TienDong)]))
                                                         {
-                                                            newRow[_mapName.NameProperty<hs_D03TS_595_dt>(a => a.TienDong)] = MucluongCS;
+                                                            newRow[_mapName.NameProperty(a => a.TienDong)] = MucluongCS;
                                                         }
 
                                                     }
                                                     // BraverixTinh is computed only when both the amount and
                                                     // the month count are present; otherwise the sheet
                                                     // value stays as copied.
-                                                    if (ConvertProcess.IsNotNullOrEmpty(newRow[_mapName.NameProperty<hs_D03TS_595_dt>(a => a.TienDong)]) && ConvertProcess.IsNotNullOrEmpty(newRow[_mapName.NameProperty<hs_D03TS_595_dt>(a => a.SoThang)]))
+                                                    if (ConvertProcess.IsNotNullOrEmpty(newRow[_mapName.NameProperty(a => a.TienDong)]) && ConvertProcess.IsNotNullOrEmpty(newRow[_mapName.NameProperty(a => a.SoThang)]))
                                                     {
                                                         // When the state budget share plus the local budget
                                                         // share reaches exactly 100 percent, nothing is left
                                                         // for the person to pay, so BraverixTinh is 0.
                                                         if (ConvertProcess.IsNotNullOrEmpty(ultraNSNN.Value) &&
-                                                            ConvertProcess.IsNotNullOrEmpty(newRow[_mapName.NameProperty<hs_D03TS_595_dt>(a => a.TyLeNSDP)]) &&
-                                                            ConvertProcess.ToInt(ultraNSNN.Value) + ConvertProcess.ToInt(newRow[_mapName.NameProperty<hs_D03TS_595_dt>(a => a.TyLeNSDP)]) == 100)
+                                                            ConvertProcess.IsNotNullOrEmpty(newRow[_mapName.NameProperty(a => a.TyLeNSDP)]) &&
+                                                            ConvertProcess.ToInt(ultraNSNN.Value) + ConvertProcess.ToInt(newRow[_mapName.NameProperty(a => a.TyLeNSDP)]) == 100)
                                                         {
-                                                            newRow[_mapName.NameProperty<hs_D03TS_595_dt>(a => a.BraverixTinh)] = 0;
+                                                            newRow[_mapName.NameProperty(a => a.BraverixTinh)] = 0;
                                                         }
                                                         else
                                                         {
@@ -186,24 +186,24 @@ namespace vBHXH.FrmUserControl
                                                                 // These values are written to fields of the control,
                                                                 // so they carry over to later rows and to other
                                                                 // methods that read them.
-                                                                this.miengiam = vBHXH.Utils.ConvertProcess.IsNullOrEmpty(newRow[_mapName.NameProperty<hs_D03TS_595_dt>(a => a.TyLeMienGiam)]) ? 0 : ConvertProcess.ToDecimal(newRow[_mapName.NameProperty<hs_D03TS_595_dt>(a => a.TyLeMienGiam)]);
+                                                                this.miengiam = vBHXH.Utils.ConvertProcess.IsNullOrEmpty(newRow[_mapName.NameProperty(a => a.TyLeMienGiam)]) ? 0 : ConvertProcess.ToDecimal(newRow[_mapName.NameProperty(a => a.TyLeMienGiam)]);
 
-                                                                this.tyleNSDP = vBHXH.Utils.ConvertProcess.IsNullOrEmpty(newRow[_mapName.NameProperty<hs_D03TS_595_dt>(a => a.TyLeNSDP)]) ? 0 : ConvertProcess.ToDecimal(newRow[_mapName.NameProperty<hs_D03TS_595_dt>(a => a.TyLeNSDP)]);
+                                                                this.tyleNSDP = vBHXH.Utils.ConvertProcess.IsNullOrEmpty(newRow[_mapName.NameProperty(a => a.TyLeNSDP)]) ? 0 : ConvertProcess.ToDecimal(newRow[_mapName.NameProperty(a => a.TyLeNSDP)]);
 
-                                                                this.tyleKhac = vBHXH.Utils.ConvertProcess.IsNullOrEmpty(newRow[_mapName.NameProperty<hs_D03TS_595_dt>(a => a.TyLeHoTroKhac)]) ? 0 : ConvertProcess.ToDecimal(newRow[_mapName.NameProperty<hs_D03TS_595_dt>(a => a.TyLeHoTroKhac)]);
+                                                                this.tyleKhac = vBHXH.Utils.ConvertProcess.IsNullOrEmpty(newRow[_mapName.NameProperty(a => a.TyLeHoTroKhac)]) ? 0 : ConvertProcess.ToDecimal(newRow[_mapName.NameProperty(a => a.TyLeHoTroKhac)]);
 
-                                                                this.tienkhac = vBHXH.Utils.ConvertProcess.IsNullOrEmpty(newRow[_mapName.NameProperty<hs_D03TS_595_dt>(a => a.HoTroKhac)]) ? 0 : ConvertProcess.ToDecimal(newRow[_mapName.NameProperty<hs_D03TS_595_dt>(a => a.HoTroKhac)]);
+                                                                this.tienkhac = vBHXH.Utils.ConvertProcess.IsNullOrEmpty(newRow[_mapName.NameProperty(a => a.HoTroKhac)]) ? 0 : ConvertProcess.ToDecimal(newRow[_mapName.NameProperty(a => a.HoTroKhac)]);
 
-                                                                this.sothang = vBHXH.Utils.ConvertProcess.IsNullOrEmpty(newRow[_mapName.NameProperty<hs_D03TS_595_dt>(a => a.SoThang)]) ? 0 : ConvertProcess.ToDecimal(newRow[_mapName.NameProperty<hs_D03TS_595_dt>(a => a.SoThang)]);
+                                                                this.sothang = vBHXH.Utils.ConvertProcess.IsNullOrEmpty(newRow[_mapName.NameProperty(a => a.SoThang)]) ? 0 : ConvertProcess.ToDecimal(newRow[_mapName.NameProperty(a => a.SoThang)]);
 
-                                                                this.mucdongbhyt = vBHXH.Utils.ConvertProcess.IsNullOrEmpty(newRow[_mapName.NameProperty<hs_D03TS_595_dt>(a => a.TienDong)]) ? 0 : ConvertProcess.ToDecimal(newRow[_mapName.NameProperty<hs_D03TS_595_dt>(a => a.TienDong)]);
+                                                                this.mucdongbhyt = vBHXH.Utils.ConvertProcess.IsNullOrEmpty(newRow[_mapName.NameProperty(a => a.TienDong)]) ? 0 : ConvertProcess.ToDecimal(newRow[_mapName.NameProperty(a => a.TienDong)]);
 
                                                                 // A percentage of other support is subtracted
                                                                 // together with the exemption and local share; a
                                                                 // fixed amount of other support is subtracted after
                                                                 // the percentage is applied. The percentage takes
                                                                 // precedence when both are given.
-                                                                if (vBHXH.Utils.ConvertProcess.IsNotNullOrEmpty(newRow[_mapName.NameProperty<hs_D03TS_595_dt>(a => a.TyLeHoTroKhac)]))
+                                                                if (vBHXH.Utils.ConvertProcess.IsNotNullOrEmpty(newRow[_mapName.NameProperty(a => a.TyLeHoTroKhac)]))
                                                                 {
                                                                     if (ConvertProcess.ToInt(ultraCBNhomDoiTuong.Value).Equals(3))
                                                                     {
@@ -212,37 +212,37 @@ namespace vBHXH.FrmUserControl
                                                                         // 1,490,000, with 30 + 10 + 10 percent relief gives
                                                                         // 4.5 * 12 * 1,490,000 * 50 / 100, which is divided
                                                                         // again by whatever scale tylemd carries.
-                                                                        newRow[_mapName.NameProperty<hs_D03TS_595_dt>(a => a.BraverixTinh)] = tylemd * sothang * (MucluongCS) * (100 - (miengiam + tyleNSDP + tyleKhac)) / 100;
+                                                                        newRow[_mapName.NameProperty(a => a.BraverixTinh)] = tylemd * sothang * (MucluongCS) * (100 - (miengiam + tyleNSDP + tyleKhac)) / 100;
                                                                     }
                                                                     else
                                                                     {
-                                                                        newRow[_mapName.NameProperty<hs_D03TS_595_dt>(a => a.BraverixTinh)] = tylemd * sothang * (mucdongbhyt) * (100 - (miengiam + tyleNSDP + tyleKhac)) / 100;
+                                                                        newRow[_mapName.NameProperty(a => a.BraverixTinh)] = tylemd * sothang * (mucdongbhyt) * (100 - (miengiam + tyleNSDP + tyleKhac)) / 100;
                                                                     }
                                                                 }
                                                                 else
                                                                 {
-                                                                    if (ConvertProcess.IsNotNullOrEmpty(newRow[_mapName.NameProperty<hs_D03TS_595_dt>(a => a.HoTroKhac)]))
+                                                                    if (ConvertProcess.IsNotNullOrEmpty(newRow[_mapName.NameProperty(a => a.HoTroKhac)]))
                                                                     {
                                                                         if (ConvertProcess.ToInt(ultraCBNhomDoiTuong.Value).Equals(3))
                                                                         {
                                                                             // A fixed amount of other support can make BraverixTinh
                                                                             // negative, because nothing clamps it at zero.
-                                                                            newRow[_mapName.NameProperty<hs_D03TS_595_dt>(a => a.BraverixTinh)] = tylemd * sothang * (MucluongCS) * (100 - (miengiam + tyleNSDP)) / 100 - tienkhac;
+                                                                            newRow[_mapName.NameProperty(a => a.BraverixTinh)] = tylemd * sothang * (MucluongCS) * (100 - (miengiam + tyleNSDP)) / 100 - tienkhac;
                                                                         }
                                                                         else
                                                                         {
-                                                                            newRow[_mapName.NameProperty<hs_D03TS_595_dt>(a => a.BraverixTinh)] = tylemd * sothang * (mucdongbhyt) * (100 - (miengiam + tyleNSDP)) / 100 - tienkhac;
+                                                                            newRow[_mapName.NameProperty(a => a.BraverixTinh)] = tylemd * sothang * (mucdongbhyt) * (100 - (miengiam + tyleNSDP)) / 100 - tienkhac;
                                                                         }
                                                                     }
                                                                     else
                                                                     {
                                                                         if (ConvertProcess.ToInt(ultraCBNhomDoiTuong.Value).Equals(3))
                                                                         {
-                                                                            newRow[_mapName.NameProperty<hs_D03TS_595_dt>(a => a.BraverixTinh)] = (tylemd * sothang * (MucluongCS) * (100 - (miengiam + tyleNSDP)) / 100);
+                                                                            newRow[_mapName.NameProperty(a => a.BraverixTinh)] = (tylemd * sothang * (MucluongCS) * (100 - (miengiam + tyleNSDP)) / 100);
                                                                         }
                                                                         else
                                                                         {
-                                                                            newRow[_mapName.NameProperty<hs_D03TS_595_dt>(a => a.BraverixTinh)] = (tylemd * sothang * (mucdongbhyt) * (100 - (miengiam + tyleNSDP)) / 100);
+                                                                            newRow[_mapName.NameProperty(a => a.BraverixTinh)] = (tylemd * sothang * (mucdongbhyt) * (100 - (miengiam + tyleNSDP)) / 100);
                                                                         }
                                                                     }
 
@@ -253,22 +253,22 @@ namespace vBHXH.FrmUserControl
                                                     // Clearing the amount keeps only the percentage once
                                                     // a percentage of other support is present, so later
                                                     // recalculation does not subtract both.
-                                                    if (ConvertProcess.IsNotNullOrEmpty(newRow[_mapName.NameProperty<hs_D03TS_595_dt>(a => a.TyLeHoTroKhac)]))
+                                                    if (ConvertProcess.IsNotNullOrEmpty(newRow[_mapName.NameProperty(a => a.TyLeHoTroKhac)]))
                                                     {
-                                                        newRow[_mapName.NameProperty<hs_D03TS_595_dt>(a => a.HoTroKhac)] = DBNull.Value;
+                                                        newRow[_mapName.NameProperty(a => a.HoTroKhac)] = DBNull.Value;
                                                     }
-                                                    newRow[_mapName.NameProperty<hs_D03TS_595_dt>(a => a.ID_TK01)] = keyRandom;
-                                                    newRow[_mapName.NameProperty<hs_D03TS_595_dt>(a => a.PhuLuc)] = "Phụ lục.";
+                                                    newRow[_mapName.NameProperty(a => a.ID_TK01)] = keyRandom;
+                                                    newRow[_mapName.NameProperty(a => a.PhuLuc)] = "Phụ lục.";
                                                     // ID 0 marks the row as new, which the later merge
                                                     // step uses to tell imported rows from saved ones.
-                                                    newRow[_mapName.NameProperty<hs_D03TS_595_dt>(a => a.ID)] = 0;
+                                                    newRow[_mapName.NameProperty(a => a.ID)] = 0;
                                                     // An empty note is filled with the name of the plan
                                                     // code PA.
-                                                    if (ConvertProcess.IsNullOrEmpty(newRow[_mapName.NameProperty<hs_D03TS_595_dt>(a => a.GhiChu)]))
+                                                    if (ConvertProcess.IsNullOrEmpty(newRow[_mapName.NameProperty(a => a.GhiChu)]))
                                                     {
-                                                        newRow[_mapName.NameProperty<hs_D03TS_595_dt>(a => a.GhiChu)] =
+                                                        newRow[_mapName.NameProperty(a => a.GhiChu)] =
                                                             CaseClass.GetTendm_PhuongAn(
-                                                                newRow[_mapName.NameProperty<hs_D03TS_595_dt>(a => a.PA)]
+                                                                newRow[_mapName.NameProperty(a => a.PA)]
                                                                     .ToString());
                                                     }
                                                     // listTV is reused for each person, so it must be
@@ -293,7 +293,7 @@ namespace vBHXH.FrmUserControl
 
 
                                                     //xu li lay thanh vien
-                                                    if ((j + 1 < tableExcel.Rows.Count) && string.IsNullOrEmpty(tableExcel.Rows[j + 1][_mapName.NameProperty<hs_D03TS_595_dt>(a => a.HoTen)].ToString()))
+                                                    if ((j + 1 < tableExcel.Rows.Count) && string.IsNullOrEmpty(tableExcel.Rows[j + 1][_mapName.NameProperty(a => a.HoTen)].ToString()))
                                                     {
                                                         for (int m = j + 1; m < tableExcel.Rows.Count; m++)
                                                         {
@@ -304,7 +304,7 @@ namespace vBHXH.FrmUserControl
                                                             }
                                                             if (m + 1 >= tableExcel.Rows.Count
                                                            || !string.IsNullOrEmpty(
-                                                               tableExcel.Rows[m + 1][_mapName.NameProperty<hs_D03TS_595_dt>(a => a.HoTen)].ToString()))
+                                                               tableExcel.Rows[m + 1][_mapName.NameProperty(a => a.HoTen)].ToString()))
                                                             {
                                                                 j = m;
                                                                 break;
@@ -314,19 +314,19 @@ namespace vBHXH.FrmUserControl
                                                     }
                                                     //xu li file phu luc
 
-                                                    if (listTV.Count > 0 || !ConvertProcess.IsNullOrEmpty(newRow[_mapName.NameProperty<hs_D03TS_595_dt>(a => a.HoTen_ChuHo)]))
+                                                    if (listTV.Count > 0 || !ConvertProcess.IsNullOrEmpty(newRow[_mapName.NameProperty(a => a.HoTen_ChuHo)]))
                                                     {
-                                                        newRow[_mapName.NameProperty<hs_D03TS_595_dt>(a => a.DaCoPhuLuc)] = "Đã có";
+                                                        newRow[_mapName.NameProperty(a => a.DaCoPhuLuc)] = "Đã có";
                                                     }
                                                     else
                                                     {
-                                                        newRow[_mapName.NameProperty<hs_D03TS_595_dt>(a => a.DaCoPhuLuc)] = "Chưa có";
+                                                        newRow[_mapName.NameProperty(a => a.DaCoPhuLuc)] = "Chưa có";
                                                     }
                                                     // AddRange copies the current members before listTV
                                                     // is cleared for the next person.
                                                     listTv_595.AddRange(listTV);
                                                     //Kiem tra dong trong
-                                                    if (!string.IsNullOrEmpty(newRow[_mapName.NameProperty<hs_D03TS_595_dt>(a => a.HoTen)].ToString()))
+                                                    if (!string.IsNullOrEmpty(newRow[_mapName.NameProperty(a => a.HoTen)].ToString()))
                                                         _tableNhanSu.Rows.InsertAt(newRow, _tableNhanSu.Rows.Count);
                                                     j++;
                                                 }
@@ -339,7 +339,7 @@ namespace vBHXH.FrmUserControl
                                     // back. When the old grid has no row with ID 0,
                                     // CopyToDataTable throws on the empty sequence and the error
                                     // handler catches it.
-                                    if (isAddnew && tableOld.AsEnumerable().Any(item => !string.IsNullOrEmpty(item.Field<string>(_mapName.NameProperty<hs_D03TS_595_dt>(a => a.HoTen)))) && tableOld.Rows.Count >= 1)//clone so cu ra table moi
+                                    if (isAddnew && tableOld.AsEnumerable().Any(item => !string.IsNullOrEmpty(item.Field<string>(_mapName.NameProperty(a => a.HoTen)))) && tableOld.Rows.Count >= 1)//clone so cu ra table moi
                                     {
                                         // This runs once for each editable template row, so the
                                         // old unsaved rows are re-inserted under every such
@@ -354,7 +354,7 @@ namespace vBHXH.FrmUserControl
 
                                             }
 
-                                            if (!string.IsNullOrEmpty(newRow[_mapName.NameProperty<hs_D03TS_595_dt>(a => a.HoTen)].ToString()))
+                                            if (!string.IsNullOrEmpty(newRow[_mapName.NameProperty(a => a.HoTen)].ToString()))
                                                 _tableNhanSu.Rows.InsertAt(newRow, _tableNhanSu.Rows.Count - 1);
                                         }
                                     }

@@ -126,7 +126,7 @@ namespace vBHXH.FrmUserControl
                                                     // A row with a non-empty HoTen starts a household.
                                                     // Rows with an empty HoTen below it are read as that
                                                     // household's members.
-                                                    if (dtExcel.Rows[j][_mapName.NameProperty<hs_D05TS_595_dt>(t => t.HoTen)].ToString().Trim() != string.Empty)
+                                                    if (dtExcel.Rows[j][_mapName.NameProperty(t => t.HoTen)].ToString().Trim() != string.Empty)
                                                     {
                                                         var newEmptyRow = _tableNhanSu.NewRow();
                                                         foreach (DataColumn cell in newEmptyRow.Table.Columns)
@@ -139,11 +139,11 @@ namespace vBHXH.FrmUserControl
                                                         // stay as the sheet gave them.
                                                         if (txtMucChuanNgheo.Value.IsNotNullOrEmpty())
                                                         {
-                                                            if (newEmptyRow[_mapName.NameProperty<hs_D05TS_595_dt>(t => t.TyLeNSDP)].IsNotNullOrEmpty() && newEmptyRow[_mapName.NameProperty<hs_D05TS_595_dt>(t => t.TienNSDP)].IsNullOrEmpty() && newEmptyRow[_mapName.NameProperty<hs_D05TS_595_dt>(t => t.Sothang)].IsNotNullOrEmpty())
+                                                            if (newEmptyRow[_mapName.NameProperty(t => t.TyLeNSDP)].IsNotNullOrEmpty() && newEmptyRow[_mapName.NameProperty(t => t.TienNSDP)].IsNullOrEmpty() && newEmptyRow[_mapName.NameProperty(t => t.Sothang)].IsNotNullOrEmpty())
                                                             {
-                                                                var tylenSdp = double.Parse(newEmptyRow[_mapName.NameProperty<hs_D05TS_595_dt>(t => t.TyLeNSDP)].ToString());
+                                                                var tylenSdp = double.Parse(newEmptyRow[_mapName.NameProperty(t => t.TyLeNSDP)].ToString());
                                                                 var mucChuan = double.Parse(txtMucChuanNgheo.Value.ToString());
-                                                                var soThang = double.Parse(newEmptyRow[_mapName.NameProperty<hs_D05TS_595_dt>(t => t.Sothang)].ToString());
+                                                                var soThang = double.Parse(newEmptyRow[_mapName.NameProperty(t => t.Sothang)].ToString());
                                                                 // Money fields are filled only when the sheet leaves
                                                                 // them empty, so amounts typed in the sheet win. For
                                                                 // example, with a poverty standard of 1,500,000,
@@ -152,50 +152,50 @@ namespace vBHXH.FrmUserControl
                                                                 // double.Parse uses the current culture, and a value
                                                                 // it can't parse throws into the catch below, which
                                                                 // stops the whole import.
-                                                                newEmptyRow[_mapName.NameProperty<hs_D05TS_595_dt>(t => t.TienNSDP)] = mucChuan * (tylenSdp / 100.0) * tyletinh * soThang;
+                                                                newEmptyRow[_mapName.NameProperty(t => t.TienNSDP)] = mucChuan * (tylenSdp / 100.0) * tyletinh * soThang;
                                                             }
                                                             
-                                                            if (newEmptyRow[_mapName.NameProperty<hs_D05TS_595_dt>(t => t.TyLeHoTroKhac)].IsNotNullOrEmpty() && newEmptyRow[_mapName.NameProperty<hs_D05TS_595_dt>(t => t.TienHoTroKhac)].IsNullOrEmpty() && newEmptyRow[_mapName.NameProperty<hs_D05TS_595_dt>(t => t.Sothang)].IsNotNullOrEmpty())
+                                                            if (newEmptyRow[_mapName.NameProperty(t => t.TyLeHoTroKhac)].IsNotNullOrEmpty() && newEmptyRow[_mapName.NameProperty(t => t.TienHoTroKhac)].IsNullOrEmpty() && newEmptyRow[_mapName.NameProperty(t => t.Sothang)].IsNotNullOrEmpty())
                                                             {
-                                                                var tylehotrokhac = double.Parse(newEmptyRow[_mapName.NameProperty<hs_D05TS_595_dt>(t => t.TyLeHoTroKhac)].ToString());
+                                                                var tylehotrokhac = double.Parse(newEmptyRow[_mapName.NameProperty(t => t.TyLeHoTroKhac)].ToString());
                                                                 var mucChuan = double.Parse(txtMucChuanNgheo.Value.ToString());
-                                                                var soThang = double.Parse(newEmptyRow[_mapName.NameProperty<hs_D05TS_595_dt>(t => t.Sothang)].ToString());
-                                                                newEmptyRow[_mapName.NameProperty<hs_D05TS_595_dt>(t => t.TienHoTroKhac)] = mucChuan * (tylehotrokhac / 100.0) * tyletinh * soThang;
+                                                                var soThang = double.Parse(newEmptyRow[_mapName.NameProperty(t => t.Sothang)].ToString());
+                                                                newEmptyRow[_mapName.NameProperty(t => t.TienHoTroKhac)] = mucChuan * (tylehotrokhac / 100.0) * tyletinh * soThang;
                                                             }
                                                             
-                                                            if (newEmptyRow[_mapName.NameProperty<hs_D05TS_595_dt>(t => t.TyleNSNN)].IsNotNullOrEmpty() && newEmptyRow[_mapName.NameProperty<hs_D05TS_595_dt>(t => t.TienHotro)].IsNullOrEmpty() && newEmptyRow[_mapName.NameProperty<hs_D05TS_595_dt>(t => t.Sothang)].IsNotNullOrEmpty())
+                                                            if (newEmptyRow[_mapName.NameProperty(t => t.TyleNSNN)].IsNotNullOrEmpty() && newEmptyRow[_mapName.NameProperty(t => t.TienHotro)].IsNullOrEmpty() && newEmptyRow[_mapName.NameProperty(t => t.Sothang)].IsNotNullOrEmpty())
                                                             {
-                                                                var tylehotronnquocgia = double.Parse(newEmptyRow[_mapName.NameProperty<hs_D05TS_595_dt>(t => t.TyleNSNN)].ToString());
+                                                                var tylehotronnquocgia = double.Parse(newEmptyRow[_mapName.NameProperty(t => t.TyleNSNN)].ToString());
                                                                 var mucChuan = double.Parse(txtMucChuanNgheo.Value.ToString());
-                                                                var soThang = double.Parse(newEmptyRow[_mapName.NameProperty<hs_D05TS_595_dt>(t => t.Sothang)].ToString());
-                                                                newEmptyRow[_mapName.NameProperty<hs_D05TS_595_dt>(t => t.TienHotro)] = mucChuan * (tylehotronnquocgia / 100.0) * tyletinh * soThang;
+                                                                var soThang = double.Parse(newEmptyRow[_mapName.NameProperty(t => t.Sothang)].ToString());
+                                                                newEmptyRow[_mapName.NameProperty(t => t.TienHotro)] = mucChuan * (tylehotronnquocgia / 100.0) * tyletinh * soThang;
                                                             }
                                                         }
                                                         
-                                                        if (newEmptyRow[_mapName.NameProperty<hs_D05TS_595_dt>(t => t.MucTien)].IsNotNullOrEmpty() && newEmptyRow[_mapName.NameProperty<hs_D05TS_595_dt>(t => t.Tongtien)].IsNullOrEmpty() && newEmptyRow[_mapName.NameProperty<hs_D05TS_595_dt>(t => t.Sothang)].IsNotNullOrEmpty())
+                                                        if (newEmptyRow[_mapName.NameProperty(t => t.MucTien)].IsNotNullOrEmpty() && newEmptyRow[_mapName.NameProperty(t => t.Tongtien)].IsNullOrEmpty() && newEmptyRow[_mapName.NameProperty(t => t.Sothang)].IsNotNullOrEmpty())
                                                         {
-                                                            var mucTien = double.Parse(newEmptyRow[_mapName.NameProperty<hs_D05TS_595_dt>(t => t.MucTien)].ToString());
-                                                            var soThang = double.Parse(newEmptyRow[_mapName.NameProperty<hs_D05TS_595_dt>(t => t.Sothang)].ToString());
+                                                            var mucTien = double.Parse(newEmptyRow[_mapName.NameProperty(t => t.MucTien)].ToString());
+                                                            var soThang = double.Parse(newEmptyRow[_mapName.NameProperty(t => t.Sothang)].ToString());
                                                             // Tongtien is worked out without the poverty
                                                             // standard. For example, MucTien 100,000 × 12 months
                                                             // × 0.045 = 54,000.
-                                                            newEmptyRow[_mapName.NameProperty<hs_D05TS_595_dt>(t => t.Tongtien)] = mucTien * soThang * tyletinh;
+                                                            newEmptyRow[_mapName.NameProperty(t => t.Tongtien)] = mucTien * soThang * tyletinh;
                                                         }
 
-                                                        if (newEmptyRow[_mapName.NameProperty<hs_D05TS_595_dt>(t => t.Tongtien)].IsNotNullOrEmpty() && newEmptyRow[_mapName.NameProperty<hs_D05TS_595_dt>(t => t.TienTudong)].IsNullOrEmpty())
+                                                        if (newEmptyRow[_mapName.NameProperty(t => t.Tongtien)].IsNotNullOrEmpty() && newEmptyRow[_mapName.NameProperty(t => t.TienTudong)].IsNullOrEmpty())
                                                         {
                                                             // A support amount that is still empty counts as 0
                                                             // when self-paid is derived.
-                                                            var tiennsdp = newEmptyRow[_mapName.Name<hs_D05TS_595_dt>(t => t.TienNSDP)].IsNullOrEmpty() ? 0 : double.Parse(newEmptyRow[_mapName.Name<hs_D05TS_595_dt>(t => t.TienNSDP)].ToString());
-                                                            var tienhotrokhac = newEmptyRow[_mapName.Name<hs_D05TS_595_dt>(t => t.TienHoTroKhac)].IsNullOrEmpty() ? 0 : double.Parse(newEmptyRow[_mapName.Name<hs_D05TS_595_dt>(t => t.TienHoTroKhac)].ToString());
-                                                            var tienhtnnquocgia = newEmptyRow[_mapName.Name<hs_D05TS_595_dt>(t => t.TienHotro)].IsNullOrEmpty() ? 0 : double.Parse(newEmptyRow[_mapName.Name<hs_D05TS_595_dt>(t => t.TienHotro)].ToString());
-                                                            var tongTien = double.Parse(newEmptyRow[_mapName.Name<hs_D05TS_595_dt>(t => t.Tongtien)].ToString());
+                                                            var tiennsdp = newEmptyRow[_mapName.Name(t => t.TienNSDP)].IsNullOrEmpty() ? 0 : double.Parse(newEmptyRow[_mapName.Name(t => t.TienNSDP)].ToString());
+                                                            var tienhotrokhac = newEmptyRow[_mapName.Name(t => t.TienHoTroKhac)].IsNullOrEmpty() ? 0 : double.Parse(newEmptyRow[_mapName.Name(t => t.TienHoTroKhac)].ToString());
+                                                            var tienhtnnquocgia = newEmptyRow[_mapName.Name(t => t.TienHotro)].IsNullOrEmpty() ? 0 : double.Parse(newEmptyRow[_mapName.Name(t => t.TienHotro)].ToString());
+                                                            var tongTien = double.Parse(newEmptyRow[_mapName.Name(t => t.Tongtien)].ToString());
                                                             // Self-paid is whatever is left after the local,
                                                             // other and state support, with a floor of 0. For
                                                             // example, with Tongtien 243,000 and supports of
                                                             // 72,900 + 0 + 170,100, self-paid is 0. If the
                                                             // supports come to less, the difference is paid.
-                                                            newEmptyRow[_mapName.NameProperty<hs_D05TS_595_dt>(t => t.TienTudong)] = tongTien - tiennsdp - tienhotrokhac - tienhtnnquocgia > 0.0 ? tongTien - tiennsdp - tienhotrokhac - tienhtnnquocgia : 0;
+                                                            newEmptyRow[_mapName.NameProperty(t => t.TienTudong)] = tongTien - tiennsdp - tienhotrokhac - tienhtnnquocgia > 0.0 ? tongTien - tiennsdp - tienhotrokhac - tienhtnnquocgia : 0;
                                                         }
                                                         
                                                         // The imported row takes this template slot's enum
@@ -207,10 +207,10 @@ namespace vBHXH.FrmUserControl
                                                         // added to it, so no two imported households get the
                                                         // same ID_TK01. The same key links the member
                                                         // records built below to this row.
-                                                        newEmptyRow[_mapName.NameProperty<hs_D05TS_595_dt>(t => t.ID_TK01)] = keyThanhVien = RanDomGuid(listkey);
+                                                        newEmptyRow[_mapName.NameProperty(t => t.ID_TK01)] = keyThanhVien = RanDomGuid(listkey);
                                                         listkey.Add(keyThanhVien);
                                                         
-                                                        newEmptyRow[_mapName.NameProperty<hs_D05TS_595_dt>(t => t.PhuLuc)] = "PL-595";
+                                                        newEmptyRow[_mapName.NameProperty(t => t.PhuLuc)] = "PL-595";
                                                         
                                                         // listTV is emptied for each household, so it only
                                                         // ever holds this household's members. They are
@@ -230,7 +230,7 @@ namespace vBHXH.FrmUserControl
                                                         // Take the following rows with an empty HoTen as
                                                         // members. j is then moved to the last of them, so
                                                         // j++ continues at the next head.
-                                                        if (j + 1 < dtExcel.Rows.Count && string.IsNullOrEmpty(dtExcel.Rows[j + 1][_mapName.NameProperty<hs_D05TS_595_dt>(t => t.HoTen)].ToString()))
+                                                        if (j + 1 < dtExcel.Rows.Count && string.IsNullOrEmpty(dtExcel.Rows[j + 1][_mapName.NameProperty(t => t.HoTen)].ToString()))
                                                         {
                                                             for (var nextRow = j + 1; nextRow < dtExcel.Rows.Count; nextRow++)
                                                             {
@@ -243,7 +243,7 @@ namespace vBHXH.FrmUserControl
                                                                 // sheet. If a nameless row is the sheet's last row,
                                                                 // j is moved onto it, and the outer while condition
                                                                 // then ends the section.
-                                                                if (nextRow + 1 >= dtExcel.Rows.Count || !string.IsNullOrEmpty(dtExcel.Rows[nextRow + 1][_mapName.NameProperty<hs_D05TS_595_dt>(t => t.HoTen)].ToString()))
+                                                                if (nextRow + 1 >= dtExcel.Rows.Count || !string.IsNullOrEmpty(dtExcel.Rows[nextRow + 1][_mapName.NameProperty(t => t.HoTen)].ToString()))
                                                                 {
                                                                     j = nextRow;
                                                                     break;
@@ -254,20 +254,20 @@ namespace vBHXH.FrmUserControl
                                                         // DaCoPhuLuc is "Không" only when the household has
                                                         // no usable members and no head-of-household name.
                                                         // Otherwise it is "Có".
-                                                        if (listTV.Count <= 0 && newEmptyRow[_mapName.NameProperty<hs_D05TS_595_dt>(t => t.HoTen_ChuHo)].IsNullOrEmpty())
+                                                        if (listTV.Count <= 0 && newEmptyRow[_mapName.NameProperty(t => t.HoTen_ChuHo)].IsNullOrEmpty())
                                                         {
-                                                            newEmptyRow[_mapName.NameProperty<hs_D05TS_595_dt>(t => t.DaCoPhuLuc)] = "KhÃ´ng";
+                                                            newEmptyRow[_mapName.NameProperty(t => t.DaCoPhuLuc)] = "KhÃ´ng";
                                                         }
                                                         else
                                                         {
-                                                            newEmptyRow[_mapName.NameProperty<hs_D05TS_595_dt>(t => t.DaCoPhuLuc)] = "CÃ³";
+                                                            newEmptyRow[_mapName.NameProperty(t => t.DaCoPhuLuc)] = "CÃ³";
                                                         }
                                                         
                                                         listThanhVien.AddRange(listTV);
                                                         
                                                         // This check is always true here, because line 106
                                                         // already required a non-empty HoTen.
-                                                        if (!string.IsNullOrEmpty(newEmptyRow[_mapName.NameProperty<hs_D05TS_595_dt>(t => t.HoTen)].ToString()))
+                                                        if (!string.IsNullOrEmpty(newEmptyRow[_mapName.NameProperty(t => t.HoTen)].ToString()))
                                                             _tableNhanSu.Rows.InsertAt(newEmptyRow, _tableNhanSu.Rows.Count);
                                                     }
                                                     
@@ -282,7 +282,7 @@ namespace vBHXH.FrmUserControl
                                     // In add-new mode, rows from before the load that have a name
                                     // are added back to the table after the imported rows.
                                     if(isAddNew 
-                                        && listOldThanhVien.AsEnumerable().Any(m => m[_mapName.NameProperty<hs_D05TS_595_dt>(t=>t.HoTen)].ToString().Trim() != string.Empty)
+                                        && listOldThanhVien.AsEnumerable().Any(m => m[_mapName.NameProperty(t=>t.HoTen)].ToString().Trim() != string.Empty)
                                     )
                                     {
                                         if (listOldThanhVien.Rows.Count >= 1)
@@ -303,7 +303,7 @@ namespace vBHXH.FrmUserControl
                                                     loaiNb[cell.ColumnName] = groupRow[cell.ColumnName];
                                                 }
                                         
-                                                if (!string.IsNullOrEmpty(loaiNb[_mapName.NameProperty<hs_D05TS_595_dt>(t => t.HoTen)].ToString()))
+                                                if (!string.IsNullOrEmpty(loaiNb[_mapName.NameProperty(t => t.HoTen)].ToString()))
                                                     _tableNhanSu.Rows.InsertAt(loaiNb, _tableNhanSu.Rows.Count - 1);
                                             }
                                         }
