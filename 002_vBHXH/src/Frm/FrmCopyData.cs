@@ -46,6 +46,7 @@ namespace vBHXH.Frm
         /// True when the first option was checked at accept time. Set only by btnChapNhan_Click.
         /// </summary>
         public bool khongXoa { get => SuaDotDangSua; set => SuaDotDangSua = value; }
+        public bool isSaoChep => DialogResult == DialogResult.OK;
 
         private List<kykekhai> lstKykekhais = new List<kykekhai>();
         public FrmCopyData(string loai, int idRef, kykekhai kykekhai)

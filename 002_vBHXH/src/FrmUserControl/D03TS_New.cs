@@ -26,6 +26,8 @@ namespace vBHXH.FrmUserControl
         private readonly Ins_hosonhansuService _ns_hosonhansuSrv;
         private readonly Ihs_D03TS_dtService _ns_D03TS_dtSrv;
         private List<ns_hosonhansu> _nhansu;
+        private const string Name_Action_Boolean = "Action_Boolean";
+        private const string Name_Check_Boolean = "Check_Boolean";
         private UltraCombo _ucNhanSu;
         private string _hideHeader;
         public int Thang { get; set; }
