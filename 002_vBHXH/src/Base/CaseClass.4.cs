@@ -1,7 +1,6 @@
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
-using sddata.ham;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -151,7 +150,7 @@ namespace vBHXH.Base
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static ValueList CreateValueList<T>(List<T> lstObject, string nameValue, string nameText)
+        public static ValueList CreateValueList<T>(this List<T> lstObject, string nameValue, string nameText)
         {
             ValueList valuelist = new ValueList();
             if (lstObject != null)
