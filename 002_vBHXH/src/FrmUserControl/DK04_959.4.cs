@@ -59,7 +59,7 @@ namespace vBHXH.FrmUserControl
                                            ? "Không có dữ liệu thẻ"
                                            : row.Cells[_mapName.NameProperty(x => x.GhiChu)].Value.ToString().Trim());
                     tempItem.MucHuongBHYT = row.Cells[_mapName.NameProperty(x => x.MucHuongBHYT)].Value.ToString();
-                    tempItem.ChiCoNamSinh = row.Cells[_mapName.NameProperty(x => x.CCNS)].Value.ToString();
+                    tempItem.ChiCoNamSinh = row.Cells[_mapName.NameProperty(x => x.CCNS)].Value.ToBool();
                     tempItem.MaVung = row.Cells[_mapName.NameProperty(x => x.MaVung)].Value.ToString(); //MaVung
                     tempItem.PhuongAn = row.Cells[_mapName.NameProperty(x => x.PhuongAn)].Value.ToString(); //PhuongAn
                     // An empty value is stored as null rather than as an empty string.

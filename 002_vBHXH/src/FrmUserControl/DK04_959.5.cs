@@ -423,8 +423,8 @@ namespace vBHXH.FrmUserControl
         private void btnLayDuLieu_HSNS_Click(object sender, EventArgs e)
         {
             // The handler is optional and is called only when one has been assigned.
-            if (gaf != null)
-                gaf(uG_DK04_959, DK04Change);
+            if (ChangeData != null)
+                ChangeData(uG_DK04_959, DK04Change);
         }
 
         private void uG_DK04_959_CellDataError(object sender, CellDataErrorEventArgs e)

@@ -26,7 +26,7 @@ namespace vBHXH.FrmUserControl
                     // Without a loaded personnel list, the code is not recorded in flagHoSoNS and
                     // loadlist is skipped.
                     if (_nhansu == null) return;
-                    var info = _nhansu.FirstOrDefault(r => r.ID == ma);
+                    var info = _nhansu.FirstOrDefault(r => r.ID.ToString() == ma.ToString());
                     if (info != null)
                     {
                         uG_DK04_959.Rows[uG_DK04_959.ActiveCell.Row.Index].Fill_Data(info, MapTableName);

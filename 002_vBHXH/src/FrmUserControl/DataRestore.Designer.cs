@@ -28,7 +28,7 @@ namespace vBHXH.FrmUserControl
         /// </summary>
         private void InitializeComponent()
         {
-            this.dataBackupRestore1 = new vBHXH.DataBackupRestore();
+            this.dataBackupRestore1 = new DataBackupRestore();
             this.cloudStatus1 = new vBHXH.FrmUserControl.CloudStatus();
             this.SuspendLayout();
             // 

@@ -8,7 +8,7 @@ namespace nhibernateCor.Domain
 	[XmlRoot("hs_D01TS_595_dt")]
 	public class hs_D01TS_595_dt
 	{
-		public virtual bool? CoQuanBanHanh { get; set; }
+		public virtual string CoQuanBanHanh { get; set; }
 		public virtual string HoTen { get; set; }
 		public virtual int Id { get; set; }
 		public virtual int IdRef { get; set; }
