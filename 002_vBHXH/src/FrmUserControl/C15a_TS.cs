@@ -496,7 +496,7 @@ namespace vBHXH.FrmUserControl
                 band.Columns[mapName.NameProperty(o => o.BHTNTongThang)].MinWidth = 400;
                 band.Columns[mapName.NameProperty(o => o.BHTNTongNam)].MinWidth = 400;
                 FormatProcess.GetValueListNhanSu(band.Columns["MaHoTen"], _nhansu, false);
-                FixGrid(ugDanhSach, true);
+                BaseClass.FixGrid(ugDanhSach, true);
                 // Insurance numbers are limited to 20 characters.
                 band.Columns[mapName.NameProperty(o => o.MaSoBHXH)].MaxLength = 20;
                 FormatProcess.FormatThangNam(band.Columns[mapName.NameProperty(o => o.BHTNChuaHuongThang)]);

@@ -10,6 +10,7 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using vBHXH.Utils;
 using vBHXH.Base;
+using qualaza;
 using Infragistics.Shared;
 using vBHXH.Frm;
 using nhibernateDa;

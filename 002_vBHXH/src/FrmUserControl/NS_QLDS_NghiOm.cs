@@ -21,6 +21,18 @@ namespace vBHXH.FrmUserControl
     {
         private const string ColThaoTac = "ThaoTac";
         private const string TextThaoTac = "Thao tác";
+        private const string ID = "ID";
+        private const string STT = "STT";
+        private const string CHECK = "CHECK";
+        private const string textHoTenNV = "Họ và tên";
+        private const string ColTenBenh = "Tên bệnh";
+        private const string ColNoiKCB = "Nơi KCB";
+        private const string LblNgayNhapVien = "Ngày nhập viện";
+        private const string LblNgayRaVien = "Ngày ra viện";
+        private const string colGhiChu = "Ghi chú";
+        private const string textMaNV = "Mã nhân viên";
+        private const string textTenBenh = "Ten";
+        private const string textBenhNghiem = "DANH SÁCH NHÂN SỰ NGHỈ ỐM";
 
         private readonly Ins_hosonhansu_NghiOmService _ns_hosonhansu_NghiOmSrv;
         private readonly Ins_benhnghenghiepService _ns_benhnghenghiepSrv;

@@ -27,6 +27,21 @@ namespace vBHXH.FrmUserControl
         readonly PropertyDefault<ns_ds_nghithaisan> _mapName = new PropertyDefault<ns_ds_nghithaisan>();
         List<ns_hosonhansu> _danhsachhs = new List<ns_hosonhansu>();
         private readonly string manv;
+        private const string COL_ACTIVE = "Active";
+        private static class TextMessage { public static class Constants { public const string COL_ID = "ID"; } }
+        private static class ddata
+        {
+            public static class Constants
+            {
+                public static class FrmTimeSettings
+                {
+                    public const string NgayBD = "Ngày bắt đầu";
+                    public const string NgayKT = "Ngày kết thúc";
+                    public const string DK = "Ngày đi làm dự kiến";
+                    public const string TT = "Ngày đi làm thực tế";
+                }
+            }
+        }
 
         private System.ComponentModel.IContainer components = null;
         private UltraButton btnXuatExcel;

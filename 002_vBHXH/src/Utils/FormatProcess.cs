@@ -1518,7 +1518,7 @@ namespace vBHXH.Utils
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool IsNumberFormatVN(string pText) {
+        public static bool IsNumberFormatVN(this string pText) {
             // Needs at least one digit, then a comma, then any digits. "12," and "12,5" match;
             // ",5", "12" and "1.5" do not.
             var regex = new Regex(@"^[0-9]{1,}[,][0-9]*$");

@@ -137,7 +137,7 @@ namespace vBHXH.Utils
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void Add<TKey>(System.Linq.Expressions.Expression<System.Func<T, TKey>> column, TKey valueColumn)
+        public PropertyDefault<T> Add<TKey>(System.Linq.Expressions.Expression<System.Func<T, TKey>> column, TKey valueColumn)
         {
             try
             {
@@ -158,6 +158,7 @@ namespace vBHXH.Utils
             {
                 throw;
             }
+            return this;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -171,7 +171,7 @@ namespace vBHXH.FrmUserControl.QD_636
         private void InitControls(nhibernateCor.Domain.kykekhai kyKeKhai)
         {
             _kykekhai = kyKeKhai;
-            uTab.SetImageAlphaDisplayIcon();
+            CaseClass.SetImageAlphaDisplayIcon(uTab);
             // Both dictionaries are cleared before refilling because Add throws on a duplicate key
             // when ResetControls calls this again.
             UserControlList.Clear();
