@@ -219,7 +219,7 @@ namespace vBHXH.Base
             return _Itemdm_xaAlls;
         }
 
-        public static string GetValue(string Value)
+        public static string GetValue(this string Value)
         {
             // Returns the text before the first underscore, e.g. "79001_ABC" gives "79001". Text
             // without an underscore comes back whole.

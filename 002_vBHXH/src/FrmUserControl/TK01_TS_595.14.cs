@@ -41,11 +41,11 @@ namespace vBHXH.FrmUserControl {
         private IEnumerable<ThanhVien_595> LoadSelectedKyDot(CellEventArgs e) {
             // Compares Id_TK01 by exact string equality with the edited row's ID_TK01 cell. A null
             // cell value makes ToString throw, but only once enumeration reaches a member.
-            var b = from i in ThanhVien_Dts
+            var b = from i in listThanhVien
                     where i.Id_TK01 == e.Cell.Row.Cells[_mapName.NameProperty(x => x.ID_TK01)].Value.ToString()
                     select i;
             // The query is lazy. The cell is read again on every enumeration, so results follow
-            // the current row value and ThanhVien_Dts contents.
+            // the current row value and listThanhVien contents.
             return b;
         }
         #endregion
