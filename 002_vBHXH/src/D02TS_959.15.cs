@@ -3,14 +3,13 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
 using nhibernateCor.Domain;
-using nhibernateCor.Enum;
 using NHibernate;
-using sddata.ConstDM;
 using sdenum;
 using System.Data;
 using System.Windows.Forms;
 using vBHXH.Base;
 using vBHXH.Utils;
+using static vBHXH.D02TS_959_Moi;
 
 namespace vBHXH
 {

@@ -2,11 +2,8 @@ using System;
 using System.Data;
 using System.Linq;
 using Infragistics.Win.UltraWinGrid;
-using vBHXH.Common;
-using vBHXH.Cls.DuLieu;
 using nhibernateDa;
 using System.Collections.Generic;
-using vBHXH.Reports;
 using PerpetuumSoft.Reporting.Data;
 using nhibernateCor.IService;
 using nhibernateCor.Domain;
@@ -45,7 +42,7 @@ namespace vBHXH.FrmUserControl
         {
             try
             {
-                var frmLinkDataHSNS_ToKhai = new FrmLinkDataHSNS_DK05();
+                var frmLinkDataHSNS_ToKhai = new FrmLinkDataHSNS_ToKhai();
                 // ShowDialog is modal, so the loading form appears only after the user closes the
                 // picker.
                 frmLinkDataHSNS_ToKhai.ShowDialog();
@@ -65,7 +62,7 @@ namespace vBHXH.FrmUserControl
             }
         }
 
-        private void LayDuLieu_HSNS(FrmLinkDataHSNS_DK05 frmLinkDataHSNS_ToKhai)
+        private void LayDuLieu_HSNS(FrmLinkDataHSNS_ToKhai frmLinkDataHSNS_ToKhai)
         {
             try
             {
