@@ -2,12 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-namespace vBHXH
-{
-    /// <summary>Raised by DataBackupRestore when a cloud sign-in was tried (LoginCloudEventArg.Login tells the result).</summary>
-    public delegate void LoginCloud(object sender, vBHXH.FrmUserControl.LoginCloudEventArg e);
-}
-
 namespace vBHXH.FrmUserControl
 {
     /// <summary>The file picked in FrmChooseFile.</summary>
