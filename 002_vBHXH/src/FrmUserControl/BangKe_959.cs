@@ -23,6 +23,16 @@ namespace vBHXH.FrmUserControl
 {
     public class BangKe_959 : FunctionControlHasGrid
     {
+        /// <summary>Column keys, captions and file names of the list.</summary>
+        private static class CommonConstants
+        {
+            public static class MasterColumn { public const string ID = "ID"; public const string STT = "STT"; public const string IS_UPD = "IsUpdate"; }
+            public static class MasterCaption { public const string MA_NHAN_VIEN = "Mã nhân viên"; }
+            public static class CopyName { public const string FILE_MAU_BANG_KE_959 = "Mau_BangKe_959.xlsx"; }
+            public static class ProcessFileName { public const string EXCEL = ".xlsx"; }
+            public static class ExcelFolderType { public const string HSNS953 = "BangKe_959"; }
+            public static class ExcelFileName { public const string BANG_KE_959_NAMXXXX = "BangKe_959"; }
+        }
         readonly Ins_hosonhansuService _nsHosonhansuSrv;
         readonly IkykekhaiService _ikykekhaiService;
         readonly Ihs_BangKe_959_dtService _bangkeService;

@@ -30,6 +30,16 @@ namespace vBHXH.FrmUserControl
     /// </summary>
     public class BienBanTraTheBHYT : FunctionControlHasGrid
     {
+        /// <summary>Key of the grid's ID column, captions of its columns and its duplicate notice.</summary>
+        private static class hs_BienBanTraTheBHYT { public static class SystemColumns { public const string ID = "ID"; } }
+        private static class HeaderCaption
+        {
+            public const string HoTen = "Họ và tên";
+            public const string SoSoBHXH = "Số sổ BHXH";
+            public const string MaTheBHYT = "Mã thẻ BHYT";
+            public const string GhiChu = "Ghi chú";
+        }
+        private static class ErrorMessage { public const string TrungNhau = "Dữ liệu trùng nhau"; }
         private readonly Idm_tinhService _tinhSrv;
         private readonly Ihs_D07TS_dtService _hsD07TsDTSrv;
         private readonly Ihs_TK03TS_959_dtService _hstk03Service;

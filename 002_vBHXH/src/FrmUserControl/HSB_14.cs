@@ -25,6 +25,15 @@ namespace vBHXH.FrmUserControl
     /// </summary>
     public class HSB_14 : FunctionControlHasGrid
     {
+        /// <summary>Keys and captions of the grid's columns.</summary>
+        private static class QueryConstant
+        {
+            public const string Ma = "STT";
+            public const string ID = "Check";
+            public const string HSB02_SoCMND = "Số CMND";
+            public const string HSB02_NgayCapCMT = "Ngày cấp";
+            public const string NgaySinhNguoiNhanThay = "Ngày sinh người nhận thay";
+        }
         #region Khai báo & khởi tạo
 
         private readonly IkykekhaiService _ikykekhaiService;
@@ -827,12 +836,12 @@ namespace vBHXH.FrmUserControl
                 UltraGridColumn GioiTinh =
 
                     band.Columns[mapName.NameProperty(d1 => d1.GioiTinh)];
-                GioiTinh.CreateComboGioiTinh(ValueListDisplayStyle.DisplayText);
+                GioiTinh.CreateComboGioiTinh((int)ValueListDisplayStyle.DisplayText);
 
                 UltraGridColumn GioiTinhUQ =
 
                     band.Columns[mapName.NameProperty(d1 => d1.GioiTinhUQ)];
-                GioiTinhUQ.CreateComboGioiTinh(ValueListDisplayStyle.DisplayText);
+                GioiTinhUQ.CreateComboGioiTinh((int)ValueListDisplayStyle.DisplayText);
 
                 // Cột số điện thoại
                 UltraGridColumn DienThoai =

@@ -20,6 +20,15 @@ namespace vBHXH.FrmUserControl
 {
     public class _03aDS_CLTH : FunctionControlHasGrid
     {
+        /// <summary>Keys of the grid's columns that are not read from the entity's names.</summary>
+        private static class DmHandles
+        {
+            public const string IdColumns = "ID";
+            public const string IdSortColumns = "STT";
+            public const string MaColumns = "Ma";
+            public const string SoMaColumns = "SoCMND";
+            public const string MsColumns = "Check";
+        }
         private readonly Ihs_03a_DSCLTH_dtService _hs_03a_DSCLTH_dtSrv;
         private readonly ValidateHighlight _validateHighlight;
         private readonly Ins_hosonhansuService _ns_hosonhansuSrv;

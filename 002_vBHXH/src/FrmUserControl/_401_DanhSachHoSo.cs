@@ -19,6 +19,20 @@ namespace vBHXH.FrmUserControl
     /// </summary>
     public class _401_DanhSachHoSo : UserControl
     {
+        /// <summary>Columns of the dossier list, as the other dossier lists name them, and the empty marker.</summary>
+        private static class FixedString
+        {
+            public const string ID = "ID";
+            public const string SDK2208 = "STT";
+            public const string SttHeader = "Ten";
+            public const string TrangTheiHoSo = "TrangThaiChon";
+            public const string SoLuong = "SoLuong";
+            public const string CoSoDuLieu = "BangDuLieu";
+            public const string SDK2065 = "LoaiHienThi";
+            public const string Ten2 = "Ten2";
+            public const string BoSung1 = "BoSung1";
+            public const string NULL = "";
+        }
         private readonly IhosoService _hosoSrv;
         private readonly IdanhsachhosoService _danhsachhosoSrv;
         

@@ -8,7 +8,7 @@ namespace nhibernateCor.Domain
 	[XmlRoot("hs_BangKe_959_dt")]
 	public class hs_BangKe_959_dt
 	{
-		public virtual bool? CoQuanVanBan { get; set; }
+		public virtual string CoQuanVanBan { get; set; }
 		public virtual string GhiChu { get; set; }
 		public virtual string HoTen { get; set; }
 		public virtual int Id { get; set; }

@@ -815,7 +815,7 @@ namespace vBHXH.FrmUserControl.QD_636
             {
                 ValidateRow(dataRow, InputValidate, AlertResource.Waring_RowHasError);
             }
-            OnTabError("GCN2_636", dataRow.HasErrors);
+            OnTabError("GCN2", dataRow.HasErrors);
 
 
         }

@@ -21,6 +21,11 @@ namespace vBHXH.FrmUserControl.QD_636
     public class GDYK_636 : FunctionControlHasGrid
     {
         private PropertyDefault<hs_GDYK_636> _mapName = new PropertyDefault<hs_GDYK_636>();
+        private const string IsEditRowKey = "IsEdit";
+        private const string IdC70Key = "IdC70A";
+        private const string IdC71Key = "C71";
+        private const string IdC72Key = "C72";
+        private const string IdC70A = "GDYK";
         Ihs_GDYK_636Service _DTservice;
         IkykekhaiService _iKykekhaiService;
         public GDYK_636()

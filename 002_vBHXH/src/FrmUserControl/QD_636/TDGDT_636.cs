@@ -19,6 +19,16 @@ namespace vBHXH.FrmUserControl.QD_636
 {
     public partial class TDGDT_636 : FunctionControlHasGrid
     {
+        /// <summary>Keys of the grid's bookkeeping columns, of the parent C70A row's columns and of this tab.</summary>
+        private static class ColName
+        {
+            public const string idSort = "ID";
+            public const string LFIColumnName = "STT";
+            public const string CheckToDelete = "Check";
+            public const string C70AColumnName = "IdC70A";
+            public const string FARColumnName = "IdC70A";
+            public const string TDGD636ColumnName = "TDGDT";
+        }
 
         PropertyDefault<hs_TDGDT_636> _mapName;
         private Ihs_TDGDT_636Service _DTService;

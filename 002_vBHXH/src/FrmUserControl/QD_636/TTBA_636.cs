@@ -24,6 +24,8 @@ namespace vBHXH.FrmUserControl.QD_636
 {
     public class TTBA_636 : FunctionControlHasGrid
     {
+        private const string C70A = "STT";
+        private const string Check = "Check";
         private PropertyDefault<hs_TTBA_636> _mapName;
 
         private Ihs_TTBA_636Service _DTService;

@@ -19,6 +19,14 @@ namespace vBHXH.FrmUserControl.QD_636
     public partial class TTMTH_636 : FunctionControlHasGrid
     {
        private PropertyDefault<hs_TTMTH_636> _mapName;
+        /// <summary>Keys of the grid's bookkeeping columns and the heading's prefix.</summary>
+        private static class AppData
+        {
+            public const string SttCol = "ID";
+            public const string HasUpdate = "STT";
+            public const string IsUpdate = "Check";
+            public const string Title3 = "Đợt ";
+        }
         private Ihs_TTMTH_636Service _DTService;
         private IkykekhaiService _iKykekhaiService;
         private bool check = true;
