@@ -493,7 +493,7 @@ namespace vBHXH.FrmUserControl
                 band.Columns[_mapName.NameProperty(c => c.ChucVu)].Width = 250;
                 band.Columns[_mapName.NameProperty(c => c.GhiChu)].Width = 250;
                 band.Columns[DmHandles.MaColumns].NhanSu(BindingContext);
-                FixGrid(ugDanhSach, true, false);
+                BaseClass.FixGrid(ugDanhSach, true, false);
                 band.Columns[_mapName.NameProperty(c => c.QuaTrinhTuThangNam)].FormatThangNam();
                 band.Columns[_mapName.NameProperty(c => c.QuaTrinhDenThangNam)].FormatThangNam();
             }
