@@ -41,3 +41,8 @@ public static class Конвертер
 {
     public static string Decode(int id) { return "[d" + id + "]"; }
 }
+
+public static class StringDecoder
+{
+    public static string Get(int id) { return "[c" + id + "]"; }
+}

@@ -23,6 +23,25 @@ namespace vBHXH.FrmUserControl
     /// </summary>
     public class C70B_HD_PB_Muc2 : FunctionControlHasGrid
     {
+        /// <summary>Keys of the grid's columns and of the staff picker's columns.</summary>
+        private static class ColumnName
+        {
+            public const string _ID = "ID";
+            public const string _cbdSTT = "STT";
+            public const string _hoTenNguoiNhan = "HoTen";
+            public const string _bdcMaSoHoSo = "HoTen";
+            public const string _dienthoai = "DienThoai";
+            public const string _nghiTuNgay = "NghiTuNgay";
+            public const string _uiEnum = "C70Enum";
+            public const string _bdSoUyQuyenChi = "Check";
+            public const string _ichMaHoSo = "Ma";
+            public const string _ichHovaTen = "HovaTen";
+        }
+        private static class MessageThongBao
+        {
+            public const string KhongCoDuLieuExcel = "Không có dữ liệu trong tệp Excel.";
+            public const string TieuDeThongBao = "Thông báo";
+        }
         #region kiem tra cot duoc khoa hay duoc sua
         /// <summary>
         /// Tells editable member rows from fixed heading rows. Only the member codes return true.

@@ -22,6 +22,17 @@ namespace vBHXH.FrmUserControl.QD_636
     [ToolboxItem(false)]
     public class XNDT_636 : FunctionControlHasGrid
     {
+        /// <summary>Keys of the grid's bookkeeping columns, of the parent C70A row's columns and of this tab.</summary>
+        private static class Key_QD636
+        {
+            public const string Key = "Ma";
+            public const string Key_IdC70 = "IdC70A";
+            public const string Key_IdSort = "IdSort";
+            public const string Key_Stt = "TongHop";
+            public const string Key_check = "Check";
+            public const string Key_Header = "";
+        }
+        private static class TabQuyetDinh636 { public const string TabQuyetDinhTra636 = "XNDT"; }
         private PropertyDefault<hs_XNDT_636> _mapName = new PropertyDefault<hs_XNDT_636>();
         private Ihs_XNDT_636Service _DTService = IoC.Resolve<Ihs_XNDT_636Service>();
         private IkykekhaiService _iKykekhaiService = IoC.Resolve<IkykekhaiService>();
