@@ -17,6 +17,39 @@ namespace vBHXH.FrmUserControl.QD_636
 {
     public class GKTTL_636 : FunctionControlHasGrid
     {
+        private const string STT = "STT";
+        private const string CheckTrans = "Check";
+        private const string _idC70 = "IdC70A";
+        private const string TabName = "GKTTL";
+        private static class MaC70 { public const string C71A = "C71A"; public const string C71B = "C71B"; }
+        private static class MaskFormat { public const int ThangNam = 6; }
+        private static class MeCommon { public static string ColumnDataCaption(int i) { return "STT (" + i + ")"; } }
+        private static class GlobalConstants
+        {
+            public const string SignCall = ")";
+            public const string FormatETime24h = "hh:mm dd/mm/yyyy";
+            public const string FormatNgay = "HH:mm dd/MM/yyyy";
+        }
+        /// <summary>Captions of the columns, each followed by its number in brackets.</summary>
+        private static class _defaultC70A
+        {
+            public const string IdC71ALaoDong = "Mã số (";
+            public const string HoVaTenC71ALaoDong = "Họ và tên (";
+            public const string MaSoBHXH = "Số sổ BHXH (";
+            public const string Cot2Tungay = "Ngày sinh (";
+            public const string Cot3Tungay = "Giới tính (";
+            public const string Cot4Tungay = "Dân tộc (";
+            public const string Cot5Tungay = "Quốc tịch (";
+            public const string MSTDDSo3B_ = "Số định danh (";
+            public const string GiayToTuyThan = "Giấy tờ tùy thân (";
+            public const string ThoiGianLuaChon = "Thời gian chết (";
+            public const string SoBienBanGiamDinhXacNhanLaDoTaiNanLaoDong = "Nơi chết (";
+            public const string MaSoGBT = "Nguyên nhân chết (";
+            public const string CoQuanCapGBT = "Số giấy báo tử (";
+            public const string NgayCapGBT = "Cơ quan cấp giấy báo tử (";
+            public const string NguoiDaiDien = "Ngày cấp giấy báo tử (";
+            public const string C1GYC = "Người đi khai tử (";
+        }
         #region Khai báo biến
         PropertyDefault<hs_GKTTL_636> _mapName;
         private Ihs_GKTTL_636Service _DTService;
