@@ -19,6 +19,46 @@ namespace vBHXH.FrmUserControl.QD_636
 {
     public partial class BV01_636 : FunctionControlHasGrid
     {
+        /// <summary>Texts, captions and keys of the BV01 grid and its heading.</summary>
+        private static class ResMessages
+        {
+            public const string CanGiua = "Center";
+            public const string CanGiuaDoc = "Middle";
+            public const string FontMacDinh = "Microsoft Sans Serif";
+            public const string MauSoBV01_636 = "Mẫu số: BV01/636";
+            public const string TieuDeBV01_636 = "GIẤY RA VIỆN";
+            public const string DoKhamChuaBenhNoiTru = "Điều trị nội trú";
+            public const string DoKhamChuaBenhNgoaiTru = "Điều trị ngoại trú";
+            public const string Quy = "Đợt ";
+            public const string Nam = " tháng ";
+            public const string FormatMa_BV = "{0}_{1}";
+            public const string Column = "STT";
+            public const string NgoacDon = ")";
+            public const string CotA = "STT (";
+            public const string CotB = "Mã số (";
+            public const string CotC = "Họ và tên (";
+            public const string CotD = "Tuổi (";
+            public const string CotE = "Giới tính (";
+            public const string CotF = "Dân tộc (";
+            public const string CotG = "Địa chỉ (";
+            public const string CotH = "Nghề nghiệp (";
+            public const string CotI = "Số thẻ BHYT (";
+            public const string CotJ = "Giá trị từ ngày (";
+            public const string CotK = "Giá trị đến ngày (";
+            public const string CotL = "Mã tỉnh nơi KCB (";
+            public const string CotM = "Mã nơi KCB (";
+            public const string CotN = "Khoa (";
+            public const string CotO = "Số lưu trữ (";
+            public const string CotP = "Mã y tế (";
+            public const string CotQ = "Chẩn đoán (";
+            public const string CotR = "Phương pháp điều trị (";
+            public const string CotS = "Ghi chú (";
+            public const string CotT = "Ngày giờ vào viện (";
+            public const string CotU = "Ngày giờ ra viện (";
+        }
+        /// <summary>Parent row values: the split-settlement row, and the code groups that order the rows.</summary>
+        private static class IdC70 { public const string PhanBoQuyQuyetToan = "PhanBoQuyQuyetToan"; public const string A2 = "A2"; public const string B17 = "B17"; }
+        private static class Tab { public const string Key_BV01_636 = "BV01"; }
         /// <summary>
         /// Gom nhóm tên các cột trên mẫu biểu
         /// </summary>
