@@ -18,6 +18,33 @@ namespace vBHXH.FrmUserControl.QD_636
 {
     public class NNC_636 : FunctionControlHasGrid
     {
+        /// <summary>Keys of the grid's columns, in the order GetTable adds them; each column's caption is its key and number.</summary>
+        private static class SQL
+        {
+            public const string srnkSTTC70A = "STT";
+            public const string srnkBHXHCaption = "STT";
+            public const string srnkBHXHCaption2 = "";
+            public const string srnkBHXH = "Check";
+            public const string srnkCheDo = "Ma";
+            public const string szHoTen = "SoTrichLuc";
+            public const string szHinhThuc = "NoiCapTrichLuc";
+            public const string szTyLe = "TenChaNuoi";
+            public const string szCap = "SoCMND_ChaNuoi";
+            public const string szNoiCap = "TenMeNuoi";
+            public const string sznkNgayCap = "SoCMND_MeNuoi";
+            public const string sznkChucVu = "TenConNuoi";
+            public const string sznkChucDanh = "NgaySinhConNuoi";
+            public const string snkChucNang = "NoiDKNhanNuoi";
+            public const string szTuChuLuong = "SoQuyetDinh";
+            public const string snkChucVuBHXH = "TrichLucTuSoDK";
+            public const string snkChucDanhBHXH = "NgayNhanCon";
+        }
+        /// <summary>Columns of the parent C70A row.</summary>
+        private static class CatalogColName { public const string Code = "Ma"; public const string IdC70A = "IdC70A"; public const string IdSort = "IdSort"; }
+        private static class MenuGrid { public const string srnkFile = "NNC"; }
+        /// <summary>Code groups that order the rows (IdSort blocks).</summary>
+        private const string HoNgheo = "C73A";
+        private const string HoCanNgheo = "C73B";
         PropertyDefault<hs_NNC_636> _mapName = null;
         Ihs_NNC_636Service _DTService = null;
         IkykekhaiService _iKykekhaiService = null;
