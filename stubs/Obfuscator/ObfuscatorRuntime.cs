@@ -49,3 +49,8 @@ public static class EncodedStrings
         public static string Decode(int id) { return "[e" + id + "]"; }
     }
 }
+
+public static class StringDecoder
+{
+    public static string Get(int id) { return "[c" + id + "]"; }
+}

@@ -165,7 +165,7 @@ namespace vBHXH.Utils
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void Add<TKey>(System.Linq.Expressions.Expression<System.Func<T, TKey>> column, TKey valueColumn)
+        public PropertyDefault<T> Add<TKey>(System.Linq.Expressions.Expression<System.Func<T, TKey>> column, TKey valueColumn)
         {
             try
             {
@@ -186,6 +186,7 @@ namespace vBHXH.Utils
             {
                 throw;
             }
+            return this;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
