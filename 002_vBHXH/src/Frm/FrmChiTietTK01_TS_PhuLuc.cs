@@ -369,7 +369,7 @@ namespace vBHXH.Frm
 
 		private void ugDanhSach1_InitializeLayout(object sender, InitializeLayoutEventArgs e)
 		{
-			UltraGridColumnsCollection columns = e.Layout.Bands[0].Columns;
+			ColumnsCollection columns = e.Layout.Bands[0].Columns;
 			columns["ID"].Hidden = true;
 			columns["BHXHType"].Hidden = true;
 			// STT is hidden in this grid by a zero width rather than Hidden.
@@ -418,7 +418,7 @@ namespace vBHXH.Frm
 
 		private void ugDanhSach2_InitializeLayout(object sender, InitializeLayoutEventArgs e)
 		{
-			UltraGridColumnsCollection columns = e.Layout.Bands[0].Columns;
+			ColumnsCollection columns = e.Layout.Bands[0].Columns;
 			columns["ID"].Hidden = true;
 			columns["BHXHType"].Hidden = true;
 			columns["STT"].CellActivation = Activation.NoEdit;

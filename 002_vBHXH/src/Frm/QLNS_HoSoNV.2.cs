@@ -211,7 +211,7 @@ namespace vBHXH.Frm
                         cbo_selectPage.Items.Clear();
                         for (var i = 1; i <= totalPage; i++)
                         {
-                            cbo_selectPage.Items.Add(new ab<int, int>(i, i));
+                            cbo_selectPage.Items.Add(new cbItem<int, int>(i, i));
                         }
 
                         lblPaging.Text = string.Format("Trang số: {0}/{1}",
@@ -223,7 +223,7 @@ namespace vBHXH.Frm
                     {
                         lblPaging.Text = string.Format("Trang số: 0/0");
                         cbo_selectPage.Items.Clear();
-                        cbo_selectPage.Items.Add(new ab<string, string>("0", "0"));
+                        cbo_selectPage.Items.Add(new cbItem<string, string>("0", "0"));
                         cbo_selectPage.SelectedIndex = 0;
                     }
                     return;

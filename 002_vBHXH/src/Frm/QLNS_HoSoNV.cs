@@ -96,7 +96,7 @@ namespace vBHXH.Frm
 				this.cbo_selectPage.Items.Clear();
 				// A "-" placeholder keeps the page selector non-empty before any page count is
 				// known.
-				this.cbo_selectPage.Items.Add(new ab<string, string>("-", "-"));
+				this.cbo_selectPage.Items.Add(new cbItem<string, string>("-", "-"));
 				this.ds_cache_DataTable = new Dictionary<int, DataTable>();
 				this.LoadForm();
 			}

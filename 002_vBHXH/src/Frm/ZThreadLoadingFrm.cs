@@ -23,6 +23,7 @@ namespace vBHXH.Frm
 
         [DllImport("USER32.DLL", CharSet = CharSet.Unicode, SetLastError = true)]
         private static extern IntPtr SetParent(IntPtr hWndChild, IntPtr hWndNewParent);
+        public static void ShowForm(string str, int handle) => ShowForm(str, new IntPtr(handle));
         public static void ShowForm(string str = "Đang xử lý...", IntPtr handle = new IntPtr())
         {
             try

@@ -18,5 +18,10 @@ namespace vBHXH.FrmUserControl
     public class _303_DanhSachHoSo : _502_DanhSachHoSo
     {
         protected override string MaThuTuc => MainResource.txt303;
+
+        /// <summary>The 303 screen hands the month and year over as numbers.</summary>
+        public new int Thang { get => System.Convert.ToInt32(base.Thang); set => base.Thang = value.ToString(); }
+
+        public new int Nam { get => System.Convert.ToInt32(base.Nam); set => base.Nam = value.ToString(); }
     }
 }

@@ -120,6 +120,20 @@ namespace vBHXH.Utils
             return propertyInfo.Name;
         }
 
+        /// <summary>
+        /// The name of the property that property reads, written with the entity as type argument
+        /// (NameProperty&lt;Entity&gt;(x =&gt; x.Column)); a value-type property comes boxed.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string NameProperty<TE>(Expression<Func<TE, object>> property)
+        {
+            var body = property.Body is UnaryExpression unary ? unary.Operand : property.Body;
+            var propertyInfo = (body as MemberExpression)?.Member as PropertyInfo;
+            if (propertyInfo == null)
+                throw new ArgumentException(string.Format("Expresion '{0}' refers to a method, not a property.", property));
+            return propertyInfo.Name;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public DictonaryWriteExcel CreateDictonaryWriteExcel(Expression<Func<T, string>> property, CellExcel indexColumn, int indexRow, string nameExcel)
         {

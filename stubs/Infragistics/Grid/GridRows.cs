@@ -94,7 +94,9 @@ namespace Infragistics.Win.UltraWinGrid
             set { cellAppearance = value; if (value != null) value.Changed += (s, e) => Grid.InvalidateRow(this); Grid.InvalidateRow(this); }
         }
         public CellsCollection Cells => cells ?? (cells = new CellsCollection(this));
-        public virtual string Description => string.Empty;
+        // Settable as in the real grid (the group-by rows' text); a set value wins over the computed one.
+        protected string description;
+        public virtual string Description { get => description ?? string.Empty; set => description = value; }
         public bool Hidden { get => hidden; set { hidden = value; Grid.RowsChanged(); } }
         public int Index => ParentCollection?.Items.IndexOf(this) ?? -1;
         public bool IsAddRow => false;
@@ -179,6 +181,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             get
             {
+                if (description != null) return description;
                 string text = column.ValueList != null ? UltraGridBase.ValueListText(column.ValueList, Value) : null;
                 text = text ?? (Value == null || Value is DBNull ? "" : Value.ToString());
                 return column.Header.Caption + ": " + text + " (" + Rows.Count + " item" + (Rows.Count == 1 ? "" : "s") + ")";
