@@ -19,5 +19,16 @@ namespace vBHXH.Frm
             StartPosition = FormStartPosition.CenterParent;
             Icon = Properties.Resources.favicon;
         }
+
+        /// <summary>Shows the program's wait splash while a long job of the dialog runs.</summary>
+        protected void ShowThreadLoading(object sender = null)
+        {
+            ZThreadLoadingFrm.ShowForm(MainResource.Thread_Loading_Message, 0);
+        }
+
+        protected void CloseThreadLoading(object sender = null)
+        {
+            ZThreadLoadingFrm.CloseForm();
+        }
     }
 }

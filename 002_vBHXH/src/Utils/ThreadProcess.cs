@@ -11,7 +11,7 @@ namespace vBHXH.Utils
     /// </summary>
     public static class ThreadProcess
     {
-        public static void SetPropertyThreadSafe<TControl, TValue>(TControl control, Expression<Func<TControl, TValue>> property, TValue value)
+        public static void SetPropertyThreadSafe<TControl, TValue>(this TControl control, Expression<Func<TControl, TValue>> property, TValue value)
             where TControl : Control
         {
             var member = property.Body as MemberExpression;
