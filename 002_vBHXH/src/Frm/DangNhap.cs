@@ -91,6 +91,7 @@ namespace vBHXH.Frm
                 LastName = login.user.last_name,
                 Email = login.user.email,
                 OrgId = login.organization.to_chuc_id,
+                DelegateOrgList = login.user.delegation_list,
                 Dept = login.user.dept,
                 LevelCode = login.user.level_code
             };

@@ -158,7 +158,7 @@ namespace vBHXH.Frm
 
                 // // Cập nhật ID kỳ kê khai mới nhất đây 
                 _IkykekhaiSrv.UpdateDotKyKeKhai(1); // Tờ khai  D03-TS Là 1
-                _ID02TS_959_dtSrv.UpdateDotKyKeKhai((int)NhomDuLieuKeKhai.THAM_GIA); // Tờ khai D02
+                _ID02TS_959_dtSrv.UpdateDotKyKeKhai(((int)NhomDuLieuKeKhai.THAM_GIA).ToString()); // Tờ khai D02
 
             }
             catch (ThreadAbortException ex)
