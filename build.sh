@@ -5,11 +5,12 @@ cd "$(dirname "$0")"
 dotnet build vBHXH.sln -c Release -nologo -v q -clp:NoSummary
 runner="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 export MONO_IOMAP=all
+log="$(mktemp)"
 set +e
-mono "$runner" tests/vBHXH.Tests/bin/Release/net48/vBHXH.Tests.dll -noshadow | tee /tmp/vbhxh-tests.log
+mono "$runner" tests/vBHXH.Tests/bin/Release/net48/vBHXH.Tests.dll -noshadow | tee "$log"
 rc=${PIPESTATUS[0]}
 set -e
-total=$(grep -oE 'Total: [0-9]+' /tmp/vbhxh-tests.log | tail -1 | grep -oE '[0-9]+' || echo 0)
-failed=$(( $(grep -oE 'Failed: [0-9]+' /tmp/vbhxh-tests.log | tail -1 | grep -oE '[0-9]+' || echo 0) + $(grep -oE 'Errors: [0-9]+' /tmp/vbhxh-tests.log | tail -1 | grep -oE '[0-9]+' || echo 0) ))
+total=$(grep -oE 'Total: [0-9]+' "$log" | tail -1 | grep -oE '[0-9]+' || echo 0)
+failed=$(( $(grep -oE 'Failed: [0-9]+' "$log" | tail -1 | grep -oE '[0-9]+' || echo 0) + $(grep -oE 'Errors: [0-9]+' "$log" | tail -1 | grep -oE '[0-9]+' || echo 0) ))
 echo "$((total - failed)) passed, $failed failed"
 exit $rc
