@@ -271,7 +271,7 @@ namespace vBHXH.Frm
         /// Returns false if any InsertDB call reports failure or any exception escapes. An
         /// exception stops the loop, so later files stay for the next launch.
         /// </summary>
-        private bool UpdateDB(string[] fileList)
+        internal bool UpdateDB(string[] fileList)
         {
             try
             {

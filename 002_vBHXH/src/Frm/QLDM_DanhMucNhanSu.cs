@@ -6,7 +6,7 @@ namespace vBHXH.Frm {
     using vBHXH.Utils;
 
     /// <summary>
-    /// Hosts a staff catalogue editor (religions, ethnic groups, marital statuses) the way QLDM_TrinhDo hosts its
+    /// Hosts a staff catalogue editor (religions, ethnic groups, marital statuses, positions) the way QLDM_TrinhDo hosts its
     /// DM_TrinhDo: the editor fills the control, F5 saves after asking, F11 and Insert add rows, Escape deletes
     /// after asking, F12 closes.
     /// </summary>
@@ -76,5 +76,10 @@ namespace vBHXH.Frm {
     public class QLDM_TinhTrangHonNhan : QLDM_DanhMucNhanSu {
         public QLDM_TinhTrangHonNhan() : this(new DM_TinhTrangHonNhan()) { }
         private QLDM_TinhTrangHonNhan(DM_TinhTrangHonNhan uc) : base(uc, uc.saveObj) { }
+    }
+
+    public class QLDM_ChucVu : QLDM_DanhMucNhanSu {
+        public QLDM_ChucVu() : this(new DM_ChucVu()) { }
+        private QLDM_ChucVu(DM_ChucVu uc) : base(uc, uc.saveObj) { }
     }
 }
