@@ -11,6 +11,7 @@ using System.Linq;
 using System.Windows.Forms;
 using vBHXH.Base;
 using vBHXH.Frm;
+using vBHXH.Res;
 using vBHXH.Utils;
 using Ecd = vBHXH.Res.Ecd;
 

@@ -1,26 +1,34 @@
-namespace vBHXH.FrmNhanSu {
-    using System.Windows.Forms;
-    using vBHXH.FrmNhanSu.NhanSu;
+using System.Drawing;
+using System.Windows.Forms;
+using vBHXH.FrmNhanSu.NhanSu;
 
+namespace vBHXH.FrmNhanSu
+{
     /// <summary>
-    /// The dialog every over-limit prompt offers (and the TraCuuDanhSachTK menu code): it hosts FilterHSNS, where the
-    /// user finds duplicate staff files and deletes them or marks them as left. The package limit itself stays with
-    /// the callers; this form only lets the user lower the active headcount.
+    /// Dialog around the FilterHSNS grid, opened when the staff count is over the licensed package
+    /// (callers: "lọc bớt danh sách nhân sự"). Callers create it, call LoadForm() and then ShowDialog();
+    /// the grid's Thoát button (CloseEvent) closes the dialog.
     /// </summary>
-    public class FrmFilterHSNS : Form {
-        private readonly FilterHSNS _filter = new FilterHSNS { Dock = DockStyle.Fill };
+    public class FrmFilterHSNS : Form
+    {
+        private readonly FilterHSNS _filter;
 
-        public FrmFilterHSNS() {
-            Text = "Lọc hồ sơ nhân sự trùng lặp";
+        public FrmFilterHSNS()
+        {
+            Text = "Lọc danh sách nhân sự";
             StartPosition = FormStartPosition.CenterParent;
-            Size = new System.Drawing.Size(1000, 600);
-            Controls.Add(_filter);
+            ClientSize = new Size(1000, 600);
+            ShowInTaskbar = false;
+            _filter = new FilterHSNS { Dock = DockStyle.Fill };
+            // FilterHSNS raises CloseEvent without a null check, so the handler is attached here once.
             _filter.CloseEvent += Close;
+            Controls.Add(_filter);
         }
 
-        public void LoadForm() {
-            if (!_filter.isActiveService)
-                _filter.InitService();
+        /// <summary>Resolves the staff services (first time only) and reloads the staff list.</summary>
+        public void LoadForm()
+        {
+            if (!_filter.isActiveService) _filter.InitService();
             _filter.LoadForm();
         }
     }
