@@ -11,11 +11,21 @@ using vBHXH.Utils;
 namespace vBHXH.Frm
 {
     /// <summary>
-    /// The rest of what FormMainXp calls and no piece holds: the role limits for a web-managed organisation, the
-    /// back-up-and-upload of QTHT_Backup_UpdalCloud and the handlers its designer wires.
+    /// The rest of what FormMainXp and its callers use and no piece holds: the gateway reply markers, the role limits
+    /// for a web-managed organisation, the back-up-and-upload of QTHT_Backup_UpdalCloud and the handlers its designer wires.
     /// </summary>
     public partial class FormMainXp
     {
+        /// <summary>
+        /// The markers of a Hà Nội gateway reply (frmLichsugiaodichHN): a reply holding Ketqua succeeded and its data
+        /// follows once the marker is removed; one holding only Loi carries another return code, an error.
+        /// </summary>
+        public static readonly string Ketqua = "<Retval_Code>00000</Retval_Code>";
+        public static readonly string Loi = "<Retval_Code>";
+
+        /// <summary>The page where a declaration's record (biên bản) is viewed in the browser (appSettings LinkXemBienBan).</summary>
+        public static readonly string LinkXemBienBan = System.Configuration.ConfigurationManager.AppSettings["LinkXemBienBan"];
+
         /// <summary>
         /// A web-managed organisation hands each of its accounts the menu codes it may use in the account's
         /// delegation list (DangNhap keeps it as UserLogin.DelegateOrgList; codes separated by ',' or ';'); every
