@@ -16,15 +16,6 @@ namespace vBHXH
     public partial class D02TS_959 : FunctionControlHasGrid
     {
         public delegate void CustomHandler(object sender, DataChangeEventArgs dataChange);
-
-        /// <summary>
-        /// Sent with the D02-TS row changed: the field mapping the receiving form uses to carry the row's values over.
-        /// </summary>
-        public class DataChangeEventArgs : System.EventArgs
-        {
-            public System.Collections.Generic.Dictionary<string, string> dicMap_TK01_D02 = vBHXH.Utils.Mapping_D02_TK01_959.mapping;
-            public System.Collections.Generic.Dictionary<string, string> dicMap_BBTraThe_D02 = vBHXH.Utils.Mapping_D02_BBTraThe_959.mapping;
-        }
     }
 
     public static class CheckEnumD02TS959
