@@ -274,7 +274,7 @@ create table ThamGiaBHYTLienTuc (
     );
 create table ThanhVien_595 (
         ID  integer primary key autoincrement,
-       CanCuocCongDanID INT,
+       CanCuocCongDanID TEXT,
        CCCD TEXT,
        CCNS TEXT,
        checkCH INT,
@@ -307,6 +307,7 @@ create table ThanhVien_595 (
        IdThanhVien TEXT,
        IdThanhVien_595 TEXT,
        LaTreEm TEXT,
+       TTS TEXT,
        Loai INT,
        Ma_HoGiaDinh TEXT,
        MaBHXH TEXT,
@@ -639,6 +640,7 @@ create table dm_BenhDaiNgay (
         ID  integer primary key autoincrement,
        Ten_BenhDaiNgay TEXT,
        MaBenh_ICD10 TEXT,
+       ma TEXT,
        MaBenh_TT33 TEXT,
        MaBenh_TT34 TEXT,
        MaBenh_TT46 TEXT
@@ -659,7 +661,8 @@ create table dm_NganHang (
        Ma_NH_BHXH TEXT,
        Ma_NganHang TEXT,
        Ci_Name TEXT,
-       Branch_Name TEXT
+       Branch_Name TEXT,
+       Ci_MaSo TEXT
     );
 create table dm_NganHang_v1 (
         ID  integer primary key autoincrement
@@ -673,7 +676,8 @@ create table dm_NhomHuongC2 (
         ID  integer primary key autoincrement,
        MaNhomHuong TEXT,
        MaNhomHuongC2 TEXT,
-       TenNhomHuongC2 TEXT
+       TenNhomHuongC2 TEXT,
+       manhomc2 TEXT
     );
 create table dm_barcode (
         ID  integer primary key autoincrement
@@ -750,11 +754,13 @@ create table dm_phuongan (
        ma_pa TEXT,
        ma_phuong_an TEXT,
        ma_phuongan TEXT,
+       maphuongan TEXT,
        ten_phuong_an TEXT
     );
 create table dm_phuongan_BHXHTN (
         ID  integer primary key autoincrement,
        ma_pa TEXT,
+       maphuongan TEXT,
        ma_phuongan_khoila TEXT,
        ten_phuong_an TEXT
     );
@@ -762,6 +768,7 @@ create table dm_quocgia (
         ID  integer primary key autoincrement,
        id_key TEXT,
        ma_quoc_gia TEXT,
+       maquocgia TEXT,
        ten_quoc_gia TEXT
     );
 create table dm_thon (
@@ -1810,7 +1817,7 @@ create table hs_BanCamKetThuTheBHYT_ms (
     );
 create table hs_BangKe_959_dt (
         Id  integer primary key autoincrement,
-       CoQuanVanBan BOOL,
+       CoQuanVanBan TEXT,
        GhiChu TEXT,
        HoTen TEXT,
        IdRef INT,
@@ -2317,7 +2324,7 @@ create table hs_C84BHD (
     );
 create table hs_D01TS_595_dt (
         Id  integer primary key autoincrement,
-       CoQuanBanHanh BOOL,
+       CoQuanBanHanh TEXT,
        HoTen TEXT,
        IdRef INT,
        MasoBHXH TEXT,
@@ -4734,7 +4741,9 @@ create table ns_dantoc (
         ID  integer primary key autoincrement,
        Ten TEXT,
        Ma TEXT,
-       "Index" INT
+       "Index" INT,
+       madantoc TEXT,
+       MaXa TEXT
     );
 create table ns_doituong (
         ID  integer primary key autoincrement,
@@ -5245,6 +5254,7 @@ create table thongtincongty (
        MaCoQuan TEXT,
        MaCTY TEXT,
        MaDonVi TEXT,
+       ma_huyen TEXT,
        MaLHinhDN TEXT,
        MaLoaiHinhKD TEXT,
        MaSoThue TEXT,
@@ -5255,7 +5265,7 @@ create table thongtincongty (
        NguoiKyToKhai TEXT,
        NoiMoTaiKhoan TEXT,
        PhuongThucNhanKQ TEXT,
-       PhuongXaId INT,
+       PhuongXaId TEXT,
        QuanHuyen TEXT,
        QuanHuyenId TEXT,
        SoTaiKhoan TEXT,
