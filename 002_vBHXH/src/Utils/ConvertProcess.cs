@@ -18,6 +18,15 @@ namespace vBHXH.Utils
 {
     public static class ConvertProcess
     {
+        /// <summary>
+        /// An amount as printed on the HTML forms (XmlImpSupport, M01B-HSB): whole units, vi-VN
+        /// thousands dots, e.g. 1500000 gives "1.500.000".
+        /// </summary>
+        public static string GetMoneyFormat(decimal value)
+        {
+            return value.ToString("#,##0", CultureInfo.CreateSpecificCulture("vi-VN"));
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static DateTime? ConvertCultureVN(this string input)
         {

@@ -8,6 +8,12 @@ namespace vBHXH.Utils
 {
     public class Information
     {
+        /// <summary>The folder the program runs from (FormMainXpHN starts GuardOnline.exe from it).</summary>
+        public static string SoftwareFolder
+        {
+            get { return Application.StartupPath; }
+        }
+
         public static Version GetLocalVersionNumber()
         {//Lấy số hiệu phiên bản hiện tại
             try

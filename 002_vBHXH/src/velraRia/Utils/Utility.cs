@@ -5,6 +5,7 @@ using System.Data.SQLite;
 using System.Data.Odbc;
 using Infragistics.Win.UltraWinGrid;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace vBHXH.Utils
 {
@@ -13,6 +14,17 @@ namespace vBHXH.Utils
     /// </summary>
     public static class Utility
     {
+        /// <summary>
+        /// An amount held as text (hs_07GDYT.SoTien, possibly with thousands separators) spelled out
+        /// in words for the printed form, by NumberToTextVN; only the digits count, and text with
+        /// no digits gives "".
+        /// </summary>
+        public static string ChuyenSo(string soTien)
+        {
+            var digits = new string((soTien ?? "").Where(char.IsDigit).ToArray());
+            return digits.Length == 0 ? "" : NumberToTextVN.NumberToText(decimal.Parse(digits, System.Globalization.CultureInfo.InvariantCulture));
+        }
+
         /// <summary>
         /// Filled lazily on first read of ToKhai and reused after that.
         /// </summary>
