@@ -58,7 +58,7 @@ namespace vBHXH.FrmUserControl
 
                         if (ListTV.Count > 0)
                         {
-                            if (MessageBox.Show(Message.CHUH0, Message.INFO_TITLE, MessageBoxButtons.OKCancel, MessageBoxIcon.Information) == DialogResult.OK)
+                            if (MessageBox.Show(MessageConstant.CHUH0, MessageConstant.INFO_TITLE, MessageBoxButtons.OKCancel, MessageBoxIcon.Information) == DialogResult.OK)
                             {
                                 // On OK the addendum for the active row is shown, and the tick is
                                 // still reverted.
@@ -79,7 +79,7 @@ namespace vBHXH.FrmUserControl
                             e.Cell.Row.Cells[_mapName.NameProperty(t => t.LoaiGiayTo)].Value = "";
                             e.Cell.Row.Cells[_mapName.NameProperty(t => t.DienThoai)].Value = "";
                             e.Cell.Row.Cells[_mapName.NameProperty(t => t.MaThon)].Value = "";
-                            e.Cell.Row.Cells[_mapName.NameProperty(t => t.DaCoPhuLuc)].Value = Message.TEXT_NO;
+                            e.Cell.Row.Cells[_mapName.NameProperty(t => t.DaCoPhuLuc)].Value = MessageConstant.TEXT_NO;
                             var hoTenCH = e.Cell.Row.Cells[_mapName.NameProperty(t => t.HoTen_ChuHo)];
                             // An empty source cell writes "" rather than null, so the head fields
                             // always end up holding a string.
@@ -159,7 +159,7 @@ namespace vBHXH.FrmUserControl
                         List<ThanhVien_595> ListTV_2 = listThanhVien.Where(x => x.checkCH == 1).ToList();
                         if (ListTV_2.Count < 1)
                         {
-                            e.Cell.Row.Cells[_mapName.NameProperty(t => t.DaCoPhuLuc)].Value = Message.TEXT_YES;
+                            e.Cell.Row.Cells[_mapName.NameProperty(t => t.DaCoPhuLuc)].Value = MessageConstant.TEXT_YES;
                         }
                     }
                 }
