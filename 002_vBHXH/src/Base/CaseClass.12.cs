@@ -4,6 +4,7 @@ using System.Data;
 using System.Linq;
 using nhibernateCor.Domain;
 using qualaza;
+using nhibernateCor.Dao;
 using System.Net;
 
 namespace vBHXH.Base

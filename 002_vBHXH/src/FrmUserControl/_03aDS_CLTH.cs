@@ -20,6 +20,15 @@ namespace vBHXH.FrmUserControl
 {
     public class _03aDS_CLTH : FunctionControlHasGrid
     {
+        /// <summary>Keys of the grid's columns that are not read from the entity's names.</summary>
+        private static class DmHandles
+        {
+            public const string IdColumns = "ID";
+            public const string IdSortColumns = "STT";
+            public const string MaColumns = "Ma";
+            public const string SoMaColumns = "SoCMND";
+            public const string MsColumns = "Check";
+        }
         private readonly Ihs_03a_DSCLTH_dtService _hs_03a_DSCLTH_dtSrv;
         private readonly ValidateHighlight _validateHighlight;
         private readonly Ins_hosonhansuService _ns_hosonhansuSrv;
@@ -484,7 +493,7 @@ namespace vBHXH.FrmUserControl
                 band.Columns[_mapName.NameProperty(c => c.ChucVu)].Width = 250;
                 band.Columns[_mapName.NameProperty(c => c.GhiChu)].Width = 250;
                 band.Columns[DmHandles.MaColumns].NhanSu(BindingContext);
-                FixGrid(ugDanhSach, true, false);
+                BaseClass.FixGrid(ugDanhSach, true, false);
                 band.Columns[_mapName.NameProperty(c => c.QuaTrinhTuThangNam)].FormatThangNam();
                 band.Columns[_mapName.NameProperty(c => c.QuaTrinhDenThangNam)].FormatThangNam();
             }

@@ -18,15 +18,6 @@ namespace vBHXH.Utils
 {
     public static class ConvertProcess
     {
-        /// <summary>
-        /// An amount as printed on the HTML forms (XmlImpSupport, M01B-HSB): whole units, vi-VN
-        /// thousands dots, e.g. 1500000 gives "1.500.000".
-        /// </summary>
-        public static string GetMoneyFormat(decimal value)
-        {
-            return value.ToString("#,##0", CultureInfo.CreateSpecificCulture("vi-VN"));
-        }
-
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static DateTime? ConvertCultureVN(this string input)
         {
@@ -979,6 +970,12 @@ namespace vBHXH.Utils
             StringBuilder sb = new StringBuilder(str);
             sb.Replace(" ", "_");
             return sb.ToString();
+        }
+
+        // An amount with thousands grouping and no decimals, as the M01B-HSB report prints it.
+        public static string GetMoneyFormat(decimal value)
+        {
+            return value.ToString("#,##0");
         }
     }
 }
