@@ -18,6 +18,7 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using NHibernate;
+using D02TS959Enum = vBHXH.D02TS_959_Moi.D02TS959Enum;
 
 namespace vBHXH
 {
@@ -124,7 +125,7 @@ namespace vBHXH
             llbHuongDan.Hide();
         }
 
-        public override void HideTitle(bool isHide)
+        public void HideTitle(bool isHide)
         {
             // Collapsing Panel1 hides the title area and leaves the grid panel in place.
             splitContainer.Panel1Collapsed = isHide;

@@ -1,3 +1,4 @@
+using static vBHXH.D02TS_959_Moi;
 namespace vBHXH.FrmUserControl
 {
     using System.Windows.Forms;
@@ -19,6 +20,14 @@ namespace vBHXH.FrmUserControl
         /// Signature for handlers that receive a DataChangeEventArgs describing the change.
         /// </summary>
         public delegate void CustomHandler(object sender, DataChangeEventArgs dataChange);
+
+        /// <summary>
+        /// Sent with the DK05 row changed: the field mapping the receiving form uses to carry the row's values over.
+        /// </summary>
+        public class DataChangeEventArgs : System.EventArgs
+        {
+            public System.Collections.Generic.Dictionary<string, string> dicMap_DK05_TK01 = vBHXH.Utils.Mapping_DK05_TK01.mapping;
+        }
 
         /// <summary>
         /// Row kinds of the declaration. The hundreds digit is the block: 1 for increase, 2 for

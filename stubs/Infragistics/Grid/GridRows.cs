@@ -29,7 +29,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         void SetExpanded(bool expanded)
         {
-            foreach (var g in GetRowEnumerator(GridRowType.GroupByRow).Cast<UltraGridGroupByRow>()) g.Expanded = expanded;
+            foreach (var g in GetRowEnumerator(GridRowType.GroupByRow).Cast<UltraGridGroupByRow>()) grid.SetExpanded(g, expanded);
             grid.RowsChanged();
         }
 
@@ -94,9 +94,9 @@ namespace Infragistics.Win.UltraWinGrid
             set { cellAppearance = value; if (value != null) value.Changed += (s, e) => Grid.InvalidateRow(this); Grid.InvalidateRow(this); }
         }
         public CellsCollection Cells => cells ?? (cells = new CellsCollection(this));
-        // Settable as in the real grid (the group-by rows' text); a set value wins over the computed one.
-        protected string description;
-        public virtual string Description { get => description ?? string.Empty; set => description = value; }
+        string description;
+        public string Description { get => description ?? DefaultDescription; set { description = value; Grid.InvalidateRow(this); } }
+        internal virtual string DefaultDescription => string.Empty;
         public bool Hidden { get => hidden; set { hidden = value; Grid.RowsChanged(); } }
         public int Index => ParentCollection?.Items.IndexOf(this) ?? -1;
         public bool IsAddRow => false;
@@ -111,7 +111,10 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal Appearance AppearanceIfSet => appearance;
         internal Appearance CellAppearanceIfSet => cellAppearance;
-        internal bool IsDataRow => !(this is UltraGridGroupByRow);
+        internal bool IsDataRow => !(this is UltraGridGroupByRow) && !IsTemplate;
+
+        // The add-row the grid shows while the band allows adding; typing into it adds a row to the data source.
+        internal bool IsTemplate { get; set; }
 
         public bool Activate() => Grid.ActivateRow(this);
         public bool Delete() => Delete(true);
@@ -177,11 +180,10 @@ namespace Infragistics.Win.UltraWinGrid
         public object Value { get; }
         internal bool Expanded { get; set; }
 
-        public override string Description
+        internal override string DefaultDescription
         {
             get
             {
-                if (description != null) return description;
                 string text = column.ValueList != null ? UltraGridBase.ValueListText(column.ValueList, Value) : null;
                 text = text ?? (Value == null || Value is DBNull ? "" : Value.ToString());
                 return column.Header.Caption + ": " + text + " (" + Rows.Count + " item" + (Rows.Count == 1 ? "" : "s") + ")";
@@ -234,7 +236,7 @@ namespace Infragistics.Win.UltraWinGrid
             set { appearance = value; if (value != null) value.Changed += (s, e) => Row.Grid.InvalidateRow(Row); Row.Grid.InvalidateRow(Row); }
         }
         public Appearance ButtonAppearance { get => buttonAppearance ?? (buttonAppearance = new Appearance()); set => buttonAppearance = value; }
-        public bool DroppedDown { get; set; }
+        public bool DroppedDown { get => Row.Grid.IsDroppedDown(this); set => Row.Grid.DropDownList(this, value); }
         public bool Hidden { get => hidden; set { hidden = value; Row.Grid.InvalidateRow(Row); } }
         public bool IsInEditMode => Row.Grid.IsEditing(this);
         public bool Selected { get => Row.Grid.IsCellSelected(this); set => Row.Grid.SelectCell(this, value); }
