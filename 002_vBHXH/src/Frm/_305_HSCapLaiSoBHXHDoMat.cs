@@ -1180,7 +1180,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void ClickF3()
         {
-            if (Base.BaseClass.Xoa(uTab, ultraTabPage_DanhSach.Tab.Active))
+            if (BaseClass.Xoa(uTab, ultraTabPage_DanhSach.Tab.Active))
             {
                 if (ultraTabPage_DanhSach.Tab.Active)
                 {
@@ -1209,7 +1209,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void ClickEsc()
         {
-            if (Base.BaseClass.LamMoi(uTab, ultraTabPage_DanhSach.Tab.Active))
+            if (BaseClass.LamMoi(uTab, ultraTabPage_DanhSach.Tab.Active))
             {
                 if (ultraTabPage_DanhSach.Tab.Active)
                 {

@@ -1025,7 +1025,7 @@ namespace vBHXH.Frm
             try
             {
                 //F3 Quay lai 
-                Base.BaseClass.Xoa(uTab, ultraTabPage_DanhSach.Tab.Active);
+                BaseClass.Xoa(uTab, ultraTabPage_DanhSach.Tab.Active);
                 if (ultraTabPage_DanhSach.Tab.Active)
                 {
                     uTab.SelectedTab = ultraTabPage_DanhSach.Tab;
@@ -1047,7 +1047,7 @@ namespace vBHXH.Frm
             try
             {
                 // The reload happens only when LamMoi returns true.
-                if (Base.BaseClass.LamMoi(uTab, ultraTabPage_DanhSach.Tab.Active))
+                if (BaseClass.LamMoi(uTab, ultraTabPage_DanhSach.Tab.Active))
                 {
                     if (ultraTabPage_DanhSach.Tab.Active)
                     {
@@ -1085,7 +1085,7 @@ namespace vBHXH.Frm
             {
                 // An IOException is shown with the file-in-use message, for example when the Excel
                 // file is open elsewhere.
-                ex.ShowException(AlertResource.Error_FileBeUsed_Key);
+                ex.ShowException(false, AlertResource.Error_FileBeUsed_Key);
             }
             catch (Exception ex)
             {

@@ -1349,7 +1349,7 @@ namespace vBHXH.Frm
             }
             catch (IOException ioex)
             {
-                ioex.ShowException(AlertResource.Error_FileBeUsed_Key);
+                ioex.ShowException(false, AlertResource.Error_FileBeUsed_Key);
             }
             catch (Exception ex)
             {

@@ -82,7 +82,7 @@ namespace vBHXH.Frm
         {
             DataTable table = GetTable();
 
-            var list = ilichsugiaodich_DtService.SeachRecordByKey(DangNhap.ThongTinCongTy.ID, keySearch, out totalPage, pageIndex, pageSize);
+            var list = ilichsugiaodich_DtService.SeachRecordByKey(DangNhap.ThongTinCongTy.ID, keySearch, ref totalPage, pageIndex, pageSize);
             if (isChange)
             {
                 // totalPage 0 means no matching filings. The else branch still gives the combo one

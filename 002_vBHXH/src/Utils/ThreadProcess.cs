@@ -24,5 +24,18 @@ namespace vBHXH.Utils
             else
                 propertyInfo.SetValue(control, value, null);
         }
+
+        /// <summary>The same for a property of the control itself, named as () => Property.</summary>
+        public static void SetPropertyThreadSafe<TValue>(this Control control, Expression<Func<TValue>> property, TValue value)
+        {
+            var propertyInfo = (property.Body as MemberExpression)?.Member as PropertyInfo;
+            if (propertyInfo == null || !propertyInfo.CanWrite)
+                throw new ArgumentException("The expression must name a settable property of the control.", "property");
+
+            if (control.InvokeRequired)
+                control.Invoke(new Action(() => propertyInfo.SetValue(control, value, null)));
+            else
+                propertyInfo.SetValue(control, value, null);
+        }
     }
 }

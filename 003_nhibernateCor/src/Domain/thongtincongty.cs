@@ -29,6 +29,7 @@ namespace nhibernateCor.Domain
 		public virtual string MaLHinhDN { get; set; }
 		public virtual string MaLoaiHinhKD { get; set; }
 		public virtual string MaSoThue { get; set; }
+		public virtual int GoiSanPham { get; set; }
 		public virtual int MaVung { get; set; }
 		public virtual decimal MucLuongDonVi { get; set; }
 		public virtual string NamTaiChinh { get; set; }

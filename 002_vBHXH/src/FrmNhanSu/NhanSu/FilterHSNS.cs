@@ -250,7 +250,7 @@ namespace vBHXH.FrmNhanSu.NhanSu
             band.Columns["STT"].CellActivation = Activation.AllowEdit;
 
             //Khóa cột
-            Base.BaseClass.FixGrid((UltraGrid)sender, false, true);
+            BaseClass.FixGrid((UltraGrid)sender, false, true);
 
             band.Columns["STT"].Header.Fixed = true;
             band.Columns[map.NameProperty(x => x.HovaTen)].Header.Fixed = true;
