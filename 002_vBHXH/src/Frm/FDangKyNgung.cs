@@ -485,7 +485,7 @@ namespace vBHXH.Frm
                     {
                         FilePath = folderPath + "\\" + filenameToKhai
                     };
-                    dkIvan.Generate_Ngung_IVAN(_dangkyDichvu, _thongtincongty);
+                    dkIvan.Generate_Ngung_IVAN(_dangkyDichvu, _thongtincongty, null);
 
                     if (!File.Exists(dkIvan.FilePath))
                     {
