@@ -82,7 +82,7 @@ namespace vBHXH.FrmUserControl
                 e.Layout.UseFixedHeaders = true;
                 band.Override.FixedHeaderIndicator = FixedHeaderIndicator.Button;
 
-                vBHXH.Utils.BaseClass.FixGridDK04((UltraGrid)sender, true, false);
+                vBHXH.BaseClass.FixGridDK04((UltraGrid)sender, true, false);
                 // Set after the shared FixGridDK04 call, so this position is the one left in place
                 // even if that helper reorders columns.
                 uG_DK04_959.DisplayLayout.Bands[0].Columns["MaNhanSu"].Header.VisiblePosition = 12;

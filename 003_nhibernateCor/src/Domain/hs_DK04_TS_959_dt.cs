@@ -400,6 +400,8 @@ namespace nhibernateCor.Domain
         }
         
         
+        public virtual int idns { get; set; }
+
         /// <summary>
         /// A public parameterless constructor is required both by NHibernate for materialising rows
         /// and by XmlSerializer; removing it breaks loading and serialisation.

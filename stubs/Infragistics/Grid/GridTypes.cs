@@ -26,7 +26,7 @@ namespace Infragistics.Win.UltraWinGrid
     public enum ColumnStyle
     {
         Default, Button, CheckBox, Date, DateTime, Double, DropDown, DropDownList, DropDownValidate, EditButton,
-        IntegerNonNegativeWithSpin, MaskedInput, URL
+        IntegerNonNegativeWithSpin, MaskedCurrency, MaskedInput, URL
     }
     public enum ErrorType { Generic, Data, MultiCellOperation, Validation }
     public enum FilterClearButtonLocation { Default, Row, RowAndCell }
