@@ -483,6 +483,17 @@ namespace vBHXH.Utils
             column.Nullable = Infragistics.Win.UltraWinGrid.Nullable.EmptyString;
         }
 
+        // Sex picked from sdenum.GioiTinh: the value kept is its number, the text its description.
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void GetValueListGioiTinh(this UltraGridColumn column, bool isEdit = true) {
+            ValueList combo = new ValueList();
+            foreach (var item in EnumHelper.GetDescriptionForBind<GioiTinh>()) combo.ValueListItems.Add(item.ValueInt, item.ValueString);
+            column.ValueList = combo;
+            column.Style = isEdit ? ColumnStyle.DropDown : ColumnStyle.DropDownList;
+            column.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
+            column.AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void GetValueListNguoiThamGia(this UltraGridColumn column, bool isEdit = true) {
             ValueList combo = new ValueList();
@@ -1518,7 +1529,7 @@ namespace vBHXH.Utils
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool IsNumberFormatVN(string pText) {
+        public static bool IsNumberFormatVN(this string pText) {
             // Needs at least one digit, then a comma, then any digits. "12," and "12,5" match;
             // ",5", "12" and "1.5" do not.
             var regex = new Regex(@"^[0-9]{1,}[,][0-9]*$");
@@ -1693,6 +1704,32 @@ namespace vBHXH.Utils
         #endregion
 
         #region COMMON
+
+        public const string FormatShortDate = "dd/MM/yyyy";
+
+        // District, commune and hospital lists of a cell: the CaseClass value lists of those catalogues.
+        public static ValueList comboHuyen(List<dm_huyen> lst) { return CaseClass.Vlstdm_huyenAllbyTinh(lst); }
+        public static ValueList comboXa(List<dm_xa> lst) { return CaseClass.Vlstdm_xaAllbyHuyen(lst); }
+        public static ValueList ComboBenhVien(List<dm_benhvien> lst) { return CaseClass.Vlstdm_benhvienAlls2(lst); }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static bool ConfirmMsg(string message) {
+            return MessageBox.Show(message, MainResource.msgInformation_Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void OpenExcel(string path) {
+            path.ShowFile();
+        }
+
+        // A file still held open by another program stays.
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void DeleteFile(string path) {
+            try {
+                if (File.Exists(path)) File.Delete(path);
+            } catch (IOException) {
+            }
+        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool CheckOfficeVersion() {
