@@ -56,7 +56,7 @@ namespace vBHXH.FrmUserControl
 			FormatProcess.FormatChiNhapSo(band.Columns[_mapName.NameProperty(c => c.DienThoaiLH)], 20);
 			FormatProcess.FormatTienThapPhan(band.Columns[_mapName.NameProperty(c => c.MucDong)]);
 			band.Columns[_mapName.NameProperty(c => c.CCNS)].Width = 100;
-			FormatProcess.GetValueListGioiTinh(band.Columns[_mapName.NameProperty(c => c.GioiTinh)], hien_thi: true);
+			FormatProcess.GetValueListGioiTinh(band.Columns[_mapName.NameProperty(c => c.GioiTinh)], true);
 			// DropDownValidate only accepts entries from the list, and Contains matches typed text
 			// anywhere in an entry. DanToc alone uses SuggestAppend, which also types the rest of
 			// the first match into the cell.

@@ -1763,16 +1763,5 @@ namespace vBHXH.Utils
             return str;
         }
         #endregion
-
-        /// <summary>Gives a gender column its list (1 Nam, 0 Nữ); hien_thi shows it as a drop-down, otherwise the codes stay as they are.</summary>
-        public static void GetValueListGioiTinh(this UltraGridColumn column, bool hien_thi)
-        {
-            if (!hien_thi) return;
-            var vl = new ValueList();
-            vl.ValueListItems.Add(1, "Nam");
-            vl.ValueListItems.Add(0, "Nữ");
-            column.ValueList = vl;
-            column.Style = ColumnStyle.DropDownList;
-        }
     }
 }
