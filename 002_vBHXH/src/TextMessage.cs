@@ -1,7 +1,7 @@
 namespace vBHXH
 {
     /// <summary>
-    /// Messages the declaration grids show on a row or cell (D05TSFix checks), and shared column names (Constants).
+    /// Messages the declaration grids show on a row or cell (D05TSFix checks).
     /// </summary>
     public static class TextMessage
     {
@@ -15,11 +15,6 @@ namespace vBHXH
         /// <summary>The grid's own text for a value it could not take (replaced by MSG_VALIDATE_EDIT_GRID).</summary>
         public const string DATA_ERROR_RECIEVED = "Unable to update the data value";
         public const string MSG_VALIDATE_EDIT_GRID = "Dữ liệu nhập không hợp lệ, vui lòng kiểm tra lại";
-
-        public static class Constants
-        {
-            public const string COL_ID = "ID";
-        }
     }
 
     /// <summary>Template keys handed to FrmReadExcel.</summary>
