@@ -217,7 +217,7 @@ namespace vBHXH
                             // for the hospital lookup.
                             CaseClass.dm_BenhVien_ConvertMaToID(cell, row8.Cells[_mapName.NameProperty(x => x.MA_TINH)].Value.ToString());
                             CaseClass.Dantoc_ConvertMaToID(row8.Cells[_mapName.NameProperty(x => x.DANTOC)]);
-                            base.LoadValueListToRow(row8);
+                            LoadValueListToRow(row8);
                         }
                         Stt();
                     }

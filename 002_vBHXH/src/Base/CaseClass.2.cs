@@ -21,6 +21,7 @@ namespace vBHXH.Base
             {
                 ID = 1,
                 TenVung = "Vùng I",
+                MaVung = 1,
                 Tien = 2700000,
                 HieuLucDenNgay = new DateTime(2015, 1, 1).AddDays(-1),
                 HieuLucTuNgay = new DateTime(2014, 11, 14)
@@ -29,6 +30,7 @@ namespace vBHXH.Base
             {
                 ID = 2,
                 TenVung = "Vùng II",
+                MaVung = 2,
                 Tien = 2400000,
                 HieuLucDenNgay = new DateTime(2015, 1, 1).AddDays(-1),
                 HieuLucTuNgay = new DateTime(2014, 11, 14)
@@ -37,6 +39,7 @@ namespace vBHXH.Base
             {
                 ID = 3,
                 TenVung = "Vùng III",
+                MaVung = 3,
                 Tien = 2100000,
                 HieuLucDenNgay = new DateTime(2015, 1, 1).AddDays(-1),
                 HieuLucTuNgay = new DateTime(2014, 11, 14)
@@ -45,6 +48,7 @@ namespace vBHXH.Base
             {
                 ID = 4,
                 TenVung = "Vùng IV",
+                MaVung = 4,
                 Tien = 1900000,
                 HieuLucDenNgay = new DateTime(2015, 1, 1).AddDays(-1),
                 HieuLucTuNgay = new DateTime(2014, 11, 14)
@@ -57,6 +61,7 @@ namespace vBHXH.Base
             {
                 ID = 5,
                 TenVung = "Vùng I",
+                MaVung = 1,
                 Tien = 4180000,
                 HieuLucTuNgay = new DateTime(2019, 1, 1)
             };
@@ -64,6 +69,7 @@ namespace vBHXH.Base
             {
                 ID = 6,
                 TenVung = "Vùng II",
+                MaVung = 2,
                 Tien = 3710000,
                 HieuLucTuNgay = new DateTime(2019, 1, 1)
             };
@@ -71,6 +77,7 @@ namespace vBHXH.Base
             {
                 ID = 7,
                 TenVung = "Vùng III",
+                MaVung = 3,
                 Tien = 3250000,
                 HieuLucTuNgay = new DateTime(2019, 1, 1)
             };
@@ -78,6 +85,7 @@ namespace vBHXH.Base
             {
                 ID = 8,
                 TenVung = "Vùng IV",
+                MaVung = 4,
                 Tien = 2920000,
                 HieuLucTuNgay = new DateTime(2019, 1, 1)
             };

@@ -6,6 +6,7 @@ namespace vBHXH.Base
     {
         public int ID { get; set; }
         public String TenVung { get; set; }
+        public int MaVung { get; set; }
         public Double Tien { get; set; }
         public DateTime HieuLucTuNgay { get; set; }
         /// <summary>

@@ -152,6 +152,9 @@ namespace vBHXH.Utils
         /// The name of the property that property reads, written with the entity as type argument
         /// (NameProperty&lt;Entity&gt;(x =&gt; x.Column)); a value-type property comes boxed.
         /// </summary>
+        /// <summary>The column name of the property that property reads (as NameProperty).</summary>
+        public string this[Expression<Func<T, object>> property] => NameProperty<T>(property);
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string NameProperty<TE>(Expression<Func<TE, object>> property)
         {

@@ -10,6 +10,7 @@ namespace nhibernateCor.Domain
 	{
 		public virtual int ID { get; set; }
 		public virtual string loai { get; set; }
+		public virtual string loai_vanban { get; set; }
 		public virtual string ma_pgnhs { get; set; }
 	}
 }
