@@ -75,6 +75,12 @@ namespace vBHXH
             return false;
         }
 
+        /// <summary>0 for a staff row kind (the rows a new declaration takes over), 1 for a heading or total.</summary>
+        public static int CheckAdd(this D02TSEnum stt)
+        {
+            return IsColumnEdit(stt) ? 0 : 1;
+        }
+
         /// <summary>
         /// check nếu có dòng bắt buộc phải nhâp thì return true; 
         /// </summary>
