@@ -727,6 +727,7 @@ create table dm_cqqlmap (
 create table dm_hoso (
         ID  integer primary key autoincrement,
        loai TEXT,
+       loai_vanban TEXT,
        ma_pgnhs TEXT
     );
 create table dm_huyen (
@@ -3369,7 +3370,8 @@ create table hs_DK04_TS_959_dt (
        GiaTriSDTuThang TEXT,
        STT TEXT,
        STTHSSVTheoLop TEXT,
-       STLT TEXT
+       STLT TEXT,
+       idns INT
     );
 create table hs_DK04_TS_959_ms (
         ID  integer primary key autoincrement,
@@ -5258,6 +5260,7 @@ create table thongtincongty (
        MaLHinhDN TEXT,
        MaLoaiHinhKD TEXT,
        MaSoThue TEXT,
+       GoiSanPham INT,
        MaVung INT,
        MucLuongDonVi NUMERIC,
        NamTaiChinh TEXT,
