@@ -54,3 +54,8 @@ public static class StringDecoder
 {
     public static string Get(int id) { return "[c" + id + "]"; }
 }
+
+public sealed class HiddenResourceStrings
+{
+    public string GetString(string key) { return "[r" + key + "]"; }
+}

@@ -217,7 +217,7 @@ namespace vBHXH.Base
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string CheckNhapThangNam2(string dateInput)
+        public static string CheckNhapThangNam2(this string dateInput)
         {
             // Same as CheckNhapThangNam but also takes a bare year, two-digit years and month/year
             // forms, and returns an empty string with no message on any failure; "1975" alone

@@ -6,6 +6,12 @@ namespace vBHXH.Utils
         A = 0, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z, AA, AB, AC, AD, AE, AF, AG, AH, AI, AJ, AK, AL, AM, AN, AO, AP, AQ, AR, AS, AT, AU, AV, AW, AX, AY, AZ, BA, BB, BC, BD, BE, BF, BG, BH, BI, BJ, BK, BL, BM, BN, BO, BP, BQ, BR, BS, BT, BU
     }
 
+    /// <summary>How a template entry's value is written into its cell.</summary>
+    public enum CellExcelValueType
+    {
+        String
+    }
+
     /// <summary>Excel column letters as the 1-based column index that EPPlus uses.</summary>
     public enum CellExcelEpplus
     {

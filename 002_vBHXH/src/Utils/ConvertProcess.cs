@@ -377,7 +377,7 @@ namespace vBHXH.Utils
 
         //Hàm trả về xâu ngay Thangs Nam
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string ConvertDateToString(object input)
+        public static string ConvertDateToString(this object input)
         {
             // Null, an empty string and any value that is neither a DateTime nor a string all give
             // null.
@@ -407,7 +407,7 @@ namespace vBHXH.Utils
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string ConvertDateToStringFix2(object input)
+        public static string ConvertDateToStringFix2(this object input)
         {
             if (input != null && !string.IsNullOrEmpty(input.ToString()))
             {
@@ -432,7 +432,7 @@ namespace vBHXH.Utils
             return null;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string ConvertDateToStringFix(object input)
+        public static string ConvertDateToStringFix(this object input)
         {
             if (input != null && !string.IsNullOrEmpty(input.ToString()))
             {
@@ -459,7 +459,7 @@ namespace vBHXH.Utils
 
         //Hàm trả về xâu Nam
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string ConvertDateCCNSToString(object input)
+        public static string ConvertDateCCNSToString(this object input)
         {
             if (input != null && !string.IsNullOrEmpty(input.ToString()))
             {
@@ -701,6 +701,55 @@ namespace vBHXH.Utils
                 decimal.TryParse(obj.ToString(), NumberStyles.Number, culture, out value);
                 return value;
             }
+        }
+
+        /// <summary>
+        /// Date kept as text (such as a holiday's start or end): null when empty or not a date.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static DateTime? ConvertStringToDateTimeFixToWeb2(this string input)
+        {
+            DateTime resultDate;
+            if (string.IsNullOrEmpty(input)) return null;
+            if (DateTime.TryParse(input, Thread.CurrentThread.CurrentCulture, DateTimeStyles.None, out resultDate)
+                || DateTime.TryParse(input, CultureInfo.CreateSpecificCulture("vi-VN"), DateTimeStyles.None, out resultDate)) return resultDate;
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string ToStr(this object obj)
+        {
+            return obj == null ? string.Empty : obj.ToString();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static double ToDouble(this object obj)
+        {
+            return obj is IConvertible && !(obj is string) && !(obj is DBNull) ? Convert.ToDouble(obj) : (double)ToDecimal(obj);
+        }
+
+        /// <summary>
+        /// The text as T, or T's default when it does not convert.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static T TryConvert<T>(this string input)
+        {
+            try
+            {
+                return (T)Convert.ChangeType(input, typeof(T), CultureInfo.InvariantCulture);
+            }
+            catch (Exception)
+            {
+                return default(T);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static T ToEnum<T>(this string input) where T : struct
+        {
+            T value;
+            Enum.TryParse(input, true, out value);
+            return value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

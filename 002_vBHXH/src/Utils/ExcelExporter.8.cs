@@ -77,7 +77,7 @@ namespace vBHXH.Utils
                             }
                             else if (r.GetType().GetProperty(m.ColName) != null)
                             {
-                                sheet1.WriteNumber(m.CellIndex + startrow, CustomConvert.ConvertToDouble(r.GetType().GetProperty(m.ColName).GetValue(r, null)));
+                                sheet1.WriteNumber(m.CellIndex + startrow, ConvertProcess.ToDouble(r.GetType().GetProperty(m.ColName).GetValue(r, null)));
                             }
                             break;
                     }
@@ -127,7 +127,7 @@ namespace vBHXH.Utils
                             }
                             else if (rtv.GetType().GetProperty(m.ColName) != null)
                             {
-                                sheet1.WriteNumber(m.CellIndex + startrow, CustomConvert.ConvertToDouble(rtv.GetType().GetProperty(m.ColName).GetValue(rtv, null)));
+                                sheet1.WriteNumber(m.CellIndex + startrow, ConvertProcess.ToDouble(rtv.GetType().GetProperty(m.ColName).GetValue(rtv, null)));
                             }
                         });// END TEMPLATE TV
                         // Each member takes one row, so the return value is startrow plus the
@@ -175,7 +175,7 @@ namespace vBHXH.Utils
                             }
                             else if (r.GetType().GetProperty(m.ColName) != null)
                             {
-                                sheet1.WriteNumber(m.CellIndex + startrow, CustomConvert.ConvertToDouble(r.GetType().GetProperty(m.ColName).GetValue(r, null)));
+                                sheet1.WriteNumber(m.CellIndex + startrow, ConvertProcess.ToDouble(r.GetType().GetProperty(m.ColName).GetValue(r, null)));
                             }
                             break;
                     }
@@ -214,7 +214,7 @@ namespace vBHXH.Utils
                             }
                             else if (rtv.GetType().GetProperty(m.ColName) != null)
                             {
-                                sheet1.WriteNumber(m.CellIndex + startrow, CustomConvert.ConvertToDouble(rtv.GetType().GetProperty(m.ColName).GetValue(rtv, null)));
+                                sheet1.WriteNumber(m.CellIndex + startrow, ConvertProcess.ToDouble(rtv.GetType().GetProperty(m.ColName).GetValue(rtv, null)));
                             }
                         });// END TEMPLATE TV
                         startrow += 1;
@@ -261,7 +261,7 @@ namespace vBHXH.Utils
                             }
                             else if (r.GetType().GetProperty(m.ColName) != null)
                             {
-                                sheet1.WriteNumber(m.CellIndex + startrow, CustomConvert.ConvertToDouble(r.GetType().GetProperty(m.ColName).GetValue(r, null)));
+                                sheet1.WriteNumber(m.CellIndex + startrow, ConvertProcess.ToDouble(r.GetType().GetProperty(m.ColName).GetValue(r, null)));
                             }
                             break;
                     }
@@ -300,7 +300,7 @@ namespace vBHXH.Utils
                             }
                             else if (rtv.GetType().GetProperty(m.ColName) != null)
                             {
-                                sheet1.WriteNumber(m.CellIndex + startrow, CustomConvert.ConvertToDouble(rtv.GetType().GetProperty(m.ColName).GetValue(rtv, null)));
+                                sheet1.WriteNumber(m.CellIndex + startrow, ConvertProcess.ToDouble(rtv.GetType().GetProperty(m.ColName).GetValue(rtv, null)));
                             }
                         });// END TEMPLATE TV
                         startrow += 1;
@@ -538,7 +538,7 @@ namespace vBHXH.Utils
                             {
                                 bv01list.ForEach(r =>
                                 {
-                                    pdBV01.BV01_Sheet1WriteValues(mapColumnCell,
+                                    pdBV01.Sheet1WriteValues(mapColumnCell,
                                                          ref sheet1,
                                                          r,
                                                          ref startrow,
@@ -549,7 +549,7 @@ namespace vBHXH.Utils
                             {
                                 gcn2list.ForEach(r =>
                                 {
-                                    pdGCN2.GCN2_Sheet1WriteValues(mapColumnCell,
+                                    pdGCN2.Sheet1WriteValues(mapColumnCell,
                                                          ref sheet1,
                                                          r,
                                                          ref startrow,

@@ -20,6 +20,8 @@ namespace vBHXH.Utils
 {
 	public static partial class ExcelExporter
 	{
+		// The obfuscator's table of this class's hidden strings (stubs/Obfuscator gives markers).
+		private static readonly HiddenResourceStrings res = new HiddenResourceStrings();
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string Write_Excel_HSG_02_DS(string FileOutput, TemplateExcel enumTemplate, List<hsg_02_DS> dt, CommonDVi _commonDvi)
 		{
@@ -152,7 +154,7 @@ namespace vBHXH.Utils
 			{
 				foreach (DictonaryWriteExcel current in mapHeader)
 				{
-					object obj = PropertyProcess.Get<T>(o, current.nameEntity);
+					object obj = o.GetValue(current.nameEntity);
 					// Only DateTime values get the date number format; other values keep the cell
 					// format until the whole range is reformatted at the end.
 					if (obj is DateTime)

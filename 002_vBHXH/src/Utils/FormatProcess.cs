@@ -1358,6 +1358,31 @@ namespace vBHXH.Utils
             }
         }
 
+        /// <summary>Extra file written beside an import workbook that reads its lists from it.</summary>
+        public const string VBHXH_DATA_FOLDER = "vBHXH_Data.xlsx";
+
+        /// <summary>File extensions passed to SaveAndRunFileEmbedded.</summary>
+        public static class Extension
+        {
+            public const string EXE = ".exe";
+        }
+
+        /// <summary>Keys of grid columns that screens hide, size or move by name.</summary>
+        public static class TilteGrid
+        {
+            public const string HoTen = "HoTen";
+            public const string DiaChiPX = "DiaChiPX";
+            public const string NhanVien = "NhanVien";
+            public const string QuyenLoi_QuangBinh_GBC = "QuyenLoi_QuangBinh_GBC";
+            public const string QuyenLoi_QuangBinh_GBC_HDongTheo_BHXH = "QuyenLoi_QuangBinh_GBC_HDongTheo_BHXH";
+        }
+
+        /// <summary>Text that follows a column's running number in a numbered caption.</summary>
+        public static string FormatColumnGrid()
+        {
+            return string.Empty;
+        }
+
         /// <summary>A screen's text by its key ("Frm|screen|kind|number"), from FormResource.</summary>
         public static string GetResourceString(string key)
         {

@@ -240,5 +240,27 @@ namespace vBHXH.Utils
             if (!MapTableName.ContainsKey(nameColumn))
                 MapTableName.Add(nameColumn, nameProperty);
         }
+
+        /// <summary>
+        /// Writes one record on row startrow: each mapped column gets the record's property named
+        /// by the column's header (dates as dd/MM/yyyy, numbers as numbers), and an "STT" column
+        /// gets stt. Both move on by one.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Sheet1WriteValues(Dictionary<int, string> mapColumnCell, ref NPOI.SS.UserModel.ISheet sheet1, T record, ref int startrow, ref int stt)
+        {
+            var row = sheet1.GetRow(startrow) ?? sheet1.CreateRow(startrow);
+            foreach (var column in mapColumnCell)
+            {
+                var cell = row.GetCell(column.Key) ?? row.CreateCell(column.Key);
+                var property = typeof(T).GetProperty(column.Value.Trim());
+                var value = column.Value.Trim().Equals("STT", StringComparison.OrdinalIgnoreCase) ? stt : property?.GetValue(record, null);
+                if (value is DateTime) cell.SetCellValue(((DateTime)value).ToString("dd/MM/yyyy"));
+                else if (value is int || value is long || value is decimal || value is double || value is float) cell.SetCellValue(Convert.ToDouble(value));
+                else if (value != null) cell.SetCellValue(value.ToString());
+            }
+            startrow++;
+            stt++;
+        }
     }
 }

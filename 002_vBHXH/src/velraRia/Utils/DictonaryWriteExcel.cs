@@ -1,5 +1,7 @@
+using System;
 using NPOI.SS.UserModel;
 using OfficeOpenXml;
+using OfficeOpenXml.Style;
 
 namespace vBHXH.Utils
 {
@@ -20,22 +22,48 @@ namespace vBHXH.Utils
         /// <summary>
         /// This overload sets only the NPOI column, so cellEpplus stays null.
         /// </summary>
-        public DictonaryWriteExcel(string name, CellExcel column, int vl3, string vl4)
+        public DictonaryWriteExcel(string vl1, CellExcel column, int vl3, string name)
         {
-            this.name = name;
+            this.name = vl1;
             this.cell = column;
             this.row = vl3;
-            this.displayValue = vl4;
+            this.displayValue = name;
         }
         /// <summary>
         /// This overload sets only the EPPlus column, so cell stays null.
         /// </summary>
-        public DictonaryWriteExcel(string vl1, CellExcelEpplus vl2, int vl3, string vl4)
+        public DictonaryWriteExcel(string vl1, CellExcelEpplus vl2, int vl3 = 0, string header = null)
         {
             this.name = vl1;
             this.cellEpplus = vl2;
             this.row = vl3;
-            this.displayValue = vl4;
+            this.displayValue = header;
         }
+
+        /// <summary>Sheet the entry belongs to, where a layout spans several.</summary>
+        public string ShtName { get; set; }
+        /// <summary>How the value is written: every template entry is written as text.</summary>
+        public string TypeCol { get; set; } = "Text";
+        public ExcelHorizontalAlignment alignCellEpplus { get; set; }
+
+        // The same key and column under the names the exporters read them by: the key is the
+        // record's property name.
+        public string ColName => name;
+        public string NamePropertiesModel => name;
+        public string nameEntity => name;
+        public CellExcel col => cell;
+        public CellExcel X => cell;
+        /// <summary>The column; adding a zero-based row index gives the cell to write.</summary>
+        public CellColumn CellIndex => new CellColumn((int)cell);
+
+        /// <summary>
+        /// The record's value for this entry as text (dates as dd/MM/yyyy), or null where the
+        /// record has no such property.
+        /// </summary>
+        public Func<object, string> func => o =>
+        {
+            var value = o == null || name == null ? null : o.GetType().GetProperty(name)?.GetValue(o, null);
+            return value is DateTime ? ((DateTime)value).ToString("dd/MM/yyyy") : value?.ToString();
+        };
     }
 }
