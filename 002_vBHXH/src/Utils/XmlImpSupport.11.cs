@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using System.Text;
 using System.Threading;
 using vBHXH.Base;
@@ -265,6 +266,19 @@ namespace vBHXH.Utils
             return str1;
         }
 
+
+        /// <summary>
+        /// One DT11 record into the template's repeated block: each "#Name" mark gets the
+        /// record's property of that name (longer names first, so none cuts another).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static string In_DT11_636(string TemplateContent, hs_TDGDT_636 dt, CommonDVi _commonDvi)
+        {
+            var sb = new StringBuilder(TemplateContent);
+            foreach (var p in typeof(hs_TDGDT_636).GetProperties().OrderByDescending(p => p.Name.Length))
+                sb.Replace("#" + p.Name, Convert.ToString(p.GetValue(dt, null)));
+            return sb.ToString();
+        }
 
         /// <summary>
         /// Hàm xuất biểu mẫu DT11

@@ -91,7 +91,7 @@ namespace vBHXH.Utils
 
                 // Rows are filtered by the category code stored as a string. A row with a null
                 // LoaiBHXH makes Equals throw, and the whole export returns null.
-                listDT.Where(o => o.LoaiBHXH.Equals("1")).ToList().ForEach(dt => In_D03_TS_595_ToXMLString(i, dt, sb, nhomDT));
+                listDT.Where(o => o.LoaiBHXH.Equals("1")).ToList().ForEach(dt => In_D03_TS_595_ToXMLString(ref i, dt, sb, nhomDT));
                 if (i == 1)
                 {
                     // A blank row keeps the sub-group visible in the printed table when it has no
@@ -102,7 +102,7 @@ namespace vBHXH.Utils
                 i = 1;
                 strAdd = In_D03_TS_595("2", new nhibernateCor.Domain.hs_D03TS_595_dt() { HoTen = "Phần Bảo hiểm xã hội tự nguyện" }, nhomDT);
                 sb.Append(strAdd);
-                listDT.Where(o => o.LoaiBHXH.Equals("2")).ToList().ForEach(dt => In_D03_TS_595_ToXMLString(i, dt, sb, nhomDT));
+                listDT.Where(o => o.LoaiBHXH.Equals("2")).ToList().ForEach(dt => In_D03_TS_595_ToXMLString(ref i, dt, sb, nhomDT));
                 if (i == 1)
                 {
                     strAdd = In_D03_TS_595("", new nhibernateCor.Domain.hs_D03TS_595_dt() { HoTen = "" }, nhomDT);
@@ -116,7 +116,7 @@ namespace vBHXH.Utils
                 sb.Append(strAdd);
                 strAdd = In_D03_TS_595("3", new nhibernateCor.Domain.hs_D03TS_595_dt() { HoTen = "Phần lương cơ bản đóng BHXH" }, nhomDT, false);
                 sb.Append(strAdd);
-                listDT.Where(o => o.LoaiBHXH.Equals("3")).ToList().ForEach(dt => In_D03_TS_595_ToXMLString(i, dt, sb, nhomDT));
+                listDT.Where(o => o.LoaiBHXH.Equals("3")).ToList().ForEach(dt => In_D03_TS_595_ToXMLString(ref i, dt, sb, nhomDT));
                 if (i == 1)
                 {
                     strAdd = In_D03_TS_595("", new nhibernateCor.Domain.hs_D03TS_595_dt() { HoTen = "" }, nhomDT);
@@ -125,7 +125,7 @@ namespace vBHXH.Utils
                 i = 1;
                 strAdd = In_D03_TS_595("4", new nhibernateCor.Domain.hs_D03TS_595_dt() { HoTen = "Phần Bảo hiểm xã hội tự nguyện" }, nhomDT, false);
                 sb.Append(strAdd);
-                listDT.Where(o => o.LoaiBHXH.Equals("4")).ToList().ForEach(dt => In_D03_TS_595_ToXMLString(i, dt, sb, nhomDT));
+                listDT.Where(o => o.LoaiBHXH.Equals("4")).ToList().ForEach(dt => In_D03_TS_595_ToXMLString(ref i, dt, sb, nhomDT));
                 if (i == 1)
                 {
                     strAdd = In_D03_TS_595("", new nhibernateCor.Domain.hs_D03TS_595_dt() { HoTen = "" }, nhomDT);
@@ -187,6 +187,42 @@ namespace vBHXH.Utils
             return string.Format(str, args);
         }
 
+        /// <summary>A detail row numbered i; i moves on to the next row's number.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void In_D03_TS_595_ToXMLString(ref int i, nhibernateCor.Domain.hs_D03TS_595_dt dt, StringBuilder sb, int nhomDT)
+        {
+            sb.Append(In_D03_TS_595((i++).ToString(), dt, nhomDT));
+        }
+
+        /// <summary>The bold total row of a group: its amounts summed.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static string TinhTong_D03(IEnumerable<nhibernateCor.Domain.hs_D03TS_595_dt> listDT, string STT, int nhomDT)
+        {
+            var tong = new nhibernateCor.Domain.hs_D03TS_595_dt() { HoTen = "Tổng cộng", BraverixTinh = listDT.Sum(o => ConvertProcess.ToDecimal(o.BraverixTinh)).ToString() };
+            return In_D03_TS_595(STT, tong, nhomDT, true);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void In_D05_TS_595_ToXMLString(ref int i, nhibernateCor.Domain.hs_D05TS_595_dt dt, StringBuilder sb)
+        {
+            sb.Append(In_D05_TS_595((i++).ToString(), dt));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static string TinhTong_D05(IEnumerable<nhibernateCor.Domain.hs_D05TS_595_dt> listDT, string STT)
+        {
+            var tong = new nhibernateCor.Domain.hs_D05TS_595_dt()
+            {
+                HoTen = "Tổng cộng",
+                Tongtien = listDT.Sum(o => ConvertProcess.ToDecimal(o.Tongtien)).ToString(),
+                TienTudong = listDT.Sum(o => ConvertProcess.ToDecimal(o.TienTudong)).ToString(),
+                TienHotro = listDT.Sum(o => ConvertProcess.ToDecimal(o.TienHotro)).ToString(),
+                TienNSDP = listDT.Sum(o => ConvertProcess.ToDecimal(o.TienNSDP)).ToString(),
+                TienHoTroKhac = listDT.Sum(o => ConvertProcess.ToDecimal(o.TienHoTroKhac)).ToString()
+            };
+            return In_D05_TS_595(STT, tong, true);
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string Write_HTML_D05_TS_595(string FileOutput, List<nhibernateCor.Domain.hs_D05TS_595_dt> listDT, List<nhibernateCor.Domain.hs_D05TS_595_ms> listMS, CommonDVi _commonDvi)
         {
@@ -230,7 +266,7 @@ namespace vBHXH.Utils
                 sb.Append(In_D05_TS_595("I", new nhibernateCor.Domain.hs_D05TS_595_dt() { HoTen = "Nghỉ đẻ, khám thai, sẩy thai, nạo, hút thai, phá thai" }, true));
                 string strAdd = In_D05_TS_595("1", new nhibernateCor.Domain.hs_D05TS_595_dt() { HoTen = "Phần lương cơ bản đóng BHXH" });
                 sb.Append(strAdd);
-                listDT.Where(o => o.LoaiBHXH.Equals("1")).ToList().ForEach(dt => In_D05_TS_595_ToXMLString(i, dt, sb));
+                listDT.Where(o => o.LoaiBHXH.Equals("1")).ToList().ForEach(dt => In_D05_TS_595_ToXMLString(ref i, dt, sb));
                 if (i == 1)
                 {
                     strAdd = In_D05_TS_595("", new nhibernateCor.Domain.hs_D05TS_595_dt() { HoTen = "" });
@@ -239,7 +275,7 @@ namespace vBHXH.Utils
                 i = 1;
                 strAdd = In_D05_TS_595("2", new nhibernateCor.Domain.hs_D05TS_595_dt() { HoTen = "Phần Bảo hiểm xã hội tự nguyện" });
                 sb.Append(strAdd);
-                listDT.Where(o => o.LoaiBHXH.Equals("2")).ToList().ForEach(dt => In_D05_TS_595_ToXMLString(i, dt, sb));
+                listDT.Where(o => o.LoaiBHXH.Equals("2")).ToList().ForEach(dt => In_D05_TS_595_ToXMLString(ref i, dt, sb));
                 if (i == 1)
                 {
                     strAdd = In_D05_TS_595("", new nhibernateCor.Domain.hs_D05TS_595_dt() { HoTen = "" });
@@ -253,7 +289,7 @@ namespace vBHXH.Utils
                 sb.Append(strAdd);
                 strAdd = In_D05_TS_595("3", new nhibernateCor.Domain.hs_D05TS_595_dt() { HoTen = "Phần lương cơ bản đóng BHXH" }, false);
                 sb.Append(strAdd);
-                listDT.Where(o => o.LoaiBHXH.Equals("3")).ToList().ForEach(dt => In_D05_TS_595_ToXMLString(i, dt, sb));
+                listDT.Where(o => o.LoaiBHXH.Equals("3")).ToList().ForEach(dt => In_D05_TS_595_ToXMLString(ref i, dt, sb));
                 if (i == 1)
                 {
                     strAdd = In_D05_TS_595("", new nhibernateCor.Domain.hs_D05TS_595_dt() { HoTen = "" }, false);
@@ -262,7 +298,7 @@ namespace vBHXH.Utils
                 i = 1;
                 strAdd = In_D05_TS_595("4", new nhibernateCor.Domain.hs_D05TS_595_dt() { HoTen = "Phần Bảo hiểm xã hội tự nguyện" }, false);
                 sb.Append(strAdd);
-                listDT.Where(o => o.LoaiBHXH.Equals("4")).ToList().ForEach(dt => In_D05_TS_595_ToXMLString(i, dt, sb));
+                listDT.Where(o => o.LoaiBHXH.Equals("4")).ToList().ForEach(dt => In_D05_TS_595_ToXMLString(ref i, dt, sb));
                 if (i == 1)
                 {
                     strAdd = In_D05_TS_595("", new nhibernateCor.Domain.hs_D05TS_595_dt() { HoTen = "" }, false);
