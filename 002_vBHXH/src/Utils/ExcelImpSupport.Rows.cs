@@ -68,7 +68,7 @@ namespace vBHXH.Utils
             foreach (var entry in input)
             {
                 var cell = row.GetCell((int)entry.cell) ?? row.CreateCell((int)entry.cell);
-                var value = ReflectPropertyValue(item, entry.name);
+                var value = WordUltil.ReflectPropertyValue(item, entry.name);
                 cell.SetCellValue(value != null ? value.ToString().Trim() : "");
             }
         }
