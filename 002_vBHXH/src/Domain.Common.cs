@@ -78,7 +78,7 @@ namespace vBHXH
 									// Ids of saved rows are queued for deletion; the grid's
 									// add-row is skipped.
 									IdDelete.AddRange(grid.Rows.Where(p => !p.IsAddRow).Select(p => p.Cells[nameColumnId].Value.ToInt()));
-									hev();
+									cleardt();
 								}
 
 								if (nameTable.Equals("tStrBH")) OD = 1;
@@ -97,7 +97,7 @@ namespace vBHXH
 								r[_mapName.Name(_ => _.Ma)] = GetMaC70(grid);
 								if (_kykekhai.Loai != 6304)
 								{
-									r[_mapName.Name(m => m.C70ADetail)] = C70ADetail.ChinhLuong.GetHashCode().ToString();
+									r[_mapName.Name(m => m.C70ADetail)] = "1";
 								}
 								// Unsaved rows get unique negative ids from the running counter.
 								r[_mapName.NameProperty(_ => _.IdC70A)] = string.Format(@"-{0}", ++_IdC70A);
@@ -166,7 +166,7 @@ namespace vBHXH
 								}
 							}
 							if (dt.Rows.Count > 0)
-								hex(vt, !deleteOld, dt);
+								SetDataForGridByKey(vt, !deleteOld, dt);
 						}
 					}
 					catch (Exception)

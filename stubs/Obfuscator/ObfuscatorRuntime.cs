@@ -59,3 +59,9 @@ public sealed class HiddenResourceStrings
 {
     public string GetString(string key) { return "[r" + key + "]"; }
 }
+
+// The packer's hook that DictonaryWriteWord runs on every construction: nothing to unpack here.
+public static class UnPackDictonary
+{
+    public static void ExtractRelationDictonary() { }
+}

@@ -42,6 +42,15 @@ namespace vBHXH.Utils
             GetCell(sheet, address).SetCellValue(value);
         }
 
+        /// <summary>A value into the cell at row and column: numbers as numbers, dates as dd/MM/yyyy, anything else as text.</summary>
+        public static void SetCellNPOI(this ISheet sheet, int row, int column, object value)
+        {
+            var cell = GetCell(sheet, new CellReference(row, column));
+            if (value is int || value is long || value is decimal || value is double || value is float) cell.SetCellValue(System.Convert.ToDouble(value));
+            else if (value is System.DateTime) cell.SetCellValue(((System.DateTime)value).ToString("dd/MM/yyyy"));
+            else cell.SetCellValue(value == null ? "" : value.ToString());
+        }
+
         private static ICell GetCell(ISheet sheet, CellReference address)
         {
             var row = sheet.GetRow(address.Row) ?? sheet.CreateRow(address.Row);

@@ -717,6 +717,12 @@ namespace vBHXH.Utils
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string EnumToString(this Enum value)
+        {
+            return value.ToString();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string ToStr(this object obj)
         {
             return obj == null ? string.Empty : obj.ToString();

@@ -180,9 +180,9 @@ namespace vBHXH.Utils
                            || (dataType == typeof(System.Int32))
                            || (dataType == typeof(System.Int64))))
                     {
-                        // Int64 values outside the Int32 range pass through ConvertTo.ToInt32, so
+                        // Int64 values outside the Int32 range pass through Convert.ToInt32, so
                         // a value like 3000000000 cannot be stored as written.
-                        int value = ConvertTo.ToInt32(pi.GetValue(t, null));
+                        int value = Convert.ToInt32(pi.GetValue(t, null));
                         row.GetCell(i).SetCellValue(value);
                     }
                     else if ((
@@ -259,7 +259,7 @@ namespace vBHXH.Utils
                            || (dataType == typeof(System.Int32))
                            || (dataType == typeof(System.Int64))))
                     {
-                        int value = ConvertTo.ToInt32(pi.GetValue(t, null));
+                        int value = Convert.ToInt32(pi.GetValue(t, null));
                         wSheet.Cells[startRow, colNumber].Value = value;
                     }
                     else if ((

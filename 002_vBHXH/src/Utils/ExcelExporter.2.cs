@@ -53,10 +53,16 @@ namespace vBHXH.Utils
             // order.
             listDetail.ForEach(detail =>
             {
-                detail.Write2Excel(wSheet, startRow);
+                detail.Write2Excel(wSheet, startRow, mapHeader);
                 startRow++;
             });
 
+        }
+        /// <summary>One record on row: each entry's column gets the record's property named by the entry.</summary>
+        private static void Write2Excel<T>(this T entity, OfficeOpenXml.ExcelWorksheet wSheet, int row, IList<DictonaryWriteExcel> mapHeader)
+        {
+            foreach (var x in mapHeader)
+                wSheet.Cells[row, (int)x.cellEpplus].Value = entity.GetType().GetProperty(x.name)?.GetValue(entity, null);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static void Write_Excel_Row_NPOI<T>(string v, T entity, IList<DictonaryWriteExcel> mapHeader, NPOI.SS.UserModel.ISheet wSheet, int startIndex, params string[] ignoreProperties)

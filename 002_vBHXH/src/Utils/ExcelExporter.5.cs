@@ -142,7 +142,7 @@ namespace vBHXH.Utils
                             // braverix_tv stays index-aligned with listdem, one entry per participant.
                             // SingleOrDefault adds null when no member has that ID and throws if
                             // more than one does.
-                            listdem.ForEach(x => braverix_tv.Add(listthanhvien.SingleOrDefault(p => p.ID == x.MaHo_GiaDinh)));
+                            listdem.ForEach(x => braverix_tv.Add(listthanhvien.SingleOrDefault(p => p.ID.ToString() == x.MaHo_GiaDinh)));
                             // The writer returns the next row index, so each later section starts
                             // below the rows just written.
                             dong = Write_D05_Part(listdem, braverix_tv, listmaster, listthanhvien_master, excelSheet, dong);
@@ -166,7 +166,7 @@ namespace vBHXH.Utils
                         if (listdem.Count > 0)
                         {
                             List<ThanhVien_595> braverix_tv = new List<ThanhVien_595>();
-                            listdem.ForEach(x => braverix_tv.Add(listthanhvien.SingleOrDefault(p => p.ID == x.MaHo_GiaDinh)));
+                            listdem.ForEach(x => braverix_tv.Add(listthanhvien.SingleOrDefault(p => p.ID.ToString() == x.MaHo_GiaDinh)));
                             dong = Write_D05_Part(listdem, braverix_tv, listmaster, listthanhvien_master, excelSheet, dong);
                         }
                          // Same rule as after the first section: the row at dong is created if
@@ -199,7 +199,7 @@ namespace vBHXH.Utils
                         if (listdem.Count > 0)
                         {
                             List<ThanhVien_595> braverix_tv = new List<ThanhVien_595>();
-                            listdem.ForEach(x => braverix_tv.Add(listthanhvien.SingleOrDefault(p => p.ID == x.MaHo_GiaDinh)));
+                            listdem.ForEach(x => braverix_tv.Add(listthanhvien.SingleOrDefault(p => p.ID.ToString() == x.MaHo_GiaDinh)));
                             dong = Write_D05_Part(listdem, braverix_tv, listmaster, listthanhvien_master, excelSheet, dong);
                         }
                         // As in the earlier sections, the row at dong is created if missing before
@@ -220,7 +220,7 @@ namespace vBHXH.Utils
                         if (listdem.Count > 0)
                         {
                             List<ThanhVien_595> braverix_tv = new List<ThanhVien_595>();
-                            listdem.ForEach(x => braverix_tv.Add(listthanhvien.SingleOrDefault(p => p.ID == x.MaHo_GiaDinh)));
+                            listdem.ForEach(x => braverix_tv.Add(listthanhvien.SingleOrDefault(p => p.ID.ToString() == x.MaHo_GiaDinh)));
                             // Unlike the earlier sections, no row is created at dong afterwards
                             // before the next heading.
                             dong = Write_D05_Part(listdem, braverix_tv, listmaster, listthanhvien_master, excelSheet, dong);

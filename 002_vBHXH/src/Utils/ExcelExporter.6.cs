@@ -264,6 +264,12 @@ namespace vBHXH.Utils
             // reaches the caller as an exception, not as false.
             return flag;
         }
+
+        /// <summary>Adds the members of household hgd (those linked to it by hs_D03TS_ID) to found.</summary>
+        private static void FindthanhvienByHGD(hs_D03TS_595_dt hgd, List<ThanhVien_595> all, List<ThanhVien_595> found)
+        {
+            found.AddRange(all.Where(tv => tv.hs_D03TS_ID == hgd.hs_D03TS_id));
+        }
         #endregion
     }
 }

@@ -45,7 +45,7 @@ namespace vBHXH.Utils
                         // Copies the embedded template resource to the output path. The workbook
                         // is then opened and edited in place, so the template layout decides every
                         // cell address used below.
-                        FormatProcess.SaveFileEmbedded(templatename, FileOutput, "", Resources.ResourceManager);
+                        FormatProcess.SaveFileEmbedded(templatename, FileOutput, "", Base.CaseClass.patchName);
 
                         // If the copy did not produce a file, the method returns an empty string
                         // instead of throwing.
@@ -210,6 +210,14 @@ namespace vBHXH.Utils
                 FormatProcess.ShowException(ex, false);
                 return null;
             }
+        }
+
+        /// <summary>The record with its texts trimmed, so no stray spaces reach the cells.</summary>
+        private static C70A_636_dt CleanData(C70A_636_dt dt)
+        {
+            foreach (var p in typeof(C70A_636_dt).GetProperties().Where(p => p.PropertyType == typeof(string) && p.CanWrite))
+                p.SetValue(dt, ((string)p.GetValue(dt, null))?.Trim(), null);
+            return dt;
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
 using System.IO;
@@ -56,6 +57,72 @@ namespace vBHXH.Utils
             // Only the first table is returned; a null result from the reader is passed on as
             // null.
             return ds?.Tables[0];
+        }
+
+        /// <summary>TemplateKey of a reader that checks no template's codes.</summary>
+        public const string READ_ONLY = "READ_ONLY";
+
+        /// <summary>
+        /// The 2003 (.xls) reader: sheet i (by name, "" for the first) read with its header on
+        /// row listPositionHeader[i], its columns and its skipped columns. Invalid cells go to
+        /// errorCells; a sheet that is not there gives no table.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        DataSet read_file_hsnv_2003(IList<string> listSheet, IList<int> listPositionHeader, IList<DataColumn[]> listInputColumn, IList<string[]> skipColumn, List<KeyValuePair<int, int>> errorCells, string templateKey)
+        {
+            var ds = new DataSet();
+            for (int i = 0; i < listSheet.Count; i++)
+            {
+                var readColumns = new List<string>();
+                foreach (var col in listInputColumn[i])
+                    if (skipColumn[i] == null || Array.IndexOf(skipColumn[i], col.ColumnName) < 0) readColumns.Add(col.ColumnName.ToLower());
+                var table = ReadSheetXLS(new ExcelSheetObject(listSheet[i], readColumns, templateKey, listPositionHeader[i], errorCells, new List<DataColumn>(listInputColumn[i])));
+                if (table != null) ds.Tables.Add(table);
+            }
+            return ds;
+        }
+
+        /// <summary>The same for a staff file and its members' sheet, each with its own error list.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        DataSet read_file_Excel_hsnv_2003(IList<string> listSheet, IList<int> listPositionHeader, IList<DataColumn[]> listInputColumn, IList<string[]> skipColumn, List<KeyValuePair<int, int>> errorCells, List<KeyValuePair<int, int>> errorCells_tv, string templateKey)
+        {
+            var ds = new DataSet();
+            for (int i = 0; i < listSheet.Count; i++)
+            {
+                var sheet = read_file_hsnv_2003(new[] { listSheet[i] }, new[] { listPositionHeader[i] }, new[] { listInputColumn[i] }, new[] { skipColumn[i] }, i == 0 ? errorCells : errorCells_tv, templateKey);
+                foreach (DataTable table in sheet.Tables.Cast<DataTable>().ToList())
+                {
+                    sheet.Tables.Remove(table);
+                    ds.Tables.Add(table);
+                }
+            }
+            return ds;
+        }
+
+        /// <summary>The first sheet of the file: .xls through the 2003 reader, other files through the 2007/2010 one.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public DataTable Read(DataColumnCollection listColumn, int posHeader, List<KeyValuePair<int, int>> errorCells, string templateKey, params string[] skipColumn)
+        {
+            if (!".xls".Equals(Path.GetExtension(FileName), StringComparison.OrdinalIgnoreCase))
+                return Read_2007or2010(listColumn, posHeader, skipColumn);
+            var ds = read_file_hsnv_2003(new List<string> { "" }, new List<int> { posHeader }, new List<DataColumn[]> { listColumn.Cast<DataColumn>().ToArray() }, new List<string[]> { skipColumn }, errorCells, templateKey);
+            return ds.Tables.Count > 0 ? ds.Tables[0] : null;
+        }
+
+        /// <summary>Several sheets, each as its ExcelSheetObject describes, into one DataSet.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public DataSet Read(List<ExcelSheetObject> listSheet)
+        {
+            if (!".xls".Equals(Path.GetExtension(FileName), StringComparison.OrdinalIgnoreCase))
+                return Read_2007or2010(listSheet.Select(s => s.Name == "" ? "NAME" : s.Name).ToList(), listSheet.Select(s => s.StartRowIndex).ToList(),
+                    listSheet.Select(s => s.InputColumns.ToArray()).ToList(), listSheet.Select(s => s.InputColumns.Select(c => c.ColumnName).Where(n => !s.ReadColumns.Contains(n)).ToArray()).ToList());
+            var ds = new DataSet();
+            foreach (var sheet in listSheet)
+            {
+                var table = ReadSheetXLS(sheet);
+                if (table != null) ds.Tables.Add(table);
+            }
+            return ds;
         }
     }
 }

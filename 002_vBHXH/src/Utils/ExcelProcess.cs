@@ -369,10 +369,9 @@ namespace vBHXH.Utils
             {
                 return Read_2007or2010(listColumn, posHeader, skipColumn);
             }
-            // The 2003 reader takes lists so it can handle several files; this passes a single
-            // file and uses its first table. errorCells goes only to this path and is not passed
-            // to the .xlsx reader.
-            var ds = read_file_hsnv_2003(new List<string> { FileName }, new List<int> { posHeader }, new List<DataColumn[]> { listColumn.Cast<DataColumn>().ToArray() }, new List<string[]> { skipColumn }, errorCells, TemplateKey);
+            // The 2003 reader takes lists of sheets; this reads the first sheet ("") and uses its
+            // table. errorCells goes only to this path and is not passed to the .xlsx reader.
+            var ds = read_file_hsnv_2003(new List<string> { "" }, new List<int> { posHeader }, new List<DataColumn[]> { listColumn.Cast<DataColumn>().ToArray() }, new List<string[]> { skipColumn }, errorCells, TemplateKey);
             return ds != null ? ds.Tables[0] : null;
         }
 

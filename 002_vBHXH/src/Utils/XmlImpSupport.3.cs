@@ -63,7 +63,7 @@ namespace vBHXH.Utils
                         MaBenhVien = dt.Ma_BV ?? "",
                         Noidung_Thaydoi = dt.NoiDung_ThayDoi ?? "",
                         HosoKemtheo = dt.HoSoKemTheo ?? "",
-                        CCNS = dt.CCNS.HasValue ? dt.CCNS.Value.ToString() : "0",
+                        CCNS = ConvertProcess.IsNullOrEmpty(dt.CCNS) ? "0" : dt.CCNS,
                         ID = dt.ID_TK01 ?? "",
                     };
                     var tmppl = new PhuLuc();

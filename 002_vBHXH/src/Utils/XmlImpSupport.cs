@@ -304,11 +304,11 @@ namespace vBHXH.Utils
                     ld.Tiendong = x.TienDong ?? "0";
                     ld.TyleNSDP = ConvertProcess.IsNullOrEmpty(x.TyLeNSDP) ?  "0" : x.TyLeNSDP;
                     ld.TuNgay = x.TuNgay ?? "";
-                    ld.Sothang = x.SoThang.HasValue ? x.SoThang.ToString() : "0";
+                    ld.Sothang = ConvertProcess.IsNullOrEmpty(x.SoThang) ? "0" : x.SoThang;
                     ld.NgayChet = x.NgayChet ?? "";
                     ld.CoGiamChet = x.CoGiamChet ?? "";
                     ld.Ghichu = x.GhiChu ?? "";
-                    ld.CCNS = x.CCNS.HasValue ? x.CCNS.Value.ToString() : "0";
+                    ld.CCNS = ConvertProcess.IsNullOrEmpty(x.CCNS) ? "0" : x.CCNS;
                     ld.PA = x.PA ?? "";
                     ld.MavungSS = x.MaVungSS ?? "";
                     ld.MucHuong = x.MucHuongBHYT ?? "";

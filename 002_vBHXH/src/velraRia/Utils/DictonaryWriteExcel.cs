@@ -32,10 +32,10 @@ namespace vBHXH.Utils
         /// <summary>
         /// This overload sets only the EPPlus column, so cell stays null.
         /// </summary>
-        public DictonaryWriteExcel(string vl1, CellExcelEpplus vl2, int vl3 = 0, string header = null)
+        public DictonaryWriteExcel(string vl1 = null, CellExcelEpplus cellEpplus = CellExcelEpplus.A, int vl3 = 0, string header = null)
         {
             this.name = vl1;
-            this.cellEpplus = vl2;
+            this.cellEpplus = cellEpplus;
             this.row = vl3;
             this.displayValue = header;
         }
@@ -45,12 +45,19 @@ namespace vBHXH.Utils
         /// <summary>How the value is written: every template entry is written as text.</summary>
         public string TypeCol { get; set; } = "Text";
         public ExcelHorizontalAlignment alignCellEpplus { get; set; }
+        /// <summary>Type name of the value, where an entry says how to write it.</summary>
+        public string type { get; set; }
 
         // The same key and column under the names the exporters read them by: the key is the
         // record's property name.
         public string ColName => name;
         public string NamePropertiesModel => name;
         public string nameEntity => name;
+        public string DONVI_GUI_BTC => name;
+        public string Entity => displayValue;
+        public int ExcelSheetCol => (int)cell;
+        public string ColumnName => name;
+        public int ColumnNumber => (int)cellEpplus;
         public CellExcel col => cell;
         public CellExcel X => cell;
         /// <summary>The column; adding a zero-based row index gives the cell to write.</summary>
