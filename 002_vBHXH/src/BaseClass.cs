@@ -534,9 +534,9 @@ namespace vBHXH
         /// Calls a public method chosen by name and parameter types. It returns null when no match
         /// is found, which looks the same as a method that returns null or void.
         /// </summary>
-        public static object ExcuteFunction(this object obj, string method, Type[] typeParameters, object[] parameters)
+        public static object ExcuteFunction(this object obj, string method, Type[] typeParameters = null, object[] parameters = null)
         {
-            var methodInfo = obj.GetType().GetMethod(method, typeParameters);
+            var methodInfo = obj.GetType().GetMethod(method, typeParameters ?? Type.EmptyTypes);
 
             if (methodInfo == null)
                 return null;
@@ -848,6 +848,12 @@ namespace vBHXH
             }
 
             return null;
+        }
+
+        /// <summary>The shared grid layout for the health-card screens: the same as FixGrid.</summary>
+        public static void FixGridCapThe(this UltraGrid ultGrid, bool themDongMoi = true, bool hienSTT = false)
+        {
+            FixGrid(ultGrid, themDongMoi, hienSTT);
         }
 
         /// <summary>

@@ -222,7 +222,7 @@ namespace vBHXH.Base
         /// when the tab is hovered or selected. "com_tan" and "error_icon_24" (a tab with errors)
         /// show the error image. Any other type, including null, clears the icon on all four states.
         /// </summary>
-        public static void SetIconOnTab(this Infragistics.Win.UltraWinTabControl.UltraTabPageControl tabPageControl, string type)
+        public static void SetIconOnTab(this Infragistics.Win.UltraWinTabControl.UltraTabPageControl tabPageControl, string type = null)
         {
             // Reset first, so an unknown type clears the icon instead of reusing the image from
             // the previous call.

@@ -13,12 +13,16 @@ namespace vBHXH.Base
         /// Null means the rate has no end date and stays in effect.
         /// </summary>
         public DateTime? HieuLucDenNgay { get; set; }
+        /// <summary>The region under the name the company's region (MaKV) is compared with.</summary>
+        public int Khu { get { return MaVung; } }
     }
     public class LoaiGiayTo
     {
         public int ID { get; set; }
         public string TenGiayTo { get; set; }
         public int MaID { get { return ID; } }
+        /// <summary>The code as a family member's LoaiGiayTo holds it.</summary>
+        public string MaGiayTo { get { return ID.ToString(); } }
     }
     public class Cbb_BenhVien
     {
@@ -31,8 +35,16 @@ namespace vBHXH.Base
     }
     public class Loai
     {
+        // Kinds of C70A-HD (QD 636) dossier, as a declaration period's Loai holds them.
+        public const int HoSoKeHoach = 6301;
+        public const int HoSoVayVonVaoAnSinhXaHoi = 6302;
+        public const int HoSoGiamDinhVaChuaDu7NgayLam = 6303;
+        public const int HoSoGiamDinhDuSangElbevoCoSoKCBKhac = 6304;
+
         public int ID { get; set; }
         public int STT { get; set; }
+        /// <summary>The kind as a record's Loai text holds it: its STT.</summary>
+        public string Name { get { return STT.ToString(); } }
     }
     public class MoiQuanHe
     {

@@ -23,7 +23,7 @@ namespace vBHXH.Utils
     public static partial class ExcelImpSupport
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string Write_XLSX_ListToSheet_C70A_HD_TS_959<T>(string fileOutput, TemplateExcel enumTemplate, List<hs_C70A_HD_P1_959_dt> listP1,
+        public static string Write_XLSX_ListToSheet_C70A_HD_TS_959(string fileOutput, TemplateExcel enumTemplate, List<hs_C70A_HD_P1_959_dt> listP1,
             List<hs_C70A_HD_P2_959_dt> listP2, IList<hs_C70A_HD_P1_959_ms> listms, List<DictonaryWriteExcel> lst1, List<DictonaryWriteExcel> lst2, CommonDVi _CommonDvi, string pathBarcode)
         {
             try

@@ -35,7 +35,7 @@ namespace vBHXH.Utils
         /// list is null.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string Write_XLSX_ListToGrid<T>(hs_D02TS_ms inputd02ms, String fileOutput, TemplateExcel enumTemplate
+        public static string Write_XLSX_ListToGrid(hs_D02TS_ms inputd02ms, String fileOutput, TemplateExcel enumTemplate
             , List<hs_D02TS_dt> inputObject, List<hs_D02TS_dt> inputObject2, List<DictonaryWriteExcel> input, int startRow,int startRow2, CommonDVi _commonDvi, string pathBarcode = "")
         {
             try

@@ -623,5 +623,89 @@ namespace vBHXH.Utils
 
 
         }
+
+        /// <summary>
+        /// TK1-TS forms of a list, one sheet each: a copy of the template's first sheet per record,
+        /// each entry's property written at its row and column. firstNumber (the number of the
+        /// list's first record) names the sheets and tells the parts of a long list apart.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string Write_XLSX_ListToSheet_TK01_TS_959_Xuat<T>(string fileOutput, TemplateExcel enumTemplate, List<T> inputObject, List<DictonaryWriteExcel> input, CommonDVi _commonDvi, string pathBarcode, int firstNumber)
+        {
+            try
+            {
+                string strOutFile = Application.StartupPath + @"\EXCEL_OUTPUT\" + DateTime.Now.ToString("yyyyMMdd") + @"\" + fileOutput + (firstNumber > 1 ? "_" + firstNumber : "") + ".xlsx";
+                if (!Directory.Exists(Path.GetDirectoryName(strOutFile))) Directory.CreateDirectory(Path.GetDirectoryName(strOutFile));
+                FormatProcess.SaveFileEmbedded(sdenum.EnumHelper.GetDescription(enumTemplate), strOutFile, "");
+                using (var package = new ExcelPackage(new FileInfo(strOutFile)))
+                {
+                    var template = package.Workbook.Worksheets.FirstOrDefault();
+                    for (int k = 0; k < inputObject.Count; k++)
+                    {
+                        var sheet = template != null ? package.Workbook.Worksheets.Add((firstNumber + k).ToString(), template) : package.Workbook.Worksheets.Add((firstNumber + k).ToString());
+                        foreach (var item in input)
+                            sheet.Cells[item.row, (int)item.cellEpplus].Value = WordUltil.ReflectPropertyValue(inputObject[k], item.name);
+                    }
+                    if (template != null && inputObject.Count > 0) package.Workbook.Worksheets.Delete(template);
+                    package.Save();
+                }
+                return strOutFile;
+            }
+            catch (Exception ex)
+            {
+                FormatProcess.ShowException(ex);
+                return null;
+            }
+        }
+
+        /// <summary>The new TK1-TS layout: the same per-record sheets.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string Write_XLSX_ListToSheet_TK01Moi_TS_959_Xuat<T>(string fileOutput, TemplateExcel enumTemplate, List<T> inputObject, List<DictonaryWriteExcel> input, CommonDVi _commonDvi, string pathBarcode, int firstNumber)
+        {
+            return Write_XLSX_ListToSheet_TK01_TS_959_Xuat(fileOutput, enumTemplate, inputObject, input, _commonDvi, pathBarcode, firstNumber);
+        }
+
+        /// <summary>
+        /// A list form: the template with one row per record from startRow (1-based) down, each
+        /// entry's property in its column.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string Write_XLSX_ListToGrid<T>(string fileOutput, TemplateExcel enumTemplate, List<T> inputObject, List<DictonaryWriteExcel> input, int startRow, CommonDVi _commonDvi, string pathBarcode)
+        {
+            try
+            {
+                string strOutFile = Application.StartupPath + @"\EXCEL_OUTPUT\" + DateTime.Now.ToString("yyyyMMdd") + @"\" + fileOutput + ".xlsx";
+                if (!Directory.Exists(Path.GetDirectoryName(strOutFile))) Directory.CreateDirectory(Path.GetDirectoryName(strOutFile));
+                FormatProcess.SaveFileEmbedded(sdenum.EnumHelper.GetDescription(enumTemplate), strOutFile, "");
+                using (var package = new ExcelPackage(new FileInfo(strOutFile)))
+                {
+                    var sheet = package.Workbook.Worksheets.FirstOrDefault() ?? package.Workbook.Worksheets.Add(sdenum.EnumHelper.GetDescription(enumTemplate));
+                    for (int k = 0; k < inputObject.Count; k++)
+                        foreach (var item in input)
+                            sheet.Cells[startRow + k, (int)item.cell + 1].Value = WordUltil.ReflectPropertyValue(inputObject[k], item.name);
+                    package.Save();
+                }
+                return strOutFile;
+            }
+            catch (Exception ex)
+            {
+                FormatProcess.ShowException(ex);
+                return null;
+            }
+        }
+
+        /// <summary>The list as exported for sending: the same rows.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string Write_XLSX_ListToGrid_Xuat<T>(string fileOutput, TemplateExcel enumTemplate, List<T> inputObject, List<DictonaryWriteExcel> input, int startRow, CommonDVi _commonDvi, string pathBarcode)
+        {
+            return Write_XLSX_ListToGrid(fileOutput, enumTemplate, inputObject, input, startRow, _commonDvi, pathBarcode);
+        }
+
+        /// <summary>The D03-TS list (its master record is the list's own header): the same rows.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string Write_XLSX_ListToGrid_D03TS<T, TMaster>(string fileOutput, TemplateExcel enumTemplate, List<T> inputObject, TMaster ms, List<DictonaryWriteExcel> input, int startRow, CommonDVi _commonDvi, string pathBarcode)
+        {
+            return Write_XLSX_ListToGrid(fileOutput, enumTemplate, inputObject, input, startRow, _commonDvi, pathBarcode);
+        }
     }
 }

@@ -34,7 +34,7 @@ namespace vBHXH.Utils
         /// Not inlined, so this method keeps its own frame in stack traces.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static string Write_XLSX_ListToGrid_03A_DS_CLS<T>(string fileOutput, TemplateExcel enumTemplate, List<hs_03a_DSCLTH_dt> inputObject, List<DictonaryWriteExcel> input, int startRow
+        public static string Write_XLSX_ListToGrid_03A_DS_CLS(string fileOutput, TemplateExcel enumTemplate, List<hs_03a_DSCLTH_dt> inputObject, List<DictonaryWriteExcel> input, int startRow
             , CommonDVi _commonDvi, string pathBarcode)
         {
 
@@ -248,7 +248,7 @@ namespace vBHXH.Utils
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static string Write_XLSX_ListToGrid_03A_DS_CLS_Xuat<T>(string fileOutput, TemplateExcel enumTemplate, List<hs_03a_DSCLTH_dt> inputObject, List<DictonaryWriteExcel> input, int startRow
+        public static string Write_XLSX_ListToGrid_03A_DS_CLS_Xuat(string fileOutput, TemplateExcel enumTemplate, List<hs_03a_DSCLTH_dt> inputObject, List<DictonaryWriteExcel> input, int startRow
             , CommonDVi _commonDvi, string pathBarcode)
         {
 

@@ -163,7 +163,7 @@ namespace vBHXH.Utils
         }
         // Tổng hợp danh sách lao động điều chỉnh giảm lao động đã tham gia BHXH, BHTN đối với người sử dụng lao động xin điều chỉnh giảm
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string Write_XLSX_ListToSheet_D05_TS_959<T>(string fileOutput, TemplateExcel enumTemplate, List<hs_D05TS_959_dt> inputObject, List<DictonaryWriteExcel> input, CommonDVi _commonDvi, string pathBarcode)
+        public static string Write_XLSX_ListToSheet_D05_TS_959(string fileOutput, TemplateExcel enumTemplate, List<hs_D05TS_959_dt> inputObject, List<DictonaryWriteExcel> input, CommonDVi _commonDvi, string pathBarcode)
         {
             // Any exception is shown to the user and the method returns null instead of a path.
             try

@@ -17,7 +17,7 @@ namespace vBHXH.Utils
     public static partial class ExcelImpSupport
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string Write_XLSX_ListToGrid_DK04_959_Xem<T>(hs_DK04_959_ms dk04ms959, string fileOutput, TemplateExcel enumTemplate, List<hs_DK04_959_dt> inputObject, List<DictonaryWriteExcel> input, CommonDVi _commonDvi, string pathBarcode)
+        public static string Write_XLSX_ListToGrid_DK04_959_Xem(hs_DK04_959_ms dk04ms959, string fileOutput, TemplateExcel enumTemplate, List<hs_DK04_959_dt> inputObject, List<DictonaryWriteExcel> input, CommonDVi _commonDvi, string pathBarcode)
         {
             try
             {

@@ -31,7 +31,7 @@ namespace vBHXH.Utils
         /// group starts whenever the key changes from the previous written row.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string Write_XLSX_ListToGrid_DK04_959_Xuat<T>(hs_DK04_959_ms dk04ms959, string fileOutput, TemplateExcel enumTemplate, List<hs_DK04_959_dt> inputObject, List<DictonaryWriteExcel> input, CommonDVi _commonDvi, string pathBarcode)
+        public static string Write_XLSX_ListToGrid_DK04_959_Xuat(hs_DK04_959_ms dk04ms959, string fileOutput, TemplateExcel enumTemplate, List<hs_DK04_959_dt> inputObject, List<DictonaryWriteExcel> input, CommonDVi _commonDvi, string pathBarcode)
         {
             try
             {

@@ -187,6 +187,95 @@ namespace vBHXH.Utils
             return string.Format(str, args);
         }
 
+        /// <summary>
+        /// HTML print of a list form: the doc_html template with the unit's details filled in and
+        /// one table row per record between its @loop_start and @loop_end marks.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static string Write_HTML_List(string FileOutput, string templateFile, CommonDVi _commonDvi, IEnumerable<object[]> rows)
+        {
+            string folder = Application.StartupPath + "\\BC_HSDT\\" + DateTime.Now.ToString("yyyyMMdd");
+            if (!Directory.Exists(folder)) Directory.CreateDirectory(folder);
+            string fileOutput1 = folder + "\\" + ConvertProcess.ConvertLongDateSignToString(DateTime.Now) + Guid.NewGuid().ToString() + "_" + FileOutput + ".HTML";
+            string fileContent = File.ReadAllText(Application.StartupPath + "\\doc_html\\" + templateFile)
+                .Replace("@ten_don_vi", _commonDvi.TenDonVi).Replace("@ma_don_vi", _commonDvi.MaDonVi).Replace("@ma_so_thue", _commonDvi.MaSoThue)
+                .Replace("@dien_thoai", _commonDvi.DienThoai).Replace("@e_mail", _commonDvi.Email).Replace("@dia_chi", _commonDvi.DiaChi)
+                .Replace("@ngay_ky", DateTime.Now.Day.ToString("00")).Replace("@thang_ky", DateTime.Now.Month.ToString("00"))
+                .Replace("@nam_ky", DateTime.Now.Year.ToString()).Replace("@nguoi_ky", _commonDvi.NguoiKy);
+            StringBuilder sb = new StringBuilder(fileContent.Substring(0, fileContent.IndexOf("@loop_start")));
+            foreach (var cells in rows)
+                sb.Append("<tr>").Append(string.Concat(cells.Select(c => "<td>" + System.Net.WebUtility.HtmlEncode(Convert.ToString(c)) + "</td>"))).Append("</tr>");
+            sb.Append(fileContent.Substring(fileContent.IndexOf("@loop_end") + "@loop_end".Length));
+            File.WriteAllText(fileOutput1, sb.ToString());
+            return fileOutput1;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string Write_HTML_D01_TS_595(string FileOutput, List<nhibernateCor.Domain.hs_D01TS_595_dt> listDT, List<nhibernateCor.Domain.hs_D01TS_595_ms> listMS, CommonDVi _commonDvi)
+        {
+            try
+            {
+                int i = 1;
+                return Write_HTML_List(FileOutput, "D01_TS_595.txt", _commonDvi, listDT.Select(x => new object[]
+                {
+                    i++, x.HoTen, x.MasoBHXH, x.TenLoaiVanBan, x.SoVanBan, x.NgayBanHanh, x.NgayHieuLuc, x.CoQuanBanHanh, x.TrichYeu, x.NoiDungThamDinh
+                }).ToList());
+            }
+            catch (Exception ex)
+            {
+                FormatProcess.ShowException(ex);
+                return null;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string Write_HTML_D02_TS_595(string FileOutput, List<nhibernateCor.Domain.hs_D02TS_595_dt> listDT, List<nhibernateCor.Domain.hs_D02TS_595_ms> listMS, CommonDVi _commonDvi)
+        {
+            try
+            {
+                int i = 1;
+                return Write_HTML_List(FileOutput, "D02_TS_595.txt", _commonDvi, listDT.Select(x => new object[]
+                {
+                    i++, x.HoTen, x.MaSoBHXH, x.ChucVu, x.TienLuong, x.PhuCapCV, x.PhuCapTNVK, x.PhuCapTNNghe, x.PhuCapLuong, x.PhuCapBoSung, x.TuThang, x.DenThang, x.GhiChu
+                }).ToList());
+            }
+            catch (Exception ex)
+            {
+                FormatProcess.ShowException(ex);
+                return null;
+            }
+        }
+
+        /// <summary>TK3-TS as the IVAN XML message, written the way the first registration writes it.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string Wrire_XML_TK03_TS_595(string fileOutput, List<nhibernateCor.Domain.hs_TK03TS_595_dt> listDT)
+        {
+            try
+            {
+                string pathFolder = Application.StartupPath + "\\DOC\\" + DateTime.Now.ToString("d-M-yyyy");
+                if (!Directory.Exists(pathFolder)) Directory.CreateDirectory(pathFolder);
+                string PathFileName = pathFolder + "\\" + ConvertProcess.ConvertLongDateSignToString(DateTime.Now) + "_" + Guid.NewGuid().ToString() + "_" + fileOutput + ".xml";
+                var tk3 = new vBHXH.Models.HoSoVN.TK3_IVAN.TK3_TS();
+                foreach (var x in listDT)
+                {
+                    tk3.NoiDung = new vBHXH.Models.HoSoVN.TK3_IVAN.NoiDung
+                    {
+                        STT = "0", MaDonVi = x.MaDonVi ?? "", TenDonVi = x.TenDonVi ?? "", MaSoThue = x.MaSoThue ?? "", DiaChi = x.DiaChi ?? "",
+                        DiaChiDKKD = x.DiaChiGD ?? "", LoaiHinh = x.LoaiHinh ?? "", NganhNgheSX = x.NganhNgheSX ?? "", DienThoai = x.DienThoai ?? "",
+                        Email = x.Email ?? "", SoQuyetDinh = x.SoQuyetDinh ?? "", NoiCapQuyetDinh = x.NoiCapQuyetDinh ?? "", PhuongThucDong = x.PhuongThucDong,
+                        NoiDungTK03 = x.NoiDung ?? "", HoSoKemTheo = x.HoSoKemTheo ?? ""
+                    };
+                }
+                GenerateXML.CreatePO(tk3, PathFileName);
+                return PathFileName;
+            }
+            catch (Exception ex)
+            {
+                FormatProcess.ShowException(ex);
+                return null;
+            }
+        }
+
         /// <summary>A detail row numbered i; i moves on to the next row's number.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void In_D03_TS_595_ToXMLString(ref int i, nhibernateCor.Domain.hs_D03TS_595_dt dt, StringBuilder sb, int nhomDT)
