@@ -14,6 +14,7 @@ using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinTabControl;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
+using qualaza;
 using log4net;
 using Timer = System.Timers.Timer;
 using vBHXH.Properties;
@@ -26,10 +27,6 @@ using Infragistics.Win.UltraWinTree;
 
 namespace vBHXH.Frm
 {
-    /// <summary>
-    /// The members FormMainXp wires and calls that stood only in its twin FormMainXpHN (start-up sync of
-    /// the account, company and registration, Ctrl+O, the menu buttons, closing, the tab resize timer).
-    /// </summary>
     public partial class FormMainXp
     {
         public void DongBoDuLieuUser()
@@ -180,6 +177,17 @@ namespace vBHXH.Frm
         }
 
         /// <summary>
+        /// The int's bytes fill the first bytes of the Guid, and the rest stay zero. For example, 1
+        /// gives 00000001-0000-0000-0000-000000000000.
+        /// </summary>
+        public static Guid ToGuid(int value)
+        {
+            var bytes = new byte[16];
+            BitConverter.GetBytes(value).CopyTo(bytes, 0);
+            return new Guid(bytes);
+        }
+
+        /// <summary>
         /// Hàm kiểm tra tổng hợp cập nhật thông tin đăng ký nhận dữ liệu điện tử
         /// </summary>
         /// <returns>Không</returns>
@@ -256,6 +264,23 @@ namespace vBHXH.Frm
             }
         }
 
+
+        private void ultraExplorerBar1_ItemClick(object sender, ItemEventArgs e)
+        {
+            try
+            {
+                ChonChucNang(e.Item.Key, true);
+            }catch(Exception ex)
+            {
+                FormatProcess.ShowException(ex, false);
+            }
+        }
+
+        private void ultraExplorerBar1_GroupExpanded(object sender, GroupEventArgs e)
+        {
+
+        }
+
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
             try
@@ -279,11 +304,136 @@ namespace vBHXH.Frm
 
         }
 
+        public void ShowThreadLoading(object sender)
+        {
+            try
+            {
+                _loadingThread = new Thread(ThreadLoading)
+                {
+                    IsBackground = true
+                };
+                // A newly created thread is Background|Unstarted, so the last clause makes this
+                // condition true and the thread starts.
+                if (!(_loadingThread.ThreadState != (ThreadState.Background | ThreadState.Aborted)
+                    && _loadingThread.ThreadState != (ThreadState.Background | ThreadState.Stopped))
+                    || _loadingThread.ThreadState == (ThreadState.Background | ThreadState.Unstarted))
+                {
+                    _loadingThread.Start();
+                }
+            }
+            catch (Exception ex)
+            {
+                FormatProcess.ShowException(ex, true);
+            }
+        }
+        private void ThreadLoading()
+        {
+            try
+            {
+                ShowLoading(null);
+            }
+            catch (Exception ex)
+            {
+                FormatProcess.ShowException(ex, true);
+            }
+        }
+
+        private void CloseThreadLoading(object sender)
+        {
+            try
+            {
+                // The dialog is asked to close before the thread is stopped. Clearing IsBackground
+                // before Abort means a thread that survives the abort keeps the process alive.
+                KillLoading(null);
+                if (_loadingThread.IsAlive)
+                {
+                    _loadingThread.IsBackground = false;
+
+                    _loadingThread.Interrupt();
+                    _loadingThread.Abort();
+                }
+            }
+            catch (Exception ex)
+            {
+                FormatProcess.ShowException(ex, true);
+            }
+        }
+
+        private void ShowLoading(object sender)
+        {
+            try
+            {
+                _loading = new FrmLoading();
+                _loading.ShowDialog();
+            }
+            catch (Exception ex)
+            {
+                FormatProcess.ShowException(ex, true);
+            }
+        }
+
+        public void UpdateLoading(object sender, string strInfo)
+        {
+            // Calls that arrive before the loading form's handle exists are dropped, because
+            // Invoke needs a handle.
+            if (_loading == null || !_loading.IsHandleCreated) return;
+            try
+            {
+                // The loading form runs its own dialog loop on the loading thread, so updates must
+                // be marshalled to that thread.
+                _loading.Invoke(new Action(() => _loading.Update(strInfo)));
+            }
+            catch (Exception ex)
+            {
+                FormatProcess.ShowException(ex, true);
+            }
+        }
+
+        public void KillLoading(object sender)
+        {
+            if (_loading == null || !_loading.IsHandleCreated) return;
+            try
+            {
+                _loading.Invoke(new Action(() => _loading.Kill()));
+            }
+            catch (Exception ex)
+            {
+                FormatProcess.ShowException(ex, true);
+            }
+        }
+
+        public void ShowWaiting()
+        {
+            lock (_lockTotal)
+            {
+                // The counter only ever goes up in the code shown. The dialog is shown on every
+                // call except the one where the count equals _totalThread.
+                _totalThreadCount++;
+                if (_totalThreadCount != _totalThread)
+                {
+                    // ShowDialog blocks while _lockTotal is held, so other callers of ShowWaiting
+                    // wait until this dialog closes.
+                    ShowLoading(null);
+                }
+            }
+        }
         private void ShowConnecting(string account)
         {
             _connecting = new FrmConnecting();
             _connecting.Update(string.Format(Resources.ConnectingText, account));
             _connecting.ShowDialog();
+        }
+
+        /// <summary>
+        /// The update is only applied when called from a thread other than the loading form's own.
+        /// A call on the owning thread does nothing.
+        /// </summary>
+        private void UpdateLoading(string strInfo)
+        {
+            if (_loading != null && _loading.InvokeRequired)
+            {
+                _loading.Invoke(new Action(() => _loading.Update(strInfo)));
+            }
         }
 
         private void KillLoading()
@@ -308,6 +458,7 @@ namespace vBHXH.Frm
             
         }
 
+        // // Kiểm tra controls có nằm trong con trỏ chuột hay không
         public bool IsInsideControl(Control _this)
         {
             // MousePosition is in screen coordinates and is converted to client coordinates before
@@ -366,9 +517,53 @@ namespace vBHXH.Frm
             menuPanel.Focus();
         }
 
+        private void uTab_ActiveTabChanged(object sender, ActiveTabChangedEventArgs e)
+        {
+            // Selecting the support tab opens the help dialog modally. BringToFront and Focus only
+            // run after that dialog closes.
+            if (e.Tab.Key == "techsupport-tabind")
+            {
+                FTroGiup frm = new FTroGiup();
+                frm.ShowDialog();
+                frm.BringToFront();
+                frm.Focus();
+            }
+        }
+
         private void uTab_SelectedTabChanged(object sender, SelectedTabChangedEventArgs e)
         {
             
         }
+
+        private void dropMenuThu_DroppingDown(object sender, CancelEventArgs e)
+        {
+
+        }
+
+        private void dropMenuSo_DroppingDown(object sender, CancelEventArgs e)
+        {
+
+        }
+
+        private void dropMenuQLLD_DroppingDown(object sender, CancelEventArgs e)
+        {
+
+        }
+
+        private void menuThu_Paint(object sender, PaintEventArgs e)
+        {
+
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+
     }
 }
