@@ -728,6 +728,13 @@ namespace vBHXH.Utils
             return obj == null ? string.Empty : obj.ToString();
         }
 
+        /// <summary>The same text as ToStr: empty for null.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string S_String(this object obj)
+        {
+            return ToStr(obj);
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static double ToDouble(this object obj)
         {

@@ -246,6 +246,9 @@ namespace vBHXH.Utils
             if (propertyInfo != null) maptable(col.ColumnName, propertyInfo.Name);
         }
 
+        /// <summary>The column that holds the number of the block a row belongs to in a grid of blocks.</summary>
+        public string IndexRowTree { get { return "STT"; } }
+
         public IDictionary<string, string> MapTableName { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
