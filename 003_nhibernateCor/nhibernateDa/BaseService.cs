@@ -46,6 +46,11 @@ namespace nhibernateDa
             return new List<T>(NHibernateSession.CreateCriteria(typeof(T)).List<T>());
         }
 
+        public T Get(System.Linq.Expressions.Expression<System.Func<T, bool>> predicate)
+        {
+            return Query.FirstOrDefault(predicate);
+        }
+
         public T Getbykey(TId id)
         {
             return NHibernateSession.Get<T>(id);

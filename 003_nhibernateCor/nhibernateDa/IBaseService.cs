@@ -11,6 +11,8 @@ namespace nhibernateDa
     {
         List<T> GetAll();
         T Getbykey(TId id);
+        /// <summary>The first entity that matches, or null.</summary>
+        T Get(System.Linq.Expressions.Expression<System.Func<T, bool>> predicate);
         T CreateNew(T entity);
         T Save(T entity);
         T Update(T entity);

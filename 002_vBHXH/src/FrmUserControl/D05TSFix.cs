@@ -235,7 +235,7 @@ namespace vBHXH.FrmUserControl
                 {
                     // Heading rows, which are not editable, and rows with no "Ma" are never
                     // written.
-                    if (!row.IsColumnEdit() || string.IsNullOrEmpty(row["Ma"].ToString())) continue;
+                    if (!CheckEnumD02TS.IsColumnEdit(row) || string.IsNullOrEmpty(row["Ma"].ToString())) continue;
                     PropertyDefault<hs_D05TS_dt> propertyDefault = new PropertyDefault<hs_D05TS_dt>();
                     propertyDefault.Add((c) => c.IdRef, int.Parse(IdRef));
 
@@ -299,7 +299,7 @@ namespace vBHXH.FrmUserControl
                     // The old CT00 value is read before any write. It matters only for heading
                     // rows, whose value becomes the prefix.
                     string ma1 = row.Cells["CT00"].Value.ToString();
-                    if (row.IsColumnEdit())
+                    if (CheckEnumD02TS.IsColumnEdit(row))
                     {
                         try
                         {
@@ -465,7 +465,7 @@ namespace vBHXH.FrmUserControl
             var index = 0;
             // A single active editable row takes priority over the selection. Heading rows are
             // never deleted.
-            if (grid.ActiveCell != null && ugDanhSach.Rows[grid.ActiveCell.Row.Index].IsColumnEdit())
+            if (grid.ActiveCell != null && CheckEnumD02TS.IsColumnEdit(ugDanhSach.Rows[grid.ActiveCell.Row.Index]))
             {
                 string idDeleteStr = grid.Rows[grid.ActiveCell.Row.Index].Cells["IdRef"].Value.ToString();
                 // An empty IdRef cell counts as 0, which is not queued for deletion.
@@ -483,7 +483,7 @@ namespace vBHXH.FrmUserControl
                     var idDelete = int.Parse(string.IsNullOrEmpty(idDeleteStr) ? 0.ToString() : idDeleteStr);
                     // Non-editable rows are dropped from the selection before deleting, so a mixed
                     // selection still removes only data rows.
-                    if (row.IsColumnEdit())
+                    if (CheckEnumD02TS.IsColumnEdit(row))
                     {
                         if (idDelete > 0) IdDelete.Add(idDelete);
                         lstTemp.Add(row);
@@ -498,13 +498,13 @@ namespace vBHXH.FrmUserControl
             // After the delete, focus moves to a neighbouring data row and the "Ma" cell enters
             // edit mode, so typing can continue.
             if (index >= ugDanhSach.Rows.Count) return;
-            if (index - 1 > 0 && ugDanhSach.Rows[index - 1].IsColumnEdit())
+            if (index - 1 > 0 && CheckEnumD02TS.IsColumnEdit(ugDanhSach.Rows[index - 1]))
             {
                 grid.ActiveCell = ugDanhSach.Rows[index - 1].Cells["Ma"];
                 ugDanhSach.Rows[index - 1].Cells["Ma"].Activate();
                 grid.PerformAction(UltraGridAction.EnterEditMode);
             }
-            if (index + 1 < ugDanhSach.Rows.Count && ugDanhSach.Rows[index + 1].IsColumnEdit())
+            if (index + 1 < ugDanhSach.Rows.Count && CheckEnumD02TS.IsColumnEdit(ugDanhSach.Rows[index + 1]))
             {
                 grid.ActiveCell = ugDanhSach.Rows[index - 1].Cells["Ma"];
                 ugDanhSach.Rows[index - 1].Cells["Ma"].Activate();
@@ -527,7 +527,7 @@ namespace vBHXH.FrmUserControl
             row.SetColumnError(row.Table.Columns["CT02"], "");
             row.SetColumnError(row.Table.Columns["CT10"], "");
             bool isThanhCong = true;
-            if (row.IsColumnEdit())
+            if (CheckEnumD02TS.IsColumnEdit(row))
             {
                 // A row with a "Ma" needs a salary CT03 above 0. The check is skipped while CT03
                 // itself is being changed, so a half-typed value is not flagged.
@@ -591,7 +591,7 @@ namespace vBHXH.FrmUserControl
         {
             // Rows can be inserted only below an editable row. Inserting on a heading row does
             // nothing.
-            if ((ugDanhSach.ActiveRow != null && ugDanhSach.ActiveRow.IsColumnEdit()) || (ugDanhSach.ActiveCell != null && ugDanhSach.ActiveCell.Row.IsColumnEdit()))
+            if ((ugDanhSach.ActiveRow != null && CheckEnumD02TS.IsColumnEdit(ugDanhSach.ActiveRow)) || (ugDanhSach.ActiveCell != null && CheckEnumD02TS.IsColumnEdit(ugDanhSach.ActiveCell.Row)))
             {
                 var activeRowIdx = ugDanhSach.ActiveRow != null ? ugDanhSach.ActiveRow.Index : ugDanhSach.ActiveCell != null ? ugDanhSach.ActiveCell.Row.Index : -1;
                 if (activeRowIdx == -1) return;
@@ -635,7 +635,7 @@ namespace vBHXH.FrmUserControl
                 var valueListBenGiam = CreateValueList(_lstNhanSuBenGiams);
                 foreach (var row in ugDanhSach.Rows)
                 {
-                    if (!row.IsColumnEdit()) continue;
+                    if (!CheckEnumD02TS.IsColumnEdit(row)) continue;
                     // Rows with no STT keep whatever list they already have.
                     if (string.IsNullOrEmpty(row.Cells["STT"].Value.ToString())) continue;
                     var enumdd = (D02TSEnum)row.Cells["STT"].Value;
@@ -749,7 +749,7 @@ namespace vBHXH.FrmUserControl
                 double tienBH = 0;
                 for (int j = 0; j < _tableNhanSu.Rows.Count; j++)
                 {
-                    if (!_tableNhanSu.Rows[j].IsColumnEdit()) continue;
+                    if (!CheckEnumD02TS.IsColumnEdit(_tableNhanSu.Rows[j])) continue;
                     var intColumn = (D02TSEnum)_tableNhanSu.Rows[j]["STT"];
                     if (intColumn == D02TSEnum.TangLaoDong || intColumn == D02TSEnum.TangLaoDongMucDong)
                     {
@@ -783,7 +783,7 @@ namespace vBHXH.FrmUserControl
                 {
                     // Rows with an empty STT are skipped here, before the cast that would fail on
                     // them.
-                    if (!_tableNhanSu.Rows[j].IsColumnEdit() || string.IsNullOrEmpty(_tableNhanSu.Rows[j]["STT"].ToString())) continue;
+                    if (!CheckEnumD02TS.IsColumnEdit(_tableNhanSu.Rows[j]) || string.IsNullOrEmpty(_tableNhanSu.Rows[j]["STT"].ToString())) continue;
                     var intColumn = (D02TSEnum)_tableNhanSu.Rows[j]["STT"];
                     if (intColumn == D02TSEnum.GiamLaoDong || intColumn == D02TSEnum.GiamLaoDongMucDong)
                     {
@@ -1041,7 +1041,7 @@ namespace vBHXH.FrmUserControl
                 {
                     var row = ugDanhSach.Rows[i];
                     string ma1 = row.Cells["CT00"].Value.ToString();
-                    if (row.IsColumnEdit())
+                    if (CheckEnumD02TS.IsColumnEdit(row))
                     {
                         row.Cells["CT00"].Value = string.Format(@"{0}{1}", ma, (++temp).ToString());
                     }
@@ -1060,7 +1060,7 @@ namespace vBHXH.FrmUserControl
                         // STT is the heading's STT + 1, so the section never ends up without an
                         // input row after a delete.
                         if (!string.IsNullOrEmpty(((object)row.Cells["STT"].Value).ToString()) && ((D02TSEnum)row.Cells["STT"].Value != D02TSEnum.TangTieuDe && (D02TSEnum)row.Cells["STT"].Value != D02TSEnum.GiamTieuDe && (D02TSEnum)row.Cells["STT"].Value != D02TSEnum.CongTang && (D02TSEnum)row.Cells["STT"].Value != D02TSEnum.CongGiam)
-                            && !ugDanhSach.Rows[row.Index + 1].IsColumnEdit())
+                            && !CheckEnumD02TS.IsColumnEdit(ugDanhSach.Rows[row.Index + 1]))
                         {
                             var rowNext = ugDanhSach.DisplayLayout.Bands[0].AddNew();
                             rowNext.Cells["STT"].Value = (int)row.Cells["STT"].Value + 1;

@@ -15,11 +15,11 @@ namespace vBHXH.FrmUserControl
         /// <summary>
         /// When a grid cell gains focus, the dependent column in the same row gets a drop-down
         /// limited to children of the code in this cell. Columns without a dependent column fall
-        /// through to default and only get LoadValue.
+        /// through to default and only get LoadList.
         /// </summary>
         private void ugDanhSach_AfterCellActivate(object sender, EventArgs e)
         {
-            LoadValue(ugDanhSach.ActiveCell.Row);
+            LoadList(ugDanhSach.ActiveCell.Row);
             var colKey = ugDanhSach.ActiveCell.Column.Key;
             // This list is never filled. Every blank-code branch assigns the same empty list, so
             // the dependent cell shows no choices until a parent code is entered.

@@ -143,17 +143,17 @@ namespace vBHXH.FrmUserControl
         
         private void btnNapDuLieu_Click(object sender, EventArgs e)
         {
-            fme.Invoke("btnNapDuLieu");
+            _event.Invoke("btnNapDuLieu");
         }
 
         private void btnSaoChep_Click(object sender, EventArgs e)
         {
-            fme.Invoke("btnSaoChep");
+            _event.Invoke("btnSaoChep");
         }
 
         private void ultraButton1_Click(object sender, EventArgs e)
         {
-            fme.Invoke("btnConvertToD03TS");
+            _event.Invoke("btnConvertToD03TS");
         }
         #endregion Event
     }

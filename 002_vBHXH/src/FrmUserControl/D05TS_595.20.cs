@@ -23,7 +23,7 @@ namespace vBHXH.FrmUserControl
 
         private void btnXoa_Click(object sender, EventArgs e)
         {
-            fme.Invoke(Action.Delete.Get_name());
+            _event.Invoke("Delete");
         }
         #endregion
 
@@ -287,7 +287,7 @@ namespace vBHXH.FrmUserControl
         {
             // Only members linked to this form row (IdD05) are processed. A row with no members
             // leaves the family data unchanged.
-            List<ThanhVien_595> tvTemp = DBThanhVienTemp.Values.Where(x => x.IdD05 == d05.ID).ToList();
+            List<ThanhVien_595> tvTemp = DBThanhVienTemp.Values.Where(x => x.IdD05 == d05.ID.ToString()).ToList();
             List<ns_hosonhansu_GiaDinh> gdList = new List<ns_hosonhansu_GiaDinh>();
 
             if (tvTemp.Count > 0)
@@ -301,7 +301,7 @@ namespace vBHXH.FrmUserControl
                     {
                         gdhs = new ns_hosonhansu_GiaDinh();
                         gdhs.CongTyId = DangNhap.ThongTinCongTy.ID;
-                        gdhs.MaNhanVien = d05.MaNV;
+                        gdhs.DM_Ma_NhanVien = d05.MaNV;
                     }
                     gdhs.TenNguoiGiaDinh = item.HoVaTen;
                     gdhs.NamSinh = item.NamSinh;
@@ -342,6 +342,47 @@ namespace vBHXH.FrmUserControl
             }
 
             Map_HSNS_Luong_D05(ref ns_luong, d05);
+        }
+
+        /// <summary>
+        /// Copies the D05 row into the personnel record, property by property, except the record's properties named in
+        /// igroneNSProperties.
+        /// </summary>
+        private void Map_HSNS_D05(ns_hosonhansu ns, hs_D05TS_595_dt d05, params string[] igroneNSProperties)
+        {
+            // Key: the personnel-record property; value: the D05 row property it is filled from.
+            var mapData = new Dictionary<string, string>
+            {
+                { _mapHSNS.NameProperty(x => x.Ma), _mapName.NameProperty(x => x.MaNV) },
+                { _mapHSNS.NameProperty(x => x.CMT), _mapName.NameProperty(x => x.CMND) },
+                { _mapHSNS.NameProperty(x => x.CCNS), _mapName.NameProperty(x => x.CCNS) },
+                { _mapHSNS.NameProperty(x => x.PhuongAn), _mapName.NameProperty(x => x.PA) },
+                { _mapHSNS.NameProperty(x => x.HovaTen), _mapName.NameProperty(x => x.HoTen) },
+                { _mapHSNS.NameProperty(x => x.DanToc), _mapName.NameProperty(x => x.DanToc) },
+                { _mapHSNS.NameProperty(x => x.HoKhau), _mapName.NameProperty(x => x.DiaChi_HK) },
+                { _mapHSNS.NameProperty(x => x.DiaChi), _mapName.NameProperty(x => x.DiaChi_NN) },
+                { _mapHSNS.NameProperty(x => x.MaSoBHXH), _mapName.NameProperty(x => x.MasoBHXH) },
+                { _mapHSNS.NameProperty(x => x.NoiSinh), _mapName.NameProperty(x => x.DiaChi_KS) },
+                { _mapHSNS.NameProperty(x => x.GioiTinh), _mapName.NameProperty(x => x.GioiTinh) },
+                { _mapHSNS.NameProperty(x => x.NgaySinh), _mapName.NameProperty(x => x.NgaySinh) },
+                { _mapHSNS.NameProperty(x => x.QuocTich), _mapName.NameProperty(x => x.QuocTich) },
+                { _mapHSNS.NameProperty(x => x.NoiKhamChuaBenh), _mapName.NameProperty(x => x.Ma_BV) },
+                { _mapHSNS.NameProperty(x => x.TinhThanhNoiKCB), _mapName.NameProperty(x => x.MaTinh_BV) },
+                { _mapHSNS.NameProperty(x => x.DiaChiTinhThanh), _mapName.NameProperty(x => x.MaTinh_NN) },
+                { _mapHSNS.NameProperty(x => x.DiaChiQuanHuyen), _mapName.NameProperty(x => x.MaHuyen_NN) },
+                { _mapHSNS.NameProperty(x => x.DiaChiPhuongXa), _mapName.NameProperty(x => x.MaXa_NN) },
+                { _mapHSNS.NameProperty(x => x.KhaiSinhTinhThanh), _mapName.NameProperty(x => x.MaTinh_KS) },
+                { _mapHSNS.NameProperty(x => x.KhaiSinhQuanHuyen), _mapName.NameProperty(x => x.MaHuyen_KS) },
+                { _mapHSNS.NameProperty(x => x.KhaiSinhPhuongXa), _mapName.NameProperty(x => x.MaXa_KS) },
+            };
+            foreach (var key in mapData.Keys.Where(k => !igroneNSProperties.Contains(k)))
+                SetObjectProperty(ns, key, d05.GetType().GetProperty(mapData[key]).GetValue(d05, null));
+        }
+
+        /// <summary>The D05 contribution amount (MucTien) becomes the salary of the salary record.</summary>
+        private void Map_HSNS_Luong_D05(ref ns_hosonhansu_Luong ns_luong, hs_D05TS_595_dt d05)
+        {
+            SetObjectProperty(ns_luong, _mapHSNS_Luong.NameProperty(x => x.MucLuong), d05.MucTien);
         }
         #endregion
 

@@ -21,7 +21,7 @@ namespace vBHXH.FrmUserControl
             {
                 // Skips the filter row, rows hidden by the filter and group-by header rows, so
                 // only visible data rows change.
-                foreach (var row in ugDanhSach.Rows.Where(fms => fms.IsNotFilterRow && !fms.IsFilteredOut && fms.IsGroupByRow == false))
+                foreach (var row in ugDanhSach.Rows.Where(fms => !fms.IsFilterRow && !fms.IsFilteredOut && fms.IsGroupByRow == false))
                 {
                 // Each amount needs its rate and month count; a missing one leaves that amount
                 // empty rather than zero.

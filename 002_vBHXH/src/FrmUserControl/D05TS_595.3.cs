@@ -104,11 +104,11 @@ namespace vBHXH.FrmUserControl
         public override bool ValidateData()
         {
             // Pending cell edits are pushed into the bound DataTable first, so UpdateSoSoBHXH and
-            // the fmg check see the values just typed.
+            // the visible-row count see the values just typed.
             ugDanhSach.UpdateData();
             UpdateSoSoBHXH();
-            var sofail = ugDanhSach.Rows.Where(fmg).Count();
-            // When fmg flags no row, the list is accepted without running the per-row checks.
+            var sofail = ugDanhSach.Rows.Where(f => !f.Hidden).Count();
+            // When no row is visible, the list is accepted without running the per-row checks.
             if(sofail == 0)
             {
                 return true;

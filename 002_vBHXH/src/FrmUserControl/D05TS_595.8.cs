@@ -173,6 +173,12 @@ namespace vBHXH.FrmUserControl
 			return result;
 		}
 
+		/// <summary>True when id is one of the deleted rows' ids in listId.</summary>
+		private bool CheckXoaDong(List<int> listId, object id)
+		{
+			return listId.Contains(id.ToInt());
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override bool Delete()
 		{

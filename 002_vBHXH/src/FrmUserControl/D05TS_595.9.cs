@@ -149,10 +149,10 @@ namespace vBHXH.FrmUserControl
                                 }
                                 // Keep mode puts the old rows of this section back, column by
                                 // column, with their original IDs, after any copied rows.
-                                if (khongXoa && dttemp.AsEnumerable().Any(p => p.Field<int?>(StabilizationCKS_TK01.COL_STT) == (int)dsTsEnum) && !(_tableNhanSu.Rows.Count < 1))
+                                if (khongXoa && dttemp.AsEnumerable().Any(p => p.Field<int?>(_mapName.NameProperty(x => x.STT)) == (int)dsTsEnum) && !(_tableNhanSu.Rows.Count < 1))
                                 {
 
-                                    foreach (DataRow dr in dttemp.AsEnumerable().Where(p => p.Field<int?>(StabilizationCKS_TK01.COL_STT) == (int)dsTsEnum).CopyToDataTable().Rows)
+                                    foreach (DataRow dr in dttemp.AsEnumerable().Where(p => p.Field<int?>(_mapName.NameProperty(x => x.STT)) == (int)dsTsEnum).CopyToDataTable().Rows)
                                     {
                                         DataRow newRow = _tableNhanSu.NewRow();
                                         foreach (DataColumn dc in newRow.Table.Columns)
@@ -167,7 +167,7 @@ namespace vBHXH.FrmUserControl
                                     // Replace mode queues every saved old row of this section (ID
                                     // > 0) for deletion. It then adds the row from the -1 list in
                                     // place of those rows.
-                                    foreach (DataRow dr in dttemp.AsEnumerable().Where(p => p.Field<int?>(StabilizationCKS_TK01.COL_STT) == (int)dsTsEnum).CopyToDataTable().Rows)
+                                    foreach (DataRow dr in dttemp.AsEnumerable().Where(p => p.Field<int?>(_mapName.NameProperty(x => x.STT)) == (int)dsTsEnum).CopyToDataTable().Rows)
                                     {
                                         if ((int)dr[_mapName.NameProperty(x => x.ID)] > 0) IdDelete.Add((int)dr[_mapName.NameProperty(x => x.ID)]);
                                     }

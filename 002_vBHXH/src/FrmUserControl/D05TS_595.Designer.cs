@@ -11,7 +11,7 @@ namespace vBHXH.FrmUserControl
     {
         private void ugDanhSach_CellChange(object sender, Infragistics.Win.UltraWinGrid.CellEventArgs e)
         {
-            if (e.Cell.Column.Key == cSoLaydienKhiCoTaiSan)
+            if (e.Cell.Column.Key == _mapName.NameProperty(p => p.CheckChuHo))
             {
                 ugDanhSach.UpdateData();
                 ugDanhSach.Update();
@@ -114,6 +114,98 @@ namespace vBHXH.FrmUserControl
             }
             
             issaved = false;
+        }
+
+        /// <summary>
+        /// Lays out the D05-TS declaration: the period, social-insurance book number and poverty-line fields with the
+        /// load, delete, copy and convert buttons above, and the participant grid below.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.panel2 = new System.Windows.Forms.Panel();
+            this.label14 = new Infragistics.Win.Misc.UltraLabel();
+            this.ultraLabel1 = new Infragistics.Win.Misc.UltraLabel();
+            this.txtDotKeKhai = new Infragistics.Win.Misc.UltraLabel();
+            this.ultraLabel2 = new Infragistics.Win.Misc.UltraLabel();
+            this.txtSoSoBHXH = new Infragistics.Win.UltraWinEditors.UltraNumericEditor();
+            this.ultraLabel3 = new Infragistics.Win.Misc.UltraLabel();
+            this.txtMucChuanNgheo = new Infragistics.Win.UltraWinEditors.UltraNumericEditor();
+            this.btnNapDuLieu = new Infragistics.Win.Misc.UltraButton();
+            this.btnXoa = new Infragistics.Win.Misc.UltraButton();
+            this.btnSaoChep = new Infragistics.Win.Misc.UltraButton();
+            this.ultraButton1 = new Infragistics.Win.Misc.UltraButton();
+            this.ultraCalcManager1 = new Infragistics.Win.UltraWinCalcManager.UltraCalcManager();
+            this.ugDanhSach = new Infragistics.Win.UltraWinGrid.UltraGrid();
+            this.panel1.SuspendLayout();
+            this.panel2.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // panel1
+            // 
+            this.label14.Location = new System.Drawing.Point(8, 6);
+            this.label14.Size = new System.Drawing.Size(400, 20);
+            this.label14.Text = "Form D05";
+            this.ultraLabel1.Location = new System.Drawing.Point(8, 34);
+            this.ultraLabel1.Size = new System.Drawing.Size(80, 20);
+            this.ultraLabel1.Text = "Đợt kê khai";
+            this.txtDotKeKhai.Location = new System.Drawing.Point(90, 34);
+            this.txtDotKeKhai.Size = new System.Drawing.Size(120, 20);
+            this.ultraLabel2.Location = new System.Drawing.Point(220, 34);
+            this.ultraLabel2.Size = new System.Drawing.Size(80, 20);
+            this.ultraLabel2.Text = "Số sổ BHXH";
+            this.txtSoSoBHXH.Location = new System.Drawing.Point(302, 32);
+            this.txtSoSoBHXH.Size = new System.Drawing.Size(80, 21);
+            this.ultraLabel3.Location = new System.Drawing.Point(392, 34);
+            this.ultraLabel3.Size = new System.Drawing.Size(110, 20);
+            this.ultraLabel3.Text = "Mức chuẩn nghèo";
+            this.txtMucChuanNgheo.Location = new System.Drawing.Point(504, 32);
+            this.txtMucChuanNgheo.Size = new System.Drawing.Size(100, 21);
+            this.txtMucChuanNgheo.ValueChanged += new System.EventHandler(this.txtMucChuanNgheo_ValueChanged);
+            this.btnNapDuLieu.Location = new System.Drawing.Point(8, 60);
+            this.btnNapDuLieu.Size = new System.Drawing.Size(100, 25);
+            this.btnNapDuLieu.Text = "Nạp dữ liệu";
+            this.btnNapDuLieu.Click += new System.EventHandler(this.btnNapDuLieu_Click);
+            this.btnXoa.Location = new System.Drawing.Point(114, 60);
+            this.btnXoa.Size = new System.Drawing.Size(100, 25);
+            this.btnXoa.Text = "Xóa";
+            this.btnXoa.Click += new System.EventHandler(this.btnXoa_Click);
+            this.btnSaoChep.Location = new System.Drawing.Point(220, 60);
+            this.btnSaoChep.Size = new System.Drawing.Size(100, 25);
+            this.btnSaoChep.Text = "Sao chép";
+            this.btnSaoChep.Click += new System.EventHandler(this.btnSaoChep_Click);
+            this.ultraButton1.Location = new System.Drawing.Point(326, 60);
+            this.ultraButton1.Size = new System.Drawing.Size(140, 25);
+            this.ultraButton1.Text = "Chuyển sang D03-TS";
+            this.ultraButton1.Click += new System.EventHandler(this.ultraButton1_Click);
+            this.panel1.Controls.AddRange(new System.Windows.Forms.Control[] { this.label14, this.ultraLabel1, this.txtDotKeKhai, this.ultraLabel2, this.txtSoSoBHXH, this.ultraLabel3, this.txtMucChuanNgheo, this.btnNapDuLieu, this.btnXoa, this.btnSaoChep, this.ultraButton1 });
+            this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel1.Size = new System.Drawing.Size(800, 92);
+            // 
+            // ugDanhSach
+            // 
+            this.ugDanhSach.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ugDanhSach.InitializeLayout += new Infragistics.Win.UltraWinGrid.InitializeLayoutEventHandler(this.uG_D05TS_595_InitializeLayout);
+            this.ugDanhSach.AfterExitEditMode += new System.EventHandler(this.uG_D05TS_595_AfterExitEditMode);
+            this.ugDanhSach.AfterCellUpdate += new Infragistics.Win.UltraWinGrid.CellEventHandler(this.uG_D05TS_595_AfterCellUpdate);
+            this.ugDanhSach.CellListSelect += new Infragistics.Win.UltraWinGrid.CellEventHandler(this.uG_D05TS_595_CellListSelect);
+            this.ugDanhSach.BeforeRowsDeleted += new Infragistics.Win.UltraWinGrid.BeforeRowsDeletedEventHandler(this.uG_D05TS_595_BeforeRowsDeleted);
+            this.ugDanhSach.AfterCellActivate += new System.EventHandler(this.ugDanhSach_AfterCellActivate);
+            this.ugDanhSach.ClickCell += new Infragistics.Win.UltraWinGrid.ClickCellEventHandler(this.ugDanhSach_ClickCell);
+            this.ugDanhSach.AfterRowInsert += new Infragistics.Win.UltraWinGrid.RowEventHandler(this.ugDanhSach_AfterRowInsert);
+            this.panel2.Controls.Add(this.ugDanhSach);
+            this.panel2.Dock = System.Windows.Forms.DockStyle.Fill;
+            // 
+            // D05TS_595
+            // 
+            this.Controls.Add(this.panel2);
+            this.Controls.Add(this.panel1);
+            this.Name = "D05TS_595";
+            this.Size = new System.Drawing.Size(800, 500);
+            this.panel1.ResumeLayout(false);
+            this.panel2.ResumeLayout(false);
+            this.ResumeLayout(false);
         }
     }
 }

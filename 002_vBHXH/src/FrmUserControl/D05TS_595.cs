@@ -168,6 +168,9 @@ namespace vBHXH.FrmUserControl
         /// </summary>
         private double tyletinh = 0.22;
 
+        /// <summary>The embedded blank D05-TS template that FileMau saves: resource name, extension, prefix, and the form beside it.</summary>
+        private const string _MauTo_D05TS = "D05TS_595", _D05TS_NameFile = ".xlsx", _D05TS_FileDir = "vBHXH.Template.", _D05TSExt = "Mẫu Tờ khai số D05-TS(595).docx";
+
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Panel panel2;
