@@ -118,5 +118,8 @@ namespace vBHXH.FrmUserControl
             }
             return 0;
         }
+
+        /// <summary>Status of a household member whose D03 contribution has been completed.</summary>
+        public const int Trang_Thai_Hoan_Thien = 1;
     }
 }

@@ -118,7 +118,7 @@ namespace vBHXH.FrmUserControl
 									// with a 30 rate gives 1490000 * 70 / 100 = 1043000. A rate
 									// above 100 makes (100 - num) negative, and casting that to
 									// ulong produces a very large value instead.
-									decimal num3 = MucluongCS * (ulong)(100 - num) / 100uL;
+									decimal num3 = (ulong)MucluongCS * (ulong)(100 - num) / 100uL;
 									// As with group 2, a wrong amount here is flagged on the
 									// column only and does not make result false.
 									if (num2 != num3)

@@ -84,8 +84,6 @@ namespace vBHXH.FrmUserControl
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void SaoChep(int IdRef, int IdRefSaoChep, bool khongXoa)
         {
-            no closure = new no();
-            closure.IdRef = IdRef;
             try
             {
                 ((UltraNumericEditorBase)this.ultraNSNN).ValueChanged -= new EventHandler(this.ultraNSNN_ValueChanged);
@@ -105,7 +103,7 @@ namespace vBHXH.FrmUserControl
                         // In keep mode, the source members are adjusted one by one and appended,
                         // so existing members stay.
                         List<ThanhVien_595> list = _thanhvienSrv.GetListByIdRef(IdRefSaoChep);
-                        list.ForEach(new Action<ThanhVien_595>(closure.ftn));
+                        list.ForEach(tv => { tv.ID = 0; tv.IdRef = IdRef; });
                         listThanhVien.AddRange((IEnumerable<ThanhVien_595>)list);
                     }
                     else
@@ -119,7 +117,7 @@ namespace vBHXH.FrmUserControl
                                 DanhSachTVDelete.Add(threadthanhVien595.ID);
                         }
                         listThanhVien = _thanhvienSrv.GetListByIdRef(IdRefSaoChep);
-                        listThanhVien.ForEach(new Action<ThanhVien_595>(closure.fto));
+                        listThanhVien.ForEach(tv => { tv.ID = 0; tv.IdRef = IdRef; });
                     }
                     // The rows stored under IdRef -1 give the section layout. Each row's STT, cast
                     // to D03TS595Enum, decides whether the section holds editable participant rows
@@ -129,26 +127,21 @@ namespace vBHXH.FrmUserControl
                     {
                         foreach (hs_D03TS_595_dt hsD03Ts595Dt in (IEnumerable<hs_D03TS_595_dt>)all)
                         {
-                            np enumClosure = new np();
-                            enumClosure.dsTsEnum = (D03TS595Enum)hsD03Ts595Dt.STT.Value;
-                            if (CheckEnumD03TS595.IsColumnEdit(enumClosure.dsTsEnum))
+                            var dsTsEnum = (D03TS595Enum)hsD03Ts595Dt.STT.Value;
+                            if (CheckEnumD03TS595.IsColumnEdit(dsTsEnum))
                             {
                                 // Zero the ID so that saving treats the row as a new record and
                                 // not an update of the template.
                                 hsD03Ts595Dt.ID = 0;
-                                if (allByIdRef != null && allByIdRef.Count > 0 && (((IEnumerable<hs_D03TS_595_dt>)allByIdRef).Where<hs_D03TS_595_dt>(new Func<hs_D03TS_595_dt, bool>(enumClosure.fts)).ToList<hs_D03TS_595_dt>().Count > 0 && _tableNhanSu.Rows.Count >= 1))
+                                if (allByIdRef != null && allByIdRef.Count > 0 && (((IEnumerable<hs_D03TS_595_dt>)allByIdRef).Where(x => x.STT == (int)dsTsEnum).ToList<hs_D03TS_595_dt>().Count > 0 && _tableNhanSu.Rows.Count >= 1))
                                 {
-                                    if (enumClosure.ftp == null)
-                                        enumClosure.ftp = new Func<hs_D03TS_595_dt, bool>(enumClosure.ftt);
-                                    foreach (hs_D03TS_595_dt source in ((IEnumerable<hs_D03TS_595_dt>)allByIdRef).Where<hs_D03TS_595_dt>(enumClosure.ftp).ToList<hs_D03TS_595_dt>())
+                                    foreach (hs_D03TS_595_dt source in ((IEnumerable<hs_D03TS_595_dt>)allByIdRef).Where(x => x.STT == (int)dsTsEnum).ToList<hs_D03TS_595_dt>())
                                     {
-                                        nq rowClosure = new nq();
-                                        rowClosure.hs = source;
                                         // Copied rows get ID 0, and the key column is set to 0 as
                                         // well, so saving inserts them into the current
                                         // declaration.
-                                        rowClosure.hs.ID = 0;
-                                        DataRow row = DataTableProcess.CreateRow<hs_D03TS_595_dt>(_tableNhanSu, rowClosure.hs);
+                                        source.ID = 0;
+                                        DataRow row = DataTableProcess.CreateRow<hs_D03TS_595_dt>(_tableNhanSu, source);
                                         row[tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(956670)] = (object)0;
                                         // Each copied row gets a fresh key that is not already in
                                         // listkey. The matching household members are then
@@ -156,11 +149,11 @@ namespace vBHXH.FrmUserControl
                                         // follow the new row and not the source one.
                                         string str = RanDomGuid(listkey);
                                         listkey.Add(str);
-                                        foreach (ThanhVien_595 threadthanhVien595 in listThanhVien.Where<ThanhVien_595>(rowClosure.ftx == null ? (rowClosure.ftx = new Func<ThanhVien_595, bool>(rowClosure.fty)) : rowClosure.ftx).ToList<ThanhVien_595>())
+                                        foreach (ThanhVien_595 threadthanhVien595 in listThanhVien.Where(x => x.Id_TK01 == source.ID_TK01).ToList<ThanhVien_595>())
                                         {
                                             threadthanhVien595.ID = 0;
                                             threadthanhVien595.Id_TK01 = str;
-                                            threadthanhVien595.IdRef = closure.IdRef;
+                                            threadthanhVien595.IdRef = IdRef;
                                         }
                                         row[_mapName.NameProperty(x => x.ID_TK01)] = (object)str;
                                         _tableNhanSu.Rows.Add(row);
@@ -170,9 +163,9 @@ namespace vBHXH.FrmUserControl
                                 // after the copied ones, column by column. In replace mode, the
                                 // saved rows of this section (key > 0) are queued for deletion and
                                 // only the section row is added.
-                                if (khongXoa && dataTable.AsEnumerable().Any<DataRow>(new Func<DataRow, bool>(enumClosure.ftu)) && _tableNhanSu.Rows.Count >= 1)
+                                if (khongXoa && dataTable.AsEnumerable().Any(p => p.Field<int?>(_mapName.NameProperty(x => x.STT)) == (int)dsTsEnum) && _tableNhanSu.Rows.Count >= 1)
                                 {
-                                    foreach (DataRow dataRow1 in dataTable.AsEnumerable().Where<DataRow>(enumClosure.ftq == null ? (enumClosure.ftq = new Func<DataRow, bool>(enumClosure.ftv)) : enumClosure.ftq).CopyToDataTable<DataRow>().Rows)
+                                    foreach (DataRow dataRow1 in dataTable.AsEnumerable().Where(p => p.Field<int?>(_mapName.NameProperty(x => x.STT)) == (int)dsTsEnum).CopyToDataTable<DataRow>().Rows)
                                     {
                                         DataRow dataRow2 = _tableNhanSu.NewRow();
                                         foreach (DataColumn column in dataRow2.Table.Columns)
@@ -182,7 +175,7 @@ namespace vBHXH.FrmUserControl
                                 }
                                 else
                                 {
-                                    foreach (DataRow dataRow in dataTable.AsEnumerable().Where<DataRow>(enumClosure.ftr == null ? (enumClosure.ftr = new Func<DataRow, bool>(enumClosure.ftw)) : enumClosure.ftr).CopyToDataTable<DataRow>().Rows)
+                                    foreach (DataRow dataRow in dataTable.AsEnumerable().Where(p => p.Field<int?>(_mapName.NameProperty(x => x.STT)) == (int)dsTsEnum).CopyToDataTable<DataRow>().Rows)
                                     {
                                         if ((int)dataRow[tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(956670)] > 0)
                                             IdDelete.Add((int)dataRow[tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(956670)]);

@@ -16,6 +16,17 @@ namespace vBHXH.FrmUserControl
 {
     public partial class D03TS_595 : vBHXH.Base.FunctionControlHasGrid
     {
+        /// <summary>Table named in the title of the next error message.</summary>
+        private string message_table_name;
+        /// <summary>The personnel table the transfer writes.</summary>
+        private readonly string lblTableName = nameof(ns_hosonhansu);
+
+        /// <summary>Shows a transfer error under the name of the table it happened in.</summary>
+        private void ShowErrorMessage(string message)
+        {
+            ZMessageNotify.OkError(message, message_table_name);
+        }
+
         /// <summary>
         /// The attribute keeps this method from being inlined, so it always runs as its own stack
         /// frame.

@@ -59,6 +59,11 @@ namespace vBHXH.FrmUserControl
                 ((D03TS595Enum)c[_mapName.NameProperty(x => x.STT)] == D03TS595Enum.TangLaoDong || (D03TS595Enum)c[_mapName.NameProperty(x => x.STT)] == D03TS595Enum.TangLaoDongMucDong ||
                 (D03TS595Enum)c[_mapName.NameProperty(x => x.STT)] == D03TS595Enum.GiamLaoDong || (D03TS595Enum)c[_mapName.NameProperty(x => x.STT)] == D03TS595Enum.GiamLaoDongMucDong);
         }
+        /// <summary>The key a household member is known by: its ID.</summary>
+        private int GetThanhVienKey(ThanhVien_595 tv)
+        {
+            return tv.ID;
+        }
         private bool IsThanhVien(int c)
         {
             // Projects every member through GetThanhVienKey on each call, so the cost grows with

@@ -190,7 +190,7 @@ namespace vBHXH.FrmUserControl
             else
             {
                 // The chosen participant code must exist among the KhoiCode values of listDT.
-                if (!listDT.Any(dt => dt.KhoiCode == ultraCBDoiTuong.Value.ToString()))
+                if (!listDT.Any(dt => dt.Ma_KhoiKCB == ultraCBDoiTuong.Value.ToString()))
                 {
                     ValidateHighlight.HighlightSet(ultraCBDoiTuong, "Đối tượng không có trong danh sách.");
                     isError = true;
@@ -285,7 +285,7 @@ namespace vBHXH.FrmUserControl
                 }
                 else
                 {
-                    if (!listDT.Any(dt => dt.KhoiCode == ultraCBDoiTuong.Value.ToString()))
+                    if (!listDT.Any(dt => dt.Ma_KhoiKCB == ultraCBDoiTuong.Value.ToString()))
                     {
                         ValidateHighlight.HighlightSet(ultraCBDoiTuong, "Đối tượng không có trong danh sách.");
                     }
@@ -379,14 +379,13 @@ namespace vBHXH.FrmUserControl
                 {
                     foreach (var hoSo in dsDataDefault)
                     {
-                        // The template STT is cast to D03TS595Enum, and its caption is the key
-                        // that pairs saved rows with a template line.
+                        // Saved rows are paired with a template line by their STT.
                         Enum dsTsEnum = (D03TS595Enum)hoSo.STT;
                         #region Lấy từ dữ liệu kỳ trước
                         // Khong cho load toan bo nhung dong du lieu k can thiet
                         listData =
                             dsData.Where(
-                                s => s.sdeBase.D03TS_595_Caption == dsTsEnum.ToCaption()).ToList();
+                                s => s.STT == hoSo.STT).ToList();
 
                         // When saved rows carry this caption, they replace the template row, and
                         // the continue stops the template row from being added as well.

@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
 using vBHXH.Base;

@@ -64,6 +64,12 @@ namespace vBHXH.FrmUserControl
 			return result;
 		}
 
+		/// <summary>Status a saved declaration gets: TaiHienHanh after an ordinary save, GhiBraverix after a temporary one.</summary>
+		private enum XuatDanhSach { TaiHienHanh = 1, GhiBraverix = 2 }
+
+		/// <summary>Row number (stt) of the household member that is never saved with the list nor deleted.</summary>
+		private int TVTroLy { get; set; }
+
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void SaveTemporary()
 		{

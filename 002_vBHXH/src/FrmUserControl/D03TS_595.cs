@@ -129,6 +129,9 @@ namespace vBHXH.FrmUserControl
         }
         #endregion
 
+        /// <summary>Name of the embedded program that writes the blank D03-TS form.</summary>
+        public const string En_D03TS_595 = "D03TS_595";
+
         #region Override funtion
         protected void LoadComBoBox()
         {

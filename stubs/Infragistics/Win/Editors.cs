@@ -316,6 +316,18 @@ namespace Infragistics.Win.UltraWinEditors
 
         public event EventHandler SelectionChanged;
         public event EventHandler ValueChanged;
+        public event CancelEventHandler BeforeDropDown;
+
+        // Empties the editor: no item chosen and no text.
+        public void Clear() => Value = null;
+
+        protected override void OnDropDown(EventArgs e)
+        {
+            var cancel = new CancelEventArgs();
+            BeforeDropDown?.Invoke(this, cancel);
+            if (cancel.Cancel) { DroppedDown = false; return; }
+            base.OnDropDown(e);
+        }
 
         void RaiseValueChanged()
         {

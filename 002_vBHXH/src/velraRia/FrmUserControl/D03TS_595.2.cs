@@ -15,7 +15,7 @@ namespace vBHXH.FrmUserControl
 {
     public partial class D03TS_595 : FunctionControlHasGrid
     {
-        private void UpdateGiaDinh(hs_D03TS_595_dt d03, Dictionary<int, ThanhVien_595> DBThanhVienTemp,
+        private void UpdateGiaDinh(hs_D03TS_595_dt d03, Dictionary<string, ThanhVien_595> DBThanhVienTemp,
             Dictionary<int, ns_hosonhansu_GiaDinh> DBGiaDinhTemp)
         {
             // Members are matched to the declaration row by MaThanhVien equal to the row's
@@ -37,7 +37,7 @@ namespace vBHXH.FrmUserControl
                     p.TrangThai = CheckEnumD03TS595.Trang_Thai_Hoan_Thien.GetHashCode();
                     p.ThucThu = d03.ThuMetTruoc;
                     p.ThucChi = d03.ChiMeTruocGhiTang;
-                    p.NguoiCapNhat = D03TS_595.taikhoandangnhap;
+                    p.NguoiCapNhat = DangNhap.TenTaiKhoan;
                     p.NgayCapNhat = DateTime.Now;
                 });
             }
@@ -115,7 +115,7 @@ namespace vBHXH.FrmUserControl
                 // codes contain the category; it is written only to rows that already have a
                 // category greater than 0.
                 _valueMucHuong = GetMucHuongByMaDoiTuong(ultraCBDoiTuong.Value.ToString());
-                foreach (var row in ugDanhSach.Rows.Where(p => p.Cells[colDoiTuong.Name].Value.ToInt() > 0))
+                foreach (var row in ugDanhSach.Rows.Where(p => p.Cells[_mapName.NameProperty(x => x.Loai)].Value.ToInt() > 0))
                 {
                     row.Cells[_mapName.NameProperty(p => p.MucHuongBHYT)].Value = _valueMucHuong;
                 }
@@ -162,22 +162,22 @@ namespace vBHXH.FrmUserControl
 
         private void btnXoa_Click(object sender, EventArgs e)
         {
-            fqs.Invoke("Delete_Buy");
+            _event.Invoke("Delete_Buy");
         }
 
         private void btnNapDuLieu_Click(object sender, EventArgs e)
         {
-            fqs.Invoke("FillDataInTable");
+            _event.Invoke("FillDataInTable");
         }
 
         private void btnSaoChep_Click(object sender, EventArgs e)
         {
-            fqs.Invoke("CopyToClipBoard");
+            _event.Invoke("CopyToClipBoard");
         }
 
         private void ultraButton1_Click(object sender, EventArgs e)
         {
-            fqs.Invoke("SaveToExcelFile");
+            _event.Invoke("SaveToExcelFile");
         }
 
         /// <summary>
@@ -215,7 +215,7 @@ namespace vBHXH.FrmUserControl
             {
                 // The row is reloaded before the amount is recalculated, because the amount is
                 // computed from the loaded values.
-                foreach (var row in ugDanhSach.Rows.Where(p => p.Cells[colDoiTuong.Name].Value.ToInt() > 0))
+                foreach (var row in ugDanhSach.Rows.Where(p => p.Cells[_mapName.NameProperty(x => x.Loai)].Value.ToInt() > 0))
                 {
                     LoadObject(row, false);
                     TinhSoTienPhaiDong(row);
@@ -385,13 +385,13 @@ namespace vBHXH.FrmUserControl
                 change = false;
             }
 
-            // The category list is filtered by PhanNhom against the group number as a string; an
+            // The category list is filtered by MaNhomKCB against the group number as a string; an
             // empty group converts to the number 0 before the comparison.
             var listDTFilter = listDT.Where(p =>
-                p.PhanNhom == ultraCBNhomDoiTuong.Value.ToInt().ToString()).ToList();
+                p.MaNhomKCB == ultraCBNhomDoiTuong.Value.ToInt().ToString()).ToList();
             if (listDTFilter != null && listDTFilter.Count() > 0)
             {
-                CaseClass.CreateUltraCombo(ultraCBDoiTuong, listDTFilter, dmKhoiKCB.MaKCB, dmKhoiKCB.TenKCB);
+                CaseClass.CreateUltraCombo(ultraCBDoiTuong, listDTFilter, nameof(dm_KhoiKCB.Ma_KhoiKCB), nameof(dm_KhoiKCB.Ten_KhoiKCB));
                 this.ultraCBDoiTuong.AutoCompleteMode = Infragistics.Win.AutoCompleteMode.SuggestAppend;
                 this.ultraCBDoiTuong.AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;
             }

@@ -42,14 +42,14 @@ namespace vBHXH.FrmUserControl
         {
             // New rows get ID 0 so saving treats them as inserts, and "1" as the default appendix.
             var row = e.Row;
-            row.Cells[NameProperty<hs_D03TS_595_dt>(m => m.ID_TK01)].Value = 0;
+            row.Cells[_mapName.NameProperty<hs_D03TS_595_dt>(m => m.ID_TK01)].Value = 0;
             // The placeholder employee code is drawn against listkey and then added to it, so
             // later inserted rows cannot get the same code.
             var ranDomGuid = RanDomGuid(listkey);
             listkey.Add(ranDomGuid);
-            row.Cells[NameProperty<hs_D03TS_595_dt>(m => m.MaNV)].Value = ranDomGuid;
-            row.Cells[NameProperty<hs_D03TS_595_dt>(m => m.PhuLuc)].Value = "1";
-            row.Cells[NameProperty<hs_D03TS_595_dt>(m => m.DaCoPhuLuc)].Value = 0;
+            row.Cells[_mapName.NameProperty<hs_D03TS_595_dt>(m => m.MaNV)].Value = ranDomGuid;
+            row.Cells[_mapName.NameProperty<hs_D03TS_595_dt>(m => m.PhuLuc)].Value = "1";
+            row.Cells[_mapName.NameProperty<hs_D03TS_595_dt>(m => m.DaCoPhuLuc)].Value = 0;
         }
 
         private void txtSoTheBHYT_ValueChanged(object sender, EventArgs e)
@@ -149,7 +149,7 @@ namespace vBHXH.FrmUserControl
                         // DistinctBy keeps the first department per code, so ToDictionary cannot
                         // throw on repeated codes under the same parent.
                         dictPB = lst
-                        .Where(p => p.MaPhongBanCha == maPBCha)
+                        .Where(p => p.MaPBCha == maPBCha)
                         .DistinctBy(p => p.Ma)
                         .ToDictionary(p => p.Ma, p => p);
 
@@ -190,7 +190,7 @@ namespace vBHXH.FrmUserControl
                             {
                                 if (ConvertProcess.IsNotNullOrEmpty(item.MaSoBHXH))
                                 {
-                                    hoSo = dictHoSo.Values.FirstOrDefault(p => p.SoBHXH == item.MaSoBHXH);
+                                    hoSo = dictHoSo.Values.FirstOrDefault(p => p.MaSoBHXH == item.MaSoBHXH);
                                 }
                                 else if (ConvertProcess.IsNotNullOrEmpty(item.CMND))
                                 {
