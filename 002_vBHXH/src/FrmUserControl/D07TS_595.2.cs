@@ -59,7 +59,7 @@ namespace vBHXH.FrmUserControl
                         tv.IdRef = int.Parse(IdRef);
                     }
                 }
-                thanhvienSrv.AddUpdateDelete(listThanhVien, DanhSachTVDelete);
+                _thanhvienSrv.AddUpdateDelete(listThanhVien, DanhSachTVDelete);
                 issaved = true;
                 // The status depends on check as it stood before this call; check stays true
                 // afterwards.
@@ -81,7 +81,7 @@ namespace vBHXH.FrmUserControl
             try
             {
                 _hsD07TsDTSrv.DeleteByIdRef(int.Parse(IdRef));
-                thanhvienSrv.DeleteByIdRef(int.Parse(IdRef));
+                _thanhvienSrv.DeleteAll(int.Parse(IdRef));
                 // Member ids queued for deletion are cleared so a later save does not delete them
                 // again.
                 DanhSachTVDelete = new List<int>();
@@ -128,7 +128,7 @@ namespace vBHXH.FrmUserControl
                 if (khongXoa)
                 {
                     dataSource = (DataTable)uG_D07TS.DataSource;
-                    var listTV = thanhvienSrv.GetListByIdRef(IdRefSaoChep);
+                    var listTV = _thanhvienSrv.GetListByIdRef(IdRefSaoChep);
                     listTV.ForEach(c => c.IdRef = IdRef);
                     listThanhVien.AddRange(listTV);
                 }
@@ -143,7 +143,7 @@ namespace vBHXH.FrmUserControl
                         if (idNgVanThu > 0) IdDelete.Add(idNgVanThu);
                     }
 
-                    listThanhVien = thanhvienSrv.GetListByIdRef(IdRefSaoChep);
+                    listThanhVien = _thanhvienSrv.GetListByIdRef(IdRefSaoChep);
                     // Members from the source period get ID 0 so they are inserted, not updated.
                     listThanhVien.ForEach(c => c.ID = 0);
                 }

@@ -41,13 +41,13 @@ namespace vBHXH.FrmUserControl
                 {
                     if (ma != null && !string.IsNullOrEmpty(ma.ToString()))
                     {
-                        if (_lstNhanSus != null)
+                        if (_lstNhanSu != null)
                         {
                             // A code not found in the loaded personnel list leaves the row and its
                             // appendix entries untouched.
-                            if (_lstNhanSus.FirstOrDefault(p => p.MaNhanVien == ma.ToString()) != null)
+                            if (_lstNhanSu.FirstOrDefault(p => p.MaNhanVien == ma.ToString()) != null)
                             {
-                                var ns = _lstNhanSus.FirstOrDefault(p => p.MaNhanVien == ma.ToString());
+                                var ns = _lstNhanSu.FirstOrDefault(p => p.MaNhanVien == ma.ToString());
 
                                 DataTableProcess.Fill_Data(uG_D07TS.Rows[uG_D07TS.ActiveCell.Row.Index], ns, MapTableName);
                                 uG_D07TS.Rows[uG_D07TS.ActiveCell.Row.Index].Cells["DaCoPhuLuc"].Value = "DaCoPhuLuc";
@@ -78,7 +78,7 @@ namespace vBHXH.FrmUserControl
                                 {
                                     uG_D07TS.ActiveCell.Row.Cells[_mapName.NameProperty(x => x.DaCoPhuLuc)].Value = true;
 
-                                    listTV = ConvertGiaDinh_ThanhVien(giaDinh);
+                                    listTV = CaseClass.ToDSThanhVien(giaDinh).ToList();
                                     foreach (var item in listTV)
                                     {
                                         // Each key is added to listkey as soon as it is drawn, so

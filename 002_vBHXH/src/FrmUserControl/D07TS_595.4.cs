@@ -51,7 +51,7 @@ namespace vBHXH.FrmUserControl
 			band.Columns[_mapName.NameProperty(c => c.DiaChi_NN)].Width = 250;
 			band.Columns[_mapName.NameProperty(c => c.NoiDung_ThayDoi)].Width = 250;
 			band.Columns[_mapName.NameProperty(c => c.HoSoKemTheo)].Width = 250;
-			FormatProcess.GetValueListCCNS(band.Columns[_mapName.NameProperty(c => c.CCNS)], hien_thi: true);
+			FormatProcess.GetValueListCCNS(band.Columns[_mapName.NameProperty(c => c.CCNS)], true);
 			FormatProcess.FormatChiNhapSo(band.Columns[_mapName.NameProperty(c => c.MaSoBHXH)], 10);
 			FormatProcess.FormatChiNhapSo(band.Columns[_mapName.NameProperty(c => c.DienThoaiLH)], 20);
 			FormatProcess.FormatTienThapPhan(band.Columns[_mapName.NameProperty(c => c.MucDong)]);
@@ -122,7 +122,7 @@ namespace vBHXH.FrmUserControl
 			band.Columns[_mapName.NameProperty(c => c.Ma_BV)].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownValidate;
 			band.Columns[_mapName.NameProperty(c => c.Ma_BV)].AutoCompleteMode = Infragistics.Win.AutoCompleteMode.Suggest;
 			band.Columns[_mapName.NameProperty(c => c.Ma_BV)].AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;
-			FormatProcess.GetValueListPhuongthucTK1_959(band.Columns[_mapName.NameProperty(c => c.PhuongThuc)], hien_thi: true);
+			FormatProcess.GetValueListPhuongthucTK1_959(band.Columns[_mapName.NameProperty(c => c.PhuongThuc)], true);
 			band.Columns[_mapName.NameProperty(c => c.PhuongThuc)].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownValidate;
 			band.Columns[_mapName.NameProperty(c => c.PhuongThuc)].AutoCompleteMode = Infragistics.Win.AutoCompleteMode.Suggest;
 			band.Columns[_mapName.NameProperty(c => c.PhuongThuc)].AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;
@@ -131,13 +131,13 @@ namespace vBHXH.FrmUserControl
 			band.Override.HeaderAppearance.FontData.Bold = DefaultableBoolean.True;
 			// MaNV is hidden above but still gets the staff list, and its key is a literal string,
 			// so renaming the property will not update this line.
-			FormatProcess.GetValueListNhanSu(band.Columns["MaNV"], _lstNhanSus, false);
+			FormatProcess.GetValueListNhanSu(band.Columns["MaNV"], _lstNhanSu, false);
 			band.Override.HeaderAppearance.TextHAlign = HAlign.Center;
 			// Fixed headers with a Button indicator let the user pin columns while scrolling
 			// sideways.
 			e.Layout.UseFixedHeaders = true;
 			band.Override.FixedHeaderIndicator = FixedHeaderIndicator.Button;
-			BaseClass.FixGrid((UltraGrid)sender, all: true, move: false);
+			BaseClass.FixGrid((UltraGrid)sender, true, false);
 			// These lines reach the grid through the uG_D07TS field instead of e.Layout, so they
 			// only affect the grid that raised the event while this handler stays attached to
 			// uG_D07TS.

@@ -23,6 +23,51 @@ namespace vBHXH.FrmUserControl
 {
     public partial class D07TS_595 : FunctionControlHasGrid
     {
+        private readonly Ihs_D07TS_595Service _hsD07TsDTSrv;
+        private readonly PropertyDefault<hs_D07TS_595> _mapName;
+        private List<hs_D07TS_595> listBackUp;
+        private readonly Infragistics.Win.IValueList _vlst_dmTinhAll = CaseClass.VlstTinhsAll();
+        private List<dm_huyen> dmHuyen;
+        private List<dm_xa> dmXa;
+        private List<dm_benhvien> dmBenhVien;
+        /// <summary>Key that links a declaration row (ID_TK01) to its household members.</summary>
+        private string key;
+        /// <summary>Layout key of the grid and the Excel import: full, or with the appendix columns hidden.</summary>
+        private string KEY = "UGRID_D07TS_FULL";
+        /// <summary>False only during a temporary save, which gives the declaration its draft status.</summary>
+        private bool check = true;
+
+        /// <summary>Status a save gives the declaration: Select after an ordinary save, Lock after a temporary one.</summary>
+        private enum eStatus { Select = 1, Lock = 2 }
+
+        public D07TS_595()
+        {
+            _mapName = new PropertyDefault<hs_D07TS_595>();
+            listBackUp = new List<hs_D07TS_595>();
+            InitializeComponent();
+            _hsD07TsDTSrv = nhibernateHlp.IoC.Resolve<Ihs_D07TS_595Service>();
+            _nsHosonhansuSrv = nhibernateHlp.IoC.Resolve<Ins_hosonhansuService>();
+            _ikykekhaiService = nhibernateHlp.IoC.Resolve<IkykekhaiService>();
+            _nsgiadinhsrv = nhibernateHlp.IoC.Resolve<Ins_hosonhansu_GiaDinhService>();
+            _thanhvienSrv = nhibernateHlp.IoC.Resolve<IThanhVien_595Service>();
+        }
+
+        /// <summary>Loads the company's staff, whom the employee column lists and the employee-code lookup reads.</summary>
+        private void LocDuLieu()
+        {
+            _lstNhanSu = _nsHosonhansuSrv.Get_Alls(ThongTinCongTy.ID).ToList();
+        }
+
+        /// <summary>
+        /// Drops the zeros that end an amount's decimal part, and a bare decimal point: "1500000.50" gives "1500000.5",
+        /// "1500000.00" gives "1500000". Text that is not such a number is returned as it is.
+        /// </summary>
+        private static string Trim0End(string value)
+        {
+            decimal number;
+            return decimal.TryParse(value, System.Globalization.NumberStyles.AllowDecimalPoint, System.Globalization.CultureInfo.InvariantCulture, out number)
+                ? number.ToString("0.##########", System.Globalization.CultureInfo.InvariantCulture) : value;
+        }
 
 		/// <summary>
 		/// Kiểm tra để ẩn hiện cột phụ lục 
@@ -60,7 +105,7 @@ namespace vBHXH.FrmUserControl
             this.uG_D07TS.UpdateData();
             // An empty grid, or one with no row that has a Gridcodeid cell, returns true before
             // any check runs.
-            if (this.uG_D07TS.Rows.Count == 0 || !this.uG_D07TS.Rows.Any(p => p.GetSelectedCell("Gridcodeid") != null)) { return true; }
+            if (this.uG_D07TS.Rows.Count == 0 || !this.uG_D07TS.Rows.Any(p => p.Cells.Exists("Gridcodeid"))) { return true; }
                 bool result = false;
                 if (InputValidate != null)
                 {
@@ -127,7 +172,7 @@ namespace vBHXH.FrmUserControl
                             {
                                 // These are the members missing any of MaHuyen, Ten_ChaMe_GiamHo
                                 // or HoTen_ChuHo.
-                                var checkTV = listThanhVien.Where(p => string.IsNullOrEmpty(Convert.ToString(p.hs_D07TS_595.MaHuyen)) || string.IsNullOrEmpty(Convert.ToString(p.hs_D07TS_595.Ten_ChaMe_GiamHo)) || string.IsNullOrEmpty(Convert.ToString(p.hs_D07TS_595.HoTen_ChuHo))).ToList();
+                                var checkTV = listThanhVien.Where(p => string.IsNullOrEmpty(Convert.ToString(p.MaHuyen)) || string.IsNullOrEmpty(Convert.ToString(p.Ten_ChaMe_GiamHo)) || string.IsNullOrEmpty(Convert.ToString(p.HoTen_ChuHo))).ToList();
                                 if (checkTV.Count() == 0)
                                 {
                                     row.SetColumnError(row.Table.Columns["HoTen_ChuHo"], AlertResource.Waring_InfoChuHo_NotEnough);
@@ -275,7 +320,7 @@ namespace vBHXH.FrmUserControl
 				LocDuLieu();
 				uG_D07TS.DataSource = tablenew;
 				// listThanhVien is loaded here and then read by KiemTraRong.
-				listThanhVien = thanhvienSrv.GetListByIdRef(int.Parse(IdRef));
+				listThanhVien = _thanhvienSrv.GetListByIdRef(int.Parse(IdRef));
 				issaved = false;
 			}
 			catch (Exception ex)

@@ -136,5 +136,63 @@ namespace vBHXH.FrmUserControl
             }
             base.Dispose(disposing);
         }
+
+        private System.ComponentModel.IContainer components = null;
+        private System.Windows.Forms.Panel panel1;
+        private Infragistics.Win.Misc.UltraLabel label1;
+        private Infragistics.Win.Misc.UltraLabel label2;
+        private System.Windows.Forms.Panel panel2;
+        private Infragistics.Win.UltraWinGrid.UltraGrid uG_D07TS;
+
+        /// <summary>
+        /// Lays out the D07-TS (QĐ 595) declaration: its title and the note on the appendix columns above, the grid below.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.label1 = new Infragistics.Win.Misc.UltraLabel();
+            this.label2 = new Infragistics.Win.Misc.UltraLabel();
+            this.panel2 = new System.Windows.Forms.Panel();
+            this.uG_D07TS = new Infragistics.Win.UltraWinGrid.UltraGrid();
+            this.panel1.SuspendLayout();
+            this.panel2.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // panel1
+            // 
+            this.label1.Location = new System.Drawing.Point(8, 6);
+            this.label1.Size = new System.Drawing.Size(300, 24);
+            this.label1.Text = "D07-TS";
+            this.label2.Location = new System.Drawing.Point(8, 36);
+            this.label2.Size = new System.Drawing.Size(840, 20);
+            this.panel1.Controls.AddRange(new System.Windows.Forms.Control[] { this.label1, this.label2 });
+            this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel1.Size = new System.Drawing.Size(864, 64);
+            // 
+            // uG_D07TS
+            // 
+            this.uG_D07TS.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.uG_D07TS.InitializeLayout += new Infragistics.Win.UltraWinGrid.InitializeLayoutEventHandler(this.uG_D07TS_InitializeLayout);
+            this.uG_D07TS.AfterCellActivate += new System.EventHandler(this.uG_D07TS_AfterCellActivate);
+            this.uG_D07TS.AfterCellUpdate += new Infragistics.Win.UltraWinGrid.CellEventHandler(this.uG_D07TS_AfterCellUpdate);
+            this.uG_D07TS.AfterExitEditMode += new System.EventHandler(this.uG_D07TS_AfterExitEditMode);
+            this.uG_D07TS.BeforeRowsDeleted += new Infragistics.Win.UltraWinGrid.BeforeRowsDeletedEventHandler(this.uG_D07TS_BeforeRowsDeleted);
+            this.uG_D07TS.CellDataError += new Infragistics.Win.UltraWinGrid.CellDataErrorEventHandler(this.uG_D07TS_CellDataError);
+            this.uG_D07TS.CellListSelect += new Infragistics.Win.UltraWinGrid.CellEventHandler(this.uG_D07TS_CellListSelect);
+            this.uG_D07TS.ClickCell += new Infragistics.Win.UltraWinGrid.ClickCellEventHandler(this.uG_D07TS_ClickCell);
+            this.panel2.Controls.Add(this.uG_D07TS);
+            this.panel2.Dock = System.Windows.Forms.DockStyle.Fill;
+            // 
+            // D07TS_595
+            // 
+            this.Controls.Add(this.panel2);
+            this.Controls.Add(this.panel1);
+            this.Name = "D07TS_595";
+            this.Size = new System.Drawing.Size(864, 508);
+            this.panel1.ResumeLayout(false);
+            this.panel2.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
     }
 }

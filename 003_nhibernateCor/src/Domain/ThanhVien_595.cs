@@ -81,6 +81,7 @@ namespace nhibernateCor.Domain
 		[XmlIgnore]
 		public virtual int stt { get { int v; int.TryParse(STT, out v); return v; } set { STT = value.ToString(); } }
 		public virtual string ten_tv { get; set; }
+		public virtual string Ten_ChaMe_GiamHo { get; set; }
 		public virtual string ThucChi { get; set; }
 		public virtual string ThucThu { get; set; }
 		public virtual int ThutuThanhVien { get; set; }
