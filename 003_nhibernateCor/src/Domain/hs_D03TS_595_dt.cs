@@ -9,7 +9,7 @@ namespace nhibernateCor.Domain
 	public class hs_D03TS_595_dt
 	{
 		public virtual string BraverixTinh { get; set; }
-		public virtual int? CCNS { get; set; }
+		public virtual string CCNS { get; set; }
 		public virtual string CheckChuHo { get; set; }
 		public virtual string ChiMeTruocGhiTang { get; set; }
 		public virtual string CMND { get; set; }

@@ -330,11 +330,11 @@ namespace vBHXH.FrmUserControl
             // leaves NgaySinh unchanged.
             if (d03.NgaySinh.IsNotNullOrEmpty() && d03.CCNS.IsNotNullOrEmpty() && DateTime.TryParse(d03.NgaySinh, out DateTime ngaySinh))
             {
-                if (d03.CCNS.Value == 1)
+                if (d03.CCNS == "1")
                 {
                     ns.NgaySinh = ngaySinh.ToString("MM-yyyy");
                 }
-                else if (d03.CCNS.Value == 2)
+                else if (d03.CCNS == "2")
                 {
                     ns.NgaySinh = ngaySinh.ToString("dd-MM-yyyy");
                 }
