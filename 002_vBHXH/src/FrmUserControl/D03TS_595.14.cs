@@ -56,7 +56,7 @@ namespace vBHXH.FrmUserControl
                         // row takes its index. Example: a match at i = 4 with HoTen set gives id =
                         // 5; with HoTen empty it gives id = 4. Without a match, id stays 0 and the
                         // rows go to the top of the table.
-                        if (int.Parse(ugDanhSach.Rows[i].Cells[_mapName.IndexRowTree].Value.ToString()) == Stt)
+                        if (int.Parse(ugDanhSach.Rows[i].Cells[_mapName.NameProperty(x => x.STT)].Value.ToString()) == Stt)
                         {
                             if (ugDanhSach.Rows[i].Cells[_mapName.NameProperty(x => x.HoTen)].Value.ToString() != "")
                             {

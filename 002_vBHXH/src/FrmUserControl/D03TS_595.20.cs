@@ -31,9 +31,8 @@ namespace vBHXH.FrmUserControl
             }
             catch (Exception ex)
             {
-                // Errors are shown to the user without being logged, so a failed click leaves no
-                // trace in the log.
-                FormatProcess.ShowException(ex, isWriteLog: false);
+                // Errors are shown to the user.
+                FormatProcess.ShowException(ex);
             }
         }
 

@@ -293,8 +293,8 @@ namespace vBHXH.FrmUserControl
                                             // counts as 0. CopyToDataTable throws when no row
                                             // matches, and the catch below then ends the import.
                                             foreach (DataRow groupRow in listOldThanhVien.AsEnumerable()
-                                                                                        .Where(t => menuChain.Any(z => z.Key != (D05TS595Enum)int.Parse(Utils.ConvertProcess.IsNullOrEmpty(t["STT_595_564"], "0" )) 
-                                                                                                        && z.Value == (D05TS595Enum)int.Parse(Utils.ConvertProcess.IsNullOrEmpty(t["STT_595_564"], "0" ))))
+                                                                                        .Where(t => menuChain.Any(z => z.Key != (D05TS595Enum)Utils.ConvertProcess.ToInt(t["STT_595_564"]) 
+                                                                                                        && z.Value == (D05TS595Enum)Utils.ConvertProcess.ToInt(t["STT_595_564"])))
                                                                                         .CopyToDataTable().Rows)
                                             {
                                                 var loaiNb = _tableNhanSu.NewRow();

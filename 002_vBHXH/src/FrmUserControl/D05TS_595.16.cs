@@ -49,7 +49,7 @@ namespace vBHXH.FrmUserControl
 						// code. Every other case resets it to false.
 						if (e.Cell.Value == DBNull.Value 
 							&& ConvertProcess.StrIsNullOrEmpty(e.Cell.Value.ToString()) 
-							&& (!isChuHo || (isChuHo && listThanhVien.Where(st => ConvertProcess.ToString(st.MaSoBHXH) == ConvertProcess.ToString(e.Cell.Value)).ToList().Count > 0)))
+							&& (!isChuHo || (isChuHo && listThanhVien.Where(st => ConvertProcess.ToStr(st.MaSoBHXH) == ConvertProcess.ToStr(e.Cell.Value)).ToList().Count > 0)))
 						{
 							e.Cell.Row.Cells[_mapName.Name(n => n.DaCoPhuLuc)].Value = true;
 						}

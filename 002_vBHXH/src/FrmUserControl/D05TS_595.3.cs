@@ -25,7 +25,7 @@ namespace vBHXH.FrmUserControl
         private void ChangeColor(UltraGridBand band) {
             // Columns after the Loai column are treated as the household-declaration group; cells
             // in that group get the green fill, all others get SkyBlue.
-            var index = band.Columns[_mapName.NameProperty(() => new hs_D05TS_595_dt().Loai)].Index;
+            var index = band.Columns[_mapName.NameProperty(x => x.Loai)].Index;
             foreach (var row in ugDanhSach.Rows) {
                 // Only rows for which IsColumnEdit does not return true are restyled; a null
                 // result counts as not true, so those rows are styled as well.
@@ -68,7 +68,7 @@ namespace vBHXH.FrmUserControl
             // The column order decides what is toggled: everything positioned after Loai is shown
             // or hidden together, so moving a column across Loai changes which group it belongs
             // to.
-            var index = band.Columns[_mapName.NameProperty(() => new hs_D05TS_595_dt().Loai)].Index;
+            var index = band.Columns[_mapName.NameProperty(x => x.Loai)].Index;
             foreach (UltraGridColumn col in band.Columns)
             {
                 if (col.Index > index)
@@ -78,24 +78,24 @@ namespace vBHXH.FrmUserControl
             }
             // These columns stay hidden in both states and must run after the loop, because some
             // of them sit after Loai and would otherwise be shown when trangthai is true.
-            band.Columns[_mapName.NameProperty(() => new hs_D05TS_595_dt().ID_TK01)].Hidden = true;
-            band.Columns[_mapName.NameProperty(() => new hs_D05TS_595_dt().HoTen_ChuHo)].Hidden = true;
-            band.Columns[_mapName.NameProperty(() => new hs_D05TS_595_dt().SoGiayTo)].Hidden = true;
-            band.Columns[_mapName.NameProperty(() => new hs_D05TS_595_dt().LoaiGiayTo)].Hidden = true;
-            band.Columns[_mapName.NameProperty(() => new hs_D05TS_595_dt().DienThoai)].Hidden = true;
-            band.Columns[_mapName.NameProperty(() => new hs_D05TS_595_dt().MaTinh)].Hidden = true;
-            band.Columns[_mapName.NameProperty(() => new hs_D05TS_595_dt().MaHuyen)].Hidden = true;
-            band.Columns[_mapName.NameProperty(() => new hs_D05TS_595_dt().MaXa)].Hidden = true;
-            band.Columns[_mapName.NameProperty(() => new hs_D05TS_595_dt().MaThon)].Hidden = true;
-            band.Columns[_mapName.NameProperty(() => new hs_D05TS_595_dt().MaSo_HoGiaDinh)].Hidden = true;
-            band.Columns[_mapName.NameProperty(() => new hs_D05TS_595_dt().DiaChi_HK)].Hidden = true;
-            band.Columns[_mapName.NameProperty(() => new hs_D05TS_595_dt().MaNV)].Hidden = true;
-            band.Columns[_mapName.NameProperty(() => new hs_D05TS_595_dt().DaCoPhuLuc)].Hidden = true;
-            band.Columns[_mapName.NameProperty(() => new hs_D05TS_595_dt().MaXa)].Hidden = true;
-            band.Columns[_mapName.NameProperty(() => new hs_D05TS_595_dt().HoTen_ChuHo)].Hidden = true;
-            band.Columns[_mapName.NameProperty(() => new hs_D05TS_595_dt().ID)].Hidden = true;
-            band.Columns[_mapName.NameProperty(() => new hs_D05TS_595_dt().STT)].Hidden = true;
-            band.Columns[_mapName.NameProperty(() => new hs_D05TS_595_dt().Loai)].Hidden = true;
+            band.Columns[_mapName.NameProperty(x => x.ID_TK01)].Hidden = true;
+            band.Columns[_mapName.NameProperty(x => x.HoTen_ChuHo)].Hidden = true;
+            band.Columns[_mapName.NameProperty(x => x.SoGiayTo)].Hidden = true;
+            band.Columns[_mapName.NameProperty(x => x.LoaiGiayTo)].Hidden = true;
+            band.Columns[_mapName.NameProperty(x => x.DienThoai)].Hidden = true;
+            band.Columns[_mapName.NameProperty(x => x.MaTinh)].Hidden = true;
+            band.Columns[_mapName.NameProperty(x => x.MaHuyen)].Hidden = true;
+            band.Columns[_mapName.NameProperty(x => x.MaXa)].Hidden = true;
+            band.Columns[_mapName.NameProperty(x => x.MaThon)].Hidden = true;
+            band.Columns[_mapName.NameProperty(x => x.MaSo_HoGiaDinh)].Hidden = true;
+            band.Columns[_mapName.NameProperty(x => x.DiaChi_HK)].Hidden = true;
+            band.Columns[_mapName.NameProperty(x => x.MaNV)].Hidden = true;
+            band.Columns[_mapName.NameProperty(x => x.DaCoPhuLuc)].Hidden = true;
+            band.Columns[_mapName.NameProperty(x => x.MaXa)].Hidden = true;
+            band.Columns[_mapName.NameProperty(x => x.HoTen_ChuHo)].Hidden = true;
+            band.Columns[_mapName.NameProperty(x => x.ID)].Hidden = true;
+            band.Columns[_mapName.NameProperty(x => x.STT)].Hidden = true;
+            band.Columns[_mapName.NameProperty(x => x.Loai)].Hidden = true;
         }
         #endregion
         

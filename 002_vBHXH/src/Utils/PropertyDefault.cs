@@ -13,7 +13,7 @@ namespace vBHXH.Utils
     /// Turns lambdas such as x =&gt; x.Name into property names for grid columns, Excel cell
     /// mappings and default values, so renaming a property updates every use at compile time.
     /// </summary>
-    public sealed class PropertyDefault<T>
+    public sealed partial class PropertyDefault<T>
     {
         private readonly Dictionary<string, object> _properties;
 
