@@ -13,7 +13,7 @@ namespace vBHXH.Utils
     /// Turns lambdas such as x =&gt; x.Name into property names for grid columns, Excel cell
     /// mappings and default values, so renaming a property updates every use at compile time.
     /// </summary>
-    public sealed partial class PropertyDefault<T>
+    public sealed class PropertyDefault<T>
     {
         private readonly Dictionary<string, object> _properties;
 
@@ -107,6 +107,19 @@ namespace vBHXH.Utils
         public void NameCaption(DataTable table, Expression<Func<T, object>> property, int index)
         {
             NameCaptionAndMap<string>(table, property, null, index, null);
+        }
+
+        // Adds the property's column (true/false) captioned "index. name", holding defaultValue until a value is set.
+        public void NameCaption(DataTable table, Expression<Func<T, object>> property, bool defaultValue, int index)
+        {
+            NameCaptionAndMap<bool>(table, property, null, index, null);
+            table.Columns[MemberName(property.Body)].DefaultValue = defaultValue;
+        }
+
+        // Adds the property's column (true/false) with no caption number, holding defaultValue until a value is set.
+        public void NameCaptionDefault(DataTable table, Expression<Func<T, object>> property, bool defaultValue)
+        {
+            table.Columns.Add(MemberName(property.Body), typeof(bool)).DefaultValue = defaultValue;
         }
 
         public void NameCaptionAndMap(DataTable table, Expression<Func<T, object>> property, Expression<Func<nhibernateCor.Domain.ns_hosonhansu, object>> staffProperty, int index, Action<string, string> mapTable)
