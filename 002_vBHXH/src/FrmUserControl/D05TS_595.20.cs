@@ -295,13 +295,17 @@ namespace vBHXH.FrmUserControl
                 tvTemp.ForEach(item =>
                 {
                     // Existing family records are reused by IdGiaDinh. Otherwise a new record is
-                    // created for the employee code assigned at 177.
+                    // created for the employee code assigned at 177, kept under a negative ID
+                    // that the member points at until the save gives it its real one.
                     var gdhs = DBGiaDinhTemp.ContainsKey(item.IdGiaDinh) ? DBGiaDinhTemp[item.IdGiaDinh] : null;
                     if (gdhs == null)
                     {
                         gdhs = new ns_hosonhansu_GiaDinh();
                         gdhs.CongTyId = DangNhap.ThongTinCongTy.ID;
                         gdhs.DM_Ma_NhanVien = d05.MaNV;
+                        gdhs.ID = -(DBGiaDinhTemp.Count + 1);
+                        DBGiaDinhTemp.Add(gdhs.ID, gdhs);
+                        item.IdGiaDinh = gdhs.ID;
                     }
                     gdhs.TenNguoiGiaDinh = item.HoVaTen;
                     gdhs.NamSinh = item.NamSinh;
