@@ -109,19 +109,6 @@ namespace vBHXH.Utils
             NameCaptionAndMap<string>(table, property, null, index, null);
         }
 
-        // Adds the property's column (true/false) captioned "index. name", holding defaultValue until a value is set.
-        public void NameCaption(DataTable table, Expression<Func<T, object>> property, bool defaultValue, int index)
-        {
-            NameCaptionAndMap<bool>(table, property, null, index, null);
-            table.Columns[MemberName(property.Body)].DefaultValue = defaultValue;
-        }
-
-        // Adds the property's column (true/false) with no caption number, holding defaultValue until a value is set.
-        public void NameCaptionDefault(DataTable table, Expression<Func<T, object>> property, bool defaultValue)
-        {
-            table.Columns.Add(MemberName(property.Body), typeof(bool)).DefaultValue = defaultValue;
-        }
-
         public void NameCaptionAndMap(DataTable table, Expression<Func<T, object>> property, Expression<Func<nhibernateCor.Domain.ns_hosonhansu, object>> staffProperty, int index, Action<string, string> mapTable)
         {
             NameCaptionAndMap<string>(table, property, staffProperty, index, mapTable);
