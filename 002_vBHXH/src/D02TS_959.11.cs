@@ -178,18 +178,18 @@ namespace vBHXH
                 }
                 if (ugDanhSach.ActiveCell != null)
                 {
-                    if (event_D02_TS_Changed != null)
+                    if (ChangeDataRow != null)
                     {
                         // Listeners receive the active row after the adjustments above, so they
                         // see normalised and filled values.
-                        event_D02_TS_Changed(ugDanhSach.ActiveRow, d02Change);
+                        ChangeDataRow(ugDanhSach.ActiveRow, d02Change);
                     }
                 }
                 if (ugDanhSach.ActiveCell.Column.Key == _mapName.NameProperty(u => u.GroupColumn))
                 {
                     // Only an edit in the group column triggers a regroup, and it runs after the
                     // change notification.
-                    event_ReLoadByGroup(ugDanhSach, d02Change);
+                    ChangeData(ugDanhSach, d02Change);
                 }
 
 

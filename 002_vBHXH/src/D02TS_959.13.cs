@@ -157,9 +157,9 @@ namespace vBHXH
       e.Row.Cells[_mapName.NameProperty(o => o.CT50)].Value =
         Guid.NewGuid();
       
-      if (ayd != null)
+      if (ChangeDataRow != null)
       {
-        ayd(ugDanhSach.ActiveRow, d02Change);
+        ChangeDataRow(ugDanhSach.ActiveRow, d02Change);
       }
     }
     #endregion

@@ -197,10 +197,10 @@ namespace vBHXH
 						{
 							if (CheckEnumD02TS959.IsColumnEdit(row) && !string.IsNullOrEmpty(row.Cells[_mapName.NameProperty((hs_D02TS_959_dt p) => p.CT02)].Value.ToString()))
 							{
-								rowChangedHandler.Invoke(row, d02Change);
+								ChangeDataRow.Invoke(row, d02Change);
 							}
 						}
-						ugDanhSach_AfterCellUpdate(ugDanhSach, d02Change);
+						ugDanhSach_AfterCellUpdate(ugDanhSach, new CellEventArgs(ugDanhSach.ActiveCell));
 					}
 				}
 				// The lists belong to the selection form; clearing them stops a later call from

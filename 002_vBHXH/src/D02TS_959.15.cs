@@ -20,6 +20,12 @@ namespace vBHXH
 
     public static class CheckEnumD02TS959
     {
+        // The row-kind code (D02TS959Enum) of a D02-TS row sits in its STT column.
+        private static class DsTsEnum { public const string enum_mapDefault = "STT"; }
+
+        // Editable rows keep their own colours.
+        public static bool IsColumnEditColor(object objectRow) => IsColumnEdit(objectRow);
+
         /// <summary>
         /// Accepts either a DataRow or a grid row and decides from the value in its enum_mapDefault
         /// column.

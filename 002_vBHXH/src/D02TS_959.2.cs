@@ -68,8 +68,8 @@ namespace vBHXH
                 TinhCong(true);
                 if (!CheckClickSave)
                 {
-                    ayg(ugDanhSach, d02Change);
-                    ayc(ugDanhSach, d02Change);
+                    MapBBTT(ugDanhSach, d02Change);
+                    ChangeData(ugDanhSach, d02Change);
                     CheckClickSave = false;
                 }
             }

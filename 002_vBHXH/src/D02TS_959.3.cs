@@ -395,8 +395,8 @@ namespace vBHXH
                 ugDanhSach.DataSource = _tableNhanSu;
                 TinhCong(true);
                 Stt();
-                ayc.Invoke(ugDanhSach, d02Change);
-                ayg.Invoke(ugDanhSach, d02Change);
+                ChangeData.Invoke(ugDanhSach, d02Change);
+                MapBBTT.Invoke(ugDanhSach, d02Change);
             }
             else
             {

@@ -28,15 +28,15 @@ namespace vBHXH
         void DeleteUltraGridRow(UltraGrid grid)
         { 
             txtsotheBHYT.Text = "";
-            if (aye != null)
+            if (ChangeDataDelete != null)
             {
                 if (grid.ActiveRow != null && grid.Selected.Rows.Count > 0)
                 {
-                    // aye runs for every selected row while the rows still exist, before any of
+                    // ChangeDataDelete runs for every selected row while the rows still exist, before any of
                     // them is removed.
                     foreach (UltraGridRow ugr in grid.Selected.Rows)
                     {
-                        aye(grid.Rows[ugr.Index], d02Change);
+                        ChangeDataDelete(grid.Rows[ugr.Index], d02Change);
                         if (int.Parse(ugr.Cells[CnstColGr3_959.COT_TasKCloud_LoaiNghiViec].Value.ToString()) == 211)
                         {
                             ugr.Cells[_mapName.NameProperty(o => o.TraTheBool)].Value = false;
@@ -46,13 +46,13 @@ namespace vBHXH
                 }
                 else
                 {
-                    aye(grid.Rows[grid.ActiveCell.Row.Index], d02Change);
+                    ChangeDataDelete(grid.Rows[grid.ActiveCell.Row.Index], d02Change);
                     if (int.Parse(grid.Rows[grid.ActiveCell.Row.Index].Cells[CnstColGr3_959.COT_TasKCloud_LoaiNghiViec].Value.ToString()) == 211)
                     {
                         grid.Rows[grid.ActiveCell.Row.Index].Cells[_mapName.NameProperty(o => o.TraTheBool)].Value = false;
                     }
                 }
-                ayg(ugDanhSach, d02Change);
+                MapBBTT(ugDanhSach, d02Change);
             }
             // Holds the index of the last removed row. After removal, the next row has shifted
             // into that index.

@@ -165,13 +165,13 @@ namespace vBHXH
                             ZThreadLoadingFrm.UpdateLoading("Đang tính toán Tờ khai sổ 01/HBH (*) ...");
                             if (!AddNew)
                             {
-                                ayc(ugDanhSach, d02Change);
+                                ChangeData(ugDanhSach, d02Change);
                             }
                             else
                             {
-                                ayf(ugDanhSach, d02Change);
+                                NapDuLieuD02(ugDanhSach, d02Change);
                             }
-                            ayg(ugDanhSach, d02Change);
+                            MapBBTT(ugDanhSach, d02Change);
                         }
                         ZThreadLoadingFrm.CloseForm();
                     }
