@@ -249,7 +249,7 @@ namespace vBHXH
 						loadlist(row);
 					}
 					Stt();
-					DoSomeThingAfterLoadTable(base.ugDanhSach, d02Change);
+					MapBBTT(ugDanhSach, d02Change);
 				}
 				// These clears run whether or not rows were added, and they empty the lists held
 				// by the picking form. An exception skips them.

@@ -151,7 +151,7 @@ namespace vBHXH
                         }
                         break;
                     case "MucDong":
-                        azu(ugDanhSach, d02Change);
+                        MapBBTT(ugDanhSach, d02Change);
                         break;
                 }
             }

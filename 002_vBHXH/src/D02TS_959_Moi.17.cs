@@ -13,6 +13,7 @@ using System.Security.Cryptography;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Office2013.Word;
 using vBHXH.Frm;
+using vBHXH.Utils;
 
 namespace vBHXH
 {

@@ -155,7 +155,7 @@ namespace vBHXH
                 doimau();
                 if (!CheckClickSave)
                 {
-                    azu(ugDanhSach, d02Change);
+                    MapBBTT(ugDanhSach, d02Change);
                     CheckClickSave = false;
                 }
             }

@@ -144,7 +144,7 @@ namespace vBHXH
 
                 TinhCong(true);
                 Stt();
-                azu(ugDanhSach, d02Change);
+                MapBBTT(ugDanhSach, d02Change);
             }
             else
             {
@@ -192,7 +192,7 @@ namespace vBHXH
                     grid.Rows[grid.ActiveCell.Row.Index].Cells[this._mapName.NameProperty(obj => obj.TraTheBool)].Value = false;
                 }
             }
-            azu(ugDanhSach, d02Change);
+            MapBBTT(ugDanhSach, d02Change);
             int indexIsRows = 0;
             // An active cell takes precedence over a multi-row selection. A non-editable active
             // row falls through to the selection.

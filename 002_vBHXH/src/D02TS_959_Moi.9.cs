@@ -248,7 +248,7 @@ namespace vBHXH
                             TinhCong(true);
 
                             Stt();
-                            azu(ugDanhSach, d02Change);
+                            MapBBTT(ugDanhSach, d02Change);
                         }
                     }
                     else// khong co du lieu

@@ -191,5 +191,39 @@ namespace vBHXH
                 FormatProcess.ShowException(ex, false, "");
             }
         }
+
+        // The D02-TS (959) screen: period (month, year, batch), health-card number, the links and the staff-record buttons above the grid.
+        private void InitializeComponent()
+        {
+            components = new System.ComponentModel.Container();
+            panel2 = new System.Windows.Forms.Panel { Dock = System.Windows.Forms.DockStyle.Top, Height = 56 };
+            panel3 = new System.Windows.Forms.Panel { Dock = System.Windows.Forms.DockStyle.Fill };
+            label14 = new UltraLabel { Text = "DANH SÁCH LAO ĐỘNG THAM GIA BHXH, BHYT (D02-TS)", Dock = System.Windows.Forms.DockStyle.Top, Height = 20 };
+            label1 = new UltraLabel { Text = "Kỳ kê khai:", Left = 3, Top = 28, Width = 70 };
+            label2 = new UltraLabel { Text = "Tháng", Left = 75, Top = 28, Width = 40 };
+            txtThang = new UltraTextEditor { Left = 115, Top = 25, Width = 40, ReadOnly = true };
+            label3 = new UltraLabel { Text = "Năm", Left = 165, Top = 28, Width = 35 };
+            txtNam = new UltraTextEditor { Left = 200, Top = 25, Width = 55, ReadOnly = true };
+            label4 = new UltraLabel { Text = "Đợt", Left = 265, Top = 28, Width = 30 };
+            txtDot = new UltraTextEditor { Left = 295, Top = 25, Width = 40, ReadOnly = true };
+            ultraLabel1 = new UltraLabel { Text = "Số thẻ BHYT:", Left = 345, Top = 28, Width = 80 };
+            txtsotheBHYT = new UltraTextEditor { Left = 425, Top = 25, Width = 120 };
+            linkLabel1 = new System.Windows.Forms.LinkLabel { Text = "Xuất dữ liệu", Left = 555, Top = 28, Width = 90 };
+            lnkFileMauTH = new System.Windows.Forms.LinkLabel { Text = "File mẫu tổng hợp", Left = 650, Top = 28, Width = 120 };
+            lnkFileMauTachRoi = new System.Windows.Forms.LinkLabel { Text = "File mẫu tách rời", Left = 775, Top = 28, Width = 120 };
+            llbHuongDan = new System.Windows.Forms.LinkLabel { Text = "Hướng dẫn", Left = 900, Top = 28, Width = 80, Visible = false };
+            btnLayDuLieu_HSNS = new System.Windows.Forms.Button { Text = "Lấy dữ liệu HSNS", Left = 985, Top = 24, Width = 120 };
+            btnLuuDuLieuHSNS = new System.Windows.Forms.Button { Text = "Lưu vào HSNS", Left = 1110, Top = 24, Width = 110 };
+            ugDanhSach = new UltraGrid { Dock = System.Windows.Forms.DockStyle.Fill };
+            btnLayDuLieu_HSNS.Click += btnLayDuLieu_HSNS_Click;
+            btnLuuDuLieuHSNS.Click += (sender, e) => ChuyenDuLieu();
+            ugDanhSach.AfterCellActivate += ugDanhSach_AfterCellActivate;
+            ugDanhSach.CellListSelect += uG_TK01_959_CellListSelect;
+            panel2.Controls.AddRange(new Control[] { label1, label2, txtThang, label3, txtNam, label4, txtDot, ultraLabel1, txtsotheBHYT, linkLabel1, lnkFileMauTH, lnkFileMauTachRoi, llbHuongDan, btnLayDuLieu_HSNS, btnLuuDuLieuHSNS, label14 });
+            panel3.Controls.Add(ugDanhSach);
+            Controls.Add(panel3);
+            Controls.Add(panel2);
+            Name = "D02TS_959_Moi";
+        }
     }
 }

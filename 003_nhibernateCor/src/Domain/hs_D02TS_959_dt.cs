@@ -363,5 +363,25 @@ namespace nhibernateCor.Domain
 		public virtual string PCBS_DK { get; set; }
 		public virtual string PCLuong_DK { get; set; }
 		public virtual bool TinhlaiBool { get; set; }
+		public virtual string CT55 { get; set; }
+		public virtual string GroupColumn { get; set; }
+		public virtual bool Select { get; set; }
+		public virtual string PhanI_HD { get; set; }
+		public virtual string PhanI_HoTen { get; set; }
+		public virtual string PhanIII_NgayCapSoBHXH { get; set; }
+		public virtual string PhanIII_NgayHetHanBHYT { get; set; }
+		/// <summary>
+		/// Code columns that D02TS_959Moi joins with their parent code (unit, area, contract).
+		/// </summary>
+		public virtual string TSLD { get; set; }
+		public virtual string TSLD_KV1 { get; set; }
+		public virtual string TSLD_KV2 { get; set; }
+		public virtual string LDHD { get; set; }
+		public virtual string LDHD_TSLD { get; set; }
+		public virtual string LDHD_KV1 { get; set; }
+		public virtual string LDHD_KV1_TSLD { get; set; }
+		public virtual string LDHD_KV2 { get; set; }
+		public virtual string Ma_DV_CHA_CQT { get; set; }
+		public virtual string Ma_HC_CQT { get; set; }
     }
 }
