@@ -15,7 +15,7 @@ namespace vBHXH
     {
         /// <summary>
         /// Runs after any grid cell leaves edit mode. It first applies row-wide resets, then runs
-        /// the rule for the edited column's key, then raises AfterUpdate.
+        /// the rule for the edited column's key, then raises ChangeDataRow.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ugDanhSach_AfterExitEditMode(object sender, EventArgs e)
@@ -252,16 +252,16 @@ namespace vBHXH
                 {
                     // Subscribers are notified for every column, including ones with no rule
                     // above.
-                    if (AfterUpdate != null)
+                    if (ChangeDataRow != null)
                     {
-                        AfterUpdate(ugDanhSach.ActiveRow, d02Change);
+                        ChangeDataRow(ugDanhSach.ActiveRow, d02Change);
                     }
                 }
             }
             catch (Exception ex)
             {
                 // Exceptions are shown here rather than rethrown. A failure before this point
-                // skips AfterUpdate for this edit.
+                // skips ChangeDataRow for this edit.
                 FormatProcess.ShowException(ex, false, "");
             }
         }

@@ -182,8 +182,8 @@ namespace vBHXH
             // CT50.
             e.Row.Cells[_mapName.NameProperty(x => x.CT50)].Value = Guid.NewGuid();
 
-            if (ani != null)
-                ani(ugDanhSach, d02Change);
+            if (ChangeData != null)
+                ChangeData(ugDanhSach, d02Change);
          
         }
 

@@ -143,7 +143,7 @@ namespace vBHXH
                 // Runs only when the load was not started by a save.
                 if (!ClickSave)
                 {
-                    ani(ugDanhSach, d02Change);
+                    ChangeData(ugDanhSach, d02Change);
                     ClickSave = false;
                 }
             }

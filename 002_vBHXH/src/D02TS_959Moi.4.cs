@@ -228,8 +228,11 @@ namespace vBHXH
             try
             {
                 // The header and detail rows are removed for the same IdRef.
-                _hsD02Ts959MsSrv.DeleteAll(Int32.Parse(IdRef));
-                _hsD02Ts959DTSrv.DeleteAll(Int32.Parse(IdRef));
+                using (var session = _hsD02Ts959DTSrv.SessonFactory.OpenStatelessSession())
+                {
+                    _hsD02Ts959MsSrv.DeleteAll(session, Int32.Parse(IdRef));
+                    _hsD02Ts959DTSrv.DeleteAll(session, Int32.Parse(IdRef));
+                }
             }
             catch (Exception ex)
             {
@@ -416,7 +419,7 @@ namespace vBHXH
                     }
                 ugDanhSach.DataSource = _tableNhanSu;
                 Stt();
-                if(ani != null)ani(ugDanhSach, d02Change);
+                if(ChangeData != null)ChangeData(ugDanhSach, d02Change);
             }
             else
             {

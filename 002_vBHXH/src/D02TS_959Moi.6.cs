@@ -81,17 +81,17 @@ namespace vBHXH
         private void DeleteUltraGridRow(UltraGrid grid)
         {
             this.txtsotheBHYT.Value = "";
-            if (ank != null)
+            if (ChangeDataDelete != null)
             {
 
                 if (grid.ActiveRow != null && grid.Selected.Rows.Count > 0)
                 {
                     foreach (UltraGridRow item in grid.Selected.Rows)
                     {
-                        // Both notes are reset to "0" before ank is called for the row.
+                        // Both notes are reset to "0" before ChangeDataDelete is called for the row.
                         item.Cells["GHI_CHU_TANG"].Value = "0";
                         item.Cells["GHI_CHU_GIAM"].Value = "0";
-                        ank(grid.Rows[item.Index], d02Change);
+                        ChangeDataDelete(grid.Rows[item.Index], d02Change);
                     }
 
                 }

@@ -293,8 +293,8 @@ namespace vBHXH
                 }
                 Stt();
                 // Listeners are told that the grid changed before the totals are recalculated.
-                if (d02Change != null)
-                    d02Change(ugDanhSach, null);
+                if (ChangeData != null)
+                    ChangeData(ugDanhSach, null);
                 TinhCong(true);
             }
             catch (Exception er)

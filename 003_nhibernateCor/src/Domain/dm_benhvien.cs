@@ -18,6 +18,8 @@ namespace nhibernateCor.Domain
 		public virtual string mabenhvien { get { return MA_BV; } set { MA_BV = value; } }
 		public virtual string ma_cskcb { get; set; }
 		public virtual string ma_huyen { get; set; }
+		[XmlIgnore]
+		public virtual string MAHUYEN { get { return ma_huyen; } set { ma_huyen = value; } }
 		public virtual string ma_tinh { get; set; }
 		[XmlIgnore]
 		public virtual string MA_TINH { get { return ma_tinh; } set { ma_tinh = value; } }

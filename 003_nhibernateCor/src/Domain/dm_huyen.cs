@@ -13,6 +13,8 @@ namespace nhibernateCor.Domain
 		public virtual string Ma { get; set; }
 		[XmlIgnore]
 		public virtual string ma { get { return Ma; } set { Ma = value; } }
+		[XmlIgnore]
+		public virtual string MA { get { return Ma; } set { Ma = value; } }
 		public virtual string ma_cha { get; set; }
 		public virtual string ma_hc { get; set; }
 		public virtual string ma_huyen { get; set; }

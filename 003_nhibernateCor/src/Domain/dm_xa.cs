@@ -20,6 +20,8 @@ namespace nhibernateCor.Domain
 		public virtual string ma_huyen { get; set; }
 		[XmlIgnore]
 		public virtual string MA_HUYEN { get { return ma_huyen; } set { ma_huyen = value; } }
+		[XmlIgnore]
+		public virtual string HUYEN_MA { get { return ma_huyen; } set { ma_huyen = value; } }
 		public virtual string ma_tinh { get; set; }
 		public virtual string ma_xa { get; set; }
 		public virtual string Mahuyen { get; set; }
