@@ -109,7 +109,7 @@ namespace vBHXH
                         }
 
                         // Chuyển mới
-                        var lst_D02 = ds.OrderBy(x => x.STT.Value).ToDictionary(x => x.STT.Value);
+                        var lst_D02 = ds.OrderBy(x => x.STT).ToDictionary(x => x.STT);
 
                         // Chuc vu
                         var lstChucVu = CaseClass.DistinctBy(_chucvuSrv.GetAll(), x => x.Ten);
@@ -130,7 +130,7 @@ namespace vBHXH
 
                         int countAddOrUpdate = 0;
 
-                        foreach (var item in ds.OrderBy(x => x.STT.Value))
+                        foreach (var item in ds.OrderBy(x => x.STT))
                         {
                             ns_hosonhansu tn = null;
                             ns_hosonhansu_Luong luong = null;

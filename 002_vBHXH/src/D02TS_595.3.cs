@@ -33,13 +33,13 @@ namespace vBHXH
                 // A count the user has edited by hand is kept as typed; otherwise it is recounted
                 // as the grid rows whose column exists and whose cell text is non-empty.
                 if (!dasua)
-                    txtsotheBHYT.Value = ugDanhSach.Rows.AsEnumerable().Where(x => x.Exists("SoTheBHYT") && x.Cells["SoTheBHYT"].Value.ToString().Length > 0).Count();
+                    txtsotheBHYT.Value = ugDanhSach.Rows.AsEnumerable().Where(x => x.Cells.Exists("SoTheBHYT") && x.Cells["SoTheBHYT"].Value.ToString().Length > 0).Count();
                 if (!daSuaToBia) {
-                    txtToBia.Value = ugDanhSach.Rows.AsEnumerable().Where(x => x.Exists("SoToBia") && x.Cells["SoToBia"].Value.ToString().Length > 0).Count();
+                    txtToBia.Value = ugDanhSach.Rows.AsEnumerable().Where(x => x.Cells.Exists("SoToBia") && x.Cells["SoToBia"].Value.ToString().Length > 0).Count();
                 }
                 if(!daSuaToRoi)
                 {
-                    txtToRoi.Value = ugDanhSach.Rows.AsEnumerable().Where(x => x.Exists("SoToRoi") && x.Cells["SoToRoi"].Value.ToString().Length > 0).Count();
+                    txtToRoi.Value = ugDanhSach.Rows.AsEnumerable().Where(x => x.Cells.Exists("SoToRoi") && x.Cells["SoToRoi"].Value.ToString().Length > 0).Count();
                 }               
 
                 sotheBHYT = txtsotheBHYT.Value.ToInt();
@@ -125,7 +125,7 @@ namespace vBHXH
                     // The Loai name is replaced by its ID from lstLoai wrapped in dashes, so ID 3
                     // is stored as "-3-".
                     hs.Loai = string.Format("-{0}-",
-                        CaseClass.lstLoai.FirstOrDefault(l => l.Name.Equals(hs.Loai)).ID);
+                        CaseClass.lstLoai.FirstOrDefault(l => l.STT.ToString().Equals(hs.Loai)).ID);
                     hs.TyleDong = hs.TyleDong.StrIsNullOrEmpty() ? "" : hs.TyleDong;
 
                     #endregion

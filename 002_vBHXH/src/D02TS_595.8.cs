@@ -121,7 +121,7 @@ namespace vBHXH
                                                     // Copied rows take the section STT of the current
                                                     // template row, so they are grouped under it rather
                                                     // than keeping the sheet's own numbering.
-                                                    drRow[Keys.STT_595] = dsTsEnum;
+                                                    drRow[Ecd.STT_595] = dsTsEnum;
 
                                                     // tạo key mới
                                                     string newKey = RanDomGuid(listkey);
@@ -142,9 +142,9 @@ namespace vBHXH
                                     // In add mode the section's existing grid rows are carried
                                     // over. The Any check also keeps CopyToDataTable from running
                                     // on an empty match, which would throw.
-                                    if (isTaiMoi && dsNhanSu.AsEnumerable().Any(a => (int)a[Keys.STT_595] == (int)dsTsEnum) && !(dsNhanSu.Rows.Count < 1))
+                                    if (isTaiMoi && dsNhanSu.AsEnumerable().Any(a => (int)a[Ecd.STT_595] == (int)dsTsEnum) && !(dsNhanSu.Rows.Count < 1))
                                     {
-                                        foreach (var item in dsNhanSu.AsEnumerable().Where(w => (int)w[Keys.STT_595] == (int)dsTsEnum).CopyToDataTable().Rows)
+                                        foreach (var item in dsNhanSu.AsEnumerable().Where(w => (int)w[Ecd.STT_595] == (int)dsTsEnum).CopyToDataTable().Rows)
                                         {
                                             var drRow = _tableNhanSu.NewRow();
                                             foreach (DataColumn dc in drRow.Table.Columns)

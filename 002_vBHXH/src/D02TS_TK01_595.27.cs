@@ -29,7 +29,7 @@ namespace vBHXH
             return false;
         }
 
-        public static bool IsColumnEdit(object objectRow)
+        public static bool IsColumnEdit(this object objectRow)
         {
             // Rows that are neither a DataRow nor an UltraGridRow, or whose Stt is blank, keep
             // TangTieuDe, which is not an editable category, so they report false.
@@ -58,7 +58,7 @@ namespace vBHXH
         /// Must list the same seven categories as the two row-based checks; only the case order
         /// differs.
         /// </summary>
-        public static bool IsColumnEdit(D02TS595Enum stt)
+        public static bool IsColumnEdit(this D02TS595Enum stt)
         {
             switch (stt)
             {

@@ -617,6 +617,10 @@ namespace nhibernateCor.Domain
 
 		[XmlIgnore]
 		public virtual string TenChucVu { get { return Ten; } set { Ten = value; } }
+		[XmlIgnore]
+		public virtual string ten_chucvu { get { return Ten; } set { Ten = value; } }
+		[XmlIgnore]
+		public virtual string PortalShortName { get { return Ten; } set { Ten = value; } }
     }
 
 	[Serializable]
