@@ -29,6 +29,9 @@ namespace vBHXH
 
         public static class CheckEnumMau01
         {
+            // Column names: the name in the grid, the ID card number and the date of birth of a staff record.
+            public const string c_HoTen = "HoTen", c_CCCD = "SoCMND_CCCD", c_Ngay_sinh = "NgaySinh";
+
              [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]public static bool IsColumnEdit(object objectRow)
             {
                 // A row whose STT cell is empty is treated as the long-sick-leave title row, so it

@@ -119,7 +119,7 @@ namespace vBHXH
                             // otherwise every saved row with that enum replaces it, so one
                             // template row can become several grid rows.
                             if ((lstDts == null ||
-                                 lstDts.Count <= 0 || lstDts.Where(f => f.Mau01Enum == tsEnum).ToList().Count == 0))
+                                 lstDts.Count <= 0 || lstDts.Where(f => (Mau01959Enum)f.STT == tsEnum).ToList().Count == 0))
                             {
                                 DataRow datarow = TableNhanSu.CreateRow(dSMau, Chon);
                                 datarow[Chon] = false;
@@ -131,7 +131,7 @@ namespace vBHXH
                             else
                             {
                                 foreach (
-                                    CapTheMau01_dt lstNhansu in lstDts.Where(f => f.Mau01Enum == tsEnum).ToList())
+                                    CapTheMau01_dt lstNhansu in lstDts.Where(f => (Mau01959Enum)f.STT == tsEnum).ToList())
                                 {
                                     var datarow = TableNhanSu.CreateRow(lstNhansu, Chon);
                                     datarow[Chon] = false;

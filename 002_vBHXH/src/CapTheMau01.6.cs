@@ -143,7 +143,7 @@ namespace vBHXH
                                             }
                                         }
                                         // In add mode, rows already in the grid flagged
-                                        // DeNghi_HuuTri are copied across again, so the import
+                                        // DeNghiKCapThe are copied across again, so the import
                                         // adds to them instead of replacing them. This happens
                                         // only when at least one existing row has a HoTen.
                                         if (isAddNew
@@ -151,7 +151,7 @@ namespace vBHXH
                                           && !(dtSource.Rows.Count < 1))
                                         {
                                             foreach (DataRow dataRow2 in dtSource.AsEnumerable()
-                                                .Where(b => b["flag"] != DBNull.Value && Convert.ToInt32(b["flag"]) == (int)Mau01959Enum.DeNghi_HuuTri)
+                                                .Where(b => b["flag"] != DBNull.Value && Convert.ToInt32(b["flag"]) == (int)Mau01959Enum.DeNghiKCapThe)
                                                 .CopyToDataTable()
                                                 .Rows)
                                             {

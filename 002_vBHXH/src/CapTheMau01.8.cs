@@ -63,7 +63,7 @@ namespace vBHXH
                         {
                             // FirstOrDefault yields null for an ID not in _lstNhanSus, and the
                             // next lines then throw, which aborts the rest of the batch.
-                            var nhansu = _lstNhanSus.Where(p => p.ID == item).FirstOrDefault();
+                            var nhansu = _lstNhanSus.Where(p => p.ID.ToString() == item).FirstOrDefault();
 
                             #region "Đổ lên lưới"
 

@@ -154,12 +154,11 @@ namespace vBHXH
         {
             // District and commune lists are attached cell by cell, for both the household address
             // (_HK) and the contact address (_LH).
-            createComboValue(row, _mapName.NameProperty(d => d.Huyen_HK), dmHuyen, "ma_dvhc", "ten_dvhc", "mota", "", "", null);
-            createComboValue(row, _mapName.NameProperty(d => d.Huyen_LH), dmHuyen, "ma_dvhc", "ten_dvhc", "mota", "", "", null);
-            createComboValue(row, _mapName.NameProperty(d => d.Xa_HK), dmXa, "ma_dvhc", "ten_dvhc", "mota", "", "", null);
-            createComboValue(row, _mapName.NameProperty(d => d.Xa_LH), dmXa, "ma_dvhc", "ten_dvhc", "mota", "", "", null);
-            // The hospital list shows ma_bv as the value and ten_bv as the text.
-            createComboValue(row, _mapName.NameProperty(d => d.BenhVien), dmBenhVien, "ma_bv", "ten_bv", "ma_bv");
+            createComboValue(row, _mapName.NameProperty(d => d.Huyen_HK));
+            createComboValue(row, _mapName.NameProperty(d => d.Huyen_LH));
+            createComboValue(row, _mapName.NameProperty(d => d.Xa_HK));
+            createComboValue(row, _mapName.NameProperty(d => d.Xa_LH));
+            createComboValue(row, _mapName.NameProperty(d => d.BenhVien));
         }
 
         private void ugDanhSach_AfterRowsDeleted(object sender, EventArgs e)
