@@ -28,12 +28,12 @@ namespace vBHXH
         }
 
         // Texts the transfer into the staff records compares and writes: the D02-TS case codes (column PA), the code of
-        // the root department, the mark of a staff-record id (a Guid) in HoTen and the date-of-birth formats.
+        // the root department, the bracket a name read from a staff record carries in HoTen, and the date-of-birth formats.
         private static class TextConstants
         {
             public const string PA_D02_1 = "CD", PA_D02_2 = "GH", PA_D02_3 = "DC", PA_D02_4 = "KL", PA_D02_5 = "DH", PA_D02_6 = "TD";
             public const string PA_D02_7 = "MB", PA_D02_8 = "TU", PA_D02_9 = "AD", PA_D02_10 = "TS", PA_D02_11 = "GC";
-            public const string MAPHONGBANGOC = "PBGOC", Leftbracket = "-";
+            public const string MAPHONGBANGOC = "PBGOC", Leftbracket = "(";
             public const string DinhDangNgaySinhNam = "{0}", DinhDangNgaySinhThang = "{0:00}/{1}", TextShortDate = "dd/MM/yyyy";
         }
     }

@@ -199,9 +199,9 @@ namespace vBHXH
                                             }
                                         }
                                     }
-                                    if (addnew && tableCu.AsEnumerable().Any(r => (D02TS595Enum)r[_mapName.NameProperty(c => c.D02TS595)] != dsTsEnum) && tableCu.Rows.Count >= 1)
+                                    if (addnew && tableCu.AsEnumerable().Any(r => (D02TS595Enum)r[_mapName.NameProperty(c => c.STT)] != dsTsEnum) && tableCu.Rows.Count >= 1)
                                     {
-                                        foreach (DataRow datarow in tableCu.AsEnumerable().Where(r => (int)r[_mapName.NameProperty(c => c.D02TS595)] == (int)dsTsEnum && string.IsNullOrEmpty(r[_mapName.NameProperty(c => c.HoTen)].ToString())).CopyToDataTable().Rows)
+                                        foreach (DataRow datarow in tableCu.AsEnumerable().Where(r => (int)r[_mapName.NameProperty(c => c.STT)] == (int)dsTsEnum && string.IsNullOrEmpty(r[_mapName.NameProperty(c => c.HoTen)].ToString())).CopyToDataTable().Rows)
                                         {
                                             DataRow newRow = _tableNhanSu.NewRow();
                                             foreach (DataColumn col in newRow.Table.Columns)

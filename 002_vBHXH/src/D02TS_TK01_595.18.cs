@@ -99,7 +99,7 @@ namespace vBHXH
                             dr_NhanSu[_mapName.NameProperty(x => x.ID_D02)] = key;
                             if (SoTK != null && !string.IsNullOrEmpty(SoTK))
                             {
-                                dr_NhanSu[_mapName.NameProperty(x => x.GhiChu)] = GetTendm_PhuongAn(SoTK);
+                                dr_NhanSu[_mapName.NameProperty(x => x.GhiChu)] = CaseClass.GetTendm_PhuongAn(SoTK);
                             }
                             // A row is still inserted when no HR record is found. It then carries
                             // only the form-level values set above.

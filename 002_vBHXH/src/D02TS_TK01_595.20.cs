@@ -59,7 +59,7 @@ namespace vBHXH
                         var maPB_Cha = pbCha.Ma;
                         // daTonTai is true only when a selected HSNS_D02TS record exists for this
                         // IdRef. Family data is loaded and saved only in that case.
-                        bool daTonTai = _dsHoSoSrv.Get(p => (p.IdRef == ConvertProcess.ToInt(IdRef)) && p.TrangThaiChon && (p.BangDuLieu == "HSNS_D02TS")) != null;
+                        bool daTonTai = _dsHoSoSrv.GetAll().FirstOrDefault(p => (p.IdRef == ConvertProcess.ToInt(IdRef)) && p.TrangThaiChon && (p.BangDuLieu == "HSNS_D02TS")) != null;
 
                         List<ns_phongban> lstPhongBan = CaseClass.LstPhongBan;
                         if (showMsgSuccess)
@@ -376,16 +376,16 @@ namespace vBHXH
                                 _thanhvienSrv.AddUpdateDelete(DBThanhVienTemp.Values, new List<int>());
                             }
 
-                            if (showMsgSuccess) ZMessageNotify.OkInformation(AlertResource.Successed_DataTransfering, Resource_MsgBoxCaption.Infomation);
+                            if (showMsgSuccess) ZMessageNotify.OkInformation(AlertResource.Successed_DataTransfering, AlertResource.Title_Information);
                             // Reloading makes the departments created in this run visible to later
                             // screens.
                             CaseClass.LstPhongBan = _nsPhongBanSrv.Get_All(DangNhap.ThongTinCongTy.ID) ?? new List<ns_phongban>();
                             return true;
                         }
-                        ZMessageNotify.OkWarning(AlertResource.Warning_RequriedDataTransferingByPlan, Resource_MsgBoxCaption.Infomation);
+                        ZMessageNotify.OkWarning(AlertResource.Warning_RequriedDataTransferingByPlan, AlertResource.Title_Information);
                     }
                 }
-                else ZMessageNotify.OkError(AlertResource.Warning_RequriedDataTransfering, Resource_MsgBoxCaption.Error);
+                else ZMessageNotify.OkError(AlertResource.Warning_RequriedDataTransfering, AlertResource.Title_Error);
             }
             catch (Exception ex)
             {

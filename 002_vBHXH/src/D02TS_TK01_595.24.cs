@@ -16,24 +16,24 @@ namespace vBHXH
     {
         private void btnSaoChep_Click(object sender, EventArgs e)
         {
-            ata.Invoke("btnSaoChep");
+            _event.Invoke("btnSaoChep");
         }
 
         private void btnNapDuLieu_Click(object sender, EventArgs e)
         {
-            ata.Invoke("btnNapDuLieu");
+            _event.Invoke("btnNapDuLieu");
         }
 
         private void btnXoa_Click(object sender, EventArgs e)
         {
-            ata.Invoke("btnXoa");
+            _event.Invoke("btnXoa");
         }
 
       
 
         private void ultraButton1_Click(object sender, EventArgs e)
         {
-            ata.Invoke("ultraButton1");
+            _event.Invoke("ultraButton1");
         }
 
         public override void Declaration_ExportExcel()
@@ -75,13 +75,13 @@ namespace vBHXH
                         isFinishExport = ExcelExporter.D02_ExportExcel(saveFileDialog.FileName, dataDT, dataTv, isD02Tk01);
                         //Lưu đường dẫn vào danh mục
                         BaseClass.SaveFileDanhMucHanhChinh(System.IO.Path.GetDirectoryName(saveFileDialog.FileName));
-                        ZMessageNotify.Ok("Xuất Excel Tờ khai điều chỉnh D02-TS thành công!", caption);
+                        ZMessageNotify.Ok("Xuất Excel Tờ khai điều chỉnh D02-TS thành công!", MainResource.textCaption);
                        
                     }
                 }
                 else
                 {
-                    ZMessageNotify.OkError(@"Chưa tác động tới Dữ liệu. Vui lòng kiểm tra lại danh sách tờ khai điều chỉnh?", caption);
+                    ZMessageNotify.OkError(@"Chưa tác động tới Dữ liệu. Vui lòng kiểm tra lại danh sách tờ khai điều chỉnh?", MainResource.textCaption);
                 }
 
             }
@@ -130,7 +130,7 @@ namespace vBHXH
             bool Value;
             // Only the code "2" disables and clears the contract end date; any other value,
             // including empty or null, leaves it editable.
-            Value = ConvertProcess.ToString(e[mapname.NameProperty(x => x.LoaiHDLD)].Value) == "2" ? false : true;
+            Value = Convert.ToString(e[mapname.NameProperty(x => x.LoaiHDLD)].Value) == "2" ? false : true;
 
             if (Value == false)
             {

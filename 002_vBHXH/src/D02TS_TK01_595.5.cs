@@ -40,7 +40,7 @@ namespace vBHXH
                     // The value is read before the row can be renumbered, so a heading row passes
                     // on its own code.
                     string y = cells[_mapName.NameProperty(x => x.CT01)].Value.ToString();
-                    _e = (D02TS595Enum)dr.Cells[_mapName.NameProperty(x => x.Kieu)].Value;
+                    _e = (D02TS595Enum)dr.Cells[_mapName.NameProperty(x => x.STT)].Value;
                     // Any row that fails this check is treated as a heading or total row.
                     if (CheckEnumD02TS595.IsColumnEdit(dr))
                     {

@@ -159,8 +159,8 @@ namespace vBHXH
         // Setting the editor values above may raise their ValueChanged handlers, which set the
         // edited flags. Reading the stored flags afterwards overrides that, and a missing value
         // becomes false.
-        this.daSuaToBia = ConvertProcess.ToBool(hsD2Ts597Ms.DaSuaToBia, false);
-        this.daSuaToRoi = ConvertProcess.ToBool(hsD2Ts597Ms.DaSuaToRoi, false);
+        this.daSuaToBia = ConvertProcess.ToBool(hsD2Ts597Ms.DaSuaToBia);
+        this.daSuaToRoi = ConvertProcess.ToBool(hsD2Ts597Ms.DaSuaToRoi);
       }
       catch (Exception ex)
       {
@@ -256,7 +256,7 @@ namespace vBHXH
       // The template is copied to a file that is opened only if the user confirms. The copy is
       // deleted either way.
       string path = AddFileInfor.CopyFileMau(Resources.BHXH_TachRoi, "NoNe");
-      if (FormatProcess.ConfirmMsg(string.Format(sdenum.FormatProcess.GetDescription((Enum) NoticeEnum.NHAN_SU_ConfirmOpenFile), "File BHXH_Tách Rời.xlsx")))
+      if (FormatProcess.ConfirmMsg(string.Format(sdenum.EnumHelper.GetDescription((Enum) NoticeEnum.NHAN_SU_ConfirmOpenFile), "File BHXH_Tách Rời.xlsx")))
         FormatProcess.OpenExcel(path);
       FormatProcess.DeleteFile(path);
     }
@@ -265,7 +265,7 @@ namespace vBHXH
     {
       this.lnkFileMauTH.LinkVisited = true;
       string path = AddFileInfor.CopyFileMau(Resources.BHXH_Tổng_Hợp, "NoNe");
-      if (FormatProcess.ConfirmMsg(string.Format(sdenum.FormatProcess.GetDescription((Enum) NoticeEnum.NHAN_SU_ConfirmOpenFile), "File mẫu BHXH_Tổng hợp.xlsx")))
+      if (FormatProcess.ConfirmMsg(string.Format(sdenum.EnumHelper.GetDescription((Enum) NoticeEnum.NHAN_SU_ConfirmOpenFile), "File mẫu BHXH_Tổng hợp.xlsx")))
         FormatProcess.OpenExcel(path);
       FormatProcess.DeleteFile(path);
     }

@@ -1478,5 +1478,7 @@ namespace nhibernateCor.Domain
 		public virtual bool TienDongQuy { get; set; }
 		public virtual string TypeReport { get; set; }
 		public virtual int XoaDuLieu { get; set; }
+		public virtual int ID_Check { get; set; }
+		public virtual string NamQuyetToan { get; set; }
     }
 }
