@@ -7,6 +7,8 @@ namespace vBHXH
 {
     public partial class D02TS_959
     {
+        public LinkLabel llbHuongDan;
+
         // The D02-TS (959) screen: period (month, year, batch), health-card number and the links above the grid.
         private void InitializeComponent()
         {
@@ -26,9 +28,10 @@ namespace vBHXH
             linkLabel1 = new LinkLabel { Text = "Xuất dữ liệu", Left = 555, Top = 28, Width = 90 };
             lnkFileMauTH = new LinkLabel { Text = "File mẫu tổng hợp", Left = 650, Top = 28, Width = 120 };
             lnkFileMauTachRoi = new LinkLabel { Text = "File mẫu tách rời", Left = 775, Top = 28, Width = 120 };
+            llbHuongDan = new LinkLabel { Text = "Hướng dẫn", Left = 1025, Top = 28, Width = 80, Visible = false };
             btnLayDuLieu_HSNS = new Button { Text = "Lấy dữ liệu HSNS", Left = 900, Top = 24, Width = 120 };
             ugDanhSach = new UltraGrid { Dock = DockStyle.Fill };
-            panel2.Controls.AddRange(new Control[] { label1, label2, txtThang, label3, txtNam, label4, txtDot, ultraLabel1, txtsotheBHYT, linkLabel1, lnkFileMauTH, lnkFileMauTachRoi, btnLayDuLieu_HSNS, label14 });
+            panel2.Controls.AddRange(new Control[] { label1, label2, txtThang, label3, txtNam, label4, txtDot, ultraLabel1, txtsotheBHYT, linkLabel1, lnkFileMauTH, lnkFileMauTachRoi, llbHuongDan, btnLayDuLieu_HSNS, label14 });
             panel3.Controls.Add(ugDanhSach);
             Controls.Add(panel3);
             Controls.Add(panel2);

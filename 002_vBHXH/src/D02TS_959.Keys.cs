@@ -1,7 +1,16 @@
+using System.Collections.Generic;
+using Infragistics.Win.UltraWinGrid;
+
 namespace vBHXH
 {
     public partial class D02TS_959
     {
+        // The procedure the hosting screen runs this list for.
+        public D02TS959Enum_ThuTuc thutuc { get; set; }
+
+        // A changed TK01 row as _959_HN_BaoTang hands it over; the copy into the matching rows is ChangeDataToTK01's.
+        public void GetDataRow(UltraGridRow row, Dictionary<string, string> map) => ChangeDataToTK01(row);
+
         // Grid column keys that D02TS_959 reads by name; each key is the column's own name.
         public static class Column
         {
