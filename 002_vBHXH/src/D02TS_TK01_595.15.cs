@@ -29,7 +29,7 @@ namespace vBHXH
                    
         	}
         	}
-           row.Cells[_mapName.NameProperty(x=>x.NamQuyetToan)].Value = InfoUserLogin.GetBenhVien().Id;
+           row.Cells[_mapName.NameProperty(x=>x.NamQuyetToan)].Value = Frm.DangNhap.ThongTinCongTy.ID;
             ConfigNganhNgheDocHai(row);
         }
         #endregion
