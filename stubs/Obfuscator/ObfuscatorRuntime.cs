@@ -54,3 +54,8 @@ public static class StringDecoder
 {
     public static string Get(int id) { return "[c" + id + "]"; }
 }
+
+public static class Methods
+{
+    public static string DecryptString(string cipher) { return "[m" + cipher + "]"; }
+}

@@ -132,7 +132,7 @@ namespace vBHXH.Frm
                                 }
                                 row["HD_ID"] = hd.ID;
                                 if (hd.NgayKy != null && !string.IsNullOrEmpty(hd.NgayKy)) row["HD_NgayKy"] = hd.NgayKy.ConvertCultureVNFix();
-                                if (lstHopdong != null && hd.LoaiHopDong != null && !string.IsNullOrEmpty(hd.LoaiHopDong) && lstHopdong.Count > 0) row["LoaiHopDong"] = lstHopdong.FirstOrDefault(p => p.MaLHD == hd.LoaiHopDong).Ten;
+                                if (lstHopdong != null && hd.LoaiHopDong != null && !string.IsNullOrEmpty(hd.LoaiHopDong) && lstHopdong.Count > 0) row["LoaiHopDong"] = lstHopdong.FirstOrDefault(p => p.Ma == hd.LoaiHopDong).Ten;
                                 if (hd.HieuLucTu != null && !string.IsNullOrEmpty(hd.HieuLucTu)) row["HD_HieuLucTu"] = hd.HieuLucTu.ConvertCultureVNFix();
                                 if (hd.HieuLucDen != null && !string.IsNullOrEmpty(hd.HieuLucDen)) row["HD_HieuLucDen"] = hd.HieuLucDen.ConvertCultureVNFix();
                                 chitiet.Rows.Add(row);
@@ -174,9 +174,9 @@ namespace vBHXH.Frm
                                 row["HoTen"] = hs.HoTen;
                                 row["SoBHXH"] = hs.MaSoBHXH;
                                 row["SoCMT"] = hs.CMND;
-                                row["GioiTinh"] = hs.GioiTinh??(hs.GioiTinh==GioiTinh.Nam.ToString()? "Nam": "Nữ") ;
+                                row["GioiTinh"] = hs.GioiTinh??(hs.GioiTinh==sdenum.GioiTinh.Nam.ToString()? "Nam": "Nữ") ;
                                 if (!string.IsNullOrEmpty(hs.NamSinh)) row["NamSinh"] = hs.NamSinh.ConvertCultureVNFix();
-                                row["LoaiGiayTo"] = CaseClass.lstCCNS.FirstOrDefault(p => p.MaGiayTo == hs.LoaiGiayTo).TenGiayTo;
+                                row["LoaiGiayTo"] = CaseClass.lstCCNS.FirstOrDefault(p => p.MaID.ToString() == hs.LoaiGiayTo).TenGiayTo;
                                 row["NgheNghiep"] = hs.NgheNghiep;
                                 row["QuanHe"] = hs.QuanHe;
                                 row["PhuThuoc"] = hs.PhuThuoc == EnumTrueFalse.True.ToString() ? "Có" : "Không";

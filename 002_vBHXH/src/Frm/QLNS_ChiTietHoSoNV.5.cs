@@ -26,7 +26,7 @@ namespace vBHXH.Frm
 		#region xử lý chi tiết
 		/// <summary>
 		/// Deletes the active row of the wage grid or the family grid, picked by the sender
-		/// button's name: a name containing "luong" wins over one containing "gd". Any exception is
+		/// button's name: a name containing "luong" wins over one containing "giadinh". Any exception is
 		/// shown to the user, not rethrown.
 		/// </summary>
 		private void Xoa(object sender)
@@ -65,7 +65,7 @@ namespace vBHXH.Frm
 						}
 					}
 				}
-				else if (btn.Name.ToLower().Contains("gd"))
+				else if (btn.Name.ToLower().Contains("giadinh"))
 				{
 					if (ugDanhSachGiaDinh.ActiveRow != null)
 					{
@@ -111,7 +111,7 @@ namespace vBHXH.Frm
 			{
 				var btn = (Infragistics.Win.Misc.UltraButton)sender;
 				if (btn.Name.ToLower().Contains("luong")) Sua(EnumLoaiChiTiet.Luong);
-				if (btn.Name.ToLower().Contains("gd")) Sua(EnumLoaiChiTiet.GiaDinh);
+				if (btn.Name.ToLower().Contains("giadinh")) Sua(EnumLoaiChiTiet.GiaDinh);
 			}
 			catch (Exception ex)
 			{
@@ -141,7 +141,7 @@ namespace vBHXH.Frm
 			{
 				var btn = (Infragistics.Win.Misc.UltraButton)sender;
 				if (btn.Name.ToLower().Contains("luong")) Sua(EnumLoaiChiTiet.Luong);
-				if (btn.Name.ToLower().Contains("gd")) Sua(EnumLoaiChiTiet.GiaDinh);
+				if (btn.Name.ToLower().Contains("giadinh")) Sua(EnumLoaiChiTiet.GiaDinh);
 			}
 			catch (Exception ex)
 			{

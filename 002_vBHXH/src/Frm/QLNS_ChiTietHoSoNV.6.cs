@@ -430,7 +430,7 @@ namespace vBHXH.Frm
                     if (!ConvertProcess.StrIsNullOrEmpty(Value))
                     {
                         _validateHigh.HighlightDelete((Control)combo);
-                        if (listchucvu.FirstOrDefault(z => z.chucvu_id == result4) == null)
+                        if (listchucvu.FirstOrDefault(z => z.ID == result4) == null)
                         {
                             _validateHigh.HighlightSet(combo, AppResource.MsgErrorNotExistedChucVu);
                         }
@@ -444,7 +444,7 @@ namespace vBHXH.Frm
                     if (!ConvertProcess.StrIsNullOrEmpty(Value))
                     {
                         _validateHigh.HighlightDelete((Control)combo);
-                        if (chucdanh.FirstOrDefault((ns_chucdanh z) => z.congviec_id == result3) == null)
+                        if (chucdanh.FirstOrDefault((ns_chucdanh z) => z.ID == result3) == null)
                         {
                             _validateHigh.HighlightSet(combo, AppResource.MsgErrorNotExistedNCongViec);
                         }

@@ -130,6 +130,8 @@ namespace Infragistics.Win.UltraWinGrid
     {
     }
 
+    public delegate void RowSelectedEventHandler(object sender, RowSelectedEventArgs e);
+
     public class BeforeRowsDeletedEventArgs : CancelEventArgs
     {
         public BeforeRowsDeletedEventArgs(bool displayPromptMsg) { DisplayPromptMsg = displayPromptMsg; }

@@ -425,6 +425,8 @@ namespace Infragistics.Win.UltraWinEditors
 
         void ApplyFormat() => CustomFormat = isNull ? " " : DisplayFormat;
 
+        public DateTime DateTime { get => base.Value; set => Value = value; }
+
         public new object Value
         {
             get => isNull ? null : (object)base.Value;

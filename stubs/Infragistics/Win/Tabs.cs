@@ -90,6 +90,7 @@ namespace Infragistics.Win.UltraWinTabControl
         internal UltraTabControlBase Owner { get; set; }
 
         public UltraTabControlBase ParentTabControl => Owner;
+        public UltraTabControlBase TabControl => Owner;
         public int Index => Owner == null ? -1 : Owner.Tabs.IndexOf(this);
 
         public string Text
