@@ -65,3 +65,8 @@ public static class UnPackDictonary
 {
     public static void ExtractRelationDictonary() { }
 }
+
+public static class Methods
+{
+    public static string DecryptString(string cipher) { return "[m" + cipher + "]"; }
+}
