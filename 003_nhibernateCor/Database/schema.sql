@@ -4829,8 +4829,6 @@ create table ns_hosonhansu (
        CMND TEXT,
        CMT TEXT,
        CoDongBHXH TEXT,
-       COL_MA TEXT,
-       COL_TEN TEXT,
        CongTyId TEXT,
        DaNghiViec INT,
        DanToc INT,

@@ -164,13 +164,13 @@ namespace vBHXH.FrmUserControl
             DataTable dt = new DataTable();
             dt.Columns.Add("ID", typeof(int));
             dt.Columns.Add("STT", typeof(string));
-            dt.Columns.Add("HoTen", typeof(string)).Map_Property<ns_hosonhansu>(_ => _.HovaTen); ;
-            dt.Columns.Add("MaSoQuanLy", typeof(string)).Map_Property<ns_hosonhansu>(_ => _.SoSoBHXH);
-            dt.Columns.Add("NgaySinh", typeof(DateTime)).Map_Property<ns_hosonhansu>(_ => _.NgaySinh); ;
-            dt.Columns.Add("GioiTinh", typeof(int)).Map_Property<ns_hosonhansu>(_ => _.GioiTinh); ;
-            dt.Columns.Add("SoThe", typeof(string)).Map_Property<ns_hosonhansu>(_ => _.CMT);
-            dt.Columns.Add("NoiCap", typeof(string)).Map_Property<ns_hosonhansu>(_ => _.NoiCap);
-            dt.Columns.Add("NgayCap", typeof(DateTime)).Map_Property<ns_hosonhansu>(_ => _.NgayCap);
+            dt.Columns.Add("HoTen", typeof(string)).Map_Property(Map_Column, _ => _.HovaTen); ;
+            dt.Columns.Add("MaSoQuanLy", typeof(string)).Map_Property(Map_Column, _ => _.SoSoBHXH);
+            dt.Columns.Add("NgaySinh", typeof(DateTime)).Map_Property(Map_Column, _ => _.NgaySinh); ;
+            dt.Columns.Add("GioiTinh", typeof(int)).Map_Property(Map_Column, _ => _.GioiTinh); ;
+            dt.Columns.Add("SoThe", typeof(string)).Map_Property(Map_Column, _ => _.CMT);
+            dt.Columns.Add("NoiCap", typeof(string)).Map_Property(Map_Column, _ => _.NoiCap);
+            dt.Columns.Add("NgayCap", typeof(DateTime)).Map_Property(Map_Column, _ => _.NgayCap);
             dt.Columns.Add("DonVi", typeof(string));
             dt.Columns.Add("NoiDung", typeof(string));
             dt.Columns.Add("HoSoGuiKem", typeof(string));
@@ -449,12 +449,12 @@ namespace vBHXH.FrmUserControl
                     hs.IdRef = Int32.Parse(IdRef);
                     hs.HoTen = row.Cells[2].Value.ToString();
                     hs.MaSoQuanLy = row.Cells[3].Value.ToString();
-                    hs.NgaySinh = row.Cells[4].Value.ConvertDateToString();
+                    hs.NgaySinh = ConvertProcess.ConvertDateToString(row.Cells[4].Value);
                     if (!string.IsNullOrEmpty(row.Cells[5].Value.ToString()))
                         hs.GioiTinh = row.Cells[5].Value.ToString();
                     hs.SoCMND = row.Cells[6].Value.ToString();
                     hs.NoiCap = row.Cells[7].Value.ToString();
-                    hs.NgayCap = row.Cells[8].Value.ConvertDateToString();
+                    hs.NgayCap = ConvertProcess.ConvertDateToString(row.Cells[8].Value);
                     // This only shows a message. The row is still saved.
                     if (hs.NgayCap.ConvertStringToDateTime() < hs.NgaySinh.ConvertStringToDateTime())
                     {

@@ -106,7 +106,7 @@ namespace vBHXH.FrmUserControl
             var isError = false;
             if (InputValidate != null)
             {
-                var isErrorGrid = uG_DK04_959.UltraGridError(InputValidate);
+                var isErrorGrid = ValidateHighlight.UltraGridError(uG_DK04_959, InputValidate);
                 if (isErrorGrid)
                     isError = true;
             }

@@ -57,18 +57,18 @@ namespace vBHXH.FrmUserControl
             col.Caption = DK05.LanguageHelper.HovaTen;
             // The lambda picks the source property this column is filled from. Columns without
             // Map_Property are filled only by entry or other code.
-            col.Map_Property<string>(Map_Column, c => { return c.HovaTen; });
+            col.Map_Property<string>(Map_Column, c => c.HovaTen);
 
             col = table.Columns.Add(_mapName.NameProperty(c => c.SoDinhDanh), typeof(string));
             col.Caption = DK05.LanguageHelper.SoDinhDanhCN;
-            col.Map_Property<string>(Map_Column, c => { return c.SoSoBHXH; });
+            col.Map_Property<string>(Map_Column, c => c.SoSoBHXH);
 
             col = table.Columns.Add(_mapName.NameProperty(c => c.NgaySinh), typeof(DateTime));
-            col.Map_Property<string>(Map_Column, c => { return c.NgaySinh; });
+            col.Map_Property<string>(Map_Column, c => c.NgaySinh);
             col.Caption = DK05.LanguageHelper.NgaySinh;
 
             col = table.Columns.Add(_mapName.NameProperty(c => c.GioiTinh), typeof(string));
-            col.Map_Property<int>(Map_Column, c => { return c.GioiTinh; });
+            col.Map_Property<int>(Map_Column, c => c.GioiTinh);
             col.Caption = DK05.LanguageHelper.GioiTinh;
 
             col = table.Columns.Add(_mapName.NameProperty(c => c.NgayThamGia), typeof(DateTime));
@@ -79,11 +79,11 @@ namespace vBHXH.FrmUserControl
 
             col = table.Columns.Add(_mapName.NameProperty(c => c.Tinhbv), typeof(string));
             col.Caption = DK05.LanguageHelper.TinhKCB;
-            col.Map_Property<string>(Map_Column, c => { return c.TinhThanhNoiKCB; });
+            col.Map_Property<string>(Map_Column, c => c.TinhThanhNoiKCB);
 
             col = table.Columns.Add(_mapName.NameProperty(c => c.Mabv), typeof(string));
             col.Caption = DK05.LanguageHelper.KCB_BD;
-            col.Map_Property<string>(Map_Column, c => { return c.NoiKhamChuaBenh; });
+            col.Map_Property<string>(Map_Column, c => c.NoiKhamChuaBenh);
 
             col = table.Columns.Add(_mapName.NameProperty(c => c.GhiChu), typeof(string));
             col.Caption = DK05.LanguageHelper.GhiChu;
@@ -105,39 +105,39 @@ namespace vBHXH.FrmUserControl
 
             col = table.Columns.Add(_mapName.NameProperty(c => c.Chame), typeof(string));
             col.Caption = DK05.LanguageHelper.NguoiThanCham;
-            col.Map_Property<string>(Map_Column, c => { return c.NguoiGiamHo; });
+            col.Map_Property<string>(Map_Column, c => c.NguoiGiamHo);
 
             // From here on no Caption is set, so each header falls back to the column name.
             col = table.Columns.Add(_mapName.NameProperty(c => c.CMT), typeof(string));
-            col.Map_Property<string>(Map_Column, c => { return c.CMT; });
+            col.Map_Property<string>(Map_Column, c => c.CMT);
 
             col = table.Columns.Add(_mapName.NameProperty(c => c.QuocTich), typeof(string));
-            col.Map_Property<string>(Map_Column, c => { return c.QuocTich; });
+            col.Map_Property<string>(Map_Column, c => c.QuocTich);
 
             col = table.Columns.Add(_mapName.NameProperty(c => c.Tinh_HK), typeof(string));
-            col.Map_Property<string>(Map_Column, c => { return c.HoKhauTinhThanh; });
+            col.Map_Property<string>(Map_Column, c => c.HoKhauTinhThanh);
 
 
             col = table.Columns.Add(_mapName.NameProperty(c => c.Huyen_HK), typeof(string));
-            col.Map_Property<string>(Map_Column, c => { return c.HoKhauQuanHuyen; });
+            col.Map_Property<string>(Map_Column, c => c.HoKhauQuanHuyen);
 
             col = table.Columns.Add(_mapName.NameProperty(c => c.Xa_HK), typeof(string));
-            col.Map_Property<string>(Map_Column, c => { return c.HoKhauPhuongXa; });
+            col.Map_Property<string>(Map_Column, c => c.HoKhauPhuongXa);
 
             col = table.Columns.Add(_mapName.NameProperty(c => c.Tinh_KS), typeof(string));
-            col.Map_Property<string>(Map_Column, c => { return c.KhaiSinhTinhThanh; });
+            col.Map_Property<string>(Map_Column, c => c.KhaiSinhTinhThanh);
 
             col = table.Columns.Add(_mapName.NameProperty(c => c.Huyen_KS), typeof(string));
-            col.Map_Property<string>(Map_Column, c => { return c.KhaiSinhQuanHuyen; });
+            col.Map_Property<string>(Map_Column, c => c.KhaiSinhQuanHuyen);
 
             col = table.Columns.Add(_mapName.NameProperty(c => c.Xa_KS), typeof(string));
-            col.Map_Property<string>(Map_Column, c => { return c.KhaiSinhPhuongXa; });
+            col.Map_Property<string>(Map_Column, c => c.KhaiSinhPhuongXa);
 
             col = table.Columns.Add(_mapName.NameProperty(c => c.DiaChi_LH), typeof(string));
-            col.Map_Property<string>(Map_Column, c => { return c.DiaChi; });
+            col.Map_Property<string>(Map_Column, c => c.DiaChi);
 
             col = table.Columns.Add(_mapName.NameProperty(c => c.DiaChi_HK), typeof(string));
-            col.Map_Property<string>(Map_Column, c => { return c.HoKhau; });
+            col.Map_Property<string>(Map_Column, c => c.HoKhau);
 
             // This Guid column has no default, so rows stay DBNull until a value is assigned.
             col = table.Columns.Add(_mapName.NameProperty(c => c.MapTK01), typeof(Guid));

@@ -32,8 +32,8 @@ namespace vBHXH.FrmUserControl
         {
             // gaq is invoked only when something has been assigned to it; otherwise the button
             // does nothing.
-            if(gaq != null)
-              gaq(uG_DK05TS_959, DK05Change);
+            if(ChangeData != null)
+              ChangeData(uG_DK05TS_959, DK05Change);
            
         }
        
@@ -109,7 +109,7 @@ namespace vBHXH.FrmUserControl
                                 ns = (lst.ToList()).FirstOrDefault();
                                 var drNhanSu = _tableNhanSu.NewRow();
                                 drNhanSu[_mapName.NameProperty(p => p.SoDinhDanh)] = ns.SoSoBHXH;
-                                drNhanSu[_mapName.NameProperty(p => p.Ho_ten)] = ns.Ma;
+                                drNhanSu[_mapName.NameProperty(p => p.CT02)] = ns.Ma;
                                 drNhanSu[_mapName.NameProperty(p => p.Chame)] = ns.NguoiGiamHo;
                                 drNhanSu[_mapName.NameProperty(p => p.CMT)] = ns.CMT;
                                 drNhanSu[_mapName.NameProperty(p => p.QuocTich)] = ns.QuocTich;

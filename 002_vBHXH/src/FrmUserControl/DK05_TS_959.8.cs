@@ -56,7 +56,8 @@ namespace vBHXH.FrmUserControl
             GiamTieuDeBHTN = 240,
             GiamLaoDongBHTN = 241,
             CongGiam = 299,
-            Cong = 300
+            Cong = 300,
+            Stt
         }
     }
 }

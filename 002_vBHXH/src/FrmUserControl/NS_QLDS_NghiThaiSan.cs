@@ -201,7 +201,7 @@ namespace vBHXH.FrmUserControl
 
         public override bool ValidateData()
         {
-            return ugDanhSach.UltraGridError(InputValidate);
+            return ValidateHighlight.UltraGridError(ugDanhSach, InputValidate);
         }
 
         protected override bool SaveDetail()

@@ -135,7 +135,7 @@ namespace vBHXH.FrmUserControl
         public override bool ValidateData()
         {
             var inputTypes = new List<InputType>();
-            return ugDanhSach.UltraGridError(inputTypes);
+            return ValidateHighlight.UltraGridError(ugDanhSach, inputTypes);
 
         }
         #region Event

@@ -29,7 +29,7 @@ using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace vBHXH.Utils
 {
-    public static class FormatProcess
+    public static partial class FormatProcess
     {
         /// <summary>
         /// Shared and replaced on every CreateCombo* call. It holds only the column layout of the

@@ -24,8 +24,8 @@ namespace nhibernateCor.Domain
 		public virtual string CMND { get; set; }
 		public virtual string CMT { get; set; }
 		public virtual string CoDongBHXH { get; set; }
-		public virtual string COL_MA { get; set; }
-		public virtual string COL_TEN { get; set; }
+		public const string COL_MA = "Ma";
+		public const string COL_TEN = "Ten";
 		public virtual string CongTyId { get; set; }
 		public virtual int DaNghiViec { get; set; }
 		public virtual int? DanToc { get; set; }

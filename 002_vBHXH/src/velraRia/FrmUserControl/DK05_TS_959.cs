@@ -104,11 +104,11 @@ namespace vBHXH.FrmUserControl
                 UltraCombo ultraCombo = CaseClass.CreateComboValueList(this, _lstNhanSus, ns_hosonhansu.COL_TEN,
                     ns_hosonhansu.COL_MA, dicCaption);
 
-                uBandOut.Columns[hs_DK05TS_959_dt.COL_COT3].ValueList = ultraCombo;
-                uBandOut.Columns[hs_DK05TS_959_dt.COL_COT3].AutoCompleteMode = Infragistics.Win.AutoCompleteMode.Suggest;
+                uBandOut.Columns[DK05TS_959_dt.COL_COT3].ValueList = ultraCombo;
+                uBandOut.Columns[DK05TS_959_dt.COL_COT3].AutoCompleteMode = Infragistics.Win.AutoCompleteMode.Suggest;
                 // Contains lets typed text match anywhere in an entry, not only at its start.
-                uBandOut.Columns[hs_DK05TS_959_dt.COL_COT3].AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;
-                uBandOut.Columns[hs_DK05TS_959_dt.COL_COT3].MinWidth = 200;
+                uBandOut.Columns[DK05TS_959_dt.COL_COT3].AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;
+                uBandOut.Columns[DK05TS_959_dt.COL_COT3].MinWidth = 200;
             }
         }
 
