@@ -39,7 +39,7 @@ namespace vBHXH.FrmUserControl
             /////chuc vu
             var chucvus = _chucvuSrv.GetAll();
             // Each code is kept once, so positions that share a code give a single dropdown entry.
-            var valueListChucvu = CaseClass.CreateValueList(chucvus.DistinctBy(o => o.Code).ToList());
+            var valueListChucvu = CaseClass.CreateValueList(chucvus.DistinctBy(o => o.Ma).ToList());
             ultraGridBand.Columns[_mapName.NameProperty(o => o.ChucVu)].ValueList = valueListChucvu;
             // This is a plain DropDown, unlike the validated columns below, so a position that is
             // not in the list can still be typed in.
@@ -92,7 +92,7 @@ namespace vBHXH.FrmUserControl
             ultraGridBand.Override.HeaderAppearance.FontData.Bold = DefaultableBoolean.True;
 
             // Fills the staff column from _nhansu.
-            FormatProcess.GetValueListNhanSu(ultraGridBand.Columns[_mapName.NhanVien], _nhansu, false);
+            FormatProcess.GetValueListNhanSu(ultraGridBand.Columns[colMaDKPhi], _nhansu, false);
 
             ultraGridBand.Override.HeaderAppearance.TextHAlign = HAlign.Center;
             // Fixed headers must be turned on here, or the fix button set on the next line is not

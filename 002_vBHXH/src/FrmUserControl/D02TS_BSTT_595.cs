@@ -101,7 +101,7 @@ namespace vBHXH.FrmUserControl
                         ZThreadLoadingFrm.ShowForm("Đang lưu dữ liệu....");
                         result = ExcelExporter.D02_BSTT_ExportExcel(saveFileDialog1.FileName, lst);
                         // The area code catalogue goes into the same folder as the exported file.
-                        Base.BaseClass.SaveFileDanhMucHanhChinh(Path.GetDirectoryName(saveFileDialog1.FileName));
+                        BaseClass.SaveFileDanhMucHanhChinh(Path.GetDirectoryName(saveFileDialog1.FileName));
                         ZMessageNotify.Ok("Xuất file excel thành công", "ĐÓNG THÔNG BÁO");
                     }
                 }
