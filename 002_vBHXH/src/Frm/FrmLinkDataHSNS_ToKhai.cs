@@ -49,6 +49,9 @@ namespace vBHXH.Frm
         public bool Trathe = false;
         public bool CV_PB = false;
         public bool XuatTK01 = false;
+        public string DenThang;
+        public bool Chuthuhoithe = false;
+        private readonly RKeyName tenTruong = new RKeyName(), tenBang = new RKeyName { { "ns_phongban.TenPhongban", "Tên phòng ban" } };
         /// <summary>
         /// Set just before txtTimKiem_ValueChanged changes chball.Checked itself, so that unticking
         /// "Select all" from there does not clear the user's ticks.

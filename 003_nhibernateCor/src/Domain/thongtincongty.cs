@@ -8,7 +8,8 @@ namespace nhibernateCor.Domain
 	[XmlRoot("thongtincongty")]
 	public class thongtincongty
 	{
-		public virtual bool CachTinhLuong { get; set; }
+		public virtual int? BraverixTinh { get; set; }
+		public virtual bool? CachTinhLuong { get; set; }
 		public virtual string ChiNhanhNganHang { get; set; }
 		public virtual string ChucDanh { get; set; }
 		public virtual string ChuTaiKhoan { get; set; }

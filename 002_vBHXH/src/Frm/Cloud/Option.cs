@@ -62,13 +62,13 @@ namespace vBHXH.Frm.Cloud
             // A missing flag counts as false. bool.Parse accepts only "true" or "false" in any
             // letter case, and any other stored text throws here.
             var customPathCloud = bool.Parse(string.IsNullOrEmpty(enabled) ? "false" : enabled);
-            rdPathCloud.CheckedIndex = customPathCloud ? 0 : 1;
-            txtPathCloud.Enabled = !customPathCloud;
+            rdPathCloud.CheckedIndex = customPathCloud ? 1 : 0;
+            txtPathCloud.Enabled = customPathCloud;
 
             //Lấy ra thư mục thanh toán điên tử cấu hình trong cloud
             var directoryPath = _fileConfigProcess.ReadValue(SystemConstant.KeyCloud, SystemConstant.Path);
-            // Fall back to SystemConstant.PathCloud when the flag reads true or no path is stored.
-            if (customPathCloud || string.IsNullOrEmpty(_fileConfigProcess.ReadValue(SystemConstant.KeyCloud, SystemConstant.Path)))
+            // Fall back to SystemConstant.PathCloud when no custom path is enabled or none is stored.
+            if (!customPathCloud || string.IsNullOrEmpty(_fileConfigProcess.ReadValue(SystemConstant.KeyCloud, SystemConstant.Path)))
                 directoryPath = SystemConstant.PathCloud;
             txtPathCloud.Text = directoryPath;
         }
