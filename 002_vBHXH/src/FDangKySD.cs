@@ -375,9 +375,9 @@ namespace vBHXH
                 {
                     try
                     {
-                        proxy.Process(_taiKhoanId, DangNhap.TenTaiKhoan, DangNhap.MatKhau,
+                        proxy.Process(_taiKhoanId.ToString(), DangNhap.TenTaiKhoan, DangNhap.MatKhau,
                             AlertResource.ClientID,
-                            AlertResource.Sign_service_006, xmlContentTokhaiDomain, buffer, out obj);
+                            AlertResource.Sign_service_006, xmlContentTokhaiDomain, buffer, ref obj);
                         log2File.WriteLog("Consume Success", null);
 
                         // The first element of the service reply decides the outcome. Any reply

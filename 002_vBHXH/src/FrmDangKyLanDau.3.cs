@@ -86,7 +86,7 @@ namespace vBHXH
                         List<DangkyDichvu> dataDickVu = xdoc.Root.Elements("DangkyDichvu").Select(e => new DangkyDichvu
                         {
                             Sohoso = e.Element("MaDinhDanh").Value,
-                            ID = Convert.ToInt32(e.Element("OrderID").Value),
+                            ID = Convert.ToInt32(e.Element("OrderID").Value).ToString(),
                             Buoc = Convert.ToInt32(e.Element("Buoc").Value),
                             BuocType = Convert.ToInt32("1"),
                             TrangThai = Convert.ToInt32(e.Element("TrangThai").Value),

@@ -1216,7 +1216,7 @@ namespace vBHXH.Frm
             {
                 // A row added by hand carries LienKet "0", so it is not tied to any list item.
                 // FileName holds the file-type filter offered for the upload.
-                IDictionary<string, string> dic = new Dictionary<string, string>
+                Dictionary<string, string> dic = new Dictionary<string, string>
                 {
                     {"FileName", "*.jpg;*.png;*.pdf;*.doc*;*.xls*"},
                     {"LienKet", "0"}

@@ -36,6 +36,8 @@ namespace vBHXH.Frm
         private readonly vBHXH.FrmUserControl.Dinh_Kem _usercontrolDinhKem;
 
         private string _idref;
+        // Employee a new attachment row is linked to; this screen picks none, so the row links to 0.
+        private readonly ns_hosonhansu nhanvien = new ns_hosonhansu();
         private bool _checkkeys;
         private kykekhai Kykekhai;
         private bool _ktra = false;

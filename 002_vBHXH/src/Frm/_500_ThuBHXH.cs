@@ -207,7 +207,7 @@ namespace vBHXH.Frm
         }
         void _usercontrolD02Ts_NapDuLieuD02(object sender, D02TS_959.DataChangeEventArgs dataChange)
         {
-            _usercontrol_TK01TS_959.D02NapDuLieuSentTK01((UltraGrid)sender, dataChange.dicMap_TK01_D02);
+            _usercontrolD02Ts_ChangeData(sender, dataChange);
         }
 
         /// <summary>

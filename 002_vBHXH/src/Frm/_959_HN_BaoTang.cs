@@ -224,7 +224,7 @@ namespace vBHXH.Frm
 
         private void _usercontrolD02Ts_ChangeDataRow(object sender, D02TS_959.DataChangeEventArgs dataChange)
         {
-            if (ultraTabPage_TK01TS_959.Tab.Visible) _usercontrol_TK01TS_959.GetDataRow(sender as UltraGridRow);
+            if (ultraTabPage_TK01TS_959.Tab.Visible) _usercontrol_TK01TS_959.ChangeDataFromD02(sender as UltraGridRow);
         }
 
         private void _usercontrol_D02TS_959_ChangeDataDelete(object sender, D02TS_959.DataChangeEventArgs dataChange)

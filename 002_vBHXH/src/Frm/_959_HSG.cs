@@ -1325,7 +1325,7 @@ namespace vBHXH.Frm
                             {SsDinkem._3091, MainResource.txtDefaultText},
                             {SsDinkem._1256, MainResource.defaultnguoitao}
                         };
-                    BaseClass.ExcuteFunction(usercontrol, "Keys_Insert", new Type[] { typeof(Dictionary<string, string>) }, _dicKeys);
+                    BaseClass.ExcuteFunction(usercontrol, "Keys_Insert", new Type[] { typeof(Dictionary<string, string>) }, new object[] { _dicKeys });
                 }
                 else
                 {
@@ -1423,7 +1423,7 @@ namespace vBHXH.Frm
                 var usercontrol = BaseClass.GetUserControlInTab(ultraTab.TabPage);
                 // int.Parse throws if _idref is not numeric. The catch below then reports it.
                 // SaoChepDuLieu is matched by its parameter types (string, int, kykekhai).
-                BaseClass.ExcuteFunction(usercontrol, "SaoChepDuLieu", new Type[] { typeof(string),typeof(int),typeof(kykekhai) }, Kykekhai.Loai.ToString(), int.Parse(_idref), Kykekhai);
+                BaseClass.ExcuteFunction(usercontrol, "SaoChepDuLieu", new Type[] { typeof(string),typeof(int),typeof(kykekhai) }, new object[] { Kykekhai.Loai.ToString(), int.Parse(_idref), Kykekhai });
             }
             catch (Exception ex)
             {

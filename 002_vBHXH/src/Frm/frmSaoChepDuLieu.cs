@@ -173,14 +173,14 @@ namespace vBHXH.Frm
                 Loai = kykekhai.Loai.ToString();
                 IdRef = idref;
                 Kykekhai = kykekhai;
-                // Keeps only periods of the current account with TrangThai "1" that belong to the
-                // passed period, then keeps one row per year and month. The list only feeds the
+                // Keeps only periods of the current account with TrangThai 1 that belong to the
+                // passed period's unit (CongTyId), then keeps one row per year and month. The list only feeds the
                 // year and month pickers; the submission numbers for a chosen month are fetched
                 // again in LoadLanPhatSinh.
                 lstKykekhais = _kykekhaiSrv.GetAll().Where(x =>
                         x.TaiKhoanId == DangNhap.TaiKhoanId
-                    && x.TrangThai == "1"
-                    && x.idref == Kykekhai.id).GroupBy(x => new
+                    && x.TrangThai == 1
+                    && x.CongTyId == Kykekhai.CongTyId).GroupBy(x => new
                     {
                         Nam = x.Nam,
                         Thang = x.Thang

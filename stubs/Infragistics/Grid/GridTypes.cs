@@ -25,7 +25,7 @@ namespace Infragistics.Win.UltraWinGrid
     public enum CellClickAction { Default, Edit, EditAndSelectText, RowSelect, CellSelect }
     public enum ColumnStyle
     {
-        Default, Button, CheckBox, Date, DateTime, Double, DropDown, DropDownList, DropDownValidate, EditButton,
+        Default, Button, CheckBox, Date, DateTime, Double, DropDown, DropDownList, DropDownValidate, EditButton, FormattedText,
         IntegerNonNegativeWithSpin, IntegerWithSpin, MaskedCurrency, MaskedInput, URL
     }
     public enum ErrorType { Generic, Data, MultiCellOperation, Validation }

@@ -117,7 +117,7 @@ namespace vBHXH.FrmNhanSu
                 string hoTen = this.txtHoTen.Text.Trim();
                 string valueString = ((UnitShortModel)this.ucGioiTinh.SelectedRow.ListObject).ValueString;
                 string namSinh = this.maskedTextBox1.Text.ToString().Trim();
-                ServiceReference.ServicesClient client = FormMainXpHN.Client;
+                ServiceReference.ServicesClient client = FormMainXp.Client;
                 object[] resultout = null;
                 // The payload is semicolon-joined in the order name;sex;birth year;city id, for
                 // example "<name>;0;2001;<city id>". An empty year field is sent as an empty
@@ -556,7 +556,7 @@ namespace vBHXH.FrmNhanSu
             dangky_dichvu dichvu;
             object[] resultout = null;
             byte[] data = new byte[0];
-            ServiceReference.ServicesClient client = FormMainXpHN.Client;
+            ServiceReference.ServicesClient client = FormMainXp.Client;
 
             client.Process("CheckBHXHSinhVien", vBHXH.Frm.DangNhap.TenTaiKhoan, vBHXH.Frm.DangNhap.MatKhau, "111", "Xml_KiemTra_Dichvu", vBHXH.Frm.DangNhap.ThongTinCongTy.ID.ToString(), data, ref resultout);
 
@@ -590,7 +590,7 @@ namespace vBHXH.FrmNhanSu
                                 if (dichvu.DangHoatDong)
                                 {
                                     object[] danhSachResult = null;
-                                    ServiceReference.ServicesClient clientDanhSach = FormMainXpHN.Client;
+                                    ServiceReference.ServicesClient clientDanhSach = FormMainXp.Client;
                                     byte[] buffer = new byte[0];
 
                                     // The payload is unit code;city id, for example "<unit
