@@ -144,7 +144,7 @@ namespace vBHXH.FrmUserControl
                     imagesIndex.Add(_madon_vi, new ItemCombo { Hidden = false, Caption = _tendonvi });
                     // The list is built from the staff records with MANV as the key property, and
                     // the dictionary above controls which columns the drop-down shows.
-                    var lstValue = CaseClass.CreateComboValueList<ns_hosonhansu>(this, _lstNhanSus, _dmbh_dia_ban.NameProperty(x => x.MANV), _manv, imagesIndex);
+                    var lstValue = CaseClass.CreateComboValueList<ns_hosonhansu>(this, _lstNhanSus, _mapHSNS.NameProperty(x => x.Ma), _manv, imagesIndex);
                     band.Columns[_mapName.NameProperty(x => x.HoTen)].ValueList = lstValue;
                     band.Columns[_mapName.NameProperty(x => x.HoTen)].AutoCompleteMode = AutoCompleteMode.SuggestAppend;
                     band.Columns[_mapName.NameProperty(x => x.HoTen)].AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;

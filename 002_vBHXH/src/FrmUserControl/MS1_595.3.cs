@@ -22,7 +22,7 @@ namespace vBHXH.FrmUserControl
             // Commit pending cell edits first, so a value still being typed is checked.
             ugDanhSach.UpdateData();
             // An empty grid fails validation.
-            if (ugDanhSach.Rows.Count == 0 || !ugDanhSach.Rows.Any(epj))
+            if (ugDanhSach.Rows.Count == 0 || !ugDanhSach.Rows.Any(r => !string.IsNullOrEmpty(r.Cells[_mapName.NameProperty(x => x.HoTen)].Text)))
             {
                 return false;
             }

@@ -73,7 +73,7 @@ namespace vBHXH.FrmUserControl
                 // the rest are still written.
                 foreach (DataRow dr in _tableNhanSu.AsEnumerable().Where(dr => ValidateError(ugDanhSach, dr, ref errStr) == false))
                 {
-                    hs_MS1_595_dt item = DataTableProcess.CreateEntity<hs_MS1_595_dt>(dr, new PropertyDefault<hs_MS1_595_dt> { { x => x.IdRef, int.Parse(IdRef) } }, null, sel);
+                    hs_MS1_595_dt item = DataTableProcess.CreateEntity<hs_MS1_595_dt>(dr, new PropertyDefault<hs_MS1_595_dt>().Add(x => x.IdRef, int.Parse(IdRef)), null, sel);
                     item.Id = ConvertProcess.ToInt(dr[_mapName.NameProperty(x => x.Id)]);
                     if (!ConvertProcess.IsNullOrEmpty(item.NgaySinh))
                     {

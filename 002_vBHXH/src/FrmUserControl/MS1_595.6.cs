@@ -62,7 +62,7 @@ namespace vBHXH.FrmUserControl
                     row[_mapName.NameProperty(s => s.Id)] = 0;
                     row[_mapName.NameProperty(s => s.ID_TK01)] = key;
                     row[_mapName.NameProperty(s => s.ForeignRow)] = true;
-                    row[_mapName.NameProperty(s => s.AccountID)] = BhxhApplication.User.Account.ID;
+                    row[_mapName.NameProperty(s => s.AccountID)] = vBHXH.Frm.DangNhap.TaiKhoanId;
 
                     #region Tách thành viên ra
                     if (listTV != null && listTV.Count > 0)

@@ -32,7 +32,7 @@ namespace vBHXH.FrmUserControl
                         // fields and removes that record.
                         if (ConvertProcess.ToBool(e.Cell.Row.Cells[_mapName.NameProperty(m => m.IsChuHo)].Value))
                         {
-                            List<ThanhVien_595> lsConditions = listThanhVien.Where(x => x.IdThanhVien == int.Parse(e.Cell.Row.Cells[_mapName.NameProperty(m => m.MaSoBHXH)].Value.ToString())).ToList();
+                            List<ThanhVien_595> lsConditions = listThanhVien.Where(x => x.IdThanhVien == e.Cell.Row.Cells[_mapName.NameProperty(m => m.MaSoBHXH)].Value.ToString()).ToList();
                             // A matching member already exists, so no duplicate is added. OK and
                             // Cancel both set the same flag text, and only OK opens the addendum.
                             if (lsConditions.Count > 0)
@@ -103,7 +103,7 @@ namespace vBHXH.FrmUserControl
                             // Starts a fresh list for each clear, holding the database IDs of the
                             // removed records. Records with an ID of 0 or less are left out.
                             listID = new List<int>();
-                            List<ThanhVien_595> lsChuHo = listThanhVien.Where(x => x.IdThanhVien == int.Parse(e.Cell.Row.Cells[_mapName.NameProperty(m => m.MaSoBHXH)].Value.ToString())).ToList();
+                            List<ThanhVien_595> lsChuHo = listThanhVien.Where(x => x.IdThanhVien == e.Cell.Row.Cells[_mapName.NameProperty(m => m.MaSoBHXH)].Value.ToString()).ToList();
                             if (lsChuHo.Count > 0)
                             {
                                 // The loop runs over the copy made by ToList, so removing from

@@ -140,5 +140,7 @@ namespace nhibernateCor.Domain
 		}
 		#endregion constructer
 		public virtual int OrderNumber { get; set; }
+		public virtual bool ForeignRow { get; set; }
+		public virtual int AccountID { get; set; }
 	}
 }
