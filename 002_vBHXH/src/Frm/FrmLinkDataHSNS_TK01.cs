@@ -68,6 +68,10 @@ namespace vBHXH.Frm
         private Label lbltongso;
         private Label label1;
         private CheckBox chball;
+        private CheckBox chbxuattk1;
+        /// <summary>Whether employees were handed over, and whether their rows are to be exported to TK01.</summary>
+        public bool codulieu;
+        public bool xuattk1;
         private UltraTextEditor txtphongban;
         private UltraLabel ultraLabel1;
         private UltraDateTimeEditor dtpNgay;
@@ -313,6 +317,8 @@ namespace vBHXH.Frm
                         }
                     }
                     listNS.Clear();
+                    codulieu = true;
+                    xuattk1 = chbxuattk1.Checked;
                     this.Dispose();
                 }
 
@@ -755,6 +761,7 @@ namespace vBHXH.Frm
             this.ultraLabel1 = new UltraLabel();
             this.txtphongban = new UltraTextEditor();
             this.chball = new CheckBox();
+            this.chbxuattk1 = new CheckBox();
             this.ultraButton1 = new UltraButton();
             this.txtTimKiem = new UltraTextEditor();
             this.ultraLabel2 = new UltraLabel();
@@ -865,6 +872,7 @@ namespace vBHXH.Frm
             this.ultraPanel2.ClientArea.Controls.Add(this.ultraLabel1);
             this.ultraPanel2.ClientArea.Controls.Add(this.txtphongban);
             this.ultraPanel2.ClientArea.Controls.Add(this.chball);
+            this.ultraPanel2.ClientArea.Controls.Add(this.chbxuattk1);
             this.ultraPanel2.ClientArea.Controls.Add(this.ultraButton1);
             this.ultraPanel2.ClientArea.Controls.Add(this.txtTimKiem);
             this.ultraPanel2.ClientArea.Controls.Add(this.ultraLabel2);
@@ -1009,6 +1017,12 @@ namespace vBHXH.Frm
             this.chball.Text = "Chọn tất cả";
             this.chball.UseVisualStyleBackColor = true;
             this.chball.CheckedChanged += new EventHandler(this.chball_CheckedChanged);
+            this.chbxuattk1.AutoSize = true;
+            this.chbxuattk1.Checked = true;
+            this.chbxuattk1.Location = new Point(190, 50);
+            this.chbxuattk1.Name = "chbxuattk1";
+            this.chbxuattk1.Size = new Size(80, 20);
+            this.chbxuattk1.Text = "Xuất TK1";
             // 
             // ultraButton1
             // 
