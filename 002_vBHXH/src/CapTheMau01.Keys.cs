@@ -2,8 +2,8 @@ namespace vBHXH
 {
     public partial class CapTheMau01
     {
-        // The grid-only tick column, left out when rows are built from the saved entries.
-        private const string Chon = "CHECK";
+        // The grid-only tick column (the last one GetTable adds), left out when rows are built from the saved entries.
+        private const string Chon = "isSoaanCheck";
 
         // State written to the declaration period: entered but not printed, or not entered yet.
         private static class TinhTrangEnum

@@ -100,10 +100,10 @@ namespace vBHXH
             DangLamViec = 0, NghiViec = 1, ChamDutHD = 2, ThoiViec = 3, ViecKhac = 6
         }
 
-        // Grid column keys: the row-kind code (D02TS959Enum) sits in STT; the staff list shows the code, name and insurance book number.
+        // Grid column keys: the row-kind code (D02TS959Enum) sits in STT, the staff code in MaNV; the staff list shows the name and insurance book number.
         private static class Columns
         {
-            public const string HL_LUONG_DT = "STT", MA_NS = "Ma", HO_TEN = "HovaTen", SO_SO_BHXH = "SoSoBHXH";
+            public const string HL_LUONG_DT = "STT", MA_NS = PropertyName.MaNV, HO_TEN = "HovaTen", SO_SO_BHXH = "SoSoBHXH";
         }
 
         private static class FHoSo_959_DT
