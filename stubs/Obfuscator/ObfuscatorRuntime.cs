@@ -54,3 +54,19 @@ public static class StringDecoder
 {
     public static string Get(int id) { return "[c" + id + "]"; }
 }
+
+public sealed class HiddenResourceStrings
+{
+    public string GetString(string key) { return "[r" + key + "]"; }
+}
+
+// The packer's hook that DictonaryWriteWord runs on every construction: nothing to unpack here.
+public static class UnPackDictonary
+{
+    public static void ExtractRelationDictonary() { }
+}
+
+public static class Methods
+{
+    public static string DecryptString(string cipher) { return "[m" + cipher + "]"; }
+}

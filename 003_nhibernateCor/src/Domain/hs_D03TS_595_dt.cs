@@ -75,6 +75,7 @@ namespace nhibernateCor.Domain
 		public virtual string PhuongThuc { get; set; }
 		public virtual string QuocTich { get; set; }
 		public virtual string sdeBase { get; set; }
+		public virtual int? Siselact { get; set; }
 		public virtual string SoBienLai { get; set; }
 		public virtual string SoGiayTo { get; set; }
 		public virtual string SoThang { get; set; }

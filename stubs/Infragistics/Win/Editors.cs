@@ -316,6 +316,18 @@ namespace Infragistics.Win.UltraWinEditors
 
         public event EventHandler SelectionChanged;
         public event EventHandler ValueChanged;
+        public event CancelEventHandler BeforeDropDown;
+
+        // Empties the editor: no item chosen and no text.
+        public void Clear() => Value = null;
+
+        protected override void OnDropDown(EventArgs e)
+        {
+            var cancel = new CancelEventArgs();
+            BeforeDropDown?.Invoke(this, cancel);
+            if (cancel.Cancel) { DroppedDown = false; return; }
+            base.OnDropDown(e);
+        }
 
         void RaiseValueChanged()
         {
@@ -424,6 +436,8 @@ namespace Infragistics.Win.UltraWinEditors
             : !string.IsNullOrEmpty(maskInput) && Masks.IsDate(maskInput) ? Masks.DateFormat(maskInput) : "dd/MM/yyyy";
 
         void ApplyFormat() => CustomFormat = isNull ? " " : DisplayFormat;
+
+        public DateTime DateTime { get => base.Value; set => Value = value; }
 
         public new object Value
         {
