@@ -48,7 +48,7 @@ namespace vBHXH
                 e.Layout.UseFixedHeaders = true;
 
                 AddValueListNhanSu();
-                BaseClass.FixGrid((UltraGrid)sender, true, false);
+                BaseClass.FixGridCapThe((UltraGrid)sender, true, false);
 
                 // Row selectors show the row index as a running number.
                 ugDanhSach.DisplayLayout.Override.RowSelectorNumberStyle = RowSelectorNumberStyle.RowIndex;

@@ -125,7 +125,7 @@ namespace vBHXH
                     // The Loai name is replaced by its ID from lstLoai wrapped in dashes, so ID 3
                     // is stored as "-3-".
                     hs.Loai = string.Format("-{0}-",
-                        CaseClass.lstLoai.FirstOrDefault(l => l.STT.ToString().Equals(hs.Loai)).ID);
+                        CaseClass.lstLoai.FirstOrDefault(l => l.Name.Equals(hs.Loai)).ID);
                     hs.TyleDong = hs.TyleDong.StrIsNullOrEmpty() ? "" : hs.TyleDong;
 
                     #endregion
