@@ -97,7 +97,7 @@ namespace vBHXH
             dc.Caption = "Ghi chú (" + ++count + ")";
             // Unnumbered trailing flag column; defaulting to false keeps new rows from holding
             // DBNull in it.
-            dt.Columns.Add("isSoaanCheck", typeof(bool)).DefaultValue = false;
+            dt.Columns.Add("CHECK", typeof(bool)).DefaultValue = false;
             return dt;
         }
     }

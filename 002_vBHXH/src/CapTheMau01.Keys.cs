@@ -2,8 +2,8 @@ namespace vBHXH
 {
     public partial class CapTheMau01
     {
-        // The grid-only tick column (the last one GetTable adds), left out when rows are built from the saved entries.
-        private const string Chon = "isSoaanCheck";
+        // The grid-only tick column: cleared when rows are built from the saved entries, ticked by an edit, read by the save.
+        private const string Chon = "CHECK";
 
         // State written to the declaration period: entered but not printed, or not entered yet.
         private static class TinhTrangEnum

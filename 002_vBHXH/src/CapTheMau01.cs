@@ -139,11 +139,11 @@ namespace vBHXH
         {
             if (!string.IsNullOrEmpty(e.Cell.Value.ToString()))
             {
-                // Any non-empty edit ticks chkChot for that row. The cast needs chkChot to hold a
+                // Any non-empty edit ticks CHECK for that row. The cast needs CHECK to hold a
                 // bool.
-                if (!(bool)e.Cell.Row.Cells["chkChot"].Value)
+                if (!(bool)e.Cell.Row.Cells["CHECK"].Value)
                 {
-                    e.Cell.Row.Cells["chkChot"].Value = true;
+                    e.Cell.Row.Cells["CHECK"].Value = true;
                 }
                 // Any non-empty edit marks the screen as unsaved.
                 issaved = false;
