@@ -4,10 +4,10 @@ namespace vBHXH
 {
     public partial class D02TS_959_Moi
     {
-        // Names of the grid columns that are no property of hs_D02TS_959_dt.
+        // Names of the grid columns that are no property of hs_D02TS_959_dt; the tick column is the IsCheck that loading clears.
         private static class Name_Field
         {
-            public const string STT = "STT", KiemTraDuLieu = "KiemTraDuLieu", IsPrint = "IsPrint";
+            public const string STT = "STT", KiemTraDuLieu = "KiemTraDuLieu", IsPrint = "IsCheck";
         }
 
         private static class PropertyName
