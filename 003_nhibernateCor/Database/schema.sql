@@ -3891,7 +3891,9 @@ create table hs_MS1_595_dt (
        DiaChi_KS TEXT,
        ThonXom TEXT,
        IsChuHo TEXT,
-       OrderNumber INT
+       OrderNumber INT,
+       ForeignRow BOOL,
+       AccountID INT
     );
 create table hs_NNC_636 (
         ID  integer primary key autoincrement,
