@@ -54,3 +54,8 @@ public static class StringDecoder
 {
     public static string Get(int id) { return "[c" + id + "]"; }
 }
+
+public static class prop
+{
+    public static string _(string key) { return "[p" + key + "]"; }
+}

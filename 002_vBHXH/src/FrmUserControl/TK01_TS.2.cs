@@ -5,6 +5,7 @@ namespace vBHXH.FrmUserControl
     using vBHXH.Base;
     using vBHXH.Properties;
     using vBHXH.Utils;
+    using tEmJcLITC8aeWAqhPA;
 
     public partial class TK01_TS : vBHXH.Base.FunctionControlHasGrid
     {
@@ -80,12 +81,12 @@ namespace vBHXH.FrmUserControl
                                                                   row.Table.Columns[
                                                                       this._mapName.NameProperty<
                                                                           nhibernateCor.Domain.hs_TK01TS_dt>(
-                                                                          p => p.NgayCap)], 3883);
+                                                                          p => p.NgayCap)], GOZuFrNRq1XKEntOOO.RKjsGMCY9(3883));
                         ValidateHighlight.HighlightColumnInRowGet(row,
                                                                   row.Table.Columns[
                                                                       this._mapName.NameProperty<
                                                                           nhibernateCor.Domain.hs_TK01TS_dt>(
-                                                                          p => p.NgaySinh)], 3884);
+                                                                          p => p.NgaySinh)], GOZuFrNRq1XKEntOOO.RKjsGMCY9(3884));
                         // This clears the cell in the grid's active row, not necessarily in the
                         // row being checked. It throws if no cell is active.
                         this.ugDanhSach.ActiveCell.Row.Cells[this._mapName.NameProperty<nhibernateCor.Domain.hs_TK01TS_dt>(p => p.NgayCap)].Value =
@@ -102,13 +103,13 @@ namespace vBHXH.FrmUserControl
                                                                       this._mapName.NameProperty<
                                                                           nhibernateCor.Domain.hs_TK01TS_dt>(
                                                                           p => p.NgayCap)],
-                                                                  3887);
+                                                                  GOZuFrNRq1XKEntOOO.RKjsGMCY9(3887));
                         ValidateHighlight.HighlightColumnInRowGet(row,
                                                                   row.Table.Columns[
                                                                       this._mapName.NameProperty<
                                                                           nhibernateCor.Domain.hs_TK01TS_dt>(
                                                                           p => p.NgaySinh)],
-                                                                  3887);
+                                                                  GOZuFrNRq1XKEntOOO.RKjsGMCY9(3887));
                         this.ugDanhSach.ActiveCell.Row.Cells[this._mapName.NameProperty<nhibernateCor.Domain.hs_TK01TS_dt>(p => p.NgaySinh)].Value =
                             DBNull.Value;
                         blValidateData = true;
@@ -127,7 +128,7 @@ namespace vBHXH.FrmUserControl
                                                                       this._mapName.NameProperty<
                                                                           nhibernateCor.Domain.hs_TK01TS_dt>(
                                                                           p => p.NgayCap)],
-                                                                  3917);
+                                                                  GOZuFrNRq1XKEntOOO.RKjsGMCY9(3917));
                         blValidateData = true;
                     }
                     // Dividing the days by 365 ignores leap days. The limit of 100 is reached at
@@ -140,7 +141,7 @@ namespace vBHXH.FrmUserControl
                                                                       this._mapName.NameProperty<
                                                                           nhibernateCor.Domain.hs_TK01TS_dt>(
                                                                           p => p.NgayCap)],
-                                                                  3921);
+                                                                  GOZuFrNRq1XKEntOOO.RKjsGMCY9(3921));
                         this.ugDanhSach.ActiveCell.Row.Cells[this._mapName.NameProperty<nhibernateCor.Domain.hs_TK01TS_dt>(p => p.NgayCap)].Value =
                             DBNull.Value;
                         blValidateData = true;
@@ -159,7 +160,7 @@ namespace vBHXH.FrmUserControl
                                                                       this._mapName.NameProperty<
                                                                           nhibernateCor.Domain.hs_TK01TS_dt>(
                                                                           p => p.NgaySinh)],
-                                                                  4211);
+                                                                  GOZuFrNRq1XKEntOOO.RKjsGMCY9(4211));
                         this.ugDanhSach.ActiveCell.Row.Cells[this._mapName.NameProperty<nhibernateCor.Domain.hs_TK01TS_dt>(p => p.NgaySinh)].Value =
                             DBNull.Value;
                         blValidateData = true;
@@ -174,7 +175,7 @@ namespace vBHXH.FrmUserControl
                                                                       this._mapName.NameProperty<
                                                                           nhibernateCor.Domain.hs_TK01TS_dt>(
                                                                           p => p.NgaySinh)],
-                                                                  4243);
+                                                                  GOZuFrNRq1XKEntOOO.RKjsGMCY9(4243));
                         this.ugDanhSach.ActiveCell.Row.Cells[this._mapName.NameProperty<nhibernateCor.Domain.hs_TK01TS_dt>(p => p.NgaySinh)].Value =
                             DBNull.Value;
                         blValidateData = true;
@@ -192,7 +193,7 @@ namespace vBHXH.FrmUserControl
                                                                       this._mapName.NameProperty<
                                                                           nhibernateCor.Domain.hs_TK01TS_dt>(
                                                                           p => p.HDLDNgay)],
-                                                                  4348);
+                                                                  GOZuFrNRq1XKEntOOO.RKjsGMCY9(4348));
                         blValidateData = true;
                     }
                 }
@@ -208,7 +209,7 @@ namespace vBHXH.FrmUserControl
                                                                       this._mapName.NameProperty<
                                                                           nhibernateCor.Domain.hs_TK01TS_dt>(
                                                                           p => p.QuyetDinhNgay)],
-                                                                  4399);
+                                                                  GOZuFrNRq1XKEntOOO.RKjsGMCY9(4399));
                         blValidateData = true;
                     }
                 }
@@ -236,7 +237,7 @@ namespace vBHXH.FrmUserControl
                                                                       this._mapName.NameProperty<
                                                                           nhibernateCor.Domain.hs_TK01TS_dt>(
                                                                           p => p.NgaySinh)],
-                                                                  4452);
+                                                                  GOZuFrNRq1XKEntOOO.RKjsGMCY9(4452));
                         // Only the birth date is cleared. The contract date is kept.
                         this.ugDanhSach.ActiveCell.Row.Cells[this._mapName.NameProperty<nhibernateCor.Domain.hs_TK01TS_dt>(p => p.NgaySinh)].Value =
                             DBNull.Value;

@@ -92,7 +92,7 @@ namespace vBHXH.FrmUserControl
                     }
                 }
 
-                foreach (var key in _dictionaryhsChiTiet.Keys.Where(gem))
+                foreach (var key in dicTemp.Keys.Where(k => !_dictionaryhsChiTiet.ContainsKey(k)))
                 {
                     _dictionaryhsChiTiet.Add(key, new List<hs_TK01TS_po>());
                 }

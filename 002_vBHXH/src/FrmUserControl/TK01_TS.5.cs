@@ -39,7 +39,7 @@ namespace vBHXH.FrmUserControl
                 // unsaved rows are simply dropped when the data source is swapped.
                 foreach (DataRow dtr in dtGoc.Rows)
                 {
-                    if ((int)dtr[frmMedicalDeclarationAgency.TenColums.ColumId] > 0) IdDelete.Add((int)dtr[frmMedicalDeclarationAgency.TenColums.ColumId]);
+                    if ((int)dtr[KEY_DIC] > 0) IdDelete.Add((int)dtr[KEY_DIC]);
                 }
             }
             ugDanhSach.DataSource = dtBraverix;

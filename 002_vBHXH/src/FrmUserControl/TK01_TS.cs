@@ -24,6 +24,8 @@ namespace vBHXH.FrmUserControl
         private readonly List<int> _idDeleteChild;
 
         private int _keyRow;
+        // The grid's saved-record id column and its local row key column.
+        private const string KEY_DIC = "ID", COL_KEY = "autoid";
         private readonly Infragistics.Win.UltraWinGrid.UltraCombo _ucQuocTich = new Infragistics.Win.UltraWinGrid.UltraCombo();
         private readonly Infragistics.Win.UltraWinGrid.UltraCombo _ucDanToc = new Infragistics.Win.UltraWinGrid.UltraCombo();
         private readonly Infragistics.Win.UltraWinGrid.UltraCombo _ucChucVu = new Infragistics.Win.UltraWinGrid.UltraCombo();

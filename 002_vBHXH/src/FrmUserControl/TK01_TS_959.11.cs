@@ -139,14 +139,12 @@ namespace vBHXH.FrmUserControl
                 // link key that is no longer wanted, its detail data is dropped.
                 foreach (UltraGridRow row in uG_TK01_959.Rows)
                 {
-                    rv rv = new rv();
-                    rv.ghv = this;
-                    rv.ulgrTK01 = row;
+                    var rv = new { ulgrTK01 = row };
 
                     // A DBNull or null link key fails this check. Such rows are treated as
                     // unlinked and go to the else branch.
                     if (rv.ulgrTK01.Cells[mapName.NameProperty(c => c.MapDK04)].Value != null
-                        && !(rv.ulgrTK01.Cells[mapName.NameProperty(c => c.MapDK04)].Value is DBNull) && dicIDAdd.Any(rv.ghw))
+                        && !(rv.ulgrTK01.Cells[mapName.NameProperty(c => c.MapDK04)].Value is DBNull) && dicIDAdd.Any(x => x.Key.ToString() == rv.ulgrTK01.Cells[mapName.NameProperty(c => c.MapDK04)].Value.ToString()))
                     {
                         foreach (UltraGridRow rowDK04 in ultraGridDK04.Rows)
                         {
@@ -173,7 +171,7 @@ namespace vBHXH.FrmUserControl
                     else
                     {
                         if (rv.ulgrTK01.Cells[mapName.NameProperty(c => c.MapDK04)].Value != null && !(rv.ulgrTK01.Cells[mapName.NameProperty(c => c.MapDK04)].Value is DBNull)
-                            && ConvertProcess.StrNotNullOrEmpty(rv.ulgrTK01.Cells[mapName.NameProperty(c => c.MapDK04)].Value.ToString()) && dicIDAdd.All(rv.ghx))
+                            && ConvertProcess.StrNotNullOrEmpty(rv.ulgrTK01.Cells[mapName.NameProperty(c => c.MapDK04)].Value.ToString()) && dicIDAdd.All(x => x.Key.ToString() != rv.ulgrTK01.Cells[mapName.NameProperty(c => c.MapDK04)].Value.ToString()))
                         {
                             // A row with a positive ID already exists in storage. Its ID is queued
                             // in IdDelete so the stored record is deleted too.
@@ -230,7 +228,7 @@ namespace vBHXH.FrmUserControl
                                 }
                             }
 
-                            foreach (int itemAdd in _dictionaryhsChiTiet.Keys.Where(ghc))
+                            foreach (int itemAdd in lstData.Keys.Where(k => !_dictionaryhsChiTiet.ContainsKey(k)))
                             {
                                 _dictionaryhsChiTiet.Add(itemAdd, new List<hs_TK01TS_po>());
                             }
@@ -249,10 +247,9 @@ namespace vBHXH.FrmUserControl
 
                 foreach (KeyValuePair<Guid, int> idAdd in dicIDAdd)
                 {
-                    rw rw = new rw();
-                    rw.idAdd = idAdd;
+                    var rw = new { idAdd };
 
-                    if (mapDK04.All(rw.ghy))
+                    if (mapDK04.All(g => g != rw.idAdd.Key))
                     {
                         // ID 0 marks a row that has not been saved. The sequence number comes from
                         // pre-incrementing _keyRow, so it continues from the last value issued.

@@ -122,12 +122,19 @@ namespace vBHXH.FrmUserControl
                 {
                     // This runs with the active cell's row and assumes ActiveCell is not null. If
                     // it is null, the exception is swallowed by the empty catch.
-                    this.gha(this.uG_TK01_959.ActiveCell.Row, this.tk01Change);
+                    this.ChangeDataRow?.Invoke(this.uG_TK01_959.ActiveCell.Row, this.tk01Change);
                 }
             }
             catch (Exception)
             {
             }
+        }
+
+        /// <summary>The employee code typed in the MaElbevo cell, and the match of a staff record against it.</summary>
+        private sealed class rq
+        {
+            public object ma;
+            public bool ghp(ns_hosonhansu x) { return x.Ma == ma.ToString(); }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -139,7 +139,7 @@ namespace vBHXH.FrmUserControl
 
                     }
                 }
-                // After the session is closed, each row is passed to rowChangeHandler with
+                // After the session is closed, each row is passed to ChangeDataRow with
                 // tk01Change when CoD02 is set. This runs whether the transaction committed or
                 // rolled back.
                 if (CoD02)
@@ -147,7 +147,7 @@ namespace vBHXH.FrmUserControl
                     foreach (UltraGridRow row in uG_TK01_959.Rows)
                     {
 
-                        rowChangeHandler.Invoke(row, tk01Change);
+                        ChangeDataRow?.Invoke(row, tk01Change);
 
                     }
                 }

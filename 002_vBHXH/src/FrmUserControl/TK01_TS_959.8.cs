@@ -12,6 +12,7 @@ namespace vBHXH.FrmUserControl
     using Infragistics.Win.UltraWinGrid;
     using Frm;
     using Utils;
+    using Properties;
 
 public partial class TK01_TS_959 : FunctionControlHasGrid
     {

@@ -11,6 +11,7 @@ using NHibernate;
 using NHibernate.Criterion;
 using vBHXH.Base;
 using vBHXH.Utils;
+using tk1_959GhiChu = tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO;
 using AutoCompleteMode = Infragistics.Win.AutoCompleteMode;
 using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 

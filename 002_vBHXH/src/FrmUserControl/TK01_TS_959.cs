@@ -57,6 +57,9 @@ public partial class TK01_TS_959 : FunctionControlHasGrid
 
     private int _keyRow = 0;
 
+    // Key of the grid column that links a row to its DK06 entry; it stays hidden.
+    private const string MapDK06 = "MapDK06";
+
     private DataTable _dtTk01Ts = new DataTable();
 
     private List<hs_TK01TS_959_dt> _dshsTk01TsDT = new List<hs_TK01TS_959_dt>();

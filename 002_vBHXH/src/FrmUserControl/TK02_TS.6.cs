@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using nhibernateCor.Domain;
 using vBHXH.Utils;
+using vBHXH.Properties;
 using Infragistics.Win.UltraWinGrid;
 using System.Text;
 using nhibernateCor.IService;

@@ -32,6 +32,14 @@ namespace vBHXH.FrmUserControl
         }
 
         /// <summary>
+        /// A row added in the grid gets ID 0, so SaveDetail treats it as an insert.
+        /// </summary>
+        private void ugDanhSach_AfterRowInsert(object sender, RowEventArgs e)
+        {
+            e.Row.Cells["ID"].Value = 0;
+        }
+
+        /// <summary>
         /// Swaps the grid's default data-error texts for messages specific to the ID number and
         /// birth date columns.
         /// </summary>

@@ -112,9 +112,9 @@ namespace vBHXH.FrmUserControl
             else
             {
                 // This only picks employees whose Ma already appears in _danhsach but who have no
-                // entry there with this Loai and an ID_Ref equal to Id. Id is parsed again for
-                // every comparison, so a non-numeric Id throws here.
-                foreach (var ns in _nhansu.Where(x => _danhsach.Exists(t => t.Ma == x.Ma)).Select(x => new { hoso = x, Insert = !_danhsach.Exists(t => t.Ma == x.Ma && t.Loai==Loai && t.ID_Ref== int.Parse(Id))}).Where(x=>x.Insert).Select(x=>x.hoso))
+                // entry there with this Loai and an ID_Ref equal to IdRef. IdRef is parsed again for
+                // every comparison, so a non-numeric IdRef throws here.
+                foreach (var ns in _nhansu.Where(x => _danhsach.Exists(t => t.Ma == x.Ma)).Select(x => new { hoso = x, Insert = !_danhsach.Exists(t => t.Ma == x.Ma && t.Loai==hs_TK02TS_dtService.LayLoai(Loai) && t.ID_Ref== int.Parse(IdRef))}).Where(x=>x.Insert).Select(x=>x.hoso))
                 {
                     if (_dtTk02Ts.Rows.Count - 1 < 0) InsertRowDt();
                     _dtTk02Ts.Rows[_dtTk02Ts.Rows.Count - 1]["Ma"] = ns.Ma;

@@ -563,6 +563,9 @@ namespace nhibernateCor.Domain
             }
         }
 
+        public virtual string NgayCungCapTT { get; set; }
+        public virtual string NameTinh { get; set; }
+
          /// <summary>
 		/// There are no comments for hs_TK01TS_959_dt constructor in the schema.
 		/// </summary>

@@ -649,5 +649,6 @@ namespace nhibernateCor.Domain
 
 		public virtual int HDLDLoai { get; set; }
 		public virtual string MaHoSo { get; set; }
+		public virtual int IDSttTTBTN { get; set; }
     }
 }

@@ -66,6 +66,7 @@ namespace nhibernateCor.Domain
             get { return this._Index; }
             set { this._Index = value; }
         }
+		public virtual int CodeName { get; set; }
 		#endregion
 		[XmlIgnore]
 		public virtual string KyHieu { get { return Ma; } set { Ma = value; } }
