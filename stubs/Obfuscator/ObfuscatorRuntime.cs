@@ -42,6 +42,11 @@ public static class Конвертер
     public static string Decode(int id) { return "[d" + id + "]"; }
 }
 
+public static class Base64
+{
+    public static string Decode(string text) { return "[b" + text + "]"; }
+}
+
 public static class EncodedStrings
 {
     public static class Table

@@ -32,7 +32,7 @@ namespace vBHXH.FrmUserControl
             {
                 IList<ThanhVien_595> lstThanhvien = _thanhvienSv.GetListByIdRef(kykekhai.ID);
 
-                var esHsdonghoGD = _hsD02TS595Sv.GetAll_ByIDRef_XuatTk01(kykekhai.ID, (int)LoaiHoSo.GiamDu)
+                var esHsdonghoGD = _hsD02TS595Sv.GetAll_ByIDRef_XuatTk01(kykekhai.ID, ((int)LoaiHoSo.GiamDu).ToString())
                                    ?? new List<hs_D02TS_595_dt>();
 
                 var listDataExport = new List<TK01_Word>();
@@ -76,9 +76,9 @@ namespace vBHXH.FrmUserControl
                 }
                 // The Word file is written only when at least one non-deleted record exists;
                 // otherwise the method falls through and returns an empty path.
-                if (esHsdonghoGD != null && esHsdonghoGD.Where(h => !h.DaXoa).Count() > 0)
+                if (esHsdonghoGD != null && esHsdonghoGD.Where(h => !(h.XoaDuLieu > 0)).Count() > 0)
                 {
-                    foreach (var d in esHsdonghoGD.Where(h => !h.DaXoa))
+                    foreach (var d in esHsdonghoGD.Where(h => !(h.XoaDuLieu > 0)))
                     {
                         //Chuẩn hóa MaSoBHXH, HoTen, NgaySinh, GioiTinh
 

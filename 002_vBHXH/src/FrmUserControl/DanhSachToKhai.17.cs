@@ -163,7 +163,7 @@ namespace vBHXH.FrmUserControl
                         DateTime.Now.Year
                     });
                     dNHDKCB_Word.SoCongVan = hs_DNHDKCB.CongVanSo ?? "";
-                    dNHDKCB_Word.CQQL = CaseClass.GetTen_co_quan_bhxhByma_co_quan_bhxh(DangNhap.ThongTinCongTy.MaCoQuan);
+                    dNHDKCB_Word.CQQL = CaseClass.GetTen_co_quan_bhxhByma_co_quan_bhxh(ThongTinCongTy.MaCoQuan);
                     dNHDKCB_Word.DiaChi = hs_DNHDKCB.Diachi ?? "";
                     dNHDKCB_Word.NamDeNghi = hs_DNHDKCB.NamDeNghi ?? "";
                     dNHDKCB_Word.NguoiKy = hs_DNHDKCB.ThuTruong ?? "";
@@ -252,8 +252,8 @@ namespace vBHXH.FrmUserControl
                     // With accidents but no diseases, STT1 is 2 and STT3 is 3. With both, STT1 is
                     // 2, STT2 is 3 and STT3 is 4.
                     int num = 2;
-                    m05A_HSB_Word.MaDonVi = DangNhap.ThongTinCongTy.MaDonVi;
-                    m05A_HSB_Word.TenDonVi =DangNhap.ThongTinCongTy.TenCongTy;
+                    m05A_HSB_Word.MaDonVi = ThongTinCongTy.MaDonVi;
+                    m05A_HSB_Word.TenDonVi =ThongTinCongTy.TenCongTy;
                     m05A_HSB_Word.NgayThang = string.Format("{0}, ngày {1} tháng {2} năm {3}", new object[4]
                     {
                          _CommonDvi.ThanhPho.Replace("Thành Phố", "").Replace("TP","").Trim(),
@@ -262,7 +262,7 @@ namespace vBHXH.FrmUserControl
                         DateTime.Now.Year
                     });
                     m05A_HSB_Word.HoTen = hs_m05A_HSB_NoiDung.HoTen ?? "";
-                    m05A_HSB_Word.TenCQQL = CaseClass.GetTen_co_quan_bhxhByma_co_quan_bhxh(DangNhap.ThongTinCongTy.MaCoQuan);
+                    m05A_HSB_Word.TenCQQL = CaseClass.GetTen_co_quan_bhxhByma_co_quan_bhxh(ThongTinCongTy.MaCoQuan);
                     m05A_HSB_Word.MaSoBHXH = hs_m05A_HSB_NoiDung.MasoBhxh ?? "";
                     m05A_HSB_Word.DienThoai = hs_m05A_HSB_NoiDung.DienthoaiLh ?? "";
                     m05A_HSB_Word.LyDo = hs_m05A_HSB_NoiDung.LyDoNopCham ?? "";
@@ -291,7 +291,7 @@ namespace vBHXH.FrmUserControl
                     }
                     m05A_HSB_Word.NgheNghiep = hs_m05A_HSB_NoiDung.NgheNghiep ?? "";
                     m05A_HSB_Word.DiaChi = hs_m05A_HSB_NoiDung.DiachiDss ?? "";
-                    m05A_HSB_Word.NguoiKy = DangNhap.ThongTinCongTy.NguoiKyToKhai ?? "";
+                    m05A_HSB_Word.NguoiKy = ThongTinCongTy.NguoiKyToKhai ?? "";
                     if (hSList.Any())
                     {
                         int num2 = 1;

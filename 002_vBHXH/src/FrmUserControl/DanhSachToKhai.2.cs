@@ -579,5 +579,48 @@ namespace vBHXH.FrmUserControl
 			}
 		}
 		#endregion
+
+		/// <summary>
+		/// Keeps the logged-in employer's details in _CommonDvi, which every Excel writer of this
+		/// screen prints in the sheet header; the period month and year are set per export.
+		/// </summary>
+		private void CreateCommonIvan()
+		{
+			var thongtincty = vBHXH.Frm.DangNhap.ThongTinCongTy;
+			if (thongtincty == null)
+				return;
+			var tinh = _tinhSrv.layTinh_TheoMa(thongtincty.ThanhPhoId).FirstOrDefault();
+			_CommonDvi = new CommonDVi
+			{
+				UserName = vBHXH.Frm.DangNhap.UserLogin == null ? "" : vBHXH.Frm.DangNhap.UserLogin.UserName,
+				IdDonVi = thongtincty.ID,
+				TenDonVi = thongtincty.TenCongTy,
+				MaDonVi = thongtincty.MaDonVi,
+				MaSoThue = thongtincty.MaSoThue,
+				DienThoai = thongtincty.DienThoai,
+				DiaChi = thongtincty.DiaChi,
+				Email = thongtincty.Email,
+				ThanhPho = tinh == null ? "" : tinh.ten_tinh,
+				CoQuanQuanLy = thongtincty.MaCoQuan,
+				NguoiKyToKhai = thongtincty.NguoiKyToKhai
+			};
+		}
+
+		/// <summary>
+		/// The cTC value of a transaction: how many of its listed files are on disk.
+		/// </summary>
+		private int GetxResult(string[] files)
+		{
+			return files.Count(f => !string.IsNullOrEmpty(f) && System.IO.File.Exists(f));
+		}
+
+		/// <summary>
+		/// A double-click on a master row of the transaction grid chooses that row's declaration,
+		/// as F6 does for the template list.
+		/// </summary>
+		private void dgridD1_DoubleClickRow(object sender, Infragistics.Win.UltraWinGrid.DoubleClickRowEventArgs e)
+		{
+			hsChoose = true;
+		}
 	}
 }

@@ -11,6 +11,7 @@ using nhibernateDa;
 using System.Linq;
 using vBHXH.Utils;
 using System.Globalization;
+using vBHXH.Properties;
 using Convert = System.Convert;
 using PerpetuumSoft.Reporting.Components;
 using PerpetuumSoft.Reporting.View;

@@ -291,7 +291,7 @@ namespace vBHXH.FrmUserControl
                                 // j + 1 is passed as the first row number of this part. returnPass
                                 // is overwritten each pass and becomes the link target for this
                                 // part's index row.
-                                returnPass = ExcelImpSupport.Write_XLSX_ListToSheet_TK01_TS_959_Xuat<hs_D02TS_959_dt>(fileName, TemplateExcel.TK01TS959Xuat, hs_Ds, lstFromSource, _CommonDvi, pathBarcode, j + 1);
+                                returnPass = ExcelImpSupport.Write_XLSX_ListToSheet_TK01_TS_959_Xuat<hs_TK01TS_959_dt>(fileName, TemplateExcel.TK01TS959Xuat, hs_Ds, lstFromSource, _CommonDvi, pathBarcode, j + 1);
 
 
 

@@ -120,6 +120,7 @@ namespace Infragistics.Win.UltraWinGrid
         public bool Delete() => Delete(true);
         public bool Delete(bool displayPrompt) => Grid.DeleteRows(new[] { this }, displayPrompt);
         public bool Update() => Grid.CommitRow(this);
+        public object GetCellValue(string columnKey) => Cells[columnKey].Value;
 
         internal object GetValue(UltraGridColumn column)
         {
