@@ -4077,7 +4077,9 @@ create table hs_TK01TS_959_dt (
        MapDK05 TEXT,
        MapDK04 TEXT,
        MaNhanVien TEXT,
-       CCNS TEXT
+       CCNS TEXT,
+       NgayCungCapTT TEXT,
+       NameTinh TEXT
     );
 create table hs_TK01TS_dt (
         ID  integer primary key autoincrement,
@@ -4159,7 +4161,8 @@ create table hs_TK01TS_dt (
        BHXH TEXT,
        BHTN TEXT,
        HDLDLoai INT,
-       MaHoSo TEXT
+       MaHoSo TEXT,
+       IDSttTTBTN INT
     );
 create table hs_TK01TS_po (
         ID  integer primary key autoincrement,
@@ -4876,7 +4879,8 @@ create table ns_hopdong (
        ThoiGian TEXT,
        TiLe TEXT,
        TinhBaoHiem TEXT,
-       "Index" INT
+       "Index" INT,
+       CodeName INT
     );
 create table ns_hosonhansu (
         ID  integer primary key autoincrement,
@@ -5305,6 +5309,7 @@ create table thanhpho (
     );
 create table thongtincongty (
         ID TEXT not null,
+       BraverixTinh INT,
        CachTinhLuong BOOL,
        ChiNhanhNganHang TEXT,
        ChucDanh TEXT,
