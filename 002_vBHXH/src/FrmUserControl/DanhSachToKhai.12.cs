@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
@@ -18,7 +19,7 @@ namespace vBHXH.FrmUserControl
 		/// NoInlining keeps this method as its own frame in stack traces and logs.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private string C70B_HD_ExportExcel(kykekhai kykekhai, string pathBarcode)
+		private string C70B_HD_ExportExcel(kykekhai kykekhai, string pathBarcode, string loai = "#TK")
         {
             // Every section is read by kykekhai.ID. A null list or empty result gives an empty
             // source list for that section, not an error.
@@ -240,8 +241,8 @@ namespace vBHXH.FrmUserControl
 				new DictonaryWriteExcel("kykekhai.DaiLy_CCHN", CellExcel.L, 181,"kykekhai.DaiLy_CCHN"),
 				new DictonaryWriteExcel("kykekhai.DaiLy_TenTuCacTruong", CellExcel.M, 181,"kykekhai.DaiLy_TenTuCacTruong")
 			};
-            // The "#TK" suffix is passed on to GetNameFileExport to build the output file name.
-            var nameFileExport1 = this.GetNameFileExport(kykekhai, "#TK");
+            // loai ("#TK" unless the caller names another) is passed on to GetNameFileExport to build the output file name.
+            var nameFileExport1 = this.GetNameFileExport(kykekhai, loai);
             // The arguments are positional and must follow the writer's parameter order. source1
             // to source6 are the PA1, PA2, PB1, PB2, PC and PE rows. num1 to num4 are the PA1, PB1
             // and PC totals and the grand total. str1 to str6 are the PE counts and amounts. str7
@@ -251,6 +252,214 @@ namespace vBHXH.FrmUserControl
                 source2, source3, source4, source5, source6, hsC70BhdPaMsMss, hsC70BhdPbMsMss, hsC70BhdPcMsMss, list55,
                 list56, list57, list58, list59, num1, num2, num3, num4, str1, str2, str3, str4, str5, str6, str7,
                 this._CommonDvi, pathBarcode);
+        }
+
+        /// <summary>
+        /// Excel files of the 959 forms that the list exports, signs and sends. Each form has the file that
+        /// is signed (loai = the form's name) and an "XUAT-" copy kept beside it; both come from the same
+        /// writer. The period's month and year are set on _CommonDvi for the sheet header, as in the other
+        /// exports of this screen, and a period with nothing to write gives "".
+        /// </summary>
+        private string C70B_HD_Xuat_ExportExcel(kykekhai kykekhai, string pathBarcode)
+        {
+            return C70B_HD_ExportExcel(kykekhai, pathBarcode, "XUAT-C70B-HD");
+        }
+
+        private void KyKeKhaiChoCommonDvi(kykekhai kykekhai)
+        {
+            _CommonDvi.KyKeKhaiThang = kykekhai.Thang.ToString();
+            _CommonDvi.KyKeKhaiNam = kykekhai.Nam.ToString();
+        }
+
+        private string BangKe_ExportExcel(kykekhai kykekhai, string pathBarcode, string loai = "BangKe")
+        {
+            var lst = _hs_BangKe_959_dtSrv.GetAll_hs_Bangke_959_dt_ByIDRef(kykekhai.ID).ToList();
+            if (lst.Count == 0) return "";
+            KyKeKhaiChoCommonDvi(kykekhai);
+            foreach (var item in lst) item.HoTen = GetHoTen(item.HoTen);
+            var dic = new List<DictonaryWriteExcel>
+            {
+                new DictonaryWriteExcel("HoTen", CellExcel.B, 10, "HoTen"),
+                new DictonaryWriteExcel("SoDinhDanh", CellExcel.C, 10, "SoDinhDanh"),
+                new DictonaryWriteExcel("TenLoaiVanBan", CellExcel.D, 10, "TenLoaiVanBan"),
+                new DictonaryWriteExcel("SoVanBan", CellExcel.E, 10, "SoVanBan"),
+                new DictonaryWriteExcel("NgayVanBan", CellExcel.F, 10, "NgayVanBan"),
+                new DictonaryWriteExcel("CoQuanVanBan", CellExcel.G, 10, "CoQuanVanBan"),
+                new DictonaryWriteExcel("TrichYeuVanBan", CellExcel.H, 10, "TrichYeuVanBan"),
+                new DictonaryWriteExcel("GhiChu", CellExcel.I, 10, "GhiChu")
+            };
+            return ExcelImpSupport.Write_XLSX_ListToSheet_BangKe<hs_BangKe_959_dt>(GetNameFileExport(kykekhai, loai), TemplateExcel.BangKe,
+                _ihsBangKeMsService.Get(kykekhai.ID.ToString()), lst, dic, 10, _CommonDvi, pathBarcode);
+        }
+
+        private string BangKe_ExportExcel_Xuat(kykekhai kykekhai, string pathBarcode)
+        {
+            return BangKe_ExportExcel(kykekhai, pathBarcode, "XUAT-BangKe");
+        }
+
+        private string C65HD_959_ExportExcel(kykekhai kykekhai, string pathBarcode, string loai = "C65HD-959")
+        {
+            var lst = _ihsC65HD959Service.GetAll_hs_C65HD_dt_ByIDRef(kykekhai.ID).ToList();
+            if (lst.Count == 0) return "";
+            KyKeKhaiChoCommonDvi(kykekhai);
+            foreach (var item in lst) item.HoTen = GetHoTen(item.HoTen);
+            var dic = new List<DictonaryWriteExcel>
+            {
+                new DictonaryWriteExcel("STT", CellExcel.A, 0, "STT"),
+                new DictonaryWriteExcel("HoTen", CellExcel.B, 0, "HoTen"),
+                new DictonaryWriteExcel("NgaySinh", CellExcel.C, 0, "NgaySinh"),
+                new DictonaryWriteExcel("DonVi", CellExcel.D, 0, "DonVi"),
+                new DictonaryWriteExcel("LyDoNghiViec", CellExcel.E, 0, "LyDoNghiViec"),
+                new DictonaryWriteExcel("SoNgayNghi", CellExcel.F, 0, "SoNgayNghi"),
+                new DictonaryWriteExcel("TuNgay", CellExcel.G, 0, "TuNgay"),
+                new DictonaryWriteExcel("DenNgay", CellExcel.H, 0, "DenNgay"),
+                new DictonaryWriteExcel("QuyenSo", CellExcel.I, 0, "QuyenSo"),
+                new DictonaryWriteExcel("So", CellExcel.J, 0, "So")
+            };
+            return ExcelImpSupport.Write_XLSX_ListToGrid(GetNameFileExport(kykekhai, loai), TemplateExcel.C65HD_959, lst, dic, 10, _CommonDvi, pathBarcode);
+        }
+
+        private string C65HD_959_ExportExcel_Xuat(kykekhai kykekhai, string pathBarcode)
+        {
+            return C65HD_959_ExportExcel(kykekhai, pathBarcode, "XUAT-C65HD-959");
+        }
+
+        private string PGN_601_ExportExcel(kykekhai kykekhai, string pathBarcode, string loai = "PGN-601")
+        {
+            var lst = _ihsPGN601Service.GetAll_hs_PGN_601_ByIDRef(kykekhai.ID).ToList();
+            if (lst.Count == 0) return "";
+            KyKeKhaiChoCommonDvi(kykekhai);
+            return ExcelImpSupport.Write_XLSX_ListToGrid_PGN_601<hs_PGN_601>(GetNameFileExport(kykekhai, loai), TemplateExcel.PGN601, lst, new List<DictonaryWriteExcel>(), _CommonDvi, pathBarcode);
+        }
+
+        private string PGN_601_ExportExcel_Xuat(kykekhai kykekhai, string pathBarcode)
+        {
+            return PGN_601_ExportExcel(kykekhai, pathBarcode, "XUAT-PGN-601");
+        }
+
+        private string PGN_606_ExportExcel(kykekhai kykekhai, string pathBarcode, string loai = "PGN-606")
+        {
+            var ms = _iPGN_606_msService.GetAll_PGN_606_ms_ByIdRef(kykekhai.ID);
+            if (ms == null) return "";
+            KyKeKhaiChoCommonDvi(kykekhai);
+            var dic = new[] { "TenDonVi", "MaDV", "MaHuyen", "SDT", "Email", "DiaChiNhanKetQua", "A1", "A2", "AI3", "AI4", "AI5", "AII6", "AII7", "AII8", "AII9", "AII10", "AII11", "AIII12", "AIII13", "AIII141", "AIII142", "AIV151", "AIV152", "AIV153", "GiayToKhac", "GTKSL" }
+                .Select((ten, i) => new DictonaryWriteExcel(ten, (CellExcel)i, 0, ten)).ToList();
+            return ExcelImpSupport.Write_XLSX_ListToGrid(GetNameFileExport(kykekhai, loai), TemplateExcel.PGN606, new List<PGN_606_ms> { ms }, dic, 2, _CommonDvi, pathBarcode);
+        }
+
+        private string PGN_606_ExportExcel_Xuat(kykekhai kykekhai, string pathBarcode)
+        {
+            return PGN_606_ExportExcel(kykekhai, pathBarcode, "XUAT-PGN-606");
+        }
+
+        private string HSB_12_ExportExcel(kykekhai kykekhai, string pathBarcode, string loai = "HSB-12")
+        {
+            var ms = _iHSB_12_msService.GetAll_Hsb12_ByIdRef(kykekhai.ID);
+            if (ms == null) return "";
+            KyKeKhaiChoCommonDvi(kykekhai);
+            var dic = new[] { "TenDonVi", "XetDeNghi", "Dot", "ChucDanh", "QuyetDinh", "Thang", "Nam" }
+                .Select((ten, i) => new DictonaryWriteExcel(ten, (CellExcel)i, 0, ten)).ToList();
+            return ExcelImpSupport.Write_XLSX_ListToGrid(GetNameFileExport(kykekhai, loai), TemplateExcel.HSB12, new List<HSB_12_ms> { ms }, dic, 2, _CommonDvi, pathBarcode);
+        }
+
+        private string HSB_12_ExportExcel_Xuat(kykekhai kykekhai, string pathBarcode)
+        {
+            return HSB_12_ExportExcel(kykekhai, pathBarcode, "XUAT-HSB-12");
+        }
+
+        private string HSB_13_ExportExcel(kykekhai kykekhai, string pathBarcode, string loai = "HSB-13")
+        {
+            KyKeKhaiChoCommonDvi(kykekhai);
+            return ExcelImpSupport.Write_XLSX_ListToGrid_HSB13<HSB_13_dt>("\\" + GetNameFileExport(kykekhai, loai), TemplateExcel.HSB13, _iHSB_13_dtService.GetAll_Hsb13_ByIdRef(kykekhai.ID), _CommonDvi, pathBarcode);
+        }
+
+        private string HSB_13_ExportExcel_Xuat(kykekhai kykekhai, string pathBarcode)
+        {
+            return HSB_13_ExportExcel(kykekhai, pathBarcode, "XUAT-HSB-13");
+        }
+
+        private string HSB_14_ExportExcel(kykekhai kykekhai, string pathBarcode, string loai = "HSB-14")
+        {
+            KyKeKhaiChoCommonDvi(kykekhai);
+            return ExcelImpSupport.Write_XLSX_ListToGrid_HSB14<HSB_14_dt>("\\" + GetNameFileExport(kykekhai, loai), TemplateExcel.HSB14, _iHSB_14_dtService.GetAll_Hsb14_ByIdRef(kykekhai.ID), _CommonDvi, pathBarcode);
+        }
+
+        private string HSB_14_ExportExcel_Xuat(kykekhai kykekhai, string pathBarcode)
+        {
+            return HSB_14_ExportExcel(kykekhai, pathBarcode, "XUAT-HSB-14");
+        }
+
+        private string TB3590321_959_ExportExcel(kykekhai kykekhai, string pathBarcode)
+        {
+            var lst = _ihsTB3950321Service.GetAll_hs_TB3950321_959_ByIDRef(kykekhai.ID).ToList();
+            if (lst.Count == 0) return "";
+            KyKeKhaiChoCommonDvi(kykekhai);
+            return ExcelImpSupport.Write_XLSX_ListToGrid_TB3950321_959<hs_TB3950321_959>(GetNameFileExport(kykekhai, "TB3590321"), TemplateExcel.TB3590321, lst, new List<DictonaryWriteExcel>(), _CommonDvi, pathBarcode);
+        }
+
+        private string TB3590321_959_ExportExcel_Xuat(kykekhai kykekhai, string pathBarcode)
+        {
+            var lst = _ihsTB3950321Service.GetAll_hs_TB3950321_959_ByIDRef(kykekhai.ID).ToList();
+            if (lst.Count == 0) return "";
+            KyKeKhaiChoCommonDvi(kykekhai);
+            return ExcelImpSupport.Write_XLSX_ListToGrid_TB3950321_959_Xuat<hs_TB3950321_959>(lst[0], GetNameFileExport(kykekhai, "XUAT-TB3590321"), TemplateExcel.TB3590321, lst, new List<DictonaryWriteExcel>(), _CommonDvi, pathBarcode);
+        }
+
+        private string TB3590301_959_ExportExcel(kykekhai kykekhai, string pathBarcode)
+        {
+            var lst = _ihsPhieuGiaoNhanService.GetAll_hs_PhieuGiaoNhan_959_ByIDRef(kykekhai.ID).ToList();
+            if (lst.Count == 0) return "";
+            KyKeKhaiChoCommonDvi(kykekhai);
+            return ExcelImpSupport.Write_XLSX_ListToGrid_TB3950301_959<hs_PhieuGiaoNhan_959>(GetNameFileExport(kykekhai, "TB3590301"), TemplateExcel.TB3590301, lst, new List<DictonaryWriteExcel>(), _CommonDvi, pathBarcode);
+        }
+
+        private string TB3590301_959_ExportExcel_Xuat(kykekhai kykekhai, string pathBarcode)
+        {
+            var lst = _ihsPhieuGiaoNhanService.GetAll_hs_PhieuGiaoNhan_959_ByIDRef(kykekhai.ID).ToList();
+            if (lst.Count == 0) return "";
+            KyKeKhaiChoCommonDvi(kykekhai);
+            return ExcelImpSupport.Write_XLSX_ListToGrid_TB3950301_959_Xuat<hs_PhieuGiaoNhan_959>(GetNameFileExport(kykekhai, "XUAT-TB3590301"), TemplateExcel.TB3590301, lst, new List<DictonaryWriteExcel>(), _CommonDvi, pathBarcode);
+        }
+
+        /// <summary>The 22/02/2016 version of TB3590301, kept in its own table and written by the new writer.</summary>
+        private string TB3590301_959_22022016_ExportExcel(kykekhai kykekhai, string pathBarcode)
+        {
+            var lst = _ihsPhieuGiaoNhanMoiService.GetAll_hs_PhieuGiaoNhan_959_moi_ByIDRef(kykekhai.ID).ToList();
+            if (lst.Count == 0) return "";
+            KyKeKhaiChoCommonDvi(kykekhai);
+            return ExcelImpSupport.Write_XLSX_ListToGrid_TB3950301_959_Moi(GetNameFileExport(kykekhai, "TB3590301"), TemplateExcel.TB3590301, lst, new List<DictonaryWriteExcel>(), _CommonDvi, pathBarcode);
+        }
+
+        private string TB3590301_959_22022016_ExportExcel_Xuat(kykekhai kykekhai, string pathBarcode)
+        {
+            var lst = _ihsPhieuGiaoNhanMoiService.GetAll_hs_PhieuGiaoNhan_959_moi_ByIDRef(kykekhai.ID).ToList();
+            if (lst.Count == 0) return "";
+            KyKeKhaiChoCommonDvi(kykekhai);
+            return ExcelImpSupport.Write_XLSX_ListToGrid_TB3950301_959_Moi_Xuat(GetNameFileExport(kykekhai, "XUAT-TB3590301"), TemplateExcel.TB3590301, lst, new List<DictonaryWriteExcel>(), _CommonDvi, pathBarcode);
+        }
+
+        /// <summary>
+        /// The D01-TS records of the period kept under loaiHoSo (or loaiHoSo_loaiKeKhai, by the same key
+        /// rule as D01bTS_ExportExcel), one row each from row 10.
+        /// </summary>
+        private string D01TS_ExportExcel(kykekhai kykekhai, string loaiHoSo, int loaiKeKhai, string pathBarcode, bool xuat = false)
+        {
+            var key = loaiHoSo == (loaiHoSo + loaiKeKhai).Substring(0, 3) ? loaiHoSo : loaiHoSo + "_" + loaiKeKhai;
+            var lst = _hs_D01TS_dtSrv.GetAll_hs_D01TS_dt_ByIDRef_And_Type(kykekhai.ID, key).ToList();
+            if (lst.Count == 0) return "";
+            KyKeKhaiChoCommonDvi(kykekhai);
+            foreach (var item in lst) item.HoTen = GetHoTen(item.HoTen);
+            var dic = new[] { "HoTen", "MaSoQuanLy", "NgaySinh", "GioiTinh", "SoCMND", "NoiCap", "NgayCap", "DonVi", "NoiDung", "HoSoGuiKem" }
+                .Select((ten, i) => new DictonaryWriteExcel(ten, (CellExcel)(i + 1), 10, ten)).ToList();
+            var file = GetNameFileExport(kykekhai, (xuat ? "XUAT-D01-TS_" : "D01-TS_") + key);
+            return xuat
+                ? ExcelImpSupport.Write_XLSX_ListToSheet_Xuat(file, TemplateExcel.D01, lst, dic, "HoTen", "", null, 0, _CommonDvi, pathBarcode)
+                : ExcelImpSupport.Write_XLSX_ListToSheet(file, TemplateExcel.D01, lst, dic, "HoTen", "", null, 0, _CommonDvi, pathBarcode);
+        }
+
+        private string D01TS_ExportExcel_Xuat(kykekhai kykekhai, string loaiHoSo, int loaiKeKhai, string pathBarcode)
+        {
+            return D01TS_ExportExcel(kykekhai, loaiHoSo, loaiKeKhai, pathBarcode, true);
         }
 	}
 }

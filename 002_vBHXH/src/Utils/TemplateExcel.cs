@@ -74,6 +74,12 @@ namespace vBHXH.Utils
         Export_M01BHSB_ThaiSan,
         [Description("Export_TK01")]
         Export_TK01,
+        [Description("HSB12")]
+        HSB12,
+        [Description("HSB13")]
+        HSB13,
+        [Description("HSB14")]
+        HSB14,
         [Description("HSG_01A_DSNS")]
         HSG_01A_DSNS,
         [Description("HSG_02A")]
@@ -82,6 +88,8 @@ namespace vBHXH.Utils
         HSG_02_DS,
         [Description("PGN601")]
         PGN601,
+        [Description("PGN606")]
+        PGN606,
         [Description("PhieuGiaoNhanHoSo")]
         PhieuGiaoNhanHoSo,
         [Description("TB3590301")]
