@@ -2,7 +2,7 @@ namespace vBHXH
 {
     public partial class CapTheMau01
     {
-        // The grid-only tick column, left out when rows are built from the saved entries.
+        // The grid-only tick column: cleared when rows are built from the saved entries, ticked by an edit, read by the save.
         private const string Chon = "CHECK";
 
         // State written to the declaration period: entered but not printed, or not entered yet.

@@ -4,10 +4,10 @@ namespace vBHXH
 {
     public partial class D02TS_959_Moi
     {
-        // Names of the grid columns that are no property of hs_D02TS_959_dt.
+        // Names of the grid columns that are no property of hs_D02TS_959_dt; the tick column is the IsCheck that loading clears.
         private static class Name_Field
         {
-            public const string STT = "STT", KiemTraDuLieu = "KiemTraDuLieu", IsPrint = "IsPrint";
+            public const string STT = "STT", KiemTraDuLieu = "KiemTraDuLieu", IsPrint = "IsCheck";
         }
 
         private static class PropertyName
@@ -100,10 +100,10 @@ namespace vBHXH
             DangLamViec = 0, NghiViec = 1, ChamDutHD = 2, ThoiViec = 3, ViecKhac = 6
         }
 
-        // Grid column keys: the row-kind code (D02TS959Enum) sits in STT; the staff list shows the code, name and insurance book number.
+        // Grid column keys: the row-kind code (D02TS959Enum) sits in STT, the staff code in MaNV; the staff list shows the name and insurance book number.
         private static class Columns
         {
-            public const string HL_LUONG_DT = "STT", MA_NS = "Ma", HO_TEN = "HovaTen", SO_SO_BHXH = "SoSoBHXH";
+            public const string HL_LUONG_DT = "STT", MA_NS = PropertyName.MaNV, HO_TEN = "HovaTen", SO_SO_BHXH = "SoSoBHXH";
         }
 
         private static class FHoSo_959_DT

@@ -75,3 +75,8 @@ public static class Methods
 {
     public static string DecryptString(string cipher) { return "[m" + cipher + "]"; }
 }
+
+public static class prop
+{
+    public static string _(string key) { return "[p" + key + "]"; }
+}
