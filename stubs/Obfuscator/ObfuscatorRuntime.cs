@@ -59,3 +59,8 @@ public static class prop
 {
     public static string _(string key) { return "[p" + key + "]"; }
 }
+
+public static class Base64
+{
+    public static string Decode(string encoded) { return "[b" + encoded + "]"; }
+}

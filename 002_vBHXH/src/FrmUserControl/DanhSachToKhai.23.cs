@@ -359,6 +359,17 @@ namespace vBHXH.FrmUserControl
             }
         }
         #endregion
+
+        /// <summary>
+        /// The file an exported report goes to: <startup>\TKHAIUPDATED\<date>\<time>_<idRef>_<name>.pdf. The folder is made
+        /// when missing.
+        /// </summary>
+        private string GetNameExport(string nameReport, int idRef)
+        {
+            var tmpDirectory = System.IO.Path.Combine(Application.StartupPath, "TKHAIUPDATED", DateTime.Now.ToString("yyyy-MM-dd"));
+            System.IO.Directory.CreateDirectory(tmpDirectory);
+            return System.IO.Path.Combine(tmpDirectory, string.Format("{0}_{1}_{2}.pdf", DateTime.Now.ToString("yyyyMMddHHmmss"), idRef, nameReport));
+        }
     }
     
 }

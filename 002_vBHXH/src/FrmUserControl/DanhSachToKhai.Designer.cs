@@ -330,5 +330,145 @@ namespace vBHXH.FrmUserControl
         private int SoTheBHXH_A01aTS;
         private int SoTheBHYT_A01aTS;
         private string TongSoBHXHMoi_A01aTS;
+
+        /// <summary>
+        /// Lays out the declaration list: the grid of declarations filling the screen, and below it the progress bar with the
+        /// send-by-mail and sign buttons. The report slots are made here and handed to the shared report manager; those whose
+        /// parameter handler the code does not attach when it prints are wired here.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.ugDSToKhai = new Infragistics.Win.UltraWinGrid.UltraGrid();
+            this.ultraPanel1 = new Infragistics.Win.Misc.UltraPanel();
+            this.uProcessBar = new Infragistics.Win.UltraWinProgressBar.UltraProgressBar();
+            this.btnSendMail = new Infragistics.Win.Misc.UltraButton();
+            this.btnSign = new Infragistics.Win.Misc.UltraButton();
+            this.fbdSaveFileSgin = new System.Windows.Forms.FolderBrowserDialog();
+            this.reportManager1 = new PerpetuumSoft.Reporting.Components.ReportManager(this.components);
+            this.excelExportFilter1 = new PerpetuumSoft.Reporting.Export.OpenXML.ExcelExportFilter(this.components);
+            this.pdfExportFilter1 = new PerpetuumSoft.Reporting.Export.Pdf.PdfExportFilter();
+            this.rptPhieuGiaoNhan = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rptPhieuGiaoNhan101_01DKBB = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rptHoSo_D01bTS = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rptHoSo_C15aTS = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rptHS_BTH_BHYT_HSSV = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rptHoSo_D02TS = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rptD02bTS = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rptA01TS = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rptGDNCHPHTT_BHYT = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rptC83_HD = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rptC04_TS = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rptHoSo_A01aTS = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rptD03TS_HS = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rptBBTT_BHYT = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rptHoSo_D07TS = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rptD03TS_DTK = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rptD01TS = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rpt02DKTN = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rptD05TS = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rptA02TS = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rpt07SBH = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rpt01XNTHS = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rpt02GCDSBH = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rpt06bSBH = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rpt02bXNTHE = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rpt308 = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rpt01DSXNS = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rpt01aTBH = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rpt04SBH_TS = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rpt314SBH = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rptD09aTS = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rpt401aTHE = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rpt401bTHE = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rpt03bDS_CLTH = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rpt616DSToKhai = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rptC70aHD = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rptC65HD = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rpt5bSHB = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rpt11aSHB = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rpt11bHSB = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rpt5aSHB = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rpt13HSB = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rpt14HSB = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rpt02BHKV = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rpt09aHSB = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rpt12HSB = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rpt01QD52 = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rpt02QD52 = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rpt01QD613 = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rptXNCD01 = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rptXNCD02 = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rpt02QD613 = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rpt19CBH = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rptD01dTS = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rptSDLD = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rptBCGLD = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rptBCDCDV = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rptA03TS = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rptC66HD = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rptD03TS_TN = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rptC65bHD = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rptC84bHD = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rpt03QT = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rpt07GDYT = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rpttk02ts = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rptTK01TS = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rptD03TS_New = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rpt03qd613 = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rptXNCD03 = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.rpt03adscls = new PerpetuumSoft.Reporting.Components.FileReportSlot(this.components);
+            this.ultraPanel1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // reportManager1
+            // 
+            this.reportManager1.Reports.AddRange(new PerpetuumSoft.Reporting.Components.ReportSlot[] { this.rptPhieuGiaoNhan, this.rptPhieuGiaoNhan101_01DKBB, this.rptHoSo_D01bTS, this.rptHoSo_C15aTS, this.rptHS_BTH_BHYT_HSSV, this.rptHoSo_D02TS, this.rptD02bTS, this.rptA01TS, this.rptGDNCHPHTT_BHYT, this.rptC83_HD, this.rptC04_TS, this.rptHoSo_A01aTS, this.rptD03TS_HS, this.rptBBTT_BHYT, this.rptHoSo_D07TS, this.rptD03TS_DTK, this.rptD01TS, this.rpt02DKTN, this.rptD05TS, this.rptA02TS, this.rpt07SBH, this.rpt01XNTHS, this.rpt02GCDSBH, this.rpt06bSBH, this.rpt02bXNTHE, this.rpt308, this.rpt01DSXNS, this.rpt01aTBH, this.rpt04SBH_TS, this.rpt314SBH, this.rptD09aTS, this.rpt401aTHE, this.rpt401bTHE, this.rpt03bDS_CLTH, this.rpt616DSToKhai, this.rptC70aHD, this.rptC65HD, this.rpt5bSHB, this.rpt11aSHB, this.rpt11bHSB, this.rpt5aSHB, this.rpt13HSB, this.rpt14HSB, this.rpt02BHKV, this.rpt09aHSB, this.rpt12HSB, this.rpt01QD52, this.rpt02QD52, this.rpt01QD613, this.rptXNCD01, this.rptXNCD02, this.rpt02QD613, this.rpt19CBH, this.rptD01dTS, this.rptSDLD, this.rptBCGLD, this.rptBCDCDV, this.rptA03TS, this.rptC66HD, this.rptD03TS_TN, this.rptC65bHD, this.rptC84bHD, this.rpt03QT, this.rpt07GDYT, this.rpttk02ts, this.rptTK01TS, this.rptD03TS_New, this.rpt03qd613, this.rptXNCD03, this.rpt03adscls });
+            this.rpt02DKTN.GetReportParameter += new PerpetuumSoft.Reporting.Components.GetReportParameterEventHandler(this.rptD02_DKTN_GetReportParameter);
+            this.rptD03TS_DTK.GetReportParameter += new PerpetuumSoft.Reporting.Components.GetReportParameterEventHandler(this.rptD03TS_DTK_GetReportParameter);
+            this.rptD05TS.GetReportParameter += new PerpetuumSoft.Reporting.Components.GetReportParameterEventHandler(this.rptD05TS_GetReportParameter);
+            this.rpt01QD52.GetReportParameter += new PerpetuumSoft.Reporting.Components.GetReportParameterEventHandler(this.rptHoSo_01QD52_GetReportParameter);
+            this.rpt01QD613.GetReportParameter += new PerpetuumSoft.Reporting.Components.GetReportParameterEventHandler(this.rptHoSo_01QD613_GetReportParameter);
+            this.rpt02QD52.GetReportParameter += new PerpetuumSoft.Reporting.Components.GetReportParameterEventHandler(this.rptHoSo_02QD52_GetReportParameter);
+            this.rpt02QD613.GetReportParameter += new PerpetuumSoft.Reporting.Components.GetReportParameterEventHandler(this.rptHoSo_02QD613_GetReportParameter);
+            this.rpt14HSB.GetReportParameter += new PerpetuumSoft.Reporting.Components.GetReportParameterEventHandler(this.rptHoSo_14HSB_GetReportParameter);
+            this.rptXNCD01.GetReportParameter += new PerpetuumSoft.Reporting.Components.GetReportParameterEventHandler(this.rptHoSo_XNCD01_GetReportParameter);
+            this.rptXNCD02.GetReportParameter += new PerpetuumSoft.Reporting.Components.GetReportParameterEventHandler(this.rptHoSo_XNCD02_GetReportParameter);
+            this.rptXNCD03.GetReportParameter += new PerpetuumSoft.Reporting.Components.GetReportParameterEventHandler(this.rptHoSo_XNCD03_GetReportParameter);
+            this.rptSDLD.GetReportParameter += new PerpetuumSoft.Reporting.Components.GetReportParameterEventHandler(this.rptSDLD_GetReportParameter);
+            // 
+            // ugDSToKhai
+            // 
+            this.ugDSToKhai.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ugDSToKhai.InitializeLayout += new Infragistics.Win.UltraWinGrid.InitializeLayoutEventHandler(this.ugDSToKhai_InitializeLayout);
+            this.ugDSToKhai.InitializeGroupByRow += new Infragistics.Win.UltraWinGrid.InitializeGroupByRowEventHandler(this.ugDSToKhai_InitializeGroupByRow);
+            this.ugDSToKhai.CellChange += new Infragistics.Win.UltraWinGrid.CellEventHandler(this.ugDSToKhai_CellChange);
+            this.ugDSToKhai.ClickCell += new Infragistics.Win.UltraWinGrid.ClickCellEventHandler(this.ugDSToKhai_ClickCell);
+            // 
+            // ultraPanel1
+            // 
+            this.uProcessBar.Location = new System.Drawing.Point(8, 8);
+            this.uProcessBar.Size = new System.Drawing.Size(300, 22);
+            this.btnSendMail.Location = new System.Drawing.Point(320, 6);
+            this.btnSendMail.Size = new System.Drawing.Size(110, 26);
+            this.btnSendMail.Text = "Gửi email";
+            this.btnSendMail.Click += new System.EventHandler(this.btnSendMail_Click);
+            this.btnSign.Location = new System.Drawing.Point(440, 6);
+            this.btnSign.Size = new System.Drawing.Size(110, 26);
+            this.btnSign.Text = "Ký số";
+            this.btnSign.Click += new System.EventHandler(this.btnSign_Click);
+            this.ultraPanel1.ClientArea.Controls.AddRange(new System.Windows.Forms.Control[] { this.uProcessBar, this.btnSendMail, this.btnSign });
+            this.ultraPanel1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.ultraPanel1.Size = new System.Drawing.Size(800, 38);
+            // 
+            // DanhSachToKhai
+            // 
+            this.Controls.Add(this.ugDSToKhai);
+            this.Controls.Add(this.ultraPanel1);
+            this.Name = "DanhSachToKhai";
+            this.Size = new System.Drawing.Size(800, 500);
+            this.ultraPanel1.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
     }
 }
