@@ -5003,11 +5003,13 @@ create table ns_hosonhansu_HDLD (
     );
 create table ns_hosonhansu_HoTroLD (
         ID  integer primary key autoincrement,
-       Ma_Bang TEXT,
-       Ma_NhanVien TEXT,
-       Properties TEXT,
+       Ma_Bang INT,
+       Ma_NhanVien INT,
        Type TEXT,
-       Type_HoTro_Ma TEXT
+       Type_HoTro_Ma TEXT,
+       TenHoTro TEXT,
+       NgayHT DATETIME,
+       SoTienDaChi DOUBLE
     );
 create table ns_hosonhansu_KTKL (
         ID  integer primary key autoincrement,

@@ -409,7 +409,7 @@ namespace vBHXH.Frm
                         attention.Append(string.Format(@"<br/><text style=""margin-left: 10px"">dòng số: <b>{0}</b> - mã lỗi {1}</text>", i.Key + 1, (CellExcel)i.Value));
                     }
                     var sMsg = attention.ToString();
-                    var error = new Error(details: sMsg);
+                    var error = new Error("", sMsg, "");
                     var fMessage = new FMessage(error, MainResource.textCaption, AlertResource.Error_InvalidDataInExcelImport);
                     fMessage.OkDetail();
 

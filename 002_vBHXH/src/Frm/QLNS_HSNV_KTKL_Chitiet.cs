@@ -194,7 +194,7 @@ namespace vBHXH.Frm
                 _ns_hosonhansu_KTKL.SoQuyetDinh = txtSoQuyetDinh.Text;
                 // A missing date is stored as an empty string, which LoadForm skips when filling
                 // the editor.
-                _ns_hosonhansu_KTKL.NgayQuyetDinh = dtpNgayQuyetDinh.Value == null ? "" : ((DateTime?)dtpNgayQuyetDinh.Value).ToString().ConvertDateToString();
+                _ns_hosonhansu_KTKL.NgayQuyetDinh = dtpNgayQuyetDinh.Value == null ? "" : ((DateTime)dtpNgayQuyetDinh.Value).ConvertDateToString();
                 // The editor's minimum is 0, so a negative amount cannot be entered.
                 _ns_hosonhansu_KTKL.SoTien = txtSoTien.Value.ToString();
                 _ns_hosonhansu_KTKL.ChiTiet = txtChiTiet.Text;

@@ -305,7 +305,7 @@ namespace vBHXH.Frm
                             if (!string.IsNullOrEmpty(item.NgayNhapVien))
                             {
                                 dr["ngay_qt"] = vBHXH.Utils.ConvertProcess.ConvertCultureVN(item.NgayNhapVien);
-                                dr["noidung"] = " tại: " + item.NoiKCB + " - " + dsLoaiTaiNan.SingleOrDefault(c => c.ID == item.LoaiChanElbevo).Ten + " - từ " + item.NgayNhapVien + " đến " + item.NgayRaVien;
+                                dr["noidung"] = " tại: " + item.NoiKCB + " - " + dsLoaiTaiNan.SingleOrDefault(c => c.Ma == item.LoaiChanElbevo).Ten + " - từ " + item.NgayNhapVien + " đến " + item.NgayRaVien;
                                 dr["id_ct"] = item.IDNhanVien;
                                 dr["Noi"] = "QUÁ TRÌNH - TAI NẠN LAO ĐỘNG";
                                 tbl.Rows.Add(dr);

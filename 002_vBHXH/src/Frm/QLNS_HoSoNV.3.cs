@@ -15,6 +15,55 @@ namespace vBHXH.Frm
 {
     public partial class QLNS_HoSoNV : FrmControl
     {
+        // Keys of the staff grid's columns that the layout reads by name, and the captions it gives them.
+        private const string colMa = "Ma";
+        private const string colHoTen = "Hovaten";
+        private const string colNhomBHYTId = "NhomBHYTId";
+        private const string colGioiTinh = "Gioitinh";
+        private const string colHoTenNS = "Họ và tên";
+        private const string colNhomBHYT = "Nhóm BHYT";
+        private const string colHinhAnh = "Hình ảnh";
+        private const string colGioiTinhNS = "Giới tính";
+        private const string colCachTinhNS = "Cách tính";
+        private const string colNgayVaoLamNS = "Ngày vào làm";
+        private const string colTenChucVuNS = "Chức vụ";
+        private const string colPhongQuanLyNS = "Mã phòng quản lý";
+        private const string colPhongQuanLy = "Phòng quản lý";
+        private const string colPhongDangLamViecNS = "Mã phòng đang làm việc";
+        private const string colPhongDangLamViec = "Phòng đang làm việc";
+        private const string colDiaChiBaoChiNS = "Địa chỉ báo chí";
+        private const string colDienThoaiBaoChiNS = "Điện thoại báo chí";
+        private const string colSoCMTNS = "Số CMND";
+        private const string colNgayCapCMTNS = "Ngày cấp CMND";
+        private const string colNoiCapCMTNS = "Nơi cấp CMND";
+        private const string colTinhElbevoXuatTruNS = "Tỉnh xuất trú";
+        private const string colHuyenElbevoXuatTruNS = "Huyện xuất trú";
+        private const string colXaElbevoXuatTruNS = "Xã xuất trú";
+        private const string colTinhNoiONS = "Tỉnh nơi ở";
+        private const string colHuyenNoiONS = "Huyện nơi ở";
+        private const string colTinhDangO = "Tỉnh đang ở";
+        private const string colHuyenDangONS = "Huyện đang ở";
+        private const string colTinhNoiDangKyNS = "Tỉnh nơi đăng ký KCB";
+        private const string colBenhVienBanDau = "Bệnh viện ban đầu";
+        private const string colTenDoiTuongNS = "Đối tượng";
+        private const string colSo_TT = "Số thứ tự";
+        private const string colSoTheNS = "Số thẻ BHYT";
+        private const string colBenhVienNoiDangKy = "Nơi đăng ký KCB";
+        private const string colTenBenhVienNoiDangKyNS = "Tên nơi đăng ký KCB";
+        private const string colNgaySinhNS = "Ngày sinh";
+        private const string colNoiSinhNS = "Nơi sinh";
+        private const string colGhiChuNS = "Ghi chú";
+        private const string colTenDanTocNS = "Dân tộc";
+        private const string colTenTonGiaoNS = "Tôn giáo";
+        private const string colTenTinhNS = "Tỉnh";
+        private const string colEmailNS = "Email";
+        private const string colSoDienThoaiNS = "Số điện thoại";
+        private const string colSoDienThoaiCDNS = "Số điện thoại cố định";
+        private const string colNgayCapTheNS = "Ngày cấp thẻ";
+        private const string colNgayDuNgheThuViecNS = "Ngày đủ nghề thử việc";
+        private const string colNgayChinhThucNS = "Ngày chính thức";
+        private const string colNgayTuyenDungNS = "Ngày tuyển dụng";
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ugDanhSach_InitializeLayout(object sender, InitializeLayoutEventArgs e)
         {

@@ -327,7 +327,7 @@ namespace vBHXH.Frm
                 {
                     // The loading indicator wraps only Import. If Import throws,
                     // CloseThreadLoading is skipped and the catch shows the exception.
-                    this.ShowThreadLoading();
+                    this.ShowThreadLoading(null);
                     var fImportExcel = new FrmImportSMS_NSHSNV
                     {
                         FileName = fDialog.FileName,
@@ -340,7 +340,7 @@ namespace vBHXH.Frm
                     // The cache is cleared even when the import is not OK, but the grid is
                     // reloaded only on OK.
                     ds_cache_DataTable.Clear();
-                    this.CloseThreadLoading();
+                    this.CloseThreadLoading(null);
                     if (dr == DialogResult.OK)
                     {
                         fImportExcel.ShowDialog();

@@ -216,7 +216,7 @@ namespace vBHXH.Frm
 		{
 			// For gender, the value list is replaced by the two fixed choices instead of the
 			// values found in the data.
-			if (e.Column.Key.Equals(Captions.GioiTinh))
+			if (e.Column.Key.Equals(colGioiTinh))
 			{
 				e.ValueList.ValueListItems.Clear();
 				e.ValueList.ValueListItems.Add("Nam");
@@ -258,7 +258,7 @@ namespace vBHXH.Frm
 				};
 				if (openFileDialog1.ShowDialog() == DialogResult.OK)
 				{
-					ShowThreadLoading();
+					ShowThreadLoading(null);
 					FrmImportExcel_LuongNV frmImportExcel_HoSoNV = new FrmImportExcel_LuongNV()
 					{
 						FileName = openFileDialog1.FileName,
@@ -267,11 +267,11 @@ namespace vBHXH.Frm
 					frmImportExcel_HoSoNV.Import();
 					// The loading form is closed before the dialog opens, so it does not cover the
 					// import result, then reopened for the grid reload.
-					CloseThreadLoading();
+					CloseThreadLoading(null);
 					frmImportExcel_HoSoNV.ShowDialog();
-					ShowThreadLoading();
+					ShowThreadLoading(null);
 					LoadGrid(MaPhongBan, 0, 100, true, "");
-					CloseThreadLoading();
+					CloseThreadLoading(null);
 				}
 			}
 			catch (Exception ex)

@@ -20,6 +20,7 @@ using System.Web.Script.Serialization;
 using System.Windows.Forms;
 using vBHXH.Base;
 using vBHXH.FrmNhanSu;
+using vBHXH.Properties;
 using vBHXH.Utils;
 using vBHXH.Web.Client;
 using vBHXH.Web.Client.Ultils;
@@ -130,7 +131,7 @@ namespace vBHXH.Frm
 					// exactly when it was opened, including on the early return for an empty list.
 					flag = true;
 					qLNS_HoSoNV_UploadDataToWeb.hoSoNhanSuData = (from x in this._ns_hosonhansuSrv.Get_Alls(DangNhap.ThongTinCongTy.ID)
-					select x.ToHoSoNS()).ToList<HoSoNhanSuData>();
+					select x.ToHoSoNhanSu()).ToList<HoSoNhanSuData>();
 					int num = qLNS_HoSoNV_UploadDataToWeb.hoSoNhanSuData.Count((HoSoNhanSuData q) => !q.Id.IsNullOrEmpty());
 					// Only records with a non-empty Id count toward the package limit GoiSanPham;
 					// when the count exceeds it nothing is uploaded, and answering Yes only opens
@@ -152,7 +153,7 @@ namespace vBHXH.Frm
 						qLNS_HoSoNV_UploadDataToWeb.giaDinhAdds = new List<GiaDinhData>();
 						qLNS_HoSoNV_UploadDataToWeb.luongAdds = new List<LuongData>();
 						qLNS_HoSoNV_UploadDataToWeb.phongBanData = (from q in CaseClass.LstPhongBan
-						select q.ToPhongBanData()).ToList<PhongBanData>();
+						select q.ToPhongBan()).ToList<PhongBanData>();
 						List<ns_hosonhansu_HDLD> source2 = new List<ns_hosonhansu_HDLD>();
 						List<ns_hopdong> list2 = new List<ns_hopdong>();
 						qLNS_HoSoNV_UploadDataToWeb.hopDongData = new List<HopDongLaoDongData>();
@@ -220,7 +221,7 @@ namespace vBHXH.Frm
 							typeof(ns_hosonhansu_Luong),
 							typeof(ns_hosonhansu_GiaDinh)
 						};
-						Dictionary<Type, object> iServices = this.GetIServices((from x in source3
+						Dictionary<Type, object> iServices = ProcessData.GetIServices(this, (from x in source3
 						select x.Name).ToArray<string>(), new[]
 						{
 							asm
@@ -323,7 +324,31 @@ namespace vBHXH.Frm
 			// The file is named after the type's short Name, so two types with the same Name would
 			// write to the same file in the folder.
 			string fileName = string.Format("{0}\\{1}", pathFolder, key.Name);
-			data.WriteDataToXML(fileName);
+			ProcessData.WriteDataToXML(data, fileName);
+		}
+
+		/// <summary>
+		/// What one upload to the web carries: the company's staff, family, salary, contract-type, qualification and
+		/// department rows. Each thread method writes one of the lists as XML into pathTempFolder, which is zipped
+		/// and posted once all of them have finished.
+		/// </summary>
+		private sealed class QLNS_HoSoNV_UploadDataToWeb
+		{
+			public QLNS_HoSoNV form;
+			public string pathTempFolder;
+			public List<HoSoNhanSuData> hoSoNhanSuData;
+			public List<GiaDinhData> giaDinhAdds;
+			public List<LuongData> luongAdds;
+			public List<HopDongLaoDongData> hopDongData;
+			public List<TrinhDoData> trinhDoData;
+			public List<PhongBanData> phongBanData;
+
+			public void threadHoSoNhanSu() { form.SaveDataToXml(typeof(HoSoNhanSuData), hoSoNhanSuData, pathTempFolder); }
+			public void threadGiaDinh() { form.SaveDataToXml(typeof(GiaDinhData), giaDinhAdds, pathTempFolder); }
+			public void threadLuong() { form.SaveDataToXml(typeof(LuongData), luongAdds, pathTempFolder); }
+			public void threadHopDong() { form.SaveDataToXml(typeof(HopDongLaoDongData), hopDongData, pathTempFolder); }
+			public void threadTrinhDo() { form.SaveDataToXml(typeof(TrinhDoData), trinhDoData, pathTempFolder); }
+			public void threadPhongBan() { form.SaveDataToXml(typeof(PhongBanData), phongBanData, pathTempFolder); }
 		}
 
 		protected override void Dispose(bool disposing)

@@ -122,7 +122,7 @@ namespace vBHXH.Frm
 				// Only top-level nodes are visited. Root nodes with children get image 0, and
 				// every other top-level node gets image 2. Child nodes keep whatever image
 				// CreatTreeView gave them.
-				NodeEnumerator enumerator = this.ut_DMPB.Nodes.GetEnumerator();
+				var enumerator = this.ut_DMPB.Nodes.GetEnumerator();
 				try
 				{
 					while (enumerator.MoveNext())
@@ -190,6 +190,13 @@ namespace vBHXH.Frm
 		/// Appends one row per employee to dt and returns the same table. A null lst adds nothing.
 		/// Row numbers continue from stt, so passing stt = 20 numbers the first new row 21.
 		/// </summary>
+		/// <summary>Headers of the staff table's columns that ConvertListNhanSu fills by description.</summary>
+		private enum DanhMuc
+		{
+			[Description("Phòng ban")]
+			PhongBan
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private DataTable ConvertListNhanSu(DataTable dt, List<ns_hosonhansu> lst, int stt = 0)
 		{
