@@ -74,7 +74,18 @@ create table C70A_636_dt (
        CHUNGTUGOC TEXT,
        Te_lao_dong TEXT,
        Sl_phai_dong INT,
-       Tl_phai_dong INT
+       Tl_phai_dong INT,
+       Column1 TEXT,
+       Column2 TEXT,
+       Column3 TEXT,
+       Column4 TEXT,
+       Column5 TEXT,
+       Column6 TEXT,
+       Column7 TEXT,
+       Column8 TEXT,
+       Column9 TEXT,
+       Column10 TEXT,
+       Column11 TEXT
     );
 create table C70A_636_ms (
         ID  integer primary key autoincrement,
@@ -3525,7 +3536,8 @@ create table hs_GCS_636 (
        GhiChu TEXT,
        IdC70A TEXT,
        IdSort INT,
-       _Active BOOL
+       _Active BOOL,
+       QuanLy BOOL
     );
 create table hs_GDYK_636 (
         ID  integer primary key autoincrement,
@@ -3571,7 +3583,10 @@ create table hs_GKSTL_636 (
        NoiCuTruCha TEXT,
        NoiCuTruMe TEXT,
        NoiSinh TEXT,
-       Prop TEXT,
+       Ma TEXT,
+       IdSort INT,
+       MaXaPhuong TEXT,
+       FlagsPatent INT,
        QueQuan TEXT,
        QuocTich TEXT,
        QuocTichCha TEXT,

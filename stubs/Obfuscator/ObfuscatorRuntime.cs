@@ -54,3 +54,19 @@ public static class StringDecoder
 {
     public static string Get(int id) { return "[c" + id + "]"; }
 }
+
+public static class AccessLabel
+{
+    public static string Text(int id) { return "[a" + id + "]"; }
+}
+
+public static class EncryptedStrings
+{
+    public static string Get(int id) { return "[x" + id + "]"; }
+}
+
+// Its ciphertext literals hide the code's own strings: the marker is made from the literal, nothing is decrypted.
+public class MD5Encryptor
+{
+    public string Decrypt(string text) { return "[m" + text + "]"; }
+}

@@ -8,6 +8,8 @@ namespace vBHXH.Frm
 {
     public static class ZThreadLoadingFrm
     {
+        // Look of the wait form; Style1 is the plain one (no parent window).
+        public enum SkinType { Style1 }
         public static int GWL_STYLE = -16;
         public static int WS_CHILD = 0x40000000;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]

@@ -25,6 +25,7 @@ namespace vBHXH.FrmUserControl
         private readonly IkykekhaiService _iKykekhaiService;
         private readonly Ins_hosonhansu_GiaDinhService _Ins_hosonhansu_GiaDinhService;
         public List<int> IdDelete2;
+        private static readonly log4net.ILog log = log4net.LogManager.GetLogger("ControlLog");
         private List<ns_hosonhansu> _lstNhanSu;
 
         public string Loai { get; set; }

@@ -1441,6 +1441,18 @@ namespace nhibernateCor.Domain
 		public virtual string Te_lao_dong { get; set; }
 		public virtual int Sl_phai_dong { get; set; }
 		public virtual int Tl_phai_dong { get; set; }
+		// Document columns carried over to the evidence tabs when a claim is copied.
+		public virtual string Column1 { get; set; }
+		public virtual string Column2 { get; set; }
+		public virtual string Column3 { get; set; }
+		public virtual string Column4 { get; set; }
+		public virtual string Column5 { get; set; }
+		public virtual string Column6 { get; set; }
+		public virtual string Column7 { get; set; }
+		public virtual string Column8 { get; set; }
+		public virtual string Column9 { get; set; }
+		public virtual string Column10 { get; set; }
+		public virtual string Column11 { get; set; }
 		[XmlIgnore]
 		public virtual string MaNhomhuong { get { return MaNhomHuong; } set { MaNhomHuong = value; } }
     }

@@ -26,7 +26,17 @@ namespace nhibernateCor.Domain
 		public virtual string NoiCuTruCha { get; set; }
 		public virtual string NoiCuTruMe { get; set; }
 		public virtual string NoiSinh { get; set; }
-		public virtual string Prop { get; set; }
+		// Column names of the claim row that a birth certificate row follows.
+		public static class Prop
+		{
+			public const string Ma = "Ma", IdC70 = "IdC70A", descrip = "IdSort", HoTenNuoi = "HoTenNuoi", FlagsPatent = "FlagsPatent", IdBA = "IdBA";
+		}
+		public virtual string Ma { get; set; }
+		public virtual int IdSort { get; set; }
+		public virtual string MaXaPhuong { get; set; }
+		public virtual int? FlagsPatent { get; set; }
+		// A column of the grid row, named as given.
+		public static string cNameProperty(string name) { return name; }
 		public virtual string QueQuan { get; set; }
 		public virtual string QuocTich { get; set; }
 		public virtual string QuocTichCha { get; set; }

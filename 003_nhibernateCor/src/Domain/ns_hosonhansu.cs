@@ -8,6 +8,8 @@ namespace nhibernateCor.Domain
 	[XmlRoot("ns_hosonhansu")]
 	public class ns_hosonhansu
 	{
+		// A column of the grid row, named as given.
+		public static string cNameProperty(string name) { return name; }
 		public virtual string AnhCaNhan { get; set; }
 		public virtual string BoSung1 { get; set; }
 		public virtual string BoSung2 { get; set; }

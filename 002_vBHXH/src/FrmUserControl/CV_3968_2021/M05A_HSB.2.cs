@@ -317,10 +317,10 @@ namespace vBHXH.FrmUserControl.CV_3968_2021
                         .ToList(), "TenXa", "MaXa");
             }
 
-            // The bank list is filtered by the bank province code, using MatinhNH.
+            // The bank list is filtered by the bank province code, using Ma_Tinh.
             if (ConvertProcess.IsNotNullOrEmpty(ubbTinhNH.Value))
             {
-                CreateUltraCombo(cbbNganHang, dmnh.Where(x => x.MatinhNH == ubbTinhNH.Value.ToString()).ToList(),
+                CreateUltraCombo(cbbNganHang, dmnh.Where(x => x.Ma_Tinh == ubbTinhNH.Value.ToString()).ToList(),
                     AliasGrid.MaNganHang, AliasText.TenNH);
             }
 

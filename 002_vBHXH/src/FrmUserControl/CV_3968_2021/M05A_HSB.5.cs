@@ -37,7 +37,7 @@ namespace vBHXH.FrmUserControl.CV_3968_2021
                             _validateHighlight.HighlightDelete(control);
                             if (dmtinh.FirstOrDefault(p => p.ma_tinh == Value) != null)
                             {
-                                CreateUltraCombo(cbbHuyen, dmhuyen.Where(p => p.ma_tinh == Value).ToList(), defaultValueColumn: "ma_huyen", defaultDisplayColumn: "ten_huyen");
+                                CreateUltraCombo(cbbHuyen, dmhuyen.Where(p => p.ma_tinh == Value).ToList(), "ten_huyen", "ma_huyen");
                             }
                             else
                             {
@@ -68,7 +68,7 @@ namespace vBHXH.FrmUserControl.CV_3968_2021
                             _validateHighlight.HighlightDelete(control);
                             if (dmtinh.FirstOrDefault(p => p.ma_tinh == Value) != null)
                             {
-                                CreateUltraCombo(cbbNganHang, dmnh.Where(p => p.ma_tinh == Value).ToList(), defaultValueColumn: "ma_nganhang", defaultDisplayColumn: "ten_nganhang");
+                                CreateUltraCombo(cbbNganHang, dmnh.Where(p => p.Ma_Tinh == Value).ToList(), "ten_nganhang", "ma_nganhang");
                             }
                             else
                             {
@@ -94,7 +94,7 @@ namespace vBHXH.FrmUserControl.CV_3968_2021
                             _validateHighlight.HighlightDelete(control);
                             if (dmhuyen.FirstOrDefault(p => p.ma_huyen == Value) != null)
                             {
-                                CreateUltraCombo(cbbXa, dmxa.Where(p => p.ma_huyen == Value).ToList(), defaultValueColumn: "ma_xa", defaultDisplayColumn: "ten_xa");
+                                CreateUltraCombo(cbbXa, dmxa.Where(p => p.ma_huyen == Value).ToList(), "ten_xa", "ma_xa");
                             }
                             else
                             {
@@ -181,13 +181,13 @@ namespace vBHXH.FrmUserControl.CV_3968_2021
                                 this.cbbXa.Value = obj.DiaChiPhuongXa ?? "";
                                 if (cbbTinh.Value.IsNotNullOrEmpty())
                                 {
-                                    this.CreateUltraCombo(cbbHuyen, dmhuyen.Where(p => p.ma_tinh == (string)this.cbbTinh.Value).ToList(), defaultValueColumn: "ma_huyen", defaultDisplayColumn: "ten_huyen");
+                                    this.CreateUltraCombo(cbbHuyen, dmhuyen.Where(p => p.ma_tinh == (string)this.cbbTinh.Value).ToList(), "ten_huyen", "ma_huyen");
                                 }
                                 // The commune list is rebuilt only when both province and district
                                 // are set; otherwise it keeps its earlier contents.
                                 if (cbbTinh.Value.IsNotNullOrEmpty() && cbbHuyen.Value.IsNotNullOrEmpty())
                                 {
-                                    this.CreateUltraCombo(cbbXa, dmxa.Where(p => p.ma_huyen == (string)this.cbbHuyen.Value).ToList(), defaultValueColumn: "ma_xa", defaultDisplayColumn: "ten_xa");
+                                    this.CreateUltraCombo(cbbXa, dmxa.Where(p => p.ma_huyen == (string)this.cbbHuyen.Value).ToList(), "ten_xa", "ma_xa");
                                 }
                             }
                         }
@@ -280,12 +280,12 @@ namespace vBHXH.FrmUserControl.CV_3968_2021
 
         private void btnXoa_Click(object sender, EventArgs e)
         {
-            hmk.Invoke("MenuXoa");
+            _event.Invoke("MenuXoa");
         }
 
         private void btnSaoChep_Click(object sender, EventArgs e)
         {
-            hmk.Invoke("MenuSaoChep");
+            _event.Invoke("MenuSaoChep");
         }
 
         /// <summary>

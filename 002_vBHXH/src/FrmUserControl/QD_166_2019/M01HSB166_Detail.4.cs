@@ -108,7 +108,7 @@ namespace vBHXH.FrmUserControl.QD_166_2019
                 // FixGrid and AutoWrapRow run last so they act on the columns after all formats,
                 // limits and hidden flags are set; rows wrap to two lines, up to a height of 280.
                 BaseClass.FixGrid(gr);
-                AutoWrapRow(gr, singleline: 2, maxheight: 280);
+                AutoWrapRow(gr, 2, 0, 280);
             }
     }
 }

@@ -81,7 +81,7 @@ namespace vBHXH.FrmUserControl.QD_166_2019
                         {
                             // The filtered list is stored in dmNganHang, and then the cell's own
                             // ValueList is built from it.
-                            dmNganHang = CaseClass.lstNganHang.Where(x => x.MaTinhTCS == tinhTCScha).ToList();
+                            dmNganHang = CaseClass.lstNganHang.Where(x => x.Ma_Tinh == tinhTCScha).ToList();
                             ugDanhSach.ActiveCell.Row.Cells[_mapName.NameProperty(x => x.MaNganhang)].ValueList = CaseClass.LoadValueListForCellNganhangCelect(dmNganHang);
                         }
                         break;
@@ -127,7 +127,7 @@ namespace vBHXH.FrmUserControl.QD_166_2019
                         }
                         else
                         {
-                            dmNhomHuong = CaseClass.LstdmNhomHuongC2.Where(x => x.MaNhomC1 == maNhomHuongC2).ToList();
+                            dmNhomHuong = CaseClass.LstdmNhomHuongC2.Where(x => x.MaNhomHuong == maNhomHuongC2).ToList();
                             ugDanhSach.ActiveCell.Row.Cells[_mapName.NameProperty(x => x.MaNhomHuongC2)].ValueList = CaseClass.LoadValueListMaNhomHuongC2(dmNhomHuong);
                         }
                         break;

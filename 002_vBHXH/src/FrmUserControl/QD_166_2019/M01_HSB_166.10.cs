@@ -59,7 +59,7 @@ namespace vBHXH.FrmUserControl.QD_166_2019
                             {
                                 // Matching uses Contains, so a bank whose province code holds the
                                 // value as a substring is also listed.
-                                dmNganHang = CaseClass.lstNganHang.Where(dm => dm.MaTinh.Contains(value)).ToList();
+                                dmNganHang = CaseClass.lstNganHang.Where(dm => dm.Ma_Tinh.Contains(value)).ToList();
                                 ugData.ActiveCell.Row.Cells[this._mapName.NameProperty(p => p.MaNganhang)].ValueList = CaseClass.LoadValueListForCellNganhangCelect(dmNganHang);
                                
                             }
@@ -78,7 +78,7 @@ namespace vBHXH.FrmUserControl.QD_166_2019
                                 {
                                     // Subgroups must match the group code exactly, unlike the bank
                                     // filter.
-                                    dmNhomHuong = CaseClass.LstdmNhomHuongC2.Where(dm => dm.MaNhom.Equals(value2)).ToList();
+                                    dmNhomHuong = CaseClass.LstdmNhomHuongC2.Where(dm => dm.MaNhomHuong.Equals(value2)).ToList();
                                     ugData.ActiveCell.Row.Cells[this._mapName.NameProperty(p => p.MaNhomHuongC2)].ValueList = CaseClass.LoadValueListMaNhomHuongC2(dmNhomHuong);
                                 }
                             }

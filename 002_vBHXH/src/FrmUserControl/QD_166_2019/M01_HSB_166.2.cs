@@ -9,6 +9,7 @@ using nhibernateCor.IService;
 using vBHXH.Base;
 using vBHXH.Frm;
 using vBHXH.Utils;
+using sdenum;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;

@@ -196,7 +196,7 @@ namespace vBHXH.FrmUserControl.QD_166_2019
                             // int or null for every row.
                             IdDelete.AddRange(grid.Rows.Where(k => k.Cells[nameColumnId].Value != null)
                                 .Select(k => (int)k.Cells[nameColumnId].Value));
-                            hke.Invoke();
+                            cleardt.Invoke();
                         }
                         // The flag for the matching table is set to 1 so later code knows this
                         // list was replaced rather than appended.

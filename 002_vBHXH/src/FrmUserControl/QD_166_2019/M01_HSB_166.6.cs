@@ -84,7 +84,7 @@ namespace vBHXH.FrmUserControl.QD_166_2019
                 _tableOmDau = GetTable("hs_M01_HSB_166_dt where (OM = 1 or OD = 1) and M01HSB = ");
                 _tableThaiSan = GetTable("hs_M01_HSB_166_dt where (TS = 1 or CC = 1 or SAY = 1) and M01HSB = ");
                 _tableDuongSuc = GetTable("hs_M01_HSB_166_dt where (DS = 1 or KH = 1 or SK = 1 or CY = 1) and M01HSB = ");
-                hke();
+                cleardt();
             }
             // A detail row matching more than one group's flags (for example OM = 1 and TS = 1) is
             // added to each matching table.
@@ -143,7 +143,7 @@ namespace vBHXH.FrmUserControl.QD_166_2019
             }
             catch (Exception ex)
             {
-                ShowException(ex);
+                FormatProcess.ShowException(ex);
             }
         }
 
@@ -183,7 +183,7 @@ namespace vBHXH.FrmUserControl.QD_166_2019
             }
             catch (Exception ex)
             {
-                ShowException(ex);
+                FormatProcess.ShowException(ex);
             }
         }
     }

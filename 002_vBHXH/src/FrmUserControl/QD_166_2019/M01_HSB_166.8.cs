@@ -154,17 +154,17 @@ namespace vBHXH.FrmUserControl.QD_166_2019
         /// </summary>
         private void btnSaoChep_Click(object sender, EventArgs e)
         {
-            hkh.Invoke("btnSaoChep");
+            _event.Invoke("btnSaoChep");
         }
 
         private void btnNapDuLieu_Click(object sender, EventArgs e)
         {
-            hkh.Invoke("btnNapDuLieu");
+            _event.Invoke("btnNapDuLieu");
         }
 
         private void btnXoa_Click(object sender, EventArgs e)
         {
-            hkh.Invoke("btnXoaRow");
+            _event.Invoke("btnXoaRow");
         }
 
         private void ugDanhSach_AfterCellUpdate(object sender, CellEventArgs e)

@@ -37,7 +37,7 @@ namespace vBHXH.FrmUserControl.QD_166_2019
                     {
                         // Cached in a field, but rebuilt on every activation, so a province change
                         // takes effect the next time the bank cell is entered.
-                        dmNganHang = CaseClass.lstNganHang.Where(x => x.MaTinh == maTinh).ToList();
+                        dmNganHang = CaseClass.lstNganHang.Where(x => x.Ma_Tinh == maTinh).ToList();
                         dataGridView.ActiveCell.Row.Cells[_mapName.NameProperty(x => x.MaNganhang)].ValueList = CaseClass.LoadValueListForCellNganhangCelect(dmNganHang);
 
                     }

@@ -73,12 +73,12 @@ namespace vBHXH.FrmUserControl.QD_636
 
                         // This runs only for a period type other than Khac and only while editname
                         // is set; clearing it afterwards stops later edits in the same pass from
-                        // running hes again.
+                        // running ChangeData again.
                         if (_kykekhai.Loai != (int) EnumNhomDoiTuong.Khac && editname)
                         {
                             var row_0 = (row.ListObject as DataRowView).Row;
-                            if (ConvertProcess.ToBool(row.Cells[_mapName.NameProperty(p => p.BV01)].Value)) hes(row_0, "BMHSFORM1_MLDO1", 2);
-                            if (ConvertProcess.ToBool(row.Cells[_mapName.NameProperty(p => p.GCN2)].Value)) hes(row_0, "BMHSFORM1_MLDO2", 2);
+                            if (ConvertProcess.ToBool(row.Cells[_mapName.NameProperty(p => p.BV01)].Value)) ChangeData(row_0, "BMHSFORM1_MLDO1", 2);
+                            if (ConvertProcess.ToBool(row.Cells[_mapName.NameProperty(p => p.GCN2)].Value)) ChangeData(row_0, "BMHSFORM1_MLDO2", 2);
                             editname = false;
                         }             
                     }                   

@@ -59,24 +59,24 @@ namespace vBHXH.FrmUserControl.QD_636
                 case "NGHICHE":
                 case "TOMTATHOSO":
                 case "THEODOIGIAMDINH":
-                    // While IsDelete is set, the column is passed to med with 0 and nothing else
+                    // While IsDelete is set, the column is passed to ChangeData with 0 and nothing else
                     // runs, not even SetMaForCell.
                     if (IsDelete)
                     {
-                        med.Invoke(dr, key, 0); break;
+                        ChangeData.Invoke(dr, key, 0); break;
                     }
                     SetMaForCell(e, grid);
                     // SetMaForCell runs first, so the Ma read here is the value after this edit
                     // has been applied to the row.
                     ma = cbB.Cells[_mapName.NameProperty(x => x.Ma)].Value.ToString();
-                    // The 0 call to med needs both a Ma and a HoTen on the row. If either is
+                    // The 0 call to ChangeData needs both a Ma and a HoTen on the row. If either is
                     // empty, the edit leaves the flag alone.
                     if (ma.IsNotNullOrEmpty())
                     {
                         key = e.Cell.Column.Key;
                         if (cbB.Cells[_mapName.NameProperty(x => x.HoTen)].Value.IsNotNullOrEmpty())
                         {
-                            med.Invoke(dr, key, 0);
+                            ChangeData.Invoke(dr, key, 0);
                         }
                     }
                     break;
@@ -85,17 +85,17 @@ namespace vBHXH.FrmUserControl.QD_636
                     // column is flagged.
                     if (e.Cell.Value.IsNotNullOrEmpty() && _kykekhai.Loai != LoaiBaoCao.AutoDelete_24_Thang)
                     {
-                        if (e.Cell.Row.Cells[_mapName.NameProperty(x => x.BV01)].Value.ToBool()) med.Invoke(dr, "MaNoiNhanHoSoQuyetToan1", 2);
-                        if (e.Cell.Row.Cells[_mapName.NameProperty(x => x.GCN2)].Value.ToBool()) med.Invoke(dr, "GiayChungSinh", 2);
+                        if (e.Cell.Row.Cells[_mapName.NameProperty(x => x.BV01)].Value.ToBool()) ChangeData.Invoke(dr, "MaNoiNhanHoSoQuyetToan1", 2);
+                        if (e.Cell.Row.Cells[_mapName.NameProperty(x => x.GCN2)].Value.ToBool()) ChangeData.Invoke(dr, "GiayChungSinh", 2);
                         // DMTINHCHATCAPTT and DMTINHTRANGTHUONGTAT are flagged here only in the
                         // ugXetDuyet544 grid. The other grids flag only the first two columns.
                         if(grid.Name.Equals("ugXetDuyet544")&& e.Cell.Row.Cells[_mapName.NameProperty(x => x.GCS)].Value.ToBool())
                         {
-                            med.Invoke(dr,"DMTINHCHATCAPTT", 2);
+                            ChangeData.Invoke(dr,"DMTINHCHATCAPTT", 2);
                         }
                         if (grid.Name.Equals("ugXetDuyet544") && e.Cell.Row.Cells[_mapName.NameProperty(x => x.GKSTL)].Value.ToBool())
                         {
-                            med.Invoke(dr, "DMTINHTRANGTHUONGTAT", 2);
+                            ChangeData.Invoke(dr, "DMTINHTRANGTHUONGTAT", 2);
                         }
                     }
                     break;
@@ -105,22 +105,22 @@ namespace vBHXH.FrmUserControl.QD_636
                     // and SetMaForCell has already run whatever the guard decides.
                     if (e.Cell.Value.IsNotNullOrEmpty()&& _kykekhai.Loai != LoaiBaoCao.AutoDelete_24_Thang)
                     {
-                        if (e.Cell.Row.Cells[_mapName.NameProperty(x => x.BV01)].Value.ToBool()) med.Invoke(dr, "MaNoiNhanHoSoQuyetToan1", 1);
-                        if (e.Cell.Row.Cells[_mapName.NameProperty(x => x.GCN2)].Value.ToBool()) med.Invoke(dr, "GiayChungSinh", 1);
+                        if (e.Cell.Row.Cells[_mapName.NameProperty(x => x.BV01)].Value.ToBool()) ChangeData.Invoke(dr, "MaNoiNhanHoSoQuyetToan1", 1);
+                        if (e.Cell.Row.Cells[_mapName.NameProperty(x => x.GCN2)].Value.ToBool()) ChangeData.Invoke(dr, "GiayChungSinh", 1);
                         // The extra document columns are flagged only for the two 2019
                         // BaoCaoBenhHiemNgheo report types. Each one depends on its own boolean
                         // cell in the row.
                         if (_kykekhai.Loai == LoaiBaoCao.BaoCaoBenhHiemNgheo_Thang01_Nam2019 || _kykekhai.Loai == LoaiBaoCao.BaoCaoBenhHiemNgheo_Thang06_Nam2019)
                         {
-                            if (e.Cell.Row.Cells[_mapName.NameProperty(x => x.GCS)].Value.ToBool()) med.Invoke(dr, "DMTINHCHATCAPTT", 1);
-                            if (e.Cell.Row.Cells[_mapName.NameProperty(x => x.GDYK)].Value.ToBool()) med.Invoke(dr, "GIAYXUATVIEN", 1);
-                            if (e.Cell.Row.Cells[_mapName.NameProperty(x => x.XNDT)].Value.ToBool()) med.Invoke(dr, "XACNHANDIEUTRI", 1);
-                            if (e.Cell.Row.Cells[_mapName.NameProperty(x => x.GKSTL)].Value.ToBool()) med.Invoke(dr, "DMTINHTRANGTHUONGTAT", 1);
-                            if (e.Cell.Row.Cells[_mapName.NameProperty(x => x.GKTTL)].Value.ToBool()) med.Invoke(dr, "KETQUATIEUBAN", 1);
-                            if (e.Cell.Row.Cells[_mapName.NameProperty(x => x.NNC)].Value.ToBool()) med.Invoke(dr, "NGHICHE", 1);
-                            if (e.Cell.Row.Cells[_mapName.NameProperty(x => x.TTMTH)].Value.ToBool()) med.Invoke(dr, "TOMTATHOSO", 1);
-                            if (e.Cell.Row.Cells[_mapName.NameProperty(x => x.TDGDT)].Value.ToBool()) med.Invoke(dr, "THEODOIGIAMDINH", 1);
-                            if (e.Cell.Row.Cells[_mapName.NameProperty(x => x.TTBA)].Value.ToBool()) med.Invoke(dr, "BANGTONGHOP", 1);
+                            if (e.Cell.Row.Cells[_mapName.NameProperty(x => x.GCS)].Value.ToBool()) ChangeData.Invoke(dr, "DMTINHCHATCAPTT", 1);
+                            if (e.Cell.Row.Cells[_mapName.NameProperty(x => x.GDYK)].Value.ToBool()) ChangeData.Invoke(dr, "GIAYXUATVIEN", 1);
+                            if (e.Cell.Row.Cells[_mapName.NameProperty(x => x.XNDT)].Value.ToBool()) ChangeData.Invoke(dr, "XACNHANDIEUTRI", 1);
+                            if (e.Cell.Row.Cells[_mapName.NameProperty(x => x.GKSTL)].Value.ToBool()) ChangeData.Invoke(dr, "DMTINHTRANGTHUONGTAT", 1);
+                            if (e.Cell.Row.Cells[_mapName.NameProperty(x => x.GKTTL)].Value.ToBool()) ChangeData.Invoke(dr, "KETQUATIEUBAN", 1);
+                            if (e.Cell.Row.Cells[_mapName.NameProperty(x => x.NNC)].Value.ToBool()) ChangeData.Invoke(dr, "NGHICHE", 1);
+                            if (e.Cell.Row.Cells[_mapName.NameProperty(x => x.TTMTH)].Value.ToBool()) ChangeData.Invoke(dr, "TOMTATHOSO", 1);
+                            if (e.Cell.Row.Cells[_mapName.NameProperty(x => x.TDGDT)].Value.ToBool()) ChangeData.Invoke(dr, "THEODOIGIAMDINH", 1);
+                            if (e.Cell.Row.Cells[_mapName.NameProperty(x => x.TTBA)].Value.ToBool()) ChangeData.Invoke(dr, "BANGTONGHOP", 1);
                         }
                     }
                     break;
@@ -149,11 +149,11 @@ namespace vBHXH.FrmUserControl.QD_636
                     // row's own flag cell is already true.
                     if (cbB.Cells["DMTINHCHATCAPTT"].Value.ToBool() && cbB.Cells["DMMAHOSO"].Value.IsNotNullOrEmpty() && cbB.Cells["DMMAHOSO"].Value.ToString().StartsWith("A"))
                     {
-                        med.Invoke(dr, "DMTINHCHATCAPTT", 2);
+                        ChangeData.Invoke(dr, "DMTINHCHATCAPTT", 2);
                     }
                     if (cbB.Cells["DMTINHTRANGTHUONGTAT"].Value.ToBool() && cbB.Cells["DMMAHOSO"].Value.IsNotNullOrEmpty() && cbB.Cells["DMMAHOSO"].Value.ToString().StartsWith("A"))
                     {
-                        med.Invoke(dr, "DMTINHTRANGTHUONGTAT", 2);
+                        ChangeData.Invoke(dr, "DMTINHTRANGTHUONGTAT", 2);
                     }
                     break;
                 case "Ma":

@@ -42,7 +42,7 @@ namespace vBHXH.FrmUserControl.QD_636
                     {
                         // Only entries whose MaTinh equals the row's MaTinh_NH text are offered,
                         // so the bank list follows the province chosen in that same row.
-                        this.dmNganHang = CaseClass.lstNganHang.Where(p => p.MaTinh == maNh).ToList();
+                        this.dmNganHang = CaseClass.lstNganHang.Where(p => p.Ma_Tinh == maNh).ToList();
                         uGrid.ActiveCell.Row.Cells[_mapName.NameProperty(f => f.MaNganhang)].ValueList = CaseClass.LoadValueListForCellNganhangCelect(dmNganHang);
                     }
                     break;
@@ -69,9 +69,9 @@ namespace vBHXH.FrmUserControl.QD_636
             if (e.Cell.Column.Key.Equals("MO_SO"))
             {
                 // A click opens the record only when IdC70A has a value, so rows without that id
-                // never reach het.
+                // never reach c70adetail.
                 if (e.Cell.Row.Cells[_mapName.NameProperty(f => f.IdC70A)].Value.IsNotNullOrEmpty())
-                    het.Invoke(e.Cell.Row);
+                    c70adetail.Invoke(e.Cell.Row);
             }
         }
 

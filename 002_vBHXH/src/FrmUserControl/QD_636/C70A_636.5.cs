@@ -100,7 +100,7 @@ namespace vBHXH.FrmUserControl.QD_636
             try
             {
                 var lst = req.Split(' ').ToList();
-                if (lst.Count == 2 && lst[0].ToInt() > 0 && lst[1].CheckNhapThangNam2().IsNotNullOrEmpty()) return true;
+                if (lst.Count == 2 && lst[0].ToInt() > 0 && CaseClass.CheckNhapThangNam2(lst[1]).IsNotNullOrEmpty()) return true;
                 return false;
             }
             catch (Exception)

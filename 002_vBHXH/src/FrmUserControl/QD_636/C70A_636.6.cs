@@ -161,7 +161,7 @@ namespace vBHXH.FrmUserControl.QD_636
                         // The value must pass CheckEnterDatetime and also convert to exactly 1, so
                         // any other non-empty entry is flagged. This message is prefixed with the
                         // grid name, unlike the other column errors.
-                        if (!CaseClass.CheckEnterDatetime(dr[_mapName.NameProperty<C70A_636_dt>(x => x.DuyetSai)].ToString()) || ConvertProcess.ToInt(dr[_mapName.NameProperty<C70A_636_dt>(x => x.DuyetSai)]) != 1)
+                        if (CaseClass.CheckEnterDatetime(dr[_mapName.NameProperty<C70A_636_dt>(x => x.DuyetSai)].ToString()).IsNullOrEmpty() || ConvertProcess.ToInt(dr[_mapName.NameProperty<C70A_636_dt>(x => x.DuyetSai)]) != 1)
                         {
                             dr.SetColumnError(dr.Table.Columns[_mapName.NameProperty<C70A_636_dt>(x => x.DuyetSai)], _typeForm + AlertResource.Warning_CollummFormat);
                             _flagError = true;

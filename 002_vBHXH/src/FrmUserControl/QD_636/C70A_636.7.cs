@@ -108,13 +108,13 @@ namespace vBHXH.FrmUserControl.QD_636
                             // into the sickness grid.
                             if (f.dt.Tables[sht[1].Name].Rows.Count > 0)
                             {
-                                // hew is called with the sheet name before that sheet is loaded.
-                                hew(sht[1].Name);
+                                // opendt is called with the sheet name before that sheet is loaded.
+                                opendt(sht[1].Name);
                                 NapDuLieuGrid(f.dt, !f.AddNew, ugDanhSachOmDau, _mapName.NameProperty(e => e.ID), "", sht[1].Name);
                             }
                             if (f.dt.Tables[sht[2].Name].Rows.Count > 0)
                             {
-                                hew(sht[2].Name);
+                                opendt(sht[2].Name);
                                 NapDuLieuGrid(f.dt, !f.AddNew, ugDanhSachOmDau, _mapName.NameProperty(e => e.ID), "", sht[2].Name);
 
                             }

@@ -89,7 +89,7 @@ namespace vBHXH.FrmUserControl.QD_636
                 _tableOmDau = GetTable("OM_ĐAU");
                 _tableThaiSan = GetTable("THAI_SẢN");
                 _tableDuongSuc = GetTable("DƯỠNG_SỨC");
-                hev();
+                cleardt();
             }
             var details = _c70adtservice.GetAll_ByIDRef(idrefSaoChep);
             if (details != null && details.Count > 0)
@@ -109,7 +109,7 @@ namespace vBHXH.FrmUserControl.QD_636
                     // Each copied row gets a fresh IdC70A from the shared _IdC70A counter, so the
                     // three groups never reuse a number within this screen.
                     var c70 = string.Format("C700{0}", ++_IdC70A);
-                    // Records the old-to-new IdC70A pairing so that heu can carry each ColumnN
+                    // Records the old-to-new IdC70A pairing so that SaoChepToTab can carry each ColumnN
                     // value over to the row's new id.
                     lstSaoChep.Add(new SaoChepC70A { Ma = item.Ma, IdC70a_Cu = item.IdC70A, IdC70A_moi = c70 });
                     item.IdC70A = c70;
@@ -149,30 +149,30 @@ namespace vBHXH.FrmUserControl.QD_636
                     _tableDuongSuc.Rows.Add(dr);
                 }
                 ugDanhSachDuongSuc.DataSource = _tableDuongSuc;
-                // heu runs only for the ColumnN fields that hold a value in at least one copied
+                // SaoChepToTab runs only for the ColumnN fields that hold a value in at least one copied
                 // detail.
                 if(details.Any(j => j.Column1.IsNotNullOrEmpty()))
-                    heu("Column1", khongXoa,idrefSaoChep,lstSaoChep);
+                    SaoChepToTab("Column1", khongXoa,idrefSaoChep,lstSaoChep);
                 if (details.Any(j => j.Column2.IsNotNullOrEmpty()))
-                    heu("Column2", khongXoa, idrefSaoChep, lstSaoChep);
+                    SaoChepToTab("Column2", khongXoa, idrefSaoChep, lstSaoChep);
                 if (details.Any(j => j.Column3.IsNotNullOrEmpty()))
-                    heu("Column3", khongXoa, idrefSaoChep, lstSaoChep);
+                    SaoChepToTab("Column3", khongXoa, idrefSaoChep, lstSaoChep);
                 if (details.Any(j => j.Column4.IsNotNullOrEmpty()))
-                    heu("Column4", khongXoa, idrefSaoChep, lstSaoChep);
+                    SaoChepToTab("Column4", khongXoa, idrefSaoChep, lstSaoChep);
                 if (details.Any(j => j.Column5.IsNotNullOrEmpty()))
-                    heu("Column5", khongXoa, idrefSaoChep, lstSaoChep);
+                    SaoChepToTab("Column5", khongXoa, idrefSaoChep, lstSaoChep);
                 if (details.Any(j => j.Column6.IsNotNullOrEmpty()))
-                    heu("Column6", khongXoa, idrefSaoChep, lstSaoChep);
+                    SaoChepToTab("Column6", khongXoa, idrefSaoChep, lstSaoChep);
                 if (details.Any(j => j.Column7.IsNotNullOrEmpty()))
-                    heu("Column7", khongXoa, idrefSaoChep, lstSaoChep);
+                    SaoChepToTab("Column7", khongXoa, idrefSaoChep, lstSaoChep);
                 if (details.Any(j => j.Column8.IsNotNullOrEmpty()))
-                    heu("Column8", khongXoa, idrefSaoChep, lstSaoChep);
+                    SaoChepToTab("Column8", khongXoa, idrefSaoChep, lstSaoChep);
                 if (details.Any(j => j.Column9.IsNotNullOrEmpty()))
-                    heu("Column9", khongXoa, idrefSaoChep, lstSaoChep);
+                    SaoChepToTab("Column9", khongXoa, idrefSaoChep, lstSaoChep);
                 if (details.Any(j => j.Column10.IsNotNullOrEmpty()))
-                    heu("Column10", khongXoa, idrefSaoChep, lstSaoChep);
+                    SaoChepToTab("Column10", khongXoa, idrefSaoChep, lstSaoChep);
                 if (details.Any(j => j.Column11.IsNotNullOrEmpty()))
-                    heu("Column11", khongXoa, idrefSaoChep, lstSaoChep);
+                    SaoChepToTab("Column11", khongXoa, idrefSaoChep, lstSaoChep);
             }
             else return;
             ugDanhSachOmDau.DataSource = _tableOmDau;

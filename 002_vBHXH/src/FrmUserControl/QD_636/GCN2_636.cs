@@ -516,7 +516,7 @@ namespace vBHXH.FrmUserControl.QD_636
                         }
 
                         if (c.GioiTinh.IsNotNullOrEmpty())
-                            dr[_mapName.Name(t => t.GioiTinh)] = c.GioiTinh;
+                            dr[_mapName.NameProperty(t => t.GioiTinh)] = c.GioiTinh;
                     }
                 }
             }
@@ -641,12 +641,12 @@ namespace vBHXH.FrmUserControl.QD_636
                         // "000045" gives 45.
                         var a = TempC70A.IdC70A_moi.TrimStart('0').ToInt();
                         // The sort key puts copied rows into three bands by code: a code
-                        // containing MaDGN1 sorts from 10000000, MaDGN2 from 40000000, and any
+                        // containing Constant.DeNghi sorts from 10000000, Constant.BaoGiam from 40000000, and any
                         // other from 70000000, plus the numeric part of the new IdC70A. For
-                        // example "000123" trims to 123, so under MaDGN2 the key is 40000123.
+                        // example "000123" trims to 123, so under Constant.BaoGiam the key is 40000123.
                         // Because the bands are 30000000 apart, a group keeps together only while
                         // that numeric part stays below 30000000.
-                        item.IdSort = TempC70A.Ma.Contains(MaDGN1) ? 10000000 + a : TempC70A.Ma.Contains(MaDGN2) ? 40000000 + a : 70000000 + a;
+                        item.IdSort = TempC70A.Ma.Contains(Constant.DeNghi) ? 10000000 + a : TempC70A.Ma.Contains(Constant.BaoGiam) ? 40000000 + a : 70000000 + a;
                         DataRow dr = DataTableProcess.CreateRow(_table, item);
                         dr["IsDeleted"] = false;
                         _table.Rows.Add(dr);

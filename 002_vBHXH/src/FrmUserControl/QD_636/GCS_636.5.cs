@@ -101,7 +101,7 @@ namespace vBHXH.FrmUserControl.QD_636
                 {
                     // Only entries that have a mapping in list are copied; the rest of the earlier
                     // declaration is skipped.
-                    var _old = list.FirstOrDefault(_ => _.IdC70A_cu == item.ID);
+                    var _old = list.FirstOrDefault(_ => _.IdC70a_Cu == item.IdC70A);
                     if (_old != null)
                     {
                         item.Ma               = _old.Ma;

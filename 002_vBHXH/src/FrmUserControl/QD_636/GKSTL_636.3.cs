@@ -1,6 +1,7 @@
 using System.Runtime.CompilerServices;
 using vBHXH.Base;
 using Infragistics.Win.UltraWinGrid;
+using Language = tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO;
 namespace vBHXH.FrmUserControl.QD_636
 {
 	public partial class GKSTL_636 : FunctionControlHasGrid

@@ -70,9 +70,9 @@ namespace vBHXH.FrmUserControl.QD_636
             {
                 foreach (var item in tableBD)
                 {
-                    // Only records whose IdC70A matches the ID of an entry in the copy list are
+                    // Only records whose IdC70A matches the old IdC70A of an entry in the copy list are
                     // carried over. The rest are skipped.
-                    var saoChep = list.FirstOrDefault(w => ConvertProcess.ToInt(w.ID) == item.IdC70A);
+                    var saoChep = list.FirstOrDefault(w => w.IdC70a_Cu == item.IdC70A);
                     if (saoChep != null)
                     {
                         item.Ma = saoChep.Ma;

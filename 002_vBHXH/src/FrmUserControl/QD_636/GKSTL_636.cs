@@ -5,6 +5,7 @@ using System.Text.RegularExpressions;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using nhibernateHlp;
+using ns_ThaiSan = nhibernateCor.Domain.ns_hosonhansu;
 using vBHXH.Base;
 using vBHXH.Utils;
 
@@ -12,6 +13,8 @@ namespace vBHXH.FrmUserControl.QD_636
 {
     public partial class GKSTL_636 : FunctionControlHasGrid
     {
+        private const string ID = "ID";
+        private const string MaNghiDuongThai = "NghiDuongThai";
         /// <summary>
         /// 16/03/2015 tao ra de load form khi thay doi du lieu
         /// </summary>

@@ -108,7 +108,7 @@ namespace vBHXH.FrmUserControl.QD_166_2019
                 // Expects exactly two space-separated parts: a positive batch number, then a
                 // month/year that CheckNhapThangNam2 accepts, e.g. "2 05/2019". Extra spaces give
                 // more parts and fail.
-                if (r.Count == 2 && r[0].ToInt() > 0 && r[1].CheckNhapThangNam2().IsNotNullOrEmpty())
+                if (r.Count == 2 && r[0].ToInt() > 0 && CaseClass.CheckNhapThangNam2(r[1]).IsNotNullOrEmpty())
                     return true;
                 return false;
             }
