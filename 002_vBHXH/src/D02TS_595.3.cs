@@ -33,13 +33,13 @@ namespace vBHXH
                 // A count the user has edited by hand is kept as typed; otherwise it is recounted
                 // as the grid rows whose column exists and whose cell text is non-empty.
                 if (!dasua)
-                    txtsotheBHYT.Value = ugDanhSach.Rows.AsEnumerable().Where(x => x.Exists("SoTheBHYT") && x.Cells["SoTheBHYT"].Value.ToString().Length > 0).Count();
+                    txtsotheBHYT.Value = ugDanhSach.Rows.AsEnumerable().Where(x => x.Cells.Exists("SoTheBHYT") && x.Cells["SoTheBHYT"].Value.ToString().Length > 0).Count();
                 if (!daSuaToBia) {
-                    txtToBia.Value = ugDanhSach.Rows.AsEnumerable().Where(x => x.Exists("SoToBia") && x.Cells["SoToBia"].Value.ToString().Length > 0).Count();
+                    txtToBia.Value = ugDanhSach.Rows.AsEnumerable().Where(x => x.Cells.Exists("SoToBia") && x.Cells["SoToBia"].Value.ToString().Length > 0).Count();
                 }
                 if(!daSuaToRoi)
                 {
-                    txtToRoi.Value = ugDanhSach.Rows.AsEnumerable().Where(x => x.Exists("SoToRoi") && x.Cells["SoToRoi"].Value.ToString().Length > 0).Count();
+                    txtToRoi.Value = ugDanhSach.Rows.AsEnumerable().Where(x => x.Cells.Exists("SoToRoi") && x.Cells["SoToRoi"].Value.ToString().Length > 0).Count();
                 }               
 
                 sotheBHYT = txtsotheBHYT.Value.ToInt();

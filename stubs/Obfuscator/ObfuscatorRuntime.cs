@@ -42,6 +42,11 @@ public static class Конвертер
     public static string Decode(int id) { return "[d" + id + "]"; }
 }
 
+public static class Base64
+{
+    public static string Decode(string text) { return "[b" + text + "]"; }
+}
+
 public static class EncodedStrings
 {
     public static class Table
@@ -69,4 +74,25 @@ public static class EncryptedStrings
 public class MD5Encryptor
 {
     public string Decrypt(string text) { return "[m" + text + "]"; }
+}
+
+public sealed class HiddenResourceStrings
+{
+    public string GetString(string key) { return "[r" + key + "]"; }
+}
+
+// The packer's hook that DictonaryWriteWord runs on every construction: nothing to unpack here.
+public static class UnPackDictonary
+{
+    public static void ExtractRelationDictonary() { }
+}
+
+public static class Methods
+{
+    public static string DecryptString(string cipher) { return "[m" + cipher + "]"; }
+}
+
+public static class prop
+{
+    public static string _(string key) { return "[p" + key + "]"; }
 }

@@ -8,7 +8,8 @@ namespace nhibernateCor.Domain
 	[XmlRoot("thongtincongty")]
 	public class thongtincongty
 	{
-		public virtual bool CachTinhLuong { get; set; }
+		public virtual int? BraverixTinh { get; set; }
+		public virtual bool? CachTinhLuong { get; set; }
 		public virtual string ChiNhanhNganHang { get; set; }
 		public virtual string ChucDanh { get; set; }
 		public virtual string ChuTaiKhoan { get; set; }
@@ -31,7 +32,7 @@ namespace nhibernateCor.Domain
 		public virtual string MaSoThue { get; set; }
 		public virtual int GoiSanPham { get; set; }
 		public virtual int MaVung { get; set; }
-		public virtual decimal MucLuongDonVi { get; set; }
+		public virtual decimal? MucLuongDonVi { get; set; }
 		public virtual string NamTaiChinh { get; set; }
 		public virtual string NguoiKeKhai { get; set; }
 		public virtual string NguoiKyToKhai { get; set; }
