@@ -15,5 +15,15 @@ namespace vBHXH.Utils
                 throw new ArgumentException("'expression' should be a member expression");
             return member.Member.Name;
         }
+
+        // NameProperty(() => new Entity().Prop): the name of Prop, read from a selector that takes no argument.
+        public static string NameProperty<T, TR>(this PropertyDefault<T> map, Expression<Func<TR>> property)
+        {
+            var body = property.Body is UnaryExpression ? ((UnaryExpression)property.Body).Operand : property.Body;
+            var member = body as MemberExpression;
+            if (member == null)
+                throw new ArgumentException("'expression' should be a member expression");
+            return member.Member.Name;
+        }
     }
 }

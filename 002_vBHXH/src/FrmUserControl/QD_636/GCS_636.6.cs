@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using vBHXH.Base;
 using vBHXH.Utils;
@@ -110,6 +111,40 @@ namespace vBHXH.FrmUserControl.QD_636
             }
 
             #endregion
+        }
+
+        // An edited cell marks the sheet unsaved and is checked at once; the tab shows whether the row has errors.
+        private void ugDanhSach_AfterCellUpdate(object sender, CellEventArgs e)
+        {
+            issaved = false;
+            var dataRow = ((System.Data.DataRowView)e.Cell.Row.ListObject).Row;
+            if (!ValidateCell(dataRow, e.Cell.Column.Key))
+            {
+                ValidateRow(dataRow, InputValidate, AlertResource.Waring_RowHasError);
+            }
+            OnTabError("GCS", dataRow.HasErrors);
+        }
+
+        // Leaving a cell commits its value to the bound table.
+        private void ugDanhSach_AfterExitEditMode(object sender, EventArgs e)
+        {
+            ugDanhSach.UpdateData();
+        }
+
+        // The hospital list of the birth place holds only the hospitals of the chosen province.
+        private void ugDanhSach_AfterCellActivate(object sender, EventArgs e)
+        {
+            if (ugDanhSach.ActiveCell.Column.Key != _mapName.NameProperty(t => t.Ma_BV)) return;
+            var row = ugDanhSach.ActiveCell.Row;
+            dmBenhVien = CaseClass.Lstdm_benhviens.Where(o => o.ma_tinh == row.Cells[_mapName.NameProperty(t => t.MaTinh_BV)].Text).ToList();
+            row.Cells[_mapName.NameProperty(t => t.Ma_BV)].ValueList = CaseClass.GetVlstdm_benhvienAlls2(dmBenhVien);
+        }
+
+        // Changing the province clears the hospital, whose code belongs to the old province's list.
+        private void ugDanhSach_CellChange(object sender, CellEventArgs e)
+        {
+            if (e.Cell.Column.Key == _mapName.NameProperty(t => t.MaTinh_BV))
+                e.Cell.Row.Cells[_mapName.NameProperty(t => t.Ma_BV)].Value = "";
         }
     }
 }
