@@ -59,6 +59,47 @@ namespace vBHXH.FrmUserControl.QD_636
             col = ds.Columns.Add(_mapName.NameProperty(p => p.IdSort), typeof(int));
             return ds;
         }
+        /// <summary>
+        /// Lays out the birth certificate list: the title and sub-title above, the grid filling the rest.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.ultraPanel1 = new Infragistics.Win.Misc.UltraPanel();
+            this.label1 = new Infragistics.Win.Misc.UltraLabel();
+            this.label14 = new Infragistics.Win.Misc.UltraLabel();
+            this.lbtieude3 = new Infragistics.Win.Misc.UltraLabel();
+            this.ultraPanel2 = new Infragistics.Win.Misc.UltraPanel();
+            this.ugDanhSach = new Infragistics.Win.UltraWinGrid.UltraGrid();
+            this.ultraPanel1.SuspendLayout();
+            this.ultraPanel2.SuspendLayout();
+            this.SuspendLayout();
+            this.label1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.label1.Size = new System.Drawing.Size(900, 28);
+            this.label1.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
+            this.label1.Text = "GIẤY CHỨNG SINH";
+            this.label14.Dock = System.Windows.Forms.DockStyle.Top;
+            this.label14.Size = new System.Drawing.Size(900, 20);
+            this.lbtieude3.Dock = System.Windows.Forms.DockStyle.Top;
+            this.lbtieude3.Size = new System.Drawing.Size(900, 20);
+            this.ultraPanel1.ClientArea.Controls.Add(this.lbtieude3);
+            this.ultraPanel1.ClientArea.Controls.Add(this.label14);
+            this.ultraPanel1.ClientArea.Controls.Add(this.label1);
+            this.ultraPanel1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.ultraPanel1.Size = new System.Drawing.Size(900, 70);
+            this.ugDanhSach.Name = "ugDanhSach";
+            this.ugDanhSach.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ultraPanel2.ClientArea.Controls.Add(this.ugDanhSach);
+            this.ultraPanel2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.Controls.Add(this.ultraPanel2);
+            this.Controls.Add(this.ultraPanel1);
+            this.Name = "GCS_636";
+            this.Size = new System.Drawing.Size(900, 500);
+            this.ultraPanel1.ResumeLayout(false);
+            this.ultraPanel2.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+
         protected override void Stt()
         {
             int stt = 0;

@@ -1,0 +1,265 @@
+namespace vBHXH.FrmUserControl.CV_3968_2021
+{
+    partial class M05A_HSB
+    {
+        /// <summary>
+        /// Lays out the M05A declaration: title, period and row buttons above; one tab with the claimant's fields
+        /// (name, identity, address, payment) as label and field pairs, one tab with the three lists.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            var tabThongTin = new Infragistics.Win.UltraWinTabControl.UltraTab();
+            var tabDanhSach = new Infragistics.Win.UltraWinTabControl.UltraTab();
+            this.ultraGroupBox1 = new Infragistics.Win.Misc.UltraGroupBox();
+            this.ultraLabel9 = new Infragistics.Win.Misc.UltraLabel();
+            this.ultraLabel22 = new Infragistics.Win.Misc.UltraLabel();
+            this.txtDotKeKhai = new Infragistics.Win.Misc.UltraLabel();
+            this.btnSaoChep = new Infragistics.Win.Misc.UltraButton();
+            this.btnXoa = new Infragistics.Win.Misc.UltraButton();
+            this.ultraTabControl1 = new Infragistics.Win.UltraWinTabControl.UltraTabControl();
+            this.ultraTabSharedControlsPage1 = new Infragistics.Win.UltraWinTabControl.UltraTabSharedControlsPage();
+            this.ultraTabPageControl1 = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
+            this.ultraTabPageControl2 = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
+            this.ultraGroupBox3 = new Infragistics.Win.Misc.UltraGroupBox();
+            this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
+            this.ultraGroupBox2 = new Infragistics.Win.Misc.UltraGroupBox();
+            this.ultraGroupBox4 = new Infragistics.Win.Misc.UltraGroupBox();
+            this.ultraGroupBox5 = new Infragistics.Win.Misc.UltraGroupBox();
+            this.ugDanhSach1 = new Infragistics.Win.UltraWinGrid.UltraGrid();
+            this.ugDanhSach2 = new Infragistics.Win.UltraWinGrid.UltraGrid();
+            this.ugDanhSach3 = new Infragistics.Win.UltraWinGrid.UltraGrid();
+            this.label1 = new System.Windows.Forms.Label();
+            this.cbbHovaTen = new Infragistics.Win.UltraWinGrid.UltraCombo();
+            this.label2 = new System.Windows.Forms.Label();
+            this.txtMaSoBHXH = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.label3 = new System.Windows.Forms.Label();
+            this.txtCMND = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.label4 = new System.Windows.Forms.Label();
+            this.dtNgayCap = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
+            this.label5 = new System.Windows.Forms.Label();
+            this.txtNoiCap = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.label6 = new System.Windows.Forms.Label();
+            this.txtNgheNghiep = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.label7 = new System.Windows.Forms.Label();
+            this.txtDienThoai = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.label8 = new System.Windows.Forms.Label();
+            this.txtDiaChi = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.label9 = new System.Windows.Forms.Label();
+            this.cbbTinh = new Infragistics.Win.UltraWinGrid.UltraCombo();
+            this.label10 = new System.Windows.Forms.Label();
+            this.cbbHuyen = new Infragistics.Win.UltraWinGrid.UltraCombo();
+            this.label11 = new System.Windows.Forms.Label();
+            this.cbbXa = new Infragistics.Win.UltraWinGrid.UltraCombo();
+            this.label12 = new System.Windows.Forms.Label();
+            this.cbbHinhThucNhan = new Infragistics.Win.UltraWinGrid.UltraCombo();
+            this.label13 = new System.Windows.Forms.Label();
+            this.txtSoTK = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.label14 = new System.Windows.Forms.Label();
+            this.txtChuTK = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.label15 = new System.Windows.Forms.Label();
+            this.ubbTinhNH = new Infragistics.Win.UltraWinGrid.UltraCombo();
+            this.label16 = new System.Windows.Forms.Label();
+            this.cbbNganHang = new Infragistics.Win.UltraWinGrid.UltraCombo();
+            this.label17 = new System.Windows.Forms.Label();
+            this.txtLyDo = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.ultraGroupBox1.SuspendLayout();
+            this.tableLayoutPanel1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // ultraGroupBox1: title, period and row buttons
+            // 
+            this.ultraLabel9.Location = new System.Drawing.Point(8, 8);
+            this.ultraLabel9.Size = new System.Drawing.Size(700, 24);
+            this.ultraLabel9.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
+            this.ultraLabel9.Text = "ĐỀ NGHỊ GIẢI QUYẾT HƯỞNG TRỢ CẤP TAI NẠN LAO ĐỘNG, BỆNH NGHỀ NGHIỆP (Mẫu 05A-HSB)";
+            this.txtDotKeKhai.Location = new System.Drawing.Point(8, 36);
+            this.txtDotKeKhai.Size = new System.Drawing.Size(400, 20);
+            this.ultraLabel22.Location = new System.Drawing.Point(420, 36);
+            this.ultraLabel22.Size = new System.Drawing.Size(200, 20);
+            this.btnSaoChep.Location = new System.Drawing.Point(640, 33);
+            this.btnSaoChep.Size = new System.Drawing.Size(100, 25);
+            this.btnSaoChep.Text = "Sao chép";
+            this.btnSaoChep.Click += new System.EventHandler(this.btnSaoChep_Click);
+            this.btnXoa.Location = new System.Drawing.Point(746, 33);
+            this.btnXoa.Size = new System.Drawing.Size(100, 25);
+            this.btnXoa.Text = "Xóa dòng";
+            this.btnXoa.Click += new System.EventHandler(this.btnXoa_Click);
+            this.ultraGroupBox1.Controls.AddRange(new System.Windows.Forms.Control[] { this.ultraLabel9, this.txtDotKeKhai, this.ultraLabel22, this.btnSaoChep, this.btnXoa });
+            this.ultraGroupBox1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.ultraGroupBox1.Size = new System.Drawing.Size(1100, 64);
+            // 
+            // first tab: the claimant's fields, two label and field pairs a row
+            // 
+            this.tableLayoutPanel1.ColumnCount = 4;
+            this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.label1.Text = "Họ và tên";
+            this.label1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.cbbHovaTen.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel1.Controls.Add(this.label1, 0, 0);
+            this.tableLayoutPanel1.Controls.Add(this.cbbHovaTen, 1, 0);
+            this.cbbHovaTen.Name = "cbbHoTen";
+            this.cbbHovaTen.ValueChanged += new System.EventHandler(this.Controll_ValueChanged);
+            this.cbbHovaTen.Leave += new System.EventHandler(this.Controll_Leave);
+            this.label2.Text = "Mã số BHXH";
+            this.label2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txtMaSoBHXH.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel1.Controls.Add(this.label2, 2, 0);
+            this.tableLayoutPanel1.Controls.Add(this.txtMaSoBHXH, 3, 0);
+            this.txtMaSoBHXH.ValueChanged += new System.EventHandler(this.txt_ValueChanged);
+            this.label3.Text = "Số CMND/CCCD";
+            this.label3.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txtCMND.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel1.Controls.Add(this.label3, 0, 1);
+            this.tableLayoutPanel1.Controls.Add(this.txtCMND, 1, 1);
+            this.txtCMND.ValueChanged += new System.EventHandler(this.txt_ValueChanged);
+            this.label4.Text = "Ngày cấp";
+            this.label4.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dtNgayCap.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel1.Controls.Add(this.label4, 2, 1);
+            this.tableLayoutPanel1.Controls.Add(this.dtNgayCap, 3, 1);
+            this.dtNgayCap.ValueChanged += new System.EventHandler(this.txt_ValueChanged);
+            this.label5.Text = "Nơi cấp";
+            this.label5.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txtNoiCap.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel1.Controls.Add(this.label5, 0, 2);
+            this.tableLayoutPanel1.Controls.Add(this.txtNoiCap, 1, 2);
+            this.txtNoiCap.ValueChanged += new System.EventHandler(this.txt_ValueChanged);
+            this.label6.Text = "Nghề nghiệp";
+            this.label6.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txtNgheNghiep.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel1.Controls.Add(this.label6, 2, 2);
+            this.tableLayoutPanel1.Controls.Add(this.txtNgheNghiep, 3, 2);
+            this.txtNgheNghiep.ValueChanged += new System.EventHandler(this.txt_ValueChanged);
+            this.label7.Text = "Điện thoại";
+            this.label7.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txtDienThoai.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel1.Controls.Add(this.label7, 0, 3);
+            this.tableLayoutPanel1.Controls.Add(this.txtDienThoai, 1, 3);
+            this.txtDienThoai.ValueChanged += new System.EventHandler(this.txt_ValueChanged);
+            this.label8.Text = "Địa chỉ";
+            this.label8.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txtDiaChi.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel1.Controls.Add(this.label8, 2, 3);
+            this.tableLayoutPanel1.Controls.Add(this.txtDiaChi, 3, 3);
+            this.txtDiaChi.ValueChanged += new System.EventHandler(this.txt_ValueChanged);
+            this.label9.Text = "Tỉnh/Thành phố";
+            this.label9.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.cbbTinh.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel1.Controls.Add(this.label9, 0, 4);
+            this.tableLayoutPanel1.Controls.Add(this.cbbTinh, 1, 4);
+            this.cbbTinh.Name = "cbbTinh";
+            this.cbbTinh.ValueChanged += new System.EventHandler(this.cbb_ValueChanged);
+            this.cbbTinh.Leave += new System.EventHandler(this.cbb_Leave);
+            this.label10.Text = "Quận/Huyện";
+            this.label10.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.cbbHuyen.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel1.Controls.Add(this.label10, 2, 4);
+            this.tableLayoutPanel1.Controls.Add(this.cbbHuyen, 3, 4);
+            this.cbbHuyen.Name = "cbbHuyen";
+            this.cbbHuyen.ValueChanged += new System.EventHandler(this.cbb_ValueChanged);
+            this.cbbHuyen.Leave += new System.EventHandler(this.cbb_Leave);
+            this.label11.Text = "Phường/Xã";
+            this.label11.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.cbbXa.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel1.Controls.Add(this.label11, 0, 5);
+            this.tableLayoutPanel1.Controls.Add(this.cbbXa, 1, 5);
+            this.cbbXa.Name = "cbbXa";
+            this.cbbXa.ValueChanged += new System.EventHandler(this.cbb_ValueChanged);
+            this.cbbXa.Leave += new System.EventHandler(this.cbb_Leave);
+            this.label12.Text = "Hình thức nhận";
+            this.label12.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.cbbHinhThucNhan.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel1.Controls.Add(this.label12, 2, 5);
+            this.tableLayoutPanel1.Controls.Add(this.cbbHinhThucNhan, 3, 5);
+            this.cbbHinhThucNhan.ValueChanged += new System.EventHandler(this.cbb_ValueChanged);
+            this.label13.Text = "Số tài khoản";
+            this.label13.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txtSoTK.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel1.Controls.Add(this.label13, 0, 6);
+            this.tableLayoutPanel1.Controls.Add(this.txtSoTK, 1, 6);
+            this.txtSoTK.ValueChanged += new System.EventHandler(this.txt_ValueChanged);
+            this.label14.Text = "Chủ tài khoản";
+            this.label14.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txtChuTK.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel1.Controls.Add(this.label14, 2, 6);
+            this.tableLayoutPanel1.Controls.Add(this.txtChuTK, 3, 6);
+            this.txtChuTK.ValueChanged += new System.EventHandler(this.txt_ValueChanged);
+            this.label15.Text = "Tỉnh của ngân hàng";
+            this.label15.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ubbTinhNH.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel1.Controls.Add(this.label15, 0, 7);
+            this.tableLayoutPanel1.Controls.Add(this.ubbTinhNH, 1, 7);
+            this.ubbTinhNH.ValueChanged += new System.EventHandler(this.cbb_ValueChanged);
+            this.label16.Text = "Ngân hàng";
+            this.label16.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.cbbNganHang.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel1.Controls.Add(this.label16, 2, 7);
+            this.tableLayoutPanel1.Controls.Add(this.cbbNganHang, 3, 7);
+            this.cbbNganHang.Name = "cbbNganHang";
+            this.cbbNganHang.ValueChanged += new System.EventHandler(this.cbb_ValueChanged);
+            this.cbbNganHang.Leave += new System.EventHandler(this.cbb_Leave);
+            this.label17.Text = "Lý do nộp chậm";
+            this.label17.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txtLyDo.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel1.Controls.Add(this.label17, 0, 8);
+            this.tableLayoutPanel1.Controls.Add(this.txtLyDo, 1, 8);
+            this.txtLyDo.ValueChanged += new System.EventHandler(this.txt_ValueChanged);
+            this.ultraGroupBox3.Controls.Add(this.tableLayoutPanel1);
+            this.ultraGroupBox3.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ultraTabPageControl1.Controls.Add(this.ultraGroupBox3);
+            // 
+            // second tab: employers, work accidents, occupational diseases
+            // 
+            this.ugDanhSach1.Name = "ugDanhSach1";
+            this.ugDanhSach1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ugDanhSach1.MouseClick += new System.Windows.Forms.MouseEventHandler(this.ugDanhSach_MouseClick);
+            this.ugDanhSach1.ClickCell += new Infragistics.Win.UltraWinGrid.ClickCellEventHandler(this.grid_cellClick);
+            this.ultraGroupBox2.Text = "Danh sách đơn vị";
+            this.ultraGroupBox2.Controls.Add(this.ugDanhSach1);
+            this.ultraGroupBox2.Dock = System.Windows.Forms.DockStyle.Top;
+            this.ultraGroupBox2.Height = 160;
+            this.ugDanhSach2.Name = "ugDanhSach2";
+            this.ugDanhSach2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ugDanhSach2.MouseClick += new System.Windows.Forms.MouseEventHandler(this.ugDanhSach_MouseClick);
+            this.ugDanhSach2.ClickCell += new Infragistics.Win.UltraWinGrid.ClickCellEventHandler(this.grid_cellClick);
+            this.ultraGroupBox4.Text = "Danh sách tai nạn lao động";
+            this.ultraGroupBox4.Controls.Add(this.ugDanhSach2);
+            this.ultraGroupBox4.Dock = System.Windows.Forms.DockStyle.Top;
+            this.ultraGroupBox4.Height = 160;
+            this.ugDanhSach3.Name = "ugDanhSach3";
+            this.ugDanhSach3.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ugDanhSach3.MouseClick += new System.Windows.Forms.MouseEventHandler(this.ugDanhSach_MouseClick);
+            this.ugDanhSach3.ClickCell += new Infragistics.Win.UltraWinGrid.ClickCellEventHandler(this.grid_cellClick);
+            this.ultraGroupBox5.Text = "Danh sách bệnh nghề nghiệp";
+            this.ultraGroupBox5.Controls.Add(this.ugDanhSach3);
+            this.ultraGroupBox5.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ultraGroupBox5.Height = 160;
+            this.ultraTabPageControl2.Controls.Add(this.ultraGroupBox5);
+            this.ultraTabPageControl2.Controls.Add(this.ultraGroupBox4);
+            this.ultraTabPageControl2.Controls.Add(this.ultraGroupBox2);
+            tabThongTin.Key = "ThongTin";
+            tabThongTin.Text = "Thông tin người đề nghị";
+            tabThongTin.TabPage = this.ultraTabPageControl1;
+            tabDanhSach.Key = "DanhSach";
+            tabDanhSach.Text = "Danh sách";
+            tabDanhSach.TabPage = this.ultraTabPageControl2;
+            this.ultraTabControl1.Controls.Add(this.ultraTabSharedControlsPage1);
+            this.ultraTabControl1.Controls.Add(this.ultraTabPageControl1);
+            this.ultraTabControl1.Controls.Add(this.ultraTabPageControl2);
+            this.ultraTabControl1.SharedControlsPage = this.ultraTabSharedControlsPage1;
+            this.ultraTabControl1.Tabs.AddRange(new Infragistics.Win.UltraWinTabControl.UltraTab[] { tabThongTin, tabDanhSach });
+            this.ultraTabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            // 
+            // M05A_HSB
+            // 
+            this.Controls.Add(this.ultraTabControl1);
+            this.Controls.Add(this.ultraGroupBox1);
+            this.Name = "M05A_HSB";
+            this.Size = new System.Drawing.Size(1100, 640);
+            this.ultraGroupBox1.ResumeLayout(false);
+            this.tableLayoutPanel1.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+    }
+}
