@@ -11,7 +11,7 @@ namespace vBHXH.Web.Client.Ultils
     /// (*Data). Each method builds a fresh object and never writes back to its source, so a null
     /// source makes member access throw.
     /// </summary>
-    public static class ConvertAppObject
+    public static partial class ConvertAppObject
     {
         /// <summary>
         /// Returns the last space-separated word of the full name, so "Nguyen Van An" gives "An".
