@@ -237,6 +237,8 @@ namespace vBHXH.Properties
         internal static string FrmSynchronize_btnDongBo_Click_Máy_chủ_trên_đám_mây_đang_bảo_trì__Vui_lòng_thử_lại_sau_ { get { return "Máy chủ trên đám mây đang bảo trì. Vui lòng thử lại sau: "; } }
         internal static string FrmSynchronize_btnDongBo_Click_Số_lương_nhân_sự_lớn_hơn_gói_đang_sử_dụng_Bạn_có_muốn_lọc_bớt_danh_sách_nhân_sự_QD { get { return "Số lượng nhân sự lớn hơn gói đang sử dụng. Bạn có muốn lọc bớt danh sách nhân sự?"; } }
         internal static string FrmSynchronize_btnDongBo_Click_Tiến_hành_chuẩn_bị__ { get { return "Tiến hành chuẩn bị..."; } }
+        // Prefix of the control code that a row imported from an XML B01-TS file carries.
+        internal static string CTR_B01_TS { get { return "B01_TS"; } }
         internal static string FrmSynchronize_btnDongBo_Click_Tiến_hành_chuẩn_bị_dữ_liệu { get { return "Tiến hành chuẩn bị dữ liệu"; } }
         internal static string FrmSynchronize_btnDongBo_Click__vBHXH_download_ { get { return "_vBHXH_download.zip"; } }
         internal static string FrmSynchronize_btnDongBo_Click_Đã_thành_công_đồng_bộ_lên_Cloud__Mọi_thiết_bị_đã_đăng_nhập_sẽ_truy_cập_và_được_dùng_chung_bộ_dữ_liệu_này_ { get { return "Đã thành công đồng bộ lên Cloud {0}. Mọi thiết bị đã đăng nhập sẽ truy cập và được dùng chung bộ dữ liệu này."; } }

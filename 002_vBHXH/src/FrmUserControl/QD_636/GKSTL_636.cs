@@ -39,7 +39,7 @@ namespace vBHXH.FrmUserControl.QD_636
                 dr[_mapName.NameProperty(i => i.IdSort)] = CaseClass.GetIdSortC70(IdCode, IdC70A);
                 // Only a control code starting with the CTR_B01_TS resource triggers the prefill.
                 // Any other code leaves the new row with just Ma, IdC70A and IdSort.
-                if (ctr.StartsWith(CaseClass.Resources["CTR_B01_TS"])) // truong hop cua nhap XML
+                if (ctr.StartsWith(Properties.Resources.CTR_B01_TS)) // truong hop cua nhap XML
                 {
                     Ins_hosonhansuService hosonhansuService = IoC.Resolve<Ins_hosonhansuService>();
                     ns_hosonhansu thaisan = new ns_hosonhansu();
