@@ -4092,7 +4092,9 @@ create table hs_TK01TS_959_dt (
        MapDK05 TEXT,
        MapDK04 TEXT,
        MaNhanVien TEXT,
-       CCNS TEXT
+       CCNS TEXT,
+       NgayCungCapTT TEXT,
+       NameTinh TEXT
     );
 create table hs_TK01TS_dt (
         ID  integer primary key autoincrement,
@@ -4174,7 +4176,8 @@ create table hs_TK01TS_dt (
        BHXH TEXT,
        BHTN TEXT,
        HDLDLoai INT,
-       MaHoSo TEXT
+       MaHoSo TEXT,
+       IDSttTTBTN INT
     );
 create table hs_TK01TS_po (
         ID  integer primary key autoincrement,
@@ -4891,7 +4894,8 @@ create table ns_hopdong (
        ThoiGian TEXT,
        TiLe TEXT,
        TinhBaoHiem TEXT,
-       "Index" INT
+       "Index" INT,
+       CodeName INT
     );
 create table ns_hosonhansu (
         ID  integer primary key autoincrement,
@@ -5083,11 +5087,13 @@ create table ns_hosonhansu_HDLD (
     );
 create table ns_hosonhansu_HoTroLD (
         ID  integer primary key autoincrement,
-       Ma_Bang TEXT,
-       Ma_NhanVien TEXT,
-       Properties TEXT,
+       Ma_Bang INT,
+       Ma_NhanVien INT,
        Type TEXT,
-       Type_HoTro_Ma TEXT
+       Type_HoTro_Ma TEXT,
+       TenHoTro TEXT,
+       NgayHT DATETIME,
+       SoTienDaChi DOUBLE
     );
 create table ns_hosonhansu_KTKL (
         ID  integer primary key autoincrement,
@@ -5320,6 +5326,7 @@ create table thanhpho (
     );
 create table thongtincongty (
         ID TEXT not null,
+       BraverixTinh INT,
        CachTinhLuong BOOL,
        ChiNhanhNganHang TEXT,
        ChucDanh TEXT,
