@@ -3601,8 +3601,7 @@ create table hs_GCS_636 (
        GhiChu TEXT,
        IdC70A TEXT,
        IdSort INT,
-       _Active BOOL,
-       QuanLy BOOL
+       _Active BOOL
     );
 create table hs_GDYK_636 (
         ID  integer primary key autoincrement,

@@ -274,9 +274,5 @@ namespace nhibernateCor.Domain {
 		/// True for a live row; cleared when the rows of a declaration are replaced.
 		/// </summary>
 		public virtual bool _Active { get; set; } = true;
-		/// <summary>
-		/// Delete mark of the grid row; a copied row starts unmarked.
-		/// </summary>
-		public virtual bool QuanLy { get; set; }
     }
 }

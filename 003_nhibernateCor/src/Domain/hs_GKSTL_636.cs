@@ -29,7 +29,7 @@ namespace nhibernateCor.Domain
 		// Column names of the claim row that a birth certificate row follows.
 		public static class Prop
 		{
-			public const string Ma = "Ma", IdC70 = "IdC70A", descrip = "IdSort", HoTenNuoi = "HoTenNuoi", FlagsPatent = "FlagsPatent", IdBA = "IdBA";
+			public const string Ma = "Ma", IdC70 = "IdC70A", descrip = "IdSort", HoTenNuoi = "HoTen", FlagsPatent = "SoCon", IdBA = "MaSoBHXH";
 		}
 		public virtual string Ma { get; set; }
 		public virtual int IdSort { get; set; }

@@ -54,11 +54,11 @@ namespace vBHXH.FrmUserControl.QD_636
         public const string Label_Lan = " - Đợt ";
     }
 
-    /// <summary>Name of the hidden check column that a new row starts unticked.</summary>
+    /// <summary>Name of the hidden check column (IdVang) that a loaded row starts unticked.</summary>
     public static class DomainConstant
     {
-        public const string TEXTBOX_KEY_COLUMN = "XoaDuLieu";
-        public const string TEMP = "";
+        public const string TEXTBOX_KEY_COLUMN = "Id";
+        public const string TEMP = "Vang";
     }
 
     /// <summary>Column that marks an adjustment row as arrears.</summary>

@@ -123,7 +123,7 @@ namespace vBHXH.FrmUserControl.QD_636
                                                   ? 40000000 + _soSort
                                                   : 70000000 + _soSort;
                         var row = DataTableProcess.CreateRow(_table, item);
-                        row[_mapName.NameProperty(_ => _.QuanLy)] = false;
+                        row["Chon"] = false;
                         _table.Rows.Add(row);
                     }
                 }
