@@ -199,7 +199,7 @@ namespace vBHXH.FrmUserControl
                         data.PhuLuc.Tinh = CaseClass.GetTenTinh(hs_D03TS.MaTinh);
                         // Annex rows are the members linked to this record, numbered from 1. STT
                         // is written onto the shared member objects.
-                        var dataBraverixTV = listtamTV.Where(n => n.ID_Ref_hs_D03TS_595_dt == hs_D03TS.ID).ToList();
+                        var dataBraverixTV = listtamTV.Where(n => n.ID_Ref_hs_D03TS_595_dt == hs_D03TS.ID.ToString()).ToList();
                         int i = 1;
                         dataBraverixTV.ForEach(col =>
                         {

@@ -10,6 +10,7 @@ using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using vBHXH.Base;
 using static vBHXH.Frm.DangNhap;
+using vBHXH.Frm;
 using vBHXH.Models;
 using vBHXH.Utils;
 using DocumentFormat.OpenXml.Math;

@@ -10,6 +10,7 @@ using nhibernateHlp;
 using nhibernateDa;
 using System.Linq;
 using vBHXH.Utils;
+using vBHXH.Properties;
 using System.Globalization;
 using Convert = System.Convert;
 using PerpetuumSoft.Reporting.Components;

@@ -164,7 +164,7 @@ namespace vBHXH.FrmUserControl
                             // hospital code and CT09 gets its name; when no match is found, both
                             // keep their stored values.
                             var id_dm_BenhVien = string.IsNullOrEmpty(item.CT09) ? "0" : item.CT09;
-                            var dt5 = IDmBv.SingleOrDefault(c => c.id == id_dm_BenhVien);
+                            var dt5 = IDmBv.SingleOrDefault(c => c.id.ToString() == id_dm_BenhVien);
                             if (dt5 != null)
                             {
                                 item.CT08 = dt5.ma_bv;
@@ -262,7 +262,7 @@ namespace vBHXH.FrmUserControl
                         if (tin != null) item.CT07 = tin.ten_tinh;
 
                         var id_dm_BenhVien = string.IsNullOrEmpty(item.CT09) ? "0" : item.CT09;
-                        var dt5 = IDmBv.SingleOrDefault(c => c.id == id_dm_BenhVien);
+                        var dt5 = IDmBv.SingleOrDefault(c => c.id.ToString() == id_dm_BenhVien);
                         if (dt5 != null)
                         {
                             item.CT08 = dt5.ma_bv;

@@ -72,9 +72,9 @@ namespace vBHXH.FrmUserControl
                         {
                             if (int.TryParse(mItem.ChucVu, out mID))
                             {
-                                if (mChucVu.Count(p => p.Ma == mID) == 1)
+                                if (mChucVu.Count(p => p.Ma == mID.ToString()) == 1)
                                 {
-                                    mItem.ChucVu = (mChucVu.Single(p => p.Ma == mID)).Ten;
+                                    mItem.ChucVu = (mChucVu.Single(p => p.Ma == mID.ToString())).Ten;
                                 }
                             }
                         }
@@ -476,7 +476,7 @@ namespace vBHXH.FrmUserControl
                     // prints as "". SingleOrDefault throws if two cities share one ID, and the
                     // catch below then handles it.
                     string idThanhPho = string.IsNullOrEmpty(mItem.NOICAP) ? "01" : mItem.NOICAP;
-                    thanhpho mThanhPhoFirstOrDefault = mThanhPhos.SingleOrDefault(p => p.IDThanhPho == idThanhPho);
+                    thanhpho mThanhPhoFirstOrDefault = mThanhPhos.SingleOrDefault(p => p.Ma == idThanhPho);
                     mItem.NOICAP = mThanhPhoFirstOrDefault != null ? mThanhPhoFirstOrDefault.Ten : "";
 
                     mItem.Hoten = GetHoTen(mItem.Hoten);

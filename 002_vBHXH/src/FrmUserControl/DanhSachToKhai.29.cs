@@ -61,7 +61,7 @@ namespace vBHXH.FrmUserControl
                     // SingleOrDefault throws when two provinces share this ID; the exception
                     // reaches the catch below, which shows it, and the report is neither previewed
                     // nor exported.
-                    var tt1 = tinhs.SingleOrDefault(x => x.ID == tt.idThanhPho);
+                    var tt1 = tinhs.SingleOrDefault(x => x.ID.ToString() == tt.idThanhPho);
                     // CT05 is replaced in place with the province name, so after this loop the
                     // record holds a name, not a code.
                     if (tt1 != null) d.CT05 = tt1.Ten;
@@ -179,7 +179,7 @@ namespace vBHXH.FrmUserControl
                     {
                         idThanhPho = string.IsNullOrEmpty(d.CT05) ? "1" : d.CT05
                     };
-                    var tt1 = tinhs.SingleOrDefault(x => x.ID == tt.idThanhPho);
+                    var tt1 = tinhs.SingleOrDefault(x => x.ID.ToString() == tt.idThanhPho);
                     if (tt1 != null) d.CT05 = tt1.Ten;
                     // CT02 holds the person's name on this form and goes through the same GetHoTen
                     // conversion.
@@ -240,7 +240,7 @@ namespace vBHXH.FrmUserControl
                     };
                     // FirstOrDefault takes the first province with a matching ID, so duplicate IDs
                     // do not stop the report here.
-                    var tt1 = tinhs.FirstOrDefault(x => x.ID == tt.idThanhPho);
+                    var tt1 = tinhs.FirstOrDefault(x => x.ID.ToString() == tt.idThanhPho);
                     if (tt1 != null) d.NoiCap = tt1.Ten;
                     d.HoTen = GetHoTen(d.HoTen);
                 }
@@ -301,7 +301,7 @@ namespace vBHXH.FrmUserControl
                     {
                         idThanhPho = string.IsNullOrEmpty(d.NoiCap) ? "1" : d.NoiCap
                     };
-                    var tt1 = tinhs.FirstOrDefault(x => x.ID == tt.idThanhPho);
+                    var tt1 = tinhs.FirstOrDefault(x => x.ID.ToString() == tt.idThanhPho);
                     if (tt1 != null) d.NoiCap = tt1.Ten;
                     d.HoTen = GetHoTen(d.HoTen);
                 }

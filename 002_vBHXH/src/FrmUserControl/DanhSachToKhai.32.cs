@@ -309,7 +309,7 @@ namespace vBHXH.FrmUserControl
                         // as stored.
                         if (!string.IsNullOrEmpty(item.DanToc) && int.TryParse(item.DanToc, out dantoc1))
                         {
-                            var dantoc = lstDantoc.FirstOrDefault(p => p.Id == dantoc1);
+                            var dantoc = lstDantoc.FirstOrDefault(p => p.ID == dantoc1);
                             item.DanToc = dantoc != null ? dantoc.Ten : item.DanToc;
                         }
                         if (string.IsNullOrEmpty(item.HoTen))

@@ -10,6 +10,7 @@ namespace vBHXH.FrmUserControl
 	{
 		private sealed partial class vf
 		{
+			public nhibernateCor.Domain.hs_TK01TS_dt item;
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			internal bool gvp(nhibernateCor.Domain.dm_quocgia t)
 			{

@@ -40,7 +40,7 @@ namespace vBHXH.FrmUserControl
                 // The culture is set on this worker thread so that resource text and date strings
                 // follow the application setting.
                 Thread.CurrentThread.CurrentCulture = new CultureInfo(MainResource.CurrentCulture);
-                var dangKyDichVu = Utils.Const.GetDangKyDichVuInfo(Frm.DangNhap.IDCongTy);
+                var dangKyDichVu = Utils.Const.GetDangKyDichVuInfo(vBHXH.Frm.DangNhap.IDCongTy);
                 // Without a service registration neither branch can run, because the certificate
                 // lookup needs its tax code and serial.
                 if (dangKyDichVu == null)
@@ -60,11 +60,11 @@ namespace vBHXH.FrmUserControl
                 #region Send
                 if (btn == btnSendMail)  //gui ho so
                 {
-                    var TotalNhanSu = _ns_hosonhansuSrv.Query.Count(w => w.CongTyId == Frm.DangNhap.ThongTinCongTy.ID && w.DaNghiViec!=1);
+                    var TotalNhanSu = _ns_hosonhansuSrv.Query.Count(w => w.CongTyId == vBHXH.Frm.DangNhap.ThongTinCongTy.ID && w.DaNghiViec!=1);
                     // GoiSanPham is compared as the staff ceiling of the service plan. Staff
                     // counted here are this company's records with DaNghiViec not equal to 1, so
                     // records with any other value count, null included.
-                    if (TotalNhanSu > Frm.DangNhap.ThongTinCongTy.GoiSanPham)
+                    if (TotalNhanSu > vBHXH.Frm.DangNhap.ThongTinCongTy.GoiSanPham)
                     {
                         var flag1 = ZMessageNotify.YesNoWarning(AlertResource.filter_error, AlertResource.Warning_Tile);
                         if (flag1 == DialogResult.Yes)
@@ -188,7 +188,7 @@ namespace vBHXH.FrmUserControl
                             // The dossier name carries the period of the last packed row and the
                             // login account name.
                             var pathFileCongThuc = string.Format(MainResource.IVAN_HoSo_XMLFormatFileName, pathCongThuc, DateTime.Now.ToString(MainResource.IVAN_NowFormatShortName), "",
-                                                                  MainResource.tokhai_thang + kyKeKhai.Thang + MainResource.tokhai_khacnam + kyKeKhai.Nam + MainResource.tokhai_khacnam + Frm.DangNhap.TenTaiKhoan);
+                                                                  MainResource.tokhai_thang + kyKeKhai.Thang + MainResource.tokhai_khacnam + kyKeKhai.Nam + MainResource.tokhai_khacnam + vBHXH.Frm.DangNhap.TenTaiKhoan);
                             var allFiles = new List<string>();
                             flag = false;
                             string pathFile = "";
@@ -328,7 +328,7 @@ namespace vBHXH.FrmUserControl
                                         // assign it. Any exception from the call ends the whole
                                         // send after logging, and the loading indicator is closed
                                         // in finally.
-                                        client.Process(Const.ServiceActionNew, Frm.DangNhap.TenTaiKhoan, Frm.DangNhap.MatKhau, Const.ServiceVersion, Const.ServiceLoaiHS, description, test, ref retObj);
+                                        client.Process(Const.ServiceActionNew, vBHXH.Frm.DangNhap.TenTaiKhoan, vBHXH.Frm.DangNhap.MatKhau, Const.ServiceVersion, Const.ServiceLoaiHS, description, test, ref retObj);
                                     }
                                     catch (Exception EX)
                                     {

@@ -97,12 +97,12 @@ namespace vBHXH.FrmUserControl
                     // is left as it was.
                     if (item.CT05.ConvertToDouble() <= 0d && item.HeSoLuong.ConvertToDouble() > 0d)
                     {
-                        if (CaseClass.lstLuong.FirstOrDefault(i => i.Khu == Frm.DangNhap.ThongTinCongTy.MaKV) != null
+                        if (CaseClass.lstLuong.FirstOrDefault(i => i.MaVung == vBHXH.Frm.DangNhap.ThongTinCongTy.MaVung) != null
                             && DangNhap.ThongTinCongTy.MucLuongDonVi.HasValue
                             && DangNhap.ThongTinCongTy.MucLuongDonVi.Value > 0m)
                         {
-                            double tien = CaseClass.lstLuong.FirstOrDefault(i => i.Khu == Frm.DangNhap.ThongTinCongTy.MaKV).Tien;
-                            decimal luongSoSanh = (decimal)item.HeSoLuong.ConvertToDouble() * Frm.DangNhap.ThongTinCongTy.MucLuongDonVi.Value;
+                            double tien = CaseClass.lstLuong.FirstOrDefault(i => i.MaVung == vBHXH.Frm.DangNhap.ThongTinCongTy.MaVung).Tien;
+                            decimal luongSoSanh = (decimal)item.HeSoLuong.ConvertToDouble() * vBHXH.Frm.DangNhap.ThongTinCongTy.MucLuongDonVi.Value;
                             item.CT50 = LamTron(luongSoSanh.ToString()).ChuanHoaChuoiDangSo("#,###,##0.000");
                         }
                     }
@@ -172,6 +172,12 @@ namespace vBHXH.FrmUserControl
             // An empty string is returned when the detail query yields null, and no file is
             // written.
             return "";
+        }
+
+        /// <summary>Rounds an amount written as a number to whole units (halves away from zero).</summary>
+        private static string LamTron(string soTien)
+        {
+            return Math.Round(decimal.Parse(soTien), 0, MidpointRounding.AwayFromZero).ToString();
         }
     }
 }

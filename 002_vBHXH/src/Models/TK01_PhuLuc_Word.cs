@@ -24,5 +24,37 @@ namespace vBHXH.Models
     /// <summary>Content of the printed M05A-HSB (CV 3968) form; M05A_HSB_Word_3968 wraps it.</summary>
     public class M05A_HSB_Word
     {
+        public string MaDonVi { get; set; }
+        public string TenDonVi { get; set; }
+        public string NgayThang { get; set; }
+        public string HoTen { get; set; }
+        public string TenCQQL { get; set; }
+        public string MaSoBHXH { get; set; }
+        public string DienThoai { get; set; }
+        public string LyDo { get; set; }
+        public string CMND { get; set; }
+        public string NgheNghiep { get; set; }
+        public string DiaChi { get; set; }
+        public string NguoiKy { get; set; }
+        public string STT1 { get; set; }
+        public string STT2 { get; set; }
+        public string STT3 { get; set; }
+        public string HT1 { get; set; }
+        public string HT2 { get; set; }
+        public string HT3 { get; set; }
+        public string TenChuTaiKhoan { get; set; }
+        public string SoTaiKhoan { get; set; }
+        public string TenNganHang { get; set; }
+        public List<DSDonVi> LstDonVi { get; set; }
+        public List<DSTaiNanLD> LstTaiNan { get; set; }
+        public List<DSBenhNN> LstBenhNN { get; set; }
+    }
+
+    /// <summary>One row of the M05A-HSB unit list, each value a WordprocessingML fragment for the template.</summary>
+    public class DSDonVi
+    {
+        public string STTDonVi { get; set; }
+        public string Ten { get; set; }
+        public string Ma { get; set; }
     }
 }

@@ -31,7 +31,7 @@ namespace nhibernateCor.Domain
 		public virtual string MaSoThue { get; set; }
 		public virtual int GoiSanPham { get; set; }
 		public virtual int MaVung { get; set; }
-		public virtual decimal MucLuongDonVi { get; set; }
+		public virtual decimal? MucLuongDonVi { get; set; }
 		public virtual string NamTaiChinh { get; set; }
 		public virtual string NguoiKeKhai { get; set; }
 		public virtual string NguoiKyToKhai { get; set; }
