@@ -74,7 +74,18 @@ create table C70A_636_dt (
        CHUNGTUGOC TEXT,
        Te_lao_dong TEXT,
        Sl_phai_dong INT,
-       Tl_phai_dong INT
+       Tl_phai_dong INT,
+       Column1 TEXT,
+       Column2 TEXT,
+       Column3 TEXT,
+       Column4 TEXT,
+       Column5 TEXT,
+       Column6 TEXT,
+       Column7 TEXT,
+       Column8 TEXT,
+       Column9 TEXT,
+       Column10 TEXT,
+       Column11 TEXT
     );
 create table C70A_636_ms (
         ID  integer primary key autoincrement,
@@ -336,6 +347,7 @@ create table ThanhVien_595 (
        SoTienDaDong TEXT,
        STT TEXT,
        ten_tv TEXT,
+       Ten_ChaMe_GiamHo TEXT,
        ThucChi TEXT,
        ThucThu TEXT,
        ThutuThanhVien INT,
@@ -2520,7 +2532,9 @@ create table hs_D02TS_595_dt (
        MaNhanVien TEXT,
        TienDongQuy BOOL,
        TypeReport TEXT,
-       XoaDuLieu INT
+       XoaDuLieu INT,
+       ID_Check INT,
+       NamQuyetToan TEXT
     );
 create table hs_D02TS_595_ms (
         ID  integer primary key autoincrement,
@@ -2687,7 +2701,24 @@ create table hs_D02TS_959_dt (
        NOIKHAI TEXT,
        PCBS_DK TEXT,
        PCLuong_DK TEXT,
-       TinhlaiBool BOOL
+       TinhlaiBool BOOL,
+       CT55 TEXT,
+       GroupColumn TEXT,
+       "Select" BOOL,
+       PhanI_HD TEXT,
+       PhanI_HoTen TEXT,
+       PhanIII_NgayCapSoBHXH TEXT,
+       PhanIII_NgayHetHanBHYT TEXT,
+       TSLD TEXT,
+       TSLD_KV1 TEXT,
+       TSLD_KV2 TEXT,
+       LDHD TEXT,
+       LDHD_TSLD TEXT,
+       LDHD_KV1 TEXT,
+       LDHD_KV1_TSLD TEXT,
+       LDHD_KV2 TEXT,
+       Ma_DV_CHA_CQT TEXT,
+       Ma_HC_CQT TEXT
     );
 create table hs_D02TS_959_ms (
         ID  integer primary key autoincrement,
@@ -2970,6 +3001,7 @@ create table hs_D03TS_595_dt (
        PhuongThuc TEXT,
        QuocTich TEXT,
        sdeBase TEXT,
+       Siselact INT,
        SoBienLai TEXT,
        SoGiayTo TEXT,
        SoThang TEXT,
@@ -3196,12 +3228,56 @@ create table hs_D06BSBH_ms (
 create table hs_D07TS_595 (
         ID  integer primary key autoincrement,
        CCNS TEXT,
+       CMND TEXT,
+       DaCoPhuLuc BOOL,
+       DanToc TEXT,
+       DenThang TEXT,
+       DiaChi_HK TEXT,
+       DiaChi_KS TEXT,
+       DiaChi_NN TEXT,
+       DienThoai TEXT,
+       DienThoaiLH TEXT,
        GhiChu TEXT,
+       GioiTinh TEXT,
+       HoSoKemTheo TEXT,
        HoTen TEXT,
+       HoTen_ChuHo TEXT,
+       ID_TK01 TEXT,
        IdRef INT,
        IsDel INT,
+       LoaiGiayTo TEXT,
+       Ma_BV TEXT,
+       MaHo_GiaDinh TEXT,
+       MaHuyen TEXT,
+       MaHuyen_HK TEXT,
+       MaHuyen_KS TEXT,
+       MaHuyen_NN TEXT,
+       MaNV TEXT,
+       MaSoBHXH TEXT,
+       MaThon TEXT,
+       MaTinh TEXT,
+       MaTinh_BV TEXT,
+       MaTinh_HK TEXT,
+       MaTinh_KS TEXT,
+       MaTinh_NN TEXT,
+       MaXa TEXT,
+       MaXa_HK TEXT,
+       MaXa_KS TEXT,
+       MaXa_NN TEXT,
        MucDong TEXT,
-       NgaySinh TEXT
+       NgayCap_CMND TEXT,
+       NgaySinh TEXT,
+       NoiCap_CMND TEXT,
+       NoiDung_ThayDoi TEXT,
+       PhongBan TEXT,
+       PhuLuc TEXT,
+       PhuongThuc TEXT,
+       QuocTich TEXT,
+       SoGiayTo TEXT,
+       SoTheBHYT TEXT,
+       Ten_ChaMe_GiamHo TEXT,
+       TuThang TEXT,
+       XuatTK01 BOOL
     );
 create table hs_D07TS_dt (
         ID  integer primary key autoincrement,
@@ -3525,7 +3601,8 @@ create table hs_GCS_636 (
        GhiChu TEXT,
        IdC70A TEXT,
        IdSort INT,
-       _Active BOOL
+       _Active BOOL,
+       QuanLy BOOL
     );
 create table hs_GDYK_636 (
         ID  integer primary key autoincrement,
@@ -3571,7 +3648,10 @@ create table hs_GKSTL_636 (
        NoiCuTruCha TEXT,
        NoiCuTruMe TEXT,
        NoiSinh TEXT,
-       Prop TEXT,
+       Ma TEXT,
+       IdSort INT,
+       MaXaPhuong TEXT,
+       FlagsPatent INT,
        QueQuan TEXT,
        QuocTich TEXT,
        QuocTichCha TEXT,
@@ -3826,7 +3906,9 @@ create table hs_MS1_595_dt (
        DiaChi_KS TEXT,
        ThonXom TEXT,
        IsChuHo TEXT,
-       OrderNumber INT
+       OrderNumber INT,
+       ForeignRow BOOL,
+       AccountID INT
     );
 create table hs_NNC_636 (
         ID  integer primary key autoincrement,
@@ -4010,7 +4092,9 @@ create table hs_TK01TS_959_dt (
        MapDK05 TEXT,
        MapDK04 TEXT,
        MaNhanVien TEXT,
-       CCNS TEXT
+       CCNS TEXT,
+       NgayCungCapTT TEXT,
+       NameTinh TEXT
     );
 create table hs_TK01TS_dt (
         ID  integer primary key autoincrement,
@@ -4092,7 +4176,8 @@ create table hs_TK01TS_dt (
        BHXH TEXT,
        BHTN TEXT,
        HDLDLoai INT,
-       MaHoSo TEXT
+       MaHoSo TEXT,
+       IDSttTTBTN INT
     );
 create table hs_TK01TS_po (
         ID  integer primary key autoincrement,
@@ -4809,7 +4894,8 @@ create table ns_hopdong (
        ThoiGian TEXT,
        TiLe TEXT,
        TinhBaoHiem TEXT,
-       "Index" INT
+       "Index" INT,
+       CodeName INT
     );
 create table ns_hosonhansu (
         ID  integer primary key autoincrement,
@@ -4829,8 +4915,6 @@ create table ns_hosonhansu (
        CMND TEXT,
        CMT TEXT,
        CoDongBHXH TEXT,
-       COL_MA TEXT,
-       COL_TEN TEXT,
        CongTyId TEXT,
        DaNghiViec INT,
        DanToc INT,
@@ -5003,11 +5087,13 @@ create table ns_hosonhansu_HDLD (
     );
 create table ns_hosonhansu_HoTroLD (
         ID  integer primary key autoincrement,
-       Ma_Bang TEXT,
-       Ma_NhanVien TEXT,
-       Properties TEXT,
+       Ma_Bang INT,
+       Ma_NhanVien INT,
        Type TEXT,
-       Type_HoTro_Ma TEXT
+       Type_HoTro_Ma TEXT,
+       TenHoTro TEXT,
+       NgayHT DATETIME,
+       SoTienDaChi DOUBLE
     );
 create table ns_hosonhansu_KTKL (
         ID  integer primary key autoincrement,
@@ -5240,6 +5326,7 @@ create table thanhpho (
     );
 create table thongtincongty (
         ID TEXT not null,
+       BraverixTinh INT,
        CachTinhLuong BOOL,
        ChiNhanhNganHang TEXT,
        ChucDanh TEXT,

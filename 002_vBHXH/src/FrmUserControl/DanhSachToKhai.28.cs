@@ -476,7 +476,7 @@ namespace vBHXH.FrmUserControl
                     // prints as "". SingleOrDefault throws if two cities share one ID, and the
                     // catch below then handles it.
                     string idThanhPho = string.IsNullOrEmpty(mItem.NOICAP) ? "01" : mItem.NOICAP;
-                    thanhpho mThanhPhoFirstOrDefault = mThanhPhos.SingleOrDefault(p => p.Ma == idThanhPho);
+                    thanhpho mThanhPhoFirstOrDefault = mThanhPhos.SingleOrDefault(p => p.ID.ToString() == idThanhPho);
                     mItem.NOICAP = mThanhPhoFirstOrDefault != null ? mThanhPhoFirstOrDefault.Ten : "";
 
                     mItem.Hoten = GetHoTen(mItem.Hoten);

@@ -97,12 +97,12 @@ namespace vBHXH.FrmUserControl
                     // is left as it was.
                     if (item.CT05.ConvertToDouble() <= 0d && item.HeSoLuong.ConvertToDouble() > 0d)
                     {
-                        if (CaseClass.lstLuong.FirstOrDefault(i => i.MaVung == vBHXH.Frm.DangNhap.ThongTinCongTy.MaVung) != null
+                        if (CaseClass.lstLuong.FirstOrDefault(i => i.Khu == DangNhap.ThongTinCongTy.MaVung) != null
                             && DangNhap.ThongTinCongTy.MucLuongDonVi.HasValue
                             && DangNhap.ThongTinCongTy.MucLuongDonVi.Value > 0m)
                         {
-                            double tien = CaseClass.lstLuong.FirstOrDefault(i => i.MaVung == vBHXH.Frm.DangNhap.ThongTinCongTy.MaVung).Tien;
-                            decimal luongSoSanh = (decimal)item.HeSoLuong.ConvertToDouble() * vBHXH.Frm.DangNhap.ThongTinCongTy.MucLuongDonVi.Value;
+                            double tien = CaseClass.lstLuong.FirstOrDefault(i => i.Khu == DangNhap.ThongTinCongTy.MaVung).Tien;
+                            decimal luongSoSanh = (decimal)item.HeSoLuong.ConvertToDouble() * DangNhap.ThongTinCongTy.MucLuongDonVi.Value;
                             item.CT50 = LamTron(luongSoSanh.ToString()).ChuanHoaChuoiDangSo("#,###,##0.000");
                         }
                     }
@@ -174,10 +174,12 @@ namespace vBHXH.FrmUserControl
             return "";
         }
 
-        /// <summary>Rounds an amount written as a number to whole units (halves away from zero).</summary>
+        /// <summary>
+        /// Rounds an amount given as text to whole units; text that is no number counts as 0.
+        /// </summary>
         private static string LamTron(string soTien)
         {
-            return Math.Round(decimal.Parse(soTien), 0, MidpointRounding.AwayFromZero).ToString();
+            return Math.Round(soTien.ToDecimal(), 0).ToString();
         }
     }
 }

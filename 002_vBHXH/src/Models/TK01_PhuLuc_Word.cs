@@ -45,16 +45,9 @@ namespace vBHXH.Models
         public string TenChuTaiKhoan { get; set; }
         public string SoTaiKhoan { get; set; }
         public string TenNganHang { get; set; }
+        /// <summary>Rows of the form's lists; null leaves the list's block out of the document.</summary>
         public List<DSDonVi> LstDonVi { get; set; }
         public List<DSTaiNanLD> LstTaiNan { get; set; }
         public List<DSBenhNN> LstBenhNN { get; set; }
-    }
-
-    /// <summary>One row of the M05A-HSB unit list, each value a WordprocessingML fragment for the template.</summary>
-    public class DSDonVi
-    {
-        public string STTDonVi { get; set; }
-        public string Ten { get; set; }
-        public string Ma { get; set; }
     }
 }

@@ -13,7 +13,7 @@ namespace vBHXH.Utils
     /// Turns lambdas such as x =&gt; x.Name into property names for grid columns, Excel cell
     /// mappings and default values, so renaming a property updates every use at compile time.
     /// </summary>
-    public sealed class PropertyDefault<T>
+    public sealed class PropertyDefault<T> : System.Collections.IEnumerable
     {
         private readonly Dictionary<string, object> _properties;
 
@@ -107,6 +107,19 @@ namespace vBHXH.Utils
         public void NameCaption(DataTable table, Expression<Func<T, object>> property, int index)
         {
             NameCaptionAndMap<string>(table, property, null, index, null);
+        }
+
+        // Adds the property's check-box column (bool) captioned "index. name"; new rows take defaultValue.
+        public void NameCaption(DataTable table, Expression<Func<T, object>> property, bool defaultValue, int index)
+        {
+            NameCaptionAndMap<bool>(table, property, null, index, null);
+            table.Columns[MemberName(property.Body)].DefaultValue = defaultValue;
+        }
+
+        // Adds the property's check-box column (bool) with no caption number; new rows take defaultValue.
+        public void NameCaptionDefault(DataTable table, Expression<Func<T, object>> property, bool defaultValue)
+        {
+            table.Columns.Add(MemberName(property.Body), typeof(bool)).DefaultValue = defaultValue;
         }
 
         public void NameCaptionAndMap(DataTable table, Expression<Func<T, object>> property, Expression<Func<nhibernateCor.Domain.ns_hosonhansu, object>> staffProperty, int index, Action<string, string> mapTable)
@@ -206,6 +219,12 @@ namespace vBHXH.Utils
             return this;
         }
 
+        /// <summary>The default values, so a list of them can be written as a collection initializer.</summary>
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
+        {
+            return _properties.GetEnumerator();
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Dictionary<string, object> Get()
         {
@@ -227,6 +246,9 @@ namespace vBHXH.Utils
             if (propertyInfo != null) maptable(col.ColumnName, propertyInfo.Name);
         }
 
+        /// <summary>The column that holds the number of the block a row belongs to in a grid of blocks.</summary>
+        public string IndexRowTree { get { return "STT"; } }
+
         public IDictionary<string, string> MapTableName { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -239,6 +261,28 @@ namespace vBHXH.Utils
             // Duplicate column names are ignored, so the first mapping for a column wins.
             if (!MapTableName.ContainsKey(nameColumn))
                 MapTableName.Add(nameColumn, nameProperty);
+        }
+
+        /// <summary>
+        /// Writes one record on row startrow: each mapped column gets the record's property named
+        /// by the column's header (dates as dd/MM/yyyy, numbers as numbers), and an "STT" column
+        /// gets stt. Both move on by one.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Sheet1WriteValues(Dictionary<int, string> mapColumnCell, ref NPOI.SS.UserModel.ISheet sheet1, T record, ref int startrow, ref int stt)
+        {
+            var row = sheet1.GetRow(startrow) ?? sheet1.CreateRow(startrow);
+            foreach (var column in mapColumnCell)
+            {
+                var cell = row.GetCell(column.Key) ?? row.CreateCell(column.Key);
+                var property = typeof(T).GetProperty(column.Value.Trim());
+                var value = column.Value.Trim().Equals("STT", StringComparison.OrdinalIgnoreCase) ? stt : property?.GetValue(record, null);
+                if (value is DateTime) cell.SetCellValue(((DateTime)value).ToString("dd/MM/yyyy"));
+                else if (value is int || value is long || value is decimal || value is double || value is float) cell.SetCellValue(Convert.ToDouble(value));
+                else if (value != null) cell.SetCellValue(value.ToString());
+            }
+            startrow++;
+            stt++;
         }
     }
 }

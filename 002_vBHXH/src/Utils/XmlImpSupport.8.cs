@@ -91,7 +91,7 @@ namespace vBHXH.Utils
 
                 // Rows are filtered by the category code stored as a string. A row with a null
                 // LoaiBHXH makes Equals throw, and the whole export returns null.
-                listDT.Where(o => o.LoaiBHXH.Equals("1")).ToList().ForEach(dt => In_D03_TS_595_ToXMLString(i, dt, sb, nhomDT));
+                listDT.Where(o => o.LoaiBHXH.Equals("1")).ToList().ForEach(dt => In_D03_TS_595_ToXMLString(ref i, dt, sb, nhomDT));
                 if (i == 1)
                 {
                     // A blank row keeps the sub-group visible in the printed table when it has no
@@ -102,7 +102,7 @@ namespace vBHXH.Utils
                 i = 1;
                 strAdd = In_D03_TS_595("2", new nhibernateCor.Domain.hs_D03TS_595_dt() { HoTen = "Phần Bảo hiểm xã hội tự nguyện" }, nhomDT);
                 sb.Append(strAdd);
-                listDT.Where(o => o.LoaiBHXH.Equals("2")).ToList().ForEach(dt => In_D03_TS_595_ToXMLString(i, dt, sb, nhomDT));
+                listDT.Where(o => o.LoaiBHXH.Equals("2")).ToList().ForEach(dt => In_D03_TS_595_ToXMLString(ref i, dt, sb, nhomDT));
                 if (i == 1)
                 {
                     strAdd = In_D03_TS_595("", new nhibernateCor.Domain.hs_D03TS_595_dt() { HoTen = "" }, nhomDT);
@@ -116,7 +116,7 @@ namespace vBHXH.Utils
                 sb.Append(strAdd);
                 strAdd = In_D03_TS_595("3", new nhibernateCor.Domain.hs_D03TS_595_dt() { HoTen = "Phần lương cơ bản đóng BHXH" }, nhomDT, false);
                 sb.Append(strAdd);
-                listDT.Where(o => o.LoaiBHXH.Equals("3")).ToList().ForEach(dt => In_D03_TS_595_ToXMLString(i, dt, sb, nhomDT));
+                listDT.Where(o => o.LoaiBHXH.Equals("3")).ToList().ForEach(dt => In_D03_TS_595_ToXMLString(ref i, dt, sb, nhomDT));
                 if (i == 1)
                 {
                     strAdd = In_D03_TS_595("", new nhibernateCor.Domain.hs_D03TS_595_dt() { HoTen = "" }, nhomDT);
@@ -125,7 +125,7 @@ namespace vBHXH.Utils
                 i = 1;
                 strAdd = In_D03_TS_595("4", new nhibernateCor.Domain.hs_D03TS_595_dt() { HoTen = "Phần Bảo hiểm xã hội tự nguyện" }, nhomDT, false);
                 sb.Append(strAdd);
-                listDT.Where(o => o.LoaiBHXH.Equals("4")).ToList().ForEach(dt => In_D03_TS_595_ToXMLString(i, dt, sb, nhomDT));
+                listDT.Where(o => o.LoaiBHXH.Equals("4")).ToList().ForEach(dt => In_D03_TS_595_ToXMLString(ref i, dt, sb, nhomDT));
                 if (i == 1)
                 {
                     strAdd = In_D03_TS_595("", new nhibernateCor.Domain.hs_D03TS_595_dt() { HoTen = "" }, nhomDT);
@@ -187,6 +187,131 @@ namespace vBHXH.Utils
             return string.Format(str, args);
         }
 
+        /// <summary>
+        /// HTML print of a list form: the doc_html template with the unit's details filled in and
+        /// one table row per record between its @loop_start and @loop_end marks.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static string Write_HTML_List(string FileOutput, string templateFile, CommonDVi _commonDvi, IEnumerable<object[]> rows)
+        {
+            string folder = Application.StartupPath + "\\BC_HSDT\\" + DateTime.Now.ToString("yyyyMMdd");
+            if (!Directory.Exists(folder)) Directory.CreateDirectory(folder);
+            string fileOutput1 = folder + "\\" + ConvertProcess.ConvertLongDateSignToString(DateTime.Now) + Guid.NewGuid().ToString() + "_" + FileOutput + ".HTML";
+            string fileContent = File.ReadAllText(Application.StartupPath + "\\doc_html\\" + templateFile)
+                .Replace("@ten_don_vi", _commonDvi.TenDonVi).Replace("@ma_don_vi", _commonDvi.MaDonVi).Replace("@ma_so_thue", _commonDvi.MaSoThue)
+                .Replace("@dien_thoai", _commonDvi.DienThoai).Replace("@e_mail", _commonDvi.Email).Replace("@dia_chi", _commonDvi.DiaChi)
+                .Replace("@ngay_ky", DateTime.Now.Day.ToString("00")).Replace("@thang_ky", DateTime.Now.Month.ToString("00"))
+                .Replace("@nam_ky", DateTime.Now.Year.ToString()).Replace("@nguoi_ky", _commonDvi.NguoiKy);
+            StringBuilder sb = new StringBuilder(fileContent.Substring(0, fileContent.IndexOf("@loop_start")));
+            foreach (var cells in rows)
+                sb.Append("<tr>").Append(string.Concat(cells.Select(c => "<td>" + System.Net.WebUtility.HtmlEncode(Convert.ToString(c)) + "</td>"))).Append("</tr>");
+            sb.Append(fileContent.Substring(fileContent.IndexOf("@loop_end") + "@loop_end".Length));
+            File.WriteAllText(fileOutput1, sb.ToString());
+            return fileOutput1;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string Write_HTML_D01_TS_595(string FileOutput, List<nhibernateCor.Domain.hs_D01TS_595_dt> listDT, List<nhibernateCor.Domain.hs_D01TS_595_ms> listMS, CommonDVi _commonDvi)
+        {
+            try
+            {
+                int i = 1;
+                return Write_HTML_List(FileOutput, "D01_TS_595.txt", _commonDvi, listDT.Select(x => new object[]
+                {
+                    i++, x.HoTen, x.MasoBHXH, x.TenLoaiVanBan, x.SoVanBan, x.NgayBanHanh, x.NgayHieuLuc, x.CoQuanBanHanh, x.TrichYeu, x.NoiDungThamDinh
+                }).ToList());
+            }
+            catch (Exception ex)
+            {
+                FormatProcess.ShowException(ex);
+                return null;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string Write_HTML_D02_TS_595(string FileOutput, List<nhibernateCor.Domain.hs_D02TS_595_dt> listDT, List<nhibernateCor.Domain.hs_D02TS_595_ms> listMS, CommonDVi _commonDvi)
+        {
+            try
+            {
+                int i = 1;
+                return Write_HTML_List(FileOutput, "D02_TS_595.txt", _commonDvi, listDT.Select(x => new object[]
+                {
+                    i++, x.HoTen, x.MaSoBHXH, x.ChucVu, x.TienLuong, x.PhuCapCV, x.PhuCapTNVK, x.PhuCapTNNghe, x.PhuCapLuong, x.PhuCapBoSung, x.TuThang, x.DenThang, x.GhiChu
+                }).ToList());
+            }
+            catch (Exception ex)
+            {
+                FormatProcess.ShowException(ex);
+                return null;
+            }
+        }
+
+        /// <summary>TK3-TS as the IVAN XML message, written the way the first registration writes it.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string Wrire_XML_TK03_TS_595(string fileOutput, List<nhibernateCor.Domain.hs_TK03TS_595_dt> listDT)
+        {
+            try
+            {
+                string pathFolder = Application.StartupPath + "\\DOC\\" + DateTime.Now.ToString("d-M-yyyy");
+                if (!Directory.Exists(pathFolder)) Directory.CreateDirectory(pathFolder);
+                string PathFileName = pathFolder + "\\" + ConvertProcess.ConvertLongDateSignToString(DateTime.Now) + "_" + Guid.NewGuid().ToString() + "_" + fileOutput + ".xml";
+                var tk3 = new vBHXH.Models.HoSoVN.TK3_IVAN.TK3_TS();
+                foreach (var x in listDT)
+                {
+                    tk3.NoiDung = new vBHXH.Models.HoSoVN.TK3_IVAN.NoiDung
+                    {
+                        STT = "0", MaDonVi = x.MaDonVi ?? "", TenDonVi = x.TenDonVi ?? "", MaSoThue = x.MaSoThue ?? "", DiaChi = x.DiaChi ?? "",
+                        DiaChiDKKD = x.DiaChiGD ?? "", LoaiHinh = x.LoaiHinh ?? "", NganhNgheSX = x.NganhNgheSX ?? "", DienThoai = x.DienThoai ?? "",
+                        Email = x.Email ?? "", SoQuyetDinh = x.SoQuyetDinh ?? "", NoiCapQuyetDinh = x.NoiCapQuyetDinh ?? "", PhuongThucDong = x.PhuongThucDong,
+                        NoiDungTK03 = x.NoiDung ?? "", HoSoKemTheo = x.HoSoKemTheo ?? ""
+                    };
+                }
+                GenerateXML.CreatePO(tk3, PathFileName);
+                return PathFileName;
+            }
+            catch (Exception ex)
+            {
+                FormatProcess.ShowException(ex);
+                return null;
+            }
+        }
+
+        /// <summary>A detail row numbered i; i moves on to the next row's number.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void In_D03_TS_595_ToXMLString(ref int i, nhibernateCor.Domain.hs_D03TS_595_dt dt, StringBuilder sb, int nhomDT)
+        {
+            sb.Append(In_D03_TS_595((i++).ToString(), dt, nhomDT));
+        }
+
+        /// <summary>The bold total row of a group: its amounts summed.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static string TinhTong_D03(IEnumerable<nhibernateCor.Domain.hs_D03TS_595_dt> listDT, string STT, int nhomDT)
+        {
+            var tong = new nhibernateCor.Domain.hs_D03TS_595_dt() { HoTen = "Tổng cộng", BraverixTinh = listDT.Sum(o => ConvertProcess.ToDecimal(o.BraverixTinh)).ToString() };
+            return In_D03_TS_595(STT, tong, nhomDT, true);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void In_D05_TS_595_ToXMLString(ref int i, nhibernateCor.Domain.hs_D05TS_595_dt dt, StringBuilder sb)
+        {
+            sb.Append(In_D05_TS_595((i++).ToString(), dt));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static string TinhTong_D05(IEnumerable<nhibernateCor.Domain.hs_D05TS_595_dt> listDT, string STT)
+        {
+            var tong = new nhibernateCor.Domain.hs_D05TS_595_dt()
+            {
+                HoTen = "Tổng cộng",
+                Tongtien = listDT.Sum(o => ConvertProcess.ToDecimal(o.Tongtien)).ToString(),
+                TienTudong = listDT.Sum(o => ConvertProcess.ToDecimal(o.TienTudong)).ToString(),
+                TienHotro = listDT.Sum(o => ConvertProcess.ToDecimal(o.TienHotro)).ToString(),
+                TienNSDP = listDT.Sum(o => ConvertProcess.ToDecimal(o.TienNSDP)).ToString(),
+                TienHoTroKhac = listDT.Sum(o => ConvertProcess.ToDecimal(o.TienHoTroKhac)).ToString()
+            };
+            return In_D05_TS_595(STT, tong, true);
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string Write_HTML_D05_TS_595(string FileOutput, List<nhibernateCor.Domain.hs_D05TS_595_dt> listDT, List<nhibernateCor.Domain.hs_D05TS_595_ms> listMS, CommonDVi _commonDvi)
         {
@@ -230,7 +355,7 @@ namespace vBHXH.Utils
                 sb.Append(In_D05_TS_595("I", new nhibernateCor.Domain.hs_D05TS_595_dt() { HoTen = "Nghỉ đẻ, khám thai, sẩy thai, nạo, hút thai, phá thai" }, true));
                 string strAdd = In_D05_TS_595("1", new nhibernateCor.Domain.hs_D05TS_595_dt() { HoTen = "Phần lương cơ bản đóng BHXH" });
                 sb.Append(strAdd);
-                listDT.Where(o => o.LoaiBHXH.Equals("1")).ToList().ForEach(dt => In_D05_TS_595_ToXMLString(i, dt, sb));
+                listDT.Where(o => o.LoaiBHXH.Equals("1")).ToList().ForEach(dt => In_D05_TS_595_ToXMLString(ref i, dt, sb));
                 if (i == 1)
                 {
                     strAdd = In_D05_TS_595("", new nhibernateCor.Domain.hs_D05TS_595_dt() { HoTen = "" });
@@ -239,7 +364,7 @@ namespace vBHXH.Utils
                 i = 1;
                 strAdd = In_D05_TS_595("2", new nhibernateCor.Domain.hs_D05TS_595_dt() { HoTen = "Phần Bảo hiểm xã hội tự nguyện" });
                 sb.Append(strAdd);
-                listDT.Where(o => o.LoaiBHXH.Equals("2")).ToList().ForEach(dt => In_D05_TS_595_ToXMLString(i, dt, sb));
+                listDT.Where(o => o.LoaiBHXH.Equals("2")).ToList().ForEach(dt => In_D05_TS_595_ToXMLString(ref i, dt, sb));
                 if (i == 1)
                 {
                     strAdd = In_D05_TS_595("", new nhibernateCor.Domain.hs_D05TS_595_dt() { HoTen = "" });
@@ -253,7 +378,7 @@ namespace vBHXH.Utils
                 sb.Append(strAdd);
                 strAdd = In_D05_TS_595("3", new nhibernateCor.Domain.hs_D05TS_595_dt() { HoTen = "Phần lương cơ bản đóng BHXH" }, false);
                 sb.Append(strAdd);
-                listDT.Where(o => o.LoaiBHXH.Equals("3")).ToList().ForEach(dt => In_D05_TS_595_ToXMLString(i, dt, sb));
+                listDT.Where(o => o.LoaiBHXH.Equals("3")).ToList().ForEach(dt => In_D05_TS_595_ToXMLString(ref i, dt, sb));
                 if (i == 1)
                 {
                     strAdd = In_D05_TS_595("", new nhibernateCor.Domain.hs_D05TS_595_dt() { HoTen = "" }, false);
@@ -262,7 +387,7 @@ namespace vBHXH.Utils
                 i = 1;
                 strAdd = In_D05_TS_595("4", new nhibernateCor.Domain.hs_D05TS_595_dt() { HoTen = "Phần Bảo hiểm xã hội tự nguyện" }, false);
                 sb.Append(strAdd);
-                listDT.Where(o => o.LoaiBHXH.Equals("4")).ToList().ForEach(dt => In_D05_TS_595_ToXMLString(i, dt, sb));
+                listDT.Where(o => o.LoaiBHXH.Equals("4")).ToList().ForEach(dt => In_D05_TS_595_ToXMLString(ref i, dt, sb));
                 if (i == 1)
                 {
                     strAdd = In_D05_TS_595("", new nhibernateCor.Domain.hs_D05TS_595_dt() { HoTen = "" }, false);

@@ -8,6 +8,8 @@ namespace nhibernateCor.Domain
 	[XmlRoot("ns_hosonhansu")]
 	public class ns_hosonhansu
 	{
+		// A column of the grid row, named as given.
+		public static string cNameProperty(string name) { return name; }
 		public virtual string AnhCaNhan { get; set; }
 		public virtual string BoSung1 { get; set; }
 		public virtual string BoSung2 { get; set; }
@@ -24,8 +26,8 @@ namespace nhibernateCor.Domain
 		public virtual string CMND { get; set; }
 		public virtual string CMT { get; set; }
 		public virtual string CoDongBHXH { get; set; }
-		public virtual string COL_MA { get; set; }
-		public virtual string COL_TEN { get; set; }
+		public const string COL_MA = "Ma";
+		public const string COL_TEN = "Ten";
 		public virtual string CongTyId { get; set; }
 		public virtual int DaNghiViec { get; set; }
 		public virtual int? DanToc { get; set; }

@@ -1,8 +1,11 @@
-namespace vBHXH.FrmUserControl
+using System.Configuration;
+
+namespace vBHXH.Utils
 {
     /// <summary>
-    /// Addresses of the help documents, forms and downloads the help screen links to. Each is read from the appSettings
-    /// entry of the same name (empty when the entry is absent).
+    /// Addresses of the guides, forms and services that the help screen links to. Each is read from
+    /// the appSettings key of its own name, so an installation points them at its own pages; an
+    /// unset key gives a page of that name on the placeholder help host.
     /// </summary>
     public static class VBHXHConstant
     {
@@ -35,9 +38,9 @@ namespace vBHXH.FrmUserControl
         public static readonly string LINK_TRACUU_CCS_NNT = Link("LINK_TRACUU_CCS_NNT");
         public static readonly string LINK_XINCHUKYSO_CUM_TRUCTHUOC = Link("LINK_XINCHUKYSO_CUM_TRUCTHUOC");
 
-        private static string Link(string name)
+        private static string Link(string key)
         {
-            return System.Configuration.ConfigurationManager.AppSettings[name] ?? "";
+            return ConfigurationManager.AppSettings[key] ?? "http://help.example/" + key;
         }
     }
 }
