@@ -38,7 +38,7 @@ namespace vBHXH.FrmUserControl
 
             if (InputValidate != null)
             {
-                bool validate = uG_TK01_959.UltraGridError(InputValidate);
+                bool validate = ValidateHighlight.UltraGridError(uG_TK01_959, InputValidate);
                 if (validate) bError = true;
             }
             if (dem > 0)

@@ -249,7 +249,7 @@ namespace vBHXH.FrmUserControl
             var check = false;
             if (InputValidate != null)
             {
-                bool er2 = uG_TK03_959.UltraGridError(InputValidate);
+                bool er2 = ValidateHighlight.UltraGridError(uG_TK03_959, InputValidate);
 
                 if (er2)
                 {
