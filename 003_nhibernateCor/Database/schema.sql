@@ -5086,8 +5086,8 @@ create table ns_hosonhansu_HDLD (
     );
 create table ns_hosonhansu_HoTroLD (
         ID  integer primary key autoincrement,
-       Ma_Bang INT,
        Ma_NhanVien INT,
+       Ma_Bang INT,
        Type TEXT,
        Type_HoTro_Ma TEXT,
        TenHoTro TEXT,
