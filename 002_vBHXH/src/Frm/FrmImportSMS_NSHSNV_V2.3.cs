@@ -80,7 +80,7 @@ namespace vBHXH.Frm
 
 
                     new DictonaryReadExcel(
-                        map.Name(t => t.DanToc), CellExcel.V, Constant.DanToc), // dan toc
+                        map.NameProperty(t => t.DanToc), CellExcel.V, Constant.DanToc), // dan toc
 
                     new DictonaryReadExcel(
                         map.Name(t => t.QuocTich), CellExcel.W, Constant.QuocTich), // quoc tich

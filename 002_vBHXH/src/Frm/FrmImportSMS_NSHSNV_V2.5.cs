@@ -271,7 +271,7 @@ namespace vBHXH.Frm
                             // Only staff whose CCNS has "1" as its sixth character contribute a
                             // job title. The length check guards Substring against shorter
                             // strings.
-                            List<string> temp = listNS.Where(_ => _.CCNS != null && _.CCNS.Length > 5 && _.CCNS.Substring(5, 1) == "1").Select(x => x.ChucVu).ToList();
+                            List<string> temp = listNS.Where(_ => _.CCNS != null && _.CCNS.ToString().Length > 5 && _.CCNS.ToString().Substring(5, 1) == "1").Select(x => x.ChucVuNew).ToList();
                             // Only existing titles with a non-empty code count as present, and the
                             // comparison is by name.
                             List<string> temp1 = ns_chucvus.Where(_ => !string.IsNullOrEmpty(_.Ma)).Select(x => x.Ten).ToList();
@@ -308,8 +308,8 @@ namespace vBHXH.Frm
             if (dialog.ShowDialog() == DialogResult.OK)
             {
                 // The extension comparison is exact and case-sensitive, so a file ending in
-                // ".XLSX" is rejected.
-                if (!File.Exists(dialog.FileName) || !".xlsx".Equals(Path.GetExtension(dialog.FileName)))
+                // ".XLS" is rejected. Import reads the binary .xls format only.
+                if (!File.Exists(dialog.FileName) || !".xls".Equals(Path.GetExtension(dialog.FileName)))
                 {
                     new FMessage(new Error(), MainResource.textCaption, AlertResource.Error_InvalidFileTemplate).Ok();
                 }

@@ -85,7 +85,7 @@ namespace vBHXH.Frm
                     else
                     {
                         // The list is looked up by the district code taken from this row.
-                        dmXa = IdmXaService.GetXaByMa(MaTinh);
+                        dmXa = IdmXaService.GetXaByMaHuyen(MaTinh);
                         ugDanhSach.ActiveCell.Row.Cells["KhaiSinhPhuongXa"].ValueList = vBHXH.Base.CaseClass.Vlstdm_xaAllbyHuyen(dmXa);
                     }
                     break;
@@ -97,7 +97,7 @@ namespace vBHXH.Frm
                     }
                     else
                     {
-                        dmXa = IdmXaService.GetXaByMa(MaTinh);
+                        dmXa = IdmXaService.GetXaByMaHuyen(MaTinh);
                         ugDanhSach.ActiveCell.Row.Cells["HoKhauPhuongXa"].ValueList = vBHXH.Base.CaseClass.Vlstdm_xaAllbyHuyen(dmXa);
                     }
                     break;
@@ -109,7 +109,7 @@ namespace vBHXH.Frm
                     }
                     else
                     {
-                        dmXa = IdmXaService.GetXaByMa(MaTinh);
+                        dmXa = IdmXaService.GetXaByMaHuyen(MaTinh);
                         ugDanhSach.ActiveCell.Row.Cells["DiaChiPhuongXa"].ValueList = vBHXH.Base.CaseClass.Vlstdm_xaAllbyHuyen(dmXa);
                     }
                     break;
