@@ -7,7 +7,10 @@ runner="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 export MONO_IOMAP=all
 log="$(mktemp)"
 set +e
-mono "$runner" tests/vBHXH.Tests/bin/Release/net48/vBHXH.Tests.dll -noshadow | tee "$log"
+# The start tests open forms: without a display they run under Xvfb.
+xvfb=""
+[ -z "$DISPLAY" ] && command -v xvfb-run >/dev/null && xvfb="xvfb-run -a"
+$xvfb mono "$runner" tests/vBHXH.Tests/bin/Release/net48/vBHXH.Tests.dll -noshadow | tee "$log"
 rc=${PIPESTATUS[0]}
 set -e
 total=$(grep -oE 'Total: [0-9]+' "$log" | tail -1 | grep -oE '[0-9]+' || echo 0)

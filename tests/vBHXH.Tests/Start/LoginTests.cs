@@ -12,6 +12,7 @@ namespace vBHXH.Tests.Start
     /// Logs in through the login form against the sign-in stand-in (stubs/SignInServer) started on this machine
     /// with the account of its data file (demo / 123456).
     /// </summary>
+    [Collection("data")]
     public class LoginTests : IDisposable
     {
         private readonly Process server;
@@ -43,6 +44,22 @@ namespace vBHXH.Tests.Start
             Assert.Equal("DV0001", DangNhap.OrgLogin.to_chuc_id);
             Assert.Equal("DV0001", DangNhap.IDCongTy);
             Assert.Contains("<UserName>demo</UserName>", EncryptionHelper.Decrypt(File.ReadAllText(CONST.CaseLogin), "588281"));
+        }
+
+        [Fact]
+        public void LoggedInUserGetsTheMainWindow()
+        {
+            Data.DataFixture.Init();
+            using (var form = new DangNhap())
+            {
+                Assert.True(form.Login("demo", "123456"));
+            }
+            bool exit = false;
+            using (var main = new FormMainXp(ref exit, 0))
+            {
+                Assert.False(exit);
+                Assert.NotEmpty(main.Text);
+            }
         }
 
         [Fact]
