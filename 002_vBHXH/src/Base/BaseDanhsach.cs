@@ -38,6 +38,7 @@ namespace vBHXH.Base
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
+            this.Name = "BaseDanhsach";
             this.components = new System.ComponentModel.Container();
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;            
         }

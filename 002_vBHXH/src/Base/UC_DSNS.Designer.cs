@@ -33,6 +33,7 @@ namespace vBHXH.Base
 
         private void InitializeComponent()
         {
+            this.Name = "UC_DSNS";
             this.components = new System.ComponentModel.Container();
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         }

@@ -20,6 +20,7 @@ namespace vBHXH.FrmUserControl
 
         protected EntityGridControl()
         {
+            Name = GetType().Name;
             uG_DuLieu.Dock = DockStyle.Fill;
             Controls.Add(uG_DuLieu);
         }
@@ -88,6 +89,7 @@ namespace vBHXH.FrmUserControl
 
         protected EntityFormControl()
         {
+            Name = GetType().Name;
             pG_ThongTin.Dock = DockStyle.Fill;
             pG_ThongTin.ToolbarVisible = false;
             Controls.Add(pG_ThongTin);

@@ -43,6 +43,7 @@ namespace vBHXH.Frm
 		}
 		private void InitializeComponent()
 		{
+			this.Name = "FrmOptionCloud";
 			Infragistics.Win.ValueListItem valueListItem = new Infragistics.Win.ValueListItem();
 			Infragistics.Win.ValueListItem valueListItem2 = new Infragistics.Win.ValueListItem();
 			ComponentResourceManager resources = new ComponentResourceManager(typeof(FrmOptionCloud));

@@ -15,6 +15,7 @@ namespace vBHXH.Frm {
         private readonly Func<bool> _save;
 
         protected QLDM_DanhMucNhanSu(BaseGridNhanSu usercontrol, Func<bool> save) {
+            Name = GetType().Name;
             _usercontrol = usercontrol;
             _save = save;
             Dock = DockStyle.Fill;

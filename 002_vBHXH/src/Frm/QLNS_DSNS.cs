@@ -17,6 +17,7 @@ namespace vBHXH.Frm {
         private readonly UltraTree ut_DMPB = new UltraTree { Dock = DockStyle.Left, Width = 260 };
 
         public QLNS_DSNS(BaseGridNhanSu list, string key) {
+            Name = GetType().Name;
             _list = list;
             Name = key;
             Dock = DockStyle.Fill;

@@ -15,6 +15,7 @@ namespace vBHXH.Frm
 
         private void InitializeComponent()
         {
+            this.Name = "QLNS_HSNV_Luong_Chitiet";
             Infragistics.Win.Appearance appearance1 = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance2 = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance3 = new Infragistics.Win.Appearance();

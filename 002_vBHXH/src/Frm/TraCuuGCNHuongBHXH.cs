@@ -17,6 +17,7 @@ namespace vBHXH.Frm {
         protected readonly FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 36 };
 
         protected TraCuuGCNHuongBHXH() {
+            Name = GetType().Name;
             Dock = DockStyle.Fill;
             Controls.Add(dgvKetQua);
             Controls.Add(panel);

@@ -10,6 +10,7 @@ namespace vBHXH.Frm {
         private readonly Label lblKetQua = new Label { AutoSize = true, Margin = new Padding(3, 9, 3, 3) };
 
         public TraCuuThongTinMaSoBHXH() {
+            Name = GetType().Name;
             Dock = DockStyle.Fill;
             var btnTraCuu = new Button { Text = "Tra cứu", Width = 100 };
             var panel = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 36 };

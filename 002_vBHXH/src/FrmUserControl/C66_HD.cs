@@ -235,6 +235,7 @@ namespace vBHXH.FrmUserControl
         /// </summary>
         private void InitializeComponent()
         {
+            this.Name = "C66_HD";
             Infragistics.Win.Appearance appearance = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance2 = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance3 = new Infragistics.Win.Appearance();

@@ -23,6 +23,7 @@ namespace vBHXH.FrmUserControl
 
         public ConfigEmail()
         {
+            Name = GetType().Name;
             Dock = DockStyle.Fill;
             var layout = new TableLayoutPanel { ColumnCount = 2, Dock = DockStyle.Top, Height = 230, Padding = new Padding(10) };
             void Row(string label, Control c) { layout.Controls.Add(new Label { Text = label, AutoSize = true, Anchor = AnchorStyles.Left }); c.Width = 300; layout.Controls.Add(c); }

@@ -287,6 +287,7 @@ namespace vBHXH.FrmUserControl
 
         private void InitializeComponent()
         {
+            this.Name = "DanhSachHoSo";
             components = new Container();
             AutoScaleMode = AutoScaleMode.Font;
         }

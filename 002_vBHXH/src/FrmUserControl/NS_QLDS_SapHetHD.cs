@@ -21,6 +21,7 @@ namespace vBHXH.FrmUserControl
 
         public NS_QLDS_SapHetHD()
         {
+            Name = GetType().Name;
             var btnSua = new UltraButton { Text = "Sửa (F3)", Width = 100 };
             var btnXoa = new UltraButton { Text = "Xóa (F11)", Width = 100 };
             var btnXuatExcel = new UltraButton { Text = "Xuất file Excel", Width = 120 };

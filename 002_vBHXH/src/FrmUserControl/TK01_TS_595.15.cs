@@ -12,6 +12,7 @@ namespace vBHXH.FrmUserControl
         /// </summary>
         private void InitializeComponent()
         {
+            this.Name = "TK01_TS_595";
             components = new System.ComponentModel.Container();
             panel1 = new Panel { Dock = DockStyle.Top, Height = 64 };
             panel2 = new Panel { Dock = DockStyle.Fill };

@@ -154,6 +154,7 @@ namespace vBHXH.FrmUserControl
 
         private void InitializeComponent()
         {
+            this.Name = "ThanhVienTK01_595";
             Text = "Phụ lục thành viên hộ gia đình";
             Width = 900;
             Height = 560;

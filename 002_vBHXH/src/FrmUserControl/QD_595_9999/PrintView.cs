@@ -234,6 +234,7 @@ namespace vBHXH.FrmUserControl.QD_595_9999
 
 		private void InitializeComponent()
 		{
+			this.Name = "PrintView";
 			components = new Container();
             Infragistics.Win.Appearance appearance = new Infragistics.Win.Appearance();
             panel1 = new Panel();

@@ -696,6 +696,7 @@ namespace vBHXH.FrmNhanSu
 
         private void InitializeComponent()
         {
+            this.Name = "FrmImportBHXH_HSSV";
             Infragistics.Win.Appearance appearance = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance2 = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance3 = new Infragistics.Win.Appearance();

@@ -98,6 +98,7 @@ namespace vBHXH.FrmUserControl.QD_636
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
+            this.Name = "GKSTL_636";
             Infragistics.Win.Appearance appearance = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance2 = new Infragistics.Win.Appearance();
             this.ultraPanel1 = new UltraPanel();
