@@ -323,7 +323,7 @@ namespace vBHXH
             this.Controls.Add(this.panel2);
             this.Controls.Add(this.panel3);
             this.Margin = new Padding(4, 4, 4, 4);
-            this.Name = "";
+            this.Name = "D02TS_TK01_595";
             this.Size = new Size(1449, 683);
             ((System.ComponentModel.ISupportInitialize)(this.ugDanhSach)).EndInit();
             this.panel2.ResumeLayout(false);

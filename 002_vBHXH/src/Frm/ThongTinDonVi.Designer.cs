@@ -198,7 +198,7 @@ namespace vBHXH.Frm
             this.Controls.Add(this.ultraPanel1);
             this.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
-            this.Name = "";
+            this.Name = "ThongTinDonVi";
             this.Size = new System.Drawing.Size(629, 367);
             this.thongtinchung_TabPage.ResumeLayout(false);
             this.panel_Thongtinchung.ResumeLayout(false);

@@ -1351,7 +1351,7 @@ namespace vBHXH.Frm
             this.Controls.Add(this.panel1);
             this.Font = new System.Drawing.Font("", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
-            this.Name = "";
+            this.Name = "_203_HoanTraTienBh_TuNguyen";
             this.Size = new System.Drawing.Size(724, 357);
             this.ultraTabPage_DanhSach.ResumeLayout(false);
             this.ultraTabPage_D01Ts.ResumeLayout(false);

@@ -316,7 +316,7 @@ namespace vBHXH.Frm
             this.Controls.Add(this.panel1);
             this.Font = new System.Drawing.Font("", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
-            this.Name = "";
+            this.Name = "_311_BHXHDaChot";
             this.Size = new System.Drawing.Size(835, 265);
             this.ultraTabPage_DanhSach.ResumeLayout(false);
             this.ultraTabPage_D02TS.ResumeLayout(false);

@@ -1559,7 +1559,7 @@ namespace vBHXH.Frm
             this.Controls.Add(this.panel2);
             this.Controls.Add(this.panel1);
             this.Font = new System.Drawing.Font("", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.Name = "";
+            this.Name = "_959_HoSoChotBHXH";
             this.Size = new System.Drawing.Size(967, 413);
             this.Load += new System.EventHandler(this.ThuBHXH_Load);
             ((System.ComponentModel.ISupportInitialize)(this.uTab)).EndInit();

@@ -1078,7 +1078,7 @@ namespace vBHXH.FrmUserControl
             this.Controls.Add(this.panel2);
             this.Controls.Add(this.panel1);
             this.Font = new System.Drawing.Font("", 8.25F);
-            this.Name = "";
+            this.Name = "HSG_01a_DSNS";
             this.Size = new System.Drawing.Size(1000, 508);
             this.panel1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.txtDiaChi)).EndInit();

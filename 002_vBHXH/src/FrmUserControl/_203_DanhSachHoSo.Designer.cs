@@ -117,7 +117,7 @@ partial class _203_DanhSachHoSo
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.Controls.Add(this.uG_DanhMucHS);
         this.Controls.Add(this.panel1);
-        this.Name = "";
+        this.Name = "_203_DanhSachHoSo";
         this.Size = new System.Drawing.Size(974, 541);
         this.panel1.ResumeLayout(false);
         this.panel1.PerformLayout();

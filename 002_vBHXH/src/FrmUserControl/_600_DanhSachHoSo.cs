@@ -616,6 +616,7 @@ namespace vBHXH.FrmUserControl
 
         private void InitializeComponent()
         {
+            this.Name = "_600_DanhSachHoSo";
             Infragistics.Win.Appearance appearance1 = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance2 = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance3 = new Infragistics.Win.Appearance();

@@ -11,5 +11,6 @@ namespace nhibernateCor.Domain
 		public virtual int ID { get; set; }
 		public virtual string MaDoiTuong { get; set; }
 		public virtual string nam { get; set; }
+		public virtual string dtuong { get; set; }
 	}
 }
