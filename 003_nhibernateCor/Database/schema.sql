@@ -758,7 +758,8 @@ create table dm_huyen (
 create table dm_muchuongBHYT (
         ID  integer primary key autoincrement,
        MaDoiTuong TEXT,
-       nam TEXT
+       nam TEXT,
+       dtuong TEXT
     );
 create table dm_phuongan (
         id  integer primary key autoincrement,
