@@ -47,7 +47,7 @@ namespace vBHXH.Tests.Start
         }
 
         [Fact]
-        public void LoggedInUserGetsTheMainWindow()
+        public void LoggedInUserGetsTheMainWindowAndItsMenuOpensAScreen()
         {
             Data.DataFixture.Init();
             using (var form = new DangNhap())
@@ -59,6 +59,8 @@ namespace vBHXH.Tests.Start
             {
                 Assert.False(exit);
                 Assert.NotEmpty(main.Text);
+                main.ChonChucNang("QTDM_ChucDanh");
+                Assert.True(Shows<QLDM_ChucDanh>(main));
             }
         }
 
@@ -70,6 +72,13 @@ namespace vBHXH.Tests.Start
                 Assert.False(form.Login("demo", "sai-mat-khau"));
             }
             Assert.Null(DangNhap.UserLogin);
+        }
+
+        private static bool Shows<T>(System.Windows.Forms.Control parent)
+        {
+            foreach (System.Windows.Forms.Control c in parent.Controls)
+                if (c is T || Shows<T>(c)) return true;
+            return false;
         }
 
         public void Dispose()
