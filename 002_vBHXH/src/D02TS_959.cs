@@ -345,10 +345,10 @@ namespace vBHXH
 				{
 					for (int j = 0; j < dt.Columns.Count; j++)
 					{
-						if (dt.Rows[i][_mapName.NameProperty(p => p.STT)].ToString().StartsWith("1"))
+						if (dt.Rows[i][_mapName.NameProperty<hs_D02TS_959_dt, int>(p => p.STT)].ToString().StartsWith("1"))
 						{
 							if (dt.Rows[i][2] != null)
-								if (ConvertProcess.StrNotNullOrEmpty(dt.Rows[i][_mapName.NameProperty(p => p.MucDong)].ToString()))
+								if (ConvertProcess.StrNotNullOrEmpty(dt.Rows[i][_mapName.NameProperty<hs_D02TS_959_dt, string>(p => p.MucDong)].ToString()))
 								{
 
 									DaKhaiBao = true;

@@ -25,43 +25,43 @@ namespace vBHXH.FrmUserControl
                 // ẩn cột
                 band.Columns[tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(962484)].Hidden = true;
                 //Đặt chiều dộng cột
-                band.Columns[_mapName.NameProperty((c) => c.HoTen)].Width = 200;
-                band.Columns[_mapName.NameProperty((c) => c.DiaChi)].Width = 400;
-                band.Columns[_mapName.NameProperty((c) => c.GhiChu)].Width = 400;
+                band.Columns[_mapName.NameProperty<hs_DK04_HSSV12_959_dt, string>((c) => c.HoTen, false)].Width = 200;
+                band.Columns[_mapName.NameProperty<hs_DK04_HSSV12_959_dt, string>((c) => c.DiaChi, false)].Width = 400;
+                band.Columns[_mapName.NameProperty<hs_DK04_HSSV12_959_dt, string>((c) => c.GhiChu, false)].Width = 400;
                 // Giới hạn ký tự nhập
-                band.Columns[_mapName.NameProperty((c) => c.GhiChu)].MaxLength = 250;
-                band.Columns[_mapName.NameProperty((c) => c.HoTen)].MaxLength = 150;
-                band.Columns[_mapName.NameProperty((c) => c.SoDinhDanh)].MaxLength = 50;
-                band.Columns[_mapName.NameProperty((c) => c.DiaChi)].MaxLength = 250;
+                band.Columns[_mapName.NameProperty<hs_DK04_HSSV12_959_dt, string>((c) => c.GhiChu, false)].MaxLength = 250;
+                band.Columns[_mapName.NameProperty<hs_DK04_HSSV12_959_dt, string>((c) => c.HoTen, false)].MaxLength = 150;
+                band.Columns[_mapName.NameProperty<hs_DK04_HSSV12_959_dt, string>((c) => c.SoDinhDanh, false)].MaxLength = 50;
+                band.Columns[_mapName.NameProperty<hs_DK04_HSSV12_959_dt, string>((c) => c.DiaChi, false)].MaxLength = 250;
                 band.Columns[tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(952902)].MaxLength = 50;
-                band.Columns[_mapName.NameProperty((c) => c.MaLop)].MaxLength = 250;
-                band.Columns[_mapName.NameProperty((c) => c.TenLop)].MaxLength = 250;
+                band.Columns[_mapName.NameProperty<hs_DK04_HSSV12_959_dt, string>((c) => c.MaLop, false)].MaxLength = 250;
+                band.Columns[_mapName.NameProperty<hs_DK04_HSSV12_959_dt, string>((c) => c.TenLop, false)].MaxLength = 250;
                 // Fix cột
-                ((HeaderBase)band.Columns[_mapName.NameProperty((c) => c.MaLop)].Header).Fixed = true;
-                ((HeaderBase)band.Columns[_mapName.NameProperty((c) => c.TenLop)].Header).Fixed = true;
-                ((HeaderBase)band.Columns[_mapName.NameProperty((c) => c.HoTen)].Header).Fixed = true;
+                ((HeaderBase)band.Columns[_mapName.NameProperty<hs_DK04_HSSV12_959_dt, string>((c) => c.MaLop, false)].Header).Fixed = true;
+                ((HeaderBase)band.Columns[_mapName.NameProperty<hs_DK04_HSSV12_959_dt, string>((c) => c.TenLop, false)].Header).Fixed = true;
+                ((HeaderBase)band.Columns[_mapName.NameProperty<hs_DK04_HSSV12_959_dt, string>((c) => c.HoTen, false)].Header).Fixed = true;
                 // Tạo danh sách chọn
                 FormatProcess.GetValueListNhanSu(band.Columns[tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(952724)], _nhansu, false);
-                FormatProcess.GetValueListGioiTinh(band.Columns[_mapName.NameProperty((c) => c.GioiTinh)], true);
+                FormatProcess.GetValueListGioiTinh(band.Columns[_mapName.NameProperty<hs_DK04_HSSV12_959_dt, string>((c) => c.GioiTinh, false)], true);
                 // Đặt style tỉnh bệnh viện
-                band.Columns[_mapName.NameProperty((c) => c.MaTinhKCB)].ValueList = CaseClass.VlstTinhsAll();
-                band.Columns[_mapName.NameProperty((c) => c.MaBenhVienKCB)].ValueList = CaseClass.Vlstdm_benhvienAlls();
-                band.Columns[_mapName.NameProperty((c) => c.PhuongAn)].ValueList = CaseClass.Vlstdm_phuongan_bhxhtnAlls();
+                band.Columns[_mapName.NameProperty<hs_DK04_HSSV12_959_dt, string>((c) => c.MaTinhKCB, false)].ValueList = CaseClass.VlstTinhsAll();
+                band.Columns[_mapName.NameProperty<hs_DK04_HSSV12_959_dt, string>((c) => c.MaBenhVienKCB, false)].ValueList = CaseClass.Vlstdm_benhvienAlls();
+                band.Columns[_mapName.NameProperty<hs_DK04_HSSV12_959_dt, string>((c) => c.PhuongAn, false)].ValueList = CaseClass.Vlstdm_phuongan_bhxhtnAlls();
                 // The Double style lets the months column take fractional values, not just whole
                 // numbers.
-                band.Columns[_mapName.NameProperty((c) => c.SoThangDong)].Style = ColumnStyle.Double;
+                band.Columns[_mapName.NameProperty<hs_DK04_HSSV12_959_dt, string>((c) => c.SoThangDong, false)].Style = ColumnStyle.Double;
                 // DropDownList accepts only values from the list. SuggestAppend with Contains
                 // narrows the list to items that contain the typed text anywhere.
-                band.Columns[_mapName.NameProperty((c) => c.MaTinhKCB)].Style = ColumnStyle.DropDownList;
-                band.Columns[_mapName.NameProperty((c) => c.MaTinhKCB)].AutoCompleteMode = Infragistics.Win.AutoCompleteMode.SuggestAppend;
-                band.Columns[_mapName.NameProperty((c) => c.MaTinhKCB)].AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;
-                band.Columns[_mapName.NameProperty((c) => c.MaBenhVienKCB)].Style = ColumnStyle.DropDownList;
-                band.Columns[_mapName.NameProperty((c) => c.MaBenhVienKCB)].AutoCompleteMode = Infragistics.Win.AutoCompleteMode.SuggestAppend;
-                band.Columns[_mapName.NameProperty((c) => c.MaBenhVienKCB)].AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;
-                band.Columns[_mapName.NameProperty((c) => c.PhuongAn)].Style = ColumnStyle.DropDownList;
-                band.Columns[_mapName.NameProperty((c) => c.PhuongAn)].AutoCompleteMode = Infragistics.Win.AutoCompleteMode.SuggestAppend;
-                band.Columns[_mapName.NameProperty((c) => c.PhuongAn)].AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;
-                FormatProcess.FormatTien(band.Columns[_mapName.NameProperty((c) => c.SoTienDong)]);
+                band.Columns[_mapName.NameProperty<hs_DK04_HSSV12_959_dt, string>((c) => c.MaTinhKCB, false)].Style = ColumnStyle.DropDownList;
+                band.Columns[_mapName.NameProperty<hs_DK04_HSSV12_959_dt, string>((c) => c.MaTinhKCB, false)].AutoCompleteMode = Infragistics.Win.AutoCompleteMode.SuggestAppend;
+                band.Columns[_mapName.NameProperty<hs_DK04_HSSV12_959_dt, string>((c) => c.MaTinhKCB, false)].AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;
+                band.Columns[_mapName.NameProperty<hs_DK04_HSSV12_959_dt, string>((c) => c.MaBenhVienKCB, false)].Style = ColumnStyle.DropDownList;
+                band.Columns[_mapName.NameProperty<hs_DK04_HSSV12_959_dt, string>((c) => c.MaBenhVienKCB, false)].AutoCompleteMode = Infragistics.Win.AutoCompleteMode.SuggestAppend;
+                band.Columns[_mapName.NameProperty<hs_DK04_HSSV12_959_dt, string>((c) => c.MaBenhVienKCB, false)].AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;
+                band.Columns[_mapName.NameProperty<hs_DK04_HSSV12_959_dt, string>((c) => c.PhuongAn, false)].Style = ColumnStyle.DropDownList;
+                band.Columns[_mapName.NameProperty<hs_DK04_HSSV12_959_dt, string>((c) => c.PhuongAn, false)].AutoCompleteMode = Infragistics.Win.AutoCompleteMode.SuggestAppend;
+                band.Columns[_mapName.NameProperty<hs_DK04_HSSV12_959_dt, string>((c) => c.PhuongAn, false)].AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;
+                FormatProcess.FormatTien(band.Columns[_mapName.NameProperty<hs_DK04_HSSV12_959_dt, string>((c) => c.SoTienDong, false)]);
                 // Override applies to every column header in the band.
                 band.Override.HeaderAppearance.FontData.Bold = DefaultableBoolean.True;
                 band.Override.HeaderAppearance.TextHAlign = HAlign.Center;

@@ -103,6 +103,13 @@ namespace vBHXH.Utils
             return NameProperty<string>(property);
         }
 
+        // NameProperty<Entity, TProp>(x => x.Prop[, flag]): the entity and the property's type given as type arguments.
+        // No caller shows what flag changes; the name is the property's either way.
+        public string NameProperty<TE, TR>(Expression<Func<TE, TR>> property, bool flag = false)
+        {
+            return MemberName(property.Body);
+        }
+
         // Adds the property's column (text) captioned "index. name".
         public void NameCaption(DataTable table, Expression<Func<T, object>> property, int index)
         {
