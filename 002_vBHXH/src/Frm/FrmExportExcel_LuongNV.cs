@@ -1,9 +1,6 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Windows.Forms;
-using Infragistics.Win.UltraWinGrid;
-using Infragistics.Win.UltraWinGrid.ExcelExport;
 using nhibernateCor.IService;
 using nhibernateHlp;
 using sdenum;
@@ -15,7 +12,7 @@ namespace vBHXH.Frm
     /// Exports the salaries of one department (MaPhongBan) to an Excel file, one row per employee with the latest
     /// salary entry, in the column layout that FrmImportExcel_LuongNV reads back.
     /// </summary>
-    public partial class FrmExportExcel_LuongNV : FGiaoDienMau
+    public partial class FrmExportExcel_LuongNV : FrmExportExcel
     {
         public string MaPhongBan { get; set; }
 
@@ -24,7 +21,8 @@ namespace vBHXH.Frm
 
         public FrmExportExcel_LuongNV()
         {
-            InitializeComponent();
+            Name = "FrmExportExcel_LuongNV";
+            Text = "Xuất Excel lương nhân viên";
             _ns_hosonhansuSrv = IoC.Resolve<Ins_hosonhansuService>();
             _ns_hosonhansu_LuongSrv = IoC.Resolve<Ins_hosonhansu_LuongService>();
         }
@@ -32,6 +30,7 @@ namespace vBHXH.Frm
         /// <summary>Fills the grid; false when the department has no employee.</summary>
         public bool LoadDetail()
         {
+            TenFile = "Luong_" + MaPhongBan + ".xls";
             DataTable table;
             using (var import = new FrmImportExcel_LuongNV()) table = import.GetTable();
             var nhanViens = (_ns_hosonhansuSrv.Get_Alls(DangNhap.ThongTinCongTy.ID) ?? new System.Collections.Generic.List<nhibernateCor.Domain.ns_hosonhansu>())
@@ -67,26 +66,6 @@ namespace vBHXH.Frm
             }
             ugDanhSach.DataSource = table;
             return table.Rows.Count > 0;
-        }
-
-        private void btnXuatExcel_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                var dlg = new SaveFileDialog { Title = "Lưu tập tin excel", FileName = "Luong_" + MaPhongBan + ".xls", Filter = "Excel Files(.XLS)|*.xls" };
-                if (dlg.ShowDialog() == DialogResult.Cancel) return;
-                new UltraGridExcelExporter().Export(ugDanhSach, dlg.FileName);
-                ZMessageNotify.Ok("Xuất file thành công!", MainResource.textCaption);
-            }
-            catch (Exception ex)
-            {
-                FormatProcess.ShowException(ex);
-            }
-        }
-
-        private void btnDong_Click(object sender, EventArgs e)
-        {
-            Close();
         }
     }
 }

@@ -1,7 +1,5 @@
 using System;
 using System.Data;
-using System.Windows.Forms;
-using Infragistics.Win.UltraWinGrid.ExcelExport;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using nhibernateHlp;
@@ -12,14 +10,16 @@ using vBHXH.Utils;
 namespace vBHXH.Frm
 {
     /// <summary>Exports the company's staff records to an Excel file, one row per employee.</summary>
-    public partial class FrmExportExcel_NSHSNV : FGiaoDienMau
+    public partial class FrmExportExcel_NSHSNV : FrmExportExcel
     {
         private readonly Ins_hosonhansuService _ns_hosonhansuSrv;
         private readonly PropertyDefault<ns_hosonhansu> map = new PropertyDefault<ns_hosonhansu>();
 
         public FrmExportExcel_NSHSNV()
         {
-            InitializeComponent();
+            Name = "FrmExportExcel_NSHSNV";
+            Text = "Xuất Excel hồ sơ nhân viên";
+            TenFile = "HoSoNhanVien.xls";
             _ns_hosonhansuSrv = IoC.Resolve<Ins_hosonhansuService>();
             LoadDetail();
         }
@@ -55,26 +55,6 @@ namespace vBHXH.Frm
                     nv.SoTheBHYT, nv.ChucVuNew, nv.MaPhongBan, nv.TenPhongBan, nv.DiaChi, nv.DienThoai, nv.Email);
             }
             ugDanhSach.DataSource = table;
-        }
-
-        private void btnXuatExcel_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                var dlg = new SaveFileDialog { Title = "Lưu tập tin excel", FileName = "HoSoNhanVien.xls", Filter = "Excel Files(.XLS)|*.xls" };
-                if (dlg.ShowDialog() == DialogResult.Cancel) return;
-                new UltraGridExcelExporter().Export(ugDanhSach, dlg.FileName);
-                ZMessageNotify.Ok("Xuất file thành công!", MainResource.textCaption);
-            }
-            catch (Exception ex)
-            {
-                FormatProcess.ShowException(ex);
-            }
-        }
-
-        private void btnDong_Click(object sender, EventArgs e)
-        {
-            Close();
         }
     }
 }

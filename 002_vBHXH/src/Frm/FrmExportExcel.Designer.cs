@@ -1,6 +1,6 @@
 namespace vBHXH.Frm
 {
-    partial class FrmExportExcel_LuongNV
+    partial class FrmExportExcel
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -28,12 +28,10 @@ namespace vBHXH.Frm
             this.FGiaoDienMau_Fill_Panel.ClientArea.Controls.Add(this.ugDanhSach);
             this.FGiaoDienMau_Fill_Panel.ClientArea.Controls.Add(this.panelButtons);
             this.ClientSize = new System.Drawing.Size(900, 550);
-            this.Name = "FrmExportExcel_LuongNV";
-            this.Text = "Xuất Excel lương nhân viên";
             this.ResumeLayout(false);
         }
 
-        private Infragistics.Win.UltraWinGrid.UltraGrid ugDanhSach;
+        protected Infragistics.Win.UltraWinGrid.UltraGrid ugDanhSach;
         private System.Windows.Forms.Panel panelButtons;
         private Infragistics.Win.Misc.UltraButton btnXuatExcel;
         private Infragistics.Win.Misc.UltraButton btnDong;
