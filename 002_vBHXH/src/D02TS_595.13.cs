@@ -16,8 +16,11 @@ namespace vBHXH
     public partial class D02TS_595 : FunctionControlHasGrid
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void Map_HSNS_D02(ns_hosonhansu ns, hs_D02TS_595_dt d02, params string[] igroneNSProperties)
+        // Static so that D02TS_TK01_595, which maps the same row onto the same record, calls this one.
+        internal static void Map_HSNS_D02(ns_hosonhansu ns, hs_D02TS_595_dt d02, params string[] igroneNSProperties)
         {
+            var _mapHSNS = new PropertyDefault<ns_hosonhansu>();
+            var _mapName = new PropertyDefault<hs_D02TS_595_dt>();
             // Each key names a property on ns and its value names the d02 property it is filled
             // from. A duplicate key makes this initializer throw when the method runs.
             var mapData = new Dictionary<string, string>()

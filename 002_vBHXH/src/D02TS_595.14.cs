@@ -74,7 +74,7 @@ namespace vBHXH
             }
         }
 
-        private void SetObjectProperty(ns_hosonhansu ns, string propertyName, object value)
+        private static void SetObjectProperty(ns_hosonhansu ns, string propertyName, object value)
         {
             PropertyInfo p = ns.GetType().GetProperty(propertyName);
 

@@ -30,8 +30,11 @@ namespace vBHXH
     public partial class D02TS_959Moi : FunctionControlHasGrid
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void Map_HSNS_D02(ns_hosonhansu ns, hs_D02TS_959_dt d02, params string[] igroneNSProperties)
+        // Static so that D02TS_959_Moi, which maps the same row onto the same record, calls this one.
+        internal static void Map_HSNS_D02(ns_hosonhansu ns, hs_D02TS_959_dt d02, params string[] igroneNSProperties)
         {
+            var _mapHSNS = new PropertyDefault<ns_hosonhansu>();
+            var _mapName = new PropertyDefault<hs_D02TS_959_dt>();
             // Keys are property names on the personnel record and values are property names on the
             // declaration row. Several record fields take differently named row fields, e.g.
             // KhaiSinhTinhThanh is filled from NOIKHAITINH and HovaTen from CT02. Each record

@@ -62,7 +62,7 @@ namespace vBHXH
             }
         }
 
-        private void SetObjectProperty(ns_hosonhansu ns, string propertyName, object value)
+        private static void SetObjectProperty(ns_hosonhansu ns, string propertyName, object value)
         {
             PropertyInfo pi = ns.GetType().GetProperty(propertyName);
 

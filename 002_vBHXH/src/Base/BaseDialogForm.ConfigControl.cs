@@ -4,21 +4,10 @@ namespace vBHXH.Base
 {
     public partial class BaseDialogForm
     {
-        // Enter in a one-line field (not a grid) moves to the next control in tab order (which SortFormControls
-        // then sets), for every control of the form.
+        // As BaseForm.ConfigControl: Enter in a one-line field moves to the next control in tab order.
         public void ConfigControl(Form form, Control control)
         {
-            foreach (Control child in control.Controls)
-            {
-                ConfigControl(form, child);
-            }
-            if (control == form || control.HasChildren || control is Infragistics.Win.UltraWinGrid.UltraGrid || (control is TextBoxBase && ((TextBoxBase)control).Multiline)) return;
-            control.KeyDown += (sender, e) =>
-            {
-                if (e.KeyCode != Keys.Enter || e.Modifiers != Keys.None) return;
-                form.SelectNextControl(control, true, true, true, true);
-                e.Handled = true;
-            };
+            BaseForm.EnterMovesNext(form, control);
         }
     }
 }

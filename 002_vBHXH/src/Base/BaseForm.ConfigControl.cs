@@ -8,9 +8,15 @@ namespace vBHXH.Base
         // then sets), for every control of the form.
         public void ConfigControl(Form form, Control control)
         {
+            EnterMovesNext(form, control);
+        }
+
+        // What ConfigControl does, shared with BaseDialogForm.
+        internal static void EnterMovesNext(Form form, Control control)
+        {
             foreach (Control child in control.Controls)
             {
-                ConfigControl(form, child);
+                EnterMovesNext(form, child);
             }
             if (control == form || control.HasChildren || control is Infragistics.Win.UltraWinGrid.UltraGrid || (control is TextBoxBase && ((TextBoxBase)control).Multiline)) return;
             control.KeyDown += (sender, e) =>
