@@ -58,14 +58,12 @@ namespace vBHXH.Frm
 				switch (keyData)
 				{
 					case Keys.Escape: // ESC
-						Dispose();
+						Close();
 						break;
 					case Keys.Enter:
 						Search();
 						break;
 				}
-				// Escape and Enter dispose the form before the base call runs, so base processing
-				// happens on a form that is already disposed.
 				return base.ProcessCmdKey(ref msg, keyData);
 			}
 			catch (Exception ex)
@@ -91,9 +89,7 @@ namespace vBHXH.Frm
 				// get "7", "12" or an empty string; Escape leaves it as the empty string set in
 				// the constructor.
 				StrChucNang = textBox1.Text;
-				// Closes through Dispose rather than Close, so the caller must read StrChucNang
-				// after the form is gone and gets no DialogResult.
-				Dispose();
+				Close();
 			}
 			catch (Exception ex)
 			{
@@ -129,7 +125,7 @@ namespace vBHXH.Frm
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void pictureBox1_Click(object sender, EventArgs e)
 		{
-			Dispose();
+			Close();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
