@@ -51,8 +51,6 @@ namespace vBHXH.Base
                 .Caption = "Ngày vào công ty";
             dtResult.Columns.Add(MapName.NameProperty(p => p.NgayThoiViec), typeof(DateTime))
                 .Caption = "Ngày thôi việc";
-            dtResult.Columns.Add(MapName.NameProperty(p => p.PhongBanId), typeof(string))
-                .Caption = "";  // Phòng ban
             dtResult.Columns.Add("TenPhongBan", typeof(string)).Caption = "Phòng Ban";
             dtResult.Columns.Add(MapName.NameProperty(p => p.ChucVuNew), typeof(string))
                 .Caption = "Chức vụ";
