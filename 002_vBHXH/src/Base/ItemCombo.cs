@@ -52,6 +52,7 @@ namespace vBHXH.Base
         public String Ten_QuanHe { get; set; }
         public int idmoiquanhe { get; set; }
         public String Ma { get { return Ma_QuanHe; } }
+        public String Ten { get { return Ten_QuanHe; } }
     }
     public class LoaiDoiTuong
     {

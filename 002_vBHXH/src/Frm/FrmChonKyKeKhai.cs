@@ -72,11 +72,34 @@ namespace vBHXH.Frm
             LstKyKeKhai.Add(kekhai);
         }
 
-        /// <summary>The period type of a function: the procedure number its code starts with ("020" is 20, "103_ThuBHXH" 103).</summary>
+        /// <summary>
+        /// The period type (kykekhai.Loai) each function's screen reads: the procedure number followed by its kind, as
+        /// the screens name them (_600_BaoTang 6001, Loai.HoSoKeHoach 6301, E_PhucLuc_SoHoa.M01A_166 1661, the HSG list
+        /// 959207), and for the screens that name none their list's procedure with kind 1. The dossier lists look their
+        /// catalogue rows up by it (hoso.LoaiVanBan), the 500-504 and 959 lists besides those of their procedure.
+        /// </summary>
+        private static readonly Dictionary<string, int> LoaiTheoChucNang = new Dictionary<string, int>
+        {
+            { "010", 6001 }, { "020", 6001 },
+            { "021", 6301 },
+            { "022", 1661 }, { "023", 1661 },
+            { "030", 39681 }, { "031", 39681 },
+            { "080", 5001 }, { "081", 5001 }, { "082", 5001 },
+            { "100", 5011 },
+            { "200", 5021 },
+            { "110", 5031 },
+            { "130", 5041 },
+            { "141", 95911 },
+            { "142", 95921 },
+            { "150", 95931 },
+            { "160", 959207 }
+        };
+
+        /// <summary>The period type of a function; 0 for a code that opens no declaration screen.</summary>
         private static int Loai(string maChucNang)
         {
-            string so = new string((maChucNang ?? "").TakeWhile(char.IsDigit).ToArray());
-            return so.Length > 0 ? int.Parse(so) : 0;
+            int loai;
+            return LoaiTheoChucNang.TryGetValue(maChucNang ?? "", out loai) ? loai : 0;
         }
     }
 }
