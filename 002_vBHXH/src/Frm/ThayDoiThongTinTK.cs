@@ -112,7 +112,7 @@ namespace vBHXH.Frm
         {
             try
             {
-                _validateHighlight = new ValidateHighlight();
+                if (_validateHighlight == null) _validateHighlight = new ValidateHighlight();
                 bool bIsValid = true;
                 var dicTextBox = new Dictionary<Control, InputType>
                                       {

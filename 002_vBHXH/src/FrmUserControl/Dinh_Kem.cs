@@ -202,9 +202,11 @@ namespace vBHXH.FrmUserControl
             }
             if (uG_DinhKem.Rows.Count > 0 && CheckGridDinhKem())
             {
+                // ID (0) is empty on a new row (SaveDetail reads that as new), so it is not
+                // checked; the name (2) must be given.
                 List<InputType> inputTypes = new List<InputType>
                                                      {
-                                                         InputType.Empty,
+                                                         InputType.None,
                                                          InputType.Empty,
                                                          InputType.Empty,
                                                          InputType.None,

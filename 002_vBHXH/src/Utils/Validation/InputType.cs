@@ -8,11 +8,13 @@ namespace qualaza
     {
         // any text
         None, Skip, Default, General, Common, CommonInput, Anything, Share, Hide, NotCheck, NotAllow,
-        Text, TEXT, TextBox, TextOnly, OnlyText, TextList, String, IsString, CUSTOM_STRING, DiaChi,
-        Empty, EmptyValue, EmtyText, Blank, Escape, Regex, SearchText, SEARCH, NhapSai, ID, Index,
+        TEXT, TextBox, TextOnly, OnlyText, TextList, String, IsString, CUSTOM_STRING, DiaChi,
+        Escape, Regex, SearchText, SEARCH, NhapSai, ID, Index,
         CHECKBOX, UserControl, UltraTextBoxControl, UltraGridTextboxRowNull,
-        // a value is required
+        // a value is required (the callers mark required fields and names with Empty, EmptyValue,
+        // EmtyText, Blank and Text: the check is that the value is not empty)
         Required, RequireInput, Mandatory, NotEmpty, NotNull, NotNone, TextWriteRequired,
+        Empty, EmptyValue, EmtyText, Blank, Text,
         UltraGridTextboxRowNotNull, ChonGiaTri, Combox, ComboBox, Combobox, IsCombo,
         // required, without special characters
         Required_KhongChoPhepDacBiet,

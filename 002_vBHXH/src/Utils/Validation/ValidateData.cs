@@ -67,6 +67,11 @@ namespace qualaza
                 case InputType.NotNone:
                 case InputType.TextWriteRequired:
                 case InputType.UltraGridTextboxRowNotNull:
+                case InputType.Empty:
+                case InputType.EmptyValue:
+                case InputType.EmtyText:
+                case InputType.Blank:
+                case InputType.Text:
                     return empty ? "Không được để trống." : null;
                 case InputType.ChonGiaTri:
                 case InputType.Combox:
