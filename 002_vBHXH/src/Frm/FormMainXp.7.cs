@@ -76,10 +76,10 @@ namespace vBHXH.Frm
                     itct.SoTaiKhoan = organ.bank_account;
                     itct.Fax = organ.fax_no;
                     itct.ChucDanh = organ.job_title;
-                    // ThanhPhoId comes from looking up the province by organ.district_id, while
+                    // ThanhPhoId is the province whose code is organ.district_id, while
                     // QuanHuyenId on the next line takes organ.province_id. If no province
                     // matches, the field is set to an empty string rather than null.
-                    itct.ThanhPhoId = _tinhSrv.layTinh_TheoMahc(organ.district_id).Count > 0 ? _tinhSrv.layTinh_TheoMahc(organ.district_id)[0].ma_tinh : "";
+                    itct.ThanhPhoId = _tinhSrv.layTinh_TheoMa(organ.district_id).Count > 0 ? _tinhSrv.layTinh_TheoMa(organ.district_id)[0].ma_tinh : "";
                     itct.QuanHuyenId = organ.province_id;
                     // business_type is trimmed before the lookup, so a value padded with spaces
                     // still matches. An unknown code gives an empty string. A null business_type
@@ -103,7 +103,7 @@ namespace vBHXH.Frm
                     {
                         ttgdBHXH itgAdd = new ttgdBHXH
                         {
-                            ThanhPhoId = _tinhSrv.layTinh_TheoMahc(organ.district_id).Count > 0 ? _tinhSrv.layTinh_TheoMahc(organ.district_id)[0].ma_tinh.ToString() : "",
+                            ThanhPhoId = _tinhSrv.layTinh_TheoMa(organ.district_id).Count > 0 ? _tinhSrv.layTinh_TheoMa(organ.district_id)[0].ma_tinh.ToString() : "",
                             CoQuanQuanLyId = Base.CaseClass.GetMaCQQLByMaHuyen(organ.province_id),
                             CongTyId = user.OrgId
                         };
@@ -111,7 +111,7 @@ namespace vBHXH.Frm
                     }
                     else
                     {
-                        itgbhxh.ThanhPhoId = _tinhSrv.layTinh_TheoMahc(organ.district_id).Count > 0 ? _tinhSrv.layTinh_TheoMahc(organ.district_id)[0].ma_tinh.ToString() : "";
+                        itgbhxh.ThanhPhoId = _tinhSrv.layTinh_TheoMa(organ.district_id).Count > 0 ? _tinhSrv.layTinh_TheoMa(organ.district_id)[0].ma_tinh.ToString() : "";
                         // Unlike the new-record branch, which maps province_id through
                         // GetMaCQQLByMaHuyen, an existing record takes province_id directly as
                         // CoQuanQuanLyId.
@@ -125,7 +125,7 @@ namespace vBHXH.Frm
                     {
                         ttgdQLLD itgAdd = new ttgdQLLD
                         {
-                            ThanhPhoId = _tinhSrv.layTinh_TheoMahc(organ.district_id).Count > 0 ? _tinhSrv.layTinh_TheoMahc(organ.district_id)[0].ma_tinh.ToString() : "",
+                            ThanhPhoId = _tinhSrv.layTinh_TheoMa(organ.district_id).Count > 0 ? _tinhSrv.layTinh_TheoMa(organ.district_id)[0].ma_tinh.ToString() : "",
                             PhongQuanLyId = organ.province_id,
                             CongTyId = user.OrgId
                         };
@@ -133,7 +133,7 @@ namespace vBHXH.Frm
                     }
                     else
                     {
-                        itglld.ThanhPhoId = _tinhSrv.layTinh_TheoMahc(organ.district_id).Count > 0 ? _tinhSrv.layTinh_TheoMahc(organ.district_id)[0].ma_tinh.ToString() : "";
+                        itglld.ThanhPhoId = _tinhSrv.layTinh_TheoMa(organ.district_id).Count > 0 ? _tinhSrv.layTinh_TheoMa(organ.district_id)[0].ma_tinh.ToString() : "";
                         itglld.PhongQuanLyId = organ.province_id;
                         itglld.CongTyId = user.OrgId;
                         _ttgdQlldSrv.UpdateQlld(itglld);

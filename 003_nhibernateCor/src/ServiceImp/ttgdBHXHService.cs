@@ -10,7 +10,7 @@ namespace nhibernateCor.ServiceImp
     using System.Security.Cryptography;
 
     /// <summary>
-    /// Insurance-office record for a facility, looked up by Ma_DonViYTe.
+    /// Insurance-office record for a facility, looked up by CongTyId.
     /// </summary>
     public class ttgdBHXHService : BaseService<ttgdBHXH, int>, IttgdBHXHService
     {
@@ -45,7 +45,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (var session = NHibernateSession.SessionFactory.OpenStatelessSession())
             {
-                IList<ttgdBHXH> result = session.CreateQuery("from ttgdBHXH where Ma_DonViYTe = :CongTyId").
+                IList<ttgdBHXH> result = session.CreateQuery("from ttgdBHXH where CongTyId = :CongTyId").
                                  SetParameter("CongTyId", CongTyId).List<ttgdBHXH>();
                 if (result != null && result.Count > 0 && result[0] != null)
                 {
@@ -63,7 +63,7 @@ namespace nhibernateCor.ServiceImp
             Idm_cqBHXHService cqbhxhser = IoC.Resolve<Idm_cqBHXHService>();
             using (var session = NHibernateSession.SessionFactory.OpenSession())
             {
-                IList<ttgdBHXH> result = session.CreateQuery("from ttgdBHXH where Ma_DonViYTe = :CongTyId").
+                IList<ttgdBHXH> result = session.CreateQuery("from ttgdBHXH where CongTyId = :CongTyId").
                                  SetParameter("CongTyId", CongTyId).List<ttgdBHXH>();
                 if (result != null && result.Count > 0 && result[0] != null)
                 {

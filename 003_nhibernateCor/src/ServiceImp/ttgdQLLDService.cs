@@ -10,7 +10,7 @@ namespace nhibernateCor.ServiceImp
     using System.Security.Cryptography;
 
     /// <summary>
-    /// Labour-office record for a facility, looked up by Ma_DonViYTe.
+    /// Labour-office record for a facility, looked up by CongTyId.
     /// </summary>
     public class ttgdQLLDService : BaseService<ttgdQLLD, int>, IttgdQLLDService
     {
@@ -45,7 +45,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (var session = NHibernateSession.SessionFactory.OpenSession())
             {
-                IList<ttgdQLLD> result = session.CreateQuery("from ttgdQLLD where Ma_DonViYTe = :CongTyId").
+                IList<ttgdQLLD> result = session.CreateQuery("from ttgdQLLD where CongTyId = :CongTyId").
                                  SetParameter("CongTyId", CongTyId).List<ttgdQLLD>();
                 if (result != null && result.Count > 0 && result[0] != null) return result[0];
                 return null;
