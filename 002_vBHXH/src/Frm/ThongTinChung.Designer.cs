@@ -195,6 +195,7 @@ namespace vBHXH.Frm
             this.label16.Location = new System.Drawing.Point(407, 252);
             this.label16.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.label16.Name = "label16";
+            this.label16.Text = "Chức danh";
             this.label16.Size = new System.Drawing.Size(144, 26);
             this.label16.TabIndex = 66;
             // 
@@ -234,6 +235,7 @@ namespace vBHXH.Frm
             this.label15.Location = new System.Drawing.Point(407, 320);
             this.label15.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.label15.Name = "label15";
+            this.label15.Text = "Nơi mở tài khoản";
             this.label15.Size = new System.Drawing.Size(144, 26);
             this.label15.TabIndex = 63;
             // 
@@ -273,6 +275,7 @@ namespace vBHXH.Frm
             this.label14.Location = new System.Drawing.Point(407, 218);
             this.label14.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.label14.Name = "label14";
+            this.label14.Text = "Fax";
             this.label14.Size = new System.Drawing.Size(144, 26);
             this.label14.TabIndex = 60;
             // 
@@ -312,6 +315,7 @@ namespace vBHXH.Frm
             this.label13.Location = new System.Drawing.Point(407, 145);
             this.label13.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.label13.Name = "label13";
+            this.label13.Text = "Phường/Xã";
             this.label13.Size = new System.Drawing.Size(144, 26);
             this.label13.TabIndex = 56;
             // 
@@ -337,6 +341,7 @@ namespace vBHXH.Frm
             this.label12.Location = new System.Drawing.Point(3, 106);
             this.label12.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.label12.Name = "label12";
+            this.label12.Text = "Năm tài chính";
             this.label12.Size = new System.Drawing.Size(190, 26);
             this.label12.TabIndex = 51;
             // 
@@ -376,6 +381,7 @@ namespace vBHXH.Frm
             this.label11.Location = new System.Drawing.Point(3, 354);
             this.label11.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.label11.Name = "label11";
+            this.label11.Text = "Loại hình kinh doanh";
             this.label11.Size = new System.Drawing.Size(190, 26);
             this.label11.TabIndex = 48;
             // 
@@ -387,6 +393,7 @@ namespace vBHXH.Frm
             this.label10.Location = new System.Drawing.Point(3, 252);
             this.label10.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.label10.Name = "label10";
+            this.label10.Text = "Người ký tờ khai (*)";
             this.label10.Size = new System.Drawing.Size(190, 26);
             this.label10.TabIndex = 47;
             // 
@@ -398,6 +405,7 @@ namespace vBHXH.Frm
             this.label9.Location = new System.Drawing.Point(3, 286);
             this.label9.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.label9.Name = "label9";
+            this.label9.Text = "Số tài khoản";
             this.label9.Size = new System.Drawing.Size(190, 26);
             this.label9.TabIndex = 46;
             // 
@@ -409,6 +417,7 @@ namespace vBHXH.Frm
             this.label8.Location = new System.Drawing.Point(3, 218);
             this.label8.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.label8.Name = "label8";
+            this.label8.Text = "Điện thoại (*)";
             this.label8.Size = new System.Drawing.Size(190, 26);
             this.label8.TabIndex = 45;
             // 
@@ -420,6 +429,7 @@ namespace vBHXH.Frm
             this.label7.Location = new System.Drawing.Point(3, 184);
             this.label7.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.label7.Name = "label7";
+            this.label7.Text = "Di động (*)";
             this.label7.Size = new System.Drawing.Size(190, 26);
             this.label7.TabIndex = 44;
             // 
@@ -431,6 +441,7 @@ namespace vBHXH.Frm
             this.label6.Location = new System.Drawing.Point(3, 145);
             this.label6.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.label6.Name = "label6";
+            this.label6.Text = "Cơ quan BHXH quản lý";
             this.label6.Size = new System.Drawing.Size(190, 26);
             this.label6.TabIndex = 43;
             // 
@@ -442,6 +453,7 @@ namespace vBHXH.Frm
             this.label5.Location = new System.Drawing.Point(407, 106);
             this.label5.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.label5.Name = "label5";
+            this.label5.Text = "Tỉnh/Thành phố";
             this.label5.Size = new System.Drawing.Size(144, 26);
             this.label5.TabIndex = 42;
             // 
@@ -453,6 +465,7 @@ namespace vBHXH.Frm
             this.label4.Location = new System.Drawing.Point(3, 72);
             this.label4.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.label4.Name = "label4";
+            this.label4.Text = "Địa chỉ (*)";
             this.label4.Size = new System.Drawing.Size(190, 26);
             this.label4.TabIndex = 41;
             // 
@@ -464,6 +477,7 @@ namespace vBHXH.Frm
             this.label3.Location = new System.Drawing.Point(3, 38);
             this.label3.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.label3.Name = "label3";
+            this.label3.Text = "Mã số thuế";
             this.label3.Size = new System.Drawing.Size(190, 26);
             this.label3.TabIndex = 40;
             // 
@@ -475,6 +489,7 @@ namespace vBHXH.Frm
             this.label2.Location = new System.Drawing.Point(3, 4);
             this.label2.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.label2.Name = "label2";
+            this.label2.Text = "Tên đơn vị (*)";
             this.label2.Size = new System.Drawing.Size(190, 26);
             this.label2.TabIndex = 39;
             // 
@@ -486,6 +501,7 @@ namespace vBHXH.Frm
             this.label19.Location = new System.Drawing.Point(407, 38);
             this.label19.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.label19.Name = "label19";
+            this.label19.Text = "Mã đơn vị (*)";
             this.label19.Size = new System.Drawing.Size(144, 26);
             this.label19.TabIndex = 93;
             // 
@@ -511,6 +527,7 @@ namespace vBHXH.Frm
             this.label20.Location = new System.Drawing.Point(3, 320);
             this.label20.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.label20.Name = "label20";
+            this.label20.Text = "Chi nhánh ngân hàng";
             this.label20.Size = new System.Drawing.Size(190, 26);
             this.label20.TabIndex = 100;
             // 
@@ -536,6 +553,7 @@ namespace vBHXH.Frm
             this.label21.Location = new System.Drawing.Point(407, 286);
             this.label21.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.label21.Name = "label21";
+            this.label21.Text = "Chủ tài khoản";
             this.label21.Size = new System.Drawing.Size(144, 26);
             this.label21.TabIndex = 99;
             // 
@@ -561,6 +579,7 @@ namespace vBHXH.Frm
             this.label22.Location = new System.Drawing.Point(407, 184);
             this.label22.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.label22.Name = "label22";
+            this.label22.Text = "Email";
             this.label22.Size = new System.Drawing.Size(144, 26);
             this.label22.TabIndex = 102;
             // 
@@ -707,6 +726,7 @@ namespace vBHXH.Frm
             this.ultraLabel1.Location = new System.Drawing.Point(425, 354);
             this.ultraLabel1.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.ultraLabel1.Name = "ultraLabel1";
+            this.ultraLabel1.Text = "Người kê khai";
             this.ultraLabel1.Size = new System.Drawing.Size(126, 26);
             this.ultraLabel1.TabIndex = 122;
             // 
@@ -733,12 +753,15 @@ namespace vBHXH.Frm
             this.ultraLabel27.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
             this.ultraLabel27.Location = new System.Drawing.Point(3, 397);
             this.ultraLabel27.Name = "ultraLabel27";
+            this.ultraLabel27.Text = "Loại đối tượng (*)";
             this.ultraLabel27.Size = new System.Drawing.Size(190, 22);
             this.ultraLabel27.TabIndex = 259;
             // 
             // cbbLoaiDoiTuong
             // 
             this.cbbLoaiDoiTuong.Font = new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            valueListItem1.DataValue = "Bắt buộc";
+            valueListItem2.DataValue = "Tự nguyện";
             this.cbbLoaiDoiTuong.Items.AddRange(new Infragistics.Win.ValueListItem[] {
             valueListItem1,
             valueListItem2});
@@ -757,12 +780,15 @@ namespace vBHXH.Frm
             this.ultraLabel28.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
             this.ultraLabel28.Location = new System.Drawing.Point(403, 397);
             this.ultraLabel28.Name = "ultraLabel28";
+            this.ultraLabel28.Text = "Nhận kết quả (*)";
             this.ultraLabel28.Size = new System.Drawing.Size(148, 22);
             this.ultraLabel28.TabIndex = 260;
             // 
             // cbbNhanKQ
             // 
             this.cbbNhanKQ.Font = new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            valueListItem3.DataValue = "Tại Tỉnh";
+            valueListItem4.DataValue = "UBND Xã";
             this.cbbNhanKQ.Items.AddRange(new Infragistics.Win.ValueListItem[] {
             valueListItem3,
             valueListItem4});
@@ -781,6 +807,7 @@ namespace vBHXH.Frm
             this.ultraLabel29.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
             this.ultraLabel29.Location = new System.Drawing.Point(3, 431);
             this.ultraLabel29.Name = "ultraLabel29";
+            this.ultraLabel29.Text = "Địa chỉ kinh doanh (*)";
             this.ultraLabel29.Size = new System.Drawing.Size(190, 22);
             this.ultraLabel29.TabIndex = 263;
             // 
@@ -803,6 +830,7 @@ namespace vBHXH.Frm
             this.ultraGroupBox1.Controls.Add(this.lbMucLuong);
             this.ultraGroupBox1.Location = new System.Drawing.Point(3, 459);
             this.ultraGroupBox1.Name = "ultraGroupBox1";
+            this.ultraGroupBox1.Text = "Mức lương";
             this.ultraGroupBox1.Size = new System.Drawing.Size(766, 99);
             this.ultraGroupBox1.TabIndex = 120;
             this.ultraGroupBox1.ViewStyle = Infragistics.Win.Misc.GroupBoxViewStyle.Office2003;
@@ -828,6 +856,7 @@ namespace vBHXH.Frm
             this.ultraLabel4.Location = new System.Drawing.Point(358, 24);
             this.ultraLabel4.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.ultraLabel4.Name = "ultraLabel4";
+            this.ultraLabel4.Text = "Cách tính lương";
             this.ultraLabel4.Size = new System.Drawing.Size(190, 24);
             this.ultraLabel4.TabIndex = 119;
             this.ultraLabel4.Visible = false;
@@ -840,6 +869,7 @@ namespace vBHXH.Frm
             this.lbMucLuongToiThieu.Location = new System.Drawing.Point(-3, 67);
             this.lbMucLuongToiThieu.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.lbMucLuongToiThieu.Name = "lbMucLuongToiThieu";
+            this.lbMucLuongToiThieu.Text = "Vùng lương tối thiểu";
             this.lbMucLuongToiThieu.Size = new System.Drawing.Size(190, 26);
             this.lbMucLuongToiThieu.TabIndex = 114;
             // 
@@ -920,6 +950,7 @@ namespace vBHXH.Frm
             this.lbMucLuong.Location = new System.Drawing.Point(30, 35);
             this.lbMucLuong.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.lbMucLuong.Name = "lbMucLuong";
+            this.lbMucLuong.Text = "Mức lương đơn vị";
             this.lbMucLuong.Size = new System.Drawing.Size(129, 24);
             this.lbMucLuong.TabIndex = 116;
             this.lbMucLuong.Visible = false;
@@ -933,6 +964,7 @@ namespace vBHXH.Frm
             this.label18.Location = new System.Drawing.Point(3, 565);
             this.label18.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.label18.Name = "label18";
+            this.label18.Text = "(*) Thông tin bắt buộc phải nhập";
             this.label18.Size = new System.Drawing.Size(698, 24);
             this.label18.TabIndex = 265;
             // 
@@ -990,6 +1022,7 @@ namespace vBHXH.Frm
             this.linklb.Cursor = System.Windows.Forms.Cursors.Hand;
             this.linklb.Location = new System.Drawing.Point(320, 34);
             this.linklb.Name = "linklb";
+            this.linklb.Text = "Gửi thư góp ý";
             this.linklb.Size = new System.Drawing.Size(162, 20);
             this.linklb.TabIndex = 122;
             this.linklb.TabStop = true;
@@ -1000,6 +1033,7 @@ namespace vBHXH.Frm
             this.chktamtinh.AutoSize = true;
             this.chktamtinh.Location = new System.Drawing.Point(45, 33);
             this.chktamtinh.Name = "chktamtinh";
+            this.chktamtinh.Text = "Tạm tính số tiền phải đóng";
             this.chktamtinh.Size = new System.Drawing.Size(197, 27);
             this.chktamtinh.TabIndex = 120;
             this.chktamtinh.UseVisualStyleBackColor = true;

@@ -333,7 +333,7 @@ namespace vBHXH.Frm
             this.label4.Name = "label4";
             this.label4.Size = new Size(124, 14);
             this.label4.TabIndex = 80;
-            this.label4.Text = "";
+            this.label4.Text = "Cơ quan BHXH quản lý";
             // 
             // label3
             // 
@@ -344,7 +344,7 @@ namespace vBHXH.Frm
             this.label3.Name = "label3";
             this.label3.Size = new Size(140, 14);
             this.label3.TabIndex = 79;
-            this.label3.Text = "";
+            this.label3.Text = "Mã cơ quan BHXH quản lý";
             // 
             // label2
             // 
@@ -355,7 +355,7 @@ namespace vBHXH.Frm
             this.label2.Name = "label2";
             this.label2.Size = new Size(47, 14);
             this.label2.TabIndex = 78;
-            this.label2.Text = "";
+            this.label2.Text = "Tỉnh/TP";
             // 
             // label1
             // 
@@ -366,7 +366,7 @@ namespace vBHXH.Frm
             this.label1.Name = "label1";
             this.label1.Size = new Size(201, 14);
             this.label1.TabIndex = 77;
-            this.label1.Text = "";
+            this.label1.Text = "Thông tin cơ quan quản lý";
             // 
             // panel1
             // 
@@ -418,7 +418,7 @@ namespace vBHXH.Frm
             this.label5.Name = "label5";
             this.label5.Size = new Size(58, 14);
             this.label5.TabIndex = 81;
-            this.label5.Text = "";
+            this.label5.Text = "Điện thoại";
             this.label5.Visible = false;
             // 
             // ThongTinCoQuanQL

@@ -107,13 +107,13 @@ namespace vBHXH.Frm
             this.ultraTabControl1.Size = new System.Drawing.Size(629, 324);
             this.ultraTabControl1.TabIndex = 0;
             ultraTab1.TabPage = this.thongtinchung_TabPage;
-            ultraTab1.Text = "";
+            ultraTab1.Text = "Thông tin chung";
             ultraTab2.TabPage = this.ultraTabPageControl1;
-            ultraTab2.Text = "";
+            ultraTab2.Text = "Cơ quan quản lý lao động";
             ultraTab2.ToolTipText = "";
             ultraTab2.Visible = false;
             ultraTab3.TabPage = this.thongtincoquan_TabPage;
-            ultraTab3.Text = "";
+            ultraTab3.Text = "Cơ quan quản lý";
             this.ultraTabControl1.Tabs.AddRange(new Infragistics.Win.UltraWinTabControl.UltraTab[] {
             ultraTab1,
             ultraTab2,
@@ -138,7 +138,7 @@ namespace vBHXH.Frm
             this.btnDong.Name = "";
             this.btnDong.Size = new System.Drawing.Size(89, 30);
             this.btnDong.TabIndex = 76;
-            this.btnDong.Text = "";
+            this.btnDong.Text = "Đóng (F12)";
             this.btnDong.Click += new System.EventHandler(this.btnThoat_Click);
             // 
             // btnBoQua
@@ -150,7 +150,7 @@ namespace vBHXH.Frm
             this.btnBoQua.Name = "";
             this.btnBoQua.Size = new System.Drawing.Size(93, 30);
             this.btnBoQua.TabIndex = 75;
-            this.btnBoQua.Text = "";
+            this.btnBoQua.Text = "Bỏ qua (Esc)";
             this.btnBoQua.Click += new System.EventHandler(this.btnBoQua_Click);
             // 
             // btnLuu
@@ -163,7 +163,7 @@ namespace vBHXH.Frm
             this.btnLuu.Name = "";
             this.btnLuu.Size = new System.Drawing.Size(96, 30);
             this.btnLuu.TabIndex = 74;
-            this.btnLuu.Text = "";
+            this.btnLuu.Text = "Lưu (F5)";
             this.btnLuu.Click += new System.EventHandler(this.btnLuu_Click);
             // 
             // BtnSua
@@ -175,7 +175,7 @@ namespace vBHXH.Frm
             this.BtnSua.Name = "";
             this.BtnSua.Size = new System.Drawing.Size(94, 30);
             this.BtnSua.TabIndex = 73;
-            this.BtnSua.Text = "";
+            this.BtnSua.Text = "Sửa (F2)";
             this.BtnSua.Click += new System.EventHandler(this.BtnSua_Click);
             // 
             // ultraPanel1

@@ -382,6 +382,14 @@ namespace Infragistics.Win.Misc
             if (appearance != null && appearance.FontData.IsSet) appearance.ApplyTo(this);
         }
 
+        // The client area takes the panel's size at once, also while a designer has the layout
+        // suspended: the children it anchors measure their distances against it.
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            if (clientArea != null) clientArea.Bounds = DisplayRectangle;
+        }
+
         protected override void OnPaintBackground(PaintEventArgs e)
         {
             if (appearance == null || !appearance.FillsBackground) base.OnPaintBackground(e);
