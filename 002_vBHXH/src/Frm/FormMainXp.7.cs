@@ -86,6 +86,9 @@ namespace vBHXH.Frm
                     // throws here, and the outer catch shows that error.
                     itct.MaLoaiHinhKD = _danhmuc_khoidonviService.layKhoiDonVi_TheoMa(organ.business_type.Trim()) != null ? _danhmuc_khoidonviService.layKhoiDonVi_TheoMa(organ.business_type.Trim()).Id.ToString() : "";
                     itct.MaDonVi = organ.ma_don_vi;
+                    // The package the login gives (DangNhap.GoiSanPham), which the limit checks read
+                    // from the company row; none or not a number is 0.
+                    itct.GoiSanPham = organ.PackageInfo.ToInt();
                     // The ward lookup only runs when ward_id is not the empty string. A missing or
                     // unknown ward leaves PhuongXaId as an empty string.
                     itct.PhuongXaId = organ.ward_id != string.Empty && _dmxaSrv.layXa_TheoMa(organ.ward_id) != null ? _dmxaSrv.layXa_TheoMa(organ.ward_id).ID.ToString() : "";

@@ -109,6 +109,9 @@ namespace vBHXH.Frm
                     _validateHighlight.ClearHighlightLstControl();
                 }
 
+                // The saved row's ID, which Them_Sua_ThongTin reads to update it instead of adding one.
+                lbIdBHXH.Text = ttBhxh != null ? ttBhxh.ID.ToString() : "";
+
                 // Selecting an item raises cbbTinhThanhPho_SelectedIndexChanged, which then fills
                 // the office list and selects the stored office.
                 if (ttBhxh != null && !string.IsNullOrEmpty(ttBhxh.ThanhPhoId))
@@ -147,7 +150,7 @@ namespace vBHXH.Frm
 
         public void btnLuu_Click()
         {
-
+            Them_Sua_ThongTin();
         }
 
         //huy bo khi klick button boqua
@@ -191,9 +194,8 @@ namespace vBHXH.Frm
                 if (string.IsNullOrEmpty(lbIdBHXH.Text)) _ttgdBhxhSrv.AddBhxh(itemBhxh);
                 else _ttgdBhxhSrv.UpdateBhxh(itemBhxh);
 
-                // Reselects the province from ttBhxh as loaded in LoadForm. ttBhxh is not re-read
-                // here, so the selection reflects the record from before this save.
-                LoadById();
+                // Reads the saved records again and reselects the province from them.
+                LoadForm();
                 result = true;
             }
             catch (Exception exception)

@@ -289,6 +289,8 @@ namespace vBHXH.Frm
             {
                 thongtinchung_TabPage.Tab.Appearance.Image = null;
                 result = usercontrol_Thongtinchung.btnLuu_Click();
+                // The managing-office tab is saved with the general information.
+                if (result == 1) usercontrol_Thongtincoquanquanly.btnLuu_Click();
                 // The shared edit flag is cleared once validation passes, whatever the save
                 // returned. A failed save therefore leaves the tab handlers treating the screen as
                 // not editing.

@@ -1,0 +1,120 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using nhibernateCor.Domain;
+using nhibernateCor.IService;
+using nhibernateHlp;
+using qualaza;
+using vBHXH.Frm;
+using Xunit;
+
+namespace vBHXH.Tests.Start
+{
+    /// <summary>
+    /// The unit profile: the start-up sync that FormMainXp runs after a login (company row, province, package,
+    /// managing-office rows), against the sign-in stand-in with this test's own account (a Hải Phòng company
+    /// with a package of 50), and the required fields of the unit screen.
+    /// </summary>
+    [Collection("data")]
+    public class UnitProfileTests : IDisposable
+    {
+        private const string OrgId = "DV1701";
+        private readonly Process server;
+        private readonly string accounts = Path.Combine(Path.GetTempPath(), "vbhxh-test-accounts-" + Guid.NewGuid().ToString("N") + ".json");
+
+        public UnitProfileTests()
+        {
+            Data.DataFixture.Init();
+            File.WriteAllText(accounts, @"[{ ""passwordHash"": ""E10ADC3949BA59ABBE56E057F20F883E"",
+  ""user"": { ""id"": ""17"", ""user_id"": ""17"", ""to_chuc_id"": """ + OrgId + @""", ""user_name"": ""hp"" },
+  ""organization"": { ""id"": ""17"", ""to_chuc_id"": """ + OrgId + @""", ""ten_to_chuc"": ""Công ty Hải Phòng"", ""dia_chi"": ""1 Lạch Tray"",
+    ""ward_id"": """", ""district_id"": ""31"", ""province_id"": ""031"", ""business_type"": ""01"", ""ma_don_vi"": ""TH0001A"",
+    ""PackageInfo"": ""50"", ""service_expired_date"": ""31/12/2027"", ""IsWeb"": 0 } }]");
+            string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../.."));
+            string exe = Path.Combine(root, "stubs/SignInServer/bin/Release/net48/SignInServer.exe");
+            server = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" \"" + accounts + "\" http://127.0.0.1:18117/")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true
+            });
+            server.StandardOutput.ReadLine();
+            DangNhap.Uri = "http://127.0.0.1:18117";
+            Directory.CreateDirectory("Config");
+        }
+
+        [Fact]
+        public void Two_logins_keep_one_company_row_with_the_login_province_and_package_and_one_office_row_per_kind()
+        {
+            LogInAndSync();
+            LogInAndSync();
+
+            var company = IoC.Resolve<IthongtincongtyService>().Getbykey(OrgId);
+            Assert.Equal("31", company.ThanhPhoId);
+            Assert.Equal(50, company.GoiSanPham);
+            Assert.Equal(50, DangNhap.ThongTinCongTy.GoiSanPham);
+            Assert.Equal("31/12/2027", DangNhap.ThoiHan);
+
+            var bhxh = IoC.Resolve<IttgdBHXHService>().GetAll().Where(x => x.CongTyId == OrgId).ToList();
+            var qlld = IoC.Resolve<IttgdQLLDService>().GetAll().Where(x => x.CongTyId == OrgId).ToList();
+            Assert.Single(bhxh);
+            Assert.Single(qlld);
+            Assert.Equal("31", bhxh[0].ThanhPhoId);
+            Assert.Equal(bhxh[0].ID, IoC.Resolve<IttgdBHXHService>().GetTTByCongTyId(OrgId).ID);
+            Assert.Equal(qlld[0].ID, IoC.Resolve<IttgdQLLDService>().GetTTByCongTyId(OrgId).ID);
+        }
+
+        [Fact]
+        public void The_unit_screen_refuses_an_emptied_required_field()
+        {
+            DangNhap.ThongTinCongTy = new thongtincongty
+            {
+                ID = OrgId, TenCongTy = "Công ty Hải Phòng", MaDonVi = "TH0001A", DiaChi = "1 Lạch Tray", NguoiKyToKhai = "Trần B",
+                Email = "hp@example.com", DienThoai = "0225000000", DiDong = "0900000001", DiaChiKD = "1 Lạch Tray",
+                LoaiDoiTuong = "Bắt buộc", PhuongThucNhanKQ = "Tại Tỉnh"
+            };
+            using (var filled = new ThongTinChung())
+                Assert.True(filled.Validate());
+
+            DangNhap.ThongTinCongTy.TenCongTy = "";
+            using (var emptied = new ThongTinChung())
+                Assert.False(emptied.Validate());
+        }
+
+        [Fact]
+        public void Required_marks_refuse_an_empty_value_and_any_text_takes_one()
+        {
+            var required = new[] { InputType.Empty, InputType.EmptyValue, InputType.EmtyText, InputType.Blank, InputType.Text };
+            var validator = new ValidateData();
+
+            validator.ValData(required.Select(t => new InputParam { Input = " ", InputType = t }).ToList());
+            Assert.All(validator.OutPut, o => Assert.False(o.Result));
+
+            validator.ValData(required.Select(t => new InputParam { Input = "Phòng kế toán", InputType = t }).ToList());
+            Assert.All(validator.OutPut, o => Assert.True(o.Result));
+
+            validator.ValData(new List<InputParam> { new InputParam { Input = "", InputType = InputType.None } });
+            Assert.True(validator.OutPut[0].Result);
+        }
+
+        // As the program does: the login form, then the main window, whose start-up sync runs on its own thread.
+        private static void LogInAndSync()
+        {
+            using (var form = new DangNhap())
+                Assert.True(form.Login("hp", "123456"));
+            bool exit = false;
+            using (var main = new FormMainXp(ref exit, 0))
+                ((Thread)typeof(FormMainXp).GetField("_threadExportReport", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main)).Join();
+        }
+
+        public void Dispose()
+        {
+            server.Kill();
+            server.WaitForExit();
+            File.Delete(accounts);
+        }
+    }
+}
