@@ -42,7 +42,7 @@ namespace vBHXH.Frm.Cloud
         {
             vBHXH.ServiceReference.ServicesClient client = new vBHXH.ServiceReference.ServicesClient();
             #region token - Tham số
-            string endpoint = "http://cloud.example/Services.svc";
+            string endpoint = client.Endpoint.Address.ToString();
             System.ServiceModel.BasicHttpBinding s = new System.ServiceModel.BasicHttpBinding();
             System.ServiceModel.EndpointAddress ea = new System.ServiceModel.EndpointAddress(endpoint);
             s.Security.Mode = System.ServiceModel.BasicHttpSecurityMode.TransportCredentialOnly;
