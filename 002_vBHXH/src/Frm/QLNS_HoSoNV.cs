@@ -190,10 +190,10 @@ namespace vBHXH.Frm
 		/// Appends one row per employee to dt and returns the same table. A null lst adds nothing.
 		/// Row numbers continue from stt, so passing stt = 20 numbers the first new row 21.
 		/// </summary>
-		/// <summary>Headers of the staff table's columns that ConvertListNhanSu fills by description.</summary>
+		/// <summary>Keys of the staff table's columns (GetTable) that ConvertListNhanSu fills by description.</summary>
 		private enum DanhMuc
 		{
-			[Description("Phòng ban")]
+			[Description("ID_DanhMucPhongBan")]
 			PhongBan
 		}
 
@@ -209,10 +209,10 @@ namespace vBHXH.Frm
 				{
 					DataRow dataRow = dt.NewRow();
 					dataRow[DanhMuc.PhongBan.GetDescription()] = ns_hosonhansu.PhongBanId;
-					dataRow["Mã nhân viên (100)"] = ns_hosonhansu.Ma;
+					dataRow["Ma"] = ns_hosonhansu.Ma;
 					// Pre-increment, so with the default stt = 0 the first row is 1, not 0.
 					dataRow["STT"] = ++stt;
-					dataRow["IDNhanVien"] = ns_hosonhansu.ID;
+					dataRow["ID"] = ns_hosonhansu.ID;
 					dataRow["Họ"] = ns_hosonhansu.Ho;
 					dataRow["Tên(50)"] = ns_hosonhansu.Ten;
 					dataRow["Họ và tên(150)"] = ns_hosonhansu.HovaTen;

@@ -13,11 +13,11 @@ namespace nhibernateCor.Domain
 		public virtual string DVTrucThuoc { get; set; }
 		public virtual int ID { get; set; }
 		public virtual string Ma { get; set; }
-		public virtual string ma_phong { get; set; }
+		public virtual string ma_phong { get { return Ma; } set { Ma = value; } }
 		public virtual string MaDonVi { get; set; }
 		public virtual string MaPBCha { get; set; }
-		public virtual string MaPhongBan { get; set; }
-		public virtual string PhongBan_Ma { get; set; }
+		public virtual string MaPhongBan { get { return Ma; } set { Ma = value; } }
+		public virtual string PhongBan_Ma { get { return Ma; } set { Ma = value; } }
 		public virtual string Ten { get; set; }
 		public virtual string TenPhongban { get; set; }
 		public virtual string viTri { get; set; }

@@ -378,7 +378,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenStatelessSession())
             {
-                IList<ns_hosonhansu_HDLD> list = _mySession.CreateQuery("from ns_hosonhansu_HDLD where MaNhanVien = :makh And Disable = '" + Constant.UnDelete + "' Order By NgayTao DESC")
+                IList<ns_hosonhansu_HDLD> list = _mySession.CreateQuery("from ns_hosonhansu_HDLD where Ma_HDLD = :makh And Disable = '" + Constant.UnDelete + "' Order By NgayTao DESC")
                     .SetParameter("makh", ManNV).List<ns_hosonhansu_HDLD>();
                 if (list.Count > 0)
                 {
@@ -399,7 +399,7 @@ namespace nhibernateCor.ServiceImp
                 {
                     try
                     {
-                        IQuery query = _mySession.CreateQuery("Update ns_hosonhansu_HDLD Set Disable ='"+Constant.Delete+"' Where MaNhanVien=:Ma");
+                        IQuery query = _mySession.CreateQuery("Update ns_hosonhansu_HDLD Set Disable ='"+Constant.Delete+"' Where Ma_HDLD=:Ma");
                         query.SetParameter("Ma", Ma);
                         query.ExecuteUpdate();
                         transaction.Commit();
@@ -427,7 +427,7 @@ namespace nhibernateCor.ServiceImp
                     {
                         foreach (String Ma in lstMa)
                         {
-                            _mySession.CreateQuery("Update ns_hosonhansu_HDLD Set Disable ='" + Constant.Delete + "' Where MaNhanVien=:Ma").SetParameter("Ma", Ma).ExecuteUpdate();                          
+                            _mySession.CreateQuery("Update ns_hosonhansu_HDLD Set Disable ='" + Constant.Delete + "' Where Ma_HDLD=:Ma").SetParameter("Ma", Ma).ExecuteUpdate();                          
                         }
                         transaction.Commit();
                         return true;

@@ -253,9 +253,8 @@ namespace nhibernateCor.ServiceImp
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                // The code string is compared against LanUT, not against an employee code column,
-                // so results follow whatever LanUT holds.
-                var result = _mySession.CreateQuery(@"from ns_hosonhansu_Luong as p Where p.MaNhanVien = :id")
+                // The employee code is the one the screens store in Ma_Luong.
+                var result = _mySession.CreateQuery(@"from ns_hosonhansu_Luong as p Where p.Ma_Luong = :id")
                     .SetParameter("id", Ma_NV)
                     .List<ns_hosonhansu_Luong>();
                 if (result.Count > 0)
