@@ -22,7 +22,7 @@ namespace vBHXH.Base
     {
         public static ValueList VlstMoiQuanHe()
         {
-            return CreateValueList(lstMoiQuanHe, "Ma_MoiQuanHe", "Ten_MoiQuanHe");
+            return CreateValueList(lstMoiQuanHe, "Ma_QuanHe", "Ten_QuanHe");
         }
         public static ValueList VlstPhatSinh_DieuChinh()
         {

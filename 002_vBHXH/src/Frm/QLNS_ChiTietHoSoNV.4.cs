@@ -67,6 +67,21 @@ namespace vBHXH.Frm
                     chitiet.Columns.Add("Huyen", typeof(string));
                     chitiet.Columns.Add("Xa", typeof(string));
                     chitiet.Columns.Add("DiaChi", typeof(string));
+                    // The columns ugDanhSachLuong_InitializeLayout reads by key for the family grid.
+                    chitiet.Columns.Add("TenLuongKhoan", typeof(string));
+                    chitiet.Columns.Add("BHYT_VoanVoNhanh", typeof(string));
+                    chitiet.Columns.Add("TNLD_BNN_VoanVoNhanh", typeof(string));
+                    chitiet.Columns.Add("TT_VoanVoNhanh", typeof(string));
+                    chitiet.Columns.Add("MS_BHXH", typeof(string));
+                    chitiet.Columns.Add("MS_BHYT", typeof(string));
+                    chitiet.Columns.Add("MS_TNLD_BNN", typeof(string));
+                    chitiet.Columns.Add("TT_MaSo", typeof(string));
+                    chitiet.Columns.Add("MoiQuanHe", typeof(string));
+                    chitiet.Columns.Add("HoTenNhanKhau", typeof(string));
+                    chitiet.Columns.Add("NgaySinh", typeof(string));
+                    chitiet.Columns.Add("CMT", typeof(string));
+                    chitiet.Columns.Add("HoKhau", typeof(string));
+                    chitiet.Columns.Add("Sort", typeof(string));
                     break;
             }
             return chitiet;

@@ -61,7 +61,6 @@ DataTable dataTable = new DataTable();
 // CreateEntity can match columns to properties by name. ID must stay in the table because SaveObj
 // reads it to tell new rows from stored ones.
 dataTable.Columns.Add("ID", typeof (int));
-dataTable.Columns.Add("Index", typeof (int));
 DataColumnCollection columns1 = dataTable.Columns;
 PropertyDefault<ns_hosonhansu_DanhGia> nameProps1 = this._mapName;
 DataColumn dataColumn;

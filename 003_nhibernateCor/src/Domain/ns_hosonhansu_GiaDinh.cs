@@ -13,6 +13,7 @@ namespace nhibernateCor.Domain
 		public virtual string CMND_So { get; set; }
 		public virtual string CongTyId { get; set; }
 		public virtual string DiaChi { get; set; }
+		[XmlIgnore]
 		public virtual string DM_Ma_NhanVien { get { return Ma_GiaDinh; } set { Ma_GiaDinh = value; } }
 		public virtual string GhiChu { get; set; }
 		public virtual string GioiTinh { get; set; }
