@@ -267,7 +267,7 @@ namespace vBHXH.Frm
                 {
                     // The extension check is an exact, case-sensitive string comparison, so a file
                     // that passes the dialog filter can still be rejected here.
-                    if (!File.Exists(fDialog.FileName) || !Constant.FileExtension.Xlsx.Equals(Path.GetExtension(fDialog.FileName)))
+                    if (!File.Exists(fDialog.FileName) || !Static.ExcelExtension.Equals(Path.GetExtension(fDialog.FileName)))
                     {
                         new FMessage(new Error(), MainResource.textCaption, AlertResource.Error_InvalidFileTemplate).Ok();
                         return;

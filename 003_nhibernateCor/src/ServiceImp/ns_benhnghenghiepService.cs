@@ -19,7 +19,7 @@ namespace nhibernateCor.ServiceImp
         public ns_benhnghenghiepService(string sessionFactoryConfigPath) : base(sessionFactoryConfigPath) { }
 		
 		/// <summary>
-		/// Returns null, not an empty list, when the table is empty.
+		/// Returns an empty list when the table is empty.
 		/// </summary>
 		public IList<ns_benhnghenghiep> Get_All()
         {
@@ -30,7 +30,7 @@ namespace nhibernateCor.ServiceImp
                 {
                     return data.ToList<ns_benhnghenghiep>();
                 }
-                return null;
+                return new List<ns_benhnghenghiep>();
             }
         }
 		/// <summary>

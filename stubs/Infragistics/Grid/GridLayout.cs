@@ -589,6 +589,19 @@ namespace Infragistics.Win.UltraWinGrid
         public void ClearAllFilters()
         {
             foreach (var f in filters.Values) f.FilterConditions.Clear();
+            band.Layout.Grid?.ClearFilterRow();
+            band.Layout.Grid?.RowsChanged();
+        }
+
+        // The condition the filter row's cell of a column holds: its text, compared with the band's default operator.
+        internal void SetFromFilterRow(UltraGridColumn column, string text)
+        {
+            var conditions = this[column.Key].FilterConditions;
+            conditions.Clear();
+            if (!string.IsNullOrEmpty(text))
+                conditions.Add(new FilterCondition(band.Resolve(o => o.FilterOperatorDefaultValue) == FilterOperatorDefaultValue.Contains
+                    ? FilterComparisionOperator.Contains : FilterComparisionOperator.Equals, text)
+                { CaseSensitive = band.Resolve(o => o.FilterComparisonType) == FilterComparisonType.CaseSensitive });
             band.Layout.Grid?.RowsChanged();
         }
 
@@ -631,6 +644,8 @@ namespace Infragistics.Win.UltraWinGrid
             return conditions.Count - 1;
         }
 
+        internal void Add(FilterCondition condition) => conditions.Add(condition);
+
         public IEnumerator<FilterCondition> GetEnumerator() => conditions.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => conditions.GetEnumerator();
     }
@@ -642,13 +657,16 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal FilterCondition(FilterComparisionOperator op, object compareValue) { this.op = op; this.compareValue = compareValue; }
 
+        internal bool CaseSensitive { get; set; }
+
         internal bool Matches(object value)
         {
             string a = value == null || value is DBNull ? "" : value.ToString();
             string b = compareValue == null || compareValue is DBNull ? "" : compareValue.ToString();
+            var comparison = CaseSensitive ? StringComparison.CurrentCulture : StringComparison.CurrentCultureIgnoreCase;
             return op == FilterComparisionOperator.Contains
-                ? a.IndexOf(b, StringComparison.CurrentCultureIgnoreCase) >= 0
-                : string.Equals(a, b, StringComparison.CurrentCultureIgnoreCase);
+                ? a.IndexOf(b, comparison) >= 0
+                : string.Equals(a, b, comparison);
         }
     }
 

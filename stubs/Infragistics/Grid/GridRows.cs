@@ -101,7 +101,7 @@ namespace Infragistics.Win.UltraWinGrid
         public int Index => ParentCollection?.Items.IndexOf(this) ?? -1;
         public bool IsAddRow => false;
         public bool IsCardCompressed { get; set; }
-        public bool IsFilterRow => false;
+        public bool IsFilterRow { get; internal set; }
         public bool IsFilteredOut { get; internal set; }
         public bool IsGroupByRow => this is UltraGridGroupByRow;
         public object ListObject { get; }
@@ -111,7 +111,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal Appearance AppearanceIfSet => appearance;
         internal Appearance CellAppearanceIfSet => cellAppearance;
-        internal bool IsDataRow => !(this is UltraGridGroupByRow) && !IsTemplate;
+        internal bool IsDataRow => !(this is UltraGridGroupByRow) && !IsTemplate && !IsFilterRow;
 
         // The add-row the grid shows while the band allows adding; typing into it adds a row to the data source.
         internal bool IsTemplate { get; set; }
