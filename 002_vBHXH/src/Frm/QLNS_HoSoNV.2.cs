@@ -475,6 +475,7 @@ namespace vBHXH.Frm
         }
         private void ut_DMPB_AfterSelect(object sender, Infragistics.Win.UltraWinTree.SelectEventArgs e)
         {
+            ut_DMPB_MouseClick(sender, null);
         }
 
         #endregion

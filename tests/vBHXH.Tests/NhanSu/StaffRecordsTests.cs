@@ -1,0 +1,92 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinTree;
+using nhibernateCor.Domain;
+using nhibernateCor.IService;
+using nhibernateHlp;
+using vBHXH.Base;
+using vBHXH.Frm;
+using vBHXH.FrmUserControl;
+using Xunit;
+
+namespace vBHXH.Tests.NhanSu
+{
+    /// <summary>
+    /// The staff records as the screens use them: departments added through the department dialog, the staff
+    /// screen's department tree and list, the detailed search's filter row, on this test's own company.
+    /// </summary>
+    [Collection("data")]
+    public class StaffRecordsTests
+    {
+        private readonly string company = "NS" + Guid.NewGuid().ToString("N").Substring(0, 8);
+
+        public StaffRecordsTests()
+        {
+            Data.DataFixture.Init();
+            DangNhap.ThongTinCongTy = new thongtincongty { ID = company, ThanhPhoId = "01000000" };
+            DangNhap.OrgLogin = new vBHXH.Utils.Organization();
+            CaseClass.LstPhongBan = null;
+        }
+
+        [Fact]
+        public void A_top_department_and_one_under_it_make_one_root_with_its_child_in_the_tree()
+        {
+            var top = AddDepartment("Công ty", null);
+            var child = AddDepartment("Phòng kế toán", top);
+
+            using (var screen = new QLNS_HoSoNV())
+            {
+                var tree = Get<UltraTree>(screen, "ut_DMPB");
+                var root = Assert.Single(tree.Nodes.Cast<UltraTreeNode>());
+                Assert.Equal(top, root.Key);
+                Assert.Equal(child, Assert.Single(root.Nodes.Cast<UltraTreeNode>()).Key);
+            }
+        }
+
+        [Fact]
+        public void Choosing_a_department_lists_its_staff()
+        {
+            var top = AddDepartment("Công ty", null);
+            var child = AddDepartment("Phòng kế toán", top);
+            AddEmployee("Nguyễn Văn An", child);
+            AddEmployee("Trần Thị Bình", top);
+
+            using (var screen = new QLNS_HoSoNV())
+            {
+                var tree = Get<UltraTree>(screen, "ut_DMPB");
+                tree.ActiveNode = tree.Nodes[0].Nodes[0];
+
+                var row = Assert.Single(Get<UltraGrid>(screen, "ugDanhSach").Rows);
+                Assert.Equal("Nguyễn Văn An", row.Cells["Họ và tên(150)"].Value);
+                Assert.Equal(child, IoC.Resolve<Ins_hosonhansuService>().Get_ByID((int)row.Cells["ID"].Value)[0].MaPhongBan);
+            }
+        }
+
+        private string AddDepartment(string name, string parent)
+        {
+            using (var dialog = new FrmThemMoiPhongBan(parent))
+            {
+                Get<TextBox>(dialog, "txtTen").Text = name;
+                typeof(FrmThemMoiPhongBan).GetMethod("btnLuu_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(dialog, new object[] { null, EventArgs.Empty });
+                Assert.Equal(DialogResult.OK, dialog.DialogResult);
+                return dialog.MaPhongBan;
+            }
+        }
+
+        private void AddEmployee(string name, string department)
+        {
+            var pb = IoC.Resolve<Ins_phongbanService>().Get_ByMaPhongBan(department)[0];
+            IoC.Resolve<Ins_hosonhansuService>().AddOrUpdate(new ns_hosonhansu
+            {
+                HovaTen = name, MaPhongBan = department, PhongBanId = pb.ID, CongTyId = company, NgaySinh = "01/02/1990", GioiTinh = 1
+            });
+        }
+
+        private static T Get<T>(object owner, string field) =>
+            (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+    }
+}
