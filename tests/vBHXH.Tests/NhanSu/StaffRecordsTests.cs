@@ -65,6 +65,40 @@ namespace vBHXH.Tests.NhanSu
             }
         }
 
+        [Fact]
+        public void The_detailed_search_finds_by_the_name_typed_into_its_filter_row()
+        {
+            var top = AddDepartment("Công ty", null);
+            AddEmployee("Nguyễn Văn An", top);
+            AddEmployee("Trần Thị Bình", top);
+
+            using (var form = new Form())
+            using (var search = new NS_TimKiemChiTiet { Dock = DockStyle.Fill })
+            {
+                form.Controls.Add(search);
+                form.Show();
+                Application.DoEvents();
+                var grid = Get<UltraGrid>(search, "ugDanhSach");
+                Assert.Equal(2, Shown(grid).Count);
+
+                // as the user types into the name cell of the filter row and leaves it
+                grid.CurrentCell = grid[grid.Columns["COL2"].Index, 0];
+                Assert.True(grid.ActiveRow.IsFilterRow);
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "Bình";
+                grid.EndEdit();
+
+                var found = Assert.Single(Shown(grid));
+                Assert.Equal("Trần Thị Bình", found.Cells["COL2"].Value);
+
+                grid.DisplayLayout.Bands[0].ColumnFilters.ClearAllFilters();
+                Assert.Equal(2, Shown(grid).Count);
+            }
+        }
+
+        private static System.Collections.Generic.List<UltraGridRow> Shown(UltraGrid grid) =>
+            grid.Rows.Where(r => !r.IsFilteredOut).ToList();
+
         private string AddDepartment(string name, string parent)
         {
             using (var dialog = new FrmThemMoiPhongBan(parent))
