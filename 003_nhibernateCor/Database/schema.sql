@@ -5266,7 +5266,6 @@ create table ns_phongban (
        CongTyId TEXT,
        DVTrucThuoc TEXT,
        Ma TEXT,
-       MaDonVi TEXT,
        MaPBCha TEXT,
        Ten TEXT,
        TenPhongban TEXT,

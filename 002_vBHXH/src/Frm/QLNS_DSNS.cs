@@ -45,8 +45,9 @@ namespace vBHXH.Frm {
             if (ut_DMPB.ActiveNode == null)
                 return;
             _list.MaPhongBan = ut_DMPB.ActiveNode.Key;
-            _list.DsMaPhongBan = new List<string> { _list.MaPhongBan };
-            _list.DsMaPhongBan.AddRange(TreeViewProcess.DsPhongCon(_list.MaPhongBan).Select(x => x.Ma.ToString()));
+            // The lists' services take the departments by ID (ns_hosonhansu.PhongBanId).
+            _list.DsMaPhongBan = CaseClass.LstPhongBan.Where(x => x.Ma == _list.MaPhongBan).Select(x => x.ID.ToString()).ToList();
+            _list.DsMaPhongBan.AddRange(TreeViewProcess.DsPhongCon(_list.MaPhongBan).Select(x => x.ID.ToString()));
             _list.LoadForm();
         }
     }

@@ -268,7 +268,7 @@ namespace vBHXH.FrmUserControl
             this.btnXuatExcel.Name = "btnXuatExcel";
             this.btnXuatExcel.Size = new System.Drawing.Size(120, 29);
             this.btnXuatExcel.TabIndex = 4;
-            this.btnXuatExcel.Text = "";
+            this.btnXuatExcel.Text = "Xuất Excel";
             this.btnXuatExcel.Click += new System.EventHandler(this.btnXuatExcel_Click);
             // 
             // btnXoa
@@ -281,7 +281,7 @@ namespace vBHXH.FrmUserControl
             this.btnXoa.Name = "btnXoa";
             this.btnXoa.Size = new System.Drawing.Size(120, 29);
             this.btnXoa.TabIndex = 3;
-            this.btnXoa.Text = "";
+            this.btnXoa.Text = "Xóa";
             this.btnXoa.Click += new System.EventHandler(this.btnXoa_Click);
             // 
             // btnSua
@@ -294,7 +294,7 @@ namespace vBHXH.FrmUserControl
             this.btnSua.Name = "btnSua";
             this.btnSua.Size = new System.Drawing.Size(120, 29);
             this.btnSua.TabIndex = 2;
-            this.btnSua.Text = "";
+            this.btnSua.Text = "Sửa";
             this.btnSua.Click += new System.EventHandler(this.btnSua_Click);
             // 
             // NS_QLDS_ChuaCoHD

@@ -284,7 +284,7 @@ namespace vBHXH.FrmUserControl
             this.label5.Name = "label5";
             this.label5.Size = new Size(46, 19);
             this.label5.TabIndex = 9;
-            this.label5.Text = "";
+            this.label5.Text = "tháng";
             // 
             // dtpDenNgay
             // 
@@ -313,7 +313,7 @@ namespace vBHXH.FrmUserControl
             this.btnDanhSach.Name = "btnDanhSach";
             this.btnDanhSach.Size = new Size(101, 26);
             this.btnDanhSach.TabIndex = 5;
-            this.btnDanhSach.Text = "";
+            this.btnDanhSach.Text = "Danh sách";
             this.btnDanhSach.Click += new EventHandler(this.btnDanhSach_Click);
             // 
             // label4
@@ -324,7 +324,7 @@ namespace vBHXH.FrmUserControl
             this.label4.Name = "label4";
             this.label4.Size = new Size(89, 19);
             this.label4.TabIndex = 6;
-            this.label4.Text = "";
+            this.label4.Text = "Tính đến ngày";
             // 
             // txtTuoiNu
             // 
@@ -334,7 +334,7 @@ namespace vBHXH.FrmUserControl
             this.txtTuoiNu.ReadOnly = true;
             this.txtTuoiNu.Size = new Size(29, 26);
             this.txtTuoiNu.TabIndex = 4;
-            this.txtTuoiNu.Text = "";
+            this.txtTuoiNu.Text = "55";
             // 
             // label3
             // 
@@ -344,7 +344,7 @@ namespace vBHXH.FrmUserControl
             this.label3.Name = "label3";
             this.label3.Size = new Size(67, 19);
             this.label3.TabIndex = 4;
-            this.label3.Text = "";
+            this.label3.Text = "Tuổi nữ";
             // 
             // txtTuoiNam
             // 
@@ -354,7 +354,7 @@ namespace vBHXH.FrmUserControl
             this.txtTuoiNam.ReadOnly = true;
             this.txtTuoiNam.Size = new Size(28, 26);
             this.txtTuoiNam.TabIndex = 3;
-            this.txtTuoiNam.Text = "";
+            this.txtTuoiNam.Text = "60";
             // 
             // label2
             // 
@@ -364,7 +364,7 @@ namespace vBHXH.FrmUserControl
             this.label2.Name = "label2";
             this.label2.Size = new Size(77, 19);
             this.label2.TabIndex = 2;
-            this.label2.Text = "";
+            this.label2.Text = "Tuổi nam";
             // 
             // cbbCanhBao
             // 
@@ -373,9 +373,9 @@ namespace vBHXH.FrmUserControl
             this.cbbCanhBao.Font = new Font("", 9.5F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             this.cbbCanhBao.FormattingEnabled = true;
             this.cbbCanhBao.Items.AddRange(new object[] {
-            "",
-            "",
-            ""});
+            "1",
+            "3",
+            "6"});
             this.cbbCanhBao.Location = new Point(103, 9);
             this.cbbCanhBao.Name = "cbbCanhBao";
             this.cbbCanhBao.Size = new Size(50, 25);
@@ -389,7 +389,7 @@ namespace vBHXH.FrmUserControl
             this.label1.Name = "label1";
             this.label1.Size = new Size(97, 19);
             this.label1.TabIndex = 0;
-            this.label1.Text = "";
+            this.label1.Text = "Cảnh báo trước";
             // 
             // ultraPanel1
             // 
@@ -430,7 +430,7 @@ namespace vBHXH.FrmUserControl
             this.btnXuatExcel.Name = "btnXuatExcel";
             this.btnXuatExcel.Size = new Size(120, 29);
             this.btnXuatExcel.TabIndex = 4;
-            this.btnXuatExcel.Text = "";
+            this.btnXuatExcel.Text = "Xuất Excel";
             this.btnXuatExcel.Click += new EventHandler(this.btnXuatExcel_Click);
             // 
             // btnXoa
@@ -443,7 +443,7 @@ namespace vBHXH.FrmUserControl
             this.btnXoa.Name = "btnXoa";
             this.btnXoa.Size = new Size(120, 29);
             this.btnXoa.TabIndex = 3;
-            this.btnXoa.Text = "";
+            this.btnXoa.Text = "Xóa";
             this.btnXoa.Click += new EventHandler(this.btnXoa_Click);
             // 
             // btnSua
@@ -456,7 +456,7 @@ namespace vBHXH.FrmUserControl
             this.btnSua.Name = "btnSua";
             this.btnSua.Size = new Size(120, 29);
             this.btnSua.TabIndex = 2;
-            this.btnSua.Text = "";
+            this.btnSua.Text = "Sửa";
             this.btnSua.Click += new EventHandler(this.btnSua_Click);
             // 
             // NS_QLDS_SapNghiHuu

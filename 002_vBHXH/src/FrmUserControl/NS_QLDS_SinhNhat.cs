@@ -99,9 +99,9 @@ namespace vBHXH.FrmUserControl
 
                 #region Dataload
 
-                // The selected item's display text, such as "Tháng 3", is passed as the month
-                // filter, so renaming the combo entries changes what is sent.
-                _danhsach = _INsHosonhansuService.Get_ByNamSinh(DsMaPhongBan, cbThangSinh.SelectedItem.ToString());
+                // The month of the selected entry ("Tháng 3" is index 2) is matched in the dd/MM/yyyy
+                // birth date as "/03/".
+                _danhsach = _INsHosonhansuService.Get_ByNamSinh(DsMaPhongBan, "/" + (cbThangSinh.SelectedIndex + 1).ToString("00") + "/");
 
                 // A null or empty result adds no rows, and the grid is still rebound below.
                 if (_danhsach != null && _danhsach.Count > 0)

@@ -27,7 +27,7 @@ namespace nhibernateCor.ServiceImp
         }
 
         /// <summary>
-        /// Returns null, not an empty list, when the table has no rows.
+        /// Returns an empty list when the table has no rows.
         /// </summary>
         public IList<ns_hopdong> Get_All()
         {
@@ -40,7 +40,7 @@ namespace nhibernateCor.ServiceImp
                 {
                     return result.ToList();
                 }
-                return null;
+                return new List<ns_hopdong>();
             }
         }
 

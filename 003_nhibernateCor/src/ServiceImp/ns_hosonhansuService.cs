@@ -315,7 +315,7 @@ namespace nhibernateCor.ServiceImp
 
                 // NgaySinh is a string, so the month is matched as a substring: passing "05" also
                 // matches any other "05" in the date.
-                IList<ns_hosonhansu> list = _mySession.CreateQuery("from ns_hosonhansu u where u.MaPhongBan in(:maPhongBan) and DaNghiViec = 0 and u.NgaySinh like :thangSinh")
+                IList<ns_hosonhansu> list = _mySession.CreateQuery("from ns_hosonhansu u where u.PhongBanId in(:maPhongBan) and DaNghiViec = 0 and u.NgaySinh like :thangSinh")
                     .SetParameterList("maPhongBan", maPhongBan)
                     .SetParameter("thangSinh", "%" + thangSinh + "%")
                     .List<ns_hosonhansu>();
@@ -736,14 +736,14 @@ namespace nhibernateCor.ServiceImp
         [MethodImpl(MethodImplOptions.NoInlining)]
         public List<ns_hosonhansu> Get_BySapNghiHuu_Nam(List<string> maPhongBan, int thangCanhBao, DateTime denNgay, int soTuoi)
         {
-            // Gender code 0 is passed for this variant and 1 for the other; the shared method
-            // compares GioiTinh with exactly that value.
-            return Get_BySapNghiHuu(maPhongBan, thangCanhBao, denNgay, soTuoi, 0);
+            // Gender code 1 (GioiTinh.Nam) is passed for this variant and 0 (GioiTinh.Nu) for the
+            // other; the shared method compares GioiTinh with exactly that value.
+            return Get_BySapNghiHuu(maPhongBan, thangCanhBao, denNgay, soTuoi, 1);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public List<ns_hosonhansu> Get_BySapNghiHuu_Nu(List<string> maPhongBan, int thangCanhBao, DateTime denNgay, int soTuoi)
         {
-            return Get_BySapNghiHuu(maPhongBan, thangCanhBao, denNgay, soTuoi, 1);
+            return Get_BySapNghiHuu(maPhongBan, thangCanhBao, denNgay, soTuoi, 0);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
