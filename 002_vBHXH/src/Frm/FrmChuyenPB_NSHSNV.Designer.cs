@@ -102,7 +102,7 @@ namespace vBHXH.Frm
             this.btnThoat.Name = "btnThoat";
             this.btnThoat.Size = new System.Drawing.Size(100, 29);
             this.btnThoat.TabIndex = 1;
-            this.btnThoat.Text = "";
+            this.btnThoat.Text = "Thoát";
             this.btnThoat.Click += new System.EventHandler(this.btnThoat_Click);
             // 
             // btnChuyen
@@ -114,7 +114,7 @@ namespace vBHXH.Frm
             this.btnChuyen.Name = "btnChuyen";
             this.btnChuyen.Size = new System.Drawing.Size(106, 29);
             this.btnChuyen.TabIndex = 2;
-            this.btnChuyen.Text = "";
+            this.btnChuyen.Text = "Chuyển";
             this.btnChuyen.Click += new System.EventHandler(this.btnChuyen_Click);
             // 
             // ugDanhSach
@@ -154,7 +154,7 @@ namespace vBHXH.Frm
             this.ultraLabel2.Name = "ultraLabel2";
             this.ultraLabel2.Size = new System.Drawing.Size(100, 23);
             this.ultraLabel2.TabIndex = 6;
-            this.ultraLabel2.Text = "";
+            this.ultraLabel2.Text = "Chuyển đến";
             // 
             // ucNhan
             // 
@@ -210,7 +210,7 @@ namespace vBHXH.Frm
             this.uCkAll.Name = "uCkAll";
             this.uCkAll.Size = new System.Drawing.Size(92, 20);
             this.uCkAll.TabIndex = 2;
-            this.uCkAll.Text = "";
+            this.uCkAll.Text = "Chọn tất cả";
             this.uCkAll.CheckedChanged += new System.EventHandler(this.uCkAll_CheckedChanged);
             this.uCkAll.MouseDown += new System.Windows.Forms.MouseEventHandler(this.uCkAll_MouseDown);
             // 
@@ -247,7 +247,7 @@ namespace vBHXH.Frm
             this.Name = "FrmChuyenPB_NSHSNV";
             this.Padding = new System.Windows.Forms.Padding(1, 0, 1, 5);
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "";
+            this.Text = "Chuyển phòng ban";
             this.FGiaoDienMau_Fill_Panel.ClientArea.ResumeLayout(false);
             this.FGiaoDienMau_Fill_Panel.ResumeLayout(false);
             this.panel4.ResumeLayout(false);

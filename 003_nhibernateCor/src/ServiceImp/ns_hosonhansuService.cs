@@ -466,12 +466,12 @@ namespace nhibernateCor.ServiceImp
             {
                 using (var session = NHibernateSession.SessionFactory.OpenStatelessSession())
                 {
-                    IList<ns_hosonhansu> list = session.CreateQuery("from ns_hosonhansu u where u.MaPhongBan = :maPhongBan and u.DaNghiViec= :daNghiViec")
+                    IList<ns_hosonhansu> list = session.CreateQuery("from ns_hosonhansu u where u.MaPhongBan = :maPhongBan and u.DaNghiViec <> :daNghiViec")
                         .SetParameter("maPhongBan", maPhongBan)
                         .SetParameter("daNghiViec", 1)
                         .List<ns_hosonhansu>();
-                    // Department staff with DaNghiViec equal to 1 are returned; empty results give
-                    // an empty list but errors give null.
+                    // The department's staff but those who left (DaNghiViec 1) are returned; empty
+                    // results give an empty list but errors give null.
                     if (list == null)
                     {
                         return new List<ns_hosonhansu>();
