@@ -179,9 +179,9 @@ namespace vBHXH.Frm
 
             if (dlgResult == DialogResult.OK)
             {
-                // The form is hidden rather than closed, so the same instance and its state remain
-                // available to the caller.
-                this.Hide();
+                // Closed, not hidden: under Mono a modal form hidden inside its own ShowDialog leaves
+                // its owner disabled. The caller disposes it afterwards.
+                this.Close();
             }
         }
 

@@ -528,8 +528,9 @@ namespace vBHXH.Frm
         {
             try
             {
-                // Closing disposes the control directly without asking about unsaved changes.
-                Dispose();
+                // Closes the dialog without asking about unsaved changes (Close, not Dispose: under
+                // Mono a form disposed inside its own ShowDialog leaves its owner disabled).
+                Close();
             }
             catch (Exception exception)
             {

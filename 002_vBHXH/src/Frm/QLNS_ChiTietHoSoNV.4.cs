@@ -147,7 +147,7 @@ namespace vBHXH.Frm
                                 }
                                 row["HD_ID"] = hd.ID;
                                 if (hd.NgayKy != null && !string.IsNullOrEmpty(hd.NgayKy)) row["HD_NgayKy"] = hd.NgayKy.ConvertCultureVNFix();
-                                if (lstHopdong != null && hd.LoaiHopDong != null && !string.IsNullOrEmpty(hd.LoaiHopDong) && lstHopdong.Count > 0) row["LoaiHopDong"] = lstHopdong.FirstOrDefault(p => p.Ma == hd.LoaiHopDong).Ten;
+                                if (lstHopdong != null && hd.LoaiHopDong != null && !string.IsNullOrEmpty(hd.LoaiHopDong) && lstHopdong.Count > 0) row["LoaiHopDong"] = lstHopdong.FirstOrDefault(p => p.ID.ToString() == hd.LoaiHopDong).Ten;
                                 if (hd.HieuLucTu != null && !string.IsNullOrEmpty(hd.HieuLucTu)) row["HD_HieuLucTu"] = hd.HieuLucTu.ConvertCultureVNFix();
                                 if (hd.HieuLucDen != null && !string.IsNullOrEmpty(hd.HieuLucDen)) row["HD_HieuLucDen"] = hd.HieuLucDen.ConvertCultureVNFix();
                                 chitiet.Rows.Add(row);

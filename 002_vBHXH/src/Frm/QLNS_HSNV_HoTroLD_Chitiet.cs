@@ -169,9 +169,9 @@ namespace vBHXH.Frm
         }
         protected void Exit_App()
         {
-            // Closing the dialog disposes it, so the form is not reused after F12 or the close
-            // button.
-            Dispose();
+            // Closed, not disposed, inside its own ShowDialog (under Mono a disposed one leaves its
+            // owner disabled); the form is not reused after F12 or the close button.
+            Close();
         }
         #endregion       
         #region Events

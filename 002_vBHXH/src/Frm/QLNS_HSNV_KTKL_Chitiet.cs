@@ -92,9 +92,9 @@ namespace vBHXH.Frm
         {
             try
             {
-                // The form is disposed without setting DialogResult to OK, so callers waiting for
-                // OK see no save.
-                Dispose();
+                // The form is closed without setting DialogResult to OK, so callers waiting for OK
+                // see no save.
+                Close();
             }
             catch (Exception ex)
             {
@@ -235,7 +235,7 @@ namespace vBHXH.Frm
         {
             try
             {
-                Dispose();
+                Close();
             }
             catch (Exception ex)
             {

@@ -76,7 +76,7 @@ namespace vBHXH.Frm
                     // Value member is ID and display member is Ten. The combo stays unbound when
                     // the service returns null or an empty list.
                     CreateUltraCombo(
-                        ucLoaiHopDong, lstHopdongs, nameof(ns_hopdong.ID), nameof(ns_hopdong.Ten));
+                        ucLoaiHopDong, lstHopdongs, nameof(ns_hopdong.Ten), nameof(ns_hopdong.ID));
                 }
                 List<ns_chucvu> lstChucVu = _ns_chucvuSrv.GetAll();
             }

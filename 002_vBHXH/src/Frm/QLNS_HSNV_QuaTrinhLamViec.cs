@@ -428,9 +428,8 @@ namespace vBHXH.Frm
         {
             try
             {
-                // Disposes the form directly instead of calling Close. The try/catch guards
-                // against exceptions raised while the controls are being torn down.
-                Dispose();
+                // Closes the form; the try/catch guards against exceptions raised while it closes.
+                Close();
             }
             catch (Exception ex)
             {

@@ -278,8 +278,8 @@ namespace vBHXH.Frm
             {
                 if (Save())
                 {
-                    // Disposing closes the dialog once the save returns true.
-                    Dispose();
+                    // Closes the dialog once the save returns true.
+                    Close();
                 }
                 else
                 {
@@ -298,7 +298,7 @@ namespace vBHXH.Frm
         {
             try
             {
-                Dispose();
+                Close();
             }
             catch (Exception exception)
             {
