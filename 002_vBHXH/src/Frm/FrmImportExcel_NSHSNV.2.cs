@@ -96,6 +96,8 @@ namespace vBHXH.Frm
             // entity property leaves it unchanged; its caption is the only one carrying the "[!!]"
             // prefix.
             dt.Columns.Add("Số ký hiệu hồ sơ", typeof(String)).Caption = "[!!]Số ký hiệu hồ sơ";
+            // The message type Import marks every row with (KieuThongDiep).
+            dt.Columns.Add("MauThe", typeof(int));
             return dt;
         }
     }

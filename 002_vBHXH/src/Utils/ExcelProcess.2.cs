@@ -82,19 +82,67 @@ namespace vBHXH.Utils
             return ds;
         }
 
-        /// <summary>The same for a staff file and its members' sheet, each with its own error list.</summary>
+        /// <summary>
+        /// The same for a staff file and its members' sheet, as Read_2007or2010 reads an .xlsx: each sheet's header
+        /// row (listPositionHeader, 1 for the sheet's first row) names the columns by their captions, and each
+        /// row below with a value becomes a row. A cell that does not convert to its column's type goes to the
+        /// sheet's error list. A missing sheet gives null.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         DataSet read_file_Excel_hsnv_2003(IList<string> listSheet, IList<int> listPositionHeader, IList<DataColumn[]> listInputColumn, IList<string[]> skipColumn, List<KeyValuePair<int, int>> errorCells, List<KeyValuePair<int, int>> errorCells_tv, string templateKey)
         {
             var ds = new DataSet();
+            var vi = System.Globalization.CultureInfo.CreateSpecificCulture("vi-VN");
             for (int i = 0; i < listSheet.Count; i++)
             {
-                var sheet = read_file_hsnv_2003(new[] { listSheet[i] }, new[] { listPositionHeader[i] }, new[] { listInputColumn[i] }, new[] { skipColumn[i] }, i == 0 ? errorCells : errorCells_tv, templateKey);
-                foreach (DataTable table in sheet.Tables.Cast<DataTable>().ToList())
+                ISheet sheet = ExcelImpSupport.GetSheet_2003(listSheet[i], FileName);
+                IRow header = sheet?.GetRow(listPositionHeader[i] - 1);
+                if (header == null)
+                    return null;
+                var table = new DataTable(listSheet[i]);
+                foreach (var column in listInputColumn[i])
+                    table.Columns.Add(DataTableProcess.CopyTo(column));
+                var read = listInputColumn[i].Where(c => skipColumn[i] == null || !skipColumn[i].Contains(c.ColumnName)).ToList();
+                var map = new Dictionary<int, DataColumn>();
+                for (int k = header.FirstCellNum; k >= 0 && k < header.LastCellNum; k++)
                 {
-                    sheet.Tables.Remove(table);
-                    ds.Tables.Add(table);
+                    var column = read.FirstOrDefault(c => c.Caption == header.GetCell(k)?.ToString().Trim() && !map.ContainsValue(c));
+                    if (column != null)
+                        map[k] = column;
                 }
+                var errors = i == 0 ? errorCells : errorCells_tv;
+                for (int r = header.RowNum + 1; r <= sheet.LastRowNum; r++)
+                {
+                    IRow row = sheet.GetRow(r);
+                    DataRow dr = table.NewRow();
+                    bool hasValue = false;
+                    foreach (var m in map)
+                    {
+                        ICell cell = row?.GetCell(m.Key);
+                        string text = cell?.ToString().Trim();
+                        if (string.IsNullOrEmpty(text))
+                            continue;
+                        hasValue = true;
+                        Type type = m.Value.DataType;
+                        try
+                        {
+                            if (type == typeof(DateTime))
+                                dr[m.Value.ColumnName] = cell.CellType == CellType.Numeric ? cell.DateCellValue
+                                    : DateTime.ParseExact(text, new[] { "dd/MM/yyyy", "d/M/yyyy" }, vi, System.Globalization.DateTimeStyles.None);
+                            else if (type == typeof(bool))
+                                dr[m.Value.ColumnName] = text.Equals("X");
+                            else
+                                dr[m.Value.ColumnName] = Convert.ChangeType(text, type, vi);
+                        }
+                        catch (Exception)
+                        {
+                            errors.Add(new KeyValuePair<int, int>(r, m.Key));
+                        }
+                    }
+                    if (hasValue)
+                        table.Rows.Add(dr);
+                }
+                ds.Tables.Add(table);
             }
             return ds;
         }

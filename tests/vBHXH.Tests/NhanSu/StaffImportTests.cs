@@ -1,0 +1,112 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using nhibernateCor.Domain;
+using NPOI.HSSF.UserModel;
+using vBHXH.Base;
+using vBHXH.Frm;
+using Xunit;
+
+namespace vBHXH.Tests.NhanSu
+{
+    /// <summary>
+    /// The staff import (Nhập Excel) as the staff screen starts it: FrmImportExcel_NSHSNV.Import on the chosen file,
+    /// and the .xls reader it reads the file with. The messages it shows are answered as a user would (OK), and
+    /// their texts kept.
+    /// </summary>
+    [Collection("data")]
+    public class StaffImportTests
+    {
+        private readonly List<string> shown = new List<string>();
+
+        public StaffImportTests()
+        {
+            Data.DataFixture.Init();
+            DangNhap.ThongTinCongTy = new thongtincongty { ID = "NI" + Guid.NewGuid().ToString("N").Substring(0, 8), ThanhPhoId = "01000000" };
+            CaseClass.LstPhongBan = null;
+        }
+
+        [Fact]
+        public void The_import_refuses_an_xlsx_file_with_the_invalid_template_message()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "vbhxh-import-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            File.WriteAllText(file, "");
+            using (var form = new FrmImportExcel_NSHSNV { FileName = file })
+                Assert.Equal(DialogResult.Cancel, Answering(form.Import));
+            File.Delete(file);
+            string invalidTemplate = (string)typeof(FrmImportExcel_NSHSNV).Assembly.GetType("vBHXH.AlertResource")
+                .GetProperty("Error_InvalidFileTemplate", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Assert.Contains(shown, m => m.Contains(invalidTemplate));
+        }
+
+        [Fact]
+        public void The_import_reads_an_xls_file_with_the_staff_and_members_sheets_into_its_tables()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "vbhxh-import-" + Guid.NewGuid().ToString("N") + ".xls");
+            using (var form = new FrmImportExcel_NSHSNV { FileName = file })
+            {
+                var staff = Table(form, "GetTable");
+                var members = Table(form, "GetTableThanhVien");
+                WriteTemplate(staff, members, file, "Nguyễn Văn An", "01/02/1990");
+
+                // as Import reads it: the .xls reader, data under the header of row 5, sheets BD and DS
+                var errors = new List<KeyValuePair<int, int>>();
+                var read = new vBHXH.Utils.ExcelProcess(file, "Sheet1").read_file_Excel_hsnv_xls(staff.Columns, members.Columns, 5, errors,
+                    new List<KeyValuePair<int, int>>(), "Sheet2$");
+
+                var row = Assert.Single(read.Tables[0].Rows.Cast<DataRow>());
+                Assert.Equal("Nguyễn Văn An", row["HovaTen"]);
+                Assert.Equal(new DateTime(1990, 2, 1), row["NgaySinh"]);
+                Assert.Empty(read.Tables[1].Rows);
+                Assert.Empty(errors);
+            }
+            File.Delete(file);
+        }
+
+        private static DataTable Table(FrmImportExcel_NSHSNV form, string method) =>
+            (DataTable)typeof(FrmImportExcel_NSHSNV).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+
+        // The staff sheet BD and the members' sheet DS with the captions of the import's tables on row 5.
+        private static void WriteTemplate(DataTable staff, DataTable members, string file, string name, string birth)
+        {
+            var book = new HSSFWorkbook();
+            var bd = book.CreateSheet("BD");
+            bd.CreateRow(0).CreateCell(0).SetCellValue("Danh sách nhân sự");
+            var header = bd.CreateRow(4);
+            var cols = staff.Columns.Cast<DataColumn>().ToList();
+            for (int i = 0; i < cols.Count; i++) header.CreateCell(i).SetCellValue(cols[i].Caption);
+            var data = bd.CreateRow(5);
+            data.CreateCell(cols.FindIndex(c => c.ColumnName == "HovaTen")).SetCellValue(name);
+            data.CreateCell(cols.FindIndex(c => c.ColumnName == "NgaySinh")).SetCellValue(birth);
+            var ds = book.CreateSheet("DS");
+            var membersHeader = ds.CreateRow(4);
+            var memberCols = members.Columns.Cast<DataColumn>().ToList();
+            for (int i = 0; i < memberCols.Count; i++) membersHeader.CreateCell(i).SetCellValue(memberCols[i].Caption);
+            using (var stream = File.Create(file)) book.Write(stream);
+        }
+
+        private static IEnumerable<string> Texts(Control parent) =>
+            parent.Controls.Cast<Control>().SelectMany(c => new[] { c.Text }.Concat(Texts(c)));
+
+        // Runs the call while answering each message box or dialog it opens with OK, as a user reading them would.
+        private T Answering<T>(Func<T> call)
+        {
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    shown.Add(f.Text + ": " + string.Join(" ", Texts(f)));
+                    f.DialogResult = DialogResult.OK;
+                }
+            };
+            timer.Start();
+            try { return call(); }
+            finally { timer.Stop(); timer.Dispose(); }
+        }
+    }
+}
