@@ -328,7 +328,7 @@ namespace vBHXH.Base
 
         public static ValueList Vlstdm_phuonganAlls()
         {
-            var _Itemdm_phuonganAlls = CreateValueList(Lstdm_phuongans, "ma_phuongan", "ten_phuongan");
+            var _Itemdm_phuonganAlls = CreateValueList(Lstdm_phuongans, "ma_phuongan", "ten_phuong_an");
             return _Itemdm_phuonganAlls;
         }
 

@@ -110,7 +110,7 @@ namespace vBHXH.Frm
             this.uTab.TabOrientation = Infragistics.Win.UltraWinTabs.TabOrientation.BottomLeft;
             this.uTab.TabPageMargins.ForceSerialization = true;
             ultraTab1.TabPage = this.ultraTabPage_DanhSach;
-            ultraTab1.Text = "";
+            ultraTab1.Text = "Danh sách hồ sơ";
             ultraTab2.TabPage = this.ultraTabPage_D02TS_959;
             ultraTab2.Text = "D02-TS (TK01-TS)";
             ultraTab3.TabPage = this.ultraTabPage_D02TS_959Moi;
@@ -129,7 +129,7 @@ namespace vBHXH.Frm
             ultraTab8.TabPage = this.ultraTabPage_D01bTS;
             ultraTab8.Text = MainResource.txt_D01B;
             ultraTab9.TabPage = this.ultraTabPage_TraTheBHYT;
-            ultraTab9.Text = "";
+            ultraTab9.Text = MainResource.txt_TraTheBHYT;
             ultraTab10.TabPage = this.ultraTabPage_DinhKem;
             ultraTab10.Text = MainResource.txt_DinhKem;
             this.uTab.Tabs.AddRange(new Infragistics.Win.UltraWinTabControl.UltraTab[] {
@@ -305,7 +305,7 @@ namespace vBHXH.Frm
             this.btnNapDuLieu.Name = "btnNapDuLieu";
             this.btnNapDuLieu.Size = new System.Drawing.Size(134, 27);
             this.btnNapDuLieu.TabIndex = 8;
-            this.btnNapDuLieu.Text = "";
+            this.btnNapDuLieu.Text = "Nạp dữ liệu (F8)";
             this.btnNapDuLieu.Click += new System.EventHandler(this.btnNapDuLieu_Click);
             // 
             // btnSaoChep
@@ -318,7 +318,7 @@ namespace vBHXH.Frm
             this.btnSaoChep.Name = "btnSaoChep";
             this.btnSaoChep.Size = new System.Drawing.Size(134, 27);
             this.btnSaoChep.TabIndex = 9;
-            this.btnSaoChep.Text = "";
+            this.btnSaoChep.Text = "Sao chép (F7)";
             this.btnSaoChep.Click += new System.EventHandler(this.btnSaoChep_Click);
             // 
             // btnLamMoi
@@ -330,7 +330,7 @@ namespace vBHXH.Frm
             this.btnLamMoi.Name = "btnLamMoi";
             this.btnLamMoi.Size = new System.Drawing.Size(134, 27);
             this.btnLamMoi.TabIndex = 10;
-            this.btnLamMoi.Text = "";
+            this.btnLamMoi.Text = "Làm mới (ESC)";
             this.btnLamMoi.Click += new System.EventHandler(this.btnNhapLai_Click);
             // 
             // btnXoa
@@ -342,7 +342,7 @@ namespace vBHXH.Frm
             this.btnXoa.Name = "btnXoa";
             this.btnXoa.Size = new System.Drawing.Size(105, 27);
             this.btnXoa.TabIndex = 11;
-            this.btnXoa.Text = "";
+            this.btnXoa.Text = "Xóa (F3)";
             this.btnXoa.Click += new System.EventHandler(this.btnXoa_Click);
             // 
             // btnGhi
@@ -354,7 +354,7 @@ namespace vBHXH.Frm
             this.btnGhi.Name = "btnGhi";
             this.btnGhi.Size = new System.Drawing.Size(105, 27);
             this.btnGhi.TabIndex = 12;
-            this.btnGhi.Text = "";
+            this.btnGhi.Text = "Ghi (F5)";
             this.btnGhi.Click += new System.EventHandler(this.btnGhi_Click);
             // 
             // btnDong
@@ -366,7 +366,7 @@ namespace vBHXH.Frm
             this.btnDong.Name = "btnDong";
             this.btnDong.Size = new System.Drawing.Size(105, 27);
             this.btnDong.TabIndex = 13;
-            this.btnDong.Text = "";
+            this.btnDong.Text = "Đóng (F12)";
             this.btnDong.Click += new System.EventHandler(this.btnDong_Click);
             // 
             // lbXoadong
@@ -377,7 +377,7 @@ namespace vBHXH.Frm
             this.lbXoadong.Name = "lbXoadong";
             this.lbXoadong.Size = new System.Drawing.Size(125, 19);
             this.lbXoadong.TabIndex = 15;
-            this.lbXoadong.Text = "";
+            this.lbXoadong.Text = "F11: Xóa dòng";
             this.lbXoadong.Click += new System.EventHandler(this.lbXoadong_Click);
             // 
             // lbInsert
@@ -388,7 +388,7 @@ namespace vBHXH.Frm
             this.lbInsert.Name = "lbInsert";
             this.lbInsert.Size = new System.Drawing.Size(129, 19);
             this.lbInsert.TabIndex = 14;
-            this.lbInsert.Text = "";
+            this.lbInsert.Text = "F2: Thêm dòng";
             // 
             // panel1
             // 
@@ -416,7 +416,7 @@ namespace vBHXH.Frm
             this.lbfilemau.Size = new System.Drawing.Size(56, 17);
             this.lbfilemau.TabIndex = 16;
             this.lbfilemau.TabStop = true;
-            this.lbfilemau.Text = "";
+            this.lbfilemau.Text = "File mẫu";
             this.lbfilemau.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lbfilemau_LinkClicked);
             // 
             // flowLayoutPanel1

@@ -28,7 +28,7 @@ namespace vBHXH.FrmUserControl
                 // This column is looked up by a literal key rather than through _mapName, so
                 // renaming the property will not update it. It stays hidden but still gets the
                 // staff value list below and a position in the layout.
-                band.Columns["IDMANV"].Hidden = true;
+                if (band.Columns.Exists("IDMANV")) band.Columns["IDMANV"].Hidden = true;
                 band.Columns[_mapName.NameProperty(a => a.MapTK01)].Hidden = true;
                 band.Columns[_mapName.NameProperty(a => a.CMT)].Hidden = true;
 
@@ -100,7 +100,7 @@ namespace vBHXH.FrmUserControl
                 band.Columns[_mapName.NameProperty(a => a.MaBenhVienKCB)].AutoSuggestFilterMode = Infragistics.Win.AutoSuggestFilterMode.Contains;
 
                 band.Columns[_mapName.NameProperty(a => a.HoTen)].Width = 200;
-                FormatProcess.GetValueListNhanSu(band.Columns["IDMANV"], _nhansu, false);
+                if (band.Columns.Exists("IDMANV")) FormatProcess.GetValueListNhanSu(band.Columns["IDMANV"], _nhansu, false);
                 FormatProcess.FormatTien(band.Columns[_mapName.NameProperty(a => a.SoTienDong)]);
                 FormatProcess.FormatChungMND(band.Columns[_mapName.NameProperty(a => a.SothutuHGD)]);
                 band.Override.HeaderAppearance.FontData.Bold = DefaultableBoolean.True;
@@ -121,7 +121,7 @@ namespace vBHXH.FrmUserControl
                 uG_DK04_959.DisplayLayout.Bands[0].Columns["SoCMT"].MaxLength = 255;
                 // VisiblePosition fixes where the column sits if it is shown again. It has no
                 // visible effect while the column stays hidden.
-                uG_DK04_959.DisplayLayout.Bands[0].Columns["IDMANV"].Header.VisiblePosition = 12;
+                if (band.Columns.Exists("IDMANV")) uG_DK04_959.DisplayLayout.Bands[0].Columns["IDMANV"].Header.VisiblePosition = 12;
             }
             catch (Exception ex)
             {

@@ -35,7 +35,7 @@ namespace vBHXH.FrmUserControl
                 // Only the root band is configured. Any child band keeps its default layout.
                 UltraGridBand band = e.Layout.Bands[band0];
 
-                band.Columns[MapDK06].Hidden = true;
+                if (band.Columns.Exists(MapDK06)) band.Columns[MapDK06].Hidden = true;
                 // Giới tính
                 band.Columns[mapName.NameProperty(a => a.GioiTinh)].CreateComboGioiTinh(1);
                 // Quốc tịch

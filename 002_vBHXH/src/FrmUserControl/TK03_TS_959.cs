@@ -186,7 +186,7 @@ namespace vBHXH.FrmUserControl
             dtC = table.Columns.Add("STT", typeof(string));
             dtC.Caption = "STT";
 
-            dtC = table.Columns.Add("TenDauViec", typeof(string));
+            dtC = table.Columns.Add(mapName.NameProperty(s => s.HoTen), typeof(string));
             dtC.Caption = "Tên tổ chức thu";
 
             dtC = table.Columns.Add(mapName.NameProperty(s => s.SoDinhDanh), typeof(string));

@@ -320,6 +320,8 @@ namespace Infragistics.Win.UltraWinTabControl
         // Puts the pages of the visible tabs on the strip, in the order of Tabs.
         internal void SyncPages()
         {
+            // A loader thread that shows or hides a tab hands the strip to the control's own thread.
+            if (InvokeRequired && IsHandleCreated) { Invoke(new Action(SyncPages)); return; }
             if (syncing) return;
             var wanted = tabs.Where(t => t.Visible && t.TabPage != null).Select(t => (TabPage)t.TabPage).ToList();
             var current = TabPages.Cast<TabPage>().Where(p => !(p is UltraTabPageControl u) || u.Tab == null || u.Tab.Owner == this).ToList();
