@@ -11,10 +11,10 @@ namespace vBHXH
         // A changed TK01 row as _959_HN_BaoTang hands it over; the copy into the matching rows is ChangeDataToTK01's.
         public void GetDataRow(UltraGridRow row, Dictionary<string, string> map) => ChangeDataToTK01(row);
 
-        // Grid column keys that D02TS_959 reads by name; each key is the column's own name.
+        // Grid column keys that D02TS_959 reads by name: the insurance and ID card numbers are the TK01 and D02 columns SoDinhDanh and CMND; the others are the columns' own names.
         public static class Column
         {
-            public const string BHXH_SO = "BHXH_SO", SO_CMND = "SO_CMND", MA_SO_BHXH = "MA_SO_BHXH", HO_TEN_NGUOI_SINH = "HO_TEN_NGUOI_SINH";
+            public const string BHXH_SO = "SoDinhDanh", SO_CMND = "CMND", MA_SO_BHXH = "MA_SO_BHXH", HO_TEN_NGUOI_SINH = "HO_TEN_NGUOI_SINH";
             public const string SO_THU_TU_KHAI_SINH = "SO_THU_TU_KHAI_SINH", NAM_SINH = "NAM_SINH", GIOI_TINH = "GIOI_TINH";
             public const string DIEU_KIEN_HUONG_BHXH = "DIEU_KIEN_HUONG_BHXH", QUYEN_LOI_PHU_SAN_PHU_KHOA = "QUYEN_LOI_PHU_SAN_PHU_KHOA";
             public const string BENH_DUOC_QLBH = "BENH_DUOC_QLBH", MA_BENH = "MA_BENH", HINH_THOI_DIEU_TRI = "HINH_THOI_DIEU_TRI", SO_THAI_CHET_NON = "SO_THAI_CHET_NON";

@@ -319,7 +319,7 @@ namespace vBHXH.Frm
                     listNS.Clear();
                     codulieu = true;
                     xuattk1 = chbxuattk1.Checked;
-                    this.Dispose();
+                    this.Close();
                 }
 
             }

@@ -28,13 +28,13 @@ namespace vBHXH.FrmUserControl
             DataTable tb = new DataTable();
             DataColumn column;
 
-            // Column 0 is an int key. It has no caption and no mapped property.
-            tb.Columns.Add(Constant.Ma, typeof(int));
-            column = tb.Columns.Add(Constant.HoVaTen, typeof(string));
+            // Column 0 is the int key, column 1 the row number (the keys InsertRow and the save use).
+            tb.Columns.Add(nameof(has_IdentityInt.ID), typeof(int));
+            column = tb.Columns.Add("GridSTT", typeof(string));
+            column.Caption = "STT";
+            column = tb.Columns.Add(mapName.NameProperty(m => m.HoTen), typeof(string));
             column.Caption = Constant.HoVaTen;
-            column = tb.Columns.Add(Constant.SoThe, typeof(string));
-            column.Caption = Constant.SDDBHXH;
-            // This links column 2, the one just added, and not the HoVaTen column.
+            // Column 2 is the name, linked to the staff record's HovaTen.
             DataTableProcess.Map_Property(column, Map_Column, (ns_hosonhansu m) => m.HovaTen);
 
             /* START: thêm cột cho grid */
@@ -89,10 +89,8 @@ namespace vBHXH.FrmUserControl
             tb.Columns.Add(mapName.NameProperty(m => m.IDD02), typeof(Guid));
             tb.Columns.Add(mapName.NameProperty(m => m.MapDK05), typeof(Guid));
             tb.Columns.Add(mapName.NameProperty(m => m.MapDK04), typeof(Guid));
-            // DataTable column names must be unique. If Constant.MaXaHK matches the name that
-            // mapName produced for MaXa_HK at index 14, Add throws DuplicateNameException. This
-            // column sits at index 29, which pushes MaNhanVien to 30.
-            tb.Columns.Add(Constant.MaXaHK, typeof(int));
+            // The saved-row flag the save reads sits at index 29, which pushes MaNhanVien to 30.
+            tb.Columns.Add(nameof(has_IdentityInt.IsSave), typeof(bool));
             tb.Columns.Add(mapName.NameProperty(m => m.MaNhanVien), typeof(string));
             // Index 30 counts all 30 columns added before it (0 to 29). It must be updated
             // whenever a column is added above this line.

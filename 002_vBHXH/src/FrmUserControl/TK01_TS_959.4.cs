@@ -90,7 +90,7 @@ namespace vBHXH.FrmUserControl
             foreach (var dr in dt.Rows)
             {
                 // The check goes through the cell's ToString(), not its Value.
-                if (string.IsNullOrEmpty(dr.Cells["MA"].ToString()))
+                if (string.IsNullOrEmpty(dr.Cells[nameof(has_IdentityInt.ID)].ToString()))
                 {
                     bError = true;
                     break;
@@ -191,7 +191,7 @@ namespace vBHXH.FrmUserControl
                             iData.SoDinhDanh,
                             iData.CCNSBool ?
                             iData.NgaySinh.Replace("/", "").Replace(".", "").Replace(",", "").Trim().ConvertCCNSYear() :
-                            iData.NgaySinh.Replace("/", "").Replace(",", "").Replace(".", "").Trim().ConvertCultureVNFix(),
+                            iData.NgaySinh.Trim().ConvertCultureVNFix(),
                             iData.CCNSBool,
                             string.IsNullOrEmpty(iData.GioiTinh) ? DBNull.Value : (object)int.Parse(iData.GioiTinh),
                             iData.QuocTich,

@@ -332,8 +332,15 @@ namespace Infragistics.Win.UltraWinTabControl
             try
             {
                 SuspendLayout();
-                foreach (var p in linked) TabPages.Remove(p);
-                foreach (var p in wanted) TabPages.Add(p);
+                // Only the pages that come or go move, so the others keep their controls as they are.
+                foreach (var p in linked) if (!wanted.Contains(p)) TabPages.Remove(p);
+                for (int k = 0; k < wanted.Count; k++)
+                {
+                    int at = TabPages.IndexOf(wanted[k]);
+                    if (at == k) continue;
+                    if (at >= 0) TabPages.Remove(wanted[k]);
+                    TabPages.Insert(k, wanted[k]);
+                }
                 if (selected != null && selected.Visible && selected.TabPage != null) base.SelectedTab = selected.TabPage;
                 foreach (var t in tabs) if (t.Visible) t.ApplyAppearance();
                 ResumeLayout();
