@@ -69,11 +69,11 @@ namespace vBHXH.Frm
             this.uTab.TabOrientation = Infragistics.Win.UltraWinTabs.TabOrientation.BottomLeft;
             this.uTab.TabPageMargins.ForceSerialization = true;
             ultraTab1.TabPage = this.ultraTabPage_DanhSach;
-            ultraTab1.Text = "";
+            ultraTab1.Text = "Danh sách hồ sơ";
             ultraTab2.TabPage = this.ultraTabPage_D05TS_959;
             ultraTab2.Text = AlertResource.Info_d05ts959;
             ultraTab3.TabPage = this.ultraTabPage_TK01TS_959;
-            ultraTab3.Text = "";
+            ultraTab3.Text = "TK1-TS";
             ultraTab4.TabPage = this.ultraTabPage_D01bTS;
             ultraTab4.Text = AlertResource.Info_d01bts2;
             ultraTab5.TabPage = this.ultraTabPage_DinhKem;
@@ -156,7 +156,7 @@ namespace vBHXH.Frm
             this.btnNapDuLieu.Name = "btnNapDuLieu";
             this.btnNapDuLieu.Size = new System.Drawing.Size(134, 27);
             this.btnNapDuLieu.TabIndex = 8;
-            this.btnNapDuLieu.Text = "";
+            this.btnNapDuLieu.Text = "Nạp dữ liệu (F8)";
             this.btnNapDuLieu.Click += new System.EventHandler(this.btnNapDuLieu_Click);
             // 
             // btnSaoChep
@@ -168,7 +168,7 @@ namespace vBHXH.Frm
             this.btnSaoChep.Name = "btnSaoChep";
             this.btnSaoChep.Size = new System.Drawing.Size(134, 27);
             this.btnSaoChep.TabIndex = 9;
-            this.btnSaoChep.Text = "";
+            this.btnSaoChep.Text = "Sao chép (F7)";
             this.btnSaoChep.Click += new System.EventHandler(this.btnSaoChep_Click);
             // 
             // btnLamMoi
@@ -180,7 +180,7 @@ namespace vBHXH.Frm
             this.btnLamMoi.Name = "btnLamMoi";
             this.btnLamMoi.Size = new System.Drawing.Size(134, 27);
             this.btnLamMoi.TabIndex = 10;
-            this.btnLamMoi.Text = "";
+            this.btnLamMoi.Text = "Làm mới (ESC)";
             this.btnLamMoi.Click += new System.EventHandler(this.btnNhapLai_Click);
             // 
             // btnXoa
@@ -192,7 +192,7 @@ namespace vBHXH.Frm
             this.btnXoa.Name = "btnXoa";
             this.btnXoa.Size = new System.Drawing.Size(105, 27);
             this.btnXoa.TabIndex = 11;
-            this.btnXoa.Text = "";
+            this.btnXoa.Text = "Xóa (F3)";
             this.btnXoa.Click += new System.EventHandler(this.btnXoa_Click);
             // 
             // btnGhi
@@ -204,7 +204,7 @@ namespace vBHXH.Frm
             this.btnGhi.Name = "btnGhi";
             this.btnGhi.Size = new System.Drawing.Size(105, 27);
             this.btnGhi.TabIndex = 12;
-            this.btnGhi.Text = "";
+            this.btnGhi.Text = "Ghi (F5)";
             this.btnGhi.Click += new System.EventHandler(this.btnGhi_Click);
             // 
             // btnDong
@@ -216,7 +216,7 @@ namespace vBHXH.Frm
             this.btnDong.Name = "btnDong";
             this.btnDong.Size = new System.Drawing.Size(105, 27);
             this.btnDong.TabIndex = 13;
-            this.btnDong.Text = "";
+            this.btnDong.Text = "Đóng (F12)";
             this.btnDong.Click += new System.EventHandler(this.btnDong_Click);
             // 
             // lbXoadong
@@ -227,7 +227,7 @@ namespace vBHXH.Frm
             this.lbXoadong.Name = "lbXoadong";
             this.lbXoadong.Size = new System.Drawing.Size(125, 19);
             this.lbXoadong.TabIndex = 15;
-            this.lbXoadong.Text = "";
+            this.lbXoadong.Text = "F11: Xóa dòng";
             this.lbXoadong.Click += new System.EventHandler(this.lbXoadong_Click);
             // 
             // lbInsert
@@ -238,7 +238,7 @@ namespace vBHXH.Frm
             this.lbInsert.Name = "lbInsert";
             this.lbInsert.Size = new System.Drawing.Size(129, 19);
             this.lbInsert.TabIndex = 14;
-            this.lbInsert.Text = "";
+            this.lbInsert.Text = "F2: Thêm dòng";
             // 
             // panel1
             // 
@@ -266,7 +266,7 @@ namespace vBHXH.Frm
             this.lbfilemau.Size = new System.Drawing.Size(56, 17);
             this.lbfilemau.TabIndex = 16;
             this.lbfilemau.TabStop = true;
-            this.lbfilemau.Text = "";
+            this.lbfilemau.Text = "File mẫu";
             this.lbfilemau.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lbfilemau_LinkClicked);
             // 
             // flowLayoutPanel1

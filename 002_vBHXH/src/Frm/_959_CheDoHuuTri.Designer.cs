@@ -75,15 +75,15 @@ namespace vBHXH.Frm
             this.uTab.TabOrientation = Infragistics.Win.UltraWinTabs.TabOrientation.BottomLeft;
             this.uTab.TabPageMargins.ForceSerialization = true;
             ultraTab1.TabPage = this.ultraTabPage_DanhSach;
-            ultraTab1.Text = "";
+            ultraTab1.Text = "Danh sách hồ sơ";
             ultraTab2.TabPage = this.ultraTabPage_PGN;
-            ultraTab2.Text = "";
+            ultraTab2.Text = "PGN 606";
             ultraTab3.TabPage = this.ultraTabPage_12HSB;
-            ultraTab3.Text = "";
+            ultraTab3.Text = "12-HSB";
             ultraTab4.TabPage = this.ultraTabPage_13HSB;
-            ultraTab4.Text = "";
+            ultraTab4.Text = "13-HSB";
             ultraTab5.TabPage = this.ultraTabPage_14HSB;
-            ultraTab5.Text = "";
+            ultraTab5.Text = "14-HSB";
             this.uTab.Tabs.AddRange(new Infragistics.Win.UltraWinTabControl.UltraTab[] {
             ultraTab1,
             ultraTab2,
@@ -181,7 +181,7 @@ namespace vBHXH.Frm
             this.btnLamMoi.Name = "btnLamMoi";
             this.btnLamMoi.Size = new System.Drawing.Size(134, 27);
             this.btnLamMoi.TabIndex = 10;
-            this.btnLamMoi.Text = "";
+            this.btnLamMoi.Text = "Làm mới (ESC)";
             this.btnLamMoi.Click += new System.EventHandler(this.btnNhapLai_Click);
             // 
             // btnXoa
@@ -193,7 +193,7 @@ namespace vBHXH.Frm
             this.btnXoa.Name = "btnXoa";
             this.btnXoa.Size = new System.Drawing.Size(105, 27);
             this.btnXoa.TabIndex = 11;
-            this.btnXoa.Text = "";
+            this.btnXoa.Text = "Xóa (F3)";
             this.btnXoa.Click += new System.EventHandler(this.btnXoa_Click);
             // 
             // btnGhi
@@ -205,7 +205,7 @@ namespace vBHXH.Frm
             this.btnGhi.Name = "btnGhi";
             this.btnGhi.Size = new System.Drawing.Size(105, 27);
             this.btnGhi.TabIndex = 12;
-            this.btnGhi.Text = "";
+            this.btnGhi.Text = "Ghi (F5)";
             this.btnGhi.Click += new System.EventHandler(this.btnGhi_Click);
             // 
             // btnDong
@@ -217,7 +217,7 @@ namespace vBHXH.Frm
             this.btnDong.Name = "btnDong";
             this.btnDong.Size = new System.Drawing.Size(105, 27);
             this.btnDong.TabIndex = 13;
-            this.btnDong.Text = "";
+            this.btnDong.Text = "Đóng (F12)";
             this.btnDong.Click += new System.EventHandler(this.btnDong_Click);
             // 
             // lbXoadong
@@ -228,7 +228,7 @@ namespace vBHXH.Frm
             this.lbXoadong.Name = "lbXoadong";
             this.lbXoadong.Size = new System.Drawing.Size(125, 19);
             this.lbXoadong.TabIndex = 15;
-            this.lbXoadong.Text = "";
+            this.lbXoadong.Text = "F11: Xóa dòng";
             // 
             // lbInsert
             // 
@@ -238,7 +238,7 @@ namespace vBHXH.Frm
             this.lbInsert.Name = "lbInsert";
             this.lbInsert.Size = new System.Drawing.Size(129, 19);
             this.lbInsert.TabIndex = 14;
-            this.lbInsert.Text = "";
+            this.lbInsert.Text = "F2: Thêm dòng";
             // 
             // panel1
             // 

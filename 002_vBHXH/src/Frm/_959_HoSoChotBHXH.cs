@@ -1278,17 +1278,17 @@ namespace vBHXH.Frm
             this.uTab.TabOrientation = Infragistics.Win.UltraWinTabs.TabOrientation.BottomLeft;
             this.uTab.TabPageMargins.ForceSerialization = true;
             ultraTab1.TabPage = this.ultraTabPage_DanhSach;
-            ultraTab1.Text = "";
+            ultraTab1.Text = "Danh sách hồ sơ";
             ultraTab2.TabPage = this.ultraTabPage_D01TS_959;
-            ultraTab2.Text = "";
+            ultraTab2.Text = "D01-TS";
             ultraTab3.TabPage = this.ultraTabPage_TB3950321;
-            ultraTab3.Text = "";
+            ultraTab3.Text = "TB 3950321";
             ultraTab4.TabPage = this.ultraTabPage_PNG_959_301;
-            ultraTab4.Text = "";
+            ultraTab4.Text = "PGN 301";
             ultraTab5.TabPage = this.ultraTabPage_PNG_959_301_moi;
-            ultraTab5.Text = "";
+            ultraTab5.Text = "PGN 301 (mới)";
             ultraTab6.TabPage = this.ultraTabPage_DinhKem;
-            ultraTab6.Text = "";
+            ultraTab6.Text = "Đính kèm";
             this.uTab.Tabs.AddRange(new Infragistics.Win.UltraWinTabControl.UltraTab[] {
             ultraTab1,
             ultraTab2,
@@ -1393,7 +1393,7 @@ namespace vBHXH.Frm
             this.btnNapDuLieu.Name = "";
             this.btnNapDuLieu.Size = new System.Drawing.Size(134, 27);
             this.btnNapDuLieu.TabIndex = 8;
-            this.btnNapDuLieu.Text = "";
+            this.btnNapDuLieu.Text = "Nạp dữ liệu (F8)";
             this.btnNapDuLieu.Click += new System.EventHandler(this.btnNapDuLieu_Click);
             // 
             // btnSaoChep
@@ -1405,7 +1405,7 @@ namespace vBHXH.Frm
             this.btnSaoChep.Name = "";
             this.btnSaoChep.Size = new System.Drawing.Size(134, 27);
             this.btnSaoChep.TabIndex = 9;
-            this.btnSaoChep.Text = "";
+            this.btnSaoChep.Text = "Sao chép (F7)";
             this.btnSaoChep.Click += new System.EventHandler(this.btnSaoChep_Click);
             // 
             // btnLamMoi
@@ -1417,7 +1417,7 @@ namespace vBHXH.Frm
             this.btnLamMoi.Name = "";
             this.btnLamMoi.Size = new System.Drawing.Size(134, 27);
             this.btnLamMoi.TabIndex = 10;
-            this.btnLamMoi.Text = "";
+            this.btnLamMoi.Text = "Làm mới (ESC)";
             this.btnLamMoi.Click += new System.EventHandler(this.btnNhapLai_Click);
             // 
             // btnXoa
@@ -1429,7 +1429,7 @@ namespace vBHXH.Frm
             this.btnXoa.Name = "";
             this.btnXoa.Size = new System.Drawing.Size(105, 27);
             this.btnXoa.TabIndex = 11;
-            this.btnXoa.Text = "";
+            this.btnXoa.Text = "Xóa (F3)";
             this.btnXoa.Click += new System.EventHandler(this.btnXoa_Click);
             // 
             // btnGhi
@@ -1441,7 +1441,7 @@ namespace vBHXH.Frm
             this.btnGhi.Name = "";
             this.btnGhi.Size = new System.Drawing.Size(105, 27);
             this.btnGhi.TabIndex = 12;
-            this.btnGhi.Text = "";
+            this.btnGhi.Text = "Ghi (F5)";
             this.btnGhi.Click += new System.EventHandler(this.btnGhi_Click);
             // 
             // btnDong
@@ -1453,7 +1453,7 @@ namespace vBHXH.Frm
             this.btnDong.Name = "";
             this.btnDong.Size = new System.Drawing.Size(105, 27);
             this.btnDong.TabIndex = 13;
-            this.btnDong.Text = "";
+            this.btnDong.Text = "Đóng (F12)";
             this.btnDong.Click += new System.EventHandler(this.btnDong_Click);
             // 
             // lbXoadong
@@ -1464,7 +1464,7 @@ namespace vBHXH.Frm
             this.lbXoadong.Name = "";
             this.lbXoadong.Size = new System.Drawing.Size(125, 19);
             this.lbXoadong.TabIndex = 15;
-            this.lbXoadong.Text = "";
+            this.lbXoadong.Text = "F11: Xóa dòng";
             this.lbXoadong.Click += new System.EventHandler(this.lbXoadong_Click);
             // 
             // lbInsert
@@ -1475,7 +1475,7 @@ namespace vBHXH.Frm
             this.lbInsert.Name = "";
             this.lbInsert.Size = new System.Drawing.Size(129, 19);
             this.lbInsert.TabIndex = 14;
-            this.lbInsert.Text = "";
+            this.lbInsert.Text = "F2: Thêm dòng";
             // 
             // panel1
             // 
@@ -1503,7 +1503,7 @@ namespace vBHXH.Frm
             this.lbfilemau.Size = new System.Drawing.Size(56, 17);
             this.lbfilemau.TabIndex = 16;
             this.lbfilemau.TabStop = true;
-            this.lbfilemau.Text = "";
+            this.lbfilemau.Text = "File mẫu";
             this.lbfilemau.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lbfilemau_LinkClicked);
             // 
             // flowLayoutPanel1

@@ -1979,31 +1979,31 @@ namespace vBHXH.Frm
             this.uTab.TabOrientation = TabOrientation.BottomLeft;
             this.uTab.TabPageMargins.ForceSerialization = true;
             ultraTab1.TabPage = this.ultraTabPage_DanhSach;
-            ultraTab1.Text = "";
+            ultraTab1.Text = "Danh sách hồ sơ";
             ultraTab2.TabPage = this.ultraTabPage_C70AHD_959;
             ultraTab2.Text = "TK04-HĐ";
             ultraTab3.TabPage = this.ultraTabPage_C70AHD_959_2;
             ultraTab3.Text = "TK04-HĐ (Phan 2)";
             ultraTab4.TabPage = this.ultraTabPage_D01TS_959;
-            ultraTab4.Text = "";
+            ultraTab4.Text = "D01-TS";
             ultraTab5.TabPage = this.ultraTabPage_C65HD_959;
             ultraTab5.Text = "TK02-TS";
             ultraTab6.TabPage = this.ultraTabPage_TB3950321;
-            ultraTab6.Text = "";
+            ultraTab6.Text = "TB 3950321";
             ultraTab7.TabPage = this.ultraTabPage_PGN601;
             ultraTab7.Text = "PGN_601";
             ultraTab8.TabPage = this.ultraTabPage_C70BHD_PA1;
-            ultraTab8.Text = "";
+            ultraTab8.Text = "C70b-HD (PA1)";
             ultraTab9.TabPage = this.ultraTabPage_C70BHD_PA2;
-            ultraTab9.Text = "";
+            ultraTab9.Text = "C70b-HD (PA2)";
             ultraTab10.TabPage = this.ultraTabPage_C70BHD_PB1;
-            ultraTab10.Text = "";
+            ultraTab10.Text = "C70b-HD (PB1)";
             ultraTab11.TabPage = this.ultraTabPage_C70BHD_PB2;
-            ultraTab11.Text = "";
+            ultraTab11.Text = "C70b-HD (PB2)";
             ultraTab12.TabPage = this.ultraTabPage_C70BHD_PC;
-            ultraTab12.Text = "";
+            ultraTab12.Text = "C70b-HD (PC)";
             ultraTab13.TabPage = this.ultraTabPage_C70BHD_PE;
-            ultraTab13.Text = "";
+            ultraTab13.Text = "C70b-HD (PE)";
             this.uTab.Tabs.AddRange(new UltraTab[] {
             ultraTab1,
             ultraTab2,
@@ -2212,7 +2212,7 @@ namespace vBHXH.Frm
             this.btnNapDuLieu.Name = "btnNapDuLieu";
             this.btnNapDuLieu.Size = new Size(134, 27);
             this.btnNapDuLieu.TabIndex = 8;
-            this.btnNapDuLieu.Text = "";
+            this.btnNapDuLieu.Text = "Nạp dữ liệu (F8)";
             this.btnNapDuLieu.Click += new EventHandler(this.btnNapDuLieu_Click);
             // 
             // btnSaoChep
@@ -2224,7 +2224,7 @@ namespace vBHXH.Frm
             this.btnSaoChep.Name = "btnSaoChep";
             this.btnSaoChep.Size = new Size(134, 27);
             this.btnSaoChep.TabIndex = 9;
-            this.btnSaoChep.Text = "";
+            this.btnSaoChep.Text = "Sao chép (F7)";
             this.btnSaoChep.Click += new EventHandler(this.btnSaoChep_Click);
             // 
             // btnLamMoi
@@ -2236,7 +2236,7 @@ namespace vBHXH.Frm
             this.btnLamMoi.Name = "btnLamMoi";
             this.btnLamMoi.Size = new Size(134, 27);
             this.btnLamMoi.TabIndex = 10;
-            this.btnLamMoi.Text = "";
+            this.btnLamMoi.Text = "Làm mới (ESC)";
             this.btnLamMoi.Click += new EventHandler(this.btnNhapLai_Click);
             // 
             // btnXoa
@@ -2248,7 +2248,7 @@ namespace vBHXH.Frm
             this.btnXoa.Name = "btnXoa";
             this.btnXoa.Size = new Size(105, 27);
             this.btnXoa.TabIndex = 11;
-            this.btnXoa.Text = "";
+            this.btnXoa.Text = "Xóa (F3)";
             this.btnXoa.Click += new EventHandler(this.btnXoa_Click);
             // 
             // btnGhi
@@ -2260,7 +2260,7 @@ namespace vBHXH.Frm
             this.btnGhi.Name = "btnGhi";
             this.btnGhi.Size = new Size(105, 27);
             this.btnGhi.TabIndex = 12;
-            this.btnGhi.Text = "";
+            this.btnGhi.Text = "Ghi (F5)";
             this.btnGhi.Click += new EventHandler(this.btnGhi_Click);
             // 
             // btnDong
@@ -2272,7 +2272,7 @@ namespace vBHXH.Frm
             this.btnDong.Name = "btnDong";
             this.btnDong.Size = new Size(105, 27);
             this.btnDong.TabIndex = 13;
-            this.btnDong.Text = "";
+            this.btnDong.Text = "Đóng (F12)";
             this.btnDong.Click += new EventHandler(this.btnDong_Click);
             // 
             // lbXoadong
@@ -2283,7 +2283,7 @@ namespace vBHXH.Frm
             this.lbXoadong.Name = "lbXoadong";
             this.lbXoadong.Size = new Size(125, 19);
             this.lbXoadong.TabIndex = 15;
-            this.lbXoadong.Text = "";
+            this.lbXoadong.Text = "F11: Xóa dòng";
             this.lbXoadong.Click += new EventHandler(this.lbXoadong_Click);
             // 
             // lbInsert
@@ -2294,7 +2294,7 @@ namespace vBHXH.Frm
             this.lbInsert.Name = "lbInsert";
             this.lbInsert.Size = new Size(129, 19);
             this.lbInsert.TabIndex = 14;
-            this.lbInsert.Text = "";
+            this.lbInsert.Text = "F2: Thêm dòng";
             // 
             // panel1
             // 
@@ -2322,7 +2322,7 @@ namespace vBHXH.Frm
             this.lbfilemau.Size = new Size(56, 17);
             this.lbfilemau.TabIndex = 16;
             this.lbfilemau.TabStop = true;
-            this.lbfilemau.Text = "";
+            this.lbfilemau.Text = "File mẫu";
             this.lbfilemau.LinkClicked += new LinkLabelLinkClickedEventHandler(this.lbfilemau_LinkClicked);
             // 
             // flowLayoutPanel1

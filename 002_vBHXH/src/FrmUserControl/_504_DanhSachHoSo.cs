@@ -495,7 +495,7 @@ namespace vBHXH.FrmUserControl
             label4.Name = "label4";
             label4.Size = new Size(119, 22);
             label4.TabIndex = 38;
-            label4.Text = "label4";
+            label4.Text = "";
             // 
             // label3
             // 
@@ -509,7 +509,7 @@ namespace vBHXH.FrmUserControl
             label3.Name = "label3";
             label3.Size = new Size(432, 40);
             label3.TabIndex = 36;
-            label3.Text = "label3";
+            label3.Text = "DANH SÁCH HỒ SƠ";
             // 
             // panel1
             // 
@@ -537,7 +537,7 @@ namespace vBHXH.FrmUserControl
             label2.Name = "label2";
             label2.Size = new Size(324, 22);
             label2.TabIndex = 41;
-            label2.Text = "label2";
+            label2.Text = "";
             // 
             // panel3
             // 

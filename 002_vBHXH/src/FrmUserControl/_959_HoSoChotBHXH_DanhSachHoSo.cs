@@ -518,7 +518,7 @@ namespace vBHXH.FrmUserControl
             this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(356, 40);
             this.label3.TabIndex = 36;
-            this.label3.Text = "";
+            this.label3.Text = "DANH SÁCH HỒ SƠ";
             // 
             // panel1
             // 

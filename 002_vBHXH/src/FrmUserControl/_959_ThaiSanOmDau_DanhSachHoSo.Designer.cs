@@ -40,7 +40,7 @@ namespace vBHXH.FrmUserControl
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(160, 22);
             this.label4.TabIndex = 38;
-            this.label4.Text = "label4";
+            this.label4.Text = "";
             // 
             // label3
             // 
@@ -54,7 +54,7 @@ namespace vBHXH.FrmUserControl
             this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(356, 40);
             this.label3.TabIndex = 36;
-            this.label3.Text = "label3";
+            this.label3.Text = "DANH SÁCH HỒ SƠ";
             // 
             // panel1
             // 
@@ -82,7 +82,7 @@ namespace vBHXH.FrmUserControl
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(324, 22);
             this.label2.TabIndex = 41;
-            this.label2.Text = "label2";
+            this.label2.Text = "";
             // 
             // panel3
             // 
