@@ -320,6 +320,8 @@ namespace Infragistics.Win.UltraWinTabControl
         // Puts the pages of the visible tabs on the strip, in the order of Tabs.
         internal void SyncPages()
         {
+            // A loader thread that shows or hides a tab hands the strip to the control's own thread.
+            if (InvokeRequired && IsHandleCreated) { Invoke(new Action(SyncPages)); return; }
             if (syncing) return;
             var wanted = tabs.Where(t => t.Visible && t.TabPage != null).Select(t => (TabPage)t.TabPage).ToList();
             var current = TabPages.Cast<TabPage>().Where(p => !(p is UltraTabPageControl u) || u.Tab == null || u.Tab.Owner == this).ToList();
@@ -330,8 +332,15 @@ namespace Infragistics.Win.UltraWinTabControl
             try
             {
                 SuspendLayout();
-                foreach (var p in linked) TabPages.Remove(p);
-                foreach (var p in wanted) TabPages.Add(p);
+                // Only the pages that come or go move, so the others keep their controls as they are.
+                foreach (var p in linked) if (!wanted.Contains(p)) TabPages.Remove(p);
+                for (int k = 0; k < wanted.Count; k++)
+                {
+                    int at = TabPages.IndexOf(wanted[k]);
+                    if (at == k) continue;
+                    if (at >= 0) TabPages.Remove(wanted[k]);
+                    TabPages.Insert(k, wanted[k]);
+                }
                 if (selected != null && selected.Visible && selected.TabPage != null) base.SelectedTab = selected.TabPage;
                 foreach (var t in tabs) if (t.Visible) t.ApplyAppearance();
                 ResumeLayout();
