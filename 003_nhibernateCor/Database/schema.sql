@@ -635,7 +635,6 @@ create table danhsachhoso (
        DuongDan TEXT,
        DuongDanXuat TEXT,
        HoSoId INT,
-       IdRef INT,
        LoaiHienThi INT,
        LoaiVanBan TEXT,
        RefID INT,

@@ -14,7 +14,9 @@ namespace nhibernateCor.Domain
 		public virtual string DuongDanXuat { get; set; }
 		public virtual int HoSoId { get; set; }
 		public virtual int ID { get; set; }
-		public virtual int IdRef { get; set; }
+		/// <summary>The screens set the period under this name, the queries read it as RefID: one column.</summary>
+		[XmlIgnore]
+		public virtual int IdRef { get { return RefID; } set { RefID = value; } }
 		public virtual int LoaiHienThi { get; set; }
 		public virtual string LoaiVanBan { get; set; }
 		public virtual int RefID { get; set; }
