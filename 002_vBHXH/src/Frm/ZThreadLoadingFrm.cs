@@ -57,7 +57,9 @@ namespace vBHXH.Frm
             {
                 try
                 {
-                    if (Loading == null || Loading.IsDisposed)
+                    // Under Mono a closed dialog loses its window with the thread that showed it; such a form
+                    // is made anew on this thread as a disposed one is.
+                    if (Loading == null || Loading.IsDisposed || !Loading.IsHandleCreated)
                     {
                         Loading = new FrmLoading1 { Cursor = Cursors.WaitCursor };
                         Loading.ShowInTaskbar = false;
