@@ -33,6 +33,7 @@ namespace vBHXH.Tests.Declarations
         {
             DataFixture.Init();
             DangNhap.ThongTinCongTy = new thongtincongty { ID = "DV0001", TenCongTy = "Công ty thử nghiệm", MaDonVi = "TA0001A" };
+            DangNhap.IDCongTy = "DV0001";
             DangNhap.TaiKhoanId = 1;
             answerer.Tick += (s, e) => AnswerMessageBoxes();
             answerer.Start();
@@ -75,6 +76,81 @@ namespace vBHXH.Tests.Declarations
             Assert.Empty(IoC.Resolve<IdanhsachhosoService>().GetAll_HoSo_ByIDRef(period.ID));
         }
 
+        [Fact]
+        public void PGN_606_of_150_is_saved_through_F5_and_comes_back()
+        {
+            var period = Period("150", 1);
+            var screen = Open(new _959_CheDoHuuTri(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
+            Tick(screen, "txtpgn606");
+            screen.CheckHoSo(null, true, "txtpgn606", "", "");
+            SetValue(Find<PGN_606>(screen), "txtA1", 5);
+            SetValue(Find<PGN_606>(screen), "txtA2", 3);
+
+            Assert.True(screen.ClickF5());
+
+            Assert.True(Listed(period, "txtpgn606"));
+            var saved = IoC.Resolve<IPGN_606_msService>().GetAll_PGN_606_ms_ByIdRef(period.ID);
+            Assert.Equal("5", saved.A1);
+            Assert.Equal("3", saved.A2);
+            var again = Open(new _959_CheDoHuuTri(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
+            Assert.Equal(5m, Convert.ToDecimal(Find<PGN_606>(again).Controls.Find("txtA1", true)[0].GetType().GetProperty("Value").GetValue(Find<PGN_606>(again).Controls.Find("txtA1", true)[0])));
+        }
+
+        [Fact]
+        public void HSG_01A_DSNS_worker_of_160_is_saved_through_F5()
+        {
+            var period = Period("160", 1);
+            var screen = Open(new _959_HSG(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
+            Tick(screen, "hsg_01a_dsns");
+            screen.CheckHoSo(null, true, "hsg_01a_dsns", "", "");
+            var form = Find<HSG_01a_DSNS>(screen);
+            form.Keys_Insert();
+            var grid = Find<UltraGrid>(form);
+            grid.Rows[grid.Rows.Count - 1].Cells["HovaTen"].Value = "Phạm Thị Dung";
+            grid.Rows[grid.Rows.Count - 1].Cells["SoSoBHXH"].Value = "0123456792";
+
+            Assert.True(screen.ClickF5());
+
+            Assert.True(Listed(period, "hsg_01a_dsns"));
+            Assert.Equal("Phạm Thị Dung", IoC.Resolve<Ihsg_01A_DSNS_dtService>().GetAllByIdref(period.ID).Single().HovaTen);
+        }
+
+        [Fact]
+        public void C70a_HD_row_of_141_is_saved_through_F5()
+        {
+            var period = Period("141", 1);
+            var screen = Open(new _959_ThaiSanOmDau(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
+            Tick(screen, "txtc70ahd959");
+            screen.CheckHoSo(null, true, "txtc70ahd959", "", "");
+            var form = Find<C70A_HD_Phan1>(screen);
+            form.Keys_Insert();
+            var grid = Find<UltraGrid>(form);
+            grid.Rows[grid.Rows.Count - 1].Cells["HoTen"].Value = "Nguyễn Văn An";
+
+            Assert.True(screen.ClickF5());
+            Assert.True(Listed(period, "txtc70ahd959"));
+            Assert.Equal("Nguyễn Văn An", IoC.Resolve<Ihs_C70A_HD_P1_959_dtService>().GetAll_hs_C70A_HD_P1_959_dt_ByIDRef(period.ID).Single().HoTen);
+        }
+
+        /// <summary>Ticks a form's row in the screen's dossier list, as the user's click does before the list tells the screen.</summary>
+        private static void Tick(Control screen, string key)
+        {
+            var list = FindAll<UltraGrid>(screen).First(g => g.DisplayLayout.Bands[0].Columns.Exists("BangDuLieu"));
+            list.Rows.Single(r => r.Cells["BangDuLieu"].Value.ToString() == key).Cells["TrangThaiChon"].Value = true;
+        }
+
+        /// <summary>Whether the saved dossier list of the period holds the form, ticked.</summary>
+        private static bool Listed(kykekhai period, string key)
+        {
+            return IoC.Resolve<IdanhsachhosoService>().GetAll_HoSo_ByIDRef(period.ID).Any(r => r.BangDuLieu == key && r.TrangThaiChon);
+        }
+
+        private static void SetValue(Control form, string editor, object value)
+        {
+            var c = form.Controls.Find(editor, true)[0];
+            c.GetType().GetProperty("Value").SetValue(c, value);
+        }
+
         private kykekhai Period(string code, int dot)
         {
             var picker = new FrmChonKyKeKhai(code);
@@ -112,6 +188,15 @@ namespace vBHXH.Tests.Declarations
             Application.DoEvents();
         }
 
+        private static IEnumerable<T> FindAll<T>(Control parent) where T : Control
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is T t) yield return t;
+                foreach (var inner in FindAll<T>(c)) yield return inner;
+            }
+        }
+
         private static T Find<T>(Control parent) where T : Control
         {
             foreach (Control c in parent.Controls)
@@ -134,8 +219,17 @@ namespace vBHXH.Tests.Declarations
             }
         }
 
+        /// <summary>
+        /// The screens' wait form (ZThreadLoadingFrm) runs on a thread of its own; it is closed and its thread
+        /// awaited here, so no window thread is left for the runner to abort when it unloads the tests.
+        /// </summary>
         public void Dispose()
         {
+            var flags = System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic;
+            var thread = (Thread)typeof(ZThreadLoadingFrm).GetField("Thread1", flags).GetValue(null);
+            var loading = (Form)typeof(ZThreadLoadingFrm).GetField("Loading", flags).GetValue(null);
+            if (loading != null && !loading.IsDisposed && loading.IsHandleCreated) loading.BeginInvoke(new Action(loading.Close));
+            Pump(() => thread == null || thread.Join(50));
             answerer.Stop();
             host.Dispose();
         }
