@@ -212,11 +212,11 @@ namespace vBHXH
                     System.IO.Directory.CreateDirectory(tmpDirectory);
                 var __fileNameDK_IVAN_resultSign = "";
                 // Both file names share the same date-sign prefix and GUID. The request ends in
-                // _002_002_04_DK_IVAN and the signed result in _982_004_100_DK_IVAN, so a pair can
+                // _002_002_04_DK_IVAN and the signed result in _982_004_100_DK_IVAN.xml, so a pair can
                 // be matched by that prefix. The same GUID is later sent in the content header and
                 // stored as MessID.
                 var __fileNameDK_IVAN = dateSign + date.ToString() + "_002_002_04_DK_IVAN";
-                var __fileNameDK_IVAN_result = dateSign + date.ToString() + "_982_004_100_DK_IVAN";
+                var __fileNameDK_IVAN_result = dateSign + date.ToString() + "_982_004_100_DK_IVAN.xml";
                 //generate file dk_ivan
                 var dKIVAN = new DK_IVAN
                 {
@@ -348,8 +348,7 @@ namespace vBHXH
                 System.IO.File.WriteAllBytes(__fileNameDK_IVAN_resultSign,
                     Encoding.UTF8.GetBytes(b64SignString));
 
-                // These checks run after WriteAllBytes. The result name has no extension of its
-                // own, so the ".xml" test depends on what the date-sign prefix and suffix produce.
+                // These checks run after WriteAllBytes: the signed result must be an ".xml" file.
                 if (!System.IO.Directory.Exists(System.IO.Path.GetDirectoryName(__fileNameDK_IVAN_resultSign)))
                 {
                     return false;

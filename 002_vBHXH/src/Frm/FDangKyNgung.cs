@@ -585,7 +585,7 @@ namespace vBHXH.Frm
                     log2File.WriteLog("------ dang ky ngung dich vu: -----", null);
                     // A null response skips the update and the log entry. responses[0] must then
                     // exist.
-                    if (responses != null && responses[0].ToString().IndexOf("") != -1)
+                    if (responses != null && responses[0].ToString().IndexOf(Const.CallServerSuccess) != -1)
                     {
                         log2File.WriteLog("------ dang ky ngung dich vu: gui xml di thanh cong ----", null);
                         _idangkyDichvuService.Update(_dangkyDichvu);

@@ -74,17 +74,17 @@ namespace vBHXH.Frm
 						// ketquas[1] assumes at least one split character follows the first field.
 						// A reply ending right at the separator yields an empty second element,
 						// not a missing one.
-						string[] ketquas = result.Split(char.Parse(vBHXH.Utils.Const.RETVAL_CODE_SPLIT_CHAR));
+						string[] ketquas = result.Split(new[] { vBHXH.Utils.Const.RETVAL_CODE_SPLIT_CHAR }, StringSplitOptions.None);
 						if (ketquas[1].Contains(vBHXH.Utils.Const.SPLIT_CONTENT_MESSAGE_CHAR))
 						{
 							result = ketquas[1];
 							if (result.Contains(vBHXH.Utils.Const.NEWLINE_SPLIT_CHAR))
 							{
-								ketquas = result.Split(char.Parse(vBHXH.Utils.Const.NEWLINE_SPLIT_CHAR));
+								ketquas = result.Split(new[] { vBHXH.Utils.Const.NEWLINE_SPLIT_CHAR }, StringSplitOptions.None);
 								if (ketquas[0].Contains(vBHXH.Utils.Const.SPLIT_CONTENT_MESSAGE_CHAR))
 								{
 
-									string[] resultStr = ketquas[0].Split(char.Parse(vBHXH.Utils.Const.SPLIT_CONTENT_MESSAGE_CHAR));
+									string[] resultStr = ketquas[0].Split(new[] { vBHXH.Utils.Const.SPLIT_CONTENT_MESSAGE_CHAR }, StringSplitOptions.None);
 
 									dangky = new dangky_dichvu();
 									// Field 12 of the first line carries the active flag.

@@ -205,9 +205,9 @@ namespace vBHXH.Frm
                     log2File.WriteLog("Finish ChangePassword");
 
                     if (prm != null && prm[0].ToString().IndexOf("Mật khẩu cũ chưa đúng") != -1)
-                        return 2;
-                    if (prm != null && prm[0].ToString().Replace("{MSG}:", "") == "RESULT:0")
                         return 3;
+                    if (prm != null && prm[0].ToString().Replace("{MSG}:", "") == "RESULT:0")
+                        return 2;
                     if (prm == null)
                     {
                         return 0;

@@ -78,13 +78,13 @@ namespace vBHXH.Utils
                 List<string> ListCertifi = new List<string>();
                 if (msgContent.Contains(NEWLINE_SPLIT_CHAR))
                 {
-                    string[] _tmp = msgContent.Split(Char.Parse(NEWLINE_SPLIT_CHAR));
+                    string[] _tmp = msgContent.Split(new[] { NEWLINE_SPLIT_CHAR }, StringSplitOptions.None);
                     if (_tmp[0].Contains(SPLIT_CONTENT_MESSAGE_CHAR))
                     {
                         // A separator is appended before splitting, so a trailing empty field
                         // still produces an array element.
                         string _org = _tmp[0] + SPLIT_CONTENT_MESSAGE_CHAR;
-                        string[] org = _org.Split(Char.Parse(SPLIT_CONTENT_MESSAGE_CHAR));
+                        string[] org = _org.Split(new[] { SPLIT_CONTENT_MESSAGE_CHAR }, StringSplitOptions.None);
                         o.to_chuc_id = org[0];
                         o.ten_to_chuc = org[1];
                         o.dia_chi = org[2];
@@ -383,19 +383,19 @@ namespace vBHXH.Utils
                 {
                     // The part after the return-code marker holds the data. Only its first line is
                     // read.
-                    string[] strdem = strdemo.Split(Char.Parse(RETVAL_CODE_SPLIT_CHAR));
+                    string[] strdem = strdemo.Split(new[] { RETVAL_CODE_SPLIT_CHAR }, StringSplitOptions.None);
                     if (strdem[1].Contains(SPLIT_CONTENT_MESSAGE_CHAR))
                     {
                         strdemo = strdem[1];
                         if (strdemo.Contains(NEWLINE_SPLIT_CHAR))
                         {
-                            strdem = strdemo.Split(Char.Parse(NEWLINE_SPLIT_CHAR));
+                            strdem = strdemo.Split(new[] { NEWLINE_SPLIT_CHAR }, StringSplitOptions.None);
                             if (strdem[0].Contains(SPLIT_CONTENT_MESSAGE_CHAR))
                             {
                                 // Reply field order differs from the order used by
                                 // GetDangKyDichVuContent: name, unit code and agency come right
                                 // after the id.
-                                string[] str = strdem[0].Split(Char.Parse(SPLIT_CONTENT_MESSAGE_CHAR));
+                                string[] str = strdem[0].Split(new[] { SPLIT_CONTENT_MESSAGE_CHAR }, StringSplitOptions.None);
                                 dky = new dangky_dichvu();
                                 dky.IdCongTy = str[0];
                                 dky.TenCongTy = str[1];

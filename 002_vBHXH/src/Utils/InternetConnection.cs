@@ -1,3 +1,5 @@
+using System;
+using System.Configuration;
 using System.Net;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -18,8 +20,16 @@ namespace vBHXH.Utils
         {
             int desc;
             // The local WinINet check is tried first, and the network request runs only when it
-            // reports no connection.
-            return InternetGetConnectedState(out desc, 0) || CheckForInternetConnection();
+            // reports no connection or WinINet is not there (Mono).
+            try
+            {
+                if (InternetGetConnectedState(out desc, 0))
+                    return true;
+            }
+            catch (DllNotFoundException)
+            {
+            }
+            return CheckForInternetConnection();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -29,7 +39,8 @@ namespace vBHXH.Utils
             {
                 using (WebClient client = new WebClient())
                 {
-                    using (client.OpenRead("https://connectivity-check.example/"))
+                    // The address to try is the ConnectivityCheck setting where there is one.
+                    using (client.OpenRead(ConfigurationManager.AppSettings["ConnectivityCheck"] ?? "https://connectivity-check.example/"))
                     {
                         return true;
                     }

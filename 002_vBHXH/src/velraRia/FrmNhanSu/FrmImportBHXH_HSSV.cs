@@ -568,7 +568,7 @@ namespace vBHXH.FrmNhanSu
                 string input = resultout[0].ToString();
                 if (input.Contains(Const.RETVAL_CODE_SPLIT_CHAR))
                 {
-                    string[] parts = input.Split(new char[] { char.Parse(Const.RETVAL_CODE_SPLIT_CHAR) });
+                    string[] parts = input.Split(new[] { Const.RETVAL_CODE_SPLIT_CHAR }, StringSplitOptions.None);
 
                     if (parts[1].Contains(Const.SPLIT_CONTENT_MESSAGE_CHAR))
                     {
@@ -576,13 +576,13 @@ namespace vBHXH.FrmNhanSu
 
                         if (input.Contains(Const.NEWLINE_SPLIT_CHAR))
                         {
-                            parts = input.Split(new char[] { char.Parse(Const.NEWLINE_SPLIT_CHAR) });
+                            parts = input.Split(new[] { Const.NEWLINE_SPLIT_CHAR }, StringSplitOptions.None);
 
                             if (parts[0].Contains(Const.SPLIT_CONTENT_MESSAGE_CHAR))
                             {
                                 // fields[12] is read as the active flag. Convert.ToBoolean accepts
                                 // only "True" or "False" text, in any case. Other text throws.
-                                string[] fields = parts[0].Split(new char[] { char.Parse(Const.SPLIT_CONTENT_MESSAGE_CHAR) });
+                                string[] fields = parts[0].Split(new[] { Const.SPLIT_CONTENT_MESSAGE_CHAR }, StringSplitOptions.None);
                                 dichvu = new dangky_dichvu
                                 {
                                     DangHoatDong = Convert.ToBoolean(fields[12])
