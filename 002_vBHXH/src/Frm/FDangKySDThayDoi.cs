@@ -410,7 +410,7 @@ namespace vBHXH.Frm
                                 if (arrTemp.Count >= 1 && (txtMaSoThue.Text == arrTemp[1].Replace("-", "").Replace(":", "").Trim()))
                                 {
                                     // Expiry is checked first, then revocation. Any revocation
-                                    // status other than "Valid" rejects the certificate.
+                                    // status other than Good rejects the certificate.
                                     if (CertCheckInfo.CertInfo.ExpiredCheck.isExpired(cert))
                                     {
                                         ZMessageNotify.OkStop(@"Chứng thư số đã hết hạn",@"Hay sử dụng Chứng thư số khác");
@@ -418,7 +418,7 @@ namespace vBHXH.Frm
                                     }
                                     VerifyCert.CertificateStatus verifyResult = VerifyCert.VerifyCRL(cert);
                                     bool issueSignedBy = true;
-                                    if (!verifyResult.ToString().Equals("Valid"))
+                                    if (!verifyResult.ToString().Equals("Good"))
                                     {
                                         ZMessageNotify.OkStop(@"Chứng thư số không hợp lệ", @"Cảnh báo");
                                         return;

@@ -149,7 +149,7 @@ namespace nhibernateCor.ServiceImp
         }
 
         /// <summary>
-        /// Cập nhật ten_loi và add_info_1 theo messid.
+        /// Cập nhật ten_loi (cột TiepNhan) và add_info_1 (số hồ sơ, cột SoHoSo) theo messid.
         /// </summary>
         public bool UpdateTrangThai(IEnumerable<DangkyDichvu> list)
         {
@@ -162,7 +162,7 @@ namespace nhibernateCor.ServiceImp
                     {
                         // Every row sharing the messid is updated, and a messid with no row
                         // changes nothing without raising an error.
-                        var resul = session.CreateSQLQuery("Update lichsugiaodich_dky set ten_loi=:ten_loi,Add_info_1=:add_info_1 where messID=:messid")
+                        var resul = session.CreateSQLQuery("Update lichsugiaodich_dky set TiepNhan=:ten_loi,SoHoSo=:add_info_1 where messID=:messid")
                             .SetParameter("ten_loi", i.ten_loi)
                             .SetParameter("add_info_1", i.add_info_1)
                             .SetParameter("messid", i.messid).ExecuteUpdate();
