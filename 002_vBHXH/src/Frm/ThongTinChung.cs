@@ -330,7 +330,7 @@ namespace vBHXH.Frm
                         // A unit salary is stored only for option 0. Any other option stores zero,
                         // which GetDonviByID later reads as unset and replaces with
                         // CaseClass.MucLuongCS.
-                        if (ulopCachTinhLuong.CheckedIndex == 0) thongtincongty.MucLuongDonVi = (decimal)ulmaskMucLuong.Value;
+                        if (ulopCachTinhLuong.CheckedIndex == 0) thongtincongty.MucLuongDonVi = Convert.ToDecimal(ulmaskMucLuong.Value);
                         else thongtincongty.MucLuongDonVi = new Decimal();
                         thongtincongty.Email = txtEmail.Text.Trim();
                         thongtincongty.DiDong = txtDiDong.Text.Trim();
@@ -351,6 +351,11 @@ namespace vBHXH.Frm
                         thongtincongty.ChucDanh = txtChucDanh.Text.Trim();
                         thongtincongty.ChuTaiKhoan = txtChuTaiKhoan.Text.Trim();
                         thongtincongty.NoiMoTaiKhoan = txtNoiMoTaiKhoan.Text.Trim();
+                        // The three required fields GetDonviByID reads back (and the service
+                        // registration asks the company row for).
+                        thongtincongty.DiaChiKD = txtAddressDK.Text.Trim();
+                        thongtincongty.LoaiDoiTuong = cbbLoaiDoiTuong.Text.Trim();
+                        thongtincongty.PhuongThucNhanKQ = cbbNhanKQ.Text.Trim();
                         ketqua = ithongtincongtyService.UpdateDonVi(thongtincongty) ? 1 : 0;
                     }
                     else

@@ -674,11 +674,14 @@ namespace vBHXH.Utils
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void ClearHighlightLstControl()
         {
-            // Disposing a provider removes the icons it placed on controls. The list itself is not
-            // emptied here; callers replace it afterwards.
+            // Clearing a provider removes the icons it placed on controls (Mono's Dispose leaves
+            // them). The list itself is not emptied here; callers replace it afterwards.
             if (_errorProviderControl != null && _errorProviderControl.Count > 0)
                 foreach (var errorProvider in _errorProviderControl)
+                {
+                    errorProvider.Clear();
                     errorProvider.Dispose();
+                }
         }
 
         /// <summary>
