@@ -565,7 +565,7 @@ namespace vBHXH.Base
         {
         }
 
-        private void btnChangeAcc_Click(object sender, EventArgs e)
+        protected void btnChangeAcc_Click(object sender, EventArgs e)
         {
             // Both flags are set before Close, so code handling the close can tell an account
             // switch from a normal exit.

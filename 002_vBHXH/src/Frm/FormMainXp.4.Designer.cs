@@ -146,7 +146,7 @@ namespace vBHXH.Frm
             appearance99.BackColor = Color.FromArgb(0xd1, 0xe2, 0xf2);
             this.button85.HotTrackAppearance = appearance99;
             this.button85.ImageSize = new Size(40, 40);
-            this.button85.Key = "btnTraCuuHoSo";
+            this.button85.Key = "ECS_TraCuuHoSo";
             this.button85.Location = new Point(0x3d8, 4);
             this.button85.Margin = new Padding(4);
             this.button85.Name = "button85";
@@ -363,7 +363,7 @@ namespace vBHXH.Frm
             appearance117.BorderColor = Color.FromArgb(0x7e, 180, 0xea);
             this.button50.HotTrackAppearance = appearance117;
             this.button50.ImageSize = new Size(40, 40);
-            this.button50.Key = "mnuCmdBackupDatabase";
+            this.button50.Key = "QTHT_BackupData";
             this.button50.Location = new Point(4, 0xd0);
             this.button50.Margin = new Padding(4);
             this.button50.Name = "button50";
@@ -392,7 +392,7 @@ namespace vBHXH.Frm
             appearance120.BorderColor = Color.FromArgb(0x7e, 180, 0xea);
             this.button52.HotTrackAppearance = appearance120;
             this.button52.ImageSize = new Size(40, 40);
-            this.button52.Key = "mnuCmdRestoreDatabase";
+            this.button52.Key = "QTHT_RestoreData";
             this.button52.Location = new Point(4, 0x114);
             this.button52.Margin = new Padding(4);
             this.button52.Name = "button52";
@@ -436,7 +436,7 @@ namespace vBHXH.Frm
             this.button45.ToolTipText = "Ñaêng xuaát";
             this.button45.UseAppStyling = false;
             this.button45.UseFlatMode = DefaultableBoolean.True;
-            this.button45.Click += new EventHandler(this.button_Click);
+            this.button45.Click += new EventHandler(this.btnChangeAcc_Click);
             appearance125.BackColor = Color.Transparent;
             appearance125.BorderAlpha = Alpha.Transparent;
             appearance125.Image = Resources._601a;
@@ -450,7 +450,7 @@ namespace vBHXH.Frm
             appearance126.BorderColor = Color.FromArgb(0x7e, 180, 0xea);
             this.button40.HotTrackAppearance = appearance126;
             this.button40.ImageSize = new Size(40, 40);
-            this.button40.Key = "mnuOptThongBao";
+            this.button40.Key = "QTHT_ThongBao";
             this.button40.Location = new Point(4, 0x19c);
             this.button40.Margin = new Padding(4);
             this.button40.Name = "button40";
@@ -508,7 +508,7 @@ namespace vBHXH.Frm
             appearance132.BorderColor = Color.FromArgb(0x7e, 180, 0xea);
             this.button34.HotTrackAppearance = appearance132;
             this.button34.ImageSize = new Size(40, 40);
-            this.button34.Key = "mnuOptHelp";
+            this.button34.Key = "QTHT_HoTroNguoiDung";
             this.button34.Location = new Point(4, 0x224);
             this.button34.Margin = new Padding(4);
             this.button34.Name = "button34";

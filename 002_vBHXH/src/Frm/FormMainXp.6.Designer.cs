@@ -195,7 +195,7 @@ namespace vBHXH.Frm
             appearance309.BackColor = System.Drawing.Color.FromArgb(209, 226, 242);
             this.button21.HotTrackAppearance = appearance309;
             this.button21.ImageSize = new System.Drawing.Size(40, 40);
-            this.button21.Key = "DowloadHoSo";
+            this.button21.Key = "ECS_CapNhatDuLieu";
             this.button21.Location = new System.Drawing.Point(544, 4);
             this.button21.Margin = new System.Windows.Forms.Padding(4);
             this.button21.Name = "button21";
@@ -407,7 +407,7 @@ namespace vBHXH.Frm
             appearance50.BackColor = System.Drawing.Color.FromArgb(209, 226, 242);
             this.button8.HotTrackAppearance = appearance50;
             this.button8.ImageSize = new System.Drawing.Size(32, 32);
-            this.button8.Key = "VanDePhatSinh";
+            this.button8.Key = "QTHT_HuongDanFixLoi";
             this.button8.Location = new System.Drawing.Point(4, 4);
             this.button8.Margin = new System.Windows.Forms.Padding(4);
             this.button8.Name = "button8";
@@ -439,7 +439,7 @@ namespace vBHXH.Frm
             appearance339.BackColor = System.Drawing.Color.FromArgb(209, 226, 242);
             this.button12.HotTrackAppearance = appearance339;
             this.button12.ImageSize = new System.Drawing.Size(32, 32);
-            this.button12.Key = "ThanhToanNhanh";
+            this.button12.Key = "QTHT_HuongDanSuDung";
             this.button12.Location = new System.Drawing.Point(143, 4);
             this.button12.Margin = new System.Windows.Forms.Padding(4);
             this.button12.Name = "button12";

@@ -363,7 +363,7 @@ namespace vBHXH.Frm
             appearance4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(209)))), ((int)(((byte)(226)))), ((int)(((byte)(242)))));
             this.ultraButton1.HotTrackAppearance = appearance4;
             this.ultraButton1.ImageSize = new System.Drawing.Size(32, 32);
-            this.ultraButton1.Key = "ThongTinChung";
+            this.ultraButton1.Key = "QTHT_ThongTinDonVi";
             this.ultraButton1.Location = new System.Drawing.Point(4, 4);
             this.ultraButton1.Margin = new System.Windows.Forms.Padding(4);
             this.ultraButton1.Name = "ultraButton1";
@@ -427,7 +427,7 @@ namespace vBHXH.Frm
             appearance10.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(209)))), ((int)(((byte)(226)))), ((int)(((byte)(242)))));
             this.button18.HotTrackAppearance = appearance10;
             this.button18.ImageSize = new System.Drawing.Size(32, 32);
-            this.button18.Key = "DangKyKyDien";
+            this.button18.Key = "QTHT_DongBo";
             this.button18.Location = new System.Drawing.Point(236, 4);
             this.button18.Margin = new System.Windows.Forms.Padding(4);
             this.button18.Name = "button18";
