@@ -382,6 +382,14 @@ namespace Infragistics.Win.Misc
             if (appearance != null && appearance.FontData.IsSet) appearance.ApplyTo(this);
         }
 
+        // The client area takes the panel's size at once, also while a designer has the layout
+        // suspended: the children it anchors measure their distances against it.
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            if (clientArea != null) clientArea.Bounds = DisplayRectangle;
+        }
+
         protected override void OnPaintBackground(PaintEventArgs e)
         {
             if (appearance == null || !appearance.FillsBackground) base.OnPaintBackground(e);
@@ -430,6 +438,8 @@ namespace Infragistics.Win.Misc
                 var size = PopupControl.Size;
                 PopupControl.Visible = true;
                 dropDown.Items.Add(new ToolStripControlHost(PopupControl) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = size });
+                // Mono's host leaves the control where the designer put it on the form, outside the drop-down.
+                PopupControl.Location = Point.Empty;
             }
             int x = rightAlign ? owner.Width - PopupControl.Width : 0;
             dropDown.Show(owner, new Point(x, owner.Height));
