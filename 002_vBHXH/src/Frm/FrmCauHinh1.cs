@@ -643,6 +643,10 @@ namespace vBHXH.Frm
                         Application.Exit();
                     }
                 }
+                else
+                {
+                    Application.Exit();
+                }
             }
             catch (Exception ex)
             {
