@@ -1,0 +1,116 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using vBHXH.Frm;
+using Xunit;
+
+namespace vBHXH.Tests.Start
+{
+    /// <summary>
+    /// The function picker of the main window (Ctrl+O, frmChonChucNang) after a login against the sign-in stand-in:
+    /// picked twice in one session, each code opens its screen in the main panel and the picker leaves the main
+    /// window taking input.
+    /// </summary>
+    [Collection("data")]
+    public class FunctionPickerTests : IDisposable
+    {
+        private readonly Process server;
+
+        public FunctionPickerTests()
+        {
+            string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../.."));
+            string exe = Path.Combine(root, "stubs/SignInServer/bin/Release/net48/SignInServer.exe");
+            server = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" \"" + Path.Combine(root, "stubs/SignInServer/accounts.json") + "\" http://127.0.0.1:18112/")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true
+            });
+            server.StandardOutput.ReadLine();
+            DangNhap.Uri = "http://127.0.0.1:18112";
+            Directory.CreateDirectory("Config");
+        }
+
+        [Fact]
+        public void CtrlO_opens_one_screen_after_another_in_one_session()
+        {
+            Data.DataFixture.Init();
+            using (var form = new DangNhap())
+            {
+                Assert.True(form.Login("demo", "123456"));
+            }
+            bool exit = false;
+            using (var main = new FormMainXp(ref exit, 0))
+            {
+                main.Show();
+                Application.DoEvents();
+                int modal = ModalWindows();
+
+                Assert.True(Pick(main, "QTDM_PhongBan"));
+                Assert.True(Shows<QLDM_PhongBan>(main));
+                Assert.Equal(modal, ModalWindows());
+
+                Assert.True(Pick(main, "QTDM_ChucDanh"));
+                Assert.True(Shows<QLDM_ChucDanh>(main));
+                Assert.False(Shows<QLDM_PhongBan>(main));
+                Assert.Equal(modal, ModalWindows());
+            }
+        }
+
+        // Ctrl+O on the main window (its KeyDown), the code into the picker's box and Enter there; false when the
+        // picker did not open or did not give the main window back within ten seconds (then the thread's forms
+        // are closed to end the picker's loop).
+        private static bool Pick(Form main, string code)
+        {
+            bool opened = false, stuck = false;
+            var watch = Stopwatch.StartNew();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var picker = Application.OpenForms.OfType<frmChonChucNang>().FirstOrDefault();
+                if (picker != null && !opened)
+                {
+                    opened = true;
+                    Control box = picker.Controls["textBox1"];
+                    box.Text = code;
+                    var enter = Message.Create(box.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
+                    box.PreProcessMessage(ref enter);
+                }
+                else if (watch.Elapsed.TotalSeconds > 10 && !stuck)
+                {
+                    stuck = true;
+                    Application.ExitThread();
+                }
+            };
+            timer.Start();
+            var onKeyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
+            onKeyDown.Invoke(main, new object[] { new KeyEventArgs(Keys.Control | Keys.O) });
+            timer.Dispose();
+            return opened && !stuck;
+        }
+
+        // Mono's X11 driver sends input only to the top window of its modal stack: a dialog that leaves its entry
+        // there (disposed inside its own ShowDialog) keeps the main window from taking keys and clicks.
+        private static int ModalWindows()
+        {
+            var stack = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11")
+                .GetField("ModalWindows", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            return ((System.Collections.ICollection)stack).Count;
+        }
+
+        private static bool Shows<T>(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+                if (c is T || Shows<T>(c)) return true;
+            return false;
+        }
+
+        public void Dispose()
+        {
+            server.Kill();
+            server.WaitForExit();
+        }
+    }
+}
