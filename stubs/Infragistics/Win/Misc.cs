@@ -438,6 +438,8 @@ namespace Infragistics.Win.Misc
                 var size = PopupControl.Size;
                 PopupControl.Visible = true;
                 dropDown.Items.Add(new ToolStripControlHost(PopupControl) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = size });
+                // Mono's host leaves the control where the designer put it on the form, outside the drop-down.
+                PopupControl.Location = Point.Empty;
             }
             int x = rightAlign ? owner.Width - PopupControl.Width : 0;
             dropDown.Show(owner, new Point(x, owner.Height));
