@@ -1,7 +1,8 @@
 -- Rows of the catalogues the screens need first: the provinces (administrative codes; dm_tinhService
 -- orders and looks them up by ma_hc, the staff records and declaration grids by Ma and MaTinh)
 -- and the country Việt Nam, which the Excel import looks up by name.
--- Districts, communes, hospitals and the other catalogues arrive through the *.xdb catalogue files (FrmCauHinh1.UpdateDB).
+-- The full catalogues (districts, communes, hospitals ...) arrive through the *.xdb catalogue files (FrmCauHinh1.UpdateDB);
+-- a small set of them is at the end.
 insert into dm_tinh (ma_tinh, ma_hc, Ma, MaTinh, ten_tinh, mo_ta) values ('01', '01', '01', '01', 'Thành phố Hà Nội', 'Thành phố Hà Nội');
 insert into dm_tinh (ma_tinh, ma_hc, Ma, MaTinh, ten_tinh, mo_ta) values ('02', '02', '02', '02', 'Tỉnh Hà Giang', 'Tỉnh Hà Giang');
 insert into dm_tinh (ma_tinh, ma_hc, Ma, MaTinh, ten_tinh, mo_ta) values ('04', '04', '04', '04', 'Tỉnh Cao Bằng', 'Tỉnh Cao Bằng');
@@ -154,3 +155,154 @@ insert into hoso (LoaiVanBan, ThuTu, STT, Ten, Ten2, BangDuLieu, LoaiHienThi, So
 ('959207', '07', '7', 'Mẫu 16-HSB', null, 'hsg_16_hsb', 1, '', 0, 0),
 ('959207', '08', '8', 'Phiếu giao nhận hồ sơ', null, 'hsg_pgn', 1, '', 1, 0),
 ('959207', '09', '9', 'Giấy tờ đính kèm', 'Giấy tờ đính kèm', 'txths_attachfile', 1, '', 0, 0);
+-- A small set of the other base catalogues, enough for the declaration and staff grids to accept typed codes (public
+-- administrative, ethnic-group and plan codes): the districts of Hà Nội and the wards of two of them, two hospitals, the
+-- Hà Nội BHXH offices, the D02-TS plan codes, the 54 ethnic groups, the BHYT benefit levels and the minimum-wage regions.
+-- Each code also stands under the other names the screens read it by (Ma, ma_huyen, MaHuyen ...). The full catalogues
+-- arrive as the *.xdb files that FrmCauHinh1.UpdateDB imports at start and the catalogue update replaces.
+insert into dm_huyen (Ma, ma_huyen, MaHuyen, ma_hc, donvi_id, ma_tinh, MaTinh, ma_cha, tinh_id, ten_huyen) values
+('001', '001', '001', '001', null, '01', '01', '01', '01', 'Quận Ba Đình'),
+('002', '002', '002', '002', null, '01', '01', '01', '01', 'Quận Hoàn Kiếm'),
+('003', '003', '003', '003', null, '01', '01', '01', '01', 'Quận Tây Hồ'),
+('004', '004', '004', '004', null, '01', '01', '01', '01', 'Quận Long Biên'),
+('005', '005', '005', '005', null, '01', '01', '01', '01', 'Quận Cầu Giấy'),
+('006', '006', '006', '006', null, '01', '01', '01', '01', 'Quận Đống Đa'),
+('007', '007', '007', '007', null, '01', '01', '01', '01', 'Quận Hai Bà Trưng'),
+('008', '008', '008', '008', null, '01', '01', '01', '01', 'Quận Hoàng Mai'),
+('009', '009', '009', '009', null, '01', '01', '01', '01', 'Quận Thanh Xuân'),
+('016', '016', '016', '016', null, '01', '01', '01', '01', 'Huyện Sóc Sơn'),
+('017', '017', '017', '017', null, '01', '01', '01', '01', 'Huyện Đông Anh'),
+('018', '018', '018', '018', null, '01', '01', '01', '01', 'Huyện Gia Lâm'),
+('019', '019', '019', '019', null, '01', '01', '01', '01', 'Quận Nam Từ Liêm'),
+('020', '020', '020', '020', null, '01', '01', '01', '01', 'Huyện Thanh Trì'),
+('021', '021', '021', '021', null, '01', '01', '01', '01', 'Quận Bắc Từ Liêm'),
+('250', '250', '250', '250', null, '01', '01', '01', '01', 'Huyện Mê Linh'),
+('268', '268', '268', '268', null, '01', '01', '01', '01', 'Quận Hà Đông'),
+('269', '269', '269', '269', null, '01', '01', '01', '01', 'Thị xã Sơn Tây'),
+('271', '271', '271', '271', null, '01', '01', '01', '01', 'Huyện Ba Vì'),
+('272', '272', '272', '272', null, '01', '01', '01', '01', 'Huyện Phúc Thọ'),
+('273', '273', '273', '273', null, '01', '01', '01', '01', 'Huyện Đan Phượng'),
+('274', '274', '274', '274', null, '01', '01', '01', '01', 'Huyện Hoài Đức'),
+('275', '275', '275', '275', null, '01', '01', '01', '01', 'Huyện Quốc Oai'),
+('276', '276', '276', '276', null, '01', '01', '01', '01', 'Huyện Thạch Thất'),
+('277', '277', '277', '277', null, '01', '01', '01', '01', 'Huyện Chương Mỹ'),
+('278', '278', '278', '278', null, '01', '01', '01', '01', 'Huyện Thanh Oai'),
+('279', '279', '279', '279', null, '01', '01', '01', '01', 'Huyện Thường Tín'),
+('280', '280', '280', '280', null, '01', '01', '01', '01', 'Huyện Phú Xuyên'),
+('281', '281', '281', '281', null, '01', '01', '01', '01', 'Huyện Ứng Hòa'),
+('282', '282', '282', '282', null, '01', '01', '01', '01', 'Huyện Mỹ Đức');
+insert into dm_xa (Ma, ma_xa, MaXa, ma_hc, ma_huyen, Mahuyen, maquan, huyen_id, ma_cha, Huyen, ma_tinh, MaTinh, ten_xa, mo_ta) values
+('00001', '00001', '00001', '00001', '001', '001', '001', '001', '001', 'Quận Ba Đình', '01', '01', 'Phường Phúc Xá', 'Phường Phúc Xá'),
+('00004', '00004', '00004', '00004', '001', '001', '001', '001', '001', 'Quận Ba Đình', '01', '01', 'Phường Trúc Bạch', 'Phường Trúc Bạch'),
+('00006', '00006', '00006', '00006', '001', '001', '001', '001', '001', 'Quận Ba Đình', '01', '01', 'Phường Vĩnh Phúc', 'Phường Vĩnh Phúc'),
+('00007', '00007', '00007', '00007', '001', '001', '001', '001', '001', 'Quận Ba Đình', '01', '01', 'Phường Cống Vị', 'Phường Cống Vị'),
+('00008', '00008', '00008', '00008', '001', '001', '001', '001', '001', 'Quận Ba Đình', '01', '01', 'Phường Liễu Giai', 'Phường Liễu Giai'),
+('00010', '00010', '00010', '00010', '001', '001', '001', '001', '001', 'Quận Ba Đình', '01', '01', 'Phường Nguyễn Trung Trực', 'Phường Nguyễn Trung Trực'),
+('00013', '00013', '00013', '00013', '001', '001', '001', '001', '001', 'Quận Ba Đình', '01', '01', 'Phường Quán Thánh', 'Phường Quán Thánh'),
+('00016', '00016', '00016', '00016', '001', '001', '001', '001', '001', 'Quận Ba Đình', '01', '01', 'Phường Ngọc Hà', 'Phường Ngọc Hà'),
+('00019', '00019', '00019', '00019', '001', '001', '001', '001', '001', 'Quận Ba Đình', '01', '01', 'Phường Điện Biên', 'Phường Điện Biên'),
+('00022', '00022', '00022', '00022', '001', '001', '001', '001', '001', 'Quận Ba Đình', '01', '01', 'Phường Đội Cấn', 'Phường Đội Cấn'),
+('00025', '00025', '00025', '00025', '001', '001', '001', '001', '001', 'Quận Ba Đình', '01', '01', 'Phường Ngọc Khánh', 'Phường Ngọc Khánh'),
+('00028', '00028', '00028', '00028', '001', '001', '001', '001', '001', 'Quận Ba Đình', '01', '01', 'Phường Kim Mã', 'Phường Kim Mã'),
+('00031', '00031', '00031', '00031', '001', '001', '001', '001', '001', 'Quận Ba Đình', '01', '01', 'Phường Giảng Võ', 'Phường Giảng Võ'),
+('00034', '00034', '00034', '00034', '001', '001', '001', '001', '001', 'Quận Ba Đình', '01', '01', 'Phường Thành Công', 'Phường Thành Công'),
+('00037', '00037', '00037', '00037', '002', '002', '002', '002', '002', 'Quận Hoàn Kiếm', '01', '01', 'Phường Phúc Tân', 'Phường Phúc Tân'),
+('00040', '00040', '00040', '00040', '002', '002', '002', '002', '002', 'Quận Hoàn Kiếm', '01', '01', 'Phường Đồng Xuân', 'Phường Đồng Xuân'),
+('00043', '00043', '00043', '00043', '002', '002', '002', '002', '002', 'Quận Hoàn Kiếm', '01', '01', 'Phường Hàng Mã', 'Phường Hàng Mã'),
+('00046', '00046', '00046', '00046', '002', '002', '002', '002', '002', 'Quận Hoàn Kiếm', '01', '01', 'Phường Hàng Buồm', 'Phường Hàng Buồm'),
+('00049', '00049', '00049', '00049', '002', '002', '002', '002', '002', 'Quận Hoàn Kiếm', '01', '01', 'Phường Hàng Đào', 'Phường Hàng Đào'),
+('00052', '00052', '00052', '00052', '002', '002', '002', '002', '002', 'Quận Hoàn Kiếm', '01', '01', 'Phường Hàng Bồ', 'Phường Hàng Bồ'),
+('00055', '00055', '00055', '00055', '002', '002', '002', '002', '002', 'Quận Hoàn Kiếm', '01', '01', 'Phường Cửa Đông', 'Phường Cửa Đông'),
+('00058', '00058', '00058', '00058', '002', '002', '002', '002', '002', 'Quận Hoàn Kiếm', '01', '01', 'Phường Lý Thái Tổ', 'Phường Lý Thái Tổ'),
+('00061', '00061', '00061', '00061', '002', '002', '002', '002', '002', 'Quận Hoàn Kiếm', '01', '01', 'Phường Hàng Bạc', 'Phường Hàng Bạc'),
+('00064', '00064', '00064', '00064', '002', '002', '002', '002', '002', 'Quận Hoàn Kiếm', '01', '01', 'Phường Hàng Gai', 'Phường Hàng Gai'),
+('00067', '00067', '00067', '00067', '002', '002', '002', '002', '002', 'Quận Hoàn Kiếm', '01', '01', 'Phường Chương Dương', 'Phường Chương Dương'),
+('00070', '00070', '00070', '00070', '002', '002', '002', '002', '002', 'Quận Hoàn Kiếm', '01', '01', 'Phường Hàng Trống', 'Phường Hàng Trống'),
+('00073', '00073', '00073', '00073', '002', '002', '002', '002', '002', 'Quận Hoàn Kiếm', '01', '01', 'Phường Cửa Nam', 'Phường Cửa Nam'),
+('00076', '00076', '00076', '00076', '002', '002', '002', '002', '002', 'Quận Hoàn Kiếm', '01', '01', 'Phường Hàng Bông', 'Phường Hàng Bông'),
+('00079', '00079', '00079', '00079', '002', '002', '002', '002', '002', 'Quận Hoàn Kiếm', '01', '01', 'Phường Tràng Tiền', 'Phường Tràng Tiền'),
+('00082', '00082', '00082', '00082', '002', '002', '002', '002', '002', 'Quận Hoàn Kiếm', '01', '01', 'Phường Trần Hưng Đạo', 'Phường Trần Hưng Đạo'),
+('00085', '00085', '00085', '00085', '002', '002', '002', '002', '002', 'Quận Hoàn Kiếm', '01', '01', 'Phường Phan Chu Trinh', 'Phường Phan Chu Trinh'),
+('00088', '00088', '00088', '00088', '002', '002', '002', '002', '002', 'Quận Hoàn Kiếm', '01', '01', 'Phường Hàng Bài', 'Phường Hàng Bài');
+insert into dm_benhvien (Ma, ma_benhvien, MA_BV, maBV, MaBenhVien, ma_cskcb, id_dm_benhvien, ma_huyen, ma_tinh, MATINH, tinh_tp, Tinh, tinh_id, ten_bv, ten_benhvien, TenBenhvien) values
+('01929', '01929', '01929', '01929', '01929', '01929', '01929', '006', '01', '01', '01', '01', '01', 'Bệnh viện Bạch Mai', 'Bệnh viện Bạch Mai', 'Bệnh viện Bạch Mai'),
+('01932', '01932', '01932', '01932', '01932', '01932', '01932', '002', '01', '01', '01', '01', '01', 'Bệnh viện Hữu nghị Việt Đức', 'Bệnh viện Hữu nghị Việt Đức', 'Bệnh viện Hữu nghị Việt Đức');
+insert into dm_cqBHXH (ma_co_quan_bhxh, ma_cqbh, ma_huyen_BH, ma_tinh_tp, ten_tinh_tp, ten_co_quan_bhxh, cq_check_soBHXHHN) values
+('01', '01', '', '01', 'Thành phố Hà Nội', 'Bảo hiểm xã hội thành phố Hà Nội', 0),
+('01001', '01001', '001', '01', 'Thành phố Hà Nội', 'Bảo hiểm xã hội quận Ba Đình', 0),
+('01002', '01002', '002', '01', 'Thành phố Hà Nội', 'Bảo hiểm xã hội quận Hoàn Kiếm', 0);
+insert into danhmuc_cqquanlyBHXH (ThanhPhoId, Ma, Ten) values
+('01', '01', 'Bảo hiểm xã hội thành phố Hà Nội'),
+('01', '01001', 'Bảo hiểm xã hội quận Ba Đình'),
+('01', '01002', 'Bảo hiểm xã hội quận Hoàn Kiếm');
+insert into dm_phuongan (Ma, ma_pa, ma_phuong_an, ma_phuongan, ten_phuong_an, DienGiai) values
+('TM', 'TM', 'TM', 'TM', 'Tăng mới', 'Tăng mới'),
+('TC', 'TC', 'TC', 'TC', 'Tăng do chuyển đến', 'Tăng do chuyển đến'),
+('ON', 'ON', 'ON', 'ON', 'Đi làm lại sau khi nghỉ', 'Đi làm lại sau khi nghỉ'),
+('GH', 'GH', 'GH', 'GH', 'Giảm hẳn', 'Giảm hẳn'),
+('GC', 'GC', 'GC', 'GC', 'Giảm do chuyển đi', 'Giảm do chuyển đi'),
+('KL', 'KL', 'KL', 'KL', 'Nghỉ không lương', 'Nghỉ không lương'),
+('TS', 'TS', 'TS', 'TS', 'Nghỉ thai sản', 'Nghỉ thai sản'),
+('DL', 'DL', 'DL', 'DL', 'Điều chỉnh lương', 'Điều chỉnh lương');
+insert into ns_dantoc (ID, Ten, Ma, madantoc, "Index") values
+(1, 'Kinh', '01', '01', 1),
+(2, 'Tày', '02', '02', 2),
+(3, 'Thái', '03', '03', 3),
+(4, 'Hoa', '04', '04', 4),
+(5, 'Khơ-me', '05', '05', 5),
+(6, 'Mường', '06', '06', 6),
+(7, 'Nùng', '07', '07', 7),
+(8, 'HMông', '08', '08', 8),
+(9, 'Dao', '09', '09', 9),
+(10, 'Gia-rai', '10', '10', 10),
+(11, 'Ngái', '11', '11', 11),
+(12, 'Ê-đê', '12', '12', 12),
+(13, 'Ba-na', '13', '13', 13),
+(14, 'Xơ-Đăng', '14', '14', 14),
+(15, 'Sán Chay', '15', '15', 15),
+(16, 'Cơ-ho', '16', '16', 16),
+(17, 'Chăm', '17', '17', 17),
+(18, 'Sán Dìu', '18', '18', 18),
+(19, 'Hrê', '19', '19', 19),
+(20, 'Mnông', '20', '20', 20),
+(21, 'Ra-glai', '21', '21', 21),
+(22, 'Xtiêng', '22', '22', 22),
+(23, 'Bru-Vân Kiều', '23', '23', 23),
+(24, 'Thổ', '24', '24', 24),
+(25, 'Giáy', '25', '25', 25),
+(26, 'Cơ-tu', '26', '26', 26),
+(27, 'Gié-Triêng', '27', '27', 27),
+(28, 'Mạ', '28', '28', 28),
+(29, 'Khơ-mú', '29', '29', 29),
+(30, 'Co', '30', '30', 30),
+(31, 'Tà-ôi', '31', '31', 31),
+(32, 'Chơ-ro', '32', '32', 32),
+(33, 'Kháng', '33', '33', 33),
+(34, 'Xinh-mun', '34', '34', 34),
+(35, 'Hà Nhì', '35', '35', 35),
+(36, 'Chu-ru', '36', '36', 36),
+(37, 'Lào', '37', '37', 37),
+(38, 'La Chí', '38', '38', 38),
+(39, 'La Ha', '39', '39', 39),
+(40, 'Phù Lá', '40', '40', 40),
+(41, 'La Hủ', '41', '41', 41),
+(42, 'Lự', '42', '42', 42),
+(43, 'Lô Lô', '43', '43', 43),
+(44, 'Chứt', '44', '44', 44),
+(45, 'Mảng', '45', '45', 45),
+(46, 'Pà Thẻn', '46', '46', 46),
+(47, 'Co Lao', '47', '47', 47),
+(48, 'Cống', '48', '48', 48),
+(49, 'Bố Y', '49', '49', 49),
+(50, 'Si La', '50', '50', 50),
+(51, 'Pu Péo', '51', '51', 51),
+(52, 'Brâu', '52', '52', 52),
+(53, 'Ơ Đu', '53', '53', 53),
+(54, 'Rơ-măm', '54', '54', 54);
+insert into dm_muchuongBHYT (MaDoiTuong, dtuong) values
+('1', '100% chi phí khám chữa bệnh, không giới hạn tỷ lệ thanh toán'),
+('2', '100% chi phí khám chữa bệnh, có giới hạn tỷ lệ thanh toán'),
+('3', '95% chi phí khám chữa bệnh'),
+('4', '80% chi phí khám chữa bệnh'),
+('5', '100% chi phí khám chữa bệnh, kể cả ngoài phạm vi');
+insert into dm_vungLTT (ma_vung) values ('1'), ('2'), ('3'), ('4');
