@@ -376,14 +376,6 @@ namespace Infragistics.Win.Misc
         public void BeginInit() { }
         public void EndInit() { }
 
-        // The client area takes the panel's size at once, also while the designer holds the layout, so the
-        // controls anchored in it keep the distances the designer gave them.
-        protected override void OnSizeChanged(EventArgs e)
-        {
-            base.OnSizeChanged(e);
-            clientArea.Size = DisplayRectangle.Size;
-        }
-
         protected override void OnParentChanged(EventArgs e)
         {
             base.OnParentChanged(e);
