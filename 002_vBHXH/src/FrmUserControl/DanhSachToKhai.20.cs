@@ -57,7 +57,7 @@ namespace vBHXH.FrmUserControl
         /// <summary>
         /// Ghi dữ liệu xuống database
         /// </summary>
-        private void UpdateHistory(InfoUpdateHistory info, UltraGridGroupByRow grouprow)
+        private void UpdateHistory(InfoUpdateHistory info, UltraGridGroupByRow grouprow, string soHoSo)
         {
             Ilichsugiaodich_dtService _lichSuGiaoDich = IoC.Resolve<Ilichsugiaodich_dtService>();
             System.Collections.IEnumerable _rows = ugDSToKhai.Rows.GetRowEnumerator(GridRowType.GroupByRow, null, null);
@@ -84,7 +84,8 @@ namespace vBHXH.FrmUserControl
                     CT9 = info.MailTo,
                     Thang = int.Parse(row.Cells["GThang"].Value.ToString().Split('/')[0]),
                     Nam = int.Parse(row.Cells["GThang"].Value.ToString().Split('/')[1]),
-                    HoanThanhHS = "RCVD",
+                    HoanThanhHS = "0",
+                    SoHoSo = soHoSo,
                     CongTyId = DangNhap.ThongTinCongTy.ID,
                     TrangThaiKy = bool.Parse(string.IsNullOrEmpty(row.Cells["IsSigned"].Value.ToString()) ? "false" : row.Cells["IsSigned"].Value.ToString()),
                     TrangThaiGui = bool.Parse(string.IsNullOrEmpty(row.Cells["IsSent"].Value.ToString()) ? "false" : row.Cells["IsSent"].Value.ToString()),

@@ -328,6 +328,7 @@ namespace vBHXH.FrmUserControl
                                         // assign it. Any exception from the call ends the whole
                                         // send after logging, and the loading indicator is closed
                                         // in finally.
+                                        client = vBHXH.Frm.FormMainXp.Client;
                                         client.Process(Const.ServiceActionNew, vBHXH.Frm.DangNhap.TenTaiKhoan, vBHXH.Frm.DangNhap.MatKhau, Const.ServiceVersion, Const.ServiceLoaiHS, description, test, ref retObj);
                                     }
                                     catch (Exception EX)
@@ -343,6 +344,14 @@ namespace vBHXH.FrmUserControl
                                     if ((retObj != null) && retObj[0].ToString().IndexOf(MainResource.errcode) != -1)
                                     {
                                         log2File.WriteLog(AlertResource.Send_Success, null);
+                                        // The reply names the number the gateway gave the dossier
+                                        // (<SOHOSO>...</SOHOSO>): the history keeps it, and the
+                                        // look-ups of ECS_ThongTinChungTu ask for it.
+                                        string reply = retObj[0].ToString();
+                                        int start = reply.IndexOf("<SOHOSO>");
+                                        if (start != -1 && reply.IndexOf("</SOHOSO>") > start)
+                                            lichSu.SoHoSo = reply.Substring(start + 8, reply.IndexOf("</SOHOSO>") - start - 8);
+                                        _iLichSuGiaoDichService.Add(new List<lichsugiaodich> { lichSu });
                                         var info = new InfoUpdateHistory(TypeUpdateHistory.SendDocument)
                                         { Time = DateTime.Now };
                                         // On success only the rows whose files went into this
@@ -352,7 +361,7 @@ namespace vBHXH.FrmUserControl
                                         UpdateStatus(new Dictionary<Guid, FileSign>(), dicFileToKhai.Select(s => s.Key).ToList(), false);
                                         // History is updated with the whole group, not only the
                                         // rows that were packed.
-                                        UpdateHistory(info, group);
+                                        UpdateHistory(info, group, lichSu.SoHoSo);
                                         listFind.Add(true);
                                         listSendSucces.Add(true);
                                     }

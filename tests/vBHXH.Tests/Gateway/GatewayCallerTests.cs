@@ -1,0 +1,236 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Xml.Linq;
+using nhibernateCor.Domain;
+using nhibernateCor.IService;
+using nhibernateHlp;
+using vBHXH.Frm;
+using vBHXH.Tests.Data;
+using vBHXH.Utils;
+using Xunit;
+
+namespace vBHXH.Tests.Gateway
+{
+    /// <summary>
+    /// The program's own gateway callers (FormMainXp.Client, through the endpoint the tests' App.config names) reading
+    /// the replies of the BHXH/IVAN gateway: each test answers the Process calls itself (GatewayReplies).
+    /// </summary>
+    [Collection("data")]
+    public class GatewayCallerTests : IDisposable
+    {
+        private readonly GatewayReplies gateway = new GatewayReplies("http://127.0.0.1:18083/");
+
+        public GatewayCallerTests()
+        {
+            DataFixture.Init();
+            DangNhap.TenTaiKhoan = "demo";
+            DangNhap.MatKhau = "123456";
+        }
+
+        public void Dispose()
+        {
+            gateway.Dispose();
+        }
+
+        [Fact]
+        public void RegistrationLookUpReadsTheRegisteredServiceAndNoneWhenTheGatewayHasNone()
+        {
+            gateway.Reply = call => "<RETCODE>200{200}" + string.Join("<DLC_DLC>", "DVTEST", "Công ty thử nghiệm", "TA0001", "001", "Nguyen Van A",
+                "vBHXH Test CA", "742A80", "01/02/2026", "31/12/2027", "demo@example.com", "0240000000", "02/02/2026", "True", "31/12/2027", "",
+                "0100000000") + "/n";
+
+            dangky_dichvu dky = Const.GetDangKyDichVuInfo("DVTEST");
+
+            Assert.Equal("DM_SYNC_SER_INFO/IVAN-CLIENT/MAINTAIN/DVTEST", gateway.Calls.Single());
+            Assert.Equal("TA0001", dky.MaDonVi);
+            Assert.Equal("001", dky.CoQuanBHXHQuanLy);
+            Assert.Equal("742A80", dky.SoSerialCTS);
+            Assert.Equal(new DateTime(2027, 12, 31), dky.ThoiHanDenNgay);
+            Assert.True(dky.DangHoatDong);
+            Assert.Equal("0100000000", dky.ma_so_thue);
+
+            gateway.Reply = call => "<RETCODE>404;Đơn vị chưa đăng ký dịch vụ";
+            Assert.Null(Const.GetDangKyDichVuInfo("DVTEST"));
+        }
+
+        [Fact]
+        public void PasswordChangeSucceedsOnTheGatewaysResultAndAWrongOldPasswordIsRefused()
+        {
+            var account = IoC.Resolve<ItaikhoanService>().AddTaiKhoan(new taikhoan { TaiKhoan = "demo", CongTyId = "DVTEST" });
+            DangNhap.TaiKhoanId = account.ID;
+            using (var form = new ThayDoiThongTinTK("demo", "123456", "demo@example.com", "DVTEST", account.ID.ToString()))
+            {
+                Type(form, "txtMatKhauCu", "123456");
+                Type(form, "txtMatKhauMoi", "moi789");
+                Type(form, "txtMatKhauMoi1", "moi789");
+
+                gateway.Reply = call => "{MSG}:RESULT:0";
+                Assert.Equal(2, form.ChangePassword());
+                // The login name, the old password's MD5 and the new one's.
+                Assert.Equal("ASMX/ChangePassword/666/" + ThayDoiThongTinTK.CreateMD5("moi789"), gateway.Calls.Last());
+                Assert.Equal("demo|" + ThayDoiThongTinTK.CreateMD5("123456"), gateway.Users.Last());
+
+                gateway.Reply = call => "{MSG}:Mật khẩu cũ chưa đúng";
+                Assert.Equal(3, form.ChangePassword());
+            }
+        }
+
+        [Fact]
+        public void SentDossierKeepsTheNumberTheGatewayGivesAndARefusedOneKeepsNone()
+        {
+            // The test's company, registered on the gateway with the test certificate (App.config's PFX).
+            var cert = vBHXHSig.Signer.GetCertificate(IntPtr.Zero);
+            DangNhap.IDCongTy = "DVTEST";
+            DangNhap.ThongTinCongTy = new thongtincongty { ID = "DVTEST", MaDonVi = "TA0001", MaSoThue = "0100000000", TenCongTy = "Công ty thử nghiệm", GoiSanPham = 0 };
+            var kk = new kykekhai { Dot = 1, Thang = 11, Nam = 2026, Loai = 6001, CongTyId = "DVTEST", TaiKhoanId = 1, Ten = "test" };
+            kk.ID = IoC.Resolve<IkykekhaiService>().Add_KyKeKhai(kk);
+            string report = "tk1-ts-" + Guid.NewGuid().ToString("N") + ".xml";
+            File.WriteAllText(Path.Combine(System.Windows.Forms.Application.StartupPath, report), "<TK1_TS><HoTen>Nguyễn Văn A</HoTen></TK1_TS>");
+            string registered = "<RETCODE>200{200}" + string.Join("<DLC_DLC>", "DVTEST", "Công ty thử nghiệm", "TA0001", "001", "vBHXH Test Signer",
+                "", cert.SerialNumber, "01/01/2026", "31/12/2027", "", "", "01/01/2026", "True", "31/12/2027", "", "0100000000") + "/n";
+
+            using (var host = new System.Windows.Forms.Form())
+            using (var dialogs = new Declarations.Dialogs())
+            {
+                var screen = FrmUserControl.DanhSachToKhai.Instance;
+                host.Controls.Add(screen);
+                host.Show();
+                var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)Field(screen, "ugDSToKhai");
+                grid.DataSource = DeclarationRow(kk.ID, report);
+                Field(screen, "cert", cert);
+
+                gateway.Reply = call => call.StartsWith("DM_SYNC_SER_INFO") ? registered : "<RETCODE>401;Chữ ký số không hợp lệ";
+                Send(screen);
+                Assert.StartsWith("NOP_HOSO/1.0/HOSO_BHXH/", gateway.Calls.Last());
+                Assert.Empty(IoC.Resolve<IlichsugiaodichService>().Get_All().Where(h => h.IdRef == kk.ID));
+
+                gateway.Reply = call => call.StartsWith("DM_SYNC_SER_INFO") ? registered : "<ERRCODE>0</ERRCODE><SOHOSO>HS000042</SOHOSO>";
+                // A dossier's folder is named by the second it is built in.
+                Thread.Sleep(1000);
+                Send(screen);
+                // The description names the unit's dossier and period; the file is the signed dossier, zipped.
+                string[] description = gateway.Calls.Last().Substring("NOP_HOSO/1.0/HOSO_BHXH/".Length).Split(new[] { "<DLC_DLC>" }, StringSplitOptions.None);
+                Assert.Equal(new[] { "HS-DV-01", "600", "11/2026", "DVTEST", "TA0001", "0100000000" },
+                    new[] { description[1], description[3], description[5], description[10], description[14], description[15] });
+                Assert.Equal(0x1f, gateway.Files.Last()[0]);
+                Assert.Equal("HS000042", IoC.Resolve<IlichsugiaodichService>().Get_All().Single(h => h.IdRef == kk.ID).SoHoSo);
+                var history = IoC.Resolve<Ilichsugiaodich_dtService>().GetBySoHoSo("HS000042");
+                Assert.Equal("0", history.HoanThanhHS);
+                Assert.Equal(description[0], history.MaTraVe);
+            }
+            Directory.Delete(Path.Combine(System.Windows.Forms.Application.StartupPath, "HoSoCongThuc"), true);
+            File.Delete(Path.Combine(System.Windows.Forms.Application.StartupPath, report));
+        }
+
+        /// <summary>Presses "Gửi" (btnSendMail) and waits for its worker, as the screen's click does.</summary>
+        private static void Send(FrmUserControl.DanhSachToKhai screen)
+        {
+            var worker = new Thread(o => screen.GetType().GetMethod("ExportReport", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new[] { o }));
+            worker.Start(Field(screen, "btnSendMail"));
+            Declarations.DeclarationScreenTests.Pump(() => !worker.IsAlive);
+        }
+
+        /// <summary>One declaration of the period, approved, as the list shows it (the columns the send, its history and the layout read).</summary>
+        private static System.Data.DataTable DeclarationRow(int idKyKeKhai, string report)
+        {
+            var main = typeof(FormMainXp).Assembly.GetType("vBHXH.MainResource");
+            Func<string, string> col = name => (string)main.GetProperty(name, BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(null);
+            var table = new System.Data.DataTable();
+            var values = new Dictionary<string, object>
+            {
+                { col("colUgDSToKhaiTenToKhai"), col("tokhai") + "600 - Tờ khai tham gia BHXH" }, { col("colUgDSToKhaiThangNam"), "11/2026" },
+                { col("colUgDSToKhaiID_Ref"), "HS-DV-01" }, { col("ColUgDSToKhai_chon"), "True" }, { col("ColUgDSToKhaicbchon"), true },
+                { col("colUgDSToKhaiNgayLap"), "30/11/2026" }, { col("colUgDSToKhaiTenBangToPhu"), report }, { col("colUgDSToKhaiIDBaoHiemDienTu"), "TK1-TS" },
+                { col("colUgDSToKhaiIDTKyKeKhai"), idKyKeKhai }, { col("colUgDSToKhaiDinhKemID"), 1 }, { col("colUgDSToKhaiLoaiThongTinDv"), col("tochuc") },
+                { col("colUgDSToKhaiMaToKhai"), "TK1-TS" }, { col("colUgDSToKhai_GUID"), Guid.NewGuid() }, { "ID", Guid.NewGuid() }, { "mID", "2A_1" },
+                { "ch1", false }, { "ch2", false }, { "Trangthai", "" }, { "Giaonop", "" }, { "_isRow", "x" }, { "IdHS", "1" }, { "maTK", "TK1-TS" },
+                { "hinhthuckhai", "0" }, { "maLoaiHs", "GT_600" }, { "tenTK", "Tờ khai TK1-TS" }, { "lanPhatSinh", "1" }, { "GThang", "11/2026" },
+                { "IsSigned", "True" }, { "IsSent", "" }, { "link", report }, { "path", report }, { "Chon", true }, { "_folderLevel", false },
+                { "mahoSoGiay", "" }, { "hstt", "1" }, { "dataTransfer", "" }, { "id", "1" }, { "ghiChu", "" }, { "_hoanth", "" }, { "dien", "" }, { "type", "" }
+            };
+            foreach (var v in values)
+                table.Columns.Add(v.Key, v.Value.GetType());
+            table.Rows.Add(values.Values.ToArray());
+            return table;
+        }
+
+        private static object Field(object target, string name, object value = null)
+        {
+            var field = target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
+            if (value != null) field.SetValue(target, value);
+            return field.GetValue(target);
+        }
+
+        private static void Type(object form, string field, string text)
+        {
+            var box = (System.Windows.Forms.Control)form.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            box.Text = text;
+        }
+    }
+
+    /// <summary>
+    /// Answers the Process calls of the contract ServiceReference.IServices (SOAP 1.1, http://tempuri.org/) on one
+    /// address: Reply gives the first outputVal element for each call; Calls keeps "token/service/function/input".
+    /// </summary>
+    internal sealed class GatewayReplies : IDisposable
+    {
+        private static readonly XNamespace Tempuri = "http://tempuri.org/";
+        private readonly HttpListener listener = new HttpListener();
+        public readonly List<string> Calls = new List<string>();
+        public readonly List<string> Users = new List<string>();
+        public readonly List<byte[]> Files = new List<byte[]>();
+        public Func<string, string> Reply = call => "";
+
+        public GatewayReplies(string prefix)
+        {
+            listener.Prefixes.Add(prefix);
+            listener.Start();
+            listener.BeginGetContext(Serve, null);
+        }
+
+        // Each call is answered on the thread pool, no thread waits for the next one (none is left when the tests end).
+        private void Serve(IAsyncResult result)
+        {
+            HttpListenerContext context;
+            try
+            {
+                context = listener.EndGetContext(result);
+                listener.BeginGetContext(Serve, null);
+            }
+            catch (Exception e) when (e is HttpListenerException || e is ObjectDisposedException || e is InvalidOperationException)
+            {
+                return;
+            }
+            var process = XDocument.Load(context.Request.InputStream).Descendants(Tempuri + "Process").Single();
+            Func<string, string> arg = name => (string)process.Element(Tempuri + name);
+            string call = string.Join("/", arg("token"), arg("serviceId"), arg("functionCode"), arg("inputParams"));
+            lock (Calls)
+            {
+                Calls.Add(call);
+                Users.Add(arg("userId") + "|" + arg("password"));
+                Files.Add(Convert.FromBase64String(arg("fileAttachment") ?? ""));
+            }
+            XNamespace s = "http://schemas.xmlsoap.org/soap/envelope/", a = "http://schemas.microsoft.com/2003/10/Serialization/Arrays",
+                i = "http://www.w3.org/2001/XMLSchema-instance", x = "http://www.w3.org/2001/XMLSchema";
+            var answer = new XElement(s + "Envelope", new XElement(s + "Body", new XElement(Tempuri + "ProcessResponse",
+                new XElement(Tempuri + "ProcessResult", ""),
+                new XElement(Tempuri + "outputVal", new XAttribute(XNamespace.Xmlns + "i", i), new XAttribute(XNamespace.Xmlns + "x", x),
+                    new XElement(a + "anyType", new XAttribute(i + "type", "x:string"), Reply(call))))));
+            byte[] bytes = Encoding.UTF8.GetBytes(answer.ToString(SaveOptions.DisableFormatting));
+            context.Response.ContentType = "text/xml; charset=utf-8";
+            context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+            context.Response.Close();
+        }
+
+        public void Dispose()
+        {
+            listener.Close();
+        }
+    }
+}
