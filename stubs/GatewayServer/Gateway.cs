@@ -306,7 +306,7 @@ namespace GatewayServer
             };
             d.Steps.Add(new Step { Code = "0", Text = "Cổng đã nhận hồ sơ " + d.Number, Date = d.Received });
             d.Steps.Add(new Step { Code = "00", Text = "Hồ sơ đúng định dạng, chữ ký số hợp lệ", Date = d.Received });
-            d.Steps.Add(new Step { Code = "00", Text = "Cơ quan BHXH " + d.MaCQQL + " đã tiếp nhận hồ sơ", Date = d.Received });
+            d.Steps.Add(new Step { Code = "00", Text = "Cơ quan BHXH" + (string.IsNullOrEmpty(d.MaCQQL) ? "" : " " + d.MaCQQL) + " đã tiếp nhận hồ sơ", Date = d.Received });
             d.Steps.Add(new Step { Code = "1", Text = "Đã tiếp nhận hồ sơ số " + d.Number + " (" + d.MaQuyTrinh + ", kỳ " + d.KyKeKhai + ")", Date = d.Received });
             File.WriteAllBytes(Path.Combine(folder, "dossiers", d.Number + ".gz"), c.File);
             state.Dossiers.Add(d);

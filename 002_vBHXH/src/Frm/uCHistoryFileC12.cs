@@ -396,6 +396,8 @@ namespace vBHXH.Frm
                             if (!string.IsNullOrEmpty(buffer))
                             {
                                 var buff = Convert.FromBase64String(buffer);
+                                // The unit's folder is made on its first notice.
+                                Directory.CreateDirectory(path + @"HoSoC12DN\" + DangNhap.ThongTinCongTy.MaDonVi);
                                 File.WriteAllBytes(searchpath, buff);
                                 // trangthai true means a record for this month already exists.
                                 // Only the file is rewritten, so no second record is added.

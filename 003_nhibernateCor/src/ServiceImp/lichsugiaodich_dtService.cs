@@ -53,7 +53,7 @@ namespace nhibernateCor.ServiceImp
             {
                 string hql = "SELECT * FROM lichsugiaodich_dt WHERE CongTyId = (:Congtyid) AND Record = 0 AND NOT ( MaTraVe is null OR MaTraVe = '' ) " +
                              "AND NOT ( HoanThanhHT is not null) ORDER BY ID DESC";
-                IList<lichsugiaodich_dt> lstList = _Session.CreateQuery(hql)
+                IList<lichsugiaodich_dt> lstList = _Session.CreateSQLQuery(hql).AddEntity(typeof(lichsugiaodich_dt))
                         .SetString("Congtyid", Congtyid)
                         .List<lichsugiaodich_dt>();
                 if (lstList.Count > 0) return lstList.ToList();
