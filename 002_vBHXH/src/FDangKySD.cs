@@ -611,7 +611,7 @@ namespace vBHXH
                                     dtDenNgayLoad.Value = certificate.NotAfter;
                                     dtTuNgayLoad.Value = certificate.NotBefore;
                                     txtSoSerialCTSLoad.Text = certificate.SerialNumber;
-                                    txtTenToChucCKSLoad.Text = certificate.FriendlyName;
+                                    txtTenToChucCKSLoad.Text = string.IsNullOrEmpty(certificate.FriendlyName) ? certificate.GetNameInfo(X509NameType.SimpleName, true) : certificate.FriendlyName;
                                     string cnSub = lstSplitSub.FirstOrDefault(c => c.Trim().Contains("CN="));
                                     if (!string.IsNullOrEmpty(cnSub))
                                     {
@@ -661,7 +661,7 @@ namespace vBHXH
                                         dtDenNgayLoad.Value = certificate.NotAfter;
                                         dtTuNgayLoad.Value = certificate.NotBefore;
                                         txtSoSerialCTSLoad.Text = certificate.SerialNumber;
-                                        txtTenToChucCKSLoad.Text = certificate.FriendlyName;
+                                        txtTenToChucCKSLoad.Text = string.IsNullOrEmpty(certificate.FriendlyName) ? certificate.GetNameInfo(X509NameType.SimpleName, true) : certificate.FriendlyName;
                                         string cnSub = lstSplitSub.FirstOrDefault(c => c.Trim().Contains("CN="));
                                         if (!string.IsNullOrEmpty(cnSub))
                                         {

@@ -290,7 +290,7 @@ namespace vBHXH.Frm
                                 dtDenNgayLoad.Value = x509cert.NotAfter;
                                 dtTuNgayLoad.Value = x509cert.NotBefore;
                                 txtSoSerialCTSLoad.Text = x509cert.SerialNumber;
-                                txtTenToChucCKSLoad.Text = x509cert.FriendlyName;
+                                txtTenToChucCKSLoad.Text = string.IsNullOrEmpty(x509cert.FriendlyName) ? x509cert.GetNameInfo(X509NameType.SimpleName, true) : x509cert.FriendlyName;
                                 //Người ký là OU
                                 var strUnit = subjects.FirstOrDefault(c => c.Trim().Contains("OU="));
                                 if (!string.IsNullOrEmpty(strUnit))
@@ -338,7 +338,7 @@ namespace vBHXH.Frm
                                         dtDenNgayLoad.Value = x509cert.NotAfter;
                                         dtTuNgayLoad.Value = x509cert.NotBefore;
                                         txtSoSerialCTSLoad.Text = x509cert.SerialNumber;
-                                        txtTenToChucCKSLoad.Text = x509cert.FriendlyName;
+                                        txtTenToChucCKSLoad.Text = string.IsNullOrEmpty(x509cert.FriendlyName) ? x509cert.GetNameInfo(X509NameType.SimpleName, true) : x509cert.FriendlyName;
                                         //Người ký là OU
                                         var strUnit1 = subjects.FirstOrDefault(c => c.Trim().Contains("OU="));
                                         if (!string.IsNullOrEmpty(strUnit1))

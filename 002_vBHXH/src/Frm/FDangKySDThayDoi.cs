@@ -429,7 +429,7 @@ namespace vBHXH.Frm
                                     //Get số Serial
                                     txtSoSerialCTSLoad.Text = cert.SerialNumber;
                                     //Get tên tổ chức cấp CKS
-                                    txtTenToChucCKSLoad.Text = cert.FriendlyName;
+                                    txtTenToChucCKSLoad.Text = string.IsNullOrEmpty(cert.FriendlyName) ? cert.GetNameInfo(X509NameType.SimpleName, true) : cert.FriendlyName;
                                     //Get tên người đại diện chứng chỉ (chứng thư)
                                     string subject = lstSubjectName.FirstOrDefault(c => c.Trim().Contains("CN="));
                                     if (!string.IsNullOrEmpty(subject))
@@ -483,7 +483,7 @@ namespace vBHXH.Frm
                                         //Get số Serial
                                         txtSoSerialCTSLoad.Text = cert.SerialNumber;
                                         //Get tên tổ chức cấp CKS
-                                        txtTenToChucCKSLoad.Text = cert.FriendlyName;
+                                        txtTenToChucCKSLoad.Text = string.IsNullOrEmpty(cert.FriendlyName) ? cert.GetNameInfo(X509NameType.SimpleName, true) : cert.FriendlyName;
                                         //Get tên người đại diện chứng chỉ (chứng thư)
                                         string subject = lstSubjectName.FirstOrDefault(c => c.Trim().Contains("CN="));
                                         if (!string.IsNullOrEmpty(subject))
