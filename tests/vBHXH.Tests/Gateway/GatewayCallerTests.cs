@@ -96,7 +96,6 @@ namespace vBHXH.Tests.Gateway
                 "", cert.SerialNumber, "01/01/2026", "31/12/2027", "", "", "01/01/2026", "True", "31/12/2027", "", "0100000000") + "/n";
 
             using (var host = new System.Windows.Forms.Form())
-            using (var dialogs = new Declarations.Dialogs())
             {
                 var screen = FrmUserControl.DanhSachToKhai.Instance;
                 host.Controls.Add(screen);
@@ -128,12 +127,30 @@ namespace vBHXH.Tests.Gateway
             File.Delete(Path.Combine(System.Windows.Forms.Application.StartupPath, report));
         }
 
-        /// <summary>Presses "Gửi" (btnSendMail) and waits for its worker, as the screen's click does.</summary>
+        /// <summary>
+        /// Presses "Gửi" (btnSendMail) as the screen's click does (its worker) and answers the message boxes it shows
+        /// (OK) until the worker ends.
+        /// </summary>
         private static void Send(FrmUserControl.DanhSachToKhai screen)
         {
-            var worker = new Thread(o => screen.GetType().GetMethod("ExportReport", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new[] { o }));
-            worker.Start(Field(screen, "btnSendMail"));
-            Declarations.DeclarationScreenTests.Pump(() => !worker.IsAlive);
+            // A timer answers them: a box the worker has the screen show runs its own message loop.
+            using (var answer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                answer.Tick += (s, e) =>
+                {
+                    foreach (var box in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                        box.DialogResult = System.Windows.Forms.DialogResult.OK;
+                };
+                answer.Start();
+                var worker = new Thread(o => screen.GetType().GetMethod("ExportReport", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new[] { o }));
+                worker.Start(Field(screen, "btnSendMail"));
+                var until = DateTime.Now.AddSeconds(30);
+                while (worker.IsAlive && DateTime.Now < until)
+                {
+                    System.Windows.Forms.Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+            }
         }
 
         /// <summary>One declaration of the period, approved, as the list shows it (the columns the send, its history and the layout read).</summary>
