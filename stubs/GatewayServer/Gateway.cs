@@ -3,8 +3,13 @@
 // cloud backups, scripts handed out), dossiers/<number>.gz (each dossier as sent), cloud/<key>.zip
 // (each backup as uploaded) and scripts/*.sql (catalogue update scripts placed there by hand, each
 // handed once to each account that asks). Nothing is answered that was not received first: a
-// look-up of a number it never gave is refused. Messages are the program's own separators
-// ({200}, <DLC_DLC>, /n) and markers; a refusal never carries the text its caller takes for success.
+// look-up of a number it never gave is refused. A signed message (registration, change, stop,
+// dossier) is accepted only when its last XML signature verifies with a certificate of the
+// registered serial, valid today, whose subject carries the unit's tax code. The accounts file is
+// the sign-in stand-in's: ChangePassword, the unit's details (update_organization, not its package)
+// and a password reset (its new password written to outbox.txt) change it. Messages are the
+// program's own separators ({200}, <DLC_DLC>, /n) and markers; a refusal never carries the text its
+// caller takes for success. Students, workers and Hà Nội transactions are none it holds: "not found".
 using System;
 using System.Collections.Generic;
 using System.Globalization;
