@@ -290,7 +290,7 @@ namespace vBHXH.Frm
                                 dtDenNgayLoad.Value = x509cert.NotAfter;
                                 dtTuNgayLoad.Value = x509cert.NotBefore;
                                 txtSoSerialCTSLoad.Text = x509cert.SerialNumber;
-                                txtTenToChucCKSLoad.Text = x509cert.FriendlyName;
+                                txtTenToChucCKSLoad.Text = string.IsNullOrEmpty(x509cert.FriendlyName) ? x509cert.GetNameInfo(X509NameType.SimpleName, true) : x509cert.FriendlyName;
                                 //Người ký là OU
                                 var strUnit = subjects.FirstOrDefault(c => c.Trim().Contains("OU="));
                                 if (!string.IsNullOrEmpty(strUnit))
@@ -338,7 +338,7 @@ namespace vBHXH.Frm
                                         dtDenNgayLoad.Value = x509cert.NotAfter;
                                         dtTuNgayLoad.Value = x509cert.NotBefore;
                                         txtSoSerialCTSLoad.Text = x509cert.SerialNumber;
-                                        txtTenToChucCKSLoad.Text = x509cert.FriendlyName;
+                                        txtTenToChucCKSLoad.Text = string.IsNullOrEmpty(x509cert.FriendlyName) ? x509cert.GetNameInfo(X509NameType.SimpleName, true) : x509cert.FriendlyName;
                                         //Người ký là OU
                                         var strUnit1 = subjects.FirstOrDefault(c => c.Trim().Contains("OU="));
                                         if (!string.IsNullOrEmpty(strUnit1))
@@ -585,7 +585,7 @@ namespace vBHXH.Frm
                     log2File.WriteLog("------ dang ky ngung dich vu: -----", null);
                     // A null response skips the update and the log entry. responses[0] must then
                     // exist.
-                    if (responses != null && responses[0].ToString().IndexOf("") != -1)
+                    if (responses != null && responses[0].ToString().IndexOf(Const.CallServerSuccess) != -1)
                     {
                         log2File.WriteLog("------ dang ky ngung dich vu: gui xml di thanh cong ----", null);
                         _idangkyDichvuService.Update(_dangkyDichvu);

@@ -76,16 +76,19 @@ namespace vBHXH.Frm
                     itct.SoTaiKhoan = organ.bank_account;
                     itct.Fax = organ.fax_no;
                     itct.ChucDanh = organ.job_title;
-                    // ThanhPhoId comes from looking up the province by organ.district_id, while
+                    // ThanhPhoId is the province whose code is organ.district_id, while
                     // QuanHuyenId on the next line takes organ.province_id. If no province
                     // matches, the field is set to an empty string rather than null.
-                    itct.ThanhPhoId = _tinhSrv.layTinh_TheoMahc(organ.district_id).Count > 0 ? _tinhSrv.layTinh_TheoMahc(organ.district_id)[0].ma_tinh : "";
+                    itct.ThanhPhoId = _tinhSrv.layTinh_TheoMa(organ.district_id).Count > 0 ? _tinhSrv.layTinh_TheoMa(organ.district_id)[0].ma_tinh : "";
                     itct.QuanHuyenId = organ.province_id;
                     // business_type is trimmed before the lookup, so a value padded with spaces
                     // still matches. An unknown code gives an empty string. A null business_type
                     // throws here, and the outer catch shows that error.
                     itct.MaLoaiHinhKD = _danhmuc_khoidonviService.layKhoiDonVi_TheoMa(organ.business_type.Trim()) != null ? _danhmuc_khoidonviService.layKhoiDonVi_TheoMa(organ.business_type.Trim()).Id.ToString() : "";
                     itct.MaDonVi = organ.ma_don_vi;
+                    // The package the login gives (DangNhap.GoiSanPham), which the limit checks read
+                    // from the company row; none or not a number is 0.
+                    itct.GoiSanPham = organ.PackageInfo.ToInt();
                     // The ward lookup only runs when ward_id is not the empty string. A missing or
                     // unknown ward leaves PhuongXaId as an empty string.
                     itct.PhuongXaId = organ.ward_id != string.Empty && _dmxaSrv.layXa_TheoMa(organ.ward_id) != null ? _dmxaSrv.layXa_TheoMa(organ.ward_id).ID.ToString() : "";
@@ -103,7 +106,7 @@ namespace vBHXH.Frm
                     {
                         ttgdBHXH itgAdd = new ttgdBHXH
                         {
-                            ThanhPhoId = _tinhSrv.layTinh_TheoMahc(organ.district_id).Count > 0 ? _tinhSrv.layTinh_TheoMahc(organ.district_id)[0].ma_tinh.ToString() : "",
+                            ThanhPhoId = _tinhSrv.layTinh_TheoMa(organ.district_id).Count > 0 ? _tinhSrv.layTinh_TheoMa(organ.district_id)[0].ma_tinh.ToString() : "",
                             CoQuanQuanLyId = Base.CaseClass.GetMaCQQLByMaHuyen(organ.province_id),
                             CongTyId = user.OrgId
                         };
@@ -111,7 +114,7 @@ namespace vBHXH.Frm
                     }
                     else
                     {
-                        itgbhxh.ThanhPhoId = _tinhSrv.layTinh_TheoMahc(organ.district_id).Count > 0 ? _tinhSrv.layTinh_TheoMahc(organ.district_id)[0].ma_tinh.ToString() : "";
+                        itgbhxh.ThanhPhoId = _tinhSrv.layTinh_TheoMa(organ.district_id).Count > 0 ? _tinhSrv.layTinh_TheoMa(organ.district_id)[0].ma_tinh.ToString() : "";
                         // Unlike the new-record branch, which maps province_id through
                         // GetMaCQQLByMaHuyen, an existing record takes province_id directly as
                         // CoQuanQuanLyId.
@@ -125,7 +128,7 @@ namespace vBHXH.Frm
                     {
                         ttgdQLLD itgAdd = new ttgdQLLD
                         {
-                            ThanhPhoId = _tinhSrv.layTinh_TheoMahc(organ.district_id).Count > 0 ? _tinhSrv.layTinh_TheoMahc(organ.district_id)[0].ma_tinh.ToString() : "",
+                            ThanhPhoId = _tinhSrv.layTinh_TheoMa(organ.district_id).Count > 0 ? _tinhSrv.layTinh_TheoMa(organ.district_id)[0].ma_tinh.ToString() : "",
                             PhongQuanLyId = organ.province_id,
                             CongTyId = user.OrgId
                         };
@@ -133,7 +136,7 @@ namespace vBHXH.Frm
                     }
                     else
                     {
-                        itglld.ThanhPhoId = _tinhSrv.layTinh_TheoMahc(organ.district_id).Count > 0 ? _tinhSrv.layTinh_TheoMahc(organ.district_id)[0].ma_tinh.ToString() : "";
+                        itglld.ThanhPhoId = _tinhSrv.layTinh_TheoMa(organ.district_id).Count > 0 ? _tinhSrv.layTinh_TheoMa(organ.district_id)[0].ma_tinh.ToString() : "";
                         itglld.PhongQuanLyId = organ.province_id;
                         itglld.CongTyId = user.OrgId;
                         _ttgdQlldSrv.UpdateQlld(itglld);
