@@ -41,9 +41,8 @@ namespace vBHXH.Base
                 string rootDir = string.Format(@"{0}{1}-{2}", Path.GetTempPath(), "SGDKCB", DateTime.Now.ToFileTime());
                 if (!Directory.Exists(rootDir)) Directory.CreateDirectory(rootDir);
                 var refAsms = Assembly.GetExecutingAssembly().GetReferencedAssemblies();
-                // If no referenced assembly is named "IServices", asmName is null and the failure
-                // ends up in the catch below as an empty return.
-                var asmName = refAsms.FirstOrDefault(r => r.Name.Equals("IServices"));
+                // The service interfaces are in the data layer's assembly, sddata.
+                var asmName = refAsms.FirstOrDefault(r => r.Name.Equals("sddata"));
                 var asm = Assembly.Load(asmName);
 
                 // Only the type names in objectsBackup are passed, so a type missing from that

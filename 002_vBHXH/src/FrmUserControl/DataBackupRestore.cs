@@ -389,11 +389,11 @@ namespace vBHXH.FrmUserControl
         {
             if (_loading != null)
             {
-                // Close, Dispose and clearing the field all run on the dialog's own thread, so
-                // UpdateLoading never sees a disposed form that is still assigned.
+                // Closing and clearing the field both run on the dialog's own thread, so
+                // UpdateLoading never sees a closed form that is still assigned. The dialog is
+                // closed, not disposed, inside its own ShowDialog.
                 _loading.Invoke(new Action(()=> { 
                     _loading.Close();
-                    _loading.Dispose();
                     _loading = null;
                 }));
             }

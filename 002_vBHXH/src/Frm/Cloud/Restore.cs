@@ -243,7 +243,7 @@ namespace vBHXH.Frm.Cloud
                                     System.IO.File.WriteAllBytes(file, File);
                                     if (System.IO.File.Exists(file))
                                     {
-                                        AssemblyName assName = Assembly.GetExecutingAssembly().GetReferencedAssemblies().FirstOrDefault(a => a.Name.Equals("vBHXH"));
+                                        AssemblyName assName = Assembly.GetExecutingAssembly().GetReferencedAssemblies().FirstOrDefault(a => a.Name.Equals("sddata"));
                                         Assembly myAssembly = Assembly.Load(assName);
                                         fBS bs = new fBS();
                                         var backupType = BackupBase.objectsBackup;

@@ -132,10 +132,11 @@ namespace vBHXH.Utils
                 }
                 string pathDb = string.Format(@"{0}\{1}", _path_db, DbName);
                 // Restore only replaces an existing catalogue file; when the target is absent it
-                // returns false rather than creating it.
+                // returns false rather than creating it. The database is open, so the file is
+                // staged in backupDB, where Program.Main swaps it in at the next start.
                 if (File.Exists(pathDb))
                 {
-                    File.Copy(fileName,pathDb,true);
+                    File.Copy(fileName, string.Format(@"{0}\{1}", Path.GetFullPath("backupDB"), DbName), true);
                     return true;
                 }
                 return false;
@@ -188,13 +189,13 @@ namespace vBHXH.Utils
 
         private string GetDBName()
         {
-            var DbName = "DanhMuc.db";
+            var DbName = Path.GetFileName(CONST.AppDB);
             return DbName;
         }
 
         private string GetDBFolder()
         {
-            var DbName = "DataBase";
+            var DbName = Path.GetDirectoryName(CONST.AppDB);
             return DbName;
         }
         public bool CreateInstance()

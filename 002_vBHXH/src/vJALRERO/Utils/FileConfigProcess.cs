@@ -1,4 +1,7 @@
+using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
 
@@ -24,14 +27,75 @@ namespace vBHXH.Utils
             // characters including the terminator.
             StringBuilder temp = new StringBuilder(255);
             // A missing section or key, or a missing file, gives an empty string.
-            GetPrivateProfileString(section, key, "", temp, 255, _pathFile);
+            try
+            {
+                GetPrivateProfileString(section, key, "", temp, 255, _pathFile);
+            }
+            catch (Exception ex) when (ex is DllNotFoundException || ex is EntryPointNotFoundException)
+            {
+                // Where kernel32 does not load, the same file is read here.
+                var lines = ReadLines();
+                int end, i = FindKey(lines, section, key, out end);
+                if (i >= 0) temp.Append(lines[i].Substring(lines[i].IndexOf('=') + 1).Trim());
+                if (temp.Length > 254) temp.Length = 254;
+            }
             return temp.ToString();
         }
         public void WriteValue(string section, string key, string values)
         {
             // Passing a null value deletes the key, as the Win32 call treats it; the result code
             // is ignored, so failures pass silently.
-            WritePrivateProfileString(section, key, values, _pathFile);
+            try
+            {
+                WritePrivateProfileString(section, key, values, _pathFile);
+            }
+            catch (Exception ex) when (ex is DllNotFoundException || ex is EntryPointNotFoundException)
+            {
+                // Where kernel32 does not load, the same file is written here: the key's line is
+                // replaced (or removed for null), else added at the end of its section.
+                var lines = ReadLines();
+                int end, i = FindKey(lines, section, key, out end);
+                if (i >= 0 && values == null) lines.RemoveAt(i);
+                else if (i >= 0) lines[i] = key + "=" + values;
+                else if (values != null)
+                {
+                    if (end < 0) { lines.Add("[" + section + "]"); end = lines.Count; }
+                    lines.Insert(end, key + "=" + values);
+                }
+                try { File.WriteAllLines(_pathFile, lines); } catch (IOException) { } catch (UnauthorizedAccessException) { }
+            }
+        }
+
+        private List<string> ReadLines()
+        {
+            return File.Exists(_pathFile) ? File.ReadAllLines(_pathFile).ToList() : new List<string>();
+        }
+
+        /// <summary>
+        /// The line of the key in the section (-1 when there is none); end is the line after the
+        /// section's last entry (-1 when the section is missing). Names match without case.
+        /// </summary>
+        private static int FindKey(List<string> lines, string section, string key, out int end)
+        {
+            end = -1;
+            bool inSection = false;
+            for (int i = 0; i < lines.Count; i++)
+            {
+                var line = lines[i].Trim();
+                if (line.StartsWith("["))
+                {
+                    inSection = string.Equals(line.Trim('[', ']').Trim(), section, StringComparison.OrdinalIgnoreCase);
+                    if (inSection) end = i + 1;
+                }
+                else if (inSection && line.Length > 0)
+                {
+                    end = i + 1;
+                    int eq = line.IndexOf('=');
+                    if (eq > 0 && string.Equals(line.Substring(0, eq).Trim(), key, StringComparison.OrdinalIgnoreCase))
+                        return i;
+                }
+            }
+            return -1;
         }
     }
 }
