@@ -391,9 +391,10 @@ namespace vBHXH.FrmUserControl
             {
                 // Closing and clearing the field both run on the dialog's own thread, so
                 // UpdateLoading never sees a closed form that is still assigned. The dialog is
-                // closed, not disposed, inside its own ShowDialog.
+                // ended through its DialogResult, not disposed, inside its own ShowDialog: under
+                // Mono, Close is refused while the main window is still the active one.
                 _loading.Invoke(new Action(()=> { 
-                    _loading.Close();
+                    _loading.DialogResult = DialogResult.OK;
                     _loading = null;
                 }));
             }
