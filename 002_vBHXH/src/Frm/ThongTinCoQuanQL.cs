@@ -109,6 +109,9 @@ namespace vBHXH.Frm
                     _validateHighlight.ClearHighlightLstControl();
                 }
 
+                // The saved row's ID, which Them_Sua_ThongTin reads to update it instead of adding one.
+                lbIdBHXH.Text = ttBhxh != null ? ttBhxh.ID.ToString() : "";
+
                 // Selecting an item raises cbbTinhThanhPho_SelectedIndexChanged, which then fills
                 // the office list and selects the stored office.
                 if (ttBhxh != null && !string.IsNullOrEmpty(ttBhxh.ThanhPhoId))
@@ -147,7 +150,7 @@ namespace vBHXH.Frm
 
         public void btnLuu_Click()
         {
-
+            Them_Sua_ThongTin();
         }
 
         //huy bo khi klick button boqua
@@ -191,9 +194,8 @@ namespace vBHXH.Frm
                 if (string.IsNullOrEmpty(lbIdBHXH.Text)) _ttgdBhxhSrv.AddBhxh(itemBhxh);
                 else _ttgdBhxhSrv.UpdateBhxh(itemBhxh);
 
-                // Reselects the province from ttBhxh as loaded in LoadForm. ttBhxh is not re-read
-                // here, so the selection reflects the record from before this save.
-                LoadById();
+                // Reads the saved records again and reselects the province from them.
+                LoadForm();
                 result = true;
             }
             catch (Exception exception)
@@ -333,7 +335,7 @@ namespace vBHXH.Frm
             this.label4.Name = "label4";
             this.label4.Size = new Size(124, 14);
             this.label4.TabIndex = 80;
-            this.label4.Text = "";
+            this.label4.Text = "Cơ quan BHXH quản lý";
             // 
             // label3
             // 
@@ -344,7 +346,7 @@ namespace vBHXH.Frm
             this.label3.Name = "label3";
             this.label3.Size = new Size(140, 14);
             this.label3.TabIndex = 79;
-            this.label3.Text = "";
+            this.label3.Text = "Mã cơ quan BHXH quản lý";
             // 
             // label2
             // 
@@ -355,7 +357,7 @@ namespace vBHXH.Frm
             this.label2.Name = "label2";
             this.label2.Size = new Size(47, 14);
             this.label2.TabIndex = 78;
-            this.label2.Text = "";
+            this.label2.Text = "Tỉnh/TP";
             // 
             // label1
             // 
@@ -366,7 +368,7 @@ namespace vBHXH.Frm
             this.label1.Name = "label1";
             this.label1.Size = new Size(201, 14);
             this.label1.TabIndex = 77;
-            this.label1.Text = "";
+            this.label1.Text = "Thông tin cơ quan quản lý";
             // 
             // panel1
             // 
@@ -418,7 +420,7 @@ namespace vBHXH.Frm
             this.label5.Name = "label5";
             this.label5.Size = new Size(58, 14);
             this.label5.TabIndex = 81;
-            this.label5.Text = "";
+            this.label5.Text = "Điện thoại";
             this.label5.Visible = false;
             // 
             // ThongTinCoQuanQL
