@@ -190,8 +190,6 @@ namespace vBHXH.FrmUserControl
                         var login = CloudProcess.RememberLogin(TypeCloud.DropBox);
                         if (CheckLoginCloud != null) CheckLoginCloud.Invoke(this, new LoginCloudEventArg { Login = login });
                         if (!login) return;
-                        // DownloadCloud has an empty body, so the loading dialog opened next is
-                        // never closed by this path.
                         _threadCloud = new Thread(DownloadCloud) { IsBackground = true };
                         _threadCloud.Start();
                         ShowLoading();
@@ -350,8 +348,34 @@ namespace vBHXH.FrmUserControl
             _cloudProcess.UploadFile(string.Format(@"{0}\{1}", txtPathBackup.Text, _fileNameBackup));
             ShowControlWithThread(true);
         }
+        /// <summary>
+        /// Lists the backups in the cloud folder, lets the user choose one, downloads it into the
+        /// backup folder and restores it there as a local restore does.
+        /// </summary>
         private void DownloadCloud(object obj)
         {
+            try
+            {
+                _cloudProcess.Login();
+                _cloudProcess.OpenFolder(_pathCloud);
+                UpdateLoading("Processing download file...");
+                var list = _cloudProcess.GetFile().OrderByDescending(file => file).ToList();
+                _fileNameRestore = string.Empty;
+                this.Invoke(new Action(() => ChooseFileDownload(list)));
+                if (string.IsNullOrEmpty(_fileNameRestore))
+                {
+                    KillLoading();
+                    return;
+                }
+                if (!Directory.Exists(txtPathBackup.Text)) Directory.CreateDirectory(txtPathBackup.Text);
+                _cloudProcess.DownloadFile(_fileNameRestore, txtPathBackup.Text);
+                this.Invoke(new Action(() => _backgroundWorker.RunWorkerAsync(new List<string> { _fileNameRestore })));
+            }
+            catch (Exception ex)
+            {
+                KillLoading();
+                FormatProcess.ShowException(ex);
+            }
         }
         /// <summary>
         /// Show UI chọn file khi download lên cục bộ

@@ -37,17 +37,34 @@ namespace vBHXH.Utils
             ClientSize = new Size(800, 600);
             StartPosition = FormStartPosition.CenterScreen;
             Text = "Đăng nhập tài khoản lưu trữ đám mây";
-            Load += (sender, e) => browser.Navigate(url);
+            // The first address is checked as the browser checks each one it goes to: a browser
+            // without an engine (Mono's) goes nowhere and reports nothing.
+            Load += (sender, e) =>
+            {
+                if (!Complete(new Uri(url)))
+                    browser.Navigate(url);
+            };
         }
 
         private void Browser_Navigating(object sender, WebBrowserNavigatingEventArgs e)
         {
-            if (completed || e.Url == null || !e.Url.ToString().StartsWith(callbackUri, StringComparison.OrdinalIgnoreCase))
-                return;
+            if (Complete(e.Url))
+                e.Cancel = true;
+        }
+
+        /// <summary>
+        /// Reports the callback address once and ends the dialog (through its DialogResult, which
+        /// Mono honours while another window is still the active one).
+        /// </summary>
+        private bool Complete(Uri address)
+        {
+            if (completed || address == null || !address.ToString().StartsWith(callbackUri, StringComparison.OrdinalIgnoreCase))
+                return false;
             completed = true;
-            e.Cancel = true;
             if (onComplete != null)
-                onComplete(new AuthCloudComple(e.Url));
+                onComplete(new AuthCloudComple(address));
+            DialogResult = DialogResult.OK;
+            return true;
         }
     }
 }
