@@ -107,7 +107,8 @@ namespace vBHXH.Frm.Cloud
             this.ugDanhSach.DisplayLayout.Bands[0].Override.CellAppearance.TextHAlign = Infragistics.Win.HAlign.Center;
             foreach (UltraGridColumn c in b.Columns)
             {
-                c.CellActivation = Activation.Disabled;
+                if (c.Key != "Col_Action")
+                    c.CellActivation = Activation.Disabled;
             }
             BaseClass.FixGrid(ugDanhSach);
             this.ugDanhSach.DisplayLayout.AutoFitStyle = AutoFitStyle.ResizeAllColumns;
@@ -269,7 +270,7 @@ namespace vBHXH.Frm.Cloud
                                         }
                                         finally
                                         {
-                                            Dispose();
+                                            Close();
                                         }
                                     }
                                 }
