@@ -66,3 +66,12 @@ insert into dm_tinh (ma_tinh, ma_hc, Ma, MaTinh, ten_tinh, mo_ta) values ('94', 
 insert into dm_tinh (ma_tinh, ma_hc, Ma, MaTinh, ten_tinh, mo_ta) values ('95', '95', '95', '95', 'Tỉnh Bạc Liêu', 'Tỉnh Bạc Liêu');
 insert into dm_tinh (ma_tinh, ma_hc, Ma, MaTinh, ten_tinh, mo_ta) values ('96', '96', '96', '96', 'Tỉnh Cà Mau', 'Tỉnh Cà Mau');
 insert into dm_quocgia (ma_quoc_gia, ten_quoc_gia) values ('VN', 'Việt Nam');
+-- The management report templates (danhmuc_tempbaocao) QTHT_KetXuatBaoCao lists: the staff reports the staff-list screens
+-- export under these names (Loai not starting with 1 or 2: the "Báo cáo nhân sự" kind).
+insert into danhmuc_tempbaocao (LaCha, Loai, Ma, STT, Ten, TenCha) values (0, 3, '3', 1, 'BaoCao_DanhSachNhanSuHopLe', 'Báo cáo nhân sự');
+insert into danhmuc_tempbaocao (LaCha, Loai, Ma, STT, Ten, TenCha) values (0, 4, '4', 2, 'NS_QLDS_DaThoiViec', 'Báo cáo nhân sự');
+insert into danhmuc_tempbaocao (LaCha, Loai, Ma, STT, Ten, TenCha) values (0, 5, '5', 3, 'NS_QLDS_HetHanBHYT', 'Báo cáo nhân sự');
+insert into danhmuc_tempbaocao (LaCha, Loai, Ma, STT, Ten, TenCha) values (0, 6, '6', 4, 'DANH SÁCH NHÂN SỰ NGHỈ ỐM', 'Báo cáo nhân sự');
+insert into danhmuc_tempbaocao (LaCha, Loai, Ma, STT, Ten, TenCha) values (0, 7, '7', 5, 'DANH SÁCH NHÂN SỰ SẮP HẾT HẠN HỢP ĐỒNG', 'Báo cáo nhân sự');
+insert into danhmuc_tempbaocao (LaCha, Loai, Ma, STT, Ten, TenCha) values (0, 8, '8', 6, 'DANH SÁCH KHAI BÁO NHÂN SỰ SINH NHẬT', 'Báo cáo nhân sự');
+insert into danhmuc_tempbaocao (LaCha, Loai, Ma, STT, Ten, TenCha) values (0, 9, '9', 7, 'DANH SÁCH NHÂN SỰ SẮP NGHỈ HƯU', 'Báo cáo nhân sự');

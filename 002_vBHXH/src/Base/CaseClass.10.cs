@@ -73,7 +73,7 @@ namespace vBHXH.Base
             int k;
             if (int.TryParse(id, out k))
             {
-                var name = LstPhongBan.FirstOrDefault(a => a.MaDonVi.Equals(id));
+                var name = LstPhongBan.FirstOrDefault(a => a.ID.ToString().Equals(id));
                 if (name != null)
                 {
                     re = name.Ten;
@@ -104,7 +104,7 @@ namespace vBHXH.Base
             int k;
             if (int.TryParse(id, out k))
             {
-                var name = LstPhongBan.FirstOrDefault(a => a.MaDonVi.Equals(id));
+                var name = LstPhongBan.FirstOrDefault(a => a.ID.ToString().Equals(id));
                 if (name != null)
                 {
                     re = name.Ma;

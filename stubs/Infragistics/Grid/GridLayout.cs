@@ -330,8 +330,10 @@ namespace Infragistics.Win.UltraWinGrid
             band.Changed();
         }
 
+        // A key of the same case comes first: a data source may hold names that differ only in case.
         internal UltraGridColumn Find(string key)
         {
+            foreach (var c in columns) if (c.Key == key) return c;
             foreach (var c in columns) if (string.Equals(c.Key, key, StringComparison.OrdinalIgnoreCase)) return c;
             return null;
         }
