@@ -109,7 +109,7 @@ namespace vBHXH.Frm
             {
                 // The address is read again from configuration on each click, not from the label.
                 // A missing key or a failed start ends up in the catch below.
-                System.Diagnostics.Process.Start(ConfigurationManager.AppSettings["PhanMemWebSite"]);
+                FormatProcess.StartShell(ConfigurationManager.AppSettings["PhanMemWebSite"]);
             }
             catch (Exception ex)
             {

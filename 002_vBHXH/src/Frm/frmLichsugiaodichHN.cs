@@ -760,7 +760,7 @@ namespace vBHXH.Frm
                 }
                 else if (e.Cell.Column.Key == "IVAN")
                 {
-                    System.Diagnostics.Process.Start(FormMainXp.LinkXemBienBan);
+                    FormatProcess.StartShell(FormMainXp.LinkXemBienBan);
                     DangChay = false;
                 }
                 else if (e.Cell.Column.Key == "DC_GH" && e.Cell.Row.Cells["IDHN"].Value != null && !string.IsNullOrEmpty(e.Cell.Row.Cells["IDHN"].Value.ToString()))

@@ -148,6 +148,7 @@ namespace vBHXH.Frm
                     r["CT7"] = item.CT7;
                     r["HoanThanhHS"] = GetTrangThaiHoSo(item.HoanThanhHS);
                     r["button"] = "Nhận thông báo";
+                    r[_mapName.NameProperty(o => o.DuongDan)] = item.DuongDan;
 
                     table.Rows.Add(r);
                 }
@@ -231,6 +232,7 @@ namespace vBHXH.Frm
             UltraGridLayout layout = e.Layout;
             UltraGridBand band = layout.Bands[0];
             band.Columns[_mapName.NameProperty(o => o.ID)].Hidden = true;
+            band.Columns[_mapName.NameProperty(o => o.DuongDan)].Hidden = true;
             ugLSGD.Rows.ExpandAll(true);
             var rows = ugLSGD.Rows.GetRowEnumerator(GridRowType.DataRow, null, null);
             foreach (UltraGridRow row in rows)
@@ -287,6 +289,9 @@ namespace vBHXH.Frm
 
             col = table.Columns.Add("button", typeof(string));
             col.Caption = " ";
+
+            // The stored file the button opens (hidden).
+            table.Columns.Add(_mapName.NameProperty(c => c.DuongDan), typeof(string));
 
             return table;
         }
@@ -353,7 +358,9 @@ namespace vBHXH.Frm
 
         private void btnLamMoi_Click(object sender, EventArgs e)
         {
-
+            // Reloads the list as the screen opens it: no search, first page.
+            txtSearch.Text = string.Empty;
+            LoadGrid();
         }
 
         #region Phân trang
@@ -564,6 +571,7 @@ namespace vBHXH.Frm
             this.ugLSGD.Size = new System.Drawing.Size(1293, 468);
             this.ugLSGD.TabIndex = 21;
             this.ugLSGD.InitializeLayout += new Infragistics.Win.UltraWinGrid.InitializeLayoutEventHandler(this.UgLSGD_InitializeLayout);
+            this.ugLSGD.ClickCell += new Infragistics.Win.UltraWinGrid.ClickCellEventHandler(this.ugLSGD_ClickCell);
             // 
             // up_paging
             // 

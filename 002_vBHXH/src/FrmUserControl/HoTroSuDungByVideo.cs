@@ -200,6 +200,9 @@ namespace vBHXH.FrmUserControl
             if (show == true)
             {
                 show = false;
+                // The LINK cell ("Xem video") opens the row's address.
+                if (e.Cell.Column.Key.Equals("LINK") && ConvertProcess.IsNotNullOrEmpty(e.Cell.Row.Cells["URL"].Value))
+                    FormatProcess.StartShell(e.Cell.Row.Cells["URL"].Value.ToString());
                 // Only the COPY column copies; clicks on other cells fall through and just reset
                 // the flag. A row whose COPY value is null or empty copies nothing.
                 if (e.Cell.Column.Key.Equals("COPY") && ConvertProcess.IsNotNullOrEmpty(e.Cell.Value))

@@ -1315,11 +1315,13 @@ namespace vBHXH.Utils
                         openPDFFile.ShowDialog();
                         return;
                     }
-                    Process fileLink = new Process { StartInfo = { FileName = patch } };
-                    // Start returns false when no new process was started, for example when an
+                    // The shell gets the path with this system's separator (MONO_IOMAP maps the code's
+                    // backslashes for the program's own file calls, not for the program it starts).
+                    Process fileLink = StartShell(patch.Replace('\\', Path.DirectorySeparatorChar));
+                    // No process is returned when no new one was started, for example when an
                     // existing instance handled the file. The message appears only for the listed
                     // extensions, and only when neither Excel process name is running.
-                    if (!fileLink.Start()) {
+                    if (fileLink == null) {
                         if (patch.EndsWith(CaseClass.excepdf) || patch.EndsWith(CaseClass.jpg) || patch.EndsWith(CaseClass.excepdf2))
                             if (Process.GetProcessesByName(CaseClass.excel2).Length < 1 && Process.GetProcessesByName(CaseClass.excel3).Length < 1)
                                 MessageBox.Show(string.Format(MainResource.ERROR_SOCKET_FILE_IS_USED), AlertResource.Error_Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -1327,6 +1329,23 @@ namespace vBHXH.Utils
                 } else MessageBox.Show(string.Format(AlertResource.Error_FileNotFound, patch), AlertResource.Error_Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             } catch (Exception error) {
                 error.ShowException();
+            }
+        }
+
+        /// <summary>
+        /// Opens a file or web address with the program the system opens it with (Process.Start
+        /// through the shell). Where that shell start fails on Linux (Mono does not hand the
+        /// address on to xdg-open), xdg-open is started with it.
+        /// </summary>
+        public static Process StartShell(string target)
+        {
+            try
+            {
+                return Process.Start(target);
+            }
+            catch (System.ComponentModel.Win32Exception) when (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                return Process.Start("xdg-open", "\"" + target + "\"");
             }
         }
 

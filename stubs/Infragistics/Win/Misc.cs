@@ -530,7 +530,9 @@ namespace Infragistics.Win.FormattedLinkLabel
         {
             var parsed = value as ParsedFormattedTextValue ?? (value is string s ? new ParsedFormattedTextValue(s) : null);
             if (parsed == null || parsed.Links.Count == 0) return false;
-            Process.Start(parsed.Links[0]);
+            // Mono on Linux does not hand an address on to xdg-open itself.
+            try { Process.Start(parsed.Links[0]); }
+            catch (System.ComponentModel.Win32Exception) when (Environment.OSVersion.Platform == PlatformID.Unix) { Process.Start("xdg-open", "\"" + parsed.Links[0] + "\""); }
             return true;
         }
 
