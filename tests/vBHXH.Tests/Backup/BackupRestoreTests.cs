@@ -101,6 +101,22 @@ namespace vBHXH.Tests.Backup
             Assert.Equal(dept.ID, back.PhongBanId);
         }
 
+        [Fact]
+        public void The_backup_screens_settings_file_keeps_each_value_under_its_section_and_key()
+        {
+            string file = Path.Combine(dir, "ConfigInfo.txt");
+            var config = new FileConfigProcess(file);
+            config.WriteValue("BackupLocal", "PathCloud", "/tmp/a");
+            config.WriteValue("CloudAccount", "PathCloud", "/vBHXH");
+            config.WriteValue("BackupLocal", "PathCloud", "/tmp/b");
+
+            Assert.Equal("/tmp/b", config.ReadValue("BackupLocal", "PathCloud"));
+            Assert.Equal("/vBHXH", new FileConfigProcess(file).ReadValue("cloudaccount", "pathcloud"));
+            Assert.Equal("", config.ReadValue("BackupLocal", "NameBackup"));
+            config.WriteValue("CloudAccount", "PathCloud", null);
+            Assert.Equal("", config.ReadValue("CloudAccount", "PathCloud"));
+        }
+
         private static string CompanyName(string file)
         {
             using (var c = new SQLiteConnection("Data Source=" + file + ";Version=3;"))
