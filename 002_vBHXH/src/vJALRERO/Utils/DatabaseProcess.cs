@@ -12,7 +12,7 @@ using Microsoft.SqlServer.Management.Smo;
 namespace vBHXH.Utils
 {
     /// <summary>
-    /// Backs up and restores the local catalogue file, checks and creates the SQL Server database
+    /// Backs up and restores the program's database file, checks and creates the SQL Server database
     /// and manages the LocalDB instance. The connection and server objects are cached per instance,
     /// so later changes to the config are not seen.
     /// </summary>
@@ -103,7 +103,7 @@ namespace vBHXH.Utils
                     Directory.CreateDirectory(Path.GetDirectoryName(fileName));
                 }
                 string pathDb = string.Format(@"{0}\{1}", _path_db, DbName);
-                // If the catalogue file is missing nothing is copied and the method returns
+                // If the database file is missing nothing is copied and the method returns
                 // normally, so the caller cannot tell a skipped backup from a done one.
                 if (File.Exists(pathDb))
                 {
@@ -131,7 +131,7 @@ namespace vBHXH.Utils
                     return false;
                 }
                 string pathDb = string.Format(@"{0}\{1}", _path_db, DbName);
-                // Restore only replaces an existing catalogue file; when the target is absent it
+                // Restore only replaces an existing database file; when the target is absent it
                 // returns false rather than creating it. The database is open, so the file is
                 // staged in backupDB, where Program.Main swaps it in at the next start.
                 if (File.Exists(pathDb))
