@@ -306,3 +306,12 @@ insert into dm_muchuongBHYT (MaDoiTuong, dtuong) values
 ('4', '80% chi phí khám chữa bệnh'),
 ('5', '100% chi phí khám chữa bệnh, kể cả ngoài phạm vi');
 insert into dm_vungLTT (ma_vung) values ('1'), ('2'), ('3'), ('4');
+-- The management report templates (danhmuc_tempbaocao) QTHT_KetXuatBaoCao lists: the staff reports the staff-list screens
+-- export under these names (Loai not starting with 1 or 2: the "Báo cáo nhân sự" kind).
+insert into danhmuc_tempbaocao (LaCha, Loai, Ma, STT, Ten, TenCha) values (0, 3, '3', 1, 'BaoCao_DanhSachNhanSuHopLe', 'Báo cáo nhân sự');
+insert into danhmuc_tempbaocao (LaCha, Loai, Ma, STT, Ten, TenCha) values (0, 4, '4', 2, 'NS_QLDS_DaThoiViec', 'Báo cáo nhân sự');
+insert into danhmuc_tempbaocao (LaCha, Loai, Ma, STT, Ten, TenCha) values (0, 5, '5', 3, 'NS_QLDS_HetHanBHYT', 'Báo cáo nhân sự');
+insert into danhmuc_tempbaocao (LaCha, Loai, Ma, STT, Ten, TenCha) values (0, 6, '6', 4, 'DANH SÁCH NHÂN SỰ NGHỈ ỐM', 'Báo cáo nhân sự');
+insert into danhmuc_tempbaocao (LaCha, Loai, Ma, STT, Ten, TenCha) values (0, 7, '7', 5, 'DANH SÁCH NHÂN SỰ SẮP HẾT HẠN HỢP ĐỒNG', 'Báo cáo nhân sự');
+insert into danhmuc_tempbaocao (LaCha, Loai, Ma, STT, Ten, TenCha) values (0, 8, '8', 6, 'DANH SÁCH KHAI BÁO NHÂN SỰ SINH NHẬT', 'Báo cáo nhân sự');
+insert into danhmuc_tempbaocao (LaCha, Loai, Ma, STT, Ten, TenCha) values (0, 9, '9', 7, 'DANH SÁCH NHÂN SỰ SẮP NGHỈ HƯU', 'Báo cáo nhân sự');

@@ -79,6 +79,105 @@ namespace vBHXH.Frm
             dt.Columns.Add("TenTrangthai_en", typeof(string));
             dt.Columns.Add("Mucluong", typeof(decimal));
             dt.Columns.Add("Lydo", typeof(string));
+            // The columns ConvertListNhanSu fills under the template's header texts.
+            dt.Columns.Add("STT", typeof(int));
+            dt.Columns.Add("Họ", typeof(string));
+            dt.Columns.Add("Tên(50)", typeof(string));
+            dt.Columns.Add("Họ và tên(150)", typeof(string));
+            dt.Columns.Add("Bổ sung 1(100)", typeof(string));
+            dt.Columns.Add("Bổ sung 2(100)", typeof(string));
+            dt.Columns.Add("Số thẻ BHYT(15)", typeof(string));
+            dt.Columns.Add("Giới tính (3)", typeof(int));
+            dt.Columns.Add("Giới tính", typeof(string));
+            dt.Columns.Add("Số sổ BHXH(10)", typeof(string));
+            dt.Columns.Add("Mã số BHXH(10)", typeof(string));
+            dt.Columns.Add("Ngày sinh(11)", typeof(DateTime));
+            dt.Columns.Add("Chứng chỉ nghề số(20)", typeof(string));
+            dt.Columns.Add("Nơi sinh(50)", typeof(string));
+            dt.Columns.Add("Địa chỉ chi tiết(200)", typeof(string));
+            dt.Columns.Add("Điện thoại(50)", typeof(string));
+            dt.Columns.Add("Email(150)", typeof(string));
+            dt.Columns.Add("Hôn nhân", typeof(string));
+            dt.Columns.Add("Tôn giáo", typeof(string));
+            dt.Columns.Add("Dân tộc", typeof(string));
+            dt.Columns.Add("Phương án (1-Công ty đóng 2-Giảm trừ gia cảnh)", typeof(string));
+            dt.Columns.Add("Mã chức vụ", typeof(string));
+            dt.Columns.Add("Đối tượng", typeof(string));
+            dt.Columns.Add("Số CMT(20)", typeof(string));
+            dt.Columns.Add("Ngày cấp", typeof(DateTime));
+            dt.Columns.Add("Nơi cấp", typeof(string));
+            dt.Columns.Add("Khai sinh tỉnh thành", typeof(string));
+            dt.Columns.Add("Khai sinh Quận huyện", typeof(string));
+            dt.Columns.Add("Khai sinh Xã phường", typeof(string));
+            dt.Columns.Add("Hộ khẩu tỉnh thành", typeof(string));
+            dt.Columns.Add("Hộ khẩu Quận huyện", typeof(string));
+            dt.Columns.Add("Hộ khẩu Xã phường", typeof(string));
+            dt.Columns.Add("Địa chỉ tỉnh thành", typeof(string));
+            dt.Columns.Add("Địa chỉ Quận huyện", typeof(string));
+            dt.Columns.Add("Địa chỉ Xã phường", typeof(string));
+            dt.Columns.Add("Tỉnh thành nơi KCB", typeof(string));
+            dt.Columns.Add("Nơi khám chữa bệnh", typeof(string));
+            dt.Columns.Add("Ngày bắt đầu tham gia", typeof(DateTime));
+            dt.Columns.Add("Ngày nghỉ việc", typeof(DateTime));
+            dt.Columns.Add("Mức hưởng lương", typeof(string));
+            dt.Columns.Add("Hệ số lương cơ bản", typeof(string));
+            dt.Columns.Add("Phụ cấp chức vụ", typeof(string));
+            dt.Columns.Add("Phụ cấp thâm niên vượt khung", typeof(string));
+            dt.Columns.Add("Phụ cấp thâm niên nghề", typeof(string));
+            dt.Columns.Add("Phụ cấp lương", typeof(string));
+            dt.Columns.Add("Phụ cấp khu vực", typeof(string));
+            dt.Columns.Add("Phụ cấp khác", typeof(string));
+            dt.Columns.Add("Các khoản bổ sung", typeof(string));
+            dt.Columns.Add("Bắt đầu tham gia BHTN", typeof(string));
+            dt.Columns.Add("Bắt đầu tham gia BHYT", typeof(string));
+            dt.Columns.Add("Người giám hộ(50)", typeof(string));
+            // The columns ugDanhSach_InitializeLayout reads by key.
+            dt.Columns.Add("HasPhoto", typeof(string));
+            dt.Columns.Add("HasFile", typeof(string));
+            dt.Columns.Add("NhomBHYTId", typeof(string));
+            dt.Columns.Add("HinhAnh", typeof(string));
+            dt.Columns.Add("NoiOTinhId", typeof(string));
+            dt.Columns.Add("IDChucVu", typeof(string));
+            dt.Columns.Add("CachTinhId", typeof(string));
+            dt.Columns.Add("TenCachTinh", typeof(string));
+            dt.Columns.Add("NgayVaoLam", typeof(string));
+            dt.Columns.Add("TenChucVu", typeof(string));
+            dt.Columns.Add("PhongQuanLyId", typeof(string));
+            dt.Columns.Add("TenPhongQuanLy", typeof(string));
+            dt.Columns.Add("PhongLamViecId", typeof(string));
+            dt.Columns.Add("TenPhongDangLamViec", typeof(string));
+            dt.Columns.Add("DiaChiBaoChi", typeof(string));
+            dt.Columns.Add("DienThoaiBaoChi", typeof(string));
+            dt.Columns.Add("SoSoBaoChi", typeof(string));
+            dt.Columns.Add("CMND", typeof(string));
+            dt.Columns.Add("NgayCapCMND", typeof(string));
+            dt.Columns.Add("NoiCapCMND", typeof(string));
+            dt.Columns.Add("TinhElbevoXuatTruId", typeof(string));
+            dt.Columns.Add("HuyenElbevoXuatTruId", typeof(string));
+            dt.Columns.Add("XaElbevoXuatTruId", typeof(string));
+            dt.Columns.Add("TinhNoiOId", typeof(string));
+            dt.Columns.Add("HuyenNoiOId", typeof(string));
+            dt.Columns.Add("XaNoiOId", typeof(string));
+            dt.Columns.Add("TinhDangOId", typeof(string));
+            dt.Columns.Add("HuyenDangOId", typeof(string));
+            dt.Columns.Add("XaDangOId", typeof(string));
+            dt.Columns.Add("TinhNoiDangKyId", typeof(string));
+            dt.Columns.Add("BenhVienBanDau", typeof(string));
+            dt.Columns.Add("TenDoiTuong", typeof(string));
+            dt.Columns.Add("So_TT", typeof(string));
+            dt.Columns.Add("SoTheBHYT", typeof(string));
+            dt.Columns.Add("TenBenhVienNoiDangKy", typeof(string));
+            dt.Columns.Add("MaBenhVienNoiDangKy", typeof(string));
+            dt.Columns.Add("NoiSinh", typeof(string));
+            dt.Columns.Add("TenDanToc", typeof(string));
+            dt.Columns.Add("TenTonGiao", typeof(string));
+            dt.Columns.Add("TenTinh", typeof(string));
+            dt.Columns.Add("SoDienThoai", typeof(string));
+            dt.Columns.Add("SoDienThoaiCD", typeof(string));
+            dt.Columns.Add("NgayDuNgheThuViec", typeof(string));
+            dt.Columns.Add("NgayChinhThuc", typeof(string));
+            dt.Columns.Add("IDOutCodeRate", typeof(string));
+            dt.Columns.Add("DoiTuongId", typeof(string));
             return dt;
         }
         #region business
@@ -376,6 +475,7 @@ namespace vBHXH.Frm
         }
         private void ut_DMPB_AfterSelect(object sender, Infragistics.Win.UltraWinTree.SelectEventArgs e)
         {
+            ut_DMPB_MouseClick(sender, null);
         }
 
         #endregion

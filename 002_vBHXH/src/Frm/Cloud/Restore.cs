@@ -107,7 +107,8 @@ namespace vBHXH.Frm.Cloud
             this.ugDanhSach.DisplayLayout.Bands[0].Override.CellAppearance.TextHAlign = Infragistics.Win.HAlign.Center;
             foreach (UltraGridColumn c in b.Columns)
             {
-                c.CellActivation = Activation.Disabled;
+                if (c.Key != "Col_Action")
+                    c.CellActivation = Activation.Disabled;
             }
             BaseClass.FixGrid(ugDanhSach);
             this.ugDanhSach.DisplayLayout.AutoFitStyle = AutoFitStyle.ResizeAllColumns;
@@ -243,7 +244,7 @@ namespace vBHXH.Frm.Cloud
                                     System.IO.File.WriteAllBytes(file, File);
                                     if (System.IO.File.Exists(file))
                                     {
-                                        AssemblyName assName = Assembly.GetExecutingAssembly().GetReferencedAssemblies().FirstOrDefault(a => a.Name.Equals("vBHXH"));
+                                        AssemblyName assName = Assembly.GetExecutingAssembly().GetReferencedAssemblies().FirstOrDefault(a => a.Name.Equals("sddata"));
                                         Assembly myAssembly = Assembly.Load(assName);
                                         fBS bs = new fBS();
                                         var backupType = BackupBase.objectsBackup;
@@ -269,7 +270,7 @@ namespace vBHXH.Frm.Cloud
                                         }
                                         finally
                                         {
-                                            Dispose();
+                                            Close();
                                         }
                                     }
                                 }
