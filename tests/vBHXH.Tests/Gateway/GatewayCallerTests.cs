@@ -90,6 +90,8 @@ namespace vBHXH.Tests.Gateway
             DangNhap.ThongTinCongTy = new thongtincongty { ID = "DVTEST", MaDonVi = "TA0001", MaSoThue = "0100000000", TenCongTy = "Công ty thử nghiệm", GoiSanPham = 0 };
             var kk = new kykekhai { Dot = 1, Thang = 11, Nam = 2026, Loai = 6001, CongTyId = "DVTEST", TaiKhoanId = 1, Ten = "test" };
             kk.ID = IoC.Resolve<IkykekhaiService>().Add_KyKeKhai(kk);
+            var forms = IoC.Resolve<IdanhsachhosoService>();
+            int form = forms.Add_danhsachhoso(new danhsachhoso { RefID = kk.ID, Ten = "tk01-ts", HoSoId = 1 });
             string report = "tk1-ts-" + Guid.NewGuid().ToString("N") + ".xml";
             File.WriteAllText(Path.Combine(System.Windows.Forms.Application.StartupPath, report), "<TK1_TS><HoTen>Nguyễn Văn A</HoTen></TK1_TS>");
             string registered = "<RETCODE>200{200}" + string.Join("<DLC_DLC>", "DVTEST", "Công ty thử nghiệm", "TA0001", "001", "vBHXH Test Signer",
@@ -101,13 +103,14 @@ namespace vBHXH.Tests.Gateway
                 host.Controls.Add(screen);
                 host.Show();
                 var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)Field(screen, "ugDSToKhai");
-                grid.DataSource = DeclarationRow(kk.ID, report);
+                grid.DataSource = DeclarationRow(kk.ID, form, report);
                 Field(screen, "cert", cert);
 
                 gateway.Reply = call => call.StartsWith("DM_SYNC_SER_INFO") ? registered : "<RETCODE>401;Chữ ký số không hợp lệ";
                 Send(screen);
                 Assert.StartsWith("NOP_HOSO/1.0/HOSO_BHXH/", gateway.Calls.Last());
                 Assert.Empty(IoC.Resolve<IlichsugiaodichService>().Get_All().Where(h => h.IdRef == kk.ID));
+                Assert.False(forms.GetList(kk.ID).Single().TrangThaiGui);
 
                 gateway.Reply = call => call.StartsWith("DM_SYNC_SER_INFO") ? registered : "<ERRCODE>0</ERRCODE><SOHOSO>HS000042</SOHOSO>";
                 // A dossier's folder is named by the second it is built in.
@@ -122,6 +125,9 @@ namespace vBHXH.Tests.Gateway
                 var history = IoC.Resolve<Ilichsugiaodich_dtService>().GetBySoHoSo("HS000042");
                 Assert.Equal("0", history.HoanThanhHS);
                 Assert.Equal(description[0], history.MaTraVe);
+                // The sent row (its GUID key) is marked handed in, on the list and on the period's form.
+                Assert.Equal(true, ((System.Data.DataTable)grid.DataSource).Rows[0]["ch2"]);
+                Assert.True(forms.GetList(kk.ID).Single().TrangThaiGui);
             }
             Directory.Delete(Path.Combine(System.Windows.Forms.Application.StartupPath, "HoSoCongThuc"), true);
             File.Delete(Path.Combine(System.Windows.Forms.Application.StartupPath, report));
@@ -154,7 +160,7 @@ namespace vBHXH.Tests.Gateway
         }
 
         /// <summary>One declaration of the period, approved, as the list shows it (the columns the send, its history and the layout read).</summary>
-        private static System.Data.DataTable DeclarationRow(int idKyKeKhai, string report)
+        private static System.Data.DataTable DeclarationRow(int idKyKeKhai, int idForm, string report)
         {
             var main = typeof(FormMainXp).Assembly.GetType("vBHXH.MainResource");
             Func<string, string> col = name => (string)main.GetProperty(name, BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(null);
@@ -165,7 +171,7 @@ namespace vBHXH.Tests.Gateway
                 { col("colUgDSToKhaiID_Ref"), "HS-DV-01" }, { col("ColUgDSToKhai_chon"), "True" }, { col("ColUgDSToKhaicbchon"), true },
                 { col("colUgDSToKhaiNgayLap"), "30/11/2026" }, { col("colUgDSToKhaiTenBangToPhu"), report }, { col("colUgDSToKhaiIDBaoHiemDienTu"), "TK1-TS" },
                 { col("colUgDSToKhaiIDTKyKeKhai"), idKyKeKhai }, { col("colUgDSToKhaiDinhKemID"), 1 }, { col("colUgDSToKhaiLoaiThongTinDv"), col("tochuc") },
-                { col("colUgDSToKhaiMaToKhai"), "TK1-TS" }, { col("colUgDSToKhai_GUID"), Guid.NewGuid() }, { "ID", Guid.NewGuid() }, { "mID", "2A_1" },
+                { col("colUgDSToKhaiMaToKhai"), "TK1-TS" }, { col("colUgDSToKhai_GUID"), Guid.NewGuid() }, { "mID", "2A_" + idForm },
                 { "ch1", false }, { "ch2", false }, { "Trangthai", "" }, { "Giaonop", "" }, { "_isRow", "x" }, { "IdHS", "1" }, { "maTK", "TK1-TS" },
                 { "hinhthuckhai", "0" }, { "maLoaiHs", "GT_600" }, { "tenTK", "Tờ khai TK1-TS" }, { "lanPhatSinh", "1" }, { "GThang", "11/2026" },
                 { "IsSigned", "True" }, { "IsSent", "" }, { "link", report }, { "path", report }, { "Chon", true }, { "_folderLevel", false },
