@@ -85,6 +85,7 @@ namespace vBHXH.Tests.Gateway
         public void SentDossierKeepsTheNumberTheGatewayGivesAndARefusedOneKeepsNone()
         {
             // The test's company, registered on the gateway with the test certificate (App.config's PFX).
+            Signing.TestCertificate.Ensure();
             var cert = vBHXHSig.Signer.GetCertificate(IntPtr.Zero);
             DangNhap.IDCongTy = "DVTEST";
             DangNhap.ThongTinCongTy = new thongtincongty { ID = "DVTEST", MaDonVi = "TA0001", MaSoThue = "0100000000", TenCongTy = "Công ty thử nghiệm", GoiSanPham = 0 };

@@ -16,10 +16,15 @@ namespace vBHXH.Tests.Signing
 {
     /// <summary>
     /// vBHXHSig.Signer as the declaration screens use it, with the test certificate that App.config
-    /// names (Signing/signing-test.pfx).
+    /// names (Signing/signing-test.pfx, made by the run).
     /// </summary>
     public class SignerTests
     {
+        public SignerTests()
+        {
+            TestCertificate.Ensure();
+        }
+
         private static byte[] MakePdf()
         {
             using (var stream = new MemoryStream())
