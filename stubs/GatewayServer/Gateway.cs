@@ -3,8 +3,13 @@
 // cloud backups, scripts handed out), dossiers/<number>.gz (each dossier as sent), cloud/<key>.zip
 // (each backup as uploaded) and scripts/*.sql (catalogue update scripts placed there by hand, each
 // handed once to each account that asks). Nothing is answered that was not received first: a
-// look-up of a number it never gave is refused. Messages are the program's own separators
-// ({200}, <DLC_DLC>, /n) and markers; a refusal never carries the text its caller takes for success.
+// look-up of a number it never gave is refused. A signed message (registration, change, stop,
+// dossier) is accepted only when its last XML signature verifies with a certificate of the
+// registered serial, valid today, whose subject carries the unit's tax code. The accounts file is
+// the sign-in stand-in's: ChangePassword, the unit's details (update_organization, not its package)
+// and a password reset (its new password written to outbox.txt) change it. Messages are the
+// program's own separators ({200}, <DLC_DLC>, /n) and markers; a refusal never carries the text its
+// caller takes for success. Students, workers and Hà Nội transactions are none it holds: "not found".
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -306,7 +311,7 @@ namespace GatewayServer
             };
             d.Steps.Add(new Step { Code = "0", Text = "Cổng đã nhận hồ sơ " + d.Number, Date = d.Received });
             d.Steps.Add(new Step { Code = "00", Text = "Hồ sơ đúng định dạng, chữ ký số hợp lệ", Date = d.Received });
-            d.Steps.Add(new Step { Code = "00", Text = "Cơ quan BHXH " + d.MaCQQL + " đã tiếp nhận hồ sơ", Date = d.Received });
+            d.Steps.Add(new Step { Code = "00", Text = "Cơ quan BHXH" + (string.IsNullOrEmpty(d.MaCQQL) ? "" : " " + d.MaCQQL) + " đã tiếp nhận hồ sơ", Date = d.Received });
             d.Steps.Add(new Step { Code = "1", Text = "Đã tiếp nhận hồ sơ số " + d.Number + " (" + d.MaQuyTrinh + ", kỳ " + d.KyKeKhai + ")", Date = d.Received });
             File.WriteAllBytes(Path.Combine(folder, "dossiers", d.Number + ".gz"), c.File);
             state.Dossiers.Add(d);

@@ -410,7 +410,7 @@ namespace vBHXH.Frm
                                 if (arrTemp.Count >= 1 && (txtMaSoThue.Text == arrTemp[1].Replace("-", "").Replace(":", "").Trim()))
                                 {
                                     // Expiry is checked first, then revocation. Any revocation
-                                    // status other than "Valid" rejects the certificate.
+                                    // status other than Good rejects the certificate.
                                     if (CertCheckInfo.CertInfo.ExpiredCheck.isExpired(cert))
                                     {
                                         ZMessageNotify.OkStop(@"Chứng thư số đã hết hạn",@"Hay sử dụng Chứng thư số khác");
@@ -418,7 +418,7 @@ namespace vBHXH.Frm
                                     }
                                     VerifyCert.CertificateStatus verifyResult = VerifyCert.VerifyCRL(cert);
                                     bool issueSignedBy = true;
-                                    if (!verifyResult.ToString().Equals("Valid"))
+                                    if (!verifyResult.ToString().Equals("Good"))
                                     {
                                         ZMessageNotify.OkStop(@"Chứng thư số không hợp lệ", @"Cảnh báo");
                                         return;
@@ -429,7 +429,7 @@ namespace vBHXH.Frm
                                     //Get số Serial
                                     txtSoSerialCTSLoad.Text = cert.SerialNumber;
                                     //Get tên tổ chức cấp CKS
-                                    txtTenToChucCKSLoad.Text = cert.FriendlyName;
+                                    txtTenToChucCKSLoad.Text = string.IsNullOrEmpty(cert.FriendlyName) ? cert.GetNameInfo(X509NameType.SimpleName, true) : cert.FriendlyName;
                                     //Get tên người đại diện chứng chỉ (chứng thư)
                                     string subject = lstSubjectName.FirstOrDefault(c => c.Trim().Contains("CN="));
                                     if (!string.IsNullOrEmpty(subject))
@@ -483,7 +483,7 @@ namespace vBHXH.Frm
                                         //Get số Serial
                                         txtSoSerialCTSLoad.Text = cert.SerialNumber;
                                         //Get tên tổ chức cấp CKS
-                                        txtTenToChucCKSLoad.Text = cert.FriendlyName;
+                                        txtTenToChucCKSLoad.Text = string.IsNullOrEmpty(cert.FriendlyName) ? cert.GetNameInfo(X509NameType.SimpleName, true) : cert.FriendlyName;
                                         //Get tên người đại diện chứng chỉ (chứng thư)
                                         string subject = lstSubjectName.FirstOrDefault(c => c.Trim().Contains("CN="));
                                         if (!string.IsNullOrEmpty(subject))

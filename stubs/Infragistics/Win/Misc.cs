@@ -438,6 +438,8 @@ namespace Infragistics.Win.Misc
                 var size = PopupControl.Size;
                 PopupControl.Visible = true;
                 dropDown.Items.Add(new ToolStripControlHost(PopupControl) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = size });
+                // Mono's host leaves the control where the designer put it on the form, outside the drop-down.
+                PopupControl.Location = Point.Empty;
             }
             int x = rightAlign ? owner.Width - PopupControl.Width : 0;
             dropDown.Show(owner, new Point(x, owner.Height));
@@ -530,7 +532,9 @@ namespace Infragistics.Win.FormattedLinkLabel
         {
             var parsed = value as ParsedFormattedTextValue ?? (value is string s ? new ParsedFormattedTextValue(s) : null);
             if (parsed == null || parsed.Links.Count == 0) return false;
-            Process.Start(parsed.Links[0]);
+            // Mono on Linux does not hand an address on to xdg-open itself.
+            try { Process.Start(parsed.Links[0]); }
+            catch (System.ComponentModel.Win32Exception) when (Environment.OSVersion.Platform == PlatformID.Unix) { Process.Start("xdg-open", "\"" + parsed.Links[0] + "\""); }
             return true;
         }
 

@@ -1,0 +1,237 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
+using nhibernateCor.Domain;
+using nhibernateCor.IService;
+using nhibernateHlp;
+using vBHXH.Frm;
+using vBHXH.FrmUserControl;
+using vBHXH.Tests.Data;
+using Xunit;
+
+namespace vBHXH.Tests.Declarations
+{
+    /// <summary>
+    /// The declaration screens of procedures 500 and 959 as the menu opens them: a period from the picker, the
+    /// screen on it, a form ticked in its dossier list, rows put in, F5's save (ClickF5) and the screen opened again.
+    /// The message boxes the screens show are answered (Yes/OK) and kept, so a test can read what was said.
+    /// </summary>
+    [Collection("data")]
+    public class Declaration959Tests : IDisposable
+    {
+        /// <summary>The TK1-TS key of the 500 dossier list (hoso.BangDuLieu, MainResource.txttk01ts959).</summary>
+        private const string TK01 = "txttk01ts959";
+
+        private readonly Form host = new Form();
+        private readonly System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer { Interval = 100 };
+        private readonly List<string> messages = new List<string>();
+
+        public Declaration959Tests()
+        {
+            DataFixture.Init();
+            DangNhap.ThongTinCongTy = new thongtincongty { ID = "DV0001", TenCongTy = "Công ty thử nghiệm", MaDonVi = "TA0001A" };
+            DangNhap.IDCongTy = "DV0001";
+            DangNhap.TaiKhoanId = 1;
+            answerer.Tick += (s, e) => AnswerMessageBoxes();
+            answerer.Start();
+            host.Show();
+        }
+
+        [Fact]
+        public void TK1_TS_workers_of_082_are_saved_with_the_dossier_list_and_come_back_on_reopening()
+        {
+            var period = Period("082", 1);
+            var screen = Open(new _500_ThuBHXH(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
+
+            Find<_500_DanhSachHoSo>(screen).ChangCheckHoSo(true, TK01);
+            var grid = Find<UltraGrid>(Find<TK01_TS_959>(screen));
+            AddRow(Find<TK01_TS_959>(screen), grid, "Nguyễn Văn An", "0123456789");
+            AddRow(Find<TK01_TS_959>(screen), grid, "Lê Văn Cường", "0123456791");
+            Assert.True(screen.ClickF5());
+
+            Assert.Equal(new[] { "Lê Văn Cường", "Nguyễn Văn An" },
+                IoC.Resolve<Ihs_TK01TS_959_dtService>().GetAll_hs_TK01TS_959_dt_ByIDRef(period.ID).Select(r => r.HoTen).OrderBy(n => n));
+            var list = IoC.Resolve<IdanhsachhosoService>().GetAll_HoSo_ByIDRef(period.ID);
+            Assert.True(list.Single(r => r.BangDuLieu == TK01).TrangThaiChon);
+            Assert.Equal(500, IoC.Resolve<Ihs_phieugiaonhanService>().GetAll_phieugiaonhan_ByIDRef(period.ID).Single().Loai);
+
+            var again = Open(new _500_ThuBHXH(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
+            Assert.True(again.TK01TS_959_TabPage.Tab.Visible);
+            Assert.Equal(2, Find<UltraGrid>(Find<TK01_TS_959>(again)).Rows.Count);
+        }
+
+        [Fact]
+        public void An_empty_TK1_TS_is_refused_with_the_save_error()
+        {
+            var period = Period("082", 2);
+            var screen = Open(new _500_ThuBHXH(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
+            Find<_500_DanhSachHoSo>(screen).ChangCheckHoSo(true, TK01);
+            messages.Clear();
+
+            Assert.False(screen.ClickF5());
+            Assert.Contains(messages, m => m.Contains("ghi không thành công"));
+            Assert.Empty(IoC.Resolve<IdanhsachhosoService>().GetAll_HoSo_ByIDRef(period.ID));
+        }
+
+        [Fact]
+        public void PGN_606_of_150_is_saved_through_F5_and_comes_back()
+        {
+            var period = Period("150", 1);
+            var screen = Open(new _959_CheDoHuuTri(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
+            Tick(screen, "txtpgn606");
+            screen.CheckHoSo(null, true, "txtpgn606", "", "");
+            SetValue(Find<PGN_606>(screen), "txtA1", 5);
+            SetValue(Find<PGN_606>(screen), "txtA2", 3);
+
+            Assert.True(screen.ClickF5());
+
+            Assert.True(Listed(period, "txtpgn606"));
+            var saved = IoC.Resolve<IPGN_606_msService>().GetAll_PGN_606_ms_ByIdRef(period.ID);
+            Assert.Equal("5", saved.A1);
+            Assert.Equal("3", saved.A2);
+            var again = Open(new _959_CheDoHuuTri(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
+            Assert.Equal(5m, Convert.ToDecimal(Find<PGN_606>(again).Controls.Find("txtA1", true)[0].GetType().GetProperty("Value").GetValue(Find<PGN_606>(again).Controls.Find("txtA1", true)[0])));
+        }
+
+        [Fact]
+        public void HSG_01A_DSNS_worker_of_160_is_saved_through_F5()
+        {
+            var period = Period("160", 1);
+            var screen = Open(new _959_HSG(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
+            Tick(screen, "hsg_01a_dsns");
+            screen.CheckHoSo(null, true, "hsg_01a_dsns", "", "");
+            var form = Find<HSG_01a_DSNS>(screen);
+            form.Keys_Insert();
+            var grid = Find<UltraGrid>(form);
+            grid.Rows[grid.Rows.Count - 1].Cells["HovaTen"].Value = "Phạm Thị Dung";
+            grid.Rows[grid.Rows.Count - 1].Cells["SoSoBHXH"].Value = "0123456792";
+
+            Assert.True(screen.ClickF5());
+
+            Assert.True(Listed(period, "hsg_01a_dsns"));
+            Assert.Equal("Phạm Thị Dung", IoC.Resolve<Ihsg_01A_DSNS_dtService>().GetAllByIdref(period.ID).Single().HovaTen);
+        }
+
+        [Fact]
+        public void C70a_HD_row_of_141_is_saved_through_F5()
+        {
+            var period = Period("141", 1);
+            var screen = Open(new _959_ThaiSanOmDau(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
+            Tick(screen, "txtc70ahd959");
+            screen.CheckHoSo(null, true, "txtc70ahd959", "", "");
+            var form = Find<C70A_HD_Phan1>(screen);
+            form.Keys_Insert();
+            var grid = Find<UltraGrid>(form);
+            grid.Rows[grid.Rows.Count - 1].Cells["HoTen"].Value = "Nguyễn Văn An";
+
+            Assert.True(screen.ClickF5());
+            Assert.True(Listed(period, "txtc70ahd959"));
+            Assert.Equal("Nguyễn Văn An", IoC.Resolve<Ihs_C70A_HD_P1_959_dtService>().GetAll_hs_C70A_HD_P1_959_dt_ByIDRef(period.ID).Single().HoTen);
+        }
+
+        /// <summary>Ticks a form's row in the screen's dossier list, as the user's click does before the list tells the screen.</summary>
+        private static void Tick(Control screen, string key)
+        {
+            var list = FindAll<UltraGrid>(screen).First(g => g.DisplayLayout.Bands[0].Columns.Exists("BangDuLieu"));
+            list.Rows.Single(r => r.Cells["BangDuLieu"].Value.ToString() == key).Cells["TrangThaiChon"].Value = true;
+        }
+
+        /// <summary>Whether the saved dossier list of the period holds the form, ticked.</summary>
+        private static bool Listed(kykekhai period, string key)
+        {
+            return IoC.Resolve<IdanhsachhosoService>().GetAll_HoSo_ByIDRef(period.ID).Any(r => r.BangDuLieu == key && r.TrangThaiChon);
+        }
+
+        private static void SetValue(Control form, string editor, object value)
+        {
+            var c = form.Controls.Find(editor, true)[0];
+            c.GetType().GetProperty("Value").SetValue(c, value);
+        }
+
+        private kykekhai Period(string code, int dot)
+        {
+            var picker = new FrmChonKyKeKhai(code);
+            picker.Chon(dot, 12, 2026);
+            return picker.LstKyKeKhai[0];
+        }
+
+        /// <summary>The screen in a shown window, loaded, once its loader threads have given it back (Enabled).</summary>
+        private T Open<T>(T screen, Action<T> load) where T : Control
+        {
+            host.Controls.Clear();
+            screen.Dock = DockStyle.Fill;
+            host.Controls.Add(screen);
+            load(screen);
+            Pump(() => screen.Enabled);
+            return screen;
+        }
+
+        private static void AddRow(TK01_TS_959 form, UltraGrid grid, string name, string number)
+        {
+            form.Keys_Insert();
+            var row = grid.Rows[grid.Rows.Count - 1];
+            row.Cells["HoTen"].Value = name;
+            row.Cells["SoDinhDanh"].Value = number;
+        }
+
+        private static void Pump(Func<bool> done)
+        {
+            var until = DateTime.Now.AddSeconds(20);
+            do
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            } while (!done() && DateTime.Now < until);
+            Application.DoEvents();
+        }
+
+        private static IEnumerable<T> FindAll<T>(Control parent) where T : Control
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is T t) yield return t;
+                foreach (var inner in FindAll<T>(c)) yield return inner;
+            }
+        }
+
+        private static T Find<T>(Control parent) where T : Control
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is T t) return t;
+                var inner = Find<T>(c);
+                if (inner != null) return inner;
+            }
+            return null;
+        }
+
+        private void AnswerMessageBoxes()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (f.GetType().Name != "MessageBoxForm") continue;
+                var text = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                messages.Add((string)text?.GetValue(f) ?? f.Text);
+                f.DialogResult = f.Controls.OfType<Button>().Any(b => b.DialogResult == DialogResult.Yes) ? DialogResult.Yes : DialogResult.OK;
+            }
+        }
+
+        /// <summary>
+        /// The screens' wait form (ZThreadLoadingFrm) runs on a thread of its own; it is closed and its thread
+        /// awaited here, so no window thread is left for the runner to abort when it unloads the tests.
+        /// </summary>
+        public void Dispose()
+        {
+            var flags = System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic;
+            var thread = (Thread)typeof(ZThreadLoadingFrm).GetField("Thread1", flags).GetValue(null);
+            var loading = (Form)typeof(ZThreadLoadingFrm).GetField("Loading", flags).GetValue(null);
+            if (loading != null && !loading.IsDisposed && loading.IsHandleCreated) loading.BeginInvoke(new Action(loading.Close));
+            Pump(() => thread == null || thread.Join(50));
+            answerer.Stop();
+            host.Dispose();
+        }
+    }
+}
