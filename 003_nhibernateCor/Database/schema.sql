@@ -5265,6 +5265,7 @@ create table ns_phongban (
        CongTyId TEXT,
        DVTrucThuoc TEXT,
        Ma TEXT,
+       MaDonVi TEXT,
        MaPBCha TEXT,
        Ten TEXT,
        TenPhongban TEXT,

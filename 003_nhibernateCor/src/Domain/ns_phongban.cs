@@ -15,7 +15,7 @@ namespace nhibernateCor.Domain
 		public virtual string Ma { get; set; }
 		[XmlIgnore]
 		public virtual string ma_phong { get { return Ma; } set { Ma = value; } }
-		public virtual string MaDonVi { get { return ID.ToString(); } }
+		public virtual string MaDonVi { get; set; }
 		public virtual string MaPBCha { get; set; }
 		[XmlIgnore]
 		public virtual string MaPhongBan { get { return Ma; } set { Ma = value; } }
