@@ -29,11 +29,10 @@ namespace vBHXH
             {
                 // Only the first band is set up here; other bands keep their default layout.
                 var band = e.Layout.Bands[0];
-                // These keys are string literals, so they must match the bound column names
-                // exactly.
-                band.Columns["HoSoID"].Hidden = true;
-                band.Columns["ID_CoSo"].Hidden = true;
-                band.Columns["ID_DonVi"].Hidden = true;
+                // These keys are string literals; the table GetTable builds has none of them.
+                if (band.Columns.Exists("HoSoID")) band.Columns["HoSoID"].Hidden = true;
+                if (band.Columns.Exists("ID_CoSo")) band.Columns["ID_CoSo"].Hidden = true;
+                if (band.Columns.Exists("ID_DonVi")) band.Columns["ID_DonVi"].Hidden = true;
 
                 band.Columns[_mapName.NameProperty(p => p.ID_D02)].Hidden = true;
                 band.Columns[_mapName.NameProperty(p => p.HoTen_ChuHo)].Hidden = true;
@@ -143,10 +142,10 @@ namespace vBHXH
                 BaseClass.FixGrid(ugDanhSach, false, false);
                 // The row selectors show each row's index number.
                 ugDanhSach.DisplayLayout.Override.RowSelectorNumberStyle = RowSelectorNumberStyle.RowIndex;
-                // IsChucVu is shown as a checkbox, centred in its cell.
-                ugDanhSach.DisplayLayout.Bands[0].Columns["IsChucVu"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.CheckBox;
-                ugDanhSach.DisplayLayout.Bands[0].Columns["IsChucVu"].CellAppearance.TextHAlign = HAlign.Center;
-                ugDanhSach.DisplayLayout.Bands[0].Columns["IsChucVu"].CellAppearance.TextVAlign = VAlign.Middle;
+                // CV_PB (position by department) is shown as a checkbox, centred in its cell.
+                ugDanhSach.DisplayLayout.Bands[0].Columns[_mapName.NameProperty(p => p.CV_PB)].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.CheckBox;
+                ugDanhSach.DisplayLayout.Bands[0].Columns[_mapName.NameProperty(p => p.CV_PB)].CellAppearance.TextHAlign = HAlign.Center;
+                ugDanhSach.DisplayLayout.Bands[0].Columns[_mapName.NameProperty(p => p.CV_PB)].CellAppearance.TextVAlign = VAlign.Middle;
             }
             catch (Exception ex)
             {

@@ -1798,7 +1798,7 @@ namespace vBHXH.Frm
                         {"File_NamePath", "New File"},
                         {MainResource.KeyLienKet, ""}
                     };
-                    BaseClass.ExcuteFunction(control, "Insert",
+                    BaseClass.ExcuteFunction(control, "Keys_Insert",
                          new Type[]
                             {
                                 typeof(Dictionary<string, string>)
@@ -1811,7 +1811,7 @@ namespace vBHXH.Frm
                 }
                 else
                 {
-                    BaseClass.ExcuteFunction(control, "Insert",
+                    BaseClass.ExcuteFunction(control, "Keys_Insert",
                         new Type[]
                             {
 

@@ -524,7 +524,7 @@ namespace vBHXH.Frm
             var item = "";
             try
             {
-                item = e.Cell.Row.Cells["Ma_Tab"].Value.ToString().Replace("-636", "").ToUpper();
+                item = e.Cell.Row.Cells["BangDuLieu"].Value.ToString().ToUpper();
 
                 // C70A is the main sheet and must never be unticked from the list.
                 if (item.Equals("C70A-636"))
@@ -572,17 +572,20 @@ namespace vBHXH.Frm
         {
             try
             {
-                var item = DeclarationId.Replace("-636", "").ToUpper();
+                // The forms and tabs are keyed by the catalogue key ("BV01-636"); C70A's columns
+                // by the form's name alone ("BV01").
+                var key = DeclarationId.ToUpper();
+                var item = key.Replace("-636", "");
                 if (ConvertProcess.IsNullOrEmpty(DeclarationId)) return;
                 if (checkState) // Nếu check thì form tương ứng load dữ liệu tờ C70A-36
                 {
-                    UserControlList[item].IdRef = _idref;
-                    UserControlList[item].LoadForm();
+                    UserControlList[key].IdRef = _idref;
+                    UserControlList[key].LoadForm();
                 }
                 else
-                    UserControlList[item].TabUnCheckHadData(); // Xóa tab nào uncheck
+                    UserControlList[key].TabUnCheckHadData(); // Xóa tab nào uncheck
                 UserControlList["C70A-636"].HideCollumn(item, !checkState);
-                uTab.Tabs[item].Visible = checkState; // Hiển thị tab nào được check.
+                uTab.Tabs[key].Visible = checkState; // Hiển thị tab nào được check.
             }
             catch (Exception ex)
             {

@@ -132,6 +132,8 @@ namespace vBHXH.FrmUserControl
             col.Caption = Resources.BangKe_STT;
             col = dtbDanhSach.Columns.Add("MaDinhDanh", typeof(string));
             col.Caption = Resources.TTDieuChuyen_MaDinhDanh;
+            col = dtbDanhSach.Columns.Add(_mapName.NameProperty(c => c.HoTen), typeof(string));
+            col.Caption = Resources.Column_HO_TEN;
             DataTableProcess.Map_Property(col, Map_Column, c => c.HovaTen);
             DataTableProcess.AddValidate(col, Add_Validate, InputType.Text);
 

@@ -17,20 +17,20 @@ namespace vBHXH.FrmUserControl
         {
             DataTable dt = new DataTable();
             // Caption counter, pre-incremented at each use, so the first captioned column gets 1
-            // and the last one added (C3) gets 29.
+            // and the last one added (PhuLuc) gets 29.
             int cap = 0;
 
             // Index 0 and uncaptioned, so its caption defaults to its column name.
             dt.Columns.Add(_mapName.NameProperty(cc => cc.Id), typeof(int));//0
 
-            // These two carry a prefix before the number, giving "0A1#" and "2A2#". Only C2 is
+            // These two carry a prefix before the number, giving "0A1#" and "2A2#". Only HoTen is
             // linked to a staff-record field.
-            dt.Columns.Add("C0", typeof(string)).Caption = "0A" + ++cap + "#";
-            dt.Columns.Add("C2", typeof(string)).Caption = "2A" + ++cap + "#";
+            dt.Columns.Add(_mapName.NameProperty(cc => cc.STT), typeof(string)).Caption = "0A" + ++cap + "#";
+            dt.Columns.Add(_mapName.NameProperty(cc => cc.HoTen), typeof(string)).Caption = "2A" + ++cap + "#";
 
             #region Map_Column as p => p.HovaTen
 
-            dt.Columns["C2"].Map_Property<string>(Map_Column, p => p.HovaTen);
+            dt.Columns[_mapName.NameProperty(cc => cc.HoTen)].Map_Property<string>(Map_Column, p => p.HovaTen);
 
             #endregion
             // Plain captions start here at "3#".
@@ -272,13 +272,20 @@ namespace vBHXH.FrmUserControl
             // applies to DaCoPhuLuc and ThaoTac below.
             dt.Columns[_mapName.NameProperty(cc => cc.CheckChuHo)].DefaultValue = false;
             // Gets "29#" and is not linked.
-            dt.Columns.Add("C3", typeof(string)).Caption = "" + ++cap + "#";
+            dt.Columns.Add(_mapName.NameProperty(cc => cc.PhuLuc), typeof(string)).Caption = "" + ++cap + "#";
             dt.Columns.Add(_mapName.NameProperty(cc => cc.DaCoPhuLuc), typeof(bool));
             dt.Columns[_mapName.NameProperty(cc => cc.DaCoPhuLuc)].DefaultValue = false;
             // Named by a literal rather than through _mapName, so renaming a record member does
             // not change this column's name.
             dt.Columns.Add("ThaoTac", typeof(bool));
             dt.Columns["ThaoTac"].DefaultValue = false;
+            // Uncaptioned state the form keeps per row: LoadDetail marks stored rows "XacDinh",
+            // an edit or a staff pick sets CheckDatToanBoNhanVien, rows taken from the staff
+            // records carry "isAdd", and SaveDetail rewrites a stored row only when "Trung" is set.
+            dt.Columns.Add("XacDinh", typeof(string));
+            dt.Columns.Add("CheckDatToanBoNhanVien", typeof(bool));
+            dt.Columns.Add("isAdd", typeof(string));
+            dt.Columns.Add("Trung", typeof(bool)).DefaultValue = false;
             return dt;
         }
         #endregion

@@ -42,11 +42,11 @@ namespace vBHXH.FrmUserControl.QD_636
             var row = ug.ActiveCell?.Row;
             if (ug.ActiveCell != null)
             {
-                // Any edit outside IsSave marks the row as needing save; an empty IsSave value is
+                // Any edit outside isDirty marks the row as needing save; an empty isDirty value is
                 // skipped so the bool cast is not attempted on it.
-                if (ug.ActiveCell.Column.Key != "IsSave" && !string.IsNullOrEmpty(row.Cells["IsSave"].Value.ToString()) && !((bool)row.Cells["IsSave"].Value))
+                if (ug.ActiveCell.Column.Key != "isDirty" && !string.IsNullOrEmpty(row.Cells["isDirty"].Value.ToString()) && !((bool)row.Cells["isDirty"].Value))
                 {
-                    row.Cells["IsSave"].Value = true;
+                    row.Cells["isDirty"].Value = true;
                 }
 
                 if (ug.ActiveCell.Column.Key == "MaSoBHXH")

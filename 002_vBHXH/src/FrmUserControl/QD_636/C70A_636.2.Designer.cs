@@ -11,7 +11,7 @@ namespace vBHXH.FrmUserControl.QD_636
         {
             int i = 0;
             System.Data.DataTable table = new System.Data.DataTable();
-            System.Data.DataColumn c1 = table.Columns.Add("STT", typeof(int));
+            System.Data.DataColumn c1 = table.Columns.Add(_mapName.NameProperty((nhibernateCor.Domain.C70A_636_dt p) => p.ID), typeof(int));
             c1.DefaultValue = 0;
             System.Data.DataColumn c = table.Columns.Add("TyLe", typeof(string));
             c.Caption = "Column" + (++i).ToString() + "_0";
@@ -66,6 +66,8 @@ namespace vBHXH.FrmUserControl.QD_636
                     c.Caption = "MaBenhDaiNgay" + (++i).ToString() + "_0";
                     c = table.Columns.Add(_mapName.NameProperty((nhibernateCor.Domain.C70A_636_dt p) => p.SoNgayDonViDeNghi), typeof(int));
                     c.Caption = "SoNgayNghi" + (++i).ToString() + "_0";
+                    c = table.Columns.Add(_mapName.NameProperty((nhibernateCor.Domain.C70A_636_dt p) => p.TuNgayDonViDeNghi), typeof(DateTime));
+                    c.Caption = "TuNgay" + (++i).ToString() + "_0";
                     c = table.Columns.Add(_mapName.NameProperty((nhibernateCor.Domain.C70A_636_dt p) => p.NgayNghiTuan), typeof(string));
                     c.Caption = "NgayNghiTuan" + (++i).ToString() + "_0";
                     c = table.Columns.Add(_mapName.NameProperty((nhibernateCor.Domain.C70A_636_dt p) => p.DieuKienLamViec), typeof(string));
@@ -104,6 +106,8 @@ namespace vBHXH.FrmUserControl.QD_636
                     c.Caption = "ThaiTren32w" + (++i).ToString() + "_0";
                     c = table.Columns.Add(_mapName.NameProperty((nhibernateCor.Domain.C70A_636_dt p) => p.SoNgayDonViDeNghi), typeof(int));
                     c.Caption = "SoNgayNghi" + (++i).ToString() + "_0";
+                    c = table.Columns.Add(_mapName.NameProperty((nhibernateCor.Domain.C70A_636_dt p) => p.TuNgayDonViDeNghi), typeof(DateTime));
+                    c.Caption = "TuNgay" + (++i).ToString() + "_0";
                     c = table.Columns.Add(_mapName.NameProperty((nhibernateCor.Domain.C70A_636_dt p) => p.NgayNghiTuan), typeof(string));
                     c.Caption = "NgayNghiTuan" + (++i).ToString() + "_0";
                     break;
@@ -205,6 +209,8 @@ namespace vBHXH.FrmUserControl.QD_636
             }
             c = table.Columns.Add(_mapName.NameProperty((nhibernateCor.Domain.C70A_636_dt p) => p.IdC70A), typeof(string));
             c = table.Columns.Add("IdVang", typeof(bool));
+            c.DefaultValue = false;
+            c = table.Columns.Add("isDirty", typeof(bool));
             c.DefaultValue = false;
             c = table.Columns.Add(_mapName.NameProperty((nhibernateCor.Domain.C70A_636_dt p) => p.IdSort), typeof(int));
             c = table.Columns.Add(_mapName.NameProperty((nhibernateCor.Domain.C70A_636_dt p) => p.IdNV), typeof(string));

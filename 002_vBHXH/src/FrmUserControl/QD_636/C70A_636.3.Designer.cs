@@ -370,13 +370,13 @@ namespace vBHXH.FrmUserControl.QD_636
             this.ultraTab1.Size = new System.Drawing.Size(1294, 485);
             this.ultraTab1.TabIndex = 0;
             this.ultraTab1.TabOrientation = Infragistics.Win.UltraWinTabs.TabOrientation.BottomLeft;
-            ultraTab1.Key = "Ốm đau";
+            ultraTab1.Key = "OM";
             ultraTab1.TabPage = this.tab_DauOm;
             ultraTab1.Text = "Ốm đau";
-            ultraTab2.Key = "Thai sản";
+            ultraTab2.Key = "KH";
             ultraTab2.TabPage = this.tab_ThaiSan;
             ultraTab2.Text = "Thai sản";
-            ultraTab3.Key = "Dưỡng sức";
+            ultraTab3.Key = "DS";
             ultraTab3.TabPage = this.tab_DuongSuc;
             ultraTab3.Text = "Dưỡng sức";
             this.ultraTab1.Tabs.AddRange(new Infragistics.Win.UltraWinTabControl.UltraTab[] {

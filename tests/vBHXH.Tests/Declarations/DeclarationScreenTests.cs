@@ -1,0 +1,161 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using nhibernateCor.Domain;
+using nhibernateCor.IService;
+using nhibernateHlp;
+using vBHXH;
+using vBHXH.Frm;
+using vBHXH.Tests.Data;
+using Xunit;
+
+namespace vBHXH.Tests.Declarations
+{
+    /// <summary>
+    /// Declaration screens of procedures 600, 630 and 3968 as the main window opens them: the screen built for a period,
+    /// its dossier list read from the catalogue, a form's rows saved with F5 (ClickF5) and read back.
+    /// </summary>
+    [Collection("data")]
+    public class DeclarationScreenTests : IDisposable
+    {
+        private readonly Form host = new Form { Width = 1300, Height = 800 };
+        private readonly Dialogs dialogs = new Dialogs();
+        private static readonly log4net.Appender.MemoryAppender log = new log4net.Appender.MemoryAppender();
+
+        public DeclarationScreenTests()
+        {
+            DataFixture.Init();
+            if (!log4net.LogManager.GetRepository().Configured) log4net.Config.BasicConfigurator.Configure(log);
+            // The test's own company; its package is the test's data (no active staff fit any package).
+            DangNhap.ThongTinCongTy = new thongtincongty { ID = "DVTEST", MaDonVi = "TA0001", GoiSanPham = 0 };
+            DangNhap.TaiKhoanId = 1;
+            host.Show();
+        }
+
+        public void Dispose()
+        {
+            foreach (var e in log.GetEvents().Where(e => e.Level >= log4net.Core.Level.Error)) Console.WriteLine("LOG " + e.RenderedMessage + " " + e.ExceptionObject);
+            log.Clear();
+            dialogs.Dispose();
+            host.Dispose();
+        }
+
+        /// <summary>A period of the given type, with the test's catalogue rows (ticked) for it.</summary>
+        internal static kykekhai Period(int loai, params string[] keys)
+        {
+            var hosoSrv = IoC.Resolve<IhosoService>();
+            if (!hosoSrv.GetAll_TheoLoai(loai.ToString()).Any())
+            {
+                int stt = 1;
+                foreach (var key in keys)
+                    hosoSrv.CreateNew(new hoso { LoaiVanBan = loai.ToString(), BangDuLieu = key, Ten = key, STT = (stt).ToString(), ThuTu = (stt++).ToString("00"), LoaiHienThi = 1, SoLuong = "1", TrangThaiChon = true, Isdelete = false });
+            }
+            var kk = new kykekhai { Dot = 1, Thang = 12, Nam = 2026, Loai = loai, CongTyId = DangNhap.ThongTinCongTy.ID, TaiKhoanId = 1, Ten = "test" };
+            kk.ID = IoC.Resolve<IkykekhaiService>().Add_KyKeKhai(kk);
+            return kk;
+        }
+
+        /// <summary>Shows the screen in the test's window and lets its loader threads finish.</summary>
+        internal T Open<T>(T screen, kykekhai kk) where T : Control
+        {
+            screen.Dock = DockStyle.Fill;
+            host.Controls.Add(screen);
+            screen.GetType().GetMethod("LoadKyKeKhai").Invoke(screen, new object[] { new List<kykekhai> { kk } });
+            Pump(() => screen.Enabled);
+            return screen;
+        }
+
+        internal static void Pump(Func<bool> done)
+        {
+            var until = DateTime.Now.AddSeconds(20);
+            do { Application.DoEvents(); System.Threading.Thread.Sleep(20); } while (!done() && DateTime.Now < until);
+            for (int i = 0; i < 10; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+        }
+
+        internal static TField Field<TField>(object o, string name)
+        {
+            return (TField)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        internal static DataTable Table(object control, string grid)
+        {
+            return (DataTable)Field<Infragistics.Win.UltraWinGrid.UltraGrid>(control, grid).DataSource;
+        }
+
+        /// <summary>A text of the program's MainResource.</summary>
+        internal static string Res(string name)
+        {
+            return (string)typeof(DangNhap).Assembly.GetType("vBHXH.MainResource").GetProperty(name, BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(null);
+        }
+
+        internal static string Errors(DataTable t)
+        {
+            return string.Join("; ", t.Rows.Cast<DataRow>().SelectMany(r => r.GetColumnsInError().Select(c => c.ColumnName + "=" + r.GetColumnError(c))));
+        }
+
+        [Fact]
+        public void C70a_HD_rows_of_630_are_saved_by_F5_and_read_back_and_a_row_without_its_benefit_group_is_refused()
+        {
+            var kk = Period(6301, "c70a-636");
+            var screen = Open(new _630_OD_TS_DS(kk), kk);
+            var c70a = Field<vBHXH.FrmUserControl.QD_636.C70A_636>(screen, "_usercontrol_C70A_636");
+            // The header asks which attachment kind goes with the claim.
+            Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(c70a, "ultraComboDinhKem").Value = "HD";
+            var om = Table(c70a, "ugDanhSachOmDau");
+            var row = om.NewRow();
+            row["Ma"] = "01"; row["HoTen"] = "Nguyễn Văn An"; row["SoBHXH"] = "0101234567"; row["SoCMND"] = "001090001234";
+            row["MaNhomHuong"] = "1"; row["TuNgayDonViDeNghi"] = new DateTime(2026, 12, 1); row["SoNgayDonViDeNghi"] = 3;
+            row["PhatSinh_DieuChinh"] = 1;
+            om.Rows.Add(row);
+
+            var uTab = Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(screen, "uTab");
+            foreach (Infragistics.Win.UltraWinTabControl.UltraTab t in uTab.Tabs) Console.WriteLine("TAB " + t.Key + " " + t.Visible);
+            Assert.True(screen.ClickF5(), string.Join(" | ", dialogs.Texts) + Errors(om));
+
+            var saved = IoC.Resolve<IC70A_636_dtService>().GetAll_ByIDRef(kk.ID);
+            Assert.Equal("Nguyễn Văn An", saved.Single().HoTen);
+            Assert.Equal("Nguyễn Văn An", Table(c70a, "ugDanhSachOmDau").Rows.Cast<DataRow>().Single()["HoTen"]);
+
+            var bad = om.NewRow();
+            bad["Ma"] = "01"; bad["HoTen"] = "Trần Thị Bình"; bad["SoCMND"] = "001090005678"; bad["SoBHXH"] = "0101234568";
+            bad["PhatSinh_DieuChinh"] = 1; bad["TuNgayDonViDeNghi"] = new DateTime(2026, 12, 2); bad["SoNgayDonViDeNghi"] = 2;
+            om.Rows.Add(bad);
+            Assert.False(screen.ClickF5());
+            Assert.Contains(dialogs.Texts, t => t.Contains(Res("msgErrorGhi")));
+            Assert.Single(IoC.Resolve<IC70A_636_dtService>().GetAll_ByIDRef(kk.ID));
+        }
+    }
+
+    /// <summary>
+    /// Answers the program's message boxes while a test runs (the first button: OK or Yes) and keeps their texts.
+    /// </summary>
+    internal sealed class Dialogs : IDisposable
+    {
+        private readonly Timer timer = new Timer { Interval = 100 };
+        public readonly List<string> Texts = new List<string>();
+
+        public Dialogs()
+        {
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f.GetType().Name != "MessageBoxForm" || !f.Visible) continue;
+                    var text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    Texts.Add(f.Text + ": " + (text == null ? "" : text.GetValue(f)));
+                    var buttons = (MessageBoxButtons)f.GetType().GetField("msgbox_buttons", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+                    f.DialogResult = buttons == MessageBoxButtons.YesNo || buttons == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
+                }
+            };
+            timer.Start();
+        }
+
+        public void Dispose()
+        {
+            timer.Dispose();
+        }
+    }
+}
