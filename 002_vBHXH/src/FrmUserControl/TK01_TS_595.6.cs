@@ -51,17 +51,16 @@ namespace vBHXH.FrmUserControl
                                         if (!string.IsNullOrEmpty(item.HoTen))
                                         {
                                             string hovaten = item.HoTen;
-                                            // Only values with no leading punctuation or symbol,
-                                            // no control, surrogate or unassigned characters and
-                                            // no trailing space are checked against staff codes;
-                                            // all others are kept untouched.
-                                            if (r.IsMatch(item.HoTen))
+                                            // A plain name (no leading punctuation or symbol, no
+                                            // control, surrogate or unassigned characters, no
+                                            // trailing space) is kept; any other value is a code
+                                            // and is checked against the staff codes.
+                                            if (!r.IsMatch(item.HoTen))
                                             {
                                                 if (listid != null && listid.Count > 0)
                                                 {
                                                     // When listid is null or empty, laydanhsach stays
-                                                    // false, so every entry whose HoTen passes the
-                                                    // pattern is deleted.
+                                                    // false, so every such code is deleted.
                                                     laydanhsach = listid.Contains(item.HoTen);
                                                 }
                                                 if (!laydanhsach)

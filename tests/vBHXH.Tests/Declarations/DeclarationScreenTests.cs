@@ -19,7 +19,7 @@ namespace vBHXH.Tests.Declarations
     /// its dossier list read from the catalogue, a form's rows saved with F5 (ClickF5) and read back.
     /// </summary>
     [Collection("data")]
-    public class DeclarationScreenTests : IDisposable
+    public partial class DeclarationScreenTests : IDisposable
     {
         private readonly Form host = new Form { Width = 1300, Height = 800 };
         private readonly Dialogs dialogs = new Dialogs();
@@ -28,7 +28,11 @@ namespace vBHXH.Tests.Declarations
         public DeclarationScreenTests()
         {
             DataFixture.Init();
-            if (!log4net.LogManager.GetRepository().Configured) log4net.Config.BasicConfigurator.Configure(log);
+            if (!log4net.LogManager.GetRepository().Configured)
+            {
+                log4net.Config.BasicConfigurator.Configure(log);
+                ((log4net.Repository.Hierarchy.Hierarchy)log4net.LogManager.GetRepository()).Root.Level = log4net.Core.Level.Info;
+            }
             // The test's own company; its package is the test's data (no active staff fit any package).
             DangNhap.ThongTinCongTy = new thongtincongty { ID = "DVTEST", MaDonVi = "TA0001", GoiSanPham = 0 };
             DangNhap.TaiKhoanId = 1;
@@ -111,8 +115,6 @@ namespace vBHXH.Tests.Declarations
             row["PhatSinh_DieuChinh"] = 1;
             om.Rows.Add(row);
 
-            var uTab = Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(screen, "uTab");
-            foreach (Infragistics.Win.UltraWinTabControl.UltraTab t in uTab.Tabs) Console.WriteLine("TAB " + t.Key + " " + t.Visible);
             Assert.True(screen.ClickF5(), string.Join(" | ", dialogs.Texts) + Errors(om));
 
             var saved = IoC.Resolve<IC70A_636_dtService>().GetAll_ByIDRef(kk.ID);
@@ -126,6 +128,52 @@ namespace vBHXH.Tests.Declarations
             Assert.False(screen.ClickF5());
             Assert.Contains(dialogs.Texts, t => t.Contains(Res("msgErrorGhi")));
             Assert.Single(IoC.Resolve<IC70A_636_dtService>().GetAll_ByIDRef(kk.ID));
+        }
+    }
+
+    public partial class DeclarationScreenTests
+    {
+        /// <summary>The test's own province, district and commune (codes the forms check rows against).</summary>
+        internal static void Places()
+        {
+            if (!vBHXH.Base.CaseClass.LstTinhs.Exists(t => t.Ma == "T9"))
+            {
+                IoC.Resolve<Idm_tinhService>().CreateNew(new dm_tinh { Ma = "T9", ma_tinh = "T9", ten_tinh = "Tỉnh thử" });
+                IoC.Resolve<Idm_huyenService>().CreateNew(new dm_huyen { Ma = "H9", ma_huyen = "H9", ma_tinh = "T9", MaTinh = "T9", ten_huyen = "Huyện thử" });
+                IoC.Resolve<Idm_xaService>().CreateNew(new dm_xa { Ma = "X9", ma_xa = "X9", MaXa = "X9", ma_huyen = "H9", ma_tinh = "T9", MaTinh = "T9", Mahuyen = "H9", ten_xa = "Xã thử" });
+                vBHXH.Base.CaseClass.LstTinhs = new List<dm_tinh>();
+                vBHXH.Base.CaseClass.Lstdm_huyens = new List<dm_huyen>();
+                vBHXH.Base.CaseClass.Lstdm_xas = new List<dm_xa>();
+            }
+        }
+
+        private static void Person(DataRow r, string name, string so)
+        {
+            r["HoTen"] = name; r["MaSoBHXH"] = so; r["NgaySinh"] = new DateTime(1990, 5, 1); r["GioiTinh"] = "Nam"; r["CCNS"] = "CD";
+            r["QuocTich"] = "VN"; r["DanToc"] = "01"; r["MaTinh_KS"] = "T9"; r["MaHuyen_KS"] = "H9"; r["MaXa_KS"] = "X9";
+            r["MaTinh_NN"] = "T9"; r["MaHuyen_NN"] = "H9"; r["MaXa_NN"] = "X9"; r["DiaChi_NN"] = "1 Tràng Tiền";
+        }
+
+        [Fact]
+        public void TK1_TS_rows_of_600_are_saved_by_F5_and_read_back_and_a_row_without_its_birth_date_is_refused()
+        {
+            Places();
+            var kk = Period(6001, Res("tokhai_tk01ts595"));
+            var screen = Open(new _600_BaoTang(kk), kk);
+            var tk01 = Field<vBHXH.FrmUserControl.TK01_TS_595>(screen, "_usercontrol_TK01TS_595");
+            var t = Table(tk01, "ugDanhSach");
+            var row = t.NewRow(); row["Id"] = 0; Person(row, "Nguyễn Văn An", "0101234567"); t.Rows.Add(row);
+
+            Assert.True(screen.ClickF5(), string.Join(" | ", dialogs.Texts) + Errors(t));
+
+            var saved = IoC.Resolve<Ihs_TK01TS_595_dtService>().GetAll_hs_TK01TS_595_dt_ByIDRef(kk.ID);
+            Assert.Equal("Nguyễn Văn An", saved.Single().HoTen);
+            Assert.Equal("Nguyễn Văn An", Table(tk01, "ugDanhSach").Rows.Cast<DataRow>().Single()["HoTen"]);
+
+            var bad = t.NewRow(); bad["Id"] = 0; Person(bad, "Trần Thị Bình", "0101234568"); bad["NgaySinh"] = DBNull.Value; t.Rows.Add(bad);
+            Assert.False(screen.ClickF5());
+            Assert.Contains(dialogs.Texts, d => d.Contains(Res("msgErrorGhi")));
+            Assert.Single(IoC.Resolve<Ihs_TK01TS_595_dtService>().GetAll_hs_TK01TS_595_dt_ByIDRef(kk.ID));
         }
     }
 
