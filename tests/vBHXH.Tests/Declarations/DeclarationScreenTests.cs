@@ -177,6 +177,44 @@ namespace vBHXH.Tests.Declarations
         }
     }
 
+    public partial class DeclarationScreenTests
+    {
+        private static void Set(object form, string field, object value)
+        {
+            var c = Field<Control>(form, field);
+            if (c is Infragistics.Win.UltraWinEditors.UltraTextEditor) c.Text = (string)value; else Value(c).SetValue(c, value);
+        }
+
+        private static PropertyInfo Value(Control c)
+        {
+            return c.GetType().GetProperties().Where(x => x.Name == "Value").OrderBy(x => x.DeclaringType == c.GetType() ? 0 : 1).First();
+        }
+
+        [Fact]
+        public void M05A_HSB_of_3968_is_saved_by_F5_and_read_back_and_is_refused_without_a_name()
+        {
+            Places();
+            var kk = Period(30, Res("txtM05AHSB"));
+            var screen = Open(new _3968_CongVan(kk), kk);
+            var m05 = Field<vBHXH.FrmUserControl.CV_3968_2021.M05A_HSB>(screen, "_usercontrol_M05A_HSB");
+            Set(m05, "cbbHovaTen", "Nguyễn Văn An"); Set(m05, "txtMaSoBHXH", "0101234567"); Set(m05, "txtCMND", "001090001234");
+            Set(m05, "txtNoiCap", "Hà Nội"); Set(m05, "dtNgayCap", new DateTime(2015, 3, 2)); Set(m05, "txtNgheNghiep", "Thợ hàn");
+            Set(m05, "txtDiaChi", "1 Tràng Tiền"); Set(m05, "cbbTinh", "T9"); Set(m05, "cbbHuyen", "H9"); Set(m05, "cbbXa", "X9");
+            Set(m05, "cbbHinhThucNhan", "TM");
+
+            Assert.True(screen.ClickF5(), string.Join(" | ", dialogs.Texts));
+
+            var saved = IoC.Resolve<Ihs_M05A_HSB_NoiDungService>().GetAll_ByIDRef(kk.ID).Single();
+            Assert.Equal("Nguyễn Văn An", saved.HoTen);
+            Assert.Equal("X9", saved.MaxaDss);
+            Assert.Equal("Nguyễn Văn An", Value(Field<Control>(m05, "cbbHovaTen")).GetValue(Field<Control>(m05, "cbbHovaTen")));
+
+            Set(m05, "cbbHovaTen", "");
+            Assert.False(screen.ClickF5());
+            Assert.Equal("Nguyễn Văn An", IoC.Resolve<Ihs_M05A_HSB_NoiDungService>().GetAll_ByIDRef(kk.ID).Single().HoTen);
+        }
+    }
+
     /// <summary>
     /// Answers the program's message boxes while a test runs (the first button: OK or Yes) and keeps their texts.
     /// </summary>

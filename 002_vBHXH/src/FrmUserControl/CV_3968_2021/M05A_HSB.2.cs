@@ -306,15 +306,15 @@ namespace vBHXH.FrmUserControl.CV_3968_2021
             // needs both province and district, so with no province both stay as they were.
             if (ConvertProcess.IsNotNullOrEmpty(cbbTinh.Value))
             {
-                CreateUltraCombo(cbbHuyen, dmhuyen.Where(x => x.MaTinh == cbbTinh.Value.ToString()).ToList(),
-                    "TenHuyen", "MaHuyen");
+                CreateUltraCombo(cbbHuyen, dmhuyen.Where(x => x.ma_tinh == cbbTinh.Value.ToString()).ToList(),
+                    "ten_huyen", "ma_huyen");
             }
 
             if (ConvertProcess.IsNotNullOrEmpty(cbbTinh.Value) && ConvertProcess.IsNotNullOrEmpty(cbbHuyen.Value))
             {
                 CreateUltraCombo(cbbXa,
-                    dmxa.Where(x => x.MaTinh == cbbTinh.Value.ToString() && x.MaHuyen == cbbHuyen.Value.ToString())
-                        .ToList(), "TenXa", "MaXa");
+                    dmxa.Where(x => x.ma_tinh == cbbTinh.Value.ToString() && x.ma_huyen == cbbHuyen.Value.ToString())
+                        .ToList(), "ten_xa", "ma_xa");
             }
 
             // The bank list is filtered by the bank province code, using Ma_Tinh.
@@ -333,8 +333,8 @@ namespace vBHXH.FrmUserControl.CV_3968_2021
             var lstData = CaseClass.LstTinhs;
             if (lstData != null && lstData.Count > 0)
             {
-                CreateUltraCombo(cbbTinh, lstData, "TenTinh", "MaTinh");
-                CreateUltraCombo(ubbTinhNH, lstData, "TenTinh", "MaTinh");
+                CreateUltraCombo(cbbTinh, lstData, "ten_tinh", "ma_tinh");
+                CreateUltraCombo(ubbTinhNH, lstData, "ten_tinh", "ma_tinh");
             }
 
             var lstData2 = CaseClass.lstHinhThucNhan2;

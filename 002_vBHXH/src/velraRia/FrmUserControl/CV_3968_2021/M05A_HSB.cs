@@ -29,9 +29,9 @@ namespace vBHXH.FrmUserControl.CV_3968_2021 {
             DataTable table = new DataTable();
             DataColumn col;
 
-            // Row number column is added first and gets no caption, so it does not consume a
-            // number from i.
-            col = table.Columns.Add("_iSTT", typeof(int));
+            // The record's Id (the layouts hide it, deleting a row queues it) is added first and
+            // gets no caption, so it does not consume a number from i.
+            col = table.Columns.Add("Id", typeof(int));
             col.DefaultValue = 0;
 
             col = table.Columns.Add("_sMa", typeof(string));  col.Caption = "Cột " + i++ + " - Số thứ tự escape";
