@@ -1910,7 +1910,7 @@ namespace vBHXH.Frm
                     // The action is invoked by name through reflection on whatever control the
                     // active tab holds, so each child form has to expose a method with exactly
                     // this name.
-                    BaseClass.ExcuteFunction(control, "F8_NapDuLieu",
+                    BaseClass.ExcuteFunction(control, "NapDuLieu",
                         new Type[]
                             {
 
@@ -1942,7 +1942,7 @@ namespace vBHXH.Frm
                 {
                     var tn = uTab.ActiveTab;
                     var control = BaseClass.GetUserControlInTab(tn.TabPage);
-                    BaseClass.ExcuteFunction(control, "F7_ShowSaoChep",
+                    BaseClass.ExcuteFunction(control, "ShowDialogSaoChep",
                         new Type[]
                             {
                                 typeof(string), typeof(int), typeof(kykekhai)
@@ -2011,7 +2011,7 @@ namespace vBHXH.Frm
                 {
                     var tn = uTab.ActiveTab;
                     var control = BaseClass.GetUserControlInTab(tn.TabPage);
-                    BaseClass.ExcuteFunction(control, "ImportFromPersonnelProfile",
+                    BaseClass.ExcuteFunction(control, "GetDataFromPersonnelProfile",
                         new Type[]
                             {
 
