@@ -95,7 +95,7 @@ namespace vBHXH.FrmUserControl.QD_636
         [MethodImpl(MethodImplOptions.NoInlining)]//indicate the method must not be inlined, always required in method that going to check for stackframe
         private void LoadComboBox()
         {
-            CaseClass.CreateUltraComboEditer(ultraComboDinhKem, CaseClass.lstDinhKem, "Text", "Value");
+            CaseClass.CreateUltraComboEditer(ultraComboDinhKem, CaseClass.lstDinhKem, "Ten", "Ma");
             ultraComboDinhKem.AutoCompleteMode = Infragistics.Win.AutoCompleteMode.Suggest;
             ultraComboDinhKem.AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;
         }

@@ -207,11 +207,11 @@ namespace vBHXH.FrmUserControl.QD_636
         {
             string data = "";
             UltraGridRow row = e.Cell.Row;
-            // An IsBHYT cell holding false is turned on when the row is edited. A blank cell is
+            // An isDirty cell holding false is turned on when the row is edited. A blank cell is
             // left unchanged.
-            if (!string.IsNullOrEmpty(row.Cells["IsBHYT"].Value.ToString()) && !(bool)row.Cells["IsBHYT"].Value)
+            if (!string.IsNullOrEmpty(row.Cells["isDirty"].Value.ToString()) && !(bool)row.Cells["isDirty"].Value)
             {
-                row.SetValue("IsBHYT", true);
+                row.SetValue("isDirty", true);
             }
             if (row.Cells[_mapName.NameProperty(x => x.Ma)].Value.IsNullOrEmpty())
             {
