@@ -19,32 +19,65 @@ namespace vBHXH.Tests.Declarations
     /// its dossier list read from the catalogue, a form's rows saved with F5 (ClickF5) and read back.
     /// </summary>
     [Collection("data")]
-    public partial class DeclarationScreenTests : IDisposable
+    public partial class DeclarationScreenTests
     {
-        private readonly Form host = new Form { Width = 1300, Height = 800 };
-        private readonly Dialogs dialogs = new Dialogs();
-        private static readonly log4net.Appender.MemoryAppender log = new log4net.Appender.MemoryAppender();
+        private Form host;
+        private Dialogs dialogs;
 
         public DeclarationScreenTests()
         {
             DataFixture.Init();
-            if (!log4net.LogManager.GetRepository().Configured)
-            {
-                log4net.Config.BasicConfigurator.Configure(log);
-                ((log4net.Repository.Hierarchy.Hierarchy)log4net.LogManager.GetRepository()).Root.Level = log4net.Core.Level.Info;
-            }
             // The test's own company; its package is the test's data (no active staff fit any package).
             DangNhap.ThongTinCongTy = new thongtincongty { ID = "DVTEST", MaDonVi = "TA0001", GoiSanPham = 0 };
             DangNhap.TaiKhoanId = 1;
-            host.Show();
         }
 
-        public void Dispose()
+        /// <summary>
+        /// Runs a test's steps on a window thread of its own, as the program's main thread: the screen in a shown
+        /// window, the message boxes answered. The screens' "loading" notice (ZThreadLoadingFrm, a window on a
+        /// thread of its own) is stood in for by a window on this thread, which the notice's calls find open.
+        /// </summary>
+        private void Run(Action steps)
         {
-            foreach (var e in log.GetEvents().Where(e => e.Level >= log4net.Core.Level.Error)) Console.WriteLine("LOG " + e.RenderedMessage + " " + e.ExceptionObject);
-            log.Clear();
-            dialogs.Dispose();
-            host.Dispose();
+            Exception error = null;
+            var thread = new System.Threading.Thread(() =>
+            {
+                var flags = BindingFlags.Static | BindingFlags.NonPublic;
+                var notice = new Notice();
+                notice.Show();
+                typeof(ZThreadLoadingFrm).GetField("Loading", flags).SetValue(null, notice);
+                typeof(ZThreadLoadingFrm).GetField("Thread1", flags).SetValue(null, System.Threading.Thread.CurrentThread);
+                host = new Form { Width = 1300, Height = 800 };
+                dialogs = new Dialogs();
+                host.Show();
+                try { steps(); }
+                catch (Exception e) { error = e; }
+                finally
+                {
+                    dialogs.Dispose();
+                    host.Dispose();
+                    typeof(ZThreadLoadingFrm).GetField("Loading", flags).SetValue(null, null);
+                    typeof(ZThreadLoadingFrm).GetField("Thread1", flags).SetValue(null, null);
+                    notice.Closable = true;
+                    notice.Dispose();
+                }
+            });
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            if (error != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
+        /// <summary>The loading notice of a test: stays open until the test ends.</summary>
+        private sealed class Notice : FrmLoading1
+        {
+            public bool Closable;
+
+            protected override void OnFormClosing(FormClosingEventArgs e)
+            {
+                e.Cancel = !Closable;
+                base.OnFormClosing(e);
+            }
         }
 
         /// <summary>A period of the given type, with the test's catalogue rows (ticked) for it.</summary>
@@ -103,31 +136,34 @@ namespace vBHXH.Tests.Declarations
         [Fact]
         public void C70a_HD_rows_of_630_are_saved_by_F5_and_read_back_and_a_row_without_its_benefit_group_is_refused()
         {
-            var kk = Period(6301, "c70a-636");
-            var screen = Open(new _630_OD_TS_DS(kk), kk);
-            var c70a = Field<vBHXH.FrmUserControl.QD_636.C70A_636>(screen, "_usercontrol_C70A_636");
-            // The header asks which attachment kind goes with the claim.
-            Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(c70a, "ultraComboDinhKem").Value = "HD";
-            var om = Table(c70a, "ugDanhSachOmDau");
-            var row = om.NewRow();
-            row["Ma"] = "01"; row["HoTen"] = "Nguyễn Văn An"; row["SoBHXH"] = "0101234567"; row["SoCMND"] = "001090001234";
-            row["MaNhomHuong"] = "1"; row["TuNgayDonViDeNghi"] = new DateTime(2026, 12, 1); row["SoNgayDonViDeNghi"] = 3;
-            row["PhatSinh_DieuChinh"] = 1;
-            om.Rows.Add(row);
+            Run(() =>
+            {
+                var kk = Period(6301, "c70a-636");
+                var screen = Open(new _630_OD_TS_DS(kk), kk);
+                var c70a = Field<vBHXH.FrmUserControl.QD_636.C70A_636>(screen, "_usercontrol_C70A_636");
+                // The header asks which attachment kind goes with the claim.
+                Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(c70a, "ultraComboDinhKem").Value = "HD";
+                var om = Table(c70a, "ugDanhSachOmDau");
+                var row = om.NewRow();
+                row["Ma"] = "01"; row["HoTen"] = "Nguyễn Văn An"; row["SoBHXH"] = "0101234567"; row["SoCMND"] = "001090001234";
+                row["MaNhomHuong"] = "1"; row["TuNgayDonViDeNghi"] = new DateTime(2026, 12, 1); row["SoNgayDonViDeNghi"] = 3;
+                row["PhatSinh_DieuChinh"] = 1;
+                om.Rows.Add(row);
 
-            Assert.True(screen.ClickF5(), string.Join(" | ", dialogs.Texts) + Errors(om));
+                Assert.True(screen.ClickF5(), string.Join(" | ", dialogs.Texts) + Errors(om));
 
-            var saved = IoC.Resolve<IC70A_636_dtService>().GetAll_ByIDRef(kk.ID);
-            Assert.Equal("Nguyễn Văn An", saved.Single().HoTen);
-            Assert.Equal("Nguyễn Văn An", Table(c70a, "ugDanhSachOmDau").Rows.Cast<DataRow>().Single()["HoTen"]);
+                var saved = IoC.Resolve<IC70A_636_dtService>().GetAll_ByIDRef(kk.ID);
+                Assert.Equal("Nguyễn Văn An", saved.Single().HoTen);
+                Assert.Equal("Nguyễn Văn An", Table(c70a, "ugDanhSachOmDau").Rows.Cast<DataRow>().Single()["HoTen"]);
 
-            var bad = om.NewRow();
-            bad["Ma"] = "01"; bad["HoTen"] = "Trần Thị Bình"; bad["SoCMND"] = "001090005678"; bad["SoBHXH"] = "0101234568";
-            bad["PhatSinh_DieuChinh"] = 1; bad["TuNgayDonViDeNghi"] = new DateTime(2026, 12, 2); bad["SoNgayDonViDeNghi"] = 2;
-            om.Rows.Add(bad);
-            Assert.False(screen.ClickF5());
-            Assert.Contains(dialogs.Texts, t => t.Contains(Res("msgErrorGhi")));
-            Assert.Single(IoC.Resolve<IC70A_636_dtService>().GetAll_ByIDRef(kk.ID));
+                var bad = om.NewRow();
+                bad["Ma"] = "01"; bad["HoTen"] = "Trần Thị Bình"; bad["SoCMND"] = "001090005678"; bad["SoBHXH"] = "0101234568";
+                bad["PhatSinh_DieuChinh"] = 1; bad["TuNgayDonViDeNghi"] = new DateTime(2026, 12, 2); bad["SoNgayDonViDeNghi"] = 2;
+                om.Rows.Add(bad);
+                Assert.False(screen.ClickF5());
+                Assert.Contains(dialogs.Texts, t => t.Contains(Res("msgErrorGhi")));
+                Assert.Single(IoC.Resolve<IC70A_636_dtService>().GetAll_ByIDRef(kk.ID));
+            });
         }
     }
 
@@ -157,23 +193,26 @@ namespace vBHXH.Tests.Declarations
         [Fact]
         public void TK1_TS_rows_of_600_are_saved_by_F5_and_read_back_and_a_row_without_its_birth_date_is_refused()
         {
-            Places();
-            var kk = Period(6001, Res("tokhai_tk01ts595"));
-            var screen = Open(new _600_BaoTang(kk), kk);
-            var tk01 = Field<vBHXH.FrmUserControl.TK01_TS_595>(screen, "_usercontrol_TK01TS_595");
-            var t = Table(tk01, "ugDanhSach");
-            var row = t.NewRow(); row["Id"] = 0; Person(row, "Nguyễn Văn An", "0101234567"); t.Rows.Add(row);
+            Run(() =>
+            {
+                Places();
+                var kk = Period(6001, Res("tokhai_tk01ts595"));
+                var screen = Open(new _600_BaoTang(kk), kk);
+                var tk01 = Field<vBHXH.FrmUserControl.TK01_TS_595>(screen, "_usercontrol_TK01TS_595");
+                var t = Table(tk01, "ugDanhSach");
+                var row = t.NewRow(); row["Id"] = 0; Person(row, "Nguyễn Văn An", "0101234567"); t.Rows.Add(row);
 
-            Assert.True(screen.ClickF5(), string.Join(" | ", dialogs.Texts) + Errors(t));
+                Assert.True(screen.ClickF5(), string.Join(" | ", dialogs.Texts) + Errors(t));
 
-            var saved = IoC.Resolve<Ihs_TK01TS_595_dtService>().GetAll_hs_TK01TS_595_dt_ByIDRef(kk.ID);
-            Assert.Equal("Nguyễn Văn An", saved.Single().HoTen);
-            Assert.Equal("Nguyễn Văn An", Table(tk01, "ugDanhSach").Rows.Cast<DataRow>().Single()["HoTen"]);
+                var saved = IoC.Resolve<Ihs_TK01TS_595_dtService>().GetAll_hs_TK01TS_595_dt_ByIDRef(kk.ID);
+                Assert.Equal("Nguyễn Văn An", saved.Single().HoTen);
+                Assert.Equal("Nguyễn Văn An", Table(tk01, "ugDanhSach").Rows.Cast<DataRow>().Single()["HoTen"]);
 
-            var bad = t.NewRow(); bad["Id"] = 0; Person(bad, "Trần Thị Bình", "0101234568"); bad["NgaySinh"] = DBNull.Value; t.Rows.Add(bad);
-            Assert.False(screen.ClickF5());
-            Assert.Contains(dialogs.Texts, d => d.Contains(Res("msgErrorGhi")));
-            Assert.Single(IoC.Resolve<Ihs_TK01TS_595_dtService>().GetAll_hs_TK01TS_595_dt_ByIDRef(kk.ID));
+                var bad = t.NewRow(); bad["Id"] = 0; Person(bad, "Trần Thị Bình", "0101234568"); bad["NgaySinh"] = DBNull.Value; t.Rows.Add(bad);
+                Assert.False(screen.ClickF5());
+                Assert.Contains(dialogs.Texts, d => d.Contains(Res("msgErrorGhi")));
+                Assert.Single(IoC.Resolve<Ihs_TK01TS_595_dtService>().GetAll_hs_TK01TS_595_dt_ByIDRef(kk.ID));
+            });
         }
     }
 
@@ -193,25 +232,72 @@ namespace vBHXH.Tests.Declarations
         [Fact]
         public void M05A_HSB_of_3968_is_saved_by_F5_and_read_back_and_is_refused_without_a_name()
         {
-            Places();
-            var kk = Period(30, Res("txtM05AHSB"));
-            var screen = Open(new _3968_CongVan(kk), kk);
-            var m05 = Field<vBHXH.FrmUserControl.CV_3968_2021.M05A_HSB>(screen, "_usercontrol_M05A_HSB");
-            Set(m05, "cbbHovaTen", "Nguyễn Văn An"); Set(m05, "txtMaSoBHXH", "0101234567"); Set(m05, "txtCMND", "001090001234");
-            Set(m05, "txtNoiCap", "Hà Nội"); Set(m05, "dtNgayCap", new DateTime(2015, 3, 2)); Set(m05, "txtNgheNghiep", "Thợ hàn");
-            Set(m05, "txtDiaChi", "1 Tràng Tiền"); Set(m05, "cbbTinh", "T9"); Set(m05, "cbbHuyen", "H9"); Set(m05, "cbbXa", "X9");
-            Set(m05, "cbbHinhThucNhan", "TM");
+            Run(() =>
+            {
+                Places();
+                var kk = Period(30, Res("txtM05AHSB"));
+                var screen = Open(new _3968_CongVan(kk), kk);
+                var m05 = Field<vBHXH.FrmUserControl.CV_3968_2021.M05A_HSB>(screen, "_usercontrol_M05A_HSB");
+                Set(m05, "cbbHovaTen", "Nguyễn Văn An"); Set(m05, "txtMaSoBHXH", "0101234567"); Set(m05, "txtCMND", "001090001234");
+                Set(m05, "txtNoiCap", "Hà Nội"); Set(m05, "dtNgayCap", new DateTime(2015, 3, 2)); Set(m05, "txtNgheNghiep", "Thợ hàn");
+                Set(m05, "txtDiaChi", "1 Tràng Tiền"); Set(m05, "cbbTinh", "T9"); Set(m05, "cbbHuyen", "H9"); Set(m05, "cbbXa", "X9");
+                Set(m05, "cbbHinhThucNhan", "TM");
 
-            Assert.True(screen.ClickF5(), string.Join(" | ", dialogs.Texts));
+                Assert.True(screen.ClickF5(), string.Join(" | ", dialogs.Texts));
 
-            var saved = IoC.Resolve<Ihs_M05A_HSB_NoiDungService>().GetAll_ByIDRef(kk.ID).Single();
-            Assert.Equal("Nguyễn Văn An", saved.HoTen);
-            Assert.Equal("X9", saved.MaxaDss);
-            Assert.Equal("Nguyễn Văn An", Value(Field<Control>(m05, "cbbHovaTen")).GetValue(Field<Control>(m05, "cbbHovaTen")));
+                var saved = IoC.Resolve<Ihs_M05A_HSB_NoiDungService>().GetAll_ByIDRef(kk.ID).Single();
+                Assert.Equal("Nguyễn Văn An", saved.HoTen);
+                Assert.Equal("X9", saved.MaxaDss);
+                Assert.Equal("Nguyễn Văn An", Value(Field<Control>(m05, "cbbHovaTen")).GetValue(Field<Control>(m05, "cbbHovaTen")));
 
-            Set(m05, "cbbHovaTen", "");
-            Assert.False(screen.ClickF5());
-            Assert.Equal("Nguyễn Văn An", IoC.Resolve<Ihs_M05A_HSB_NoiDungService>().GetAll_ByIDRef(kk.ID).Single().HoTen);
+                Set(m05, "cbbHovaTen", "");
+                Assert.False(screen.ClickF5());
+                Assert.Equal("Nguyễn Văn An", IoC.Resolve<Ihs_M05A_HSB_NoiDungService>().GetAll_ByIDRef(kk.ID).Single().HoTen);
+            });
+        }
+    }
+
+    public partial class DeclarationScreenTests
+    {
+        [Fact]
+        public void Ticking_a_636_form_in_the_630_list_shows_its_tab_and_its_C70A_column_and_unticking_hides_them()
+        {
+            Run(() =>
+            {
+                var kk = Period(6301, "c70a-636");
+                var screen = Open(new _630_OD_TS_DS(kk), kk);
+                var uTab = Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(screen, "uTab");
+                var c70a = Field<vBHXH.FrmUserControl.QD_636.C70A_636>(screen, "_usercontrol_C70A_636");
+                var om = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(c70a, "ugDanhSachOmDau").DisplayLayout.Bands[0];
+
+                screen.CheckHoSo(true, "bv01-636");
+                Assert.True(uTab.Tabs["BV01-636"].Visible);
+                Assert.False(om.Columns["BV01"].Hidden);
+
+                screen.CheckHoSo(false, "bv01-636");
+                Assert.False(uTab.Tabs["BV01-636"].Visible);
+                Assert.True(om.Columns["BV01"].Hidden);
+                Assert.DoesNotContain(dialogs.Texts, t => t.Contains("Error"));
+            });
+        }
+
+        [Fact]
+        public void Row_checks_mark_a_code_missing_from_the_catalogues_and_a_social_insurance_number_not_ten_digits_long()
+        {
+            Run(() =>
+            {
+                Places();
+                var tk01 = new vBHXH.FrmUserControl.TK01_TS_595(false, false);
+                var grid = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(tk01, "ugDanhSach");
+                var t = tk01.GetTable();
+                var ok = t.NewRow(); ok["Id"] = 0; Person(ok, "Nguyễn Văn An", "0101234567"); t.Rows.Add(ok);
+                var far = t.NewRow(); far["Id"] = 0; Person(far, "Trần Thị Bình", "01012345"); far["MaHuyen_KS"] = "H0"; t.Rows.Add(far);
+                grid.DataSource = t;
+
+                Assert.True(tk01.KiemTraRong(grid));
+                Assert.Empty(ok.GetColumnsInError());
+                Assert.Equal(new[] { "MaHuyen_KS", "MaSoBHXH" }, far.GetColumnsInError().Select(c => c.ColumnName).OrderBy(n => n, StringComparer.Ordinal));
+            });
         }
     }
 
@@ -220,23 +306,24 @@ namespace vBHXH.Tests.Declarations
     /// </summary>
     internal sealed class Dialogs : IDisposable
     {
-        private readonly Timer timer = new Timer { Interval = 100 };
+        private readonly System.Threading.Timer timer;
         public readonly List<string> Texts = new List<string>();
 
         public Dialogs()
         {
-            timer.Tick += (s, e) =>
+            timer = new System.Threading.Timer(_ =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (f.GetType().Name != "MessageBoxForm" || !f.Visible) continue;
-                    var text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                    Texts.Add(f.Text + ": " + (text == null ? "" : text.GetValue(f)));
-                    var buttons = (MessageBoxButtons)f.GetType().GetField("msgbox_buttons", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
-                    f.DialogResult = buttons == MessageBoxButtons.YesNo || buttons == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
+                    if (f.GetType().Name != "MessageBoxForm" || !f.Visible || f.Tag != null || !f.IsHandleCreated) continue;
+                    f.Tag = this;
+                    var flags = BindingFlags.Instance | BindingFlags.NonPublic;
+                    lock (Texts) Texts.Add(f.Text + ": " + f.GetType().GetField("msgbox_text", flags).GetValue(f));
+                    var buttons = (MessageBoxButtons)f.GetType().GetField("msgbox_buttons", flags).GetValue(f);
+                    var answer = buttons == MessageBoxButtons.YesNo || buttons == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
+                    f.BeginInvoke((MethodInvoker)(() => f.DialogResult = answer));
                 }
-            };
-            timer.Start();
+            }, null, 100, 100);
         }
 
         public void Dispose()
