@@ -23,6 +23,9 @@ namespace vBHXH.Base
         public int MaID { get { return ID; } }
         /// <summary>The code as a family member's LoaiGiayTo holds it.</summary>
         public string MaGiayTo { get { return ID.ToString(); } }
+        /// <summary>The name and code under the names the staff import's value list reads.</summary>
+        public string Ten_LoaiGiayTo { get { return TenGiayTo; } }
+        public string Ma_LoaiGiayto { get { return MaGiayTo; } }
     }
     public class Cbb_BenhVien
     {

@@ -98,6 +98,10 @@ namespace vBHXH.Frm
             dt.Columns.Add("Số ký hiệu hồ sơ", typeof(String)).Caption = "[!!]Số ký hiệu hồ sơ";
             // The message type Import marks every row with (KieuThongDiep).
             dt.Columns.Add("MauThe", typeof(int));
+            // The grid's layout hides ID and Error_TruongThongTin and shows STT as a check box.
+            dt.Columns.Add("ID", typeof(int));
+            dt.Columns.Add("STT", typeof(bool));
+            dt.Columns.Add("Error_TruongThongTin", typeof(String));
             return dt;
         }
     }

@@ -141,12 +141,12 @@ namespace vBHXH.Frm
                     }
                     for (int i = 0; i < dr.ItemArray.Length; i++)
                     {
-                        // Code, BoSung1 and department columns are not copied by the generic
-                        // setters. This keeps a matched employee's code, and lets BoSung1 and the
-                        // department be handled separately below.
+                        // Code, ID, BoSung1 and department columns are not copied by the generic
+                        // setters. This keeps a matched employee's code and ID, and lets BoSung1 and
+                        // the department be handled separately below.
                         if (tableMaster.Columns[i].ColumnName == map.NameProperty(x => x.Ma) ||
                             tableMaster.Columns[i].ColumnName == map.NameProperty(x => x.BoSung1) ||
-                            tableMaster.Columns[i].ColumnName == map.NameProperty(x => x.Ma)||
+                            tableMaster.Columns[i].ColumnName == map.NameProperty(x => x.ID)||
                             tableMaster.Columns[i].ColumnName == map.NameProperty(x => x.PhongBanId) ||
                             tableMaster.Columns[i].ColumnName == map.NameProperty(x => x.MaPhongBan)
                             )

@@ -12,5 +12,9 @@ namespace nhibernateCor.Domain
 		public virtual int Index { get; set; }
 		public virtual string Ten { get; set; }
 		public virtual string tentinhtrang { get; set; }
+		[XmlIgnore]
+		public virtual int? ValueInt { get { return ID; } set { ID = value; } }
+		[XmlIgnore]
+		public virtual string ValueString { get { return Ten; } set { Ten = value; } }
 	}
 }

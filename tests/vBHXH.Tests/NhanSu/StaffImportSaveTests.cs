@@ -1,0 +1,111 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using nhibernateCor.Domain;
+using nhibernateCor.IService;
+using nhibernateHlp;
+using NPOI.HSSF.UserModel;
+using vBHXH.Base;
+using vBHXH.Frm;
+using vBHXH.Tests.Declarations;
+using Xunit;
+
+namespace vBHXH.Tests.NhanSu
+{
+    /// <summary>
+    /// The staff import as the staff screen runs it (F2): FrmImportExcel_NSHSNV.Import on an .xls file of its
+    /// template, then its "Lưu dữ liệu" (btnLuu_Click), on this test's own company with a package of its own.
+    /// </summary>
+    [Collection("data")]
+    public class StaffImportSaveTests
+    {
+        private readonly string company = "NJ" + Guid.NewGuid().ToString("N").Substring(0, 8);
+
+        public StaffImportSaveTests()
+        {
+            Data.DataFixture.Init();
+            DangNhap.ThongTinCongTy = new thongtincongty { ID = company, ThanhPhoId = "01000000", GoiSanPham = 10 };
+            DangNhap.OrgLogin = new vBHXH.Utils.Organization();
+            CaseClass.LstPhongBan = null;
+        }
+
+        [Fact]
+        public void Importing_an_xls_file_stores_its_employees_under_the_chosen_department()
+        {
+            // The layout's religion and marital-status lists are built from stored entries.
+            IoC.Resolve<Ins_tongiaoService>().Update(new[] { new ns_tongiao { ID = 0, Ten = "Không" } });
+            IoC.Resolve<Idanhmuc_tinhtrangHNService>().CreateNew(new danhmuc_tinhtrangHN { Ten = "Độc thân" });
+            CaseClass.LstNsTongiaos.Clear();
+            CaseClass.LstDanhmucTinhtrangHns.Clear();
+            string department = AddDepartment("Phòng nhập");
+            string file = Path.Combine(Path.GetTempPath(), "vbhxh-import-" + Guid.NewGuid().ToString("N") + ".xls");
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("vi-VN"); // as Program sets it
+            try
+            {
+                using (new Dialogs())
+                using (var form = new FrmImportExcel_NSHSNV { FileName = file, MaPhongBan = department })
+                {
+                    WriteFile(form, file,
+                        new Dictionary<string, string> { { "HovaTen", "Nguyễn Văn An" }, { "NgaySinh", "01/02/1990" }, { "GioiTinh", "1" }, { "DanToc", "1" }, { "QuocTich", "1" },
+                            { "HoKhauTinhThanh", "01" }, { "HoKhauQuanHuyen", "001" }, { "DiaChiTinhThanh", "01" }, { "DiaChiQuanHuyen", "001" }, { "MaSoBHXH", "0101234567" } },
+                        new Dictionary<string, string> { { "HovaTen", "Trần Thị Bình" }, { "NgaySinh", "03/04/1992" }, { "GioiTinh", "0" }, { "DanToc", "1" }, { "QuocTich", "1" },
+                            { "HoKhauTinhThanh", "01" }, { "HoKhauQuanHuyen", "001" }, { "DiaChiTinhThanh", "01" }, { "DiaChiQuanHuyen", "002" }, { "CMT", "012345678" } });
+
+                    Assert.Equal(DialogResult.OK, form.Import());
+                    form.Show();
+                    typeof(FrmImportExcel_NSHSNV).GetMethod("btnLuu_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+                File.Delete(file);
+            }
+
+            var stored = IoC.Resolve<Ins_hosonhansuService>().Query.Where(x => x.CongTyId == company).ToList().OrderBy(x => x.NgaySinh.Substring(6)).ToList();
+            Assert.Equal(new[] { "Nguyễn Văn An", "Trần Thị Bình" }, stored.Select(x => x.HovaTen));
+            Assert.Equal(new[] { "01/02/1990", "03/04/1992" }, stored.Select(x => x.NgaySinh));
+            Assert.All(stored, x => Assert.Equal(department, x.MaPhongBan));
+            Assert.Equal("0101234567", stored[0].MaSoBHXH);
+        }
+
+        private static string AddDepartment(string name)
+        {
+            using (var dialog = new FrmThemMoiPhongBan(null))
+            {
+                ((TextBox)typeof(FrmThemMoiPhongBan).GetField("txtTen", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = name;
+                typeof(FrmThemMoiPhongBan).GetMethod("btnLuu_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                CaseClass.LstPhongBan = null;
+                return dialog.MaPhongBan;
+            }
+        }
+
+        // Sheet BD with the captions of the import's table on row 5 and one row per employee under it; sheet DS with
+        // the members' captions and no members.
+        private static void WriteFile(FrmImportExcel_NSHSNV form, string file, params Dictionary<string, string>[] employees)
+        {
+            Func<string, DataTable> table = m => (DataTable)typeof(FrmImportExcel_NSHSNV).GetMethod(m, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+            var book = new HSSFWorkbook();
+            var cols = table("GetTable").Columns.Cast<DataColumn>().ToList();
+            var bd = book.CreateSheet("BD");
+            var header = bd.CreateRow(4);
+            for (int i = 0; i < cols.Count; i++) header.CreateCell(i).SetCellValue(cols[i].Caption);
+            for (int r = 0; r < employees.Length; r++)
+            {
+                var row = bd.CreateRow(5 + r);
+                foreach (var cell in employees[r]) row.CreateCell(cols.FindIndex(c => c.ColumnName == cell.Key)).SetCellValue(cell.Value);
+            }
+            var members = table("GetTableThanhVien").Columns.Cast<DataColumn>().ToList();
+            var ds = book.CreateSheet("DS").CreateRow(4);
+            for (int i = 0; i < members.Count; i++) ds.CreateCell(i).SetCellValue(members[i].Caption);
+            using (var stream = File.Create(file)) book.Write(stream);
+        }
+    }
+}
