@@ -118,9 +118,10 @@ namespace vBHXH.FrmUserControl
             try
             {
 
-                // Saving only happens when ValidateData returns false. A true result shows the
-                // warning and sends nothing to the service.
-                if (!ValidateData())
+                // Saving happens when nothing is queued to add or update (a delete alone leaves the
+                // blank row the grid puts back unchecked) or when ValidateData returns false. A
+                // true result shows the warning and sends nothing to the service.
+                if (addOrUpdateList.Count == 0 || !ValidateData())
                 {
                     // Deletions run before inserts and updates, and both lists go to the service
                     // in one call each.

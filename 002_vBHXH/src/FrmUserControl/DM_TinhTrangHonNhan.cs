@@ -129,9 +129,10 @@ namespace vBHXH.FrmUserControl
         {
             try
             {
-                // Saving proceeds only when ValidateData returns false; any other result shows the
-                // message and returns false without touching the pending lists.
-                if (ValidateData() == false)
+                // Saving proceeds when nothing is queued to add or update (a delete alone leaves the
+                // blank row the grid puts back unchecked) or when ValidateData returns false; any
+                // other result shows the message and returns false without touching the pending lists.
+                if (addOrUpdateList.Count == 0 || ValidateData() == false)
                 {
                     if (deleteList.Count > 0)
                     {

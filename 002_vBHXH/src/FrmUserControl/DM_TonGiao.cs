@@ -118,7 +118,8 @@ namespace vBHXH.FrmUserControl
         }
 
         /// <summary>
-        /// A false result from ValidateData is the only case that writes. Deletes go before adds
+        /// Writes when nothing is queued to add or update (a delete alone leaves the blank row the
+        /// grid puts back unchecked) or when ValidateData returns false. Deletes go before adds
         /// and updates. Afterwards the shared CaseClass list is cleared so it is read again, and
         /// the queues and grid are reset.
         /// </summary>
@@ -126,7 +127,7 @@ namespace vBHXH.FrmUserControl
         {
             try
             {
-                if (!ValidateData())
+                if (addOrUpdateList.Count == 0 || !ValidateData())
                 {
                     if (deleteList.Count > 0)
                     {
