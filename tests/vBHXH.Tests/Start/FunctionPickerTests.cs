@@ -56,12 +56,25 @@ namespace vBHXH.Tests.Start
                 Assert.True(Shows<QLDM_ChucDanh>(main));
                 Assert.False(Shows<QLDM_PhongBan>(main));
                 Assert.Equal(modal, ModalWindows());
+
+                // 010's screen (one for the session) closed with its own F12, then opened again: shown again.
+                Assert.True(Pick(main, "010"));
+                var screen = main.Controls.Find("_600_BaoTang", true).OfType<_600_BaoTang>().Single();
+                Assert.True(screen.Visible);
+                Declarations.DeclarationScreenTests.Pump(() => screen.Enabled);
+                var f12 = Message.Create(screen.Handle, 0x100, (IntPtr)Keys.F12, IntPtr.Zero);
+                typeof(_600_BaoTang).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(screen, new object[] { f12, Keys.F12 });
+                Assert.False(screen.Visible);
+                Assert.True(Pick(main, "010"));
+                Assert.True(screen.Visible);
+                Assert.Equal(modal, ModalWindows());
             }
         }
 
-        // Ctrl+O on the main window (its KeyDown), the code into the picker's box and Enter there; false when the
-        // picker did not open or did not give the main window back within ten seconds (then the thread's forms
-        // are closed to end the picker's loop).
+        // Ctrl+O on the main window (its KeyDown), the code into the picker's box and Enter there, the screen's own
+        // dialogs answered; false when the picker did not open or did not give the main window back within thirty
+        // seconds (then the thread's forms are closed to end the picker's loop).
         private static bool Pick(Form main, string code)
         {
             bool opened = false, stuck = false;
@@ -78,7 +91,13 @@ namespace vBHXH.Tests.Start
                     var enter = Message.Create(box.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
                     box.PreProcessMessage(ref enter);
                 }
-                else if (watch.Elapsed.TotalSeconds > 10 && !stuck)
+                else if (picker == null && Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && !f.InvokeRequired) is Form dialog)
+                {
+                    // The screen's own questions and period choice: OK, "Chọn".
+                    if (dialog.AcceptButton != null) dialog.AcceptButton.PerformClick();
+                    else dialog.DialogResult = DialogResult.OK;
+                }
+                else if (watch.Elapsed.TotalSeconds > 30 && !stuck)
                 {
                     stuck = true;
                     Application.ExitThread();

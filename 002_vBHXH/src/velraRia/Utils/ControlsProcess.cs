@@ -86,6 +86,8 @@ namespace vBHXH.Utils
             }
             else
             {
+                // A screen hidden by its own close button comes back visible when it is hosted again.
+                controlAdd.Show();
                 if (paner != null)
                 {
                     paner.ClientArea.Controls.Add(controlAdd);
