@@ -232,21 +232,29 @@ namespace vBHXH.Frm
             switch (key)
             {
                 case "ClickF3_Key":
+                case "btnXoa":
+                case "btnXoa_Click":
+                case "Delete":
                     {
                         ClickF3();
                         break;
                     }
                 case "F8_NapDuLieu_Key":
+                case "btnNapDuLieu":
+                case "btnNapDuLieu_Click":
                     {
                         F8_NapDuLieu();
                         break;
                     }
                 case "F7_SaoChepDuLieu_Key":
+                case "btnSaoChep":
+                case "btnSaoChep_Click":
                     {
                         F7_SaoChepDuLieu();
                         break;
                     }
                 case "ImportFromPersonnelProfile_Key":
+                case "ultraButton1":
                     {
                         ImportFromPersonnelProfile();
 

@@ -48,11 +48,11 @@ namespace vBHXH.FrmUserControl
             {
                 Dictionary<string, ItemCombo> list = new Dictionary<string, ItemCombo>();
                 list.Add("ID", new ItemCombo { Hidden = false, Caption = "Số TT", Width = 60 });
-                list.Add("MaSoNhanVien", new ItemCombo { Hidden = false, Caption = "Mã nhân viên"});
-                list.Add("HoVaTen", new ItemCombo { Hidden = false, Caption = "Họ tên" });
+                list.Add("Ma", new ItemCombo { Hidden = false, Caption = "Mã nhân viên"});
+                list.Add("HovaTen", new ItemCombo { Hidden = false, Caption = "Họ tên" });
 
                 // Rows are keyed by ID, and the employee code is what shows in the cell.
-                UltraCombo ultraCombo = CaseClass.CreateComboValueList(_lstNhanSu, "ID", "MaSoNhanVien", list,150);
+                UltraCombo ultraCombo = CaseClass.CreateComboValueList(_lstNhanSu, "ID", "Ma", list,150);
                 band.Columns[_mapName.NameProperty(o => o.HoTen)].ValueList = ultraCombo;
                 band.Columns[_mapName.NameProperty(o => o.HoTen)].AutoCompleteMode = Infragistics.Win.AutoCompleteMode.Suggest;
                 // The typed text may match anywhere in an entry, not just at its start.

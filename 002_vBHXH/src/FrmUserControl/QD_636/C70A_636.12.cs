@@ -29,9 +29,9 @@ namespace vBHXH.FrmUserControl.QD_636
                     {"MaSoKCB", new ItemCombo {Hidden = false, Caption = "Mã số KCB"}},
                     {"SoCMND", new ItemCombo {Hidden = false, Caption = "Số CMND"}},
                 };
-            // Name suggestions list staff by HoTen with MaSoBHXH as the value, showing insurance,
+            // Name suggestions list staff by HovaTen with MaSoBHXH as the value, showing insurance,
             // health-card and ID numbers as extra columns.
-            var control = this.CreateComboValueList(_nhansu, "HoTen", "MaSoBHXH", valueList);
+            var control = this.CreateComboValueList(_nhansu, "MaSoBHXH", "HovaTen", valueList);
             band.Columns[_mapName.NameProperty(p => p.HoTen)].ValueList = control;
             band.Columns[_mapName.NameProperty(p => p.HoTen)].AutoCompleteMode = Infragistics.Win.AutoCompleteMode.SuggestAppend;
             band.Columns[_mapName.NameProperty(p => p.HoTen)].AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;
@@ -49,7 +49,7 @@ namespace vBHXH.FrmUserControl.QD_636
                     row.Cells["isDirty"].Value = true;
                 }
 
-                if (ug.ActiveCell.Column.Key == "MaSoBHXH")
+                if (ug.ActiveCell.Column.Key == _mapName.NameProperty(p => p.HoTen))
                 {
                     var ma = ug.ActiveCell.Value;
                     if (ma != null && !string.IsNullOrEmpty(ma.ToString()))
