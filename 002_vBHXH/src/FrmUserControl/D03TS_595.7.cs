@@ -30,6 +30,8 @@ namespace vBHXH.FrmUserControl
             var tbl = new DataTable();
             // Row key column, added without a caption so it does not shift the numbering.
             tbl.Columns.Add(_mapName.NameProperty(x => x.ID), typeof(int));
+            // The row's section (D03TS595Enum), which the copy and the TK01 toggle read.
+            tbl.Columns.Add(_mapName.NameProperty(x => x.STT), typeof(int));
             tbl.Columns.Add(_mapName.NameProperty(x => x.CT01), typeof(string)).Caption = string.Format("{0}. Mã thẻ BHYT", ++i);
             // Added by literal name rather than through _mapName, so renaming a property will not
             // update this column.

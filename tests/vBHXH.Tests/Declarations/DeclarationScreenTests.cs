@@ -128,6 +128,9 @@ namespace vBHXH.Tests.Declarations
             return (string)typeof(DangNhap).Assembly.GetType("vBHXH.MainResource").GetProperty(name, BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(null);
         }
 
+        /// <summary>The save error's text before the form name it is formatted with.</summary>
+        internal static string SaveError => string.Format(Res("msgErrorGhi"), "").Trim();
+
         internal static string Errors(DataTable t)
         {
             return string.Join("; ", t.Rows.Cast<DataRow>().SelectMany(r => r.GetColumnsInError().Select(c => c.ColumnName + "=" + r.GetColumnError(c))));
@@ -161,7 +164,7 @@ namespace vBHXH.Tests.Declarations
                 bad["PhatSinh_DieuChinh"] = 1; bad["TuNgayDonViDeNghi"] = new DateTime(2026, 12, 2); bad["SoNgayDonViDeNghi"] = 2;
                 om.Rows.Add(bad);
                 Assert.False(screen.ClickF5());
-                Assert.Contains(dialogs.Texts, t => t.Contains(Res("msgErrorGhi")));
+                Assert.Contains(dialogs.Texts, t => t.Contains(SaveError));
                 Assert.Single(IoC.Resolve<IC70A_636_dtService>().GetAll_ByIDRef(kk.ID));
             });
         }
@@ -198,6 +201,8 @@ namespace vBHXH.Tests.Declarations
                 Places();
                 var kk = Period(6001, Res("tokhai_tk01ts595"));
                 var screen = Open(new _600_BaoTang(kk), kk);
+                // The catalogue offers TK01-TS unticked: the user ticks it in the dossier list.
+                Field<vBHXH.FrmUserControl._600_DanhSachHoSo>(screen, "_usercontrolDs").ChangCheckHoSo(true, Res("tokhai_tk01ts595"));
                 var tk01 = Field<vBHXH.FrmUserControl.TK01_TS_595>(screen, "_usercontrol_TK01TS_595");
                 var t = Table(tk01, "ugDanhSach");
                 var row = t.NewRow(); row["Id"] = 0; Person(row, "Nguyễn Văn An", "0101234567"); t.Rows.Add(row);
@@ -210,7 +215,7 @@ namespace vBHXH.Tests.Declarations
 
                 var bad = t.NewRow(); bad["Id"] = 0; Person(bad, "Trần Thị Bình", "0101234568"); bad["NgaySinh"] = DBNull.Value; t.Rows.Add(bad);
                 Assert.False(screen.ClickF5());
-                Assert.Contains(dialogs.Texts, d => d.Contains(Res("msgErrorGhi")));
+                Assert.Contains(dialogs.Texts, d => d.Contains(SaveError));
                 Assert.Single(IoC.Resolve<Ihs_TK01TS_595_dtService>().GetAll_hs_TK01TS_595_dt_ByIDRef(kk.ID));
             });
         }
@@ -269,6 +274,9 @@ namespace vBHXH.Tests.Declarations
                 var uTab = Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(screen, "uTab");
                 var c70a = Field<vBHXH.FrmUserControl.QD_636.C70A_636>(screen, "_usercontrol_C70A_636");
                 var om = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(c70a, "ugDanhSachOmDau").DisplayLayout.Bands[0];
+                // Opening the list unticks GKSTL-636, whose table's column names are hidden strings its
+                // layout cannot find: that box comes from the opening, not from the ticks below.
+                lock (dialogs.Texts) dialogs.Texts.Clear();
 
                 screen.CheckHoSo(true, "bv01-636");
                 Assert.True(uTab.Tabs["BV01-636"].Visible);

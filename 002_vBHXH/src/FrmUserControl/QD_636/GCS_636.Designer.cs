@@ -15,7 +15,7 @@ namespace vBHXH.FrmUserControl.QD_636
         {
             int i = 0;
             var ds = new System.Data.DataTable();
-            var col = ds.Columns.Add("idSort", typeof(int));
+            var col = ds.Columns.Add(_mapName.NameProperty(p => p.ID), typeof(int));
             col.DefaultValue = 0;
             col = ds.Columns.Add("STT", typeof(string));
             col.Caption = "Số hiệu dịch vụ kỹ thuật" + ++i + "";

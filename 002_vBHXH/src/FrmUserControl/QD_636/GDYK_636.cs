@@ -348,7 +348,7 @@ namespace vBHXH.FrmUserControl.QD_636
             int converNuniCode = 0;
             DataTable table = new DataTable();
             DataColumn Col;
-            Col = table.Columns.Add("stt", typeof(int)); ;
+            Col = table.Columns.Add(_mapName.NameProperty(m => m.ID), typeof(int)); ;
             Col.DefaultValue = 0;
             Col = table.Columns.Add(AlertResource.String_stt, typeof(string)); Col.Caption = AlertResource.Label_Stt + ++converNuniCode + AlertResource.Tag_Colunm;
             Col = table.Columns.Add(_mapName.NameProperty(m => m.Ma), typeof(string)); Col.Caption = AlertResource.Label_MaSo + ++converNuniCode + AlertResource.Tag_Colunm;

@@ -380,7 +380,7 @@ namespace vBHXH.FrmUserControl.QD_636
             DataTable dt = new DataTable();
             // Columns are built in the same order every time. Captions are numbered 1, 2, 3 and so
             // on by x, and the id, CheckTrans and IdSort columns get no caption.
-            DataColumn dtColumn = dt.Columns.Add(_mapName.NameProperty(c => c.Oid), typeof(int));
+            DataColumn dtColumn = dt.Columns.Add(_mapName.NameProperty(c => c.ID), typeof(int));
             dtColumn.DefaultValue = 0;
 
             dtColumn = dt.Columns.Add(STT, typeof(string));

@@ -385,7 +385,7 @@ namespace vBHXH.FrmUserControl.QD_636
             // 10 for the end date.
             int Stt_import = 0;
             DataTable result = new DataTable();
-            var column = result.Columns.Add(_mapName.NameProperty(x => x.STT), typeof(int));
+            var column = result.Columns.Add(_mapName.NameProperty(x => x.ID), typeof(int));
             column.DefaultValue = 0;
             column = result.Columns.Add(Key_QD636.Key_Stt, typeof(string));
             column.Caption = "-Tổng hợp" + (Stt_import += 1) + Key_QD636.Key_Header;
