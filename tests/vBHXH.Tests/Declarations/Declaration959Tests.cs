@@ -17,7 +17,7 @@ namespace vBHXH.Tests.Declarations
     /// <summary>
     /// The declaration screens of procedures 500 and 959 as the menu opens them: a period from the picker, the
     /// screen on it, a form ticked in its dossier list, rows put in, F5's save (ClickF5) and the screen opened again.
-    /// The message boxes the screens show are answered (Yes/OK) and kept, so a test can read what was said.
+    /// The message boxes the screens show are answered (Yes/OK) and kept, so a test can read what was said (ScreenHost).
     /// </summary>
     [Collection("data")]
     public class Declaration959Tests : IDisposable
@@ -25,9 +25,9 @@ namespace vBHXH.Tests.Declarations
         /// <summary>The TK1-TS key of the 500 dossier list (hoso.BangDuLieu, MainResource.txttk01ts959).</summary>
         private const string TK01 = "txttk01ts959";
 
-        private readonly Form host = new Form();
-        private readonly System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer { Interval = 100 };
-        private readonly List<string> messages = new List<string>();
+        private readonly ScreenHost screens = new ScreenHost();
+        private readonly Form host;
+        private readonly List<string> messages;
 
         public Declaration959Tests()
         {
@@ -35,9 +35,8 @@ namespace vBHXH.Tests.Declarations
             DangNhap.ThongTinCongTy = new thongtincongty { ID = "DV0001", TenCongTy = "Công ty thử nghiệm", MaDonVi = "TA0001A" };
             DangNhap.IDCongTy = "DV0001";
             DangNhap.TaiKhoanId = 1;
-            answerer.Tick += (s, e) => AnswerMessageBoxes();
-            answerer.Start();
-            host.Show();
+            host = screens.Window;
+            messages = screens.Dialogs.Texts;
         }
 
         [Fact]
@@ -161,7 +160,7 @@ namespace vBHXH.Tests.Declarations
         /// <summary>The screen in a shown window, loaded, once its loader threads have given it back (Enabled).</summary>
         private T Open<T>(T screen, Action<T> load) where T : Control
         {
-            host.Controls.Clear();
+            foreach (Control c in host.Controls.Cast<Control>().ToList()) c.Dispose();
             screen.Dock = DockStyle.Fill;
             host.Controls.Add(screen);
             load(screen);
@@ -208,30 +207,9 @@ namespace vBHXH.Tests.Declarations
             return null;
         }
 
-        private void AnswerMessageBoxes()
-        {
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-            {
-                if (f.GetType().Name != "MessageBoxForm") continue;
-                var text = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-                messages.Add((string)text?.GetValue(f) ?? f.Text);
-                f.DialogResult = f.Controls.OfType<Button>().Any(b => b.DialogResult == DialogResult.Yes) ? DialogResult.Yes : DialogResult.OK;
-            }
-        }
-
-        /// <summary>
-        /// The screens' wait form (ZThreadLoadingFrm) runs on a thread of its own; it is closed and its thread
-        /// awaited here, so no window thread is left for the runner to abort when it unloads the tests.
-        /// </summary>
         public void Dispose()
         {
-            var flags = System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic;
-            var thread = (Thread)typeof(ZThreadLoadingFrm).GetField("Thread1", flags).GetValue(null);
-            var loading = (Form)typeof(ZThreadLoadingFrm).GetField("Loading", flags).GetValue(null);
-            if (loading != null && !loading.IsDisposed && loading.IsHandleCreated) loading.BeginInvoke(new Action(loading.Close));
-            Pump(() => thread == null || thread.Join(50));
-            answerer.Stop();
-            host.Dispose();
+            screens.Dispose();
         }
     }
 }

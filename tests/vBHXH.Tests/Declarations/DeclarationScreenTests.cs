@@ -19,10 +19,11 @@ namespace vBHXH.Tests.Declarations
     /// its dossier list read from the catalogue, a form's rows saved with F5 (ClickF5) and read back.
     /// </summary>
     [Collection("data")]
-    public partial class DeclarationScreenTests
+    public partial class DeclarationScreenTests : IDisposable
     {
-        private Form host;
-        private Dialogs dialogs;
+        private readonly ScreenHost screens = new ScreenHost();
+        private readonly Form host;
+        private readonly Dialogs dialogs;
 
         public DeclarationScreenTests()
         {
@@ -30,57 +31,16 @@ namespace vBHXH.Tests.Declarations
             // The test's own company; its package is the test's data (no active staff fit any package).
             DangNhap.ThongTinCongTy = new thongtincongty { ID = "DVTEST", MaDonVi = "TA0001", GoiSanPham = 0 };
             DangNhap.TaiKhoanId = 1;
+            host = screens.Window;
+            dialogs = screens.Dialogs;
         }
 
-        /// <summary>
-        /// Runs a test's steps on a window thread of its own, as the program's main thread: the screen in a shown
-        /// window, the message boxes answered. The screens' "loading" notice (ZThreadLoadingFrm, a window on a
-        /// thread of its own) is stood in for by a window on this thread, which the notice's calls find open.
-        /// </summary>
-        private void Run(Action steps)
+        public void Dispose()
         {
-            Exception error = null;
-            var thread = new System.Threading.Thread(() =>
-            {
-                var flags = BindingFlags.Static | BindingFlags.NonPublic;
-                var notice = new Notice();
-                notice.Show();
-                typeof(ZThreadLoadingFrm).GetField("Loading", flags).SetValue(null, notice);
-                typeof(ZThreadLoadingFrm).GetField("Thread1", flags).SetValue(null, System.Threading.Thread.CurrentThread);
-                host = new Form { Width = 1300, Height = 800 };
-                dialogs = new Dialogs();
-                host.Show();
-                try { steps(); }
-                catch (Exception e) { error = e; }
-                finally
-                {
-                    dialogs.Dispose();
-                    host.Dispose();
-                    typeof(ZThreadLoadingFrm).GetField("Loading", flags).SetValue(null, null);
-                    typeof(ZThreadLoadingFrm).GetField("Thread1", flags).SetValue(null, null);
-                    notice.Closable = true;
-                    notice.Dispose();
-                }
-            });
-            thread.SetApartmentState(System.Threading.ApartmentState.STA);
-            thread.Start();
-            thread.Join();
-            if (error != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
+            screens.Dispose();
         }
 
-        /// <summary>The loading notice of a test: stays open until the test ends.</summary>
-        private sealed class Notice : FrmLoading1
-        {
-            public bool Closable;
-
-            protected override void OnFormClosing(FormClosingEventArgs e)
-            {
-                e.Cancel = !Closable;
-                base.OnFormClosing(e);
-            }
-        }
-
-        /// <summary>A period of the given type, with the test's catalogue rows (ticked) for it.</summary>
+        /// <summary>A period of the given type, with the test's catalogue rows (ticked) for it where the shipped catalogue has none.</summary>
         internal static kykekhai Period(int loai, params string[] keys)
         {
             var hosoSrv = IoC.Resolve<IhosoService>();
@@ -139,34 +99,31 @@ namespace vBHXH.Tests.Declarations
         [Fact]
         public void C70a_HD_rows_of_630_are_saved_by_F5_and_read_back_and_a_row_without_its_benefit_group_is_refused()
         {
-            Run(() =>
-            {
-                var kk = Period(6301, "c70a-636");
-                var screen = Open(new _630_OD_TS_DS(kk), kk);
-                var c70a = Field<vBHXH.FrmUserControl.QD_636.C70A_636>(screen, "_usercontrol_C70A_636");
-                // The header asks which attachment kind goes with the claim.
-                Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(c70a, "ultraComboDinhKem").Value = "HD";
-                var om = Table(c70a, "ugDanhSachOmDau");
-                var row = om.NewRow();
-                row["Ma"] = "01"; row["HoTen"] = "Nguyễn Văn An"; row["SoBHXH"] = "0101234567"; row["SoCMND"] = "001090001234";
-                row["MaNhomHuong"] = "1"; row["TuNgayDonViDeNghi"] = new DateTime(2026, 12, 1); row["SoNgayDonViDeNghi"] = 3;
-                row["PhatSinh_DieuChinh"] = 1;
-                om.Rows.Add(row);
+            var kk = Period(6301, "c70a-636");
+            var screen = Open(new _630_OD_TS_DS(kk), kk);
+            var c70a = Field<vBHXH.FrmUserControl.QD_636.C70A_636>(screen, "_usercontrol_C70A_636");
+            // The header asks which attachment kind goes with the claim.
+            Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(c70a, "ultraComboDinhKem").Value = "HD";
+            var om = Table(c70a, "ugDanhSachOmDau");
+            var row = om.NewRow();
+            row["Ma"] = "01"; row["HoTen"] = "Nguyễn Văn An"; row["SoBHXH"] = "0101234567"; row["SoCMND"] = "001090001234";
+            row["MaNhomHuong"] = "1"; row["TuNgayDonViDeNghi"] = new DateTime(2026, 12, 1); row["SoNgayDonViDeNghi"] = 3;
+            row["PhatSinh_DieuChinh"] = 1;
+            om.Rows.Add(row);
 
-                Assert.True(screen.ClickF5(), string.Join(" | ", dialogs.Texts) + Errors(om));
+            Assert.True(screen.ClickF5(), string.Join(" | ", dialogs.Texts) + Errors(om));
 
-                var saved = IoC.Resolve<IC70A_636_dtService>().GetAll_ByIDRef(kk.ID);
-                Assert.Equal("Nguyễn Văn An", saved.Single().HoTen);
-                Assert.Equal("Nguyễn Văn An", Table(c70a, "ugDanhSachOmDau").Rows.Cast<DataRow>().Single()["HoTen"]);
+            var saved = IoC.Resolve<IC70A_636_dtService>().GetAll_ByIDRef(kk.ID);
+            Assert.Equal("Nguyễn Văn An", saved.Single().HoTen);
+            Assert.Equal("Nguyễn Văn An", Table(c70a, "ugDanhSachOmDau").Rows.Cast<DataRow>().Single()["HoTen"]);
 
-                var bad = om.NewRow();
-                bad["Ma"] = "01"; bad["HoTen"] = "Trần Thị Bình"; bad["SoCMND"] = "001090005678"; bad["SoBHXH"] = "0101234568";
-                bad["PhatSinh_DieuChinh"] = 1; bad["TuNgayDonViDeNghi"] = new DateTime(2026, 12, 2); bad["SoNgayDonViDeNghi"] = 2;
-                om.Rows.Add(bad);
-                Assert.False(screen.ClickF5());
-                Assert.Contains(dialogs.Texts, t => t.Contains(SaveError));
-                Assert.Single(IoC.Resolve<IC70A_636_dtService>().GetAll_ByIDRef(kk.ID));
-            });
+            var bad = om.NewRow();
+            bad["Ma"] = "01"; bad["HoTen"] = "Trần Thị Bình"; bad["SoCMND"] = "001090005678"; bad["SoBHXH"] = "0101234568";
+            bad["PhatSinh_DieuChinh"] = 1; bad["TuNgayDonViDeNghi"] = new DateTime(2026, 12, 2); bad["SoNgayDonViDeNghi"] = 2;
+            om.Rows.Add(bad);
+            Assert.False(screen.ClickF5());
+            Assert.Contains(dialogs.Texts, t => t.Contains(SaveError));
+            Assert.Single(IoC.Resolve<IC70A_636_dtService>().GetAll_ByIDRef(kk.ID));
         }
     }
 
@@ -196,28 +153,25 @@ namespace vBHXH.Tests.Declarations
         [Fact]
         public void TK1_TS_rows_of_600_are_saved_by_F5_and_read_back_and_a_row_without_its_birth_date_is_refused()
         {
-            Run(() =>
-            {
-                Places();
-                var kk = Period(6001, Res("tokhai_tk01ts595"));
-                var screen = Open(new _600_BaoTang(kk), kk);
-                // The catalogue offers TK01-TS unticked: the user ticks it in the dossier list.
-                Field<vBHXH.FrmUserControl._600_DanhSachHoSo>(screen, "_usercontrolDs").ChangCheckHoSo(true, Res("tokhai_tk01ts595"));
-                var tk01 = Field<vBHXH.FrmUserControl.TK01_TS_595>(screen, "_usercontrol_TK01TS_595");
-                var t = Table(tk01, "ugDanhSach");
-                var row = t.NewRow(); row["Id"] = 0; Person(row, "Nguyễn Văn An", "0101234567"); t.Rows.Add(row);
+            Places();
+            var kk = Period(6001, Res("tokhai_tk01ts595"));
+            var screen = Open(new _600_BaoTang(kk), kk);
+            // The catalogue offers TK01-TS unticked: the user ticks it in the dossier list.
+            Field<vBHXH.FrmUserControl._600_DanhSachHoSo>(screen, "_usercontrolDs").ChangCheckHoSo(true, Res("tokhai_tk01ts595"));
+            var tk01 = Field<vBHXH.FrmUserControl.TK01_TS_595>(screen, "_usercontrol_TK01TS_595");
+            var t = Table(tk01, "ugDanhSach");
+            var row = t.NewRow(); row["Id"] = 0; Person(row, "Nguyễn Văn An", "0101234567"); t.Rows.Add(row);
 
-                Assert.True(screen.ClickF5(), string.Join(" | ", dialogs.Texts) + Errors(t));
+            Assert.True(screen.ClickF5(), string.Join(" | ", dialogs.Texts) + Errors(t));
 
-                var saved = IoC.Resolve<Ihs_TK01TS_595_dtService>().GetAll_hs_TK01TS_595_dt_ByIDRef(kk.ID);
-                Assert.Equal("Nguyễn Văn An", saved.Single().HoTen);
-                Assert.Equal("Nguyễn Văn An", Table(tk01, "ugDanhSach").Rows.Cast<DataRow>().Single()["HoTen"]);
+            var saved = IoC.Resolve<Ihs_TK01TS_595_dtService>().GetAll_hs_TK01TS_595_dt_ByIDRef(kk.ID);
+            Assert.Equal("Nguyễn Văn An", saved.Single().HoTen);
+            Assert.Equal("Nguyễn Văn An", Table(tk01, "ugDanhSach").Rows.Cast<DataRow>().Single()["HoTen"]);
 
-                var bad = t.NewRow(); bad["Id"] = 0; Person(bad, "Trần Thị Bình", "0101234568"); bad["NgaySinh"] = DBNull.Value; t.Rows.Add(bad);
-                Assert.False(screen.ClickF5());
-                Assert.Contains(dialogs.Texts, d => d.Contains(SaveError));
-                Assert.Single(IoC.Resolve<Ihs_TK01TS_595_dtService>().GetAll_hs_TK01TS_595_dt_ByIDRef(kk.ID));
-            });
+            var bad = t.NewRow(); bad["Id"] = 0; Person(bad, "Trần Thị Bình", "0101234568"); bad["NgaySinh"] = DBNull.Value; t.Rows.Add(bad);
+            Assert.False(screen.ClickF5());
+            Assert.Contains(dialogs.Texts, d => d.Contains(SaveError));
+            Assert.Single(IoC.Resolve<Ihs_TK01TS_595_dtService>().GetAll_hs_TK01TS_595_dt_ByIDRef(kk.ID));
         }
     }
 
@@ -237,28 +191,25 @@ namespace vBHXH.Tests.Declarations
         [Fact]
         public void M05A_HSB_of_3968_is_saved_by_F5_and_read_back_and_is_refused_without_a_name()
         {
-            Run(() =>
-            {
-                Places();
-                var kk = Period(30, Res("txtM05AHSB"));
-                var screen = Open(new _3968_CongVan(kk), kk);
-                var m05 = Field<vBHXH.FrmUserControl.CV_3968_2021.M05A_HSB>(screen, "_usercontrol_M05A_HSB");
-                Set(m05, "cbbHovaTen", "Nguyễn Văn An"); Set(m05, "txtMaSoBHXH", "0101234567"); Set(m05, "txtCMND", "001090001234");
-                Set(m05, "txtNoiCap", "Hà Nội"); Set(m05, "dtNgayCap", new DateTime(2015, 3, 2)); Set(m05, "txtNgheNghiep", "Thợ hàn");
-                Set(m05, "txtDiaChi", "1 Tràng Tiền"); Set(m05, "cbbTinh", "T9"); Set(m05, "cbbHuyen", "H9"); Set(m05, "cbbXa", "X9");
-                Set(m05, "cbbHinhThucNhan", "TM");
+            Places();
+            var kk = Period(30, Res("txtM05AHSB"));
+            var screen = Open(new _3968_CongVan(kk), kk);
+            var m05 = Field<vBHXH.FrmUserControl.CV_3968_2021.M05A_HSB>(screen, "_usercontrol_M05A_HSB");
+            Set(m05, "cbbHovaTen", "Nguyễn Văn An"); Set(m05, "txtMaSoBHXH", "0101234567"); Set(m05, "txtCMND", "001090001234");
+            Set(m05, "txtNoiCap", "Hà Nội"); Set(m05, "dtNgayCap", new DateTime(2015, 3, 2)); Set(m05, "txtNgheNghiep", "Thợ hàn");
+            Set(m05, "txtDiaChi", "1 Tràng Tiền"); Set(m05, "cbbTinh", "T9"); Set(m05, "cbbHuyen", "H9"); Set(m05, "cbbXa", "X9");
+            Set(m05, "cbbHinhThucNhan", "TM");
 
-                Assert.True(screen.ClickF5(), string.Join(" | ", dialogs.Texts));
+            Assert.True(screen.ClickF5(), string.Join(" | ", dialogs.Texts));
 
-                var saved = IoC.Resolve<Ihs_M05A_HSB_NoiDungService>().GetAll_ByIDRef(kk.ID).Single();
-                Assert.Equal("Nguyễn Văn An", saved.HoTen);
-                Assert.Equal("X9", saved.MaxaDss);
-                Assert.Equal("Nguyễn Văn An", Value(Field<Control>(m05, "cbbHovaTen")).GetValue(Field<Control>(m05, "cbbHovaTen")));
+            var saved = IoC.Resolve<Ihs_M05A_HSB_NoiDungService>().GetAll_ByIDRef(kk.ID).Single();
+            Assert.Equal("Nguyễn Văn An", saved.HoTen);
+            Assert.Equal("X9", saved.MaxaDss);
+            Assert.Equal("Nguyễn Văn An", Value(Field<Control>(m05, "cbbHovaTen")).GetValue(Field<Control>(m05, "cbbHovaTen")));
 
-                Set(m05, "cbbHovaTen", "");
-                Assert.False(screen.ClickF5());
-                Assert.Equal("Nguyễn Văn An", IoC.Resolve<Ihs_M05A_HSB_NoiDungService>().GetAll_ByIDRef(kk.ID).Single().HoTen);
-            });
+            Set(m05, "cbbHovaTen", "");
+            Assert.False(screen.ClickF5());
+            Assert.Equal("Nguyễn Văn An", IoC.Resolve<Ihs_M05A_HSB_NoiDungService>().GetAll_ByIDRef(kk.ID).Single().HoTen);
         }
     }
 
@@ -267,76 +218,119 @@ namespace vBHXH.Tests.Declarations
         [Fact]
         public void Ticking_a_636_form_in_the_630_list_shows_its_tab_and_its_C70A_column_and_unticking_hides_them()
         {
-            Run(() =>
-            {
-                var kk = Period(6301, "c70a-636");
-                var screen = Open(new _630_OD_TS_DS(kk), kk);
-                var uTab = Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(screen, "uTab");
-                var c70a = Field<vBHXH.FrmUserControl.QD_636.C70A_636>(screen, "_usercontrol_C70A_636");
-                var om = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(c70a, "ugDanhSachOmDau").DisplayLayout.Bands[0];
-                // Opening the list unticks GKSTL-636, whose table's column names are hidden strings its
-                // layout cannot find: that box comes from the opening, not from the ticks below.
-                lock (dialogs.Texts) dialogs.Texts.Clear();
+            var kk = Period(6301, "c70a-636");
+            var screen = Open(new _630_OD_TS_DS(kk), kk);
+            var uTab = Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(screen, "uTab");
+            var c70a = Field<vBHXH.FrmUserControl.QD_636.C70A_636>(screen, "_usercontrol_C70A_636");
+            var om = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(c70a, "ugDanhSachOmDau").DisplayLayout.Bands[0];
+            // Opening the list unticks GKSTL-636, whose table's column names are hidden strings its
+            // layout cannot find: that box comes from the opening, not from the ticks below.
+            dialogs.Texts.Clear();
 
-                screen.CheckHoSo(true, "bv01-636");
-                Assert.True(uTab.Tabs["BV01-636"].Visible);
-                Assert.False(om.Columns["BV01"].Hidden);
+            screen.CheckHoSo(true, "bv01-636");
+            Assert.True(uTab.Tabs["BV01-636"].Visible);
+            Assert.False(om.Columns["BV01"].Hidden);
 
-                screen.CheckHoSo(false, "bv01-636");
-                Assert.False(uTab.Tabs["BV01-636"].Visible);
-                Assert.True(om.Columns["BV01"].Hidden);
-                Assert.DoesNotContain(dialogs.Texts, t => t.Contains("Error"));
-            });
+            screen.CheckHoSo(false, "bv01-636");
+            Assert.False(uTab.Tabs["BV01-636"].Visible);
+            Assert.True(om.Columns["BV01"].Hidden);
+            Assert.DoesNotContain(dialogs.Texts, t => t.Contains("Error"));
         }
 
         [Fact]
         public void Row_checks_mark_a_code_missing_from_the_catalogues_and_a_social_insurance_number_not_ten_digits_long()
         {
-            Run(() =>
-            {
-                Places();
-                var tk01 = new vBHXH.FrmUserControl.TK01_TS_595(false, false);
-                var grid = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(tk01, "ugDanhSach");
-                var t = tk01.GetTable();
-                var ok = t.NewRow(); ok["Id"] = 0; Person(ok, "Nguyễn Văn An", "0101234567"); t.Rows.Add(ok);
-                var far = t.NewRow(); far["Id"] = 0; Person(far, "Trần Thị Bình", "01012345"); far["MaHuyen_KS"] = "H0"; t.Rows.Add(far);
-                grid.DataSource = t;
+            Places();
+            var tk01 = new vBHXH.FrmUserControl.TK01_TS_595(false, false);
+            var grid = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(tk01, "ugDanhSach");
+            var t = tk01.GetTable();
+            var ok = t.NewRow(); ok["Id"] = 0; Person(ok, "Nguyễn Văn An", "0101234567"); t.Rows.Add(ok);
+            var far = t.NewRow(); far["Id"] = 0; Person(far, "Trần Thị Bình", "01012345"); far["MaHuyen_KS"] = "H0"; t.Rows.Add(far);
+            grid.DataSource = t;
 
-                Assert.True(tk01.KiemTraRong(grid));
-                Assert.Empty(ok.GetColumnsInError());
-                Assert.Equal(new[] { "MaHuyen_KS", "MaSoBHXH" }, far.GetColumnsInError().Select(c => c.ColumnName).OrderBy(n => n, StringComparer.Ordinal));
-            });
+            Assert.True(tk01.KiemTraRong(grid));
+            Assert.Empty(ok.GetColumnsInError());
+            Assert.Equal(new[] { "MaHuyen_KS", "MaSoBHXH" }, far.GetColumnsInError().Select(c => c.ColumnName).OrderBy(n => n, StringComparer.Ordinal));
         }
     }
 
     /// <summary>
-    /// Answers the program's message boxes while a test runs (the first button: OK or Yes) and keeps their texts.
+    /// Answers the program's message boxes while a test runs (the first button: OK or Yes) and keeps their texts. A
+    /// window timer: it ticks on the test's thread, in the boxes' own loops.
     /// </summary>
     internal sealed class Dialogs : IDisposable
     {
-        private readonly System.Threading.Timer timer;
+        private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
         public readonly List<string> Texts = new List<string>();
 
         public Dialogs()
         {
-            timer = new System.Threading.Timer(_ =>
+            timer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
                     if (f.GetType().Name != "MessageBoxForm" || !f.Visible || f.Tag != null || !f.IsHandleCreated) continue;
                     f.Tag = this;
                     var flags = BindingFlags.Instance | BindingFlags.NonPublic;
-                    lock (Texts) Texts.Add(f.Text + ": " + f.GetType().GetField("msgbox_text", flags).GetValue(f));
+                    Texts.Add(f.Text + ": " + f.GetType().GetField("msgbox_text", flags).GetValue(f));
                     var buttons = (MessageBoxButtons)f.GetType().GetField("msgbox_buttons", flags).GetValue(f);
-                    var answer = buttons == MessageBoxButtons.YesNo || buttons == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
-                    f.BeginInvoke((MethodInvoker)(() => f.DialogResult = answer));
+                    f.DialogResult = buttons == MessageBoxButtons.YesNo || buttons == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
                 }
-            }, null, 100, 100);
+            };
+            timer.Start();
         }
 
         public void Dispose()
         {
             timer.Dispose();
+        }
+    }
+
+    /// <summary>
+    /// The window a declaration screen is shown in, on the test's thread, with the message boxes answered. The
+    /// screens' "loading" notice (ZThreadLoadingFrm, a window on a thread of its own) is stood in for by a window on
+    /// this thread, which the notice's calls find open: no window is made on another thread (Mono's X11 driver spins
+    /// when two threads make and destroy windows at once). Disposing closes all of it and finalizes what the screens
+    /// left, on this thread's watch rather than beside the next test's drawing.
+    /// </summary>
+    internal sealed class ScreenHost : IDisposable
+    {
+        private const BindingFlags Flags = BindingFlags.Static | BindingFlags.NonPublic;
+        private readonly Notice notice = new Notice();
+        public readonly Form Window = new Form { Width = 1300, Height = 800 };
+        public readonly Dialogs Dialogs = new Dialogs();
+
+        public ScreenHost()
+        {
+            notice.Show();
+            typeof(ZThreadLoadingFrm).GetField("Loading", Flags).SetValue(null, notice);
+            typeof(ZThreadLoadingFrm).GetField("Thread1", Flags).SetValue(null, System.Threading.Thread.CurrentThread);
+            Window.Show();
+        }
+
+        public void Dispose()
+        {
+            Dialogs.Dispose();
+            foreach (Control c in Window.Controls.Cast<Control>().ToList()) c.Dispose();
+            Window.Dispose();
+            typeof(ZThreadLoadingFrm).GetField("Loading", Flags).SetValue(null, null);
+            typeof(ZThreadLoadingFrm).GetField("Thread1", Flags).SetValue(null, null);
+            notice.Closable = true;
+            notice.Dispose();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
+
+        /// <summary>The loading notice of a test: stays open until the test ends.</summary>
+        private sealed class Notice : FrmLoading1
+        {
+            public bool Closable;
+
+            protected override void OnFormClosing(FormClosingEventArgs e)
+            {
+                e.Cancel = !Closable;
+                base.OnFormClosing(e);
+            }
         }
     }
 }
