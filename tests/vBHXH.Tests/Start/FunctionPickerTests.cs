@@ -42,7 +42,7 @@ namespace vBHXH.Tests.Start
                 Assert.True(form.Login("demo", "123456"));
             }
             bool exit = false;
-            using (var main = new FormMainXp(ref exit, 0))
+            using (var main = LoginTests.WithoutSchedule(new FormMainXp(ref exit, 0)))
             {
                 main.Show();
                 Application.DoEvents();

@@ -55,7 +55,7 @@ namespace vBHXH.Tests.Start
                 Assert.True(form.Login("demo", "123456"));
             }
             bool exit = false;
-            using (var main = new FormMainXp(ref exit, 0))
+            using (var main = WithoutSchedule(new FormMainXp(ref exit, 0)))
             {
                 Assert.False(exit);
                 Assert.NotEmpty(main.Text);
@@ -72,6 +72,18 @@ namespace vBHXH.Tests.Start
                 Assert.False(form.Login("demo", "sai-mat-khau"));
             }
             Assert.Null(DangNhap.UserLogin);
+        }
+
+        /// <summary>
+        /// Stops the main window's schedule timer (a System.Timers.Timer of 100 ms whose handler runs on pool threads,
+        /// resizing the help tab there while the window has no handle), which only the window's closing stops. Left
+        /// running after a test, it keeps the timer thread re-sorting its timers, and Mono's unload of the tests
+        /// aborts that thread mid-sort and hangs. Disposed, the timer cannot be restarted by a tick under way.
+        /// </summary>
+        internal static FormMainXp WithoutSchedule(FormMainXp main)
+        {
+            ((IDisposable)typeof(FormMainXp).GetField("timer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(main)).Dispose();
+            return main;
         }
 
         private static bool Shows<T>(System.Windows.Forms.Control parent)

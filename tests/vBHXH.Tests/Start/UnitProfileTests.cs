@@ -106,7 +106,7 @@ namespace vBHXH.Tests.Start
             using (var form = new DangNhap())
                 Assert.True(form.Login("hp", "123456"));
             bool exit = false;
-            using (var main = new FormMainXp(ref exit, 0))
+            using (var main = LoginTests.WithoutSchedule(new FormMainXp(ref exit, 0)))
                 ((Thread)typeof(FormMainXp).GetField("_threadExportReport", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main)).Join();
         }
 
