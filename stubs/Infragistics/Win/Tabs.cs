@@ -247,7 +247,8 @@ namespace Infragistics.Win.UltraWinTabControl
 
         public new UltraTab SelectedTab
         {
-            get => (base.SelectedTab as UltraTabPageControl)?.Tab;
+            // Mono's TabControl keeps a stale index once its last page is removed, and its SelectedTab then throws.
+            get => SelectedIndex >= 0 && SelectedIndex < TabPages.Count ? (base.SelectedTab as UltraTabPageControl)?.Tab : null;
             set
             {
                 if (value?.TabPage == null || !value.Visible) return;

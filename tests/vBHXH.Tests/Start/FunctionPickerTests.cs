@@ -68,6 +68,7 @@ namespace vBHXH.Tests.Start
                 Assert.False(screen.Visible);
                 Assert.True(Pick(main, "010"));
                 Assert.True(screen.Visible);
+                Declarations.DeclarationScreenTests.Pump(() => screen.Enabled);
                 Assert.Equal(modal, ModalWindows());
             }
         }
