@@ -184,7 +184,9 @@ namespace vBHXH.Frm
 
         public static void UpdateLoading(string strInfo)
         {
-            if (Loading != null && Loading.lblProcess.InvokeRequired)
+            // Under Mono the label can keep the thread of a splash that is gone while the form runs an Invoke on the
+            // caller's thread: the form's own InvokeRequired decides, or the call would come back here for ever.
+            if (Loading != null && Loading.lblProcess.InvokeRequired && Loading.InvokeRequired)
             {
                 // Invoke is synchronous, so the label text and bounds are set before this call
                 // returns.
