@@ -72,7 +72,8 @@ namespace vBHXH.Utils
         Export_M01BHSB_OmDau,
         [Description("Export_M01BHSB_ThaiSan")]
         Export_M01BHSB_ThaiSan,
-        [Description("Export_TK01")]
+        // TK01_ExportExcel appends this to the program folder: the template file beside the program.
+        [Description(@"\Template\Export_TK01.xls")]
         Export_TK01,
         [Description("HSB12")]
         HSB12,
