@@ -254,6 +254,40 @@ namespace vBHXH.Tests.Declarations
         }
     }
 
+    public partial class DeclarationScreenTests
+    {
+        [Fact]
+        public void TK1_TS_Excel_export_of_600_writes_the_saved_rows_into_the_template_beside_the_program()
+        {
+            // The program's template folder: the shipped template beside the program (under the test runner, its folder).
+            var shipped = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Template", "Export_TK01.xls");
+            var beside = System.IO.Path.Combine(Application.StartupPath, "Template", "Export_TK01.xls");
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(beside));
+            if (shipped != beside) System.IO.File.Copy(shipped, beside, true);
+            var kk = Period(6001, Res("tokhai_tk01ts595"));
+            var srv = IoC.Resolve<Ihs_TK01TS_595_dtService>();
+            srv.AddUpdateDelete(new[] {
+                new hs_TK01TS_595_dt { IdRef = kk.ID, STT = 1, HoTen = "Nguyễn Văn An", MaSoBHXH = "0101234567", NgaySinh = "01/05/1990", GioiTinh = "Nam" },
+                new hs_TK01TS_595_dt { IdRef = kk.ID, STT = 2, HoTen = "Trần Thị Bình", MaSoBHXH = "0101234568", NgaySinh = "02/06/1991", GioiTinh = "Nữ" } }, new int[0]);
+            var path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "tk01-export-test.xlsx");
+            try
+            {
+                Assert.True(vBHXH.Utils.ExcelExporter.TK01_ExportExcel(path, srv.GetAll_hs_TK01TS_595_dt_ByIDRef(kk.ID).ToList(), new List<ThanhVien_595>()));
+                using (var f = System.IO.File.OpenRead(path))
+                {
+                    var sheet = new NPOI.HSSF.UserModel.HSSFWorkbook(f).GetSheetAt(0);
+                    Assert.Equal("Nguyễn Văn An", sheet.GetRow(7).GetCell(1).StringCellValue);
+                    Assert.Equal("Trần Thị Bình", sheet.GetRow(8).GetCell(1).StringCellValue);
+                    Assert.Equal("Nữ", sheet.GetRow(8).GetCell(5).StringCellValue);
+                }
+            }
+            finally
+            {
+                System.IO.File.Delete(path);
+            }
+        }
+    }
+
     /// <summary>
     /// Answers the program's message boxes while a test runs (the first button: OK or Yes) and keeps their texts. A
     /// window timer: it ticks on the test's thread, in the boxes' own loops.
