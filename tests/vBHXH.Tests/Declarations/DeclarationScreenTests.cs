@@ -288,6 +288,38 @@ namespace vBHXH.Tests.Declarations
         }
     }
 
+    public partial class DeclarationScreenTests
+    {
+        [Fact]
+        public void M05A_HSB_of_3968_takes_the_employee_picked_from_the_staff_records_and_saves_it_by_F5()
+        {
+            Places();
+            // Another company's employee: the staff list of the form is every staff record.
+            IoC.Resolve<Ins_hosonhansuService>().AddOrUpdate(new ns_hosonhansu
+            {
+                Ma = "M05A01", HovaTen = "Lê Văn Cường", MaSoBHXH = "0101234569", CMT = "001090009999", CongTyId = "DVM05A",
+                DiaChi = "5 Hàng Bài", DiaChiTinhThanh = "T9", DiaChiQuanHuyen = "H9", DiaChiPhuongXa = "X9"
+            });
+            var kk = Period(30, Res("txtM05AHSB"));
+            var screen = Open(new _3968_CongVan(kk), kk);
+            var m05 = Field<vBHXH.FrmUserControl.CV_3968_2021.M05A_HSB>(screen, "_usercontrol_M05A_HSB");
+            // The user picks the employee in the name list and leaves it.
+            var name = Field<Control>(m05, "cbbHovaTen");
+            Set(m05, "cbbHovaTen", "Lê Văn Cường");
+            typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(name, new object[] { EventArgs.Empty });
+            Assert.Equal("0101234569", Field<Control>(m05, "txtMaSoBHXH").Text);
+            Assert.Equal("001090009999", Field<Control>(m05, "txtCMND").Text);
+            Assert.Equal("X9", Value(Field<Control>(m05, "cbbXa")).GetValue(Field<Control>(m05, "cbbXa")));
+            Set(m05, "txtNgheNghiep", "Thợ hàn"); Set(m05, "dtNgayCap", new DateTime(2015, 3, 2)); Set(m05, "txtNoiCap", "Hà Nội");
+            Set(m05, "cbbHinhThucNhan", "TM");
+
+            Assert.True(screen.ClickF5(), string.Join(" | ", dialogs.Texts));
+            var saved = IoC.Resolve<Ihs_M05A_HSB_NoiDungService>().GetAll_ByIDRef(kk.ID).Single();
+            Assert.Equal("Lê Văn Cường", saved.HoTen);
+            Assert.Equal("0101234569", saved.MasoBhxh);
+        }
+    }
+
     /// <summary>
     /// Answers the program's message boxes while a test runs (the first button: OK or Yes) and keeps their texts. A
     /// window timer: it ticks on the test's thread, in the boxes' own loops.

@@ -156,12 +156,13 @@ namespace vBHXH.FrmUserControl.CV_3968_2021
                     var cbbValue = (UltraCombo)sender;
                     if (cbbValue.Value.IsNotNullOrEmpty())
                     {
-                        // The fill runs only when the chosen value matches a known personnel
-                        // record code; any other value leaves the fields as they are.
+                        // The fill runs only when the chosen value matches an employee of the
+                        // staff records (the combo's value is the name, as LoadMaster binds it);
+                        // any other value leaves the fields as they are.
                         if (_lstNhanSu != null && _lstNhanSu.Count > 0
-                        && _lstNhanSu.Any(s => s.ma_ho_so_nhan_su == cbbValue.Value.ToString()))
+                        && _lstNhanSu.Any(s => s.HovaTen == cbbValue.Value.ToString()))
                         {
-                            var obj = _lstNhanSu.First(s => s.ma_ho_so_nhan_su == cbbValue.Value.ToString());
+                            var obj = _lstNhanSu.First(s => s.HovaTen == cbbValue.Value.ToString());
                             if (cbbValue.Name.Equals("cbbHoTen"))
                             {
                                 this.txtMaSoBHXH.Text = obj.MaSoBHXH ?? "";
