@@ -254,6 +254,72 @@ namespace vBHXH.Tests.Declarations
         }
     }
 
+    public partial class DeclarationScreenTests
+    {
+        [Fact]
+        public void TK1_TS_Excel_export_of_600_writes_the_saved_rows_into_the_template_beside_the_program()
+        {
+            // The program's template folder: the shipped template beside the program (under the test runner, its folder).
+            var shipped = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Template", "Export_TK01.xls");
+            var beside = System.IO.Path.Combine(Application.StartupPath, "Template", "Export_TK01.xls");
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(beside));
+            if (shipped != beside) System.IO.File.Copy(shipped, beside, true);
+            var kk = Period(6001, Res("tokhai_tk01ts595"));
+            var srv = IoC.Resolve<Ihs_TK01TS_595_dtService>();
+            srv.AddUpdateDelete(new[] {
+                new hs_TK01TS_595_dt { IdRef = kk.ID, STT = 1, HoTen = "Nguyễn Văn An", MaSoBHXH = "0101234567", NgaySinh = "01/05/1990", GioiTinh = "Nam" },
+                new hs_TK01TS_595_dt { IdRef = kk.ID, STT = 2, HoTen = "Trần Thị Bình", MaSoBHXH = "0101234568", NgaySinh = "02/06/1991", GioiTinh = "Nữ" } }, new int[0]);
+            var path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "tk01-export-test.xlsx");
+            try
+            {
+                Assert.True(vBHXH.Utils.ExcelExporter.TK01_ExportExcel(path, srv.GetAll_hs_TK01TS_595_dt_ByIDRef(kk.ID).ToList(), new List<ThanhVien_595>()));
+                using (var f = System.IO.File.OpenRead(path))
+                {
+                    var sheet = new NPOI.HSSF.UserModel.HSSFWorkbook(f).GetSheetAt(0);
+                    Assert.Equal("Nguyễn Văn An", sheet.GetRow(7).GetCell(1).StringCellValue);
+                    Assert.Equal("Trần Thị Bình", sheet.GetRow(8).GetCell(1).StringCellValue);
+                    Assert.Equal("Nữ", sheet.GetRow(8).GetCell(5).StringCellValue);
+                }
+            }
+            finally
+            {
+                System.IO.File.Delete(path);
+            }
+        }
+    }
+
+    public partial class DeclarationScreenTests
+    {
+        [Fact]
+        public void M05A_HSB_of_3968_takes_the_employee_picked_from_the_staff_records_and_saves_it_by_F5()
+        {
+            Places();
+            // Another company's employee: the staff list of the form is every staff record.
+            IoC.Resolve<Ins_hosonhansuService>().AddOrUpdate(new ns_hosonhansu
+            {
+                Ma = "M05A01", HovaTen = "Lê Văn Cường", MaSoBHXH = "0101234569", CMT = "001090009999", CongTyId = "DVM05A",
+                DiaChi = "5 Hàng Bài", DiaChiTinhThanh = "T9", DiaChiQuanHuyen = "H9", DiaChiPhuongXa = "X9"
+            });
+            var kk = Period(30, Res("txtM05AHSB"));
+            var screen = Open(new _3968_CongVan(kk), kk);
+            var m05 = Field<vBHXH.FrmUserControl.CV_3968_2021.M05A_HSB>(screen, "_usercontrol_M05A_HSB");
+            // The user picks the employee in the name list and leaves it.
+            var name = Field<Control>(m05, "cbbHovaTen");
+            Set(m05, "cbbHovaTen", "Lê Văn Cường");
+            typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(name, new object[] { EventArgs.Empty });
+            Assert.Equal("0101234569", Field<Control>(m05, "txtMaSoBHXH").Text);
+            Assert.Equal("001090009999", Field<Control>(m05, "txtCMND").Text);
+            Assert.Equal("X9", Value(Field<Control>(m05, "cbbXa")).GetValue(Field<Control>(m05, "cbbXa")));
+            Set(m05, "txtNgheNghiep", "Thợ hàn"); Set(m05, "dtNgayCap", new DateTime(2015, 3, 2)); Set(m05, "txtNoiCap", "Hà Nội");
+            Set(m05, "cbbHinhThucNhan", "TM");
+
+            Assert.True(screen.ClickF5(), string.Join(" | ", dialogs.Texts));
+            var saved = IoC.Resolve<Ihs_M05A_HSB_NoiDungService>().GetAll_ByIDRef(kk.ID).Single();
+            Assert.Equal("Lê Văn Cường", saved.HoTen);
+            Assert.Equal("0101234569", saved.MasoBhxh);
+        }
+    }
+
     /// <summary>
     /// Answers the program's message boxes while a test runs (the first button: OK or Yes) and keeps their texts. A
     /// window timer: it ticks on the test's thread, in the boxes' own loops.
