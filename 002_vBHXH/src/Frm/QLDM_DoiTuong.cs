@@ -117,13 +117,18 @@ namespace vBHXH.Frm
         {
             try
             {
+                if (addOrUpdateList.Count > 0 && ValidateData())
+                {
+                    MessageBox.Show("Tên đối tượng lao động không được trống");
+                    return false;
+                }
                 if (deleteList.Count > 0)
                 {
                     _ns_doituongSrv.Delete(deleteList);
                 }
                 if (addOrUpdateList.Count > 0) _ns_doituongSrv.SaveOrUpdate(addOrUpdateList);
                 // vạo xóa cache lstNs
-                CaseClass.LstNsChucvu.Clear();
+                CaseClass.LstNsDoiTuong.Clear();
                 resetAttr();
             }
             catch (Exception ex)
@@ -136,7 +141,7 @@ namespace vBHXH.Frm
      
         public override bool ValidateData()
         {
-            List<InputType> lstInput = new List<InputType>() { InputType.TEXT, InputType.TEXT,InputType.SEARCH };
+            List<InputType> lstInput = new List<InputType>() { InputType.TEXT, InputType.TEXT,InputType.Text };
             return ValidateHighlight.UltraGridError(ugDanhSach, lstInput);
         }
 

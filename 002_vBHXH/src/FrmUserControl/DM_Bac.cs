@@ -121,9 +121,10 @@ namespace vBHXH.FrmUserControl
         {
             try
             {   
-                // ValidateData returns true when errors are present, so the save proceeds only
-                // when it is false.
-                if (!ValidateData()) {
+                // ValidateData returns true when errors are present, so the save proceeds when
+                // it is false, or when nothing is queued to add or update (a delete alone leaves
+                // the blank row the grid puts back unchecked).
+                if (addOrUpdateList.Count == 0 || !ValidateData()) {
 
                     // Deletions are sent before additions and updates.
                     if (deleteList.Count > 0)
@@ -155,7 +156,7 @@ namespace vBHXH.FrmUserControl
              { 
                  InputType.ID, 
                  InputType.Index, 
-                 InputType.String,
+                 InputType.Text,
             };
             return ValidateHighlight.UltraGridError(ugDanhSach, ListInputtype);
         }

@@ -99,8 +99,9 @@ namespace vBHXH.FrmUserControl
             }
         }
         /// <summary>
-        /// Saves only when ValidateData returns false, which here means no highlighted errors.
-        /// Deletes by ID run before inserts and updates. The cached title list is then cleared so
+        /// Saves when ValidateData returns false, which here means no highlighted errors, or when
+        /// nothing is queued to add or update (a delete alone leaves the blank row the grid puts
+        /// back unchecked). Deletes by ID run before inserts and updates. The cached title list is then cleared so
         /// the next read reloads it. resetAttr empties the pending lists and reloads the grid, so
         /// saved rows come back with their real IDs.
         /// </summary>
@@ -108,7 +109,7 @@ namespace vBHXH.FrmUserControl
         {
             try
             {
-                if (!ValidateData())
+                if (addOrUpdateList.Count == 0 || !ValidateData())
                 {
                     if (deleteList.Count > 0)
                     {
@@ -135,7 +136,7 @@ namespace vBHXH.FrmUserControl
         }      
         public override bool ValidateData()
         {
-            var hightlightErrors = new List<InputType> { InputType.TEXT, InputType.TEXT, InputType.TEN };
+            var hightlightErrors = new List<InputType> { InputType.TEXT, InputType.TEXT, InputType.Text };
             return ValidateHighlight.UltraGridError(ugDanhSach, hightlightErrors);
         }
         /// <summary>

@@ -13,7 +13,7 @@ namespace vBHXH.FrmUserControl
 {
     /// <summary>
     /// The positions catalogue (ns_chucvu) as an editable grid, hosted by QLDM_ChucVu: F11/Insert add a row, Escape
-    /// deletes the selected rows, saveObj writes every named row and removes the deleted ones.
+    /// deletes the selected rows, saveObj refuses a row without a name, else writes every row and removes the deleted ones.
     /// </summary>
     public class DM_ChucVu : BaseGridNhanSu
     {
@@ -88,8 +88,12 @@ namespace vBHXH.FrmUserControl
             try
             {
                 ugDanhSach.UpdateData();
-                var list = ugDanhSach.Rows.Where(r => !string.IsNullOrWhiteSpace(Convert.ToString(r.Cells["Ten"].Value)))
-                    .Select(r => new ns_chucvu { ID = Convert.ToInt32(r.Cells["ID"].Value), Ma = Convert.ToString(r.Cells["Ma"].Value), Ten = Convert.ToString(r.Cells["Ten"].Value) })
+                if (ugDanhSach.Rows.Any(r => string.IsNullOrWhiteSpace(Convert.ToString(r.Cells["Ten"].Value))))
+                {
+                    MessageBox.Show(MainResource.msgTruongBatBuocNhap);
+                    return false;
+                }
+                var list = ugDanhSach.Rows.Select(r => new ns_chucvu { ID = Convert.ToInt32(r.Cells["ID"].Value), Ma = Convert.ToString(r.Cells["Ma"].Value), Ten = Convert.ToString(r.Cells["Ten"].Value) })
                     .ToList();
                 if (deleteList.Count > 0)
                     _ns_chucvuSrv.Delete(deleteList);

@@ -174,8 +174,8 @@ namespace vBHXH.FrmUserControl
             return check;
         }
         /// <summary>
-        /// One input type per visible editable column, in grid order; the check is done by
-        /// ValidateHighlight.UltraGridError.
+        /// One input type per column, in table order (ID, STT, Index, Ma, then Ten, which must not
+        /// be empty); the check is done by ValidateHighlight.UltraGridError.
         /// </summary>
         public override bool ValidateData()
         {
@@ -185,7 +185,7 @@ namespace vBHXH.FrmUserControl
                 InputType.CUSTOM_STRING,
                 InputType.CUSTOM_STRING,
                 InputType.CUSTOM_STRING,
-                InputType.CHECKBOX,
+                InputType.Text,
             };
             return ValidateHighlight.UltraGridError(ugDanhSach, listInputTypes);
         }

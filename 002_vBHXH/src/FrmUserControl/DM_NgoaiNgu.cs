@@ -123,9 +123,11 @@ namespace vBHXH.FrmUserControl
         {
             try
             {
-                // Saving goes ahead only when ValidateData returns false, so a true result from
-                // the grid check means at least one row failed and nothing is written.
-                if (!ValidateData())
+                // Saving goes ahead when ValidateData returns false, or when nothing is queued to
+                // add or update (a delete alone leaves the blank row the grid puts back
+                // unchecked); a true result from the grid check means at least one row failed
+                // and nothing is written.
+                if (addOrUpdateList.Count == 0 || !ValidateData())
                 {
                     // Deletes are sent before adds and updates, and both lists are rebuilt and the
                     // grid reloaded only after both calls return; if either call throws, the
@@ -158,7 +160,7 @@ namespace vBHXH.FrmUserControl
         {
             // The input types are matched to the grid columns in order by the shared validation
             // helper.
-            List<InputType> lstInput = new List<InputType> { InputType.NotEmpty, InputType.NotEmpty, InputType.String };
+            List<InputType> lstInput = new List<InputType> { InputType.NotEmpty, InputType.NotEmpty, InputType.Text };
 
             return ValidateHighlight.UltraGridError(ugDanhSach, lstInput);
         }

@@ -97,7 +97,7 @@ namespace vBHXH.FrmUserControl
         {
             try
             {
-                if (!ValidateData())
+                if (addOrUpdateList.Count == 0 || !ValidateData())
                 {
                     if (deleteList.Count > 0)
                     {
@@ -123,7 +123,7 @@ namespace vBHXH.FrmUserControl
 
         public override bool ValidateData()
         {
-            var valueType = new List<InputType> { InputType.Blank, InputType.Blank, InputType.Zero };
+            var valueType = new List<InputType> { InputType.Blank, InputType.Blank, InputType.Text };
             return ValidateHighlight.UltraGridError(ugDanhSach, valueType);
         }
 

@@ -85,9 +85,10 @@ namespace vBHXH.FrmUserControl
         {
             try
             {
-                // ValidateData returns true when the grid has errors, so saving only happens on
-                // false.
-                if (!ValidateData())
+                // ValidateData returns true when the grid has errors, so saving happens on false,
+                // or when nothing is queued to add or update (a delete alone leaves the blank row
+                // the grid puts back unchecked).
+                if (addOrUpdateList.Count == 0 || !ValidateData())
                 {
                     // Deletes are sent before saves. The cached nationality list is then cleared,
                     // and resetAttr reloads the grid so stale rows are not shown.
@@ -139,7 +140,7 @@ namespace vBHXH.FrmUserControl
             List<InputType> inputType = new List<InputType>();
             inputType.Add(InputType.None);
             inputType.Add(InputType.None);
-            inputType.Add(InputType.TextBox);
+            inputType.Add(InputType.Text);
             return ValidateHighlight.UltraGridError(ugDanhSach, inputType);
         }
 

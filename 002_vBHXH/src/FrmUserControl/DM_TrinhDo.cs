@@ -124,15 +124,16 @@ namespace vBHXH.FrmUserControl
         }
 
         /// <summary>
-        /// Saves only when ValidateData returns false, that is, when the grid reports no flagged
-        /// cell. Deletions are sent before adds and updates. Returns false on a validation failure
+        /// Saves when ValidateData returns false, that is, when the grid reports no flagged cell, or
+        /// when nothing is queued to add or update (a delete alone leaves the blank row the grid
+        /// puts back unchecked). Deletions are sent before adds and updates. Returns false on a validation failure
         /// or an exception, leaving both pending lists untouched.
         /// </summary>
         public bool saveObj()
         {
             try
             {
-                if (ValidateData() == false)
+                if (addOrUpdateList.Count == 0 || ValidateData() == false)
                 {
                     if (deleteList.Count > 0)
                     {
@@ -163,7 +164,7 @@ namespace vBHXH.FrmUserControl
         }
         public override bool ValidateData()
         {
-            var iI = new List<InputType> {InputType.Text, InputType.Text, InputType.String};
+            var iI = new List<InputType> {InputType.Text, InputType.Text, InputType.Text};
 
             return ValidateHighlight.UltraGridError(ugDanhSach, iI);
         }

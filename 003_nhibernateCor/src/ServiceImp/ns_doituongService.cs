@@ -171,6 +171,7 @@ namespace nhibernateCor.ServiceImp
                             }
                         }
                         transaction.Commit();
+                        CommitChanges();
                         return true;
                     }
                     catch (Exception e)

@@ -105,9 +105,7 @@ namespace nhibernateCor.ServiceImp
             {
                 foreach (var id in listId)
                 {
-                    // The ids are used against gt_cdscslcmst, setting Active to '0'; no
-                    // ns_ngoaingu row is removed here.
-                    IQuery thisQuery = _mySession.CreateQuery("update gt_cdscslcmst set Active = '0' where id = :id");
+                    IQuery thisQuery = _mySession.CreateQuery("delete ns_ngoaingu where ID = :id");
                     thisQuery.SetInt32("id", id);
                     thisQuery.ExecuteUpdate();
                 }

@@ -101,9 +101,7 @@ namespace nhibernateCor.ServiceImp
             {
                 foreach (var id in listId)
                 {
-                    // These ids soft-delete rows in gt_cdscslcmst by setting Active to '0';
-                    // ns_phuongan itself is left as it is.
-                    IQuery thisQuery = _mySession.CreateQuery("update gt_cdscslcmst set Active = '0' where id = :id");
+                    IQuery thisQuery = _mySession.CreateQuery("delete ns_phuongan where ID = :id");
                     thisQuery.SetInt32("id", id);
                     thisQuery.ExecuteUpdate();
                 }
