@@ -12,8 +12,10 @@ using Xunit;
 namespace vBHXH.Tests.NhanSu
 {
     /// <summary>
-    /// Staff catalogue screens as the main window opens them (QTDM_TonGiao, QTDM_TonTrangHonNhan, QTDM_BoPhan_Old),
-    /// driven by their keys: Insert and typing add, F11 deletes, F5 saves after its question (answered Yes).
+    /// Staff catalogue screens as the main window opens them (QTDM_TonGiao, QTDM_TonTrangHonNhan, QTDM_BoPhan_Old,
+    /// QTDM_Bac, QTDM_NgoaiNgu, QTDM_TrinhDo, QTDM_PhuongAn, QTDM_QuocGia, QTDM_ChucDanh, QTDM_ChucVu, QTDM_DoiTuong,
+    /// QTDM_HopDongLD), driven by their keys: Insert and typing add, F11 deletes, F5 saves after its question
+    /// (answered Yes). The name column is given by its place (some screens' column names are hidden strings).
     /// </summary>
     [Collection("data")]
     public class CatalogueScreenTests
@@ -25,23 +27,40 @@ namespace vBHXH.Tests.NhanSu
         }
 
         [Theory]
-        [InlineData(typeof(QLDM_TonGiao), "Ten")]
-        [InlineData(typeof(QLDM_TinhTrangHonNhan), "TINHTRANG")]
-        [InlineData(typeof(QLDM_BoPhan), "Ten")]
-        public void Deleting_the_last_entry_is_saved_and_an_empty_name_is_refused(Type screenType, string nameColumn)
+        [InlineData(typeof(QLDM_TonGiao), 2)]
+        [InlineData(typeof(QLDM_TinhTrangHonNhan), 2)]
+        [InlineData(typeof(QLDM_BoPhan), 2)]
+        [InlineData(typeof(QLDM_Bac), 2)]
+        [InlineData(typeof(QLDM_NgoaiNgu), 2)]
+        [InlineData(typeof(QLDM_TrinhDo), 2)]
+        [InlineData(typeof(QLDM_PhuongAn), 2)]
+        [InlineData(typeof(QLDM_QuocGia), 2)]
+        [InlineData(typeof(QLDM_ChucDanh), 2)]
+        [InlineData(typeof(QLDM_ChucVu), 3)]
+        [InlineData(typeof(QLDM_DoiTuong), 2)]
+        public void An_entry_is_added_edited_and_deleted_and_an_empty_name_is_refused(Type screenType, int nameColumn)
         {
+            string saved;
             using (var dialogs = new Dialogs())
             {
                 using (var screen = Open(screenType, out var grid))
                 {
                     Type(grid, grid.Rows.Count == 1 && Convert.ToString(grid.Rows[0].Cells[nameColumn].Value) == "" ? grid.Rows[0] : Insert(screen, grid), nameColumn, "Mục A");
                     Key(screen, Keys.F5);
+                    saved = dialogs.Texts.Last();
                 }
                 using (var screen = Open(screenType, out var grid))
                 {
-                    Assert.Contains(Names(grid, nameColumn), n => n == "Mục A");
+                    Type(grid, grid.Rows.First(r => Convert.ToString(r.Cells[nameColumn].Value) == "Mục A"), nameColumn, "Mục B");
+                    Key(screen, Keys.F5);
+                }
+                using (var screen = Open(screenType, out var grid))
+                {
+                    Assert.Contains(Names(grid, nameColumn), n => n == "Mục B");
+                    Assert.DoesNotContain(Names(grid, nameColumn), n => n == "Mục A");
                     Type(grid, Insert(screen, grid), nameColumn, "   ");
                     Key(screen, Keys.F5);
+                    Assert.NotEqual(saved, dialogs.Texts.Last());
                 }
                 using (var screen = Open(screenType, out var grid))
                 {
@@ -54,7 +73,46 @@ namespace vBHXH.Tests.NhanSu
                     Key(screen, Keys.F5);
                 }
                 using (var screen = Open(screenType, out var grid))
-                    Assert.DoesNotContain(Names(grid, nameColumn), n => n == "Mục A");
+                    Assert.DoesNotContain(Names(grid, nameColumn), n => n == "Mục B");
+            }
+        }
+
+        // Contracts keep their own rule that a saved one is not deleted; the name is required as in the other catalogues.
+        [Fact]
+        public void A_contract_without_a_name_is_refused()
+        {
+            using (var dialogs = new Dialogs())
+            {
+                using (var screen = Open(typeof(QLDM_HopDongLD), out var grid))
+                {
+                    Type(grid, grid.Rows.Count == 1 && Convert.ToString(grid.Rows[0].Cells[4].Value) == "" ? grid.Rows[0] : Insert(screen, grid), 4, "HĐ A");
+                    Key(screen, Keys.F5);
+                }
+                using (var screen = Open(typeof(QLDM_HopDongLD), out var grid))
+                {
+                    Assert.Contains(Names(grid, 4), n => n == "HĐ A");
+                    Type(grid, Insert(screen, grid), 4, "  ");
+                    Key(screen, Keys.F5);
+                }
+                using (var screen = Open(typeof(QLDM_HopDongLD), out var grid))
+                    Assert.DoesNotContain(Names(grid, 4), n => n.Trim() == "");
+            }
+        }
+
+        [Fact]
+        public void A_saved_labour_group_reaches_the_list_the_staff_screens_read()
+        {
+            using (var dialogs = new Dialogs())
+            {
+                foreach (var name in new[] { "Nhóm A", "Nhóm B" })
+                {
+                    using (var screen = Open(typeof(QLDM_DoiTuong), out var grid))
+                    {
+                        Type(grid, Insert(screen, grid), 2, name);
+                        Key(screen, Keys.F5);
+                    }
+                    Assert.Contains(CaseClass.LstNsDoiTuong, d => d.Ten == name);
+                }
             }
         }
 
@@ -72,7 +130,7 @@ namespace vBHXH.Tests.NhanSu
         private static UltraGrid Grid(Control parent) =>
             parent as UltraGrid ?? parent.Controls.Cast<Control>().Select(Grid).FirstOrDefault(g => g != null);
 
-        private static string[] Names(UltraGrid grid, string column) =>
+        private static string[] Names(UltraGrid grid, int column) =>
             grid.Rows.Select(r => Convert.ToString(r.Cells[column].Value)).ToArray();
 
         private static UltraGridRow Insert(Form host, UltraGrid grid)
@@ -81,7 +139,7 @@ namespace vBHXH.Tests.NhanSu
             return grid.Rows.Last();
         }
 
-        private static void Type(UltraGrid grid, UltraGridRow row, string column, string text)
+        private static void Type(UltraGrid grid, UltraGridRow row, int column, string text)
         {
             grid.ActiveCell = row.Cells[column];
             grid.BeginEdit(true);
