@@ -101,8 +101,8 @@ namespace vBHXH.FrmUserControl
         /// <summary>
         /// Saves when ValidateData returns false, which here means no highlighted errors, or when
         /// nothing is queued to add or update (a delete alone leaves the blank row the grid puts
-        /// back unchecked). Deletes by ID run before inserts and updates. The cached title list is then cleared so
-        /// the next read reloads it. resetAttr empties the pending lists and reloads the grid, so
+        /// back unchecked). Deletes by ID run before inserts and updates. The cached title list is
+        /// then cleared so the next read reloads it. resetAttr empties the pending lists and reloads the grid, so
         /// saved rows come back with their real IDs.
         /// </summary>
         public bool saveObj()

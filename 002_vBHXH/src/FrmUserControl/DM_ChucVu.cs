@@ -13,7 +13,8 @@ namespace vBHXH.FrmUserControl
 {
     /// <summary>
     /// The positions catalogue (ns_chucvu) as an editable grid, hosted by QLDM_ChucVu: F11/Insert add a row, Escape
-    /// deletes the selected rows, saveObj refuses a row without a name, else writes every row and removes the deleted ones.
+    /// deletes the selected rows, saveObj refuses a row without a name, else writes every row and removes the deleted
+    /// ones.
     /// </summary>
     public class DM_ChucVu : BaseGridNhanSu
     {

@@ -126,8 +126,8 @@ namespace vBHXH.FrmUserControl
         /// <summary>
         /// Saves when ValidateData returns false, that is, when the grid reports no flagged cell, or
         /// when nothing is queued to add or update (a delete alone leaves the blank row the grid
-        /// puts back unchecked). Deletions are sent before adds and updates. Returns false on a validation failure
-        /// or an exception, leaving both pending lists untouched.
+        /// puts back unchecked). Deletions are sent before adds and updates. Returns false on a
+        /// validation failure or an exception, leaving both pending lists untouched.
         /// </summary>
         public bool saveObj()
         {
