@@ -224,6 +224,10 @@ insert into dm_xa (Ma, ma_xa, MaXa, ma_hc, ma_huyen, Mahuyen, maquan, huyen_id, 
 ('00082', '00082', '00082', '00082', '002', '002', '002', '002', '002', 'Quận Hoàn Kiếm', '01', '01', 'Phường Trần Hưng Đạo', 'Phường Trần Hưng Đạo'),
 ('00085', '00085', '00085', '00085', '002', '002', '002', '002', '002', 'Quận Hoàn Kiếm', '01', '01', 'Phường Phan Chu Trinh', 'Phường Phan Chu Trinh'),
 ('00088', '00088', '00088', '00088', '002', '002', '002', '002', '002', 'Quận Hoàn Kiếm', '01', '01', 'Phường Hàng Bài', 'Phường Hàng Bài');
+-- The staff record's address combos key each level by donvi_id (a district's tinh_id, a commune's huyen_id).
+update dm_tinh set donvi_id = Ma;
+update dm_huyen set donvi_id = ma_huyen;
+update dm_xa set donvi_id = ma_xa;
 insert into dm_benhvien (Ma, ma_benhvien, MA_BV, maBV, MaBenhVien, ma_cskcb, id_dm_benhvien, ma_huyen, ma_tinh, MATINH, tinh_tp, Tinh, tinh_id, ten_bv, ten_benhvien, TenBenhvien) values
 ('01929', '01929', '01929', '01929', '01929', '01929', '01929', '006', '01', '01', '01', '01', '01', 'Bệnh viện Bạch Mai', 'Bệnh viện Bạch Mai', 'Bệnh viện Bạch Mai'),
 ('01932', '01932', '01932', '01932', '01932', '01932', '01932', '002', '01', '01', '01', '01', '01', 'Bệnh viện Hữu nghị Việt Đức', 'Bệnh viện Hữu nghị Việt Đức', 'Bệnh viện Hữu nghị Việt Đức');

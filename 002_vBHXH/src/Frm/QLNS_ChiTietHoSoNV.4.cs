@@ -191,7 +191,7 @@ namespace vBHXH.Frm
                                 row["SoCMT"] = hs.CMND;
                                 row["GioiTinh"] = hs.GioiTinh??(hs.GioiTinh==sdenum.GioiTinh.Nam.ToString()? "Nam": "Nữ") ;
                                 if (!string.IsNullOrEmpty(hs.NamSinh)) row["NamSinh"] = hs.NamSinh.ConvertCultureVNFix();
-                                row["LoaiGiayTo"] = CaseClass.lstCCNS.FirstOrDefault(p => p.MaID.ToString() == hs.LoaiGiayTo).TenGiayTo;
+                                row["LoaiGiayTo"] = CaseClass.lstCCNS.FirstOrDefault(p => p.MaID.ToString() == hs.LoaiGiayTo)?.TenGiayTo;
                                 row["NgheNghiep"] = hs.NgheNghiep;
                                 row["QuanHe"] = hs.QuanHe;
                                 row["PhuThuoc"] = hs.PhuThuoc == EnumTrueFalse.True.ToString() ? "Có" : "Không";

@@ -41,10 +41,10 @@ namespace vBHXH.Frm
 
 						// Both the wage id and the contract id must be present. A row missing
 						// either one is silently ignored and cannot be deleted from this grid.
-						if (ugDanhSachLuong.ActiveRow.Cells["ns_hosonhansu_Luong_id"].Value != null && !(ugDanhSachLuong.ActiveRow.Cells["ns_hosonhansu_Luong_id"].Value is DBNull) && ugDanhSachLuong.ActiveRow.Cells["ns_hosonhansu_HDLD_id"].Value != null && !(ugDanhSachLuong.ActiveRow.Cells["ns_hosonhansu_HDLD_id"].Value is DBNull))
+						if (ugDanhSachLuong.ActiveRow.Cells["ID_Luong"].Value != null && !(ugDanhSachLuong.ActiveRow.Cells["ID_Luong"].Value is DBNull) && ugDanhSachLuong.ActiveRow.Cells["HD_ID"].Value != null && !(ugDanhSachLuong.ActiveRow.Cells["HD_ID"].Value is DBNull))
 						{
-							int luongId = int.Parse(ugDanhSachLuong.ActiveRow.Cells["ns_hosonhansu_Luong_id"].Value.ToString());
-							int hddlId = int.Parse(ugDanhSachLuong.ActiveRow.Cells["ns_hosonhansu_HDLD_id"].Value.ToString());
+							int luongId = int.Parse(ugDanhSachLuong.ActiveRow.Cells["ID_Luong"].Value.ToString());
+							int hddlId = int.Parse(ugDanhSachLuong.ActiveRow.Cells["HD_ID"].Value.ToString());
 							if (DialogResult.Yes == MessageBox.Show("Bạn có muốn xóa chi tiết này?", MainResource.textCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
 							{
 
@@ -70,10 +70,10 @@ namespace vBHXH.Frm
 					if (ugDanhSachGiaDinh.ActiveRow != null)
 					{
 						
-						if (ugDanhSachGiaDinh.ActiveRow.Cells["ns_hosonhansu_GiaDinh_id"].Value != null && !(ugDanhSachGiaDinh.ActiveRow.Cells["ns_hosonhansu_GiaDinh_id"].Value is DBNull))
+						if (ugDanhSachGiaDinh.ActiveRow.Cells["ID_GiaDinh"].Value != null && !(ugDanhSachGiaDinh.ActiveRow.Cells["ID_GiaDinh"].Value is DBNull))
 						{
 							int id = 0;
-							id = int.Parse(ugDanhSachGiaDinh.ActiveRow.Cells["ns_hosonhansu_GiaDinh_id"].Value.ToString());
+							id = int.Parse(ugDanhSachGiaDinh.ActiveRow.Cells["ID_GiaDinh"].Value.ToString());
                             if (DialogResult.Yes == MessageBox.Show("Bạn có muốn xóa chi tiết này?", MainResource.textCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
 							{
 								// Family rows are deleted from the database at once, unlike wage
