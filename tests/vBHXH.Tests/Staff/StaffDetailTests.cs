@@ -1,0 +1,308 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using nhibernateCor.Domain;
+using nhibernateCor.IService;
+using nhibernateHlp;
+using vBHXH.Base;
+using vBHXH.Frm;
+using vBHXH.FrmNhanSu;
+using vBHXH.Tests.Declarations;
+using Xunit;
+
+namespace vBHXH.Tests.Staff
+{
+    /// <summary>
+    /// The employee detail form (QLNS_ChiTietHoSoNV) as the staff screen (QLNS_HoSoNV) opens it for add and edit,
+    /// with its salary/contract and family dialogs, on this test's own company. The company's package (GoiSanPham,
+    /// the number of active staff the add allows) is this test's own data.
+    /// </summary>
+    [Collection("data")]
+    public class StaffDetailTests : IDisposable
+    {
+        private const BindingFlags Flags = BindingFlags.NonPublic | BindingFlags.Instance;
+        private readonly string company = "SD" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        private readonly CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+        private readonly Dialogs dialogs = new Dialogs();
+
+        public StaffDetailTests()
+        {
+            Data.DataFixture.Init();
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("vi-VN"); // as Program sets it
+            DangNhap.ThongTinCongTy = new thongtincongty { ID = company, ThanhPhoId = "01000000", GoiSanPham = 0 };
+            DangNhap.OrgLogin = new vBHXH.Utils.Organization();
+            CaseClass.LstPhongBan = null;
+        }
+
+        public void Dispose()
+        {
+            dialogs.Dispose();
+            Thread.CurrentThread.CurrentCulture = culture;
+        }
+
+        [Fact]
+        public void An_employee_added_with_a_family_member_a_contract_and_a_salary_is_listed_under_its_department_and_edited()
+        {
+            var dept = AddDepartment("Phòng Kế toán");
+            using (var screen = new QLNS_HoSoNV())
+            using (var detail = new OnShown())
+            using (var dialog = new OnShown())
+            {
+                var tree = Get<Infragistics.Win.UltraWinTree.UltraTree>(screen, "ut_DMPB");
+                tree.ActiveNode = tree.Nodes[0];
+                typeof(QLNS_HoSoNV).GetMethod("ut_DMPB_MouseClick", Flags).Invoke(screen, new object[] { tree, null }); // the user clicks the department
+                dialog.Add<QLNS_HSNV_Luong_Chitiet>(d =>
+                {
+                    Get<UltraNumericEditor>(d, "txtTienLuong_HSL").Value = 2.34m;
+                    Get<Control>(d, "txtSoHopDong").Text = "HD-01";
+                    Call(d, "btnLuu_Click", null);
+                });
+                dialog.Add<QLNS_HSNV_GiaDinh_Chitiet>(d => // a member without a document type
+                {
+                    Get<Control>(d, "txtHoTen").Text = "Nguyễn Thị Hoa";
+                    Get<Control>(d, "txtQuanHe").Text = "Vợ";
+                    Call(d, "btnLuu_Click", null);
+                });
+                detail.Add<QLNS_ChiTietHoSoNV>(f =>
+                {
+                    Assert.Equal(dept, Get<UltraCombo>(f, "cbPhongBan").Value);
+                    Get<Control>(f, "txtHovaTen").Text = "Nguyễn Văn An";
+                    Required(f);
+                    Call(f, "btnThem_Click", Get<Control>(f, "btnThemLuong"));
+                    Call(f, "btnThem_Click", Get<Control>(f, "btnThemGiaDinh"));
+                    Assert.Equal(1, Get<UltraGrid>(f, "ugDanhSachLuong").Rows.Count);
+                    Assert.Equal("Nguyễn Thị Hoa", Get<UltraGrid>(f, "ugDanhSachGiaDinh").Rows.Single().Cells["HoTen"].Value);
+                    dialogs.Texts.Clear();
+                    Call(f, "btnLuu_Click_1", null);
+                    f.Close();
+                });
+                Call(screen, "btnThem_Click", null);
+                detail.Check();
+                dialog.Check();
+                Assert.Contains(dialogs.Texts, t => t.Contains("Lưu thành công"));
+
+                var saved = Assert.Single(Staff());
+                Assert.Equal(dept, saved.MaPhongBan);
+                Assert.Equal("001", saved.KhaiSinhQuanHuyen);
+                Assert.Equal("2,34", IoC.Resolve<Ins_hosonhansu_LuongService>().Get_ByMaNhanVien(saved.Ma).Single().HSL_CB);
+                Assert.Equal("HD-01", IoC.Resolve<Ins_hosonhansu_HDLDService>().Get_ByMaNhanVien(saved.Ma).Single().SoHopDong);
+                Assert.Equal("Nguyễn Thị Hoa", IoC.Resolve<Ins_hosonhansu_GiaDinhService>().Get_ByMaNhanVien(saved.Ma).Single().HoTen);
+                var grid = Get<UltraGrid>(screen, "ugDanhSach");
+                Assert.Equal("Nguyễn Văn An", grid.Rows.Single().Cells["Họ và tên(150)"].Value);
+
+                detail.Add<QLNS_ChiTietHoSoNV>(f =>
+                {
+                    Assert.Equal("Nguyễn Văn An", Get<Control>(f, "txtHovaTen").Text);
+                    Assert.Equal(1, Get<UltraGrid>(f, "ugDanhSachLuong").Rows.Count);
+                    Get<Control>(f, "txtHovaTen").Text = "Nguyễn Văn Bình";
+                    Call(f, "btnLuu_Click_1", null);
+                    f.Close();
+                });
+                grid.ActiveRow = grid.Rows[0];
+                Call(screen, "btnSua_Click", null);
+                detail.Check();
+
+                saved = Assert.Single(Staff());
+                Assert.Equal("Nguyễn Văn Bình", saved.HovaTen);
+                Assert.Single(IoC.Resolve<Ins_hosonhansu_LuongService>().Get_ByMaNhanVien(saved.Ma));
+                Assert.Single(IoC.Resolve<Ins_hosonhansu_HDLDService>().Get_ByMaNhanVien(saved.Ma));
+                Assert.Single(IoC.Resolve<Ins_hosonhansu_GiaDinhService>().Get_ByMaNhanVien(saved.Ma));
+                Assert.Equal("Nguyễn Văn Bình", grid.Rows.Single().Cells["Họ và tên(150)"].Value);
+            }
+        }
+
+        [Fact]
+        public void The_add_opens_the_form_up_to_the_package_and_above_it_warns_and_offers_the_staff_filter()
+        {
+            var dept = AddDepartment("Phòng Kế toán");
+            AddEmployee("Nguyễn Văn An", dept, 0);
+            AddEmployee("Trần Văn Cường", dept, 1); // has left: not counted
+            DangNhap.ThongTinCongTy.GoiSanPham = 1;
+            using (var screen = new QLNS_HoSoNV())
+            using (var shown = new OnShown())
+            {
+                var opened = new List<string>();
+                shown.Add<QLNS_ChiTietHoSoNV>(f => { opened.Add("detail"); f.Close(); });
+                shown.Add<FrmFilterHSNS>(f => { opened.Add("filter"); f.Close(); });
+
+                Call(screen, "btnThem_Click", null);
+                shown.Check();
+                Assert.Equal(new[] { "detail" }, opened);
+
+                AddEmployee("Trần Thị Bình", dept, 0);
+                opened.Clear();
+                dialogs.Texts.Clear();
+                Call(screen, "btnThem_Click", null);
+                shown.Check();
+                Assert.Equal(new[] { "filter" }, opened);
+                Assert.Contains("gói sản phẩm", Assert.Single(dialogs.Texts));
+            }
+        }
+
+        [Fact]
+        public void A_save_without_the_name_is_refused_and_writes_nothing()
+        {
+            var dept = AddDepartment("Phòng Kế toán");
+            using (var f = Show(new QLNS_ChiTietHoSoNV(0, dept, "")))
+            {
+                Required(f);
+                Assert.False(Save(f));
+                Assert.Empty(Staff());
+
+                Get<Control>(f, "txtHovaTen").Text = "Nguyễn Văn An";
+                Assert.True(Save(f));
+                Assert.Single(Staff());
+            }
+        }
+
+        [Fact]
+        public void A_province_lists_its_districts_a_district_its_communes_and_a_code_not_in_the_catalogue_is_marked()
+        {
+            using (var f = Show(new QLNS_ChiTietHoSoNV(0, null, "")))
+            {
+                Pick(f, "ucTinhKS", 0);
+                Assert.Equal("01", Get<UltraCombo>(f, "ucTinhKS").Value);
+                var districts = Get<UltraCombo>(f, "ucHuyenKS");
+                Assert.Equal(CaseClass.Lstdm_huyens.Count(h => h.tinh_id == "01"), districts.Rows.Count);
+                Pick(f, "ucHuyenKS", 0);
+                Assert.Equal(CaseClass.Lstdm_xas.Count(x => x.huyen_id == "001"), Get<UltraCombo>(f, "ucXaKS").Rows.Count);
+
+                var province = Get<UltraCombo>(f, "ucDiaChiTinhThanh");
+                province.Value = "99";
+                Call(f, "cbb_Leave", province);
+                Assert.Equal("Tỉnh/thành phố không tồn tại", Errors(f).GetError(province));
+                Assert.Equal(0, Get<UltraCombo>(f, "ucDiaChiQuanHuyen").Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void Rows_deleted_on_the_salary_and_family_tabs_are_gone_after_the_save()
+        {
+            var dept = AddDepartment("Phòng Kế toán");
+            var id = AddEmployee("Nguyễn Văn An", dept, 0);
+            var ma = IoC.Resolve<Ins_hosonhansuService>().Get_ByID(id)[0].Ma;
+            IoC.Resolve<Ins_hosonhansu_LuongService>().AddUpdateDelete(new List<ns_hosonhansu_Luong> { new ns_hosonhansu_Luong { MaNhanVien = id, Ma_Luong = ma, HSL_CB = "2,34", TuyChonMucDong = true } }, new List<int>());
+            IoC.Resolve<Ins_hosonhansu_HDLDService>().AddUpdateDelete(new List<ns_hosonhansu_HDLD> { new ns_hosonhansu_HDLD { MaNhanVien = id, Ma_HDLD = ma, SoHopDong = "HD-01" } }, new List<int>());
+            IoC.Resolve<Ins_hosonhansu_GiaDinhService>().AddOrUpdate(new List<ns_hosonhansu_GiaDinh> { new ns_hosonhansu_GiaDinh { MaNhanVien = id, Ma_GiaDinh = ma, HoTen = "Nguyễn Thị Hoa" } });
+
+            using (var f = Show(new QLNS_ChiTietHoSoNV(id, dept, ma)))
+            {
+                var salary = Get<UltraGrid>(f, "ugDanhSachLuong");
+                var family = Get<UltraGrid>(f, "ugDanhSachGiaDinh");
+                salary.ActiveRow = salary.Rows[0];
+                family.ActiveRow = family.Rows[0];
+                Call(f, "Xoa", Get<Control>(f, "btnXoaLuong"));
+                Call(f, "Xoa", Get<Control>(f, "btnXoaGiaDinh"));
+                Required(f);
+                Assert.Equal(0, salary.Rows.Count);
+                Assert.Equal(0, family.Rows.Count);
+                Assert.True(Save(f));
+            }
+            Assert.Empty(IoC.Resolve<Ins_hosonhansu_LuongService>().Get_ByMaNhanVien(ma) ?? new List<ns_hosonhansu_Luong>());
+            Assert.Empty(IoC.Resolve<Ins_hosonhansu_HDLDService>().Get_ByMaNhanVien(ma) ?? new List<ns_hosonhansu_HDLD>());
+            Assert.Empty(IoC.Resolve<Ins_hosonhansu_GiaDinhService>().Get_ByMaNhanVien(ma) ?? new List<ns_hosonhansu_GiaDinh>());
+        }
+
+        private List<ns_hosonhansu> Staff() =>
+            IoC.Resolve<Ins_hosonhansuService>().Query.Where(x => x.CongTyId == company).ToList();
+
+        private static T Show<T>(T form) where T : Form
+        {
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        private static bool Save(QLNS_ChiTietHoSoNV form) =>
+            (bool)typeof(QLNS_ChiTietHoSoNV).GetMethod("Save", Flags).Invoke(form, null);
+
+        private static ErrorProvider Errors(QLNS_ChiTietHoSoNV form) =>
+            Get<ErrorProvider>(Get<vBHXH.Utils.ValidateHighlight>(form, "_validateHigh"), "_errorProvider");
+
+        /// <summary>The combos the form requires besides the department: gender, ethnic group, nationality and three addresses.</summary>
+        private static void Required(QLNS_ChiTietHoSoNV form)
+        {
+            Pick(form, "ucGioiTinh", 1); Pick(form, "ucDanToc", 0); Pick(form, "ucQuocTich", 0);
+            foreach (var n in new[] { "ucTinhKS", "ucHuyenKS", "ucHoKhauTinhThanh", "ucHoKhauQuanHuyen", "ucDiaChiTinhThanh", "ucDiaChiQuanHuyen" })
+                Pick(form, n, 0);
+        }
+
+        /// <summary>As the user chooses a combo's row and leaves the combo (its Leave handler fills the next level).</summary>
+        private static void Pick(QLNS_ChiTietHoSoNV form, string combo, int row)
+        {
+            var c = Get<UltraCombo>(form, combo);
+            c.SelectedRow = c.Rows[row];
+            Call(form, "cbb_Leave", c);
+        }
+
+        private string AddDepartment(string name)
+        {
+            using (var dialog = new FrmThemMoiPhongBan(null))
+            {
+                Get<TextBox>(dialog, "txtTen").Text = name;
+                Call(dialog, "btnLuu_Click", null);
+                return dialog.MaPhongBan;
+            }
+        }
+
+        private int AddEmployee(string name, string department, int daNghiViec)
+        {
+            return IoC.Resolve<Ins_hosonhansuService>().AddOrUpdate(new ns_hosonhansu
+            {
+                HovaTen = name, MaPhongBan = department, CongTyId = company, NgaySinh = "01/02/1990", GioiTinh = 1, DaNghiViec = daNghiViec
+            });
+        }
+
+        /// <summary>Runs a handler as its control's event does (or, for a one-argument method, with the button).</summary>
+        private static void Call(object owner, string method, object sender)
+        {
+            var m = owner.GetType().GetMethod(method, Flags);
+            m.Invoke(owner, m.GetParameters().Length == 1 ? new[] { sender } : new[] { sender, EventArgs.Empty });
+        }
+
+        private static T Get<T>(object owner, string field) =>
+            (T)owner.GetType().GetField(field, Flags).GetValue(owner);
+
+        /// <summary>
+        /// Runs a step on each form of a given type once it shows (the modal dialogs the screens open), on the test's
+        /// thread; a failing step closes its form and is rethrown by Check.
+        /// </summary>
+        private sealed class OnShown : IDisposable
+        {
+            private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            private readonly Dictionary<Type, Action<Form>> steps = new Dictionary<Type, Action<Form>>();
+            private readonly HashSet<Form> seen = new HashSet<Form>();
+            private Exception failure;
+
+            public OnShown()
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (!f.Visible || !f.IsHandleCreated || seen.Contains(f) || !steps.TryGetValue(f.GetType(), out var step)) continue;
+                        seen.Add(f);
+                        try { step(f); }
+                        catch (Exception ex) { failure = failure ?? ex; f.Close(); }
+                    }
+                };
+                timer.Start();
+            }
+
+            public void Add<T>(Action<T> step) where T : Form => steps[typeof(T)] = f => step((T)f);
+
+            public void Check()
+            {
+                if (failure != null) throw new Exception("a step failed", failure);
+            }
+
+            public void Dispose() => timer.Dispose();
+        }
+    }
+}
