@@ -14,8 +14,8 @@ namespace vBHXH.FrmUserControl
         public override DataTable GetTable()
         {
             var table = new DataTable();
-            DataColumn col = table.Columns.Add("STT", typeof(int));
-            // New rows start at 0 instead of DBNull, so code reading STT as int gets a number
+            DataColumn col = table.Columns.Add("ID", typeof(int));
+            // New rows start at 0 instead of DBNull, so code reading ID as int gets a number
             // before any numbering happens.
             col.DefaultValue = 0;
             // The body runs exactly once; it only groups the column setup.

@@ -29,12 +29,11 @@ namespace vBHXH.FrmUserControl
             {
                 if ((this.uG_TK01_959.ActiveCell != null) && (this.uG_TK01_959.ActiveCell.Column.Key != "SoQuyetDinh"))
                 {
-                    // Any edit outside the SoQuyetDinh column sets CheckCN to true, unless CheckCN
-                    // holds a null or empty value. If CheckCN is null, calling ToString throws,
-                    // and the catch below silently skips the rest of this handler.
-                    if (!string.IsNullOrEmpty(this.uG_TK01_959.ActiveCell.Row.Cells["CheckCN"].Value.ToString()) && !((bool) this.uG_TK01_959.ActiveCell.Row.Cells["CheckCN"].Value))
+                    // Any edit outside the SoQuyetDinh column sets IsSave (the flag the save reads) to
+                    // true, unless it holds a null or empty value.
+                    if (!string.IsNullOrEmpty(this.uG_TK01_959.ActiveCell.Row.Cells[nameof(has_IdentityInt.IsSave)].Value.ToString()) && !((bool) this.uG_TK01_959.ActiveCell.Row.Cells[nameof(has_IdentityInt.IsSave)].Value))
                     {
-                        this.uG_TK01_959.ActiveCell.Row.Cells["CheckCN"].Value = true;
+                        this.uG_TK01_959.ActiveCell.Row.Cells[nameof(has_IdentityInt.IsSave)].Value = true;
                     }
                 }
                 if ((this.uG_TK01_959.ActiveCell != null) && (this.uG_TK01_959.ActiveCell.Column.Key == "MaElbevo"))
