@@ -7,6 +7,7 @@ using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using nhibernateHlp;
+using vBHXH.Base;
 using vBHXH.Frm;
 using vBHXH.FrmUserControl;
 using vBHXH.Tests.Data;
@@ -60,6 +61,52 @@ namespace vBHXH.Tests.Declarations
             var again = Open(new _500_ThuBHXH(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
             Assert.True(again.TK01TS_959_TabPage.Tab.Visible);
             Assert.Equal(2, Find<UltraGrid>(Find<TK01_TS_959>(again)).Rows.Count);
+        }
+
+        [Fact]
+        public void An_edited_saved_TK1_TS_worker_of_082_is_saved_again()
+        {
+            var period = Period("082", 3);
+            var screen = Open(new _500_ThuBHXH(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
+            Find<_500_DanhSachHoSo>(screen).ChangCheckHoSo(true, TK01);
+            AddRow(Find<TK01_TS_959>(screen), Find<UltraGrid>(Find<TK01_TS_959>(screen)), "Nguyễn Văn An", "0123456789");
+            Assert.True(screen.ClickF5());
+
+            var again = Open(new _500_ThuBHXH(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
+            again.TK01TS_959_TabPage.Tab.Selected = true;
+            Application.DoEvents();
+            var grid = Find<UltraGrid>(Find<TK01_TS_959>(again));
+            grid.ActiveCell = grid.Rows[0].Cells["HoTen"];
+            Assert.True(grid.PerformAction(UltraGridAction.EnterEditMode));
+            grid.EditingControl.Text = "Nguyễn Văn Bình";
+            grid.PerformAction(UltraGridAction.ExitEditMode);
+            Assert.True(again.ClickF5());
+
+            Assert.Equal("Nguyễn Văn Bình", IoC.Resolve<Ihs_TK01TS_959_dtService>().GetAll_hs_TK01TS_959_dt_ByIDRef(period.ID).Single().HoTen);
+        }
+
+        [Fact]
+        public void DK04_of_100_takes_a_new_row_keyed_as_unsaved()
+        {
+            DangNhap.ThongTinCongTy.ThanhPhoId = "01";
+            var period = Period("100", 1);
+            var screen = Open(new _501_CapTheBHYT(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
+            Tick(screen, "txtdk04ts959");
+            screen.CheckHoSo(null, true, "txtdk04ts959", "", "");
+            var form = Find<DK04_959>(screen.DK04_959_TabPage);
+
+            form.Keys_Insert();
+
+            var grid = Find<UltraGrid>(form);
+            Assert.Equal(0, grid.Rows[grid.Rows.Count - 1].Cells["ID"].Value);
+        }
+
+        [Fact]
+        public void The_plan_list_of_the_D02_TS_layouts_holds_the_stored_plan_codes()
+        {
+            var items = CaseClass.Vlstdm_phuonganAlls().ValueListItems.ToList();
+
+            Assert.Contains(items, i => (string)i.DataValue == "TM" && i.DisplayText == "Tăng mới");
         }
 
         [Fact]
@@ -135,7 +182,8 @@ namespace vBHXH.Tests.Declarations
         private static void Tick(Control screen, string key)
         {
             var list = FindAll<UltraGrid>(screen).First(g => g.DisplayLayout.Bands[0].Columns.Exists("BangDuLieu"));
-            list.Rows.Single(r => r.Cells["BangDuLieu"].Value.ToString() == key).Cells["TrangThaiChon"].Value = true;
+            var tick = list.DisplayLayout.Bands[0].Columns.Exists("TrangThaiChon") ? "TrangThaiChon" : "CheckState";
+            list.Rows.Single(r => r.Cells["BangDuLieu"].Value.ToString() == key).Cells[tick].Value = true;
         }
 
         /// <summary>Whether the saved dossier list of the period holds the form, ticked.</summary>
