@@ -226,13 +226,7 @@ namespace vBHXH.Tests.Declarations
 
         private static void Pump(Func<bool> done)
         {
-            var until = DateTime.Now.AddSeconds(20);
-            do
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            } while (!done() && DateTime.Now < until);
-            Application.DoEvents();
+            DeclarationScreenTests.Pump(done);
         }
 
         private static IEnumerable<T> FindAll<T>(Control parent) where T : Control

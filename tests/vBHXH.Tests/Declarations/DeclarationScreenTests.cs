@@ -68,8 +68,16 @@ namespace vBHXH.Tests.Declarations
         internal static void Pump(Func<bool> done)
         {
             var until = DateTime.Now.AddSeconds(20);
-            do { Application.DoEvents(); System.Threading.Thread.Sleep(20); } while (!done() && DateTime.Now < until);
-            for (int i = 0; i < 10; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+            do { Application.DoEvents(); Idle(20); } while (!done() && DateTime.Now < until);
+            for (int i = 0; i < 10; i++) { Application.DoEvents(); Idle(10); }
+        }
+
+        // Waits without sleeping: ZThreadLoadingFrm.ShowForm starts another splash thread beside the test's notice
+        // whenever the notice's thread reads as sleeping (WaitSleepJoin) or as a background thread.
+        private static void Idle(int ms)
+        {
+            var until = DateTime.Now.AddMilliseconds(ms);
+            while (DateTime.Now < until) System.Threading.Thread.Yield();
         }
 
         internal static TField Field<TField>(object o, string name)
@@ -366,8 +374,11 @@ namespace vBHXH.Tests.Declarations
         public readonly Form Window = new Form { Width = 1300, Height = 800 };
         public readonly Dialogs Dialogs = new Dialogs();
 
+        private readonly bool background = System.Threading.Thread.CurrentThread.IsBackground;
+
         public ScreenHost()
         {
+            System.Threading.Thread.CurrentThread.IsBackground = false;
             notice.Show();
             typeof(ZThreadLoadingFrm).GetField("Loading", Flags).SetValue(null, notice);
             typeof(ZThreadLoadingFrm).GetField("Thread1", Flags).SetValue(null, System.Threading.Thread.CurrentThread);
@@ -383,6 +394,7 @@ namespace vBHXH.Tests.Declarations
             typeof(ZThreadLoadingFrm).GetField("Thread1", Flags).SetValue(null, null);
             notice.Closable = true;
             notice.Dispose();
+            System.Threading.Thread.CurrentThread.IsBackground = background;
             GC.Collect();
             GC.WaitForPendingFinalizers();
         }
