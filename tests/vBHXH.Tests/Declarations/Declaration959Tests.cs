@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
@@ -212,7 +211,7 @@ namespace vBHXH.Tests.Declarations
             screen.Dock = DockStyle.Fill;
             host.Controls.Add(screen);
             load(screen);
-            Pump(() => screen.Enabled);
+            DeclarationScreenTests.Pump(() => screen.Enabled);
             return screen;
         }
 
@@ -222,11 +221,6 @@ namespace vBHXH.Tests.Declarations
             var row = grid.Rows[grid.Rows.Count - 1];
             row.Cells["HoTen"].Value = name;
             row.Cells["SoDinhDanh"].Value = number;
-        }
-
-        private static void Pump(Func<bool> done)
-        {
-            DeclarationScreenTests.Pump(done);
         }
 
         private static IEnumerable<T> FindAll<T>(Control parent) where T : Control

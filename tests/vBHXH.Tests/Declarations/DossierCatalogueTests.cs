@@ -1,6 +1,5 @@
 using System.Data;
 using System.Linq;
-using System.Resources;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using nhibernateHlp;
@@ -18,8 +17,6 @@ namespace vBHXH.Tests.Declarations
     [Collection("data")]
     public class DossierCatalogueTests
     {
-        private static readonly ResourceManager Resources = new ResourceManager("vBHXH.MainResource", typeof(FormMainXp).Assembly);
-
         public DossierCatalogueTests()
         {
             DataFixture.Init();
@@ -59,8 +56,8 @@ namespace vBHXH.Tests.Declarations
             var keys = list500.GetAll_DanhSachThu(thu).Rows.Cast<DataRow>().Select(r => (string)r["BangDuLieu"]).ToList();
 
             Assert.Equal(10, keys.Count);
-            Assert.Contains(Resources.GetString("txtd02ts959Moi"), keys);
-            Assert.Contains(Resources.GetString("txttk01ts959"), keys);
+            Assert.Contains(DeclarationScreenTests.Res("txtd02ts959Moi"), keys);
+            Assert.Contains(DeclarationScreenTests.Res("txttk01ts959"), keys);
             Assert.All(keys, k => Assert.Equal(k.ToLower(), k));
 
             // 010's period type 6001 picks the 600 forms only, not the rows of other procedures starting alike.
@@ -68,7 +65,7 @@ namespace vBHXH.Tests.Declarations
             var list600 = new _600_DanhSachHoSo { IdRef = baoTang.ToString() };
             var forms600 = list600.GetAll_DanhSachThu(baoTang).Rows.Cast<DataRow>().Select(r => (string)r["BangDuLieu"]).ToList();
             Assert.Equal(10, forms600.Count);
-            Assert.Contains(Resources.GetString("tokhai_d02ts_tk01595"), forms600);
+            Assert.Contains(DeclarationScreenTests.Res("tokhai_d02ts_tk01595"), forms600);
 
             IoC.Resolve<IdanhsachhosoService>().Add_danhsachhoso(new danhsachhoso { IdRef = thu, STT = "4", BangDuLieu = keys[3], TrangThaiChon = true });
             var saved = list500.GetAll_DanhSachThu(thu).Rows.Cast<DataRow>().Single();

@@ -17,8 +17,9 @@ namespace vBHXH.Tests.Declarations
     /// picker, and the picked employee of the staff records becomes a TK01-TS row.
     /// </summary>
     [Collection("data")]
-    public class StaffRecordLoadTests
+    public class StaffRecordLoadTests : IDisposable
     {
+        private readonly ScreenHost screens = new ScreenHost();
         private readonly string company = "SL" + Guid.NewGuid().ToString("N").Substring(0, 8);
 
         public StaffRecordLoadTests()
@@ -26,6 +27,11 @@ namespace vBHXH.Tests.Declarations
             DataFixture.Init();
             DangNhap.ThongTinCongTy = new thongtincongty { ID = company, MaDonVi = "TA0001", GoiSanPham = 0 };
             DangNhap.TaiKhoanId = 1;
+        }
+
+        public void Dispose()
+        {
+            screens.Dispose();
         }
 
         [Fact]
@@ -36,71 +42,35 @@ namespace vBHXH.Tests.Declarations
                 Ma = company + "01", HovaTen = "Phạm Văn Dũng", MaSoBHXH = "0101234599", CongTyId = company,
                 NgaySinh = "01/02/1990", GioiTinh = 1, KhaiSinhTinhThanh = "01"
             });
-            OnWindowThread(() =>
+            var kk = DeclarationScreenTests.Period(6001, DeclarationScreenTests.Res("tokhai_tk01ts595"));
+            var screen = new _600_BaoTang(kk) { Dock = DockStyle.Fill };
+            screens.Window.Controls.Add(screen);
+            screen.LoadKyKeKhai(new System.Collections.Generic.List<kykekhai> { kk });
+            DeclarationScreenTests.Pump(() => screen.Enabled);
+            DeclarationScreenTests.Field<vBHXH.FrmUserControl._600_DanhSachHoSo>(screen, "_usercontrolDs").ChangCheckHoSo(true, DeclarationScreenTests.Res("tokhai_tk01ts595"));
+            var tk01 = DeclarationScreenTests.Field<vBHXH.FrmUserControl.TK01_TS_595>(screen, "_usercontrol_TK01TS_595");
+            var uTab = DeclarationScreenTests.Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(screen, "uTab");
+            uTab.SelectedTab = DeclarationScreenTests.Field<Infragistics.Win.UltraWinTabControl.UltraTabPageControl>(screen, "tab_TK01TS_595").Tab;
+
+            // the staff picker, as the user ticks everyone and confirms
+            var picker = new Timer { Interval = 100 };
+            picker.Tick += (s, e) =>
             {
-                var kk = DeclarationScreenTests.Period(6001, DeclarationScreenTests.Res("tokhai_tk01ts595"));
-                var host = new Form { Width = 1300, Height = 800 };
-                host.Show();
-                var screen = new _600_BaoTang(kk) { Dock = DockStyle.Fill };
-                host.Controls.Add(screen);
-                screen.LoadKyKeKhai(new System.Collections.Generic.List<kykekhai> { kk });
-                DeclarationScreenTests.Pump(() => screen.Enabled);
-                DeclarationScreenTests.Field<vBHXH.FrmUserControl._600_DanhSachHoSo>(screen, "_usercontrolDs").ChangCheckHoSo(true, DeclarationScreenTests.Res("tokhai_tk01ts595"));
-                var tk01 = DeclarationScreenTests.Field<vBHXH.FrmUserControl.TK01_TS_595>(screen, "_usercontrol_TK01TS_595");
-                var uTab = DeclarationScreenTests.Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(screen, "uTab");
-                uTab.SelectedTab = DeclarationScreenTests.Field<Infragistics.Win.UltraWinTabControl.UltraTabPageControl>(screen, "tab_TK01TS_595").Tab;
+                var f = Application.OpenForms.OfType<FrmLinkDataHSNS_TK01>().FirstOrDefault(x => x.Visible);
+                if (f == null) return;
+                picker.Stop();
+                DeclarationScreenTests.Field<CheckBox>(f, "chball").Checked = true;
+                typeof(FrmLinkDataHSNS_TK01).GetMethod("btnLinkData_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
+            };
+            picker.Start();
+            var button = DeclarationScreenTests.Field<Control>(tk01, "btnNapDuLieu");
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
+            picker.Dispose();
 
-                // the staff picker, as the user ticks everyone and confirms
-                var picker = new Timer { Interval = 100 };
-                picker.Tick += (s, e) =>
-                {
-                    var f = Application.OpenForms.OfType<FrmLinkDataHSNS_TK01>().FirstOrDefault(x => x.Visible);
-                    if (f == null) return;
-                    picker.Stop();
-                    DeclarationScreenTests.Field<CheckBox>(f, "chball").Checked = true;
-                    typeof(FrmLinkDataHSNS_TK01).GetMethod("btnLinkData_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
-                };
-                picker.Start();
-                var button = DeclarationScreenTests.Field<Control>(tk01, "btnNapDuLieu");
-                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
-                picker.Dispose();
-
-                var row = DeclarationScreenTests.Table(tk01, "ugDanhSach").Rows.Cast<DataRow>().Single();
-                Assert.Equal("Phạm Văn Dũng", row["HoTen"]);
-                Assert.Equal("0101234599", row["MaSoBHXH"]);
-                Assert.Equal("01", row["MaTinh_KS"]);
-                host.Dispose();
-            });
-        }
-
-        /// <summary>The steps on a window thread of their own, with the screens' loading notice stood in on it.</summary>
-        private static void OnWindowThread(Action steps)
-        {
-            Exception error = null;
-            var thread = new System.Threading.Thread(() =>
-            {
-                var flags = BindingFlags.Static | BindingFlags.NonPublic;
-                var notice = new FrmLoading1();
-                notice.FormClosing += (s, e) => e.Cancel = notice.Tag == null;
-                notice.Show();
-                typeof(ZThreadLoadingFrm).GetField("Loading", flags).SetValue(null, notice);
-                typeof(ZThreadLoadingFrm).GetField("Thread1", flags).SetValue(null, System.Threading.Thread.CurrentThread);
-                var dialogs = new Dialogs();
-                try { steps(); }
-                catch (Exception e) { error = e; }
-                finally
-                {
-                    dialogs.Dispose();
-                    typeof(ZThreadLoadingFrm).GetField("Loading", flags).SetValue(null, null);
-                    typeof(ZThreadLoadingFrm).GetField("Thread1", flags).SetValue(null, null);
-                    notice.Tag = true;
-                    notice.Dispose();
-                }
-            });
-            thread.SetApartmentState(System.Threading.ApartmentState.STA);
-            thread.Start();
-            thread.Join();
-            if (error != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
+            var row = DeclarationScreenTests.Table(tk01, "ugDanhSach").Rows.Cast<DataRow>().Single();
+            Assert.Equal("Phạm Văn Dũng", row["HoTen"]);
+            Assert.Equal("0101234599", row["MaSoBHXH"]);
+            Assert.Equal("01", row["MaTinh_KS"]);
         }
     }
 }

@@ -136,19 +136,13 @@ namespace vBHXH.Tests.Gateway
 
         /// <summary>
         /// Presses "Gửi" (btnSendMail) as the screen's click does (its worker) and answers the message boxes it shows
-        /// (OK) until the worker ends.
+        /// (OK, or Yes to a question) until the worker ends.
         /// </summary>
         private static void Send(FrmUserControl.DanhSachToKhai screen)
         {
-            // A timer answers them: a box the worker has the screen show runs its own message loop.
-            using (var answer = new System.Windows.Forms.Timer { Interval = 100 })
+            // A box the worker has the screen show runs its own message loop, in which Dialogs' timer answers it.
+            using (new Declarations.Dialogs())
             {
-                answer.Tick += (s, e) =>
-                {
-                    foreach (var box in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
-                        box.DialogResult = System.Windows.Forms.DialogResult.OK;
-                };
-                answer.Start();
                 var worker = new Thread(o => screen.GetType().GetMethod("ExportReport", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new[] { o }));
                 worker.Start(Field(screen, "btnSendMail"));
                 var until = DateTime.Now.AddSeconds(30);
@@ -163,8 +157,7 @@ namespace vBHXH.Tests.Gateway
         /// <summary>One declaration of the period, approved, as the list shows it (the columns the send, its history and the layout read).</summary>
         private static System.Data.DataTable DeclarationRow(int idKyKeKhai, int idForm, string report)
         {
-            var main = typeof(FormMainXp).Assembly.GetType("vBHXH.MainResource");
-            Func<string, string> col = name => (string)main.GetProperty(name, BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(null);
+            Func<string, string> col = Declarations.DeclarationScreenTests.Res;
             var table = new System.Data.DataTable();
             var values = new Dictionary<string, object>
             {
@@ -193,8 +186,7 @@ namespace vBHXH.Tests.Gateway
 
         private static void Type(object form, string field, string text)
         {
-            var box = (System.Windows.Forms.Control)form.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-            box.Text = text;
+            ((System.Windows.Forms.Control)Field(form, field)).Text = text;
         }
     }
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -10,7 +9,6 @@ using System.Windows.Forms;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using nhibernateHlp;
-using NPOI.HSSF.UserModel;
 using vBHXH.Base;
 using vBHXH.Frm;
 using vBHXH.Tests.Declarations;
@@ -43,7 +41,7 @@ namespace vBHXH.Tests.NhanSu
             IoC.Resolve<Idanhmuc_tinhtrangHNService>().CreateNew(new danhmuc_tinhtrangHN { Ten = "Độc thân" });
             CaseClass.LstNsTongiaos.Clear();
             CaseClass.LstDanhmucTinhtrangHns.Clear();
-            string department = AddDepartment("Phòng nhập");
+            string department = StaffRecordsTests.AddDepartment("Phòng nhập", null);
             string file = Path.Combine(Path.GetTempPath(), "vbhxh-import-" + Guid.NewGuid().ToString("N") + ".xls");
             var culture = Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = new CultureInfo("vi-VN"); // as Program sets it
@@ -52,7 +50,7 @@ namespace vBHXH.Tests.NhanSu
                 using (new Dialogs())
                 using (var form = new FrmImportExcel_NSHSNV { FileName = file, MaPhongBan = department })
                 {
-                    WriteFile(form, file,
+                    StaffImportTests.WriteFile(form, file,
                         new Dictionary<string, string> { { "HovaTen", "Nguyễn Văn An" }, { "NgaySinh", "01/02/1990" }, { "GioiTinh", "1" }, { "DanToc", "1" }, { "QuocTich", "1" },
                             { "HoKhauTinhThanh", "01" }, { "HoKhauQuanHuyen", "001" }, { "DiaChiTinhThanh", "01" }, { "DiaChiQuanHuyen", "001" }, { "MaSoBHXH", "0101234567" } },
                         new Dictionary<string, string> { { "HovaTen", "Trần Thị Bình" }, { "NgaySinh", "03/04/1992" }, { "GioiTinh", "0" }, { "DanToc", "1" }, { "QuocTich", "1" },
@@ -74,38 +72,6 @@ namespace vBHXH.Tests.NhanSu
             Assert.Equal(new[] { "01/02/1990", "03/04/1992" }, stored.Select(x => x.NgaySinh));
             Assert.All(stored, x => Assert.Equal(department, x.MaPhongBan));
             Assert.Equal("0101234567", stored[0].MaSoBHXH);
-        }
-
-        private static string AddDepartment(string name)
-        {
-            using (var dialog = new FrmThemMoiPhongBan(null))
-            {
-                ((TextBox)typeof(FrmThemMoiPhongBan).GetField("txtTen", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = name;
-                typeof(FrmThemMoiPhongBan).GetMethod("btnLuu_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
-                CaseClass.LstPhongBan = null;
-                return dialog.MaPhongBan;
-            }
-        }
-
-        // Sheet BD with the captions of the import's table on row 5 and one row per employee under it; sheet DS with
-        // the members' captions and no members.
-        private static void WriteFile(FrmImportExcel_NSHSNV form, string file, params Dictionary<string, string>[] employees)
-        {
-            Func<string, DataTable> table = m => (DataTable)typeof(FrmImportExcel_NSHSNV).GetMethod(m, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
-            var book = new HSSFWorkbook();
-            var cols = table("GetTable").Columns.Cast<DataColumn>().ToList();
-            var bd = book.CreateSheet("BD");
-            var header = bd.CreateRow(4);
-            for (int i = 0; i < cols.Count; i++) header.CreateCell(i).SetCellValue(cols[i].Caption);
-            for (int r = 0; r < employees.Length; r++)
-            {
-                var row = bd.CreateRow(5 + r);
-                foreach (var cell in employees[r]) row.CreateCell(cols.FindIndex(c => c.ColumnName == cell.Key)).SetCellValue(cell.Value);
-            }
-            var members = table("GetTableThanhVien").Columns.Cast<DataColumn>().ToList();
-            var ds = book.CreateSheet("DS").CreateRow(4);
-            for (int i = 0; i < members.Count; i++) ds.CreateCell(i).SetCellValue(members[i].Caption);
-            using (var stream = File.Create(file)) book.Write(stream);
         }
     }
 }

@@ -51,7 +51,7 @@ namespace vBHXH.Tests.NhanSu
             {
                 var staff = Table(form, "GetTable");
                 var members = Table(form, "GetTableThanhVien");
-                WriteTemplate(staff, members, file, "Nguyễn Văn An", "01/02/1990");
+                WriteFile(form, file, new Dictionary<string, string> { { "HovaTen", "Nguyễn Văn An" }, { "NgaySinh", "01/02/1990" } });
 
                 // as Import reads it: the .xls reader, data under the header of row 5, sheets BD and DS
                 var errors = new List<KeyValuePair<int, int>>();
@@ -70,22 +70,24 @@ namespace vBHXH.Tests.NhanSu
         private static DataTable Table(FrmImportExcel_NSHSNV form, string method) =>
             (DataTable)typeof(FrmImportExcel_NSHSNV).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
 
-        // The staff sheet BD and the members' sheet DS with the captions of the import's tables on row 5.
-        private static void WriteTemplate(DataTable staff, DataTable members, string file, string name, string birth)
+        // Sheet BD under its title with the captions of the import's table on row 5 and one row per employee under it;
+        // sheet DS with the members' captions and no members.
+        internal static void WriteFile(FrmImportExcel_NSHSNV form, string file, params Dictionary<string, string>[] employees)
         {
             var book = new HSSFWorkbook();
             var bd = book.CreateSheet("BD");
             bd.CreateRow(0).CreateCell(0).SetCellValue("Danh sách nhân sự");
             var header = bd.CreateRow(4);
-            var cols = staff.Columns.Cast<DataColumn>().ToList();
+            var cols = Table(form, "GetTable").Columns.Cast<DataColumn>().ToList();
             for (int i = 0; i < cols.Count; i++) header.CreateCell(i).SetCellValue(cols[i].Caption);
-            var data = bd.CreateRow(5);
-            data.CreateCell(cols.FindIndex(c => c.ColumnName == "HovaTen")).SetCellValue(name);
-            data.CreateCell(cols.FindIndex(c => c.ColumnName == "NgaySinh")).SetCellValue(birth);
-            var ds = book.CreateSheet("DS");
-            var membersHeader = ds.CreateRow(4);
-            var memberCols = members.Columns.Cast<DataColumn>().ToList();
-            for (int i = 0; i < memberCols.Count; i++) membersHeader.CreateCell(i).SetCellValue(memberCols[i].Caption);
+            for (int r = 0; r < employees.Length; r++)
+            {
+                var row = bd.CreateRow(5 + r);
+                foreach (var cell in employees[r]) row.CreateCell(cols.FindIndex(c => c.ColumnName == cell.Key)).SetCellValue(cell.Value);
+            }
+            var members = Table(form, "GetTableThanhVien").Columns.Cast<DataColumn>().ToList();
+            var ds = book.CreateSheet("DS").CreateRow(4);
+            for (int i = 0; i < members.Count; i++) ds.CreateCell(i).SetCellValue(members[i].Caption);
             using (var stream = File.Create(file)) book.Write(stream);
         }
 

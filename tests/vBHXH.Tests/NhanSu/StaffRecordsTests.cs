@@ -10,6 +10,7 @@ using nhibernateHlp;
 using vBHXH.Base;
 using vBHXH.Frm;
 using vBHXH.FrmUserControl;
+using vBHXH.Tests.Declarations;
 using Xunit;
 
 namespace vBHXH.Tests.NhanSu
@@ -39,7 +40,7 @@ namespace vBHXH.Tests.NhanSu
 
             using (var screen = new QLNS_HoSoNV())
             {
-                var tree = Get<UltraTree>(screen, "ut_DMPB");
+                var tree = DeclarationScreenTests.Field<UltraTree>(screen, "ut_DMPB");
                 var root = Assert.Single(tree.Nodes.Cast<UltraTreeNode>());
                 Assert.Equal(top, root.Key);
                 Assert.Equal(child, Assert.Single(root.Nodes.Cast<UltraTreeNode>()).Key);
@@ -56,10 +57,10 @@ namespace vBHXH.Tests.NhanSu
 
             using (var screen = new QLNS_HoSoNV())
             {
-                var tree = Get<UltraTree>(screen, "ut_DMPB");
+                var tree = DeclarationScreenTests.Field<UltraTree>(screen, "ut_DMPB");
                 tree.ActiveNode = tree.Nodes[0].Nodes[0];
 
-                var row = Assert.Single(Get<UltraGrid>(screen, "ugDanhSach").Rows);
+                var row = Assert.Single(DeclarationScreenTests.Field<UltraGrid>(screen, "ugDanhSach").Rows);
                 Assert.Equal("Nguyễn Văn An", row.Cells["Họ và tên(150)"].Value);
                 Assert.Equal(child, IoC.Resolve<Ins_hosonhansuService>().Get_ByID((int)row.Cells["ID"].Value)[0].MaPhongBan);
             }
@@ -78,7 +79,7 @@ namespace vBHXH.Tests.NhanSu
                 form.Controls.Add(search);
                 form.Show();
                 Application.DoEvents();
-                var grid = Get<UltraGrid>(search, "ugDanhSach");
+                var grid = DeclarationScreenTests.Field<UltraGrid>(search, "ugDanhSach");
                 Assert.Equal(2, Shown(grid).Count);
 
                 // as the user types into the name cell of the filter row and leaves it
@@ -99,11 +100,12 @@ namespace vBHXH.Tests.NhanSu
         private static System.Collections.Generic.List<UltraGridRow> Shown(UltraGrid grid) =>
             grid.Rows.Where(r => !r.IsFilteredOut).ToList();
 
-        private string AddDepartment(string name, string parent)
+        /// <summary>A department added as the user does through the department dialog.</summary>
+        internal static string AddDepartment(string name, string parent)
         {
             using (var dialog = new FrmThemMoiPhongBan(parent))
             {
-                Get<TextBox>(dialog, "txtTen").Text = name;
+                DeclarationScreenTests.Field<TextBox>(dialog, "txtTen").Text = name;
                 typeof(FrmThemMoiPhongBan).GetMethod("btnLuu_Click", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(dialog, new object[] { null, EventArgs.Empty });
                 Assert.Equal(DialogResult.OK, dialog.DialogResult);
@@ -119,8 +121,5 @@ namespace vBHXH.Tests.NhanSu
                 HovaTen = name, MaPhongBan = department, PhongBanId = pb.ID, CongTyId = company, NgaySinh = "01/02/1990", GioiTinh = 1
             });
         }
-
-        private static T Get<T>(object owner, string field) =>
-            (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
     }
 }

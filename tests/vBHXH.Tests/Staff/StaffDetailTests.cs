@@ -49,35 +49,35 @@ namespace vBHXH.Tests.Staff
         [Fact]
         public void An_employee_added_with_a_family_member_a_contract_and_a_salary_is_listed_under_its_department_and_edited()
         {
-            var dept = AddDepartment("Phòng Kế toán");
+            var dept = NhanSu.StaffRecordsTests.AddDepartment("Phòng Kế toán", null);
             using (var screen = new QLNS_HoSoNV())
             using (var detail = new OnShown())
             using (var dialog = new OnShown())
             {
-                var tree = Get<Infragistics.Win.UltraWinTree.UltraTree>(screen, "ut_DMPB");
+                var tree = DeclarationScreenTests.Field<Infragistics.Win.UltraWinTree.UltraTree>(screen, "ut_DMPB");
                 tree.ActiveNode = tree.Nodes[0];
                 typeof(QLNS_HoSoNV).GetMethod("ut_DMPB_MouseClick", Flags).Invoke(screen, new object[] { tree, null }); // the user clicks the department
                 dialog.Add<QLNS_HSNV_Luong_Chitiet>(d =>
                 {
-                    Get<UltraNumericEditor>(d, "txtTienLuong_HSL").Value = 2.34m;
-                    Get<Control>(d, "txtSoHopDong").Text = "HD-01";
+                    DeclarationScreenTests.Field<UltraNumericEditor>(d, "txtTienLuong_HSL").Value = 2.34m;
+                    DeclarationScreenTests.Field<Control>(d, "txtSoHopDong").Text = "HD-01";
                     Call(d, "btnLuu_Click", null);
                 });
                 dialog.Add<QLNS_HSNV_GiaDinh_Chitiet>(d => // a member without a document type
                 {
-                    Get<Control>(d, "txtHoTen").Text = "Nguyễn Thị Hoa";
-                    Get<Control>(d, "txtQuanHe").Text = "Vợ";
+                    DeclarationScreenTests.Field<Control>(d, "txtHoTen").Text = "Nguyễn Thị Hoa";
+                    DeclarationScreenTests.Field<Control>(d, "txtQuanHe").Text = "Vợ";
                     Call(d, "btnLuu_Click", null);
                 });
                 detail.Add<QLNS_ChiTietHoSoNV>(f =>
                 {
-                    Assert.Equal(dept, Get<UltraCombo>(f, "cbPhongBan").Value);
-                    Get<Control>(f, "txtHovaTen").Text = "Nguyễn Văn An";
+                    Assert.Equal(dept, DeclarationScreenTests.Field<UltraCombo>(f, "cbPhongBan").Value);
+                    DeclarationScreenTests.Field<Control>(f, "txtHovaTen").Text = "Nguyễn Văn An";
                     Required(f);
-                    Call(f, "btnThem_Click", Get<Control>(f, "btnThemLuong"));
-                    Call(f, "btnThem_Click", Get<Control>(f, "btnThemGiaDinh"));
-                    Assert.Equal(1, Get<UltraGrid>(f, "ugDanhSachLuong").Rows.Count);
-                    Assert.Equal("Nguyễn Thị Hoa", Get<UltraGrid>(f, "ugDanhSachGiaDinh").Rows.Single().Cells["HoTen"].Value);
+                    Call(f, "btnThem_Click", DeclarationScreenTests.Field<Control>(f, "btnThemLuong"));
+                    Call(f, "btnThem_Click", DeclarationScreenTests.Field<Control>(f, "btnThemGiaDinh"));
+                    Assert.Equal(1, DeclarationScreenTests.Field<UltraGrid>(f, "ugDanhSachLuong").Rows.Count);
+                    Assert.Equal("Nguyễn Thị Hoa", DeclarationScreenTests.Field<UltraGrid>(f, "ugDanhSachGiaDinh").Rows.Single().Cells["HoTen"].Value);
                     dialogs.Texts.Clear();
                     Call(f, "btnLuu_Click_1", null);
                     f.Close();
@@ -93,14 +93,14 @@ namespace vBHXH.Tests.Staff
                 Assert.Equal("2,34", IoC.Resolve<Ins_hosonhansu_LuongService>().Get_ByMaNhanVien(saved.Ma).Single().HSL_CB);
                 Assert.Equal("HD-01", IoC.Resolve<Ins_hosonhansu_HDLDService>().Get_ByMaNhanVien(saved.Ma).Single().SoHopDong);
                 Assert.Equal("Nguyễn Thị Hoa", IoC.Resolve<Ins_hosonhansu_GiaDinhService>().Get_ByMaNhanVien(saved.Ma).Single().HoTen);
-                var grid = Get<UltraGrid>(screen, "ugDanhSach");
+                var grid = DeclarationScreenTests.Field<UltraGrid>(screen, "ugDanhSach");
                 Assert.Equal("Nguyễn Văn An", grid.Rows.Single().Cells["Họ và tên(150)"].Value);
 
                 detail.Add<QLNS_ChiTietHoSoNV>(f =>
                 {
-                    Assert.Equal("Nguyễn Văn An", Get<Control>(f, "txtHovaTen").Text);
-                    Assert.Equal(1, Get<UltraGrid>(f, "ugDanhSachLuong").Rows.Count);
-                    Get<Control>(f, "txtHovaTen").Text = "Nguyễn Văn Bình";
+                    Assert.Equal("Nguyễn Văn An", DeclarationScreenTests.Field<Control>(f, "txtHovaTen").Text);
+                    Assert.Equal(1, DeclarationScreenTests.Field<UltraGrid>(f, "ugDanhSachLuong").Rows.Count);
+                    DeclarationScreenTests.Field<Control>(f, "txtHovaTen").Text = "Nguyễn Văn Bình";
                     Call(f, "btnLuu_Click_1", null);
                     f.Close();
                 });
@@ -120,7 +120,7 @@ namespace vBHXH.Tests.Staff
         [Fact]
         public void The_add_opens_the_form_up_to_the_package_and_above_it_warns_and_offers_the_staff_filter()
         {
-            var dept = AddDepartment("Phòng Kế toán");
+            var dept = NhanSu.StaffRecordsTests.AddDepartment("Phòng Kế toán", null);
             AddEmployee("Nguyễn Văn An", dept, 0);
             AddEmployee("Trần Văn Cường", dept, 1); // has left: not counted
             DangNhap.ThongTinCongTy.GoiSanPham = 1;
@@ -148,14 +148,14 @@ namespace vBHXH.Tests.Staff
         [Fact]
         public void A_save_without_the_name_is_refused_and_writes_nothing()
         {
-            var dept = AddDepartment("Phòng Kế toán");
+            var dept = NhanSu.StaffRecordsTests.AddDepartment("Phòng Kế toán", null);
             using (var f = Show(new QLNS_ChiTietHoSoNV(0, dept, "")))
             {
                 Required(f);
                 Assert.False(Save(f));
                 Assert.Empty(Staff());
 
-                Get<Control>(f, "txtHovaTen").Text = "Nguyễn Văn An";
+                DeclarationScreenTests.Field<Control>(f, "txtHovaTen").Text = "Nguyễn Văn An";
                 Assert.True(Save(f));
                 Assert.Single(Staff());
             }
@@ -167,24 +167,24 @@ namespace vBHXH.Tests.Staff
             using (var f = Show(new QLNS_ChiTietHoSoNV(0, null, "")))
             {
                 Pick(f, "ucTinhKS", 0);
-                Assert.Equal("01", Get<UltraCombo>(f, "ucTinhKS").Value);
-                var districts = Get<UltraCombo>(f, "ucHuyenKS");
+                Assert.Equal("01", DeclarationScreenTests.Field<UltraCombo>(f, "ucTinhKS").Value);
+                var districts = DeclarationScreenTests.Field<UltraCombo>(f, "ucHuyenKS");
                 Assert.Equal(CaseClass.Lstdm_huyens.Count(h => h.tinh_id == "01"), districts.Rows.Count);
                 Pick(f, "ucHuyenKS", 0);
-                Assert.Equal(CaseClass.Lstdm_xas.Count(x => x.huyen_id == "001"), Get<UltraCombo>(f, "ucXaKS").Rows.Count);
+                Assert.Equal(CaseClass.Lstdm_xas.Count(x => x.huyen_id == "001"), DeclarationScreenTests.Field<UltraCombo>(f, "ucXaKS").Rows.Count);
 
-                var province = Get<UltraCombo>(f, "ucDiaChiTinhThanh");
+                var province = DeclarationScreenTests.Field<UltraCombo>(f, "ucDiaChiTinhThanh");
                 province.Value = "99";
                 Call(f, "cbb_Leave", province);
                 Assert.Equal("Tỉnh/thành phố không tồn tại", Errors(f).GetError(province));
-                Assert.Equal(0, Get<UltraCombo>(f, "ucDiaChiQuanHuyen").Rows.Count);
+                Assert.Equal(0, DeclarationScreenTests.Field<UltraCombo>(f, "ucDiaChiQuanHuyen").Rows.Count);
             }
         }
 
         [Fact]
         public void Rows_deleted_on_the_salary_and_family_tabs_are_gone_after_the_save()
         {
-            var dept = AddDepartment("Phòng Kế toán");
+            var dept = NhanSu.StaffRecordsTests.AddDepartment("Phòng Kế toán", null);
             var id = AddEmployee("Nguyễn Văn An", dept, 0);
             var ma = IoC.Resolve<Ins_hosonhansuService>().Get_ByID(id)[0].Ma;
             IoC.Resolve<Ins_hosonhansu_LuongService>().AddUpdateDelete(new List<ns_hosonhansu_Luong> { new ns_hosonhansu_Luong { MaNhanVien = id, Ma_Luong = ma, HSL_CB = "2,34", TuyChonMucDong = true } }, new List<int>());
@@ -193,12 +193,12 @@ namespace vBHXH.Tests.Staff
 
             using (var f = Show(new QLNS_ChiTietHoSoNV(id, dept, ma)))
             {
-                var salary = Get<UltraGrid>(f, "ugDanhSachLuong");
-                var family = Get<UltraGrid>(f, "ugDanhSachGiaDinh");
+                var salary = DeclarationScreenTests.Field<UltraGrid>(f, "ugDanhSachLuong");
+                var family = DeclarationScreenTests.Field<UltraGrid>(f, "ugDanhSachGiaDinh");
                 salary.ActiveRow = salary.Rows[0];
                 family.ActiveRow = family.Rows[0];
-                Call(f, "Xoa", Get<Control>(f, "btnXoaLuong"));
-                Call(f, "Xoa", Get<Control>(f, "btnXoaGiaDinh"));
+                Call(f, "Xoa", DeclarationScreenTests.Field<Control>(f, "btnXoaLuong"));
+                Call(f, "Xoa", DeclarationScreenTests.Field<Control>(f, "btnXoaGiaDinh"));
                 Required(f);
                 Assert.Equal(0, salary.Rows.Count);
                 Assert.Equal(0, family.Rows.Count);
@@ -223,7 +223,7 @@ namespace vBHXH.Tests.Staff
             (bool)typeof(QLNS_ChiTietHoSoNV).GetMethod("Save", Flags).Invoke(form, null);
 
         private static ErrorProvider Errors(QLNS_ChiTietHoSoNV form) =>
-            Get<ErrorProvider>(Get<vBHXH.Utils.ValidateHighlight>(form, "_validateHigh"), "_errorProvider");
+            DeclarationScreenTests.Field<ErrorProvider>(DeclarationScreenTests.Field<vBHXH.Utils.ValidateHighlight>(form, "_validateHigh"), "_errorProvider");
 
         /// <summary>The combos the form requires besides the department: gender, ethnic group, nationality and three addresses.</summary>
         private static void Required(QLNS_ChiTietHoSoNV form)
@@ -236,19 +236,9 @@ namespace vBHXH.Tests.Staff
         /// <summary>As the user chooses a combo's row and leaves the combo (its Leave handler fills the next level).</summary>
         private static void Pick(QLNS_ChiTietHoSoNV form, string combo, int row)
         {
-            var c = Get<UltraCombo>(form, combo);
+            var c = DeclarationScreenTests.Field<UltraCombo>(form, combo);
             c.SelectedRow = c.Rows[row];
             Call(form, "cbb_Leave", c);
-        }
-
-        private string AddDepartment(string name)
-        {
-            using (var dialog = new FrmThemMoiPhongBan(null))
-            {
-                Get<TextBox>(dialog, "txtTen").Text = name;
-                Call(dialog, "btnLuu_Click", null);
-                return dialog.MaPhongBan;
-            }
         }
 
         private int AddEmployee(string name, string department, int daNghiViec)
@@ -265,9 +255,6 @@ namespace vBHXH.Tests.Staff
             var m = owner.GetType().GetMethod(method, Flags);
             m.Invoke(owner, m.GetParameters().Length == 1 ? new[] { sender } : new[] { sender, EventArgs.Empty });
         }
-
-        private static T Get<T>(object owner, string field) =>
-            (T)owner.GetType().GetField(field, Flags).GetValue(owner);
 
         /// <summary>
         /// Runs a step on each form of a given type once it shows (the modal dialogs the screens open), on the test's

@@ -21,14 +21,7 @@ namespace vBHXH.Tests.Start
 
         public FunctionPickerTests()
         {
-            string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../.."));
-            string exe = Path.Combine(root, "stubs/SignInServer/bin/Release/net48/SignInServer.exe");
-            server = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" \"" + Path.Combine(root, "stubs/SignInServer/accounts.json") + "\" http://127.0.0.1:18112/")
-            {
-                UseShellExecute = false,
-                RedirectStandardOutput = true
-            });
-            server.StandardOutput.ReadLine();
+            server = LoginTests.SignInServer("http://127.0.0.1:18112/");
             DangNhap.Uri = "http://127.0.0.1:18112";
             Directory.CreateDirectory("Config");
         }
@@ -49,12 +42,12 @@ namespace vBHXH.Tests.Start
                 int modal = ModalWindows();
 
                 Assert.True(Pick(main, "QTDM_PhongBan"));
-                Assert.True(Shows<QLDM_PhongBan>(main));
+                Assert.True(LoginTests.Shows<QLDM_PhongBan>(main));
                 Assert.Equal(modal, ModalWindows());
 
                 Assert.True(Pick(main, "QTDM_ChucDanh"));
-                Assert.True(Shows<QLDM_ChucDanh>(main));
-                Assert.False(Shows<QLDM_PhongBan>(main));
+                Assert.True(LoginTests.Shows<QLDM_ChucDanh>(main));
+                Assert.False(LoginTests.Shows<QLDM_PhongBan>(main));
                 Assert.Equal(modal, ModalWindows());
 
                 // 010's screen (one for the session) closed with its own F12, then opened again: shown again.
@@ -118,13 +111,6 @@ namespace vBHXH.Tests.Start
             var stack = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11")
                 .GetField("ModalWindows", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
             return ((System.Collections.ICollection)stack).Count;
-        }
-
-        private static bool Shows<T>(Control parent)
-        {
-            foreach (Control c in parent.Controls)
-                if (c is T || Shows<T>(c)) return true;
-            return false;
         }
 
         public void Dispose()

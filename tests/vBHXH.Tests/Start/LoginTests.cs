@@ -19,14 +19,7 @@ namespace vBHXH.Tests.Start
 
         public LoginTests()
         {
-            string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../.."));
-            string exe = Path.Combine(root, "stubs/SignInServer/bin/Release/net48/SignInServer.exe");
-            server = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" \"" + Path.Combine(root, "stubs/SignInServer/accounts.json") + "\" http://127.0.0.1:18081/")
-            {
-                UseShellExecute = false,
-                RedirectStandardOutput = true
-            });
-            server.StandardOutput.ReadLine();
+            server = SignInServer("http://127.0.0.1:18081/");
             DangNhap.Uri = "http://127.0.0.1:18081";
             DangNhap.UserLogin = null;
             DangNhap.OrgLogin = null;
@@ -75,6 +68,23 @@ namespace vBHXH.Tests.Start
         }
 
         /// <summary>
+        /// Starts the sign-in stand-in on the address with an accounts file (by default its own data file) and waits
+        /// until it listens.
+        /// </summary>
+        internal static Process SignInServer(string address, string accounts = null)
+        {
+            string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../.."));
+            string exe = Path.Combine(root, "stubs/SignInServer/bin/Release/net48/SignInServer.exe");
+            var server = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" \"" + (accounts ?? Path.Combine(root, "stubs/SignInServer/accounts.json")) + "\" " + address)
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true
+            });
+            server.StandardOutput.ReadLine();
+            return server;
+        }
+
+        /// <summary>
         /// Stops the main window's schedule timer (a System.Timers.Timer of 100 ms whose handler runs on pool threads,
         /// resizing the help tab there while the window has no handle), which only the window's closing stops. Left
         /// running after a test, it keeps the timer thread re-sorting its timers, and Mono's unload of the tests
@@ -86,7 +96,7 @@ namespace vBHXH.Tests.Start
             return main;
         }
 
-        private static bool Shows<T>(System.Windows.Forms.Control parent)
+        internal static bool Shows<T>(System.Windows.Forms.Control parent)
         {
             foreach (System.Windows.Forms.Control c in parent.Controls)
                 if (c is T || Shows<T>(c)) return true;

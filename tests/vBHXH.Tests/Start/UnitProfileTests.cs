@@ -34,14 +34,7 @@ namespace vBHXH.Tests.Start
   ""organization"": { ""id"": ""17"", ""to_chuc_id"": """ + OrgId + @""", ""ten_to_chuc"": ""Công ty Hải Phòng"", ""dia_chi"": ""1 Lạch Tray"",
     ""ward_id"": """", ""district_id"": ""31"", ""province_id"": ""031"", ""business_type"": ""01"", ""ma_don_vi"": ""TH0001A"",
     ""PackageInfo"": ""50"", ""service_expired_date"": ""31/12/2027"", ""IsWeb"": 0 } }]");
-            string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../.."));
-            string exe = Path.Combine(root, "stubs/SignInServer/bin/Release/net48/SignInServer.exe");
-            server = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" \"" + accounts + "\" http://127.0.0.1:18117/")
-            {
-                UseShellExecute = false,
-                RedirectStandardOutput = true
-            });
-            server.StandardOutput.ReadLine();
+            server = LoginTests.SignInServer("http://127.0.0.1:18117/", accounts);
             DangNhap.Uri = "http://127.0.0.1:18117";
             Directory.CreateDirectory("Config");
         }
