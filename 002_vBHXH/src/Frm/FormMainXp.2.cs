@@ -423,6 +423,12 @@ namespace vBHXH.Frm
                         Active = true;
                         break;
 
+                    case "TaiXML":
+                        DanhSachToKhai.Instance.LoadDanhSachToKhai();
+                        ControlsProcess.AddControlToPanel(this.panel1, DanhSachToKhai.Instance);
+                        Active = true;
+                        break;
+
                     case "ECS_TraCuuHoSo":
 
                         frmTraCuuDangKy DangKy = new frmTraCuuDangKy();

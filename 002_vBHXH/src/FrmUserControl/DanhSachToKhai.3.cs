@@ -1,5 +1,7 @@
 using System;
 using System.Data;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
@@ -84,6 +86,54 @@ namespace vBHXH.FrmUserControl
             dc.DefaultValue = "";
             dt.Columns.Add("CheckData", typeof(String));
             return dt;
+        }
+
+        /// <summary>
+        /// Lists the forms chosen in each of the company's declaration periods, one group per period, in the
+        /// columns that signing, sending and the grid layout read. A signed form's file is given relative to
+        /// the application folder, where sending looks for it.
+        /// </summary>
+        public void LoadDanhSachToKhai()
+        {
+            var table = new DataTable();
+            var columns = new[] { MainResource.colUgDSToKhaiTenToKhai, MainResource.colUgDSToKhaiThangNam, MainResource.colUgDSToKhaiIDBaoHiemDienTu,
+                MainResource.colUgDSToKhaiID_Ref, MainResource.ColUgDSToKhai_chon, MainResource.ColUgDSToKhaicbchon, MainResource.colUgDSToKhaiNgayLap,
+                MainResource.colUgDSToKhaiTenBangToPhu, MainResource.colUgDSToKhaiIDTKyKeKhai, MainResource.colUgDSToKhaiDinhKemID,
+                MainResource.colUgDSToKhaiLoaiThongTinDv, MainResource.colUgDSToKhaiMaToKhai, MainResource.colUgDSToKhai_GUID, "mID", "ch1", "ch2",
+                "Trangthai", "Giaonop", "chuky", "Vitri", "Dienthoai", "json_open_path", "_isRow", "IdHS", "maTK", "hinhthuckhai", "maLoaiHs", "tenTK",
+                "lanPhatSinh", "GThang", "IsSigned", "IsSent", "link", "path", "Chon", "_folderLevel", "mahoSoGiay", "hstt", "dataTransfer", "id",
+                "ghiChu", "_hoanth", "dien", "type" };
+            foreach (var name in columns)
+                table.Columns.Add(name, name == MainResource.colUgDSToKhaiIDTKyKeKhai || name == MainResource.colUgDSToKhaiDinhKemID ? typeof(int)
+                    : name == MainResource.colUgDSToKhai_GUID ? typeof(Guid)
+                    : name == MainResource.ColUgDSToKhaicbchon || name == "ch1" || name == "ch2" || name == "Chon" || name == "_folderLevel" ? typeof(bool)
+                    : typeof(string));
+            foreach (var kk in _kyKeKhaiSrv.Query.Where(k => k.CongTyId == vBHXH.Frm.DangNhap.IDCongTy).ToList())
+            {
+                string loai = kk.Loai.ToString();
+                string maQuyTrinh = loai.Substring(0, kk.Loai >= 90000 ? 3 : loai.Length - 1);
+                string thangNam = string.Format("{0:00}/{1}", kk.Thang, kk.Nam);
+                foreach (var hs in _danhsachhosoSrv.GetAll_HoSo_ByIDRef(kk.ID).Where(h => h.TrangThaiChon && !string.IsNullOrEmpty(h.BangDuLieu) && h.BangDuLieu != MainResource.txths_attachfile))
+                {
+                    string file = RelativeToStartup(hs.DuongDan), fileXuat = RelativeToStartup(hs.DuongDanXuat);
+                    string ngayLap = file != "" && File.Exists(Application.StartupPath + MainResource.rpPath + file)
+                        ? File.GetLastWriteTime(Application.StartupPath + MainResource.rpPath + file).ToString("dd/MM/yyyy") : "";
+                    table.Rows.Add(MainResource.tokhai + maQuyTrinh + " - " + hs.Ten, thangNam, hs.BangDuLieu, hs.SoHoSo ?? "", bool.TrueString, true, ngayLap,
+                        file, kk.ID, hs.ID, MainResource.tochuc, hs.Ten, Guid.NewGuid(), "2A_" + hs.ID, hs.TrangThaiKy, hs.TrangThaiGui,
+                        hs.TrangThaiKy ? EnumHelper.GetDescription(KyGui.Daky) : "", hs.TrangThaiGui ? EnumHelper.GetDescription(KyGui.Danop) : "", "", file,
+                        fileXuat, "", hs.STT ?? "", kk.ID.ToString(), hs.BangDuLieu, kk.HinhThucNopKykeKhai.ToString(), maQuyTrinh + " - " + kk.Ten, hs.Ten,
+                        kk.Dot.ToString(), thangNam, hs.TrangThaiKy.ToString(), hs.TrangThaiGui.ToString(), file, file, true, false, "", hs.STT ?? "", "",
+                        hs.ID.ToString(), "", "", "", "");
+                }
+            }
+            ugDSToKhai.DataSource = table;
+        }
+
+        private static string RelativeToStartup(string path)
+        {
+            if (string.IsNullOrEmpty(path))
+                return "";
+            return path.StartsWith(Application.StartupPath) ? path.Substring(Application.StartupPath.Length).TrimStart('\\', '/') : path;
         }
 
         #endregion

@@ -234,7 +234,7 @@ namespace vBHXH.FrmUserControl
         private object[] retObj;
         private string Sendtimeout;
         private List<string> _listFile;
-        private List<string> _listFileSign;
+        private List<string> _listFileSign = new List<string>();
         public bool checkHS = false;
         private Thread _threadExportReport;
         private FrmLoading _loading;

@@ -60,8 +60,13 @@ namespace vBHXH.Utils
             return Write_DOCX(fileName, template, data);
         }
 
+        /// <summary>A bare name (the exports' GetNameFileExport) goes to a folder of its own under xmlData, as the XML exports', with the .docx extension that signing sorts by.</summary>
         private static string Write(string fileName, TemplateWord template, IList<object> records)
         {
+            if (!Path.IsPathRooted(fileName))
+                fileName = Path.Combine(Application.StartupPath, "xmlData", DateTime.Now.ToString("yyyyMMddHHmmss"), fileName);
+            if (!fileName.EndsWith(".docx", StringComparison.OrdinalIgnoreCase))
+                fileName += ".docx";
             CopyTemplate(template, fileName);
             using (var doc = WordprocessingDocument.Open(fileName, true))
             {

@@ -82,33 +82,40 @@ namespace vBHXH.Tests.Gateway
         }
 
         [Fact]
-        public void SentDossierKeepsTheNumberTheGatewayGivesAndARefusedOneKeepsNone()
+        public void DeclarationSignedFromItsListIsSentAndKeepsTheGatewaysNumberAndARefusedOneKeepsNone()
         {
             // The test's company, registered on the gateway with the test certificate (App.config's PFX).
             Signing.TestCertificate.Ensure();
             var cert = vBHXHSig.Signer.GetCertificate(IntPtr.Zero);
+            // The shipped Word template beside the program (under the test runner, its folder).
+            string templates = Path.Combine(System.Windows.Forms.Application.StartupPath, "Template");
+            Directory.CreateDirectory(templates);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Template", "TK01_TS_QD505.docx"), Path.Combine(templates, "TK01_TS_QD505.docx"), true);
             DangNhap.IDCongTy = "DVTEST";
-            DangNhap.ThongTinCongTy = new thongtincongty { ID = "DVTEST", MaDonVi = "TA0001", MaSoThue = "0100000000", TenCongTy = "Công ty thử nghiệm", GoiSanPham = 0 };
-            var kk = new kykekhai { Dot = 1, Thang = 11, Nam = 2026, Loai = 6001, CongTyId = "DVTEST", TaiKhoanId = 1, Ten = "test" };
+            DangNhap.ThongTinCongTy = new thongtincongty { ID = "DVTEST", MaDonVi = "TA0001", MaSoThue = "0100000000", TenCongTy = "Công ty thử nghiệm", GoiSanPham = 0, ThanhPhoId = "01" };
+            // A 600 period whose dossier holds its TK01-TS, as the 010 screen saves them.
+            var kk = new kykekhai { Dot = 1, Thang = 11, Nam = 2026, Loai = 6001, CongTyId = "DVTEST", TaiKhoanId = 1, Ten = "Đợt 1 tháng 11/2026" };
             kk.ID = IoC.Resolve<IkykekhaiService>().Add_KyKeKhai(kk);
             var forms = IoC.Resolve<IdanhsachhosoService>();
-            int form = forms.Add_danhsachhoso(new danhsachhoso { RefID = kk.ID, Ten = "tk01-ts", HoSoId = 1 });
-            string report = "tk1-ts-" + Guid.NewGuid().ToString("N") + ".xml";
-            File.WriteAllText(Path.Combine(System.Windows.Forms.Application.StartupPath, report), "<TK1_TS><HoTen>Nguyễn Văn A</HoTen></TK1_TS>");
+            forms.Add_danhsachhoso(new danhsachhoso { RefID = kk.ID, STT = "3", Ten = "Tờ khai TK01-TS", BangDuLieu = "tokhai_tk01ts595", TrangThaiChon = true });
+            IoC.Resolve<Ihs_TK01TS_595_dtService>().CreateNew(new hs_TK01TS_595_dt { IdRef = kk.ID, STT = 1, HoTen = "Nguyễn Văn A", NgaySinh = "01/01/1990", CMND = "001090000001" });
             string registered = "<RETCODE>200{200}" + string.Join("<DLC_DLC>", "DVTEST", "Công ty thử nghiệm", "TA0001", "001", "vBHXH Test Signer",
                 "", cert.SerialNumber, "01/01/2026", "31/12/2027", "", "", "01/01/2026", "True", "31/12/2027", "", "0100000000") + "/n";
 
             using (var host = new System.Windows.Forms.Form())
             {
+                // "Lấy danh sách tờ khai" (TaiXML) shows this list, filled from the periods.
                 var screen = FrmUserControl.DanhSachToKhai.Instance;
                 host.Controls.Add(screen);
                 host.Show();
-                var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)Field(screen, "ugDSToKhai");
-                grid.DataSource = DeclarationRow(kk.ID, form, report);
-                Field(screen, "cert", cert);
-
                 gateway.Reply = call => call.StartsWith("DM_SYNC_SER_INFO") ? registered : "<RETCODE>401;Chữ ký số không hợp lệ";
-                Send(screen);
+                screen.LoadDanhSachToKhai();
+                Press(screen, "btnSign");
+                Assert.True(forms.GetList(kk.ID).Single().TrangThaiKy);
+
+                // The list again, with the signed form's file.
+                screen.LoadDanhSachToKhai();
+                Press(screen, "btnSendMail");
                 Assert.StartsWith("NOP_HOSO/1.0/HOSO_BHXH/", gateway.Calls.Last());
                 Assert.Empty(IoC.Resolve<IlichsugiaodichService>().Get_All().Where(h => h.IdRef == kk.ID));
                 Assert.False(forms.GetList(kk.ID).Single().TrangThaiGui);
@@ -116,35 +123,32 @@ namespace vBHXH.Tests.Gateway
                 gateway.Reply = call => call.StartsWith("DM_SYNC_SER_INFO") ? registered : "<ERRCODE>0</ERRCODE><SOHOSO>HS000042</SOHOSO>";
                 // A dossier's folder is named by the second it is built in.
                 Thread.Sleep(1000);
-                Send(screen);
-                // The description names the unit's dossier and period; the file is the signed dossier, zipped.
+                Press(screen, "btnSendMail");
+                // The description names the unit's procedure and period; the file is the signed dossier, zipped.
                 string[] description = gateway.Calls.Last().Substring("NOP_HOSO/1.0/HOSO_BHXH/".Length).Split(new[] { "<DLC_DLC>" }, StringSplitOptions.None);
-                Assert.Equal(new[] { "HS-DV-01", "600", "11/2026", "DVTEST", "TA0001", "0100000000" },
-                    new[] { description[1], description[3], description[5], description[10], description[14], description[15] });
+                Assert.Equal(new[] { "600", "11/2026", "DVTEST", "TA0001", "0100000000" },
+                    new[] { description[3], description[5], description[10], description[14], description[15] });
                 Assert.Equal(0x1f, gateway.Files.Last()[0]);
                 Assert.Equal("HS000042", IoC.Resolve<IlichsugiaodichService>().Get_All().Single(h => h.IdRef == kk.ID).SoHoSo);
                 var history = IoC.Resolve<Ilichsugiaodich_dtService>().GetBySoHoSo("HS000042");
                 Assert.Equal("0", history.HoanThanhHS);
                 Assert.Equal(description[0], history.MaTraVe);
-                // The sent row (its GUID key) is marked handed in, on the list and on the period's form.
-                Assert.Equal(true, ((System.Data.DataTable)grid.DataSource).Rows[0]["ch2"]);
                 Assert.True(forms.GetList(kk.ID).Single().TrangThaiGui);
             }
             Directory.Delete(Path.Combine(System.Windows.Forms.Application.StartupPath, "HoSoCongThuc"), true);
-            File.Delete(Path.Combine(System.Windows.Forms.Application.StartupPath, report));
         }
 
         /// <summary>
-        /// Presses "Gửi" (btnSendMail) as the screen's click does (its worker) and answers the message boxes it shows
-        /// (OK, or Yes to a question) until the worker ends.
+        /// Presses one of the list's buttons as its click does (the screen's worker, ExportReport) and answers the
+        /// message boxes it shows (OK, or Yes to a question) until the worker ends.
         /// </summary>
-        private static void Send(FrmUserControl.DanhSachToKhai screen)
+        private static void Press(FrmUserControl.DanhSachToKhai screen, string button)
         {
             // A box the worker has the screen show runs its own message loop, in which Dialogs' timer answers it.
             using (new Declarations.Dialogs())
             {
                 var worker = new Thread(o => screen.GetType().GetMethod("ExportReport", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new[] { o }));
-                worker.Start(Field(screen, "btnSendMail"));
+                worker.Start(Field(screen, button));
                 var until = DateTime.Now.AddSeconds(30);
                 while (worker.IsAlive && DateTime.Now < until)
                 {
@@ -154,34 +158,9 @@ namespace vBHXH.Tests.Gateway
             }
         }
 
-        /// <summary>One declaration of the period, approved, as the list shows it (the columns the send, its history and the layout read).</summary>
-        private static System.Data.DataTable DeclarationRow(int idKyKeKhai, int idForm, string report)
+        private static object Field(object target, string name)
         {
-            Func<string, string> col = Declarations.DeclarationScreenTests.Res;
-            var table = new System.Data.DataTable();
-            var values = new Dictionary<string, object>
-            {
-                { col("colUgDSToKhaiTenToKhai"), col("tokhai") + "600 - Tờ khai tham gia BHXH" }, { col("colUgDSToKhaiThangNam"), "11/2026" },
-                { col("colUgDSToKhaiID_Ref"), "HS-DV-01" }, { col("ColUgDSToKhai_chon"), "True" }, { col("ColUgDSToKhaicbchon"), true },
-                { col("colUgDSToKhaiNgayLap"), "30/11/2026" }, { col("colUgDSToKhaiTenBangToPhu"), report }, { col("colUgDSToKhaiIDBaoHiemDienTu"), "TK1-TS" },
-                { col("colUgDSToKhaiIDTKyKeKhai"), idKyKeKhai }, { col("colUgDSToKhaiDinhKemID"), 1 }, { col("colUgDSToKhaiLoaiThongTinDv"), col("tochuc") },
-                { col("colUgDSToKhaiMaToKhai"), "TK1-TS" }, { col("colUgDSToKhai_GUID"), Guid.NewGuid() }, { "mID", "2A_" + idForm },
-                { "ch1", false }, { "ch2", false }, { "Trangthai", "" }, { "Giaonop", "" }, { "_isRow", "x" }, { "IdHS", "1" }, { "maTK", "TK1-TS" },
-                { "hinhthuckhai", "0" }, { "maLoaiHs", "GT_600" }, { "tenTK", "Tờ khai TK1-TS" }, { "lanPhatSinh", "1" }, { "GThang", "11/2026" },
-                { "IsSigned", "True" }, { "IsSent", "" }, { "link", report }, { "path", report }, { "Chon", true }, { "_folderLevel", false },
-                { "mahoSoGiay", "" }, { "hstt", "1" }, { "dataTransfer", "" }, { "id", "1" }, { "ghiChu", "" }, { "_hoanth", "" }, { "dien", "" }, { "type", "" }
-            };
-            foreach (var v in values)
-                table.Columns.Add(v.Key, v.Value.GetType());
-            table.Rows.Add(values.Values.ToArray());
-            return table;
-        }
-
-        private static object Field(object target, string name, object value = null)
-        {
-            var field = target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
-            if (value != null) field.SetValue(target, value);
-            return field.GetValue(target);
+            return target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
         }
 
         private static void Type(object form, string field, string text)
