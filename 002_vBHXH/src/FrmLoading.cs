@@ -74,13 +74,19 @@ namespace vBHXH
 
         public void CloseForm()
         {
-            Close();
+            Kill();
         }
 
-        /// <summary>Closes the window when the job ends or is cancelled.</summary>
+        /// <summary>
+        /// Closes the window when the job ends or is cancelled. Shown modal, it ends by its result: Mono ignores Close()
+        /// on a window that a message box shown over it has left disabled.
+        /// </summary>
         public void Kill()
         {
-            Close();
+            if (Modal)
+                DialogResult = DialogResult.Cancel;
+            else
+                Close();
         }
     }
 }
