@@ -91,7 +91,8 @@ namespace vBHXH.FrmUserControl
         /// <summary>
         /// Lists the forms chosen in each of the company's declaration periods, one group per period, in the
         /// columns that signing, sending and the grid layout read. A signed form's file is given relative to
-        /// the application folder, where sending looks for it.
+        /// the application folder, where sending looks for it; the group's kind (maLoaiHs) starts with GT_, the
+        /// kind whose steps the transaction history looks up.
         /// </summary>
         public void LoadDanhSachToKhai()
         {
@@ -121,7 +122,7 @@ namespace vBHXH.FrmUserControl
                     table.Rows.Add(MainResource.tokhai + maQuyTrinh + " - " + hs.Ten, thangNam, hs.BangDuLieu, hs.SoHoSo ?? "", bool.TrueString, true, ngayLap,
                         file, kk.ID, hs.ID, MainResource.tochuc, hs.Ten, Guid.NewGuid(), "2A_" + hs.ID, hs.TrangThaiKy, hs.TrangThaiGui,
                         hs.TrangThaiKy ? EnumHelper.GetDescription(KyGui.Daky) : "", hs.TrangThaiGui ? EnumHelper.GetDescription(KyGui.Danop) : "", "", file,
-                        fileXuat, "", hs.STT ?? "", kk.ID.ToString(), hs.BangDuLieu, kk.HinhThucNopKykeKhai.ToString(), maQuyTrinh + " - " + kk.Ten, hs.Ten,
+                        fileXuat, "", hs.STT ?? "", kk.ID.ToString(), hs.BangDuLieu, kk.HinhThucNopKykeKhai.ToString(), "GT_" + maQuyTrinh + " - " + kk.Ten, hs.Ten,
                         kk.Dot.ToString(), thangNam, hs.TrangThaiKy.ToString(), hs.TrangThaiGui.ToString(), file, file, true, false, "", hs.STT ?? "", "",
                         hs.ID.ToString(), "", "", "", "");
                 }

@@ -133,6 +133,8 @@ namespace vBHXH.Tests.Gateway
                 var history = IoC.Resolve<Ilichsugiaodich_dtService>().GetBySoHoSo("HS000042");
                 Assert.Equal("0", history.HoanThanhHS);
                 Assert.Equal(description[0], history.MaTraVe);
+                // The kind whose steps the transaction history looks up.
+                Assert.StartsWith("GT_600", history.CT3);
                 Assert.True(forms.GetList(kk.ID).Single().TrangThaiGui);
             }
             Directory.Delete(Path.Combine(System.Windows.Forms.Application.StartupPath, "HoSoCongThuc"), true);
