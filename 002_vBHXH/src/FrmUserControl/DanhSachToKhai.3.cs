@@ -117,8 +117,8 @@ namespace vBHXH.FrmUserControl
                 foreach (var hs in _danhsachhosoSrv.GetAll_HoSo_ByIDRef(kk.ID).Where(h => h.TrangThaiChon && !string.IsNullOrEmpty(h.BangDuLieu) && h.BangDuLieu != MainResource.txths_attachfile))
                 {
                     string file = RelativeToStartup(hs.DuongDan), fileXuat = RelativeToStartup(hs.DuongDanXuat);
-                    string ngayLap = file != "" && File.Exists(Application.StartupPath + MainResource.rpPath + file)
-                        ? File.GetLastWriteTime(Application.StartupPath + MainResource.rpPath + file).ToString("dd/MM/yyyy") : "";
+                    string path = Application.StartupPath + MainResource.rpPath + file;
+                    string ngayLap = file != "" && File.Exists(path) ? File.GetLastWriteTime(path).ToString("dd/MM/yyyy") : "";
                     table.Rows.Add(MainResource.tokhai + maQuyTrinh + " - " + hs.Ten, thangNam, hs.BangDuLieu, hs.SoHoSo ?? "", bool.TrueString, true, ngayLap,
                         file, kk.ID, hs.ID, MainResource.tochuc, hs.Ten, Guid.NewGuid(), "2A_" + hs.ID, hs.TrangThaiKy, hs.TrangThaiGui,
                         hs.TrangThaiKy ? EnumHelper.GetDescription(KyGui.Daky) : "", hs.TrangThaiGui ? EnumHelper.GetDescription(KyGui.Danop) : "", "", file,

@@ -47,6 +47,18 @@ namespace vBHXH.Tests.Data
             return copy;
         }
 
+        /// <summary>
+        /// Puts a template the program ships (its Template folder) into the template folder beside the program: under
+        /// the test runner, the runner's folder.
+        /// </summary>
+        public static void TemplateBesideProgram(string name)
+        {
+            string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Template", name);
+            string beside = Path.Combine(System.Windows.Forms.Application.StartupPath, "Template", name);
+            Directory.CreateDirectory(Path.GetDirectoryName(beside));
+            if (shipped != beside) File.Copy(shipped, beside, true);
+        }
+
         /// <summary>Points the session factories built from now on at the given file.</summary>
         public static void UseDatabase(string file)
         {

@@ -267,11 +267,7 @@ namespace vBHXH.Tests.Declarations
         [Fact]
         public void TK1_TS_Excel_export_of_600_writes_the_saved_rows_into_the_template_beside_the_program()
         {
-            // The program's template folder: the shipped template beside the program (under the test runner, its folder).
-            var shipped = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Template", "Export_TK01.xls");
-            var beside = System.IO.Path.Combine(Application.StartupPath, "Template", "Export_TK01.xls");
-            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(beside));
-            if (shipped != beside) System.IO.File.Copy(shipped, beside, true);
+            Data.DataFixture.TemplateBesideProgram("Export_TK01.xls");
             var kk = Period(6001, Res("tokhai_tk01ts595"));
             var srv = IoC.Resolve<Ihs_TK01TS_595_dtService>();
             srv.AddUpdateDelete(new[] {

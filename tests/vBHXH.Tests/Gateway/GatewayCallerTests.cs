@@ -87,10 +87,7 @@ namespace vBHXH.Tests.Gateway
             // The test's company, registered on the gateway with the test certificate (App.config's PFX).
             Signing.TestCertificate.Ensure();
             var cert = vBHXHSig.Signer.GetCertificate(IntPtr.Zero);
-            // The shipped Word template beside the program (under the test runner, its folder).
-            string templates = Path.Combine(System.Windows.Forms.Application.StartupPath, "Template");
-            Directory.CreateDirectory(templates);
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Template", "TK01_TS_QD505.docx"), Path.Combine(templates, "TK01_TS_QD505.docx"), true);
+            DataFixture.TemplateBesideProgram("TK01_TS_QD505.docx");
             DangNhap.IDCongTy = "DVTEST";
             DangNhap.ThongTinCongTy = new thongtincongty { ID = "DVTEST", MaDonVi = "TA0001", MaSoThue = "0100000000", TenCongTy = "Công ty thử nghiệm", GoiSanPham = 0, ThanhPhoId = "01" };
             // A 600 period whose dossier holds its TK01-TS, as the 010 screen saves them.
