@@ -29,7 +29,16 @@ namespace vBHXH.ServiceReference {
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public string Process(string token, string userId, string password, string serviceId, string functionCode, string inputParams, byte[] fileAttachment, ref object[] outputVal) {
-            return base.Channel.Process(token, userId, password, serviceId, functionCode, inputParams, fileAttachment, ref outputVal);
+            // Under Mono the call completes through work posted to the caller's synchronization context: on a window's
+            // thread, blocked in this call, it waited out the timeout. The call runs without one.
+            var context = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+            try {
+                return base.Channel.Process(token, userId, password, serviceId, functionCode, inputParams, fileAttachment, ref outputVal);
+            }
+            finally {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(context);
+            }
         }
     }
 }

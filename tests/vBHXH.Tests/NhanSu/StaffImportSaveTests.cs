@@ -47,7 +47,8 @@ namespace vBHXH.Tests.NhanSu
             Thread.CurrentThread.CurrentCulture = new CultureInfo("vi-VN"); // as Program sets it
             try
             {
-                using (new Dialogs())
+                // The import's and the save's loading notices open on this thread (ScreenHost), not on splash threads of their own.
+                using (new ScreenHost())
                 using (var form = new FrmImportExcel_NSHSNV { FileName = file, MaPhongBan = department })
                 {
                     StaffImportTests.WriteFile(form, file,
