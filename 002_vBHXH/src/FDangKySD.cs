@@ -494,7 +494,7 @@ namespace vBHXH
                 }
 
                 //check noi thanh, ngoai thanh de hien thi tt
-                if (ttBhxh != null && ttBhxh.TinhId.Equals("01"))
+                if (ttBhxh != null && ttBhxh.ThanhPhoId.Equals("01"))
                 {
                     List<danhmuc_khoidonvi> lst = _Idanhmuc_khoidonviService.GetKhoiDonViByMaCoQuanBHXH(ttBhxh.CoQuanQuanLyId);
                     if (lst.Count > 0)

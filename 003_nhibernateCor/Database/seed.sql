@@ -239,6 +239,10 @@ insert into danhmuc_cqquanlyBHXH (ThanhPhoId, Ma, Ten) values
 ('01', '01', 'Bảo hiểm xã hội thành phố Hà Nội'),
 ('01', '01001', 'Bảo hiểm xã hội quận Ba Đình'),
 ('01', '01002', 'Bảo hiểm xã hội quận Hoàn Kiếm');
+-- District codes and their managing offices (GetMaCQQLByMaHuyen): the start-up sync writes the office of the login's province_id.
+insert into dm_cqqlmap (Ma_CQQLCu, Ma_CQQLMoi) values
+('001', '01001'),
+('002', '01002');
 insert into dm_phuongan (Ma, ma_pa, ma_phuong_an, ma_phuongan, ten_phuong_an, DienGiai) values
 ('TM', 'TM', 'TM', 'TM', 'Tăng mới', 'Tăng mới'),
 ('TC', 'TC', 'TC', 'TC', 'Tăng do chuyển đến', 'Tăng do chuyển đến'),

@@ -115,10 +115,9 @@ namespace vBHXH.Frm
                     else
                     {
                         itgbhxh.ThanhPhoId = _tinhSrv.layTinh_TheoMa(organ.district_id).Count > 0 ? _tinhSrv.layTinh_TheoMa(organ.district_id)[0].ma_tinh.ToString() : "";
-                        // Unlike the new-record branch, which maps province_id through
-                        // GetMaCQQLByMaHuyen, an existing record takes province_id directly as
-                        // CoQuanQuanLyId.
-                        itgbhxh.CoQuanQuanLyId = organ.province_id;
+                        // As in the new-record branch, province_id maps through
+                        // GetMaCQQLByMaHuyen to the managing office's code.
+                        itgbhxh.CoQuanQuanLyId = Base.CaseClass.GetMaCQQLByMaHuyen(organ.province_id);
                         itgbhxh.CongTyId = user.OrgId;
                         _ttgdBhxhSrv.UpdateBhxh(itgbhxh);
                     }

@@ -16,13 +16,15 @@ namespace vBHXH.Tests.Start
 {
     /// <summary>
     /// The unit profile: the start-up sync that FormMainXp runs after a login (company row, province, package,
-    /// managing-office rows), against the sign-in stand-in with this test's own account (a Hải Phòng company
-    /// with a package of 50), and the required fields of the unit screen.
+    /// managing-office rows), against the sign-in stand-in with this test's own accounts (a Hải Phòng company
+    /// with a package of 50, a company of Hà Nội's Ba Đình), the service registration that opens on those rows,
+    /// and the required fields of the unit screen.
     /// </summary>
     [Collection("data")]
     public class UnitProfileTests : IDisposable
     {
         private const string OrgId = "DV1701";
+        private const string HanoiOrgId = "DV1702";
         private readonly Process server;
         private readonly string accounts = Path.Combine(Path.GetTempPath(), "vbhxh-test-accounts-" + Guid.NewGuid().ToString("N") + ".json");
 
@@ -33,7 +35,11 @@ namespace vBHXH.Tests.Start
   ""user"": { ""id"": ""17"", ""user_id"": ""17"", ""to_chuc_id"": """ + OrgId + @""", ""user_name"": ""hp"" },
   ""organization"": { ""id"": ""17"", ""to_chuc_id"": """ + OrgId + @""", ""ten_to_chuc"": ""Công ty Hải Phòng"", ""dia_chi"": ""1 Lạch Tray"",
     ""ward_id"": """", ""district_id"": ""31"", ""province_id"": ""031"", ""business_type"": ""01"", ""ma_don_vi"": ""TH0001A"",
-    ""PackageInfo"": ""50"", ""service_expired_date"": ""31/12/2027"", ""IsWeb"": 0 } }]");
+    ""PackageInfo"": ""50"", ""service_expired_date"": ""31/12/2027"", ""IsWeb"": 0 } },
+{ ""passwordHash"": ""E10ADC3949BA59ABBE56E057F20F883E"",
+  ""user"": { ""id"": ""18"", ""user_id"": ""18"", ""to_chuc_id"": """ + HanoiOrgId + @""", ""user_name"": ""hn"" },
+  ""organization"": { ""id"": ""18"", ""to_chuc_id"": """ + HanoiOrgId + @""", ""ten_to_chuc"": ""Công ty Ba Đình"", ""dia_chi"": ""1 Kim Mã"",
+    ""ward_id"": """", ""district_id"": ""01"", ""province_id"": ""001"", ""business_type"": ""01"", ""ma_don_vi"": ""TA1702A"", ""IsWeb"": 0 } }]");
             server = LoginTests.SignInServer("http://127.0.0.1:18117/", accounts);
             DangNhap.Uri = "http://127.0.0.1:18117";
             Directory.CreateDirectory("Config");
@@ -42,8 +48,8 @@ namespace vBHXH.Tests.Start
         [Fact]
         public void Two_logins_keep_one_company_row_with_the_login_province_and_package_and_one_office_row_per_kind()
         {
-            LogInAndSync();
-            LogInAndSync();
+            LogInAndSync("hp");
+            LogInAndSync("hp");
 
             var company = IoC.Resolve<IthongtincongtyService>().Getbykey(OrgId);
             Assert.Equal("31", company.ThanhPhoId);
@@ -58,6 +64,26 @@ namespace vBHXH.Tests.Start
             Assert.Equal("31", bhxh[0].ThanhPhoId);
             Assert.Equal(bhxh[0].ID, IoC.Resolve<IttgdBHXHService>().GetTTByCongTyId(OrgId).ID);
             Assert.Equal(qlld[0].ID, IoC.Resolve<IttgdQLLDService>().GetTTByCongTyId(OrgId).ID);
+        }
+
+        [Fact]
+        public void The_service_registration_opens_on_the_province_and_managing_office_the_second_login_wrote()
+        {
+            LogInAndSync("hn");
+            LogInAndSync("hn");
+
+            // Ba Đình's district code maps to its office (seed: dm_cqqlmap); the province is Hà Nội's.
+            var bhxh = IoC.Resolve<IttgdBHXHService>().GetTTByCongTyId(HanoiOrgId);
+            Assert.Equal("01001", bhxh.CoQuanQuanLyId);
+            Assert.Equal("01", bhxh.ThanhPhoId);
+            using (var host = new Declarations.ScreenHost())
+            using (var screen = new vBHXH.FDangKySD(DangNhap.TaiKhoanId))
+            {
+                var office = (System.Windows.Forms.Control)typeof(vBHXH.FDangKySD).GetField("txtCoQuanBHXHQuanLy", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen);
+                Assert.Empty(host.Dialogs.Texts);
+                Assert.Equal("Bảo hiểm xã hội quận Ba Đình", office.Text);
+                Assert.Equal("01001", office.Tag);
+            }
         }
 
         [Fact]
@@ -94,10 +120,10 @@ namespace vBHXH.Tests.Start
         }
 
         // As the program does: the login form, then the main window, whose start-up sync runs on its own thread.
-        private static void LogInAndSync()
+        private static void LogInAndSync(string user)
         {
             using (var form = new DangNhap())
-                Assert.True(form.Login("hp", "123456"));
+                Assert.True(form.Login(user, "123456"));
             bool exit = false;
             using (var main = LoginTests.WithoutSchedule(new FormMainXp(ref exit, 0)))
                 ((Thread)typeof(FormMainXp).GetField("_threadExportReport", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main)).Join();
