@@ -731,7 +731,6 @@ create table dm_cqBHXH (
     );
 create table dm_cqqlmap (
         ID  integer primary key autoincrement,
-       MA_CQ_QUANLY_CU TEXT,
        Ma_CQQLCu TEXT,
        Ma_CQQLMoi TEXT
     );

@@ -52,7 +52,7 @@ namespace nhibernateCor.ServiceImp
         }
 
         /// <summary>
-        /// Returns the first row whose Ma_CQQLCu equals the code, or null when the code is
+        /// Returns the first row whose MA_CQ_QUANLY_CU equals the code, or null when the code is
         /// null or empty or nothing matches.
         /// </summary>
         public dm_cqqlmap GetCQQLByMaCu(string ma)
@@ -63,7 +63,7 @@ namespace nhibernateCor.ServiceImp
                 // A null or empty code skips the query and falls through to return null.
                 if (!string.IsNullOrEmpty(ma))
                 {
-                    var results = mySession.CreateQuery("from dm_cqqlmap j where j.Ma_CQQLCu=:ma")
+                    var results = mySession.CreateQuery("from dm_cqqlmap j where j.MA_CQ_QUANLY_CU=:ma")
                         .SetParameter("ma", ma)
                         .List<dm_cqqlmap>();
                     if (results.Count > 0)
