@@ -431,6 +431,9 @@ namespace vBHXH.Frm
                 threads.Add(folderCopy);
             }
             foreach (var item in threads) { item.Join(); }
+            // The imports wrote through their own threads' sessions: the caller's session lets go of the rows it
+            // read before, so that its next reads give the restored ones (Program.Main reads the departments again).
+            foreach (var item in iDataServices) item.Value.GetType().GetMethod("CommitChanges").Invoke(item.Value, null);
         }
 
         private void SaveDataToXml(Type key, object service, string pathFolder)

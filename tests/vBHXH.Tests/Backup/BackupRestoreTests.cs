@@ -87,18 +87,38 @@ namespace vBHXH.Tests.Backup
             Assert.True(staff.DeleteByID(person.ID));
             Assert.Null(departments.Getbykey(dept.ID));
 
-            // As Program.Main restores the package: the services of BackupBase.objectsBackup in sddata, fBS.Restore.
+            Restore(package);
+
+            Assert.Equal("Phòng sao lưu", departments.Getbykey(dept.ID).Ten);
+            var back = ((IBaseService<ns_hosonhansu, int>)staff).Getbykey(person.ID);
+            Assert.Equal("Nguyễn Văn Lưu", back.HoTen);
+            Assert.Equal(dept.ID, back.PhongBanId);
+        }
+
+        [Fact]
+        public void Departments_read_before_the_restore_are_read_again_as_the_backup_has_them()
+        {
+            var departments = IoC.Resolve<Ins_phongbanService>();
+            var dept = departments.CreateNew(new ns_phongban { Ma = "PB-DT", Ten = "Phòng Kế toán", CongTyId = "DV0001" });
+            string package = BackupBase.Backup(this, Path.Combine(dir, "backupDB"), "DV0001");
+            dept.Ten = "Phòng Tài vụ";
+            departments.Update(dept);
+
+            departments.GetAll(); // as Program.Main reads them before the restore, on the same thread
+            Restore(package);
+
+            Assert.Equal("Phòng Kế toán", departments.GetAll().Single(x => x.ID == dept.ID).Ten);
+        }
+
+        /// <summary>As Program.Main restores a package: the services of BackupBase.objectsBackup in sddata, fBS.Restore.</summary>
+        private void Restore(string package)
+        {
             var sddata = Assembly.Load(typeof(BackupBase).Assembly.GetReferencedAssemblies().First(r => r.Name == "sddata"));
             var formBS = new fBS();
             var services = ProcessData.GetIServices(formBS, BackupBase.objectsBackup.Select(x => x.Name).ToArray(), sddata);
             string temp = Path.Combine(dir, "unzip");
             ProcessData.unZipBackupFile(package, temp);
             formBS.Restore(services, temp);
-
-            Assert.Equal("Phòng sao lưu", departments.Getbykey(dept.ID).Ten);
-            var back = ((IBaseService<ns_hosonhansu, int>)staff).Getbykey(person.ID);
-            Assert.Equal("Nguyễn Văn Lưu", back.HoTen);
-            Assert.Equal(dept.ID, back.PhongBanId);
         }
 
         [Fact]
