@@ -97,6 +97,29 @@ namespace vBHXH.Tests.NhanSu
             }
         }
 
+        [Fact]
+        public void Each_management_report_lists_its_own_staff_and_the_quit_list_only_those_who_left()
+        {
+            var top = AddDepartment("Công ty", null);
+            AddEmployee("Nguyễn Văn An", top);
+            AddEmployee("Trần Thị Bình", top, 1);
+
+            using (new ScreenHost())
+            using (var screen = new KetXuatBaoCao(0, new System.Collections.Generic.List<int> { 3, 4 }))
+            {
+                var reports = DeclarationScreenTests.Field<ComboBox>(screen, "cboBaoCao");
+                Assert.Equal("BaoCao_DanhSachNhanSuHopLe", ((danhmuc_tempbaocao)reports.SelectedItem).Ten);
+                Assert.Equal("Nguyễn Văn An", Assert.Single(Listed(screen)).Cells["HovaTen"].Value);
+
+                reports.SelectedIndex = 1;
+                Assert.Equal("NS_QLDS_DaThoiViec", ((danhmuc_tempbaocao)reports.SelectedItem).Ten);
+                Assert.Equal("Trần Thị Bình", Assert.Single(Listed(screen)).Cells["HovaTen"].Value);
+            }
+        }
+
+        private static RowsCollection Listed(KetXuatBaoCao screen) =>
+            DeclarationScreenTests.Field<UltraGrid>(DeclarationScreenTests.Field<BaseGridNhanSu>(screen, "list"), "ugDanhSach").Rows;
+
         private static System.Collections.Generic.List<UltraGridRow> Shown(UltraGrid grid) =>
             grid.Rows.Where(r => !r.IsFilteredOut).ToList();
 
@@ -113,12 +136,13 @@ namespace vBHXH.Tests.NhanSu
             }
         }
 
-        private void AddEmployee(string name, string department)
+        private void AddEmployee(string name, string department, int daNghiViec = 0)
         {
             var pb = IoC.Resolve<Ins_phongbanService>().Get_ByMaPhongBan(department)[0];
             IoC.Resolve<Ins_hosonhansuService>().AddOrUpdate(new ns_hosonhansu
             {
-                HovaTen = name, MaPhongBan = department, PhongBanId = pb.ID, CongTyId = company, NgaySinh = "01/02/1990", GioiTinh = 1
+                HovaTen = name, MaPhongBan = department, PhongBanId = pb.ID, CongTyId = company, NgaySinh = "01/02/1990", GioiTinh = 1,
+                DaNghiViec = daNghiViec
             });
         }
     }
