@@ -683,26 +683,22 @@ namespace vBHXH.Frm
                 DangChay = true;
                 if (e.Cell.Column.Key == "MaTraVe")
                 {
-                    Process boPro = new Process();
                     string tenfile = ugLSGD.ActiveRow.Cells["DuongDan"].Value.ToString();
-                    // The result file opens with the shell's default program. If the file does not
-                    // exist, nothing happens.
+                    // The result file opens with the system's program for it (xdg-open here). If the
+                    // file does not exist, nothing happens.
                     if (File.Exists(tenfile))
                     {
-                        boPro.StartInfo.FileName = tenfile;
-                        boPro.Start();
+                        FormatProcess.StartShell(tenfile.Replace('\\', Path.DirectorySeparatorChar));
                     }
                     DangChay = false;
                 }
                 else if (e.Cell.Column.Key == "LoadIvan" && !string.IsNullOrEmpty(e.Cell.Value.ToString()))
                 {
-                    Process boPro = new Process();
                     // path ends in a backslash, so this joins the folder and the stored file name.
                     string tenfile = path + ugLSGD.ActiveRow.Cells["DuongDanGiayHen"].Value.ToString();
                     if (File.Exists(tenfile))
                     {
-                        boPro.StartInfo.FileName = tenfile;
-                        boPro.Start();
+                        FormatProcess.StartShell(tenfile.Replace('\\', Path.DirectorySeparatorChar));
                     }
                     else
                     {
@@ -736,8 +732,7 @@ namespace vBHXH.Frm
                                         {
                                             byte[] data = Convert.FromBase64String(strB[1].ToString());
                                             File.WriteAllBytes(tenfile, data);
-                                            boPro.StartInfo.FileName = tenfile;
-                                            boPro.Start();
+                                            FormatProcess.StartShell(tenfile.Replace('\\', Path.DirectorySeparatorChar));
                                         }
                                     }
                                     else if (Kq == null)

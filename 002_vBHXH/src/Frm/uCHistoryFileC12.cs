@@ -468,11 +468,12 @@ namespace vBHXH.Frm
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void ShowFile(string duongdan)
         {
-            // Opening the path lets Windows launch the program associated with .pdf. A missing
-            // file throws, and btnGetFile_Click relies on that to fall back to fetching.
-            Process p = new Process();
-            p.StartInfo.FileName = duongdan;
-            p.Start();
+            // The PDF opens with the system's program for it (FormatProcess.StartShell, xdg-open here,
+            // which does not fail on a missing file). A missing file throws, and btnGetFile_Click relies
+            // on that to fall back to fetching.
+            if (!File.Exists(duongdan))
+                throw new FileNotFoundException(duongdan);
+            FormatProcess.StartShell(duongdan.Replace('\\', Path.DirectorySeparatorChar));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
