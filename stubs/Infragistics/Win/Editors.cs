@@ -297,7 +297,9 @@ namespace Infragistics.Win.UltraWinEditors
         {
             get
             {
-                var item = SelectedItem;
+                // The item picked with the mouse, or the one whose text was typed.
+                var item = SelectedItem ?? (string.IsNullOrEmpty(Text) ? null
+                    : items.FirstOrDefault(i => string.Equals(i.DisplayText, Text, StringComparison.CurrentCultureIgnoreCase)));
                 if (item != null) return item.DataValue;
                 return string.IsNullOrEmpty(Text) ? null : Text;
             }

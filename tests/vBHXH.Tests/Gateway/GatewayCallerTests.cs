@@ -137,6 +137,85 @@ namespace vBHXH.Tests.Gateway
             Directory.Delete(Path.Combine(System.Windows.Forms.Application.StartupPath, "HoSoCongThuc"), true);
         }
 
+        [Fact]
+        public void C12_look_up_takes_the_month_and_year_typed_from_the_keyboard()
+        {
+            string pdf;
+            using (var host = new Declarations.ScreenHost())
+            using (var screen = C12Screen(out pdf))
+            using (var opened = new RecordingXdgOpen())
+            {
+                host.Window.Controls.Add(screen);
+                // as typing does: the text of the combo's edit box, no item picked
+                foreach (var typed in new[] { Tuple.Create("cbbThang", "3"), Tuple.Create("cbbNam", "2026") })
+                    ((System.Windows.Forms.Control)Field(Field(screen, typed.Item1), "textbox_ctrl", typeof(System.Windows.Forms.ComboBox))).Text = typed.Item2;
+
+                ((System.Windows.Forms.Button)Field(screen, "btnGetFile")).PerformClick();
+
+                Assert.Equal(new[] { "Thông báo: Hồ sơ C12 này có trên hệ thống bạn có muốn mở ra không" }, host.Dialogs.Texts);
+                Assert.Equal(pdf, opened.Next());
+            }
+        }
+
+        [Fact]
+        public void A_listed_C12_notice_opens_through_xdg_open()
+        {
+            string pdf;
+            using (var screen = C12Screen(out pdf))
+            using (var opened = new RecordingXdgOpen())
+            {
+                var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)Field(screen, "ugDanhSach");
+                screen.GetType().GetMethod("ugDanhSach_ClickCell", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(screen, new object[] { grid, new Infragistics.Win.UltraWinGrid.ClickCellEventArgs(grid.Rows[0].Cells["Trạng thái"]) });
+
+                Assert.Equal(pdf, opened.Next());
+            }
+        }
+
+        /// <summary>The C12 history of a unit that holds its notice of 3/2026 (the record and the PDF, in a folder of its own).</summary>
+        private static uCHistoryFileC12 C12Screen(out string pdf)
+        {
+            string unit = "C" + Guid.NewGuid().ToString("N").Substring(0, 8), dir = Path.Combine(Path.GetTempPath(), "vbhxh-" + unit);
+            DangNhap.ThongTinCongTy = new thongtincongty { ID = unit, MaDonVi = unit };
+            var notices = IoC.Resolve<IDanhSachHoSoC12Service>();
+            notices.Save(new DanhSachHoSoC12 { ID = notices.GetID() + 1, Thang = 3, Nam = 2026, TenFile = @"HoSoC12DN\" + unit + @"\032026.pdf", MaDonVi = unit });
+            pdf = Path.Combine(dir, "HoSoC12DN", unit, "032026.pdf");
+            Directory.CreateDirectory(Path.GetDirectoryName(pdf));
+            File.WriteAllText(pdf, "%PDF-1.4");
+            return new uCHistoryFileC12 { path = dir + @"\" };
+        }
+
+        /// <summary>
+        /// An xdg-open first on the PATH while it lives, which notes the files it is asked to open.
+        /// </summary>
+        private sealed class RecordingXdgOpen : IDisposable
+        {
+            private readonly string dir = Path.Combine(Path.GetTempPath(), "xdg-" + Guid.NewGuid().ToString("N"));
+            private readonly string path = Environment.GetEnvironmentVariable("PATH");
+
+            public RecordingXdgOpen()
+            {
+                Directory.CreateDirectory(dir);
+                File.WriteAllText(Path.Combine(dir, "xdg-open"), "#!/bin/sh\necho \"$1\" >> \"$(dirname \"$0\")/opened\"\n");
+                System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(dir, "xdg-open")).WaitForExit();
+                Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
+            }
+
+            /// <summary>The file it was asked to open (waits for it a while).</summary>
+            public string Next()
+            {
+                string opened = Path.Combine(dir, "opened");
+                for (var until = DateTime.Now.AddSeconds(10); !File.Exists(opened) && DateTime.Now < until; ) Thread.Sleep(50);
+                return File.ReadAllText(opened).Trim();
+            }
+
+            public void Dispose()
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+                Directory.Delete(dir, true);
+            }
+        }
+
         /// <summary>
         /// Presses one of the list's buttons as its click does (the screen's worker, ExportReport) and answers the
         /// message boxes it shows (OK, or Yes to a question) until the worker ends.
@@ -157,9 +236,9 @@ namespace vBHXH.Tests.Gateway
             }
         }
 
-        private static object Field(object target, string name)
+        private static object Field(object target, string name, Type declaring = null)
         {
-            return target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
+            return (declaring ?? target.GetType()).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
         }
 
         private static void Type(object form, string field, string text)
