@@ -45,6 +45,27 @@ namespace vBHXH.Tests.NhanSu
                 Assert.Equal(top, root.Key);
                 Assert.Equal(child, Assert.Single(root.Nodes.Cast<UltraTreeNode>()).Key);
             }
+            var departments = IoC.Resolve<Ins_phongbanService>();
+            Assert.Equal(departments.Get_ByMaPhongBan(top)[0].ID, departments.Get_ByMaPhongBan(child)[0].ChaId);
+        }
+
+        [Fact]
+        public void A_top_department_is_renamed_and_stays_a_top_department()
+        {
+            var top = AddDepartment("Công ty", null);
+
+            using (var dialogs = new Dialogs())
+            using (var dialog = new FrmThemMoiPhongBan { Ma_Selected = top })
+            {
+                dialog.Load_FormUpdate();
+                DeclarationScreenTests.Field<TextBox>(dialog, "txtTen").Text = "Công ty mẹ";
+                typeof(FrmThemMoiPhongBan).GetMethod("btnLuu_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(dialog, new object[] { null, EventArgs.Empty });
+                Assert.Empty(dialogs.Texts);
+            }
+            var saved = IoC.Resolve<Ins_phongbanService>().Get_ByMaPhongBan(top)[0];
+            Assert.Equal("Công ty mẹ", saved.Ten);
+            Assert.Equal("", saved.MaPBCha);
         }
 
         [Fact]
