@@ -924,6 +924,8 @@ namespace vBHXH.Frm
         public void SendData_D05TS959()
         {
             D05TS_959_TabPage.Tab.Visible = true;
+            this.Invoke(new Action(() => _usercontrol_D05TS_959.IdRef = _idref));
+            this.Invoke(new Action(() => _usercontrol_D05TS_959.LoadForm()));
 
             lock (_lockTotal)
             {

@@ -324,7 +324,7 @@ namespace vBHXH.FrmUserControl
                         IdRef = Int32.Parse(IdRef),
                         // Lay du lieu tu Grid de luu vao truong do doi tuong
                         Id = Int32.Parse(string.IsNullOrEmpty(row.Cells[0].Value.ToString()) ? "0" : row.Cells[0].Value.ToString()),
-                        HoTen = row.Cells[_mapName.NameProperty(y => y.HoTen)].Value.ToString().Trim(),
+                        HoTen = row.Cells["MaNhanVien"].Text.Trim(),
                         SoDinhDanh = row.Cells[_mapName.NameProperty(y => y.SoDinhDanh)].Value.ToString().Trim(),
                         TenLoaiVanBan = row.Cells[_mapName.NameProperty(y => y.TenLoaiVanBan)].Value.ToString().Trim(),
                         SoVanBan = row.Cells[_mapName.NameProperty(y => y.SoVanBan)].Value.ToString().Trim(),

@@ -180,6 +180,8 @@ namespace vBHXH.FrmUserControl
                                 // resends a saved row only when that flag is true.
                                 row = _tableNhanSu.CreateRow(item2, _mapName.NameProperty(x => x.HasDeleted));
                                 row[_mapName.NameProperty(x => x.HasDeleted)] = false;
+                                // The grid keeps the saved row's ID in "xoa".
+                                row["xoa"] = item2.ID;
                                 _tableNhanSu.Rows.Add(row);
                             }
                         }
@@ -278,6 +280,7 @@ namespace vBHXH.FrmUserControl
                                 null, "STTCaption", _mapName.NameProperty(x => x.HasDeleted));
                         }
 
+                        dt.ID = (int)row["xoa"];
                         // Rows with ID > 0 go to the service only when edited (HasDeleted true);
                         // saved rows that were not changed are left out. Rows with ID <= 0 are
                         // always sent as new. Both lists go in one call together with the IDs

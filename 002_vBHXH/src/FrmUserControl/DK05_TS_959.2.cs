@@ -151,6 +151,20 @@ namespace vBHXH.FrmUserControl
             // cast on a fresh row does not throw.
             col = table.Columns.Add(nameof(hasPA), typeof(bool));
             col.DefaultValue = false;
+
+            // Columns the layout hides: the saved row's ID, the flags the load sets and the save reads (an edited saved
+            // row is saved again), and three the form does not fill.
+            col = table.Columns.Add("ID", typeof(int));
+            col.DefaultValue = 0;
+            col = table.Columns.Add("Select", typeof(bool));
+            col.DefaultValue = false;
+            col = table.Columns.Add("Xoa", typeof(int));
+            col.DefaultValue = 0;
+            col = table.Columns.Add("TrangThaiXoa", typeof(bool));
+            col.DefaultValue = false;
+            table.Columns.Add(FormatProcess.TilteGrid.NhanVien, typeof(string));
+            table.Columns.Add(FormatProcess.TilteGrid.QuyenLoi_QuangBinh_GBC, typeof(string));
+            table.Columns.Add(FormatProcess.TilteGrid.QuyenLoi_QuangBinh_GBC_HDongTheo_BHXH, typeof(string));
             return table;
         }
 

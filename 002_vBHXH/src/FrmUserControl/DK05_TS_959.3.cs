@@ -32,9 +32,9 @@ namespace vBHXH.FrmUserControl
                 foreach (DataRow row in _tableNhanSu.Rows)
                 {
                     if (!CheckEnumDK05TS.IsColumnEdit(row) || string.IsNullOrEmpty(row["CT02"].ToString())) continue;
-                    // STT, MapTK01 and TrangThaiXoa are left out of the entity, and IdRef is
+                    // MapTK01 and TrangThaiXoa are left out of the entity, and IdRef is
                     // forced to the current declaration.
-                    var nhasu = DataTableProcess.CreateEntity<hs_DK05TS_959_dt>(row, new PropertyDefault<hs_DK05TS_959_dt>().Add(f => f.IdRef, int.Parse(IdRef)), "STT", "MapTK01", "TrangThaiXoa");
+                    var nhasu = DataTableProcess.CreateEntity<hs_DK05TS_959_dt>(row, new PropertyDefault<hs_DK05TS_959_dt>().Add(f => f.IdRef, int.Parse(IdRef)), "MapTK01", "TrangThaiXoa");
                     if (!string.IsNullOrEmpty(nhasu.NgaySinh))
                     {
                         // Values for year-only births go through ConvertCCNS after the
@@ -143,16 +143,16 @@ namespace vBHXH.FrmUserControl
                     foreach (UltraGridRow row in uG_DK05TS_959.Rows)
                     {
                         // The value is read before the cell is overwritten, because a heading
-                        // row's current MapTK01 becomes the prefix for the rows that follow it.
-                        var ct02 = row.Cells["MapTK01"].Value.ToString();
+                        // row's current CT01 becomes the prefix for the rows that follow it.
+                        var ct02 = row.Cells["CT01"].Value.ToString();
                         if (CheckEnumDK05TS.IsColumnEdit(row))
                         {
                             try
                             {
                                 // Numbering restarts after each heading and is prefixed by that
-                                // heading's MapTK01 text. For a heading "A", the rows below it
+                                // heading's CT01 text. For a heading "A", the rows below it
                                 // become "A.1", "A.2"; rows before any heading get "1", "2".
-                                row.Cells["MapTK01"].Value = string.IsNullOrEmpty(tenTo) ? string.Format("{0}", (++stt).ToString()) : string.Format("{0}.{1}", tenTo, (++stt).ToString());
+                                row.Cells["CT01"].Value = string.IsNullOrEmpty(tenTo) ? string.Format("{0}", (++stt).ToString()) : string.Format("{0}.{1}", tenTo, (++stt).ToString());
                             }
                             catch (Exception ex)
                             {

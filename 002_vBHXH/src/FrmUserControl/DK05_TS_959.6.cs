@@ -21,6 +21,10 @@ namespace vBHXH.FrmUserControl
             {
                 var band = e.Layout.Bands[0];
                 band.Columns[FormatProcess.TilteGrid.NhanVien].Hidden = true;
+                band.Columns["ID"].Hidden = true;
+                band.Columns["Select"].Hidden = true;
+                band.Columns["Xoa"].Hidden = true;
+                band.Columns["TrangThaiXoa"].Hidden = true;
                 band.Columns[FormatProcess.TilteGrid.QuyenLoi_QuangBinh_GBC].Hidden = true;
                 band.Columns[FormatProcess.TilteGrid.QuyenLoi_QuangBinh_GBC_HDongTheo_BHXH].Hidden = true;
                 // CT01 starts at 65 pixels and can be resized only between 65 and 100.
@@ -29,9 +33,9 @@ namespace vBHXH.FrmUserControl
                 band.Columns[_mapName.NameProperty(p => p.CT01)].MaxWidth = 100;
                 // The name column starts at 200 pixels and can be resized only between 150 and
                 // 400.
-                band.Columns[FormatProcess.TilteGrid.HoTen].MinWidth = 150;
-                band.Columns[FormatProcess.TilteGrid.HoTen].Width = 200;
-                band.Columns[FormatProcess.TilteGrid.HoTen].MaxWidth = 400;
+                band.Columns[hostring.HOVATEN].MinWidth = 150;
+                band.Columns[hostring.HOVATEN].Width = 200;
+                band.Columns[hostring.HOVATEN].MaxWidth = 400;
                 // CT01 cannot be edited and is styled bold on light cyan to set it apart from the
                 // editable cells.
                 band.Columns[_mapName.NameProperty(p => p.CT01)].CellActivation = Activation.Disabled;
@@ -108,9 +112,9 @@ namespace vBHXH.FrmUserControl
                 // The name column is placed at position 9 and the ID column at position 10, so the
                 // ID shows directly after the name. These positions are set after the rows are
                 // loaded.
-                uG_DK05TS_959.DisplayLayout.Bands[0].Columns[FormatProcess.TilteGrid.HoTen].Header.VisiblePosition = 9;
-                // The address column accepts at most 255 characters.
-                uG_DK05TS_959.DisplayLayout.Bands[0].Columns[FormatProcess.TilteGrid.DiaChiPX].MaxLength = 255;
+                uG_DK05TS_959.DisplayLayout.Bands[0].Columns[hostring.HOVATEN].Header.VisiblePosition = 9;
+                // The unit column accepts at most 255 characters, as the load cuts it.
+                uG_DK05TS_959.DisplayLayout.Bands[0].Columns[_mapName.NameProperty(p => p.TenTo)].MaxLength = 255;
                 uG_DK05TS_959.DisplayLayout.Bands[0].Columns[_mapName.NameProperty(p => p.SoDinhDanh)].Header.VisiblePosition = 10;
             }
             catch (Exception ex)

@@ -74,12 +74,11 @@ namespace vBHXH.FrmUserControl
                 if (listhsns.Count > 0 && stt != 0)
                 {
                     int row1 = 0;
-                    // Finds the first row of the chosen section by its "A" value. If no row
-                    // matches, begin stays 0 and rows go to the top of the grid. A non-numeric "A"
-                    // makes int.Parse throw, which the catch below reports.
+                    // Finds the first row of the chosen section by its row kind (STT). If no row
+                    // matches, begin stays 0 and rows go to the top of the grid.
                     for (int i = 0; i < uG_DK05TS_959.Rows.Count; i++)
                     {
-                        if (int.Parse(uG_DK05TS_959.Rows[i].Cells["A"].Value.ToString()) == stt)
+                        if (int.Parse(uG_DK05TS_959.Rows[i].Cells["STT"].Value.ToString()) == stt)
                         {
                             // If the first row of the section has an Stt, new rows go after it;
                             // otherwise they take its place and push it down.
@@ -124,7 +123,7 @@ namespace vBHXH.FrmUserControl
                                 drNhanSu[_mapName.NameProperty(p => p.Mabv)] = ns.NoiKhamChuaBenh;
                                 drNhanSu[_mapName.NameProperty(p => p.Tinhbv)] = ns.TinhThanhNoiKCB;
                                 drNhanSu[_mapName.NameProperty(p => p.NgaySinh)] = ns.NgaySinh;
-                                drNhanSu["A"] = stt.ToString();
+                                drNhanSu["STT"] = stt.ToString();
                                 // Each inserted row gets a new Guid in MapTK01.
                                 drNhanSu[_mapName.NameProperty(p => p.MapTK01)] = Guid.NewGuid();
 

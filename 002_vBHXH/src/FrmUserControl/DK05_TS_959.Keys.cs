@@ -6,14 +6,14 @@ namespace vBHXH.FrmUserControl
         private int hasPR;
         private bool hasPA;
 
-        /// <summary>Names read by the plan drop-down and the edit check: the plan's code and name, and the row's checked flag.</summary>
+        /// <summary>Names read by the plan drop-down and the edit check: the plan's code and name, and the flag that has an edited saved row saved again.</summary>
         private readonly VarClass _varClass = new VarClass();
 
         private sealed class VarClass
         {
             public readonly string Code = "ma_pa";
             public readonly string PaName = "ten_phuong_an";
-            public readonly string IsChecked = nameof(hasPA);
+            public readonly string IsChecked = "TrangThaiXoa";
         }
 
         /// <summary>The caption a name stands under: the name itself.</summary>

@@ -83,7 +83,7 @@ namespace vBHXH.FrmUserControl
                     uG_HSB.ActiveCell.Row.Cells["COL_Select"].Value = true;
                 }
                 //Map txt the data has just inputted
-                if (uG_HSB.ActiveCell != null && uG_HSB.ActiveCell.Column.Key == "COL_MaNV")
+                if (uG_HSB.ActiveCell != null && uG_HSB.ActiveCell.Column.Key == "HoTen")
                 {
                     var ma = uG_HSB.ActiveCell.Value;
                     // A blank code leaves the row as typed; a code not found in the register also
@@ -135,13 +135,13 @@ namespace vBHXH.FrmUserControl
             var col = newtable.Columns.Add("ID", typeof(int));
             col = newtable.Columns.Add("COL_Chon", typeof(string));
             col.Caption = "COL_Chon";
-            col = newtable.Columns.Add("COL_MaNV", typeof(string));
-            col.Caption = "COL_MaNV/Mã NV(*)";
+            col = newtable.Columns.Add(mapName.NameProperty(d => d.HoTen), typeof(string));
+            col.Caption = "COL_HoTenNV/Họ và tên(*)";
             // The employee code column is a combo bound to the staff register in InitializeLayout.
             col.AddValidate(Add_Validate, InputType.ComboBox);
             col.Map_Property(Map_Column, (ns_hosonhansu d) => d.HovaTen);
             col = newtable.Columns.Add(mapName.NameProperty(d => d.SoDinhDanh), typeof(string));
-            col.Caption = "COL_HoTenNV/Họ và tên(*)";
+            col.Caption = "COL_SoDinhDanh/Số định danh";
             col.Map_Property(Map_Column, (ns_hosonhansu d) => d.SoSoBHXH);
             col = newtable.Columns.Add(mapName.NameProperty(d => d.NgaySinh), typeof(DateTime));
             col.Caption = "COL_NgaySinh/Ngày sinh(*)";
@@ -255,8 +255,7 @@ namespace vBHXH.FrmUserControl
                 foreach (var hsb_13_dt in _lsthsb_13_dt)
                 {
                     // Values must stay in the exact column order of GetTable: ID, COL_Chon,
-                    // COL_MaNV, and so on, ending with COL_Select. The third value, HoTen, lands
-                    // in the COL_MaNV column.
+                    // HoTen, and so on, ending with COL_Select.
                     dt.Rows.Add(hsb_13_dt.ID,
                             
                                 cout,
@@ -284,7 +283,7 @@ namespace vBHXH.FrmUserControl
                     cout++;
                 }
                 // The register must be loaded before the data source is set, because assigning it
-                // raises InitializeLayout, which builds the COL_MaNV value list from _nhansu.
+                // raises InitializeLayout, which builds the HoTen value list from _nhansu.
                 LocDuLieu();
                 uG_HSB.DataSource = dt;
             }
@@ -505,8 +504,8 @@ namespace vBHXH.FrmUserControl
                 _tableNhanSu.Rows.InsertAt(row1, idx + 1);
                 uG_HSB.DataSource = _tableNhanSu;
                 Stt();
-                uG_HSB.ActiveCell = uG_HSB.Rows[idx + 1].Cells["COL_MaNV"];
-                uG_HSB.Rows[idx + 1].Cells["COL_MaNV"].Activate();
+                uG_HSB.ActiveCell = uG_HSB.Rows[idx + 1].Cells["HoTen"];
+                uG_HSB.Rows[idx + 1].Cells["HoTen"].Activate();
                 uG_HSB.PerformAction(UltraGridAction.EnterEditMode);
             }
         }
@@ -514,7 +513,7 @@ namespace vBHXH.FrmUserControl
         {
             if (uG_HSB.Rows.Count() > 0)
             {
-                // Index 2 is COL_MaNV in the GetTable order, so focus starts on the employee code
+                // Index 2 is HoTen in the GetTable order, so focus starts on the employee code
                 // of the first row.
                 uG_HSB.Rows[0].Cells[2].Activate();
                 uG_HSB.PerformAction(UltraGridAction.EnterEditMode);
@@ -533,7 +532,7 @@ namespace vBHXH.FrmUserControl
                 // Ẩn đi cột ID, tạo để lúc lưu
                 band.Columns["ID"].Hidden = true;
                 // MaxLength only limits typing; SaveDetail still clips the text it stores.
-                band.Columns["COL_MaNV"].MaxLength = 250;
+                band.Columns["HoTen"].MaxLength = 250;
                 band.Columns[mapName.NameProperty(d => d.SoDinhDanh)].MaxLength = 50;
                 band.Columns[mapName.NameProperty(d => d.SoCMND)].MaxLength = 50;
                 band.Columns[mapName.NameProperty(d => d.SoTheBHYT)].MaxLength = 50;
@@ -563,7 +562,7 @@ namespace vBHXH.FrmUserControl
                 
                 // Uses whatever _nhansu holds at this moment, so it is empty on the first layout
                 // from the constructor and filled after LoadDetail.
-                FormatProcess.GetValueListNhanSu(band.Columns["COL_MaNV"], _nhansu, false);
+                FormatProcess.GetValueListNhanSu(band.Columns["HoTen"], _nhansu, false);
                 e.Layout.UseFixedHeaders = true;
                 band.Override.FixedHeaderIndicator = FixedHeaderIndicator.Button;
                 BaseClass.FixGrid((UltraGrid)sender, true, false);

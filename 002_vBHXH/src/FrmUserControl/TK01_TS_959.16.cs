@@ -42,7 +42,7 @@ namespace vBHXH.FrmUserControl
                                     if (ns != null)
                                     {
                                         newRow[mapName.NameProperty(c => c.HoTen)] = ns.HovaTen;
-                                        newRow[mapName.NameProperty(c => c.SoDinhDanh)] = ns.SoSoBHXH;
+                                        newRow[mapName.NameProperty(c => c.SoDinhDanh)] = ns.MaSoBHXH;
                                         newRow[mapName.NameProperty(c => c.NgaySinh)] = ns.NgaySinh;
                                         newRow[mapName.NameProperty(c => c.GioiTinh)] = ns.GioiTinh;
                                         newRow[mapName.NameProperty(c => c.QuocTich)] = ns.QuocTich;
@@ -51,25 +51,22 @@ namespace vBHXH.FrmUserControl
                                         // contact provinces below, which replace both null and
                                         // empty.
                                         newRow[mapName.NameProperty(c => c.MaTinh_KS)] = ns.KhaiSinhTinhThanh ?? "109640";
-                                        // The district key is the district code, then "109640",
-                                        // then the province code. It is built only when both parts
-                                        // are present; otherwise the cell gets DBNull so the
-                                        // lookup stays empty rather than holding a half-built key.
+                                        // The district cell takes the district code, the code the
+                                        // save stores. It is filled only when the province is
+                                        // there too; otherwise the cell gets DBNull.
                                         newRow[mapName.NameProperty(c => c.MaHuyen_KS)] =
                                             !string.IsNullOrEmpty(ns.KhaiSinhQuanHuyen) &&
                                             !string.IsNullOrEmpty(ns.KhaiSinhTinhThanh)
-                                                ? ns.KhaiSinhQuanHuyen + "109640" + ns.KhaiSinhTinhThanh
+                                                ? ns.KhaiSinhQuanHuyen
                                                 : (object)DBNull.Value;
-                                        // The ward key joins ward, district and province, each
-                                        // separated by "109640". It needs all three parts, so a
-                                        // record with only a province and district leaves the ward
-                                        // cell empty.
+                                        // The ward cell takes the ward code. It needs all three
+                                        // parts, so a record with only a province and district
+                                        // leaves the ward cell empty.
                                         newRow[mapName.NameProperty(c => c.MaXa_KS)] =
                                             !string.IsNullOrEmpty(ns.KhaiSinhPhuongXa) &&
                                             !string.IsNullOrEmpty(ns.KhaiSinhQuanHuyen) &&
                                             !string.IsNullOrEmpty(ns.KhaiSinhTinhThanh)
-                                                ? ns.KhaiSinhPhuongXa + "109640" + ns.KhaiSinhQuanHuyen + "109640" +
-                                                  ns.KhaiSinhTinhThanh
+                                                ? ns.KhaiSinhPhuongXa
                                                 : (object)DBNull.Value;
                                         newRow[mapName.NameProperty(c => c.CMND)] = ns.CMT;
                                         // Both null and empty household provinces fall back to
@@ -79,29 +76,28 @@ namespace vBHXH.FrmUserControl
                                                 ? "109640"
                                                 : ns.HoKhauTinhThanh;
                                         newRow[mapName.NameProperty(c => c.MaHuyen_HK)] = !string.IsNullOrEmpty(ns.HoKhauQuanHuyen) && !string.IsNullOrEmpty(ns.HoKhauTinhThanh) 
-                                                                                    ? ns.HoKhauQuanHuyen + "109640" + ns.HoKhauTinhThanh 
+                                                                                    ? ns.HoKhauQuanHuyen 
                                                                                     : (object)DBNull.Value;
                                         newRow[mapName.NameProperty(c => c.MaXa_HK)] = !string.IsNullOrEmpty(ns.HoKhauPhuongXa) && !string.IsNullOrEmpty(ns.HoKhauQuanHuyen) && !string.IsNullOrEmpty(ns.HoKhauTinhThanh)
-                                                                                    ? ns.HoKhauPhuongXa + "109640" + ns.HoKhauQuanHuyen + "109640" + ns.HoKhauTinhThanh
+                                                                                    ? ns.HoKhauPhuongXa
                                                                                     : (object)DBNull.Value;
                                         newRow[mapName.NameProperty(c => c.DiaChi_HK)] = ns.HoKhau;
 
                                         newRow[mapName.NameProperty(c => c.MaTinh_LH)] = (ns.DiaChiTinhThanh == null || ns.DiaChiTinhThanh == "") ? "109640" : ns.DiaChiTinhThanh;
                                         newRow[mapName.NameProperty(c => c.MaHuyen_LH)] = !string.IsNullOrEmpty(ns.DiaChiQuanHuyen) && !string.IsNullOrEmpty(ns.DiaChiTinhThanh)
-                                                                                    ? ns.DiaChiQuanHuyen + "109640" + ns.DiaChiTinhThanh
+                                                                                    ? ns.DiaChiQuanHuyen
                                                                                     : (object)DBNull.Value;
                                         newRow[mapName.NameProperty(c => c.MaXa_LH)] = !string.IsNullOrEmpty(ns.DiaChiPhuongXa) && !string.IsNullOrEmpty(ns.DiaChiQuanHuyen) && !string.IsNullOrEmpty(ns.DiaChiTinhThanh)
-                                                                                    ? ns.DiaChiPhuongXa + "109640" + ns.DiaChiQuanHuyen + "109640" + ns.DiaChiTinhThanh
+                                                                                    ? ns.DiaChiPhuongXa
                                                                                     : (object)DBNull.Value;
                                         newRow[mapName.NameProperty(c => c.DiaChi_LH)] = ns.DiaChi;
                                         newRow[mapName.NameProperty(c => c.MaTinhBenhVien)] = ns.TinhThanhNoiKCB;
 
-                                        // The clinic key is the clinic code, then "109640", then
-                                        // the clinic's province. Without the province it becomes
-                                        // DBNull, to match how MaTinhBenhVien_ drives this column
-                                        // in the grid.
+                                        // The clinic cell takes the clinic code. Without the
+                                        // province it becomes DBNull, to match how MaTinhBenhVien_
+                                        // drives this column in the grid.
                                         newRow[mapName.NameProperty(c => c.NoiDangKCBBanDau)] = (!string.IsNullOrEmpty(ns.TinhThanhNoiKCB) && !string.IsNullOrEmpty(ns.NoiKhamChuaBenh)) 
-                                                                                            ? ns.NoiKhamChuaBenh + "109640" + ns.TinhThanhNoiKCB
+                                                                                            ? ns.NoiKhamChuaBenh
                                                                                             : (object)DBNull.Value;
 
                                         // Each record is inserted at index count, so imported rows

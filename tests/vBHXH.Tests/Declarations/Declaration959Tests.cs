@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
@@ -177,6 +178,141 @@ namespace vBHXH.Tests.Declarations
             Assert.Equal("Nguyễn Văn An", IoC.Resolve<Ihs_C70A_HD_P1_959_dtService>().GetAll_hs_C70A_HD_P1_959_dt_ByIDRef(period.ID).Single().HoTen);
         }
 
+        [Fact]
+        public void HSB_13_and_HSB_14_of_150_are_saved_together_through_F5()
+        {
+            var period = Period("150", 2);
+            var screen = Open(new _959_CheDoHuuTri(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
+            foreach (var key in new[] { "txt13hsb959", "txt14hsb959" })
+            {
+                Tick(screen, key);
+                screen.CheckHoSo(null, true, key, "", "");
+            }
+            var hsb13 = Find<UltraGrid>(Find<HSB_13>(screen));
+            NewRow(hsb13, "HoTen", "Nguyễn Văn An");
+            NewRow(hsb13, "HoTen", "Lê Văn Cường");
+            NewRow(Find<UltraGrid>(Find<HSB_14>(screen)), "HoTen", "Phạm Thị Dung");
+
+            Assert.True(screen.ClickF5(), string.Join(" | ", messages));
+
+            Assert.Equal(new[] { "Lê Văn Cường", "Nguyễn Văn An" },
+                IoC.Resolve<IHSB_13_dtService>().GetAll_Hsb13_ByIdRef(period.ID).Select(r => r.HoTen).OrderBy(n => n));
+            Assert.Equal("Phạm Thị Dung", IoC.Resolve<IHSB_14_dtService>().GetAll_Hsb14_ByIdRef(period.ID).Single().HoTen);
+        }
+
+        [Fact]
+        public void Bang_ke_of_080_saves_an_employee_loaded_from_the_staff_records_and_a_typed_row()
+        {
+            Staff("Phạm Văn Dũng");
+            var period = Period("080", 1);
+            var screen = Open(new _500_ThuBHXH(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
+            Find<_500_DanhSachHoSo>(screen).ChangCheckHoSo(true, "txtbangke959");
+            var form = Find<BangKe_959>(screen);
+            LoadFromStaff<FrmLinkDataHSNS_BangKe>(form, "button1", f => { });
+            NewRow(Find<UltraGrid>(form), "MaNhanVien", "Trần Thị Bình");
+
+            Assert.True(screen.ClickF5(), string.Join(" | ", messages));
+
+            Assert.Equal(new[] { "Phạm Văn Dũng", "Trần Thị Bình" },
+                IoC.Resolve<Ihs_BangKe_959_dtService>().GetAll_hs_Bangke_959_dt_ByIDRef(period.ID).Select(r => r.HoTen).OrderBy(n => n));
+            var again = Open(new _500_ThuBHXH(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
+            Assert.Equal(2, Find<UltraGrid>(Find<BangKe_959>(again)).Rows.Count);
+        }
+
+        [Fact]
+        public void D05_TS_of_080_refuses_a_row_without_its_salary_and_saves_two_employees_under_the_template_rows()
+        {
+            var staff = Staff("Phạm Văn Dũng", "Trần Thị Bình");
+            var period = Period("080", 2);
+            var screen = Open(new _500_ThuBHXH(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
+            Find<_500_DanhSachHoSo>(screen).ChangCheckHoSo(true, "txtd05ts959");
+            var form = Find<D05_TS_959>(screen);
+            var grid = Find<UltraGrid>(form);
+            var first = grid.Rows.First(r => (int)r.Cells["STT"].Value == 111);
+            first.Cells["CT02"].Value = staff[0];
+            grid.ActiveRow = first;
+            form.Keys_Insert();
+            int at = grid.Rows.First(r => (string)r.Cells["CT02"].Text == "Phạm Văn Dũng").Index;
+            grid.Rows[at + 1].Cells["CT02"].Value = staff[1];
+            grid.Rows[at + 1].Cells["CT04"].Value = 4000000d;
+
+            Assert.False(screen.ClickF5());
+            Assert.Equal("Vui lòng nhập giá trị lớn hơn 0", ((DataTable)grid.DataSource).Rows[at].GetColumnError("CT04"));
+            grid.Rows[at].Cells["CT04"].Value = 5000000d;
+            Assert.True(screen.ClickF5(), string.Join(" | ", messages));
+
+            Assert.Equal(staff, IoC.Resolve<Ihs_D05TS_959_dtService>().GetAll_hs_D05TS959dt_ByIDRef(period.ID).Select(r => r.CT02).OrderBy(n => n));
+            var again = Open(new _500_ThuBHXH(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
+            Assert.Equal(2, Find<UltraGrid>(Find<D05_TS_959>(again)).Rows.Count(r => r.Cells["CT02"].Value is string ma && staff.Contains(ma)));
+        }
+
+        [Fact]
+        public void DK05_of_100_loads_an_employee_into_the_picked_section_refuses_a_row_without_its_number_and_saves()
+        {
+            var staff = Staff("Phạm Văn Dũng", "Trần Thị Bình");
+            DangNhap.ThongTinCongTy.ThanhPhoId = "01";
+            var period = Period("100", 2);
+            var screen = Open(new _501_CapTheBHYT(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
+            Tick(screen, "txtdk05ts959");
+            screen.CheckHoSo(null, true, "txtdk05ts959", "", "");
+            var form = Find<DK05_TS_959>(screen);
+            var grid = Find<UltraGrid>(form);
+            LoadFromStaff<FrmLinkDataHSNS_ToKhai>(form, "button1", f => DeclarationScreenTests.Field<Control>(f, "ultraCbvungdl").Text = "QH-HCSN");
+            var loaded = grid.Rows.Where(r => (int)r.Cells["STT"].Value == 111 && r.Cells["CT02"].Value is string).ToList();
+            Assert.Equal(staff, loaded.Select(r => (string)r.Cells["CT02"].Value).OrderBy(m => m));
+
+            Assert.False(screen.ClickF5());
+            Assert.Equal("Không được để trống trường dữ liệu", ((DataTable)grid.DataSource).Rows[loaded[0].Index].RowError);
+            loaded[0].Cells["STTNguoiThamGia"].Value = "1";
+            loaded[1].Cells["STTNguoiThamGia"].Value = "2";
+            Assert.True(screen.ClickF5(), string.Join(" | ", messages));
+
+            Assert.Equal(staff, IoC.Resolve<Ihs_DK05TS_959_dtService>().GetAll_hs_DK05TS959dt_ByIDRef(period.ID).Select(r => r.CT02).OrderBy(n => n));
+            var again = Open(new _501_CapTheBHYT(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
+            Assert.Equal(2, Find<UltraGrid>(Find<DK05_TS_959>(again)).Rows.Count(r => r.Cells["CT02"].Value is string ma && staff.Contains(ma)));
+        }
+
+        [Fact]
+        public void C70a_HD_part_2_of_141_saves_two_employees_typed_under_a_benefit_and_shows_them_again()
+        {
+            var period = Period("141", 2);
+            var screen = Open(new _959_ThaiSanOmDau(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
+            Tick(screen, "txtc70ahd9592");
+            screen.CheckHoSo(null, true, "txtc70ahd9592", "", "");
+            var form = Find<C70A_HD_Phan2>(screen);
+            var grid = Find<UltraGrid>(form);
+            var first = grid.Rows.First(r => (int)r.Cells["STT"].Value == 111);
+            first.Cells["HoTen"].Value = "Nguyễn Văn An";
+            grid.ActiveRow = first;
+            form.Keys_Insert();
+            grid.Rows[grid.Rows.First(r => (string)r.Cells["HoTen"].Text == "Nguyễn Văn An").Index + 1].Cells["HoTen"].Value = "Lê Văn Cường";
+
+            Assert.True(screen.ClickF5(), string.Join(" | ", messages));
+            Assert.True(screen.ClickF5(), string.Join(" | ", messages));
+
+            var saved = IoC.Resolve<Ihs_C70A_HD_P2_959_dtService>().GetAll_hs_C70A_HD_P2_959_dt_ByIDRef(period.ID);
+            Assert.Equal(new[] { "Lê Văn Cường", "Nguyễn Văn An" }, saved.Where(r => r.STT == 111).Select(r => r.HoTen).OrderBy(n => n));
+            var again = Open(new _959_ThaiSanOmDau(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
+            Assert.Equal(2, Find<UltraGrid>(Find<C70A_HD_Phan2>(again)).Rows.Count(r => (int)r.Cells["STT"].Value == 111));
+        }
+
+        [Fact]
+        public void The_TK1_TS_staff_load_of_082_fills_the_BHXH_number_and_the_district_code()
+        {
+            Staff("Phạm Văn Dũng");
+            var period = Period("082", 4);
+            var screen = Open(new _500_ThuBHXH(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
+            Find<_500_DanhSachHoSo>(screen).ChangCheckHoSo(true, TK01);
+            var form = Find<TK01_TS_959>(screen);
+            LoadFromStaff<FrmLinkDataHSNS_TK01>(form, "btnLayDuLieu_HSNS", f => { });
+            var row = Find<UltraGrid>(form).Rows.Single(r => r.Cells["HoTen"].Value is string);
+            Assert.Equal("0101234500", row.Cells["SoDinhDanh"].Value);
+            Assert.Equal("001", row.Cells["MaHuyen_KS"].Text);
+
+            Assert.True(screen.ClickF5(), string.Join(" | ", messages));
+            Assert.Equal("001", IoC.Resolve<Ihs_TK01TS_959_dtService>().GetAll_hs_TK01TS_959_dt_ByIDRef(period.ID).Single().MaHuyen_KS);
+        }
+
         /// <summary>Ticks a form's row in the screen's dossier list, as the user's click does before the list tells the screen.</summary>
         private static void Tick(Control screen, string key)
         {
@@ -221,6 +357,55 @@ namespace vBHXH.Tests.Declarations
             var row = grid.Rows[grid.Rows.Count - 1];
             row.Cells["HoTen"].Value = name;
             row.Cells["SoDinhDanh"].Value = number;
+        }
+
+        /// <summary>
+        /// Employees of a company of the test's own (the one logged in), born in Ba Đình, Hà Nội; their codes in order.
+        /// </summary>
+        private static List<string> Staff(params string[] names)
+        {
+            string company = "S" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            DangNhap.ThongTinCongTy.ID = company;
+            DangNhap.IDCongTy = company;
+            var codes = new List<string>();
+            for (int i = 0; i < names.Length; i++)
+            {
+                codes.Add(company + i);
+                IoC.Resolve<Ins_hosonhansuService>().AddOrUpdate(new ns_hosonhansu
+                {
+                    Ma = company + i, HovaTen = names[i], MaSoBHXH = "01012345" + i.ToString("00"), CongTyId = company,
+                    NgaySinh = "01/02/1990", GioiTinh = 1, KhaiSinhTinhThanh = "01", KhaiSinhQuanHuyen = "001"
+                });
+            }
+            return codes;
+        }
+
+        /// <summary>
+        /// Presses the form's staff-record button; in the staff picker it opens the user ticks everyone (after
+        /// <paramref name="pick"/>'s other choices) and confirms.
+        /// </summary>
+        private static void LoadFromStaff<TPicker>(Control form, string button, Action<TPicker> pick) where TPicker : Form
+        {
+            var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var f = Application.OpenForms.OfType<TPicker>().FirstOrDefault(x => x.Visible);
+                if (f == null) return;
+                timer.Stop();
+                pick(f);
+                DeclarationScreenTests.Field<CheckBox>(f, "chball").Checked = true;
+                typeof(TPicker).GetMethod("btnLinkData_Click", flags).Invoke(f, new object[] { null, EventArgs.Empty });
+            };
+            timer.Start();
+            typeof(Control).GetMethod("OnClick", flags).Invoke(DeclarationScreenTests.Field<Control>(form, button), new object[] { EventArgs.Empty });
+            timer.Dispose();
+        }
+
+        /// <summary>A row put in through the grid's add row, with one cell typed.</summary>
+        private static void NewRow(UltraGrid grid, string column, object value)
+        {
+            grid.DisplayLayout.Bands[0].AddNew().Cells[column].Value = value;
         }
 
         private static IEnumerable<T> FindAll<T>(Control parent) where T : Control
