@@ -230,10 +230,12 @@ namespace vBHXH.Tests.Declarations
             var grid = Find<UltraGrid>(form);
             var first = grid.Rows.First(r => (int)r.Cells["STT"].Value == 111);
             first.Cells["CT02"].Value = staff[0];
+            first.Cells["CT03"].Value = "0101234500";
             grid.ActiveRow = first;
             form.Keys_Insert();
             int at = grid.Rows.First(r => (string)r.Cells["CT02"].Text == "Phạm Văn Dũng").Index;
             grid.Rows[at + 1].Cells["CT02"].Value = staff[1];
+            grid.Rows[at + 1].Cells["CT03"].Value = "0101234501";
             grid.Rows[at + 1].Cells["CT04"].Value = 4000000d;
 
             Assert.False(screen.ClickF5());
