@@ -107,7 +107,7 @@ namespace vBHXH.FrmUserControl
                                 // Only the first record returned for the code is used.
                                 ns = (lst.ToList()).FirstOrDefault();
                                 var drNhanSu = _tableNhanSu.NewRow();
-                                drNhanSu[_mapName.NameProperty(p => p.SoDinhDanh)] = ns.SoSoBHXH;
+                                drNhanSu[_mapName.NameProperty(p => p.SoDinhDanh)] = ns.MaSoBHXH;
                                 drNhanSu[_mapName.NameProperty(p => p.CT02)] = ns.Ma;
                                 drNhanSu[_mapName.NameProperty(p => p.Chame)] = ns.NguoiGiamHo;
                                 drNhanSu[_mapName.NameProperty(p => p.CMT)] = ns.CMT;

@@ -262,6 +262,7 @@ namespace vBHXH.Tests.Declarations
             LoadFromStaff<FrmLinkDataHSNS_ToKhai>(form, "button1", f => DeclarationScreenTests.Field<Control>(f, "ultraCbvungdl").Text = "QH-HCSN");
             var loaded = grid.Rows.Where(r => (int)r.Cells["STT"].Value == 111 && r.Cells["CT02"].Value is string).ToList();
             Assert.Equal(staff, loaded.Select(r => (string)r.Cells["CT02"].Value).OrderBy(m => m));
+            Assert.Equal(new[] { "0101234500", "0101234501" }, loaded.Select(r => (string)r.Cells["SoDinhDanh"].Value).OrderBy(m => m));
 
             Assert.False(screen.ClickF5());
             Assert.Equal("Không được để trống trường dữ liệu", ((DataTable)grid.DataSource).Rows[loaded[0].Index].RowError);
