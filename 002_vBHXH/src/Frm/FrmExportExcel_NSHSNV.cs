@@ -32,7 +32,7 @@ namespace vBHXH.Frm
             table.Columns.Add(map.NameProperty(m => m.HovaTen), typeof(string)).Caption = "Họ và tên";
             table.Columns.Add(map.NameProperty(m => m.NgaySinh), typeof(string)).Caption = "Ngày sinh";
             table.Columns.Add(map.NameProperty(m => m.GioiTinh), typeof(string)).Caption = "Giới tính";
-            table.Columns.Add(map.NameProperty(m => m.CMND), typeof(string)).Caption = "Số CCCD/CMND";
+            table.Columns.Add(map.NameProperty(m => m.CMT), typeof(string)).Caption = "Số CCCD/CMND";
             table.Columns.Add(map.NameProperty(m => m.MaSoBHXH), typeof(string)).Caption = "Mã số BHXH";
             table.Columns.Add(map.NameProperty(m => m.SoSoBHXH), typeof(string)).Caption = "Số sổ BHXH";
             table.Columns.Add(map.NameProperty(m => m.SoTheBHYT), typeof(string)).Caption = "Số thẻ BHYT";
@@ -51,7 +51,7 @@ namespace vBHXH.Frm
             var stt = 0;
             foreach (var nv in _ns_hosonhansuSrv.Get_Alls(DangNhap.ThongTinCongTy.ID) ?? new System.Collections.Generic.List<ns_hosonhansu>())
             {
-                table.Rows.Add(++stt, nv.Ma, nv.HovaTen, nv.NgaySinh, ((GioiTinh)nv.GioiTinh).GetDescription(), nv.CMND, nv.MaSoBHXH, nv.SoSoBHXH,
+                table.Rows.Add(++stt, nv.Ma, nv.HovaTen, nv.NgaySinh, ((GioiTinh)nv.GioiTinh).GetDescription(), nv.CMT, nv.MaSoBHXH, nv.SoSoBHXH,
                     nv.SoTheBHYT, nv.ChucVuNew, nv.MaPhongBan, nv.TenPhongBan, nv.DiaChi, nv.DienThoai, nv.Email);
             }
             ugDanhSach.DataSource = table;

@@ -242,6 +242,9 @@ namespace vBHXH.Frm
                 #region thuoctinhTT
 
                 _nsHosonhansu.HovaTen = txtHovaTen.Text.Trim();
+                // Kept also as surname and given name, split as the staff import splits a full name.
+                _nsHosonhansu.Ho = _nsHosonhansu.HovaTen.Split(' ')[0];
+                _nsHosonhansu.Ten = _nsHosonhansu.HovaTen.Substring(_nsHosonhansu.Ho.Length).Trim();
                 _nsHosonhansu.HoTen_ChuHo = txtHoTenChuHo.Text.Trim();
                 _nsHosonhansu.MaSoHoGiaDinh = txtMaSoHoGiaDinh.Text.Trim();
                 _nsHosonhansu.SoGiayTo = txtSoGiayTo.Text.Trim();
@@ -297,6 +300,7 @@ namespace vBHXH.Frm
                 // Unlike the other combos this one has no null guard; the department combo is
                 // required in ValidateData, so saving is only reached with a selection.
                 _nsHosonhansu.MaPhongBan = cbPhongBan.Value.ToString();
+                _nsHosonhansu.PhongBanId = _Ins_phongbanService.Get_ByMaPhongBan(_nsHosonhansu.MaPhongBan)[0].ID;
                 _nsHosonhansu.MaSoBHXH = txtMaSoBHXH.Text.Trim();
                 _nsHosonhansu.NgayThoiViec = (dtpNgayThoiViec.Value == null) ? "" : ConvertProcess.ConvertDateToString(dtpNgayThoiViec.Value);
                 _nsHosonhansu.HinhThucThoiViec = (ucHinhThucThoiViec.Value == null) ? "" : ucHinhThucThoiViec.Value.ToString();
@@ -342,8 +346,7 @@ namespace vBHXH.Frm
                 {
                     foreach (var item in _lstNsHosonhansuLuongs)
                     {
-                        // PhongBanId is read after AddOrUpdate, so child rows get the department
-                        // as the service left it on the saved entity.
+                        // Child rows take the department's id set on the employee above.
                         item.PhongBan = _nsHosonhansu.PhongBanId.ToString();
                         item.MaNhanVien = IDNhanVien;
                         item.Ma_Luong = MaNhanVien_QLLD;

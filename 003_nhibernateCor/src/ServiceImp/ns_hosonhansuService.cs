@@ -794,7 +794,9 @@ namespace nhibernateCor.ServiceImp
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenStatelessSession())
             {
-                var query = Query;
+                // Read through the stateless session just opened: the thread's session would hand back its
+                // cached records, whose Ten the loop below has already prefixed with Ho.
+                var query = NHibernate.Linq.LinqExtensionMethods.Query<ns_hosonhansu>(_mySession);
 
                 IList<ns_hosonhansu> lstResult = query.ToList().Where(x => maPhongBan.Contains(x.PhongBanId.ToString()) && x.DaNghiViec != 1).ToList();
                 if (lstResult.Count > 0)

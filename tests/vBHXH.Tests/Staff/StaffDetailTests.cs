@@ -13,6 +13,7 @@ using nhibernateHlp;
 using vBHXH.Base;
 using vBHXH.Frm;
 using vBHXH.FrmNhanSu;
+using vBHXH.FrmUserControl;
 using vBHXH.Tests.Declarations;
 using Xunit;
 
@@ -114,6 +115,54 @@ namespace vBHXH.Tests.Staff
                 Assert.Single(IoC.Resolve<Ins_hosonhansu_HDLDService>().Get_ByMaNhanVien(saved.Ma));
                 Assert.Single(IoC.Resolve<Ins_hosonhansu_GiaDinhService>().Get_ByMaNhanVien(saved.Ma));
                 Assert.Equal("Nguyễn Văn Bình", grid.Rows.Single().Cells["Họ và tên(150)"].Value);
+            }
+        }
+
+        [Fact]
+        public void Employees_added_and_edited_in_the_form_reach_the_staff_lists_under_their_department_and_the_export()
+        {
+            var dept = NhanSu.StaffRecordsTests.AddDepartment("Phòng Kế toán", null);
+            var contractKind = new ns_hopdong { Ten = "Có thời hạn 12 tháng", ThoiGian = "12" };
+            IoC.Resolve<Ins_hopdongService>().Add(new[] { contractKind });
+            foreach (var person in new[] { new[] { "Nguyễn Văn An", "001090000001" }, new[] { "Trần Thị Bình", "001090000002" } })
+                using (var f = Show(new QLNS_ChiTietHoSoNV(0, dept, "")))
+                {
+                    DeclarationScreenTests.Field<Control>(f, "txtHovaTen").Text = person[0];
+                    DeclarationScreenTests.Field<Control>(f, "txtCMT").Text = person[1];
+                    DeclarationScreenTests.Field<UltraDateTimeEditor>(f, "dtpNgaySinh").Value = new DateTime(1990, DateTime.Today.Month, 1);
+                    Required(f);
+                    Assert.True(Save(f));
+                }
+            foreach (var saved in Staff()) // a contract ending within the list's 30 days
+                IoC.Resolve<Ins_hosonhansu_HDLDService>().AddUpdateDelete(new List<ns_hosonhansu_HDLD> { new ns_hosonhansu_HDLD
+                    { MaNhanVien = saved.ID, Ma_HDLD = saved.Ma, LoaiHopDong = contractKind.ID.ToString(), HieuLucDen = DateTime.Today.AddDays(10).ToString("dd/MM/yyyy") } }, new List<int>());
+            var an = Staff().Single(x => x.HovaTen == "Nguyễn Văn An");
+            using (var f = Show(new QLNS_ChiTietHoSoNV(an.ID, dept, an.Ma)))
+            {
+                DeclarationScreenTests.Field<Control>(f, "txtHovaTen").Text = "Nguyễn Văn Cường";
+                Assert.True(Save(f));
+            }
+
+            var names = new[] { "Nguyễn Văn Cường", "Trần Thị Bình" };
+            Assert.Equal(names, Listed(new NS_QLDS_SinhNhat(), "HovaTen"));
+            Assert.Equal(names, Listed(new NS_QLDS_SapHetHD(), "HovaTen"));
+            Assert.Equal(names, Listed(new NS_QLDS_HoatDong(), "ho_ten"));
+            using (var export = new FrmExportExcel_NSHSNV())
+                Assert.Equal(new[] { "001090000001", "001090000002" }, DeclarationScreenTests.Table(export, "ugDanhSach").Rows.Cast<System.Data.DataRow>()
+                    .Select(r => (string)r["CMT"]).OrderBy(x => x));
+        }
+
+        /// <summary>The names a staff list shows for the company's department, opened as the main window opens it.</summary>
+        private static string[] Listed(BaseGridNhanSu list, string nameColumn)
+        {
+            using (var host = new Form())
+            using (var screen = new QLNS_DSNS(list, list.GetType().Name))
+            {
+                host.Controls.Add(screen);
+                host.Show();
+                screen.Load_PhongBan();
+                return DeclarationScreenTests.Table(list, "ugDanhSach").Rows.Cast<System.Data.DataRow>()
+                    .Select(r => Convert.ToString(r[nameColumn]).Trim()).OrderBy(x => x).ToArray();
             }
         }
 
