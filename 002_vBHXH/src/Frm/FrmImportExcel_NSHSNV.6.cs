@@ -157,6 +157,10 @@ namespace vBHXH.Frm
                         SetObjectProperty(ns, tableMaster.Columns[i].ColumnName, dr[i]);
                         SetObject_LuongProperty(luong, tableMaster.Columns[i].ColumnName, dr[i]);
                     }
+                    // The full name is also kept as surname and given name, split by the Ten
+                    // branch of SetObjectProperty (a surname kept from an earlier save is dropped).
+                    ns.Ho = null;
+                    SetObjectProperty(ns, map.NameProperty(x => x.Ten), ns.HovaTen);
                     // BoSung1 carries the row's number from the sheet. Family rows are later
                     // joined to this employee by comparing their stt column with it.
                     ns.BoSung1 = dr[map.NameProperty(x => x.BoSung1)].ToString();
@@ -278,7 +282,7 @@ namespace vBHXH.Frm
                                     {
                                        List<nhibernateCor.Domain.ns_hosonhansu_GiaDinh> match_item = new List<nhibernateCor.Domain.ns_hosonhansu_GiaDinh>();
                                         List<nhibernateCor.Domain.ns_hosonhansu_GiaDinh> match_item_cmt = new List<nhibernateCor.Domain.ns_hosonhansu_GiaDinh>();
-                                        match_item = all_ns_GiaDinh.Where(t => t.Ma_NhanVien == ns_gd.Ma_NhanVien.ToString()).ToList();
+                                        match_item = all_ns_GiaDinh.Where(t => t.Ma_GiaDinh == ns_gd.Ma_GiaDinh).ToList();
                                         if (match_item.Count == 0)
                                         {
                                            ls_gd_add.Add(ns_gd);

@@ -163,7 +163,7 @@ namespace vBHXH.Frm
             dataTable.Columns.Add("HoTen", typeof(string)).Caption = "Họ và tên *";
             dataTable.Columns.Add("GioiTinh", typeof(string)).Caption = "Giới tính *";
             // Typed as DateTime, so the cell holds a date value, not text.
-            dataTable.Columns.Add("NgayThangNamSinh", typeof(DateTime)).Caption = "Ngày tháng năm sinh *";
+            dataTable.Columns.Add("NamSinh", typeof(DateTime)).Caption = "Ngày tháng năm sinh *";
             // Typed as int, so a fractional value in this column cannot be stored.
             dataTable.Columns.Add("HSLuong", typeof(int)).Caption = "Hệ số lương gốc";
             // Also int, with the same limit on fractional values.
@@ -171,8 +171,16 @@ namespace vBHXH.Frm
             dataTable.Columns.Add("ChucVu", typeof(string)).Caption = "Chức vụ";
             dataTable.Columns.Add("ChuyenMon", typeof(string)).Caption = "Trình độ chuyên môn";
             dataTable.Columns.Add("TinhTranhHonNhan", typeof(string)).Caption = "Tình trạng hôn nhân *";
-            dataTable.Columns.Add("SoCMND", typeof(string)).Caption = "Số CMND *";
+            dataTable.Columns.Add("CMND", typeof(string)).Caption = "Số CMND *";
             dataTable.Columns.Add("MauDan", typeof(string)).Caption = "Dân tộc *";
+            // The save joins a member to the employee whose BoSung1 equals its stt, and reads the
+            // member's birth place, relation and CCNS from these columns.
+            dataTable.Columns.Add("stt", typeof(string)).Caption = "STT";
+            dataTable.Columns.Add("MaTinh_KS", typeof(string)).Caption = "CT Khai sinh";
+            dataTable.Columns.Add("MaHuyen_KS", typeof(string)).Caption = "QH Khai sinh";
+            dataTable.Columns.Add("MaXa_KS", typeof(string)).Caption = "PX Khai sinh";
+            dataTable.Columns.Add("QuanHe", typeof(string)).Caption = "Quan hệ";
+            dataTable.Columns.Add("CCNS", typeof(int)).Caption = "Căn cước nhân sĩ";
 
             return dataTable;
 

@@ -34,7 +34,7 @@ namespace vBHXH.Tests.NhanSu
         }
 
         [Fact]
-        public void Importing_an_xls_file_stores_its_employees_under_the_chosen_department()
+        public void Importing_an_xls_file_stores_its_employees_and_their_family_members_under_the_chosen_department()
         {
             // The layout's religion and marital-status lists are built from stored entries.
             IoC.Resolve<Ins_tongiaoService>().Update(new[] { new ns_tongiao { ID = 0, Ten = "Không" } });
@@ -51,10 +51,15 @@ namespace vBHXH.Tests.NhanSu
                 using (new ScreenHost())
                 using (var form = new FrmImportExcel_NSHSNV { FileName = file, MaPhongBan = department })
                 {
-                    StaffImportTests.WriteFile(form, file,
-                        new Dictionary<string, string> { { "HovaTen", "Nguyễn Văn An" }, { "NgaySinh", "01/02/1990" }, { "GioiTinh", "1" }, { "DanToc", "1" }, { "QuocTich", "1" },
+                    // Sheet DS: a member joins the employee whose BoSung1 is its stt.
+                    StaffImportTests.WriteFile(form, file, new[]
+                        {
+                            new Dictionary<string, string> { { "stt", "1" }, { "HoTen", "Lê Thị Hoa" }, { "GioiTinh", "0" }, { "NamSinh", "05/06/1992" }, { "QuanHe", "Vợ" } },
+                            new Dictionary<string, string> { { "stt", "2" }, { "HoTen", "Phạm Văn Dũng" }, { "GioiTinh", "1" }, { "NamSinh", "07/08/1991" }, { "QuanHe", "Chồng" } }
+                        },
+                        new Dictionary<string, string> { { "BoSung1", "1" }, { "HovaTen", "Nguyễn Văn An" }, { "NgaySinh", "01/02/1990" }, { "GioiTinh", "1" }, { "DanToc", "1" }, { "QuocTich", "1" },
                             { "HoKhauTinhThanh", "01" }, { "HoKhauQuanHuyen", "001" }, { "DiaChiTinhThanh", "01" }, { "DiaChiQuanHuyen", "001" }, { "MaSoBHXH", "0101234567" } },
-                        new Dictionary<string, string> { { "HovaTen", "Trần Thị Bình" }, { "NgaySinh", "03/04/1992" }, { "GioiTinh", "0" }, { "DanToc", "1" }, { "QuocTich", "1" },
+                        new Dictionary<string, string> { { "BoSung1", "2" }, { "HovaTen", "Trần Thị Bình" }, { "NgaySinh", "03/04/1992" }, { "GioiTinh", "0" }, { "DanToc", "1" }, { "QuocTich", "1" },
                             { "HoKhauTinhThanh", "01" }, { "HoKhauQuanHuyen", "001" }, { "DiaChiTinhThanh", "01" }, { "DiaChiQuanHuyen", "002" }, { "CMT", "012345678" } });
 
                     Assert.Equal(DialogResult.OK, form.Import());
@@ -73,6 +78,9 @@ namespace vBHXH.Tests.NhanSu
             Assert.Equal(new[] { "01/02/1990", "03/04/1992" }, stored.Select(x => x.NgaySinh));
             Assert.All(stored, x => Assert.Equal(department, x.MaPhongBan));
             Assert.Equal("0101234567", stored[0].MaSoBHXH);
+            Assert.Equal(new[] { "Nguyễn Văn An", "Trần Thị Bình" }, stored.Select(x => x.Ho + " " + x.Ten)); // as the staff lists show them
+            var family = IoC.Resolve<Ins_hosonhansu_GiaDinhService>();
+            Assert.Equal(new[] { "Lê Thị Hoa", "Phạm Văn Dũng" }, stored.Select(x => Assert.Single(family.Get_ByMaNhanVien(x.Ma)).HoTen));
         }
     }
 }

@@ -51,7 +51,7 @@ namespace vBHXH.Tests.NhanSu
             {
                 var staff = Table(form, "GetTable");
                 var members = Table(form, "GetTableThanhVien");
-                WriteFile(form, file, new Dictionary<string, string> { { "HovaTen", "Nguyễn Văn An" }, { "NgaySinh", "01/02/1990" } });
+                WriteFile(form, file, new Dictionary<string, string>[0], new Dictionary<string, string> { { "HovaTen", "Nguyễn Văn An" }, { "NgaySinh", "01/02/1990" } });
 
                 // as Import reads it: the .xls reader, data under the header of row 5, sheets BD and DS
                 var errors = new List<KeyValuePair<int, int>>();
@@ -71,8 +71,8 @@ namespace vBHXH.Tests.NhanSu
             (DataTable)typeof(FrmImportExcel_NSHSNV).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
 
         // Sheet BD under its title with the captions of the import's table on row 5 and one row per employee under it;
-        // sheet DS with the members' captions and no members.
-        internal static void WriteFile(FrmImportExcel_NSHSNV form, string file, params Dictionary<string, string>[] employees)
+        // sheet DS with the members' captions and one row per family member.
+        internal static void WriteFile(FrmImportExcel_NSHSNV form, string file, Dictionary<string, string>[] members, params Dictionary<string, string>[] employees)
         {
             var book = new HSSFWorkbook();
             var bd = book.CreateSheet("BD");
@@ -85,9 +85,15 @@ namespace vBHXH.Tests.NhanSu
                 var row = bd.CreateRow(5 + r);
                 foreach (var cell in employees[r]) row.CreateCell(cols.FindIndex(c => c.ColumnName == cell.Key)).SetCellValue(cell.Value);
             }
-            var members = Table(form, "GetTableThanhVien").Columns.Cast<DataColumn>().ToList();
-            var ds = book.CreateSheet("DS").CreateRow(4);
-            for (int i = 0; i < members.Count; i++) ds.CreateCell(i).SetCellValue(members[i].Caption);
+            var memberCols = Table(form, "GetTableThanhVien").Columns.Cast<DataColumn>().ToList();
+            var ds = book.CreateSheet("DS");
+            var dsHeader = ds.CreateRow(4);
+            for (int i = 0; i < memberCols.Count; i++) dsHeader.CreateCell(i).SetCellValue(memberCols[i].Caption);
+            for (int r = 0; r < members.Length; r++)
+            {
+                var row = ds.CreateRow(5 + r);
+                foreach (var cell in members[r]) row.CreateCell(memberCols.FindIndex(c => c.ColumnName == cell.Key)).SetCellValue(cell.Value);
+            }
             using (var stream = File.Create(file)) book.Write(stream);
         }
 

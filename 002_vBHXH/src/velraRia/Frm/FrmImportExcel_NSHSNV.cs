@@ -289,31 +289,30 @@ namespace vBHXH.Frm
         {
             UltraGridBand band = e.Layout.Bands[0];
 
-            // The grouping code is hidden but kept in the band, because the click handler filters
-            // on it.
-            band.Columns["MadonviTHDungLaNS"].Hidden = true;
-            band.Columns["MadonviHuyen"].ValueList = CaseClass.VlstTinhsAll();
-            band.Columns["MadonviHuyen"].Style = ColumnStyle.DropDownList;
-            band.Columns["MadonviHuyen"].AutoCompleteMode = Infragistics.Win.AutoCompleteMode.SuggestAppend;
-            band.Columns["MadonviHuyen"].AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;
+            // The member's stt (the key joining it to its employee) is hidden but kept in the band.
+            band.Columns["stt"].Hidden = true;
+            band.Columns["MaTinh_KS"].ValueList = CaseClass.VlstTinhsAll();
+            band.Columns["MaTinh_KS"].Style = ColumnStyle.DropDownList;
+            band.Columns["MaTinh_KS"].AutoCompleteMode = Infragistics.Win.AutoCompleteMode.SuggestAppend;
+            band.Columns["MaTinh_KS"].AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;
 
-            band.Columns["MadonviTinh"].ValueList = CaseClass.Vlstdm_huyenAlls();
-            band.Columns["MadonviTinh"].Style = ColumnStyle.DropDownList;
-            band.Columns["MadonviTinh"].AutoCompleteMode = Infragistics.Win.AutoCompleteMode.SuggestAppend;
-            band.Columns["MadonviTinh"].AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;
+            band.Columns["MaHuyen_KS"].ValueList = CaseClass.Vlstdm_huyenAlls();
+            band.Columns["MaHuyen_KS"].Style = ColumnStyle.DropDownList;
+            band.Columns["MaHuyen_KS"].AutoCompleteMode = Infragistics.Win.AutoCompleteMode.SuggestAppend;
+            band.Columns["MaHuyen_KS"].AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;
 
-            band.Columns["MadonviXa"].ValueList = CaseClass.Vlstdm_xaAlls();
-            band.Columns["MadonviXa"].Style = ColumnStyle.DropDownList;
-            band.Columns["MadonviXa"].AutoCompleteMode = Infragistics.Win.AutoCompleteMode.SuggestAppend;
-            band.Columns["MadonviXa"].AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;
+            band.Columns["MaXa_KS"].ValueList = CaseClass.Vlstdm_xaAlls();
+            band.Columns["MaXa_KS"].Style = ColumnStyle.DropDownList;
+            band.Columns["MaXa_KS"].AutoCompleteMode = Infragistics.Win.AutoCompleteMode.SuggestAppend;
+            band.Columns["MaXa_KS"].AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;
 
             FormatProcess.CreateComboGioiTinh(band.Columns["GioiTinh"], 1);
-            FormatProcess.GetValueListCCNS(band.Columns["TinhTrangthe"], true);
+            FormatProcess.GetValueListCCNS(band.Columns["CCNS"], true);
 
-            band.Columns["MoiQuanheHGD"].ValueList = CaseClass.VlstMoiQuanHe();
-            band.Columns["MoiQuanheHGD"].Style = ColumnStyle.DropDownList;
-            band.Columns["MoiQuanheHGD"].AutoCompleteMode = Infragistics.Win.AutoCompleteMode.SuggestAppend;
-            band.Columns["MoiQuanheHGD"].AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;
+            band.Columns["QuanHe"].ValueList = CaseClass.VlstMoiQuanHe();
+            band.Columns["QuanHe"].Style = ColumnStyle.DropDownList;
+            band.Columns["QuanHe"].AutoCompleteMode = Infragistics.Win.AutoCompleteMode.SuggestAppend;
+            band.Columns["QuanHe"].AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;
         }
 
     }
