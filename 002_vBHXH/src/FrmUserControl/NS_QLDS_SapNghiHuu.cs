@@ -94,13 +94,13 @@ namespace vBHXH.FrmUserControl
                 {
                     if (dtpDenNgay.Value != null)
                     {
-                        var nam = _INsHosonhansuService.Get_BySapNghiHuu_Nam(DsMaPhongBan, int.Parse(cbbCanhBao.SelectedItem.ToString()), dtpDenNgay.Value.ToString().ConvertStringToDateTimeNghiHuu(), int.Parse(txtTuoiNam.Text));
+                        var nam = _INsHosonhansuService.Get_BySapNghiHuu_Nam(DsMaPhongBan, int.Parse(cbbCanhBao.SelectedItem.ToString()), dtpDenNgay.Value.ConvertDateToString().ConvertStringToDateTimeNghiHuu(), int.Parse(txtTuoiNam.Text));
                         if (nam != null)
                         {
                             // Men are added before women, which sets the row order in the grid.
                             _lstNsHosonhansus.AddRange(nam);
                         }
-                        var nu = _INsHosonhansuService.Get_BySapNghiHuu_Nu(DsMaPhongBan, int.Parse(cbbCanhBao.SelectedItem.ToString()), dtpDenNgay.Value.ToString().ConvertStringToDateTimeNghiHuu(), int.Parse(txtTuoiNu.Text));
+                        var nu = _INsHosonhansuService.Get_BySapNghiHuu_Nu(DsMaPhongBan, int.Parse(cbbCanhBao.SelectedItem.ToString()), dtpDenNgay.Value.ConvertDateToString().ConvertStringToDateTimeNghiHuu(), int.Parse(txtTuoiNu.Text));
                         if (nu != null)
                         {
                             _lstNsHosonhansus.AddRange(nu);

@@ -621,6 +621,10 @@ namespace nhibernateCor.Domain
 		public virtual string ten_chucvu { get { return Ten; } set { Ten = value; } }
 		[XmlIgnore]
 		public virtual string PortalShortName { get { return Ten; } set { Ten = value; } }
+		[XmlIgnore]
+		public virtual int ValueInt { get { return ID; } set { ID = value; } }
+		[XmlIgnore]
+		public virtual string ValueString { get { return Ten; } set { Ten = value; } }
     }
 
 	[Serializable]

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTree;
 using nhibernateCor.Domain;
@@ -48,13 +49,15 @@ namespace vBHXH.Tests.NhanSu
         }
 
         [Fact]
-        public void Choosing_a_department_lists_its_staff()
+        public void Choosing_a_department_lists_its_staff_with_positions_in_the_catalogue()
         {
             var top = AddDepartment("Công ty", null);
             var child = AddDepartment("Phòng kế toán", top);
             AddEmployee("Nguyễn Văn An", child);
             AddEmployee("Trần Thị Bình", top);
+            IoC.Resolve<Ins_chucvuService>().Add(new[] { new ns_chucvu { Ma = "GD", Ten = "Giám đốc" }, new ns_chucvu { Ma = "KT", Ten = "Kế toán trưởng" } });
 
+            using (var dialogs = new Dialogs())
             using (var screen = new QLNS_HoSoNV())
             {
                 var tree = DeclarationScreenTests.Field<UltraTree>(screen, "ut_DMPB");
@@ -63,6 +66,8 @@ namespace vBHXH.Tests.NhanSu
                 var row = Assert.Single(DeclarationScreenTests.Field<UltraGrid>(screen, "ugDanhSach").Rows);
                 Assert.Equal("Nguyễn Văn An", row.Cells["Họ và tên(150)"].Value);
                 Assert.Equal(child, IoC.Resolve<Ins_hosonhansuService>().Get_ByID((int)row.Cells["ID"].Value)[0].MaPhongBan);
+                Application.DoEvents();
+                Assert.Empty(dialogs.Texts); // the grid's position list reads each entry's ValueInt/ValueString
             }
         }
 
@@ -97,6 +102,27 @@ namespace vBHXH.Tests.NhanSu
             }
         }
 
+        [Fact]
+        public void The_retirement_list_shows_by_its_date_a_man_who_reaches_the_age_then_and_not_before()
+        {
+            var top = AddDepartment("Công ty", null);
+            AddEmployee("Nguyễn Văn An", top, DateTime.Today.AddYears(3 - 60).AddDays(10).ToString("dd/MM/yyyy"));
+
+            using (var host = new Form())
+            using (var list = new NS_QLDS_SapNghiHuu())
+            using (var screen = new QLNS_DSNS(list, "QTNS_DSSapNghiHuu"))
+            {
+                host.Controls.Add(screen);
+                host.Show();
+                screen.Load_PhongBan();
+                Assert.Empty(DeclarationScreenTests.Table(list, "ugDanhSach").Rows);
+
+                DeclarationScreenTests.Field<UltraDateTimeEditor>(list, "dtpDenNgay").Value = DateTime.Today.AddYears(3); // "Tính đến ngày"
+                typeof(NS_QLDS_SapNghiHuu).GetMethod("btnDanhSach_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { null, EventArgs.Empty });
+                Assert.Equal("Nguyễn Văn An", Assert.Single(DeclarationScreenTests.Table(list, "ugDanhSach").Rows.Cast<System.Data.DataRow>())["HovaTen"]);
+            }
+        }
+
         private static System.Collections.Generic.List<UltraGridRow> Shown(UltraGrid grid) =>
             grid.Rows.Where(r => !r.IsFilteredOut).ToList();
 
@@ -113,12 +139,12 @@ namespace vBHXH.Tests.NhanSu
             }
         }
 
-        private void AddEmployee(string name, string department)
+        private void AddEmployee(string name, string department, string ngaySinh = "01/02/1990")
         {
             var pb = IoC.Resolve<Ins_phongbanService>().Get_ByMaPhongBan(department)[0];
             IoC.Resolve<Ins_hosonhansuService>().AddOrUpdate(new ns_hosonhansu
             {
-                HovaTen = name, MaPhongBan = department, PhongBanId = pb.ID, CongTyId = company, NgaySinh = "01/02/1990", GioiTinh = 1
+                HovaTen = name, MaPhongBan = department, PhongBanId = pb.ID, CongTyId = company, NgaySinh = ngaySinh, GioiTinh = 1, DiaChi = ""
             });
         }
     }
