@@ -66,6 +66,7 @@ namespace vBHXH.Frm
             dt.Columns.Add("ID", typeof(int));
             dt.Columns.Add("STT", typeof(int));
             dt.Columns.Add("Ten", typeof(string));
+            dt.Columns.Add("Index", typeof(int));
 
             return dt;
         }
@@ -161,6 +162,7 @@ namespace vBHXH.Frm
                         string ID = item.Cells["ID"].Value.ToString();
                         if (ID != null && !"".Equals(ID)) RowId = Convert.ToInt32(ID);
                         if (RowId != 0) deleteList.Add(RowId);
+                        else RemovePending(item);
                     }
                     ugDanhSach.DeleteSelectedRows(false);
                 }//if one is select
@@ -172,6 +174,7 @@ namespace vBHXH.Frm
                     if (ID != null && !"".Equals(ID)) RowId = Convert.ToInt32(ID);
                     if (RowId != 0)
                     { deleteList.Add(RowId); }// check xem id có phấi là null hoặc là tạm hay không
+                    else RemovePending(row);
 
                     row.Delete();// xóa data trên bộ nhớ
 
@@ -224,6 +227,7 @@ namespace vBHXH.Frm
         {
             UltraGridBand band = e.Layout.Bands[0]; // base band
             band.Columns["ID"].Hidden = true;
+            band.Columns["Index"].Hidden = true;
             band.Columns["STT"].Header.Caption = "STT";
             band.Columns["Ten"].Header.Caption = "Đối tượng lao động";
 
@@ -438,12 +442,23 @@ namespace vBHXH.Frm
         private void ugDanhSach_AfterRowUpdate(object sender, RowEventArgs e)
         {
             string ID = e.Row.Cells["ID"].Value.ToString();
+            // The row's earlier pending entry gives way to this one, found by the row's Index.
+            RemovePending(e.Row);
+            e.Row.Cells["Index"].Value = ++index;
             ns_doituong addObj = new ns_doituong();
             if ("".Equals(ID) || ID == null) ID = "0";
             addObj.ID = Convert.ToInt32(ID);
             addObj.Ten = e.Row.Cells["Ten"].Value.ToString();
             addObj.Index = index;
             addOrUpdateList.Add(addObj);
+        }
+
+        private void RemovePending(UltraGridRow row)
+        {
+            string stt = row.Cells["Index"].Value.ToString();
+            if (!"".Equals(stt))
+                for (int j = addOrUpdateList.Count - 1; j >= 0; j--)
+                    if (addOrUpdateList[j].Index == Convert.ToInt32(stt)) addOrUpdateList.RemoveAt(j);
         }
         #endregion
 

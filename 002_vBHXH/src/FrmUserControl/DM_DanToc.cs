@@ -338,9 +338,10 @@ namespace vBHXH.FrmUserControl
             // row can find its entry.
             ind = index;
             e.Row.Cells["Index"].Value = ind;
-            ns_dantoc dt = new ns_dantoc();
-            // An empty ID is queued as 0, which marks a row not yet saved to the database.
+            // An empty ID is queued as 0, which marks a row not yet saved to the database; a saved
+            // row is queued as stored, so its codes stay.
             if ("".Equals(ID) || ID == null) ID = "0";
+            ns_dantoc dt = ID == "0" ? new ns_dantoc() : _ns_dantocSrv.Get_ByID(Convert.ToInt32(ID))[0];
             dt.ID = Convert.ToInt32(ID);
             dt.Ten = e.Row.Cells["Ten"].Value.ToString();
             dt.Index = ind;

@@ -164,7 +164,7 @@ namespace vBHXH.FrmUserControl
         }
         public override bool ValidateData()
         {
-            var iI = new List<InputType> {InputType.Text, InputType.Text, InputType.Text};
+            var iI = new List<InputType> {InputType.Num, InputType.Num, InputType.Text};
 
             return ValidateHighlight.UltraGridError(ugDanhSach, iI);
         }

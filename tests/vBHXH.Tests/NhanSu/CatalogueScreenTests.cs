@@ -4,6 +4,8 @@ using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
+using nhibernateCor.IService;
+using nhibernateHlp;
 using vBHXH.Base;
 using vBHXH.Frm;
 using vBHXH.Tests.Declarations;
@@ -114,6 +116,83 @@ namespace vBHXH.Tests.NhanSu
                     Assert.Contains(CaseClass.LstNsDoiTuong, d => d.Ten == name);
                 }
             }
+        }
+
+        [Fact]
+        public void Education_levels_two_added_one_edited_one_deleted_and_an_empty_name_refused()
+        {
+            var levels = IoC.Resolve<Ins_trinhdoService>();
+            using (var dialogs = new Dialogs())
+            {
+                using (var screen = Open(typeof(QLDM_TrinhDo), out var grid))
+                {
+                    Type(grid, grid.Rows.Count == 1 && Convert.ToString(grid.Rows[0].Cells[2].Value) == "" ? grid.Rows[0] : Insert(screen, grid), 2, "Đại học");
+                    grid.CurrentCell = grid[grid.Columns["Ten"].Index, 0]; // typed into the grid's "Dòng mới" row on top
+                    grid.BeginEdit(true);
+                    Application.DoEvents(); // the template adds its row
+                    grid.EditingControl.Text = "Cao đẳng";
+                    grid.EndEdit();
+                    Key(screen, Keys.F5);
+                }
+                Assert.Contains(levels.Get_All(), x => x.Ten == "Đại học");
+                using (var screen = Open(typeof(QLDM_TrinhDo), out var grid))
+                {
+                    Type(grid, grid.Rows.First(r => Convert.ToString(r.Cells[2].Value) == "Cao đẳng"), 2, "Trung cấp");
+                    grid.ActiveCell = grid.Rows.First(r => Convert.ToString(r.Cells[2].Value) == "Đại học").Cells[2];
+                    Key(screen, Keys.F11);
+                    Key(screen, Keys.F5);
+                }
+                using (var screen = Open(typeof(QLDM_TrinhDo), out var grid))
+                {
+                    Type(grid, Insert(screen, grid), 2, " ");
+                    dialogs.Texts.Clear();
+                    Key(screen, Keys.F5);
+                    Assert.Contains(dialogs.Texts, t => t.Contains("Cần nhập trình độ"));
+                }
+                var names = levels.Get_All().Select(x => x.Ten).ToList();
+                Assert.Contains("Trung cấp", names);
+                Assert.DoesNotContain("Đại học", names);
+                Assert.DoesNotContain("Cao đẳng", names);
+                Assert.DoesNotContain(names, n => n.Trim() == "");
+            }
+        }
+
+        [Fact]
+        public void An_edited_ethnic_group_keeps_its_codes()
+        {
+            var groups = IoC.Resolve<Ins_dantocService>();
+            var seeded = groups.Get_All().Last();
+            using (var dialogs = new Dialogs())
+            {
+                using (var screen = Open(typeof(QLDM_DanToc), out var grid))
+                {
+                    Type(grid, grid.Rows.First(r => Convert.ToString(r.Cells[2].Value) == seeded.Ten), 2, seeded.Ten + " (sửa)");
+                    Key(screen, Keys.F5);
+                }
+                var edited = groups.Get_ByID(seeded.ID).Single();
+                Assert.Equal(seeded.Ten + " (sửa)", edited.Ten);
+                Assert.Equal(seeded.Ma, edited.Ma);
+                Assert.Equal(seeded.madantoc, edited.madantoc);
+                edited.Ten = seeded.Ten;
+                groups.Update(new[] { edited });
+            }
+        }
+
+        [Fact]
+        public void A_blank_labour_group_row_removed_before_the_save_is_not_written()
+        {
+            var groups = IoC.Resolve<Ins_doituongService>();
+            var before = groups.GetAll().Select(x => x.ID).ToList();
+            using (var dialogs = new Dialogs())
+            using (var screen = Open(typeof(QLDM_DoiTuong), out var grid))
+            {
+                Type(grid, Insert(screen, grid), 2, "  ");
+                Key(screen, Keys.F11); // an emptied list gets a blank row back to type into
+                Type(grid, grid.Rows.Count == 1 && Convert.ToString(grid.Rows[0].Cells[2].Value) == "" ? grid.Rows[0] : Insert(screen, grid), 2, "Nhóm C");
+                Key(screen, Keys.F5);
+            }
+            var added = groups.GetAll().Where(x => !before.Contains(x.ID)).ToList();
+            Assert.Equal("Nhóm C", Assert.Single(added).Ten);
         }
 
         private static Form Open(Type screenType, out UltraGrid grid)
