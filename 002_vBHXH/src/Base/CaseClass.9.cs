@@ -487,11 +487,11 @@ namespace vBHXH.Base
             set { _lstNsDoiTuong = value; }
         }
         /// <summary>
-        /// Shows the code instead of the name.
+        /// Shows the name: QTDM_DoiTuong, which makes the groups, gives them no code.
         /// </summary>
         public static ValueList VlstDoiTuongAlls()
         {
-            return CreateValueList(LstNsDoiTuong, "ID", "Ma");
+            return CreateValueList(LstNsDoiTuong, "ID", "Ten");
         }
         /// <summary>
         /// Input is not checked, so a null code can match an entry whose Ma is null.

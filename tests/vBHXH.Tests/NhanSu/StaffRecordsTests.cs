@@ -49,13 +49,15 @@ namespace vBHXH.Tests.NhanSu
         }
 
         [Fact]
-        public void Choosing_a_department_lists_its_staff_with_positions_in_the_catalogue()
+        public void Choosing_a_department_lists_its_staff_with_positions_and_labour_groups_in_the_catalogues()
         {
             var top = AddDepartment("Công ty", null);
             var child = AddDepartment("Phòng kế toán", top);
             AddEmployee("Nguyễn Văn An", child);
             AddEmployee("Trần Thị Bình", top);
             IoC.Resolve<Ins_chucvuService>().Add(new[] { new ns_chucvu { Ma = "GD", Ten = "Giám đốc" }, new ns_chucvu { Ma = "KT", Ten = "Kế toán trưởng" } });
+            IoC.Resolve<Ins_doituongService>().SaveOrUpdate(new[] { new ns_doituong { Ten = "Lao động phổ thông" } }); // as QTDM_DoiTuong saves it: no code
+            CaseClass.LstNsDoiTuong.Clear();
 
             using (var dialogs = new Dialogs())
             using (var screen = new QLNS_HoSoNV())
@@ -67,7 +69,7 @@ namespace vBHXH.Tests.NhanSu
                 Assert.Equal("Nguyễn Văn An", row.Cells["Họ và tên(150)"].Value);
                 Assert.Equal(child, IoC.Resolve<Ins_hosonhansuService>().Get_ByID((int)row.Cells["ID"].Value)[0].MaPhongBan);
                 Application.DoEvents();
-                Assert.Empty(dialogs.Texts); // the grid's position list reads each entry's ValueInt/ValueString
+                Assert.Empty(dialogs.Texts); // the grid's value lists read each position's ValueInt/ValueString, each group's name
             }
         }
 
