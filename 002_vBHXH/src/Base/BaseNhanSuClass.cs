@@ -86,10 +86,8 @@ namespace vBHXH.Base
         public static void GetDataSapNghiHuu(DataTable table, ns_hosonhansu hs)
         {
             var dttr = table.CreateRow(hs);
-            // HovaTen and DiaChi must not be null here, because ToString is called on them
-            // directly.
-            dttr[MapName.NameProperty(p => p.HovaTen)] = hs.HovaTen.ToString();
-            dttr[MapName.NameProperty(p => p.DiaChi)] = hs.DiaChi.ToString();
+            dttr[MapName.NameProperty(p => p.HovaTen)] = hs.HovaTen;
+            dttr[MapName.NameProperty(p => p.DiaChi)] = hs.DiaChi;
             if (hs.HoKhau != null)
                 dttr[MapName.NameProperty(p => p.HoKhau)] = hs.HoKhau.ToString();
             dttr[MapName.NameProperty(p => p.GioiTinh)] = hs.GetGioiTinhStr();

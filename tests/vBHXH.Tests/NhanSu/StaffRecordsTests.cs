@@ -108,8 +108,9 @@ namespace vBHXH.Tests.NhanSu
         public void The_retirement_list_shows_by_its_date_a_man_who_reaches_the_age_then_and_not_before()
         {
             var top = AddDepartment("Công ty", null);
-            AddEmployee("Nguyễn Văn An", top, DateTime.Today.AddYears(3 - 60).AddDays(10).ToString("dd/MM/yyyy"));
+            AddEmployee("Nguyễn Văn An", top, DateTime.Today.AddYears(3 - 60).AddDays(10).ToString("dd/MM/yyyy")); // no address, as the import leaves it
 
+            using (var dialogs = new Dialogs())
             using (var host = new Form())
             using (var list = new NS_QLDS_SapNghiHuu())
             using (var screen = new QLNS_DSNS(list, "QTNS_DSSapNghiHuu"))
@@ -146,7 +147,7 @@ namespace vBHXH.Tests.NhanSu
             var pb = IoC.Resolve<Ins_phongbanService>().Get_ByMaPhongBan(department)[0];
             IoC.Resolve<Ins_hosonhansuService>().AddOrUpdate(new ns_hosonhansu
             {
-                HovaTen = name, MaPhongBan = department, PhongBanId = pb.ID, CongTyId = company, NgaySinh = ngaySinh, GioiTinh = 1, DiaChi = ""
+                HovaTen = name, MaPhongBan = department, PhongBanId = pb.ID, CongTyId = company, NgaySinh = ngaySinh, GioiTinh = 1
             });
         }
     }
