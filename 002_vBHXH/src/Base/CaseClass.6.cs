@@ -115,11 +115,11 @@ namespace vBHXH.Base
         public static IValueList Vlstdm_phuongan_bhxhtnAlls()
         {
             Dictionary<string, ItemCombo> dicCol = new Dictionary<string, ItemCombo>();
-            dicCol.Add(StringConstants.value, new ItemCombo() { Hidden = false, Caption = "Mã Số" });
-            dicCol.Add(StringConstants.display, new ItemCombo() { Hidden = false, Caption = "Tên Phương Án" });
+            dicCol.Add("ma_pa", new ItemCombo() { Hidden = false, Caption = "Mã Số" });
+            dicCol.Add("ten_phuong_an", new ItemCombo() { Hidden = false, Caption = "Tên Phương Án" });
             // Shows both the code and the name columns, 200 wide. Reading Lstdm_phuongans_bhxhtn
             // triggers the first load if needed.
-            UltraCombo cbb = CreateComboValueList<dm_phuongan_BHXHTN>(Lstdm_phuongans_bhxhtn, StringConstants.value, StringConstants.display, dicCol, 200);
+            UltraCombo cbb = CreateComboValueList<dm_phuongan_BHXHTN>(Lstdm_phuongans_bhxhtn, "ma_pa", "ten_phuong_an", dicCol, 200);
             return cbb;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -30,17 +30,17 @@ namespace vBHXH.FrmUserControl
             {
                 foreach (var key in _lstNhanSu)
                 {
-                    key.HoTen = key.HoTen.ToUpper();
+                    key.HovaTen = key.HovaTen.ToUpper();
                 }
                 var dictionary = new Dictionary<string, ItemCombo>
                             {
                                 {"ID", new ItemCombo{ Hidden=false,Caption="ID"} },
-                                {"HoTen", new ItemCombo{ Hidden=false,Caption="Họ và tên"} },
+                                {"HovaTen", new ItemCombo{ Hidden=false,Caption="Họ và tên"} },
                                 {"NgaySinh", new ItemCombo{ Hidden=false,Caption="Ngày sinh"} }
                             };
-                // The combo stores "ID" as the value and shows "HoTen", with the three columns
-                // from the dictionary in the drop-down.
-                UltraCombo valueCombo = CaseClass.CreateComboValueList(_lstNhanSu, "ID", "HoTen", dictionary);
+                // The combo stores the staff code "Ma" that the name cell's edit handler looks up
+                // and shows "HovaTen", with the three columns from the dictionary in the drop-down.
+                UltraCombo valueCombo = CaseClass.CreateComboValueList(_lstNhanSu, "Ma", "HovaTen", dictionary);
                 band.Columns[_mapName.NameProperty(x => x.HoTen)].ValueList = valueCombo;
                 band.Columns[_mapName.NameProperty(x => x.HoTen)].AutoCompleteMode =
                     Infragistics.Win.AutoCompleteMode.Suggest;

@@ -139,7 +139,7 @@ namespace vBHXH.FrmUserControl
             // acts as a guard. When the lookup returns null or no rows, the picker stays empty.
             if (listDT != null && listDT.Count > 0)
             {
-                CaseClass.CreateUltraComboEditer(ultraCBNhomDoiTuong, CaseClass.lstDoiTuongThamGia, "Key", "Value");
+                CaseClass.CreateUltraComboEditer(ultraCBNhomDoiTuong, CaseClass.lstDoiTuongThamGia, "Ten_QuanHe", "Ma_QuanHe");
                 this.ultraCBNhomDoiTuong.AutoCompleteMode = Infragistics.Win.AutoCompleteMode.SuggestAppend;
                 // Contains filtering lets a typed fragment match anywhere in the group name, not
                 // only at its start.

@@ -22,18 +22,13 @@ namespace vBHXH.FrmUserControl
         {
             Frm.FrmReadExcel frm = new Frm.FrmReadExcel("D05TS-595", "C3-BH");
             DataTable dtImport = GetTable();
-            dtImport.Columns.Add("STT", typeof(string));
             dtImport.Columns.Add("KyHieu_BHXH", typeof(string));
-            dtImport.Columns.Add("HoTen", typeof(string));
-            dtImport.Columns.Add("NgaySinh", typeof(string));
-            dtImport.Columns.Add("GioiTinh", typeof(string));
             dtImport.Columns.Add("Cap_DVHC_NoiDKKCB_TE6", typeof(string));
             dtImport.Columns.Add("TenCSKCB_BID", typeof(string));
             dtImport.Columns.Add("NgayHienDien", typeof(string));
             dtImport.Columns.Add("Luong_PCKV", typeof(string));
             dtImport.Columns.Add("PhuCapDocHai", typeof(string));
             dtImport.Columns.Add("TyLeHuongBHXH", typeof(string));
-            dtImport.Columns.Add("Tyle", typeof(string));
             dtImport.Columns.Add("MucLuong_HS", typeof(string));
             dtImport.Columns.Add("LuongDongBHXH_Tien", typeof(string));
             dtImport.Columns.Add("LuongBHXH_Tien", typeof(string));

@@ -66,13 +66,13 @@ namespace vBHXH.FrmUserControl
             if (_lstNhanSu != null && _lstNhanSu.Count > 0)
             {
                 Dictionary<string, ItemCombo> dicHeader = new Dictionary<string, ItemCombo>();
-                dicHeader.Add("Ctnv", new ItemCombo() { Hidden = false, Caption = "Mã" });
-                dicHeader.Add("Hoten", new ItemCombo() { Hidden = false, Caption = "Họ tên nhân sự" });
+                dicHeader.Add("Ma", new ItemCombo() { Hidden = false, Caption = "Mã" });
+                dicHeader.Add("HovaTen", new ItemCombo() { Hidden = false, Caption = "Họ tên nhân sự" });
                 dicHeader.Add("Macqbhxh", new ItemCombo() { Hidden = false, Caption = "Mã cơ quan" });
 
-                // Shows Hoten and stores Ctnv; the three header captions become the dropdown
-                // column titles.
-                var ddl = CaseClass.CreateComboValueList(this._lstNhanSu, "Hoten", "Ctnv", dicHeader, 150);
+                // Shows the staff name and stores the staff code the name cell's edit handler looks
+                // up; the header captions become the dropdown column titles.
+                var ddl = CaseClass.CreateComboValueList(this._lstNhanSu, "Ma", "HovaTen", dicHeader, 150);
 
                 band.Columns[_mapName.NameProperty(x => x.HoTen)].ValueList = ddl;
                 band.Columns[_mapName.NameProperty(x => x.HoTen)].AutoCompleteMode = AutoCompleteMode.SuggestAppend;

@@ -83,9 +83,9 @@ namespace vBHXH.FrmUserControl
 
         private void UpdateSoSoBHXH()
         {
-            // Counts every grid row whose Key is not the heading value, so heading rows are
+            // Counts every grid row whose STT is not the heading value, so heading rows are
             // excluded; an empty grid gives 0.
-            txtSoSoBHXH.Value = ugDanhSach.Rows.AsEnumerable().Where(a => a.Cells["Key"].Value.ToStr() != D05TS595Enum.TieuDe.ToInt().ToStr()).Count();
+            txtSoSoBHXH.Value = ugDanhSach.Rows.AsEnumerable().Where(a => a.Cells["STT"].Value.ToStr() != D05TS595Enum.TieuDe.ToInt().ToStr()).Count();
         }
         
         private void ugDanhSach_AfterRowInsert(object sender, RowEventArgs e)

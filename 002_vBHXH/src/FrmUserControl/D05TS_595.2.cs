@@ -306,9 +306,12 @@ namespace vBHXH.FrmUserControl
 
             _col = _tbl.Columns.Add(_mapName.NameProperty(_o => _o.MaNV), typeof(string));
 
-            // MaNV is filled from the personnel record's Ma field. It is the last column, so
+            // MaNV is filled from the personnel record's Ma field. It comes after every captioned column, so
             // adding columns after it does not shift any caption numbers.
             DataTableProcess.Map_Property<string>(_col, Map_Column, _ho => _ho.Ma);
+
+            // The marker LoadList writes on the employee rows, saved with them.
+            _col = _tbl.Columns.Add(_mapName.NameProperty(_o => _o.Noi_cu_trict_chuyen_phan), typeof(string));
 
             // The table returned has columns only and no rows, ready for imported data to fill.
             return _tbl;

@@ -204,9 +204,8 @@ namespace vBHXH.FrmUserControl
                         }
 
                         addItemTk01.KyGui = _CommonDvi.TenDonVi;
-                        // The format string has no placeholder, so CoQuanQuanLy is not used and
-                        // the recipient text is always this fixed name.
-                        addItemTk01.KinhGui = ": " + string.Format("Bảo hiểm xã hội huyện Bình Lục", _CommonDvi.CoQuanQuanLy);
+                        // The recipient is the unit's managing BHXH office.
+                        addItemTk01.KinhGui = ": " + string.Format("Bảo hiểm xã hội {0}", _CommonDvi.CoQuanQuanLy);
                         // The signing place comes from the unit's city with its province or city
                         // prefix removed. The date parts come from the clock at export time.
                         addItemTk01.DiaDiemNgayThangNam = string.Format("{0}, Ngày {1} tháng {2} năm {3}", _CommonDvi.ThanhPho.Replace(TenDonVi.Tinh, "").Replace(TenDonVi.ThanhPho, "").Trim(), DateTime.Now.Day, DateTime.Now.Month, DateTime.Now.Year);

@@ -324,6 +324,49 @@ namespace vBHXH.Tests.Declarations
         }
     }
 
+    public partial class DeclarationScreenTests
+    {
+        [Fact]
+        public void D03_TS_of_600_opens_over_the_staff_records_and_lists_the_names_they_keep()
+        {
+            // An employee as the staff records keep it: the full name in HovaTen only.
+            IoC.Resolve<Ins_hosonhansuService>().AddOrUpdate(new ns_hosonhansu { Ma = "D0301", HovaTen = "Đỗ Thị Hoa", MaSoBHXH = "0101234570", CongTyId = "DVTEST" });
+            var kk = Period(6001, Res("tokhai_tk01ts595"));
+            var screen = Open(new _600_BaoTang(kk), kk);
+            dialogs.Texts.Clear();
+            var list = Field<vBHXH.FrmUserControl._600_DanhSachHoSo>(screen, "_usercontrolDs");
+            list.ChangCheckHoSo(true, Res("tokhai_d03ts595"));
+            Pump(() => screen.Enabled);
+
+            Assert.DoesNotContain(dialogs.Texts, t => t.Contains("Error"));
+            var d03 = Field<vBHXH.FrmUserControl.D03TS_595>(screen, "_usercontrol_D03TS_595");
+            var names = (Infragistics.Win.UltraWinGrid.UltraCombo)Field<Infragistics.Win.UltraWinGrid.UltraGrid>(d03, "ugDanhSach").DisplayLayout.Bands[0].Columns["HoTen"].ValueList;
+            Assert.Contains(((System.Collections.IEnumerable)names.DataSource).Cast<ns_hosonhansu>(), n => n.HovaTen == "ĐỖ THỊ HOA");
+        }
+
+        [Fact]
+        public void M05A_HSB_lists_the_staff_by_name_and_the_payment_ways_by_name_and_saves_the_picked_way_by_its_code()
+        {
+            Places();
+            IoC.Resolve<Ins_hosonhansuService>().AddOrUpdate(new ns_hosonhansu { Ma = Guid.NewGuid().ToString(), HovaTen = "Vũ Văn Đông", MaSoBHXH = "0101234571", CongTyId = "DVM05B" });
+            var kk = Period(30, Res("txtM05AHSB"));
+            var screen = Open(new _3968_CongVan(kk), kk);
+            var m05 = Field<vBHXH.FrmUserControl.CV_3968_2021.M05A_HSB>(screen, "_usercontrol_M05A_HSB");
+            Set(m05, "cbbHovaTen", "Vũ Văn Đông"); Set(m05, "txtMaSoBHXH", "0101234571"); Set(m05, "txtCMND", "001090001111");
+            Set(m05, "txtNoiCap", "Hà Nội"); Set(m05, "dtNgayCap", new DateTime(2015, 3, 2)); Set(m05, "txtNgheNghiep", "Thợ hàn");
+            Set(m05, "txtDiaChi", "1 Tràng Tiền"); Set(m05, "cbbTinh", "T9"); Set(m05, "cbbHuyen", "H9"); Set(m05, "cbbXa", "X9");
+            Set(m05, "cbbHinhThucNhan", "XB");
+            // The lists show the employee's name and the way's name for the values the form reads.
+            Assert.Equal("Vũ Văn Đông", Field<Control>(m05, "cbbHovaTen").Text);
+            Assert.Equal("Trả tại bệnh viện", Field<Control>(m05, "cbbHinhThucNhan").Text);
+
+            Assert.True(screen.ClickF5(), string.Join(" | ", dialogs.Texts));
+            var saved = IoC.Resolve<Ihs_M05A_HSB_NoiDungService>().GetAll_ByIDRef(kk.ID).Single();
+            Assert.Equal("Vũ Văn Đông", saved.HoTen);
+            Assert.Equal("XB", saved.HinhThucNhan);
+        }
+    }
+
     /// <summary>
     /// Answers the program's message boxes while a test runs (the first button: OK or Yes) and keeps their texts. A
     /// window timer: it ticks on the test's thread, in the boxes' own loops.

@@ -270,12 +270,12 @@ namespace vBHXH.FrmUserControl.CV_3968_2021
                 Width = 120
             });
 
-            CaseClass.CreateComboValueList2(cbbHovaTen, _lstNhanSu, "HovaTen", AliasTypeGrid.LookUpValue,
+            CaseClass.CreateComboValueList2(cbbHovaTen, _lstNhanSu, "HovaTen", "HovaTen",
                 lstColumWidth2);
             cbbHovaTen.AutoCompleteMode = Iz.AutoCompleteMode.SuggestAppend;
             cbbHovaTen.AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;
-            CaseClass.CreateComboValueList2(cbbHinhThucNhan, CaseClass.lstHinhThucNhan2, "Ten",
-                "Ma", lstColumWidth2);
+            CaseClass.CreateComboValueList2(cbbHinhThucNhan, CaseClass.lstHinhThucNhan2, "Ma",
+                "Ten", lstColumWidth2);
             cbbHinhThucNhan.AutoCompleteMode = Iz.AutoCompleteMode.SuggestAppend;
             cbbHinhThucNhan.AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;
             // When no record exists for IdRef, a blank entity is used, so every field below is
@@ -340,7 +340,7 @@ namespace vBHXH.FrmUserControl.CV_3968_2021
             var lstData2 = CaseClass.lstHinhThucNhan2;
             if (lstData2 != null && lstData2.Count > 0)
             {
-                CreateUltraCombo(cbbHinhThucNhan, lstData2, "Ma", "Ten");
+                CreateUltraCombo(cbbHinhThucNhan, lstData2, "Ten", "Ma");
             }
         }
 
