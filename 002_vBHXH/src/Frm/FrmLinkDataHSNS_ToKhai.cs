@@ -322,7 +322,7 @@ namespace vBHXH.Frm
 
         /// <summary>
         /// Validates the region and the tick count, then copies the selections into public fields
-        /// and disposes the form.
+        /// and closes the form.
         /// </summary>
         private void btnLinkData_Click(object sender, EventArgs e)
         {
@@ -407,7 +407,7 @@ namespace vBHXH.Frm
                     listNS.Clear();
                     // The caller reads the public fields after this point, so they must all be set
                     // before it.
-                    base.Dispose();
+                    Close();
                 }
             }
             catch (Exception ex)

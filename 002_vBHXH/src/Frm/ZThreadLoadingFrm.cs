@@ -30,12 +30,14 @@ namespace vBHXH.Frm
         {
             try
             {
-                // A new splash thread starts when no live one exists, or when the existing one
-                // reports WaitSleepJoin. Otherwise the call is ignored, so repeated calls do not
-                // stack splashes.
-                if (!(Thread1 != null && Thread1.IsAlive && Thread1.ThreadState != ThreadState.Aborted
-                            && Thread1.ThreadState != ThreadState.Stopped && Thread1.ThreadState != ThreadState.Background) || Thread1.ThreadState == ThreadState.WaitSleepJoin)
+                // A new splash thread starts when no live one exists. Otherwise the call is ignored,
+                // so repeated calls do not stack splashes (under Mono a second thread closed and
+                // showed the first one's window while that thread destroyed it: X11 BadWindow, then
+                // a crash). The new thread makes its own form; a close asked for before that form
+                // is up waits for it rather than going to the last thread's gone window.
+                if (Thread1 == null || !Thread1.IsAlive)
                 {
+                    Loading = null;
                     Thread1 = new Thread(() => ShowDialogForm(str, handle));
                     Thread1.IsBackground = true;
                     Thread1.Start();
@@ -76,8 +78,16 @@ namespace vBHXH.Frm
                     // so both share the same window style.
                     if (handle != IntPtr.Zero)
                     {
-                        int val = ZThreadLoadingFrm.GetWindowLong(handle, ZThreadLoadingFrm.GWL_STYLE);
-                        SetWindowLong(Handle, GWL_STYLE, val);
+                        // Where user32's calls do not load (Mono) the splash keeps its own style;
+                        // the loop below would retry the failure for ever without showing it.
+                        try
+                        {
+                            int val = ZThreadLoadingFrm.GetWindowLong(handle, ZThreadLoadingFrm.GWL_STYLE);
+                            SetWindowLong(Handle, GWL_STYLE, val);
+                        }
+                        catch (Exception ex) when (ex is DllNotFoundException || ex is EntryPointNotFoundException)
+                        {
+                        }
                     }
                     while (Loading == null)
                     {
@@ -156,6 +166,12 @@ namespace vBHXH.Frm
                     {
                         // It's on a different thread, so use Invoke.
                         Loading.BeginInvoke(new MethodInvoker(CloseForm));
+                    }
+                    else if (Loading.Modal)
+                    {
+                        // Shown modal, it ends by its result: Mono ignores Close() on a window
+                        // that a message box shown over it has left disabled.
+                        Loading.DialogResult = DialogResult.Cancel;
                     }
                     else
                     {

@@ -1673,15 +1673,15 @@ namespace vBHXH.Utils
         }
 
         /// <summary>
-        /// Asks for confirmation, then calls Dispose_Dispose on the static type T by reflection. If
-        /// T has no such public method, GetMethod returns null, and the resulting exception is
-        /// shown rather than thrown.
+        /// Asks for confirmation, then closes the screen as the screens' own Exit_App does: it is
+        /// disposed (Dispose, found on the static type T by reflection), which also takes it out of
+        /// its panel. An exception is shown rather than thrown.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ApplicationExit<T>(this T frm) {
             if (DialogResult.Yes == MessageBox.Show(MainResource.msgthoat, MainResource.textCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question)) {
                 try {
-                    typeof(T).GetMethod("Dispose_Dispose").Invoke(frm, null);
+                    typeof(T).GetMethod("Dispose").Invoke(frm, null);
                 } catch (Exception error) {
                     error.ShowException();
                 }
