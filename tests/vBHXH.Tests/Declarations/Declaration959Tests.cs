@@ -122,6 +122,36 @@ namespace vBHXH.Tests.Declarations
         }
 
         [Fact]
+        public void The_loading_notice_of_a_refused_save_closes_while_its_message_box_is_up()
+        {
+            // The notice as a save shows it: modal on a thread of its own, not the host's stand-in.
+            var flags = System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic;
+            typeof(ZThreadLoadingFrm).GetField("Thread1", flags).SetValue(null, null);
+            ZThreadLoadingFrm.ShowForm("Đang xử lý...", 0);
+            var splash = (System.Threading.Thread)typeof(ZThreadLoadingFrm).GetField("Thread1", flags).GetValue(null);
+            DeclarationScreenTests.Pump(() => (typeof(ZThreadLoadingFrm).GetField("Loading", flags).GetValue(null) as Form)?.Visible == true);
+
+            // The refusal's box comes up as the close reaches the notice (150's F5); the box is answered once the
+            // notice is gone (or two seconds on).
+            screens.Dialogs.Dispose();
+            int ticks = 0;
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+                    if (box != null && box.Tag == null) { box.Tag = timer; ZThreadLoadingFrm.CloseForm(); }
+                    else if (box != null && (!splash.IsAlive || ++ticks > 40)) box.DialogResult = DialogResult.OK;
+                };
+                timer.Start();
+                ZMessageNotify.OkError("Error Update");
+            }
+
+            DeclarationScreenTests.Pump(() => !splash.IsAlive);
+            Assert.False(splash.IsAlive);
+        }
+
+        [Fact]
         public void PGN_606_of_150_is_saved_through_F5_and_comes_back()
         {
             var period = Period("150", 1);

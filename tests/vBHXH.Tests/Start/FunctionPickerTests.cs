@@ -63,6 +63,23 @@ namespace vBHXH.Tests.Start
                 Assert.True(screen.Visible);
                 Declarations.DeclarationScreenTests.Pump(() => screen.Enabled);
                 Assert.Equal(modal, ModalWindows());
+
+                // 141's screen (new at each open) closed with its own F12 → "Có" is disposed; 141 again opens a new one.
+                Assert.True(Pick(main, "141"));
+                var c70 = main.Controls.Find("_959_ThaiSanOmDau", true).OfType<_959_ThaiSanOmDau>().Single();
+                Declarations.DeclarationScreenTests.Pump(() => c70.Enabled);
+                var close = Message.Create(c70.Handle, 0x100, (IntPtr)Keys.F12, IntPtr.Zero);
+                using (var dialogs = new Declarations.Dialogs())
+                {
+                    typeof(_959_ThaiSanOmDau).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(c70, new object[] { close, Keys.F12 });
+                    Assert.DoesNotContain(dialogs.Texts, t => t.Contains("Error"));
+                }
+                Assert.True(c70.IsDisposed);
+                Assert.False(LoginTests.Shows<_959_ThaiSanOmDau>(main));
+                Assert.True(Pick(main, "141"));
+                Assert.NotSame(c70, main.Controls.Find("_959_ThaiSanOmDau", true).OfType<_959_ThaiSanOmDau>().Single());
+                Assert.Equal(modal, ModalWindows());
             }
         }
 
