@@ -169,8 +169,8 @@ namespace vBHXH.Frm
                     }
                     else if (Loading.Modal)
                     {
-                        // Shown modal, it ends by its result: Mono ignores Close() on a window
-                        // that a message box shown over it has left disabled.
+                        // Shown modal, it ends by its result: Mono ignores Close() while another
+                        // modal form is active (the message box a refused save shows meanwhile).
                         Loading.DialogResult = DialogResult.Cancel;
                     }
                     else
