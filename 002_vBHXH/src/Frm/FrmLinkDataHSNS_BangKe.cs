@@ -178,9 +178,9 @@ namespace vBHXH.Frm
                             break;
                         }
                     }
-                    // Dispose closes the dialog without setting a DialogResult, so the caller has
+                    // Close ends the dialog without setting a DialogResult, so the caller has
                     // to read codulieu, listhsns and PhongBan after the dialog returns.
-                    Dispose();
+                    Close();
                 }
             }
             catch (Exception ex)

@@ -267,7 +267,7 @@ namespace vBHXH.Frm
                             }
                         }
                         listNS.Clear();
-                        this.Dispose();
+                        this.Close();
                     }
                 }
                 #endregion
@@ -315,7 +315,7 @@ namespace vBHXH.Frm
                             }
                         }
                         listNS.Clear();
-                        this.Dispose();
+                        this.Close();
                     }
 
                 }

@@ -298,7 +298,7 @@ namespace vBHXH.Frm
                     }
                     listNS.Clear();
 
-                    Dispose();
+                    Close();
                 }
             }
             catch (Exception ex)

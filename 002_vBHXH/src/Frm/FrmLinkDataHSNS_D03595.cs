@@ -283,9 +283,9 @@ namespace vBHXH.Frm
                     // An empty plan choice is passed on as "".
                     PhuongAn = cbbphuongan.Value != null ? cbbphuongan.Value.ToString() : "";
                     xuattk1 = chbxuattk1.Checked;
-                    // Disposing closes the form. The caller reads the public properties set just
+                    // Closes the form. The caller reads the public properties set just
                     // above.
-                    Dispose();
+                    Close();
                 }
             }
             catch (Exception ex)

@@ -309,9 +309,9 @@ namespace vBHXH.Frm
                 SoThangDong = (!txtSoThangDong.Value.IsNullOrEmpty() ? txtSoThangDong.Value.ToString() : "");
                 listNS.Clear();
                 xuattk1 = chbxuattk1.Checked;
-                // Closing through Dispose ends the dialog. Callers read STTVungDL, the public
+                // Closing ends the dialog. Callers read STTVungDL, the public
                 // properties and listhsns after this returns.
-                Dispose();
+                Close();
             }
             catch (Exception ex)
             {
