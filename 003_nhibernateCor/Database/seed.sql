@@ -325,8 +325,9 @@ insert into danhmuc_tempbaocao (LaCha, Loai, Ma, STT, Ten, TenCha) values (0, 8,
 insert into danhmuc_tempbaocao (LaCha, Loai, Ma, STT, Ten, TenCha) values (0, 9, '9', 7, 'DANH SÁCH NHÂN SỰ SẮP NGHỈ HƯU', 'Báo cáo nhân sự');
 -- Template rows (IdRef -1) of the grids that build their rows from them in this order: the group rows (headings, totals)
 -- and one empty row of each kind a person is typed or loaded into (STT: the form's row-kind enum; the heading text in
--- the name column). D05-TS and DK05: increase and decrease of participants and of the contribution level (the sections the
--- staff picker offers: 111, 121, 211, 221); C70a-HD part 2: the sickness, maternity and convalescence benefits and the total.
+-- the name column). D05-TS and DK05 (and D03-TS, D05-TS of 600): increase and decrease of participants and of the
+-- contribution level (the sections the staff picker offers: 111, 121, 211, 221); C70a-HD part 2: the sickness, maternity and
+-- convalescence benefits and the total.
 insert into hs_D05TS_959_dt (IdRef, STT, CT02) values
 (-1, 100, 'Tăng'), (-1, 110, 'Tăng lao động'), (-1, 111, null), (-1, 120, 'Tăng mức đóng'), (-1, 121, null), (-1, 199, 'Cộng tăng'),
 (-1, 200, 'Giảm'), (-1, 210, 'Giảm lao động'), (-1, 211, null), (-1, 220, 'Giảm mức đóng'), (-1, 221, null), (-1, 299, 'Cộng giảm');
@@ -343,3 +344,18 @@ insert into hs_C70A_HD_P2_959_dt (IdRef, STT, HoTen) values
 (-1, 270, '7. Trợ cấp một lần khi sinh con'), (-1, 271, null), (-1, 280, '8. Thực hiện biện pháp tránh thai'), (-1, 281, null),
 (-1, 300, 'III. Dưỡng sức, phục hồi sức khỏe'), (-1, 310, '1. Sau ốm đau'), (-1, 311, null), (-1, 320, '2. Sau thai sản'), (-1, 321, null),
 (-1, 330, '3. Sau tai nạn lao động, bệnh nghề nghiệp'), (-1, 331, null), (-1, 500, 'Tổng cộng');
+insert into hs_D03TS_595_dt (IdRef, STT, CT01, HoTen) values
+(-1, 100, 'I', 'Tăng'), (-1, 110, '1', 'Tăng lao động'), (-1, 111, null, null), (-1, 120, '2', 'Tăng mức đóng'), (-1, 121, null, null),
+(-1, 199, null, 'Cộng tăng'), (-1, 200, 'II', 'Giảm'), (-1, 210, '1', 'Giảm lao động'), (-1, 211, null, null), (-1, 220, '2', 'Giảm mức đóng'),
+(-1, 221, null, null), (-1, 299, null, 'Cộng giảm');
+insert into hs_D05TS_595_dt (IdRef, STT, CT01, HoTen) values
+(-1, 100, 'I', 'Tăng'), (-1, 110, '1', 'Tăng lao động'), (-1, 111, null, null), (-1, 120, '2', 'Tăng mức đóng'), (-1, 121, null, null),
+(-1, 199, null, 'Cộng tăng'), (-1, 200, 'II', 'Giảm'), (-1, 210, '1', 'Giảm lao động'), (-1, 211, null, null), (-1, 220, '2', 'Giảm mức đóng'),
+(-1, 221, null, null), (-1, 299, null, 'Cộng giảm');
+-- The participant kinds D03-TS of 600 offers (dm_KhoiKCB), one kind in each of the groups its group list shows (MaNhomKCB:
+-- the group number its amounts are worked out by); the catalogue update replaces them with the full catalogue.
+insert into dm_KhoiKCB (Ma_KhoiKCB, Ten_KhoiKCB, MaNhomKCB, TenNhomKCB) values
+('TE', 'Trẻ em dưới 6 tuổi', '1', 'Nhóm do ngân sách nhà nước đóng'),
+('HS', 'Học sinh', '2', 'Nhóm được ngân sách nhà nước hỗ trợ mức đóng'),
+('GD', 'Người tham gia theo hộ gia đình', '3', 'Nhóm tham gia theo hộ gia đình'),
+('TN', 'Thân nhân người lao động', '4', 'Nhóm khác');

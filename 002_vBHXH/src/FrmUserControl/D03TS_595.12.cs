@@ -175,7 +175,9 @@ namespace vBHXH.FrmUserControl
 							row.SetColumnError(row.Table.Columns[_mapName.NameProperty((hs_D03TS_595_dt p) => p.Ma_BV)], AlertResource.Warning_RequiredField);
 							result = false;
 						}
-						else if (!CaseClass.LstBenhviens2.Exists((dm_benhvien o) => o.ma_bv == row[_mapName.NameProperty((hs_D03TS_595_dt p) => p.Ma_BV)].ToString()))
+						// The hospital list's value is the code and name joined by an underscore
+						// ("01929_Bệnh viện Bạch Mai"); the code before it is checked, as the save stores it.
+						else if (!CaseClass.LstBenhviens2.Exists((dm_benhvien o) => o.ma_bv == row[_mapName.NameProperty((hs_D03TS_595_dt p) => p.Ma_BV)].ToString().GetValue()))
 						{
 							row.SetColumnError(row.Table.Columns[_mapName.NameProperty((hs_D03TS_595_dt p) => p.Ma_BV)], AlertResource.Error_InvalidData);
 							result = false;

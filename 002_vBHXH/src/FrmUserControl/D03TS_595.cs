@@ -135,11 +135,12 @@ namespace vBHXH.FrmUserControl
         #region Override funtion
         protected void LoadComBoBox()
         {
-            // The picker is filled from CaseClass.lstDoiTuongThamGia, not from listDT; listDT only
-            // acts as a guard. When the lookup returns null or no rows, the picker stays empty.
+            // The picker lists the groups of the participant-kind catalogue (listDT), one item per
+            // group number (MaNhomKCB), which the participant list and the amounts read. When the
+            // lookup returns null or no rows, the picker stays empty.
             if (listDT != null && listDT.Count > 0)
             {
-                CaseClass.CreateUltraComboEditer(ultraCBNhomDoiTuong, CaseClass.lstDoiTuongThamGia, "Ten_QuanHe", "Ma_QuanHe");
+                CaseClass.CreateUltraComboEditer(ultraCBNhomDoiTuong, listDT.GroupBy(x => x.MaNhomKCB).Select(g => g.First()).ToList(), "TenNhomKCB", "MaNhomKCB");
                 this.ultraCBNhomDoiTuong.AutoCompleteMode = Infragistics.Win.AutoCompleteMode.SuggestAppend;
                 // Contains filtering lets a typed fragment match anywhere in the group name, not
                 // only at its start.

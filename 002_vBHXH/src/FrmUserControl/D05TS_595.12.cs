@@ -127,13 +127,11 @@ namespace vBHXH.FrmUserControl
                 var rowTangs = this.ugDanhSach.Rows.Where(r => CheckEnumD05TS595.IsColumnEdit(r)
                                          && (D05TS595Enum)r.Cells[_mapName.NameProperty(x => x.STT)].Value == D05TS595Enum.TangLaoDong
                                          || (D05TS595Enum)r.Cells[_mapName.NameProperty(x => x.STT)].Value == D05TS595Enum.TangLaoDongMucDong);
-                // The first TangLaoDong row receives the totals; if no row carries that value,
-                // FirstOrDefault yields null and the assignment below throws.
-                UltraGridRow rowSumTang = this.ugDanhSach.Rows.FirstOrDefault(r => (D05TS595Enum)r.Cells[_mapName.NameProperty(x => x.STT)].Value == D05TS595Enum.TangLaoDong);
-                // The casts assume every matched cell holds a decimal; a DBNull or other type
-                // throws here.
-                rowSumTang.Cells[_mapName.Name(x => x.MucTien)].Value = rowTangs.Sum(r => (decimal)r.Cells[_mapName.NameProperty(x => x.MucTien)].Value);
-                rowSumTang.Cells[_mapName.Name(x => x.Tongtien)].Value = rowTangs.Sum(r => (decimal)r.Cells[_mapName.NameProperty(x => x.Tongtien)].Value);
+                // The CongTang row receives the totals (an empty amount counts as 0); if no row
+                // carries that value, FirstOrDefault yields null and the assignment below throws.
+                UltraGridRow rowSumTang = this.ugDanhSach.Rows.FirstOrDefault(IsCongTangRow);
+                rowSumTang.Cells[_mapName.Name(x => x.MucTien)].Value = rowTangs.Sum(GetMucTienTang);
+                rowSumTang.Cells[_mapName.Name(x => x.Tongtien)].Value = rowTangs.Sum(GetTongTien);
             }
             if (updateGiam)
             {
@@ -142,9 +140,9 @@ namespace vBHXH.FrmUserControl
                 var rowGiams = this.ugDanhSach.Rows.Where(r => CheckEnumD05TS595.IsColumnEdit(r)
                                          && (D05TS595Enum)r.Cells[_mapName.NameProperty(x => x.STT)].Value == D05TS595Enum.GiamLaoDong
                                          || (D05TS595Enum)r.Cells[_mapName.NameProperty(x => x.STT)].Value == D05TS595Enum.GiamLaoDongMucDong);
-                UltraGridRow rowSumGiam = this.ugDanhSach.Rows.FirstOrDefault(r => (D05TS595Enum)r.Cells[_mapName.NameProperty(x => x.STT)].Value == D05TS595Enum.GiamLaoDong);
-                rowSumGiam.Cells[_mapName.Name(x => x.MucTien)].Value = rowGiams.Sum(r => (decimal)r.Cells[_mapName.NameProperty(x => x.MucTien)].Value);
-                rowSumGiam.Cells[_mapName.Name(x => x.Tongtien)].Value = rowGiams.Sum(r => (decimal)r.Cells[_mapName.NameProperty(x => x.Tongtien)].Value);
+                UltraGridRow rowSumGiam = this.ugDanhSach.Rows.FirstOrDefault(IsCongGiamRow);
+                rowSumGiam.Cells[_mapName.Name(x => x.MucTien)].Value = rowGiams.Sum(GetMucTienGiam);
+                rowSumGiam.Cells[_mapName.Name(x => x.Tongtien)].Value = rowGiams.Sum(GetTongTien);
             }
         }
     }

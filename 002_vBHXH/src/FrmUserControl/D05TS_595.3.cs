@@ -122,9 +122,9 @@ namespace vBHXH.FrmUserControl
             {
                 foreach (DataRow orow in dt.Rows)
                 {
-                    // The result becomes true as soon as any one row passes BatLoiDongCotSai; an
-                    // empty table returns false.
-                    if (!BatLoiDongCotSai(orow)) bGoodValidate = true;
+                    // The result becomes true as soon as one employee row (a named row of a
+                    // person section) fails BatLoiDongCotSai; an empty table returns false.
+                    if (IsLaoDongDataRow(orow) && !BatLoiDongCotSai(orow)) bGoodValidate = true;
                 }
             }
             return bGoodValidate;

@@ -36,7 +36,7 @@ namespace nhibernateCor.Domain
 		public virtual string Id_NhanKhau { get; set; }
 		public virtual int ID_RefKekhai { get; set; }
 		public virtual string ID_TK01 { get; set; }
-		public virtual int IdRef { get; set; }
+		public virtual int? IdRef { get; set; }
 		public virtual int? Loai { get; set; }
 		public virtual string LoaiBHXH { get; set; }
 		public virtual string LoaiGiayTo { get; set; }

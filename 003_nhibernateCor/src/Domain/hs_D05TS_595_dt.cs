@@ -32,7 +32,7 @@ namespace nhibernateCor.Domain
 		public virtual int ID { get; set; }
 		public virtual string Id_HoSo { get; set; }
 		public virtual string ID_TK01 { get; set; }
-		public virtual int IdRef { get; set; }
+		public virtual int? IdRef { get; set; }
 		public virtual int? Loai { get; set; }
 		public virtual string LoaiBHXH { get; set; }
 		public virtual string LoaiGiayTo { get; set; }

@@ -344,6 +344,73 @@ namespace vBHXH.Tests.Declarations
             Assert.Contains(((System.Collections.IEnumerable)names.DataSource).Cast<ns_hosonhansu>(), n => n.HovaTen == "ĐỖ THỊ HOA");
         }
 
+        /// <summary>
+        /// Two employees of a company of the test's own (its package takes them), insured in Hà Nội; their codes.
+        /// </summary>
+        private static string[] Staff600(string a, string b)
+        {
+            string company = "S" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            DangNhap.ThongTinCongTy.ID = company;
+            DangNhap.ThongTinCongTy.GoiSanPham = 10;
+            var names = new[] { a, b };
+            for (int i = 0; i < 2; i++)
+                IoC.Resolve<Ins_hosonhansuService>().AddOrUpdate(new ns_hosonhansu
+                {
+                    Ma = company + i, HovaTen = names[i], MaSoBHXH = "01012346" + i.ToString("00"), CongTyId = company, NgaySinh = "01/02/1990",
+                    GioiTinh = 1, TinhThanhNoiKCB = "01"
+                });
+            return new[] { company + "0", company + "1" };
+        }
+
+        /// <summary>The user picks a value in a grid cell's list and leaves the cell.</summary>
+        private static void Pick(Infragistics.Win.UltraWinGrid.UltraGrid grid, Infragistics.Win.UltraWinGrid.UltraGridRow row, string column, object value)
+        {
+            grid.ActiveCell = row.Cells[column];
+            row.Cells[column].Value = value;
+            grid.GetType().GetMethod("OnCellEndEdit", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, row.Index) });
+        }
+
+        [Fact]
+        public void D03_TS_of_600_saves_an_employee_picked_from_the_staff_records_and_a_typed_one_and_refuses_a_row_without_its_start_date()
+        {
+            var staff = Staff600("Đỗ Thị Hoa", "Vũ Văn Đông");
+            var kk = Period(6001, Res("tokhai_tk01ts595"));
+            var screen = Open(new _600_BaoTang(kk), kk);
+            Field<vBHXH.FrmUserControl._600_DanhSachHoSo>(screen, "_usercontrolDs").ChangCheckHoSo(true, Res("tokhai_d03ts595"));
+            Pump(() => screen.Enabled);
+            var d03 = Field<vBHXH.FrmUserControl.D03TS_595>(screen, "_usercontrol_D03TS_595");
+            Set(d03, "ultraCBNhomDoiTuong", "4"); Set(d03, "ultraCBDoiTuong", "TN"); Set(d03, "ultraNguonDong", "Đơn vị đóng");
+            var grid = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(d03, "ugDanhSach");
+            var first = grid.Rows.First(r => (int)r.Cells["STT"].Value == 111);
+            Pick(grid, first, "HoTen", staff[0]);
+            Assert.Equal("0101234600", first.Cells["MaSoBHXH"].Value);
+            grid.ActiveRow = first;
+            d03.Keys_Insert();
+            var rows = grid.Rows.Where(r => (int)r.Cells["STT"].Value == 111).ToList();
+            var second = rows[1];
+            second.Cells["HoTen"].Value = "Trần Thị Bình"; second.Cells["MaSoBHXH"].Value = "0101234699"; second.Cells["NgaySinh"].Value = new DateTime(1991, 3, 4);
+            second.Cells["GioiTinh"].Value = 0; second.Cells["MaTinh_BV"].Value = "01";
+            foreach (var r in rows)
+            {
+                r.Cells["Ma_BV"].Value = "01929_Bệnh viện Bạch Mai"; r.Cells["TuNgay"].Value = "01/12/2026"; r.Cells["SoThang"].Value = 12;
+                r.Cells["PA"].Value = "TM"; r.Cells["TienDong"].Value = 1490000;
+            }
+            second.Cells["TuNgay"].Value = DBNull.Value;
+
+            Assert.False(screen.ClickF5());
+            var t = Table(d03, "ugDanhSach");
+            Assert.NotEqual("", ((DataRowView)second.ListObject).Row.GetColumnError("TuNgay"));
+            second.Cells["TuNgay"].Value = "01/12/2026";
+            Assert.True(screen.ClickF5(), string.Join(" | ", dialogs.Texts) + Errors(t));
+
+            var names = new[] { "Trần Thị Bình", "ĐỖ THỊ HOA" };
+            Assert.Equal(names, IoC.Resolve<Ihs_D03TS_595_dtService>().GetAllByIDRef(kk.ID).Where(r => r.STT == 111).Select(r => r.HoTen).OrderBy(n => n, StringComparer.Ordinal));
+            var again = Open(new _600_BaoTang(kk), kk);
+            var grid2 = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(Field<vBHXH.FrmUserControl.D03TS_595>(again, "_usercontrol_D03TS_595"), "ugDanhSach");
+            Assert.Equal(names, grid2.Rows.Where(r => (int)r.Cells["STT"].Value == 111).Select(r => r.Cells["HoTen"].Text).OrderBy(n => n, StringComparer.Ordinal));
+        }
+
         [Fact]
         public void M05A_HSB_lists_the_staff_by_name_and_the_payment_ways_by_name_and_saves_the_picked_way_by_its_code()
         {

@@ -90,7 +90,7 @@ namespace vBHXH.FrmUserControl
                 // Same existing-data test as in SelectionChanged; the category text is cleared
                 // only when the list holds no rows with data, so existing entries keep their
                 // category.
-                foreach (var row in _tableNhanSu.AsEnumerable().Where(row => row.Field<string>("mamoi") != ""))
+                foreach (var row in _tableNhanSu.AsEnumerable().Where(row => row.Field<string>(_mapName.NameProperty(x => x.HoTen)) != ""))
                 {
                     hasValue = true;
                     break;
@@ -291,9 +291,9 @@ namespace vBHXH.FrmUserControl
             {
                 var hasValue = false;
                 _tableNhanSu = (DataTable) ugDanhSach.DataSource;
-                // A row counts as existing data when its "mamoi" column is not an empty string;
+                // A row counts as existing data when its name (HoTen) is not an empty string;
                 // the check stops at the first such row.
-                foreach (var row in _tableNhanSu.AsEnumerable().Where(row => row.Field<string>("mamoi") != ""))
+                foreach (var row in _tableNhanSu.AsEnumerable().Where(row => row.Field<string>(_mapName.NameProperty(x => x.HoTen)) != ""))
                 {
                     hasValue = true;
                     break;
