@@ -313,6 +313,9 @@ namespace vBHXH.FrmUserControl
             // The marker LoadList writes on the employee rows, saved with them.
             _col = _tbl.Columns.Add(_mapName.NameProperty(_o => _o.Noi_cu_trict_chuyen_phan), typeof(string));
 
+            // The rate block the amount edits read before working out the self-paid share (not saved).
+            _col = _tbl.Columns.Add("KhoiTinhTL", typeof(string));
+
             // The table returned has columns only and no rows, ready for imported data to fill.
             return _tbl;
         }

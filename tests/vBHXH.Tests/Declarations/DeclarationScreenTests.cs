@@ -381,6 +381,7 @@ namespace vBHXH.Tests.Declarations
             Pump(() => screen.Enabled);
             var d03 = Field<vBHXH.FrmUserControl.D03TS_595>(screen, "_usercontrol_D03TS_595");
             Set(d03, "ultraCBNhomDoiTuong", "4"); Set(d03, "ultraCBDoiTuong", "TN"); Set(d03, "ultraNguonDong", "Đơn vị đóng");
+            Assert.DoesNotContain(dialogs.Texts, t => t.Contains("Error"));
             var grid = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(d03, "ugDanhSach");
             var first = grid.Rows.First(r => (int)r.Cells["STT"].Value == 111);
             Pick(grid, first, "HoTen", staff[0]);
@@ -408,6 +409,43 @@ namespace vBHXH.Tests.Declarations
             Assert.Equal(names, IoC.Resolve<Ihs_D03TS_595_dtService>().GetAllByIDRef(kk.ID).Where(r => r.STT == 111).Select(r => r.HoTen).OrderBy(n => n, StringComparer.Ordinal));
             var again = Open(new _600_BaoTang(kk), kk);
             var grid2 = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(Field<vBHXH.FrmUserControl.D03TS_595>(again, "_usercontrol_D03TS_595"), "ugDanhSach");
+            Assert.Equal(names, grid2.Rows.Where(r => (int)r.Cells["STT"].Value == 111).Select(r => r.Cells["HoTen"].Text).OrderBy(n => n, StringComparer.Ordinal));
+        }
+
+        [Fact]
+        public void D05_TS_of_600_saves_an_employee_picked_from_the_staff_records_and_a_typed_one_and_refuses_a_row_without_its_amount()
+        {
+            var staff = Staff600("Đỗ Thị Hoa", "Vũ Văn Đông");
+            var kk = Period(6001, Res("tokhai_tk01ts595"));
+            var screen = Open(new _600_BaoTang(kk), kk);
+            Field<vBHXH.FrmUserControl._600_DanhSachHoSo>(screen, "_usercontrolDs").ChangCheckHoSo(true, Res("tokhai_d05ts595"));
+            Pump(() => screen.Enabled);
+            Assert.DoesNotContain(dialogs.Texts, t => t.Contains("Error"));
+            var d05 = Field<vBHXH.FrmUserControl.D05TS_595>(screen, "_usercontrol_D05TS_595");
+            var grid = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(d05, "ugDanhSach");
+            var first = grid.Rows.First(r => (int)r.Cells["STT"].Value == 111);
+            Pick(grid, first, "HoTen", staff[0]);
+            Assert.Equal("0101234600", first.Cells["MasoBHXH"].Value);
+            grid.ActiveRow = first;
+            d05.Keys_Insert();
+            var rows = grid.Rows.Where(r => (int)r.Cells["STT"].Value == 111).ToList();
+            rows[1].Cells["HoTen"].Value = "Trần Thị Bình"; rows[1].Cells["MasoBHXH"].Value = "0101234699";
+            foreach (var r in rows)
+            {
+                r.Cells["Tuthang"].Value = "12/2026"; r.Cells["Sothang"].Value = 12; r.Cells["PA"].Value = "TM"; r.Cells["Phuongthuc"].Value = "1";
+                r.Cells["MucTien"].Value = 1500000m; r.Cells["Tongtien"].Value = 3960000m; r.Cells["TienTudong"].Value = "3960000";
+            }
+            rows[1].Cells["MucTien"].Value = DBNull.Value;
+
+            Assert.False(screen.ClickF5());
+            Assert.NotEqual("", ((DataRowView)rows[1].ListObject).Row.GetColumnError("MucTien"));
+            rows[1].Cells["MucTien"].Value = 1500000m;
+            Assert.True(screen.ClickF5(), string.Join(" | ", dialogs.Texts) + Errors(Table(d05, "ugDanhSach")));
+
+            var names = new[] { "Trần Thị Bình", "Đỗ Thị Hoa" };
+            Assert.Equal(names, IoC.Resolve<Ihs_D05TS_595_dtService>().GetAllByIDRef(kk.ID).Where(r => r.STT == 111).Select(r => r.HoTen).OrderBy(n => n, StringComparer.Ordinal));
+            var again = Open(new _600_BaoTang(kk), kk);
+            var grid2 = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(Field<vBHXH.FrmUserControl.D05TS_595>(again, "_usercontrol_D05TS_595"), "ugDanhSach");
             Assert.Equal(names, grid2.Rows.Where(r => (int)r.Cells["STT"].Value == 111).Select(r => r.Cells["HoTen"].Text).OrderBy(n => n, StringComparer.Ordinal));
         }
 
