@@ -382,6 +382,9 @@ namespace vBHXH.Tests.Declarations
             var d03 = Field<vBHXH.FrmUserControl.D03TS_595>(screen, "_usercontrol_D03TS_595");
             Set(d03, "ultraCBNhomDoiTuong", "4"); Set(d03, "ultraCBDoiTuong", "TN"); Set(d03, "ultraNguonDong", "Đơn vị đóng");
             Assert.DoesNotContain(dialogs.Texts, t => t.Contains("Error"));
+            // The group and participant lists show names for the codes the form reads.
+            Assert.Equal("Nhóm khác", Field<Control>(d03, "ultraCBNhomDoiTuong").Text);
+            Assert.Equal("Thân nhân người lao động", Field<Control>(d03, "ultraCBDoiTuong").Text);
             var grid = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(d03, "ugDanhSach");
             var first = grid.Rows.First(r => (int)r.Cells["STT"].Value == 111);
             Pick(grid, first, "HoTen", staff[0]);

@@ -391,7 +391,8 @@ namespace vBHXH.FrmUserControl
                 p.MaNhomKCB == ultraCBNhomDoiTuong.Value.ToInt().ToString()).ToList();
             if (listDTFilter != null && listDTFilter.Count() > 0)
             {
-                CaseClass.CreateUltraCombo(ultraCBDoiTuong, listDTFilter, nameof(dm_KhoiKCB.Ma_KhoiKCB), nameof(dm_KhoiKCB.Ten_KhoiKCB));
+                // Shows the kind's name and keeps its code, which the checks and the save read.
+                CaseClass.CreateUltraCombo(ultraCBDoiTuong, listDTFilter, nameof(dm_KhoiKCB.Ten_KhoiKCB), nameof(dm_KhoiKCB.Ma_KhoiKCB));
                 this.ultraCBDoiTuong.AutoCompleteMode = Infragistics.Win.AutoCompleteMode.SuggestAppend;
                 this.ultraCBDoiTuong.AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;
             }
