@@ -300,9 +300,9 @@ namespace vBHXH.FrmUserControl
                     foreach (var pl in _hanLaps)
                     {
                         // Stored dates are strings. A trailing midnight time in either the 24-hour
-                        // or the AM/PM form is stripped before culture conversion, so "2020-01-05
-                        // 00:00:00" becomes "2020-01-05".
-                        dtbDanhSach.Rows.Add(pl.Id, stt, pl.HoTen, pl.MasoBHXH, pl.TenLoaiVanBan,
+                        // or the AM/PM form is stripped before culture conversion, so "05/01/2020
+                        // 00:00:00" becomes "05/01/2020". The staff picker (MaDinhDanh) is not stored.
+                        dtbDanhSach.Rows.Add(pl.Id, stt, null, pl.HoTen, pl.MasoBHXH, pl.TenLoaiVanBan,
                             pl.SoVanBan, ConvertProcess.ConvertCultureVNFix(pl.NgayBanHanh.Replace("00:00:00", "").Replace("12:00:00 AM", "").Trim()),
                             ConvertProcess.ConvertCultureVNFix(pl.NgayHieuLuc.Replace("00:00:00", "").Replace("12:00:00 AM", "").Trim()), pl.CoQuanBanHanh, pl.TrichYeu, pl.NoiDungThamDinh, false);
                         stt++;
@@ -365,11 +365,12 @@ namespace vBHXH.FrmUserControl
                     hocVien.MasoBHXH = (row.Cells[_mapName.NameProperty(c => c.MasoBHXH)].Value).ToString().Trim();
                     hocVien.TenLoaiVanBan = row.Cells[_mapName.NameProperty(c => c.TenLoaiVanBan)].Value.ToString().Trim();
                     hocVien.SoVanBan = row.Cells[_mapName.NameProperty(c => c.SoVanBan)].Value.ToString().Trim();
-                    // Dates are written as yyyy-MM-dd strings, and a blank cell becomes an empty
-                    // string. Convert.ToDateTime throws on text it cannot parse, and the catch
-                    // below then shows the error.
-                    hocVien.NgayBanHanh = row.Cells[_mapName.NameProperty(c => c.NgayBanHanh)].Value.ToString().Trim() == string.Empty ? string.Empty : Convert.ToDateTime(row.Cells[_mapName.NameProperty(c => c.NgayBanHanh)].Value).ToString("yyyy-MM-dd");
-                    hocVien.NgayHieuLuc = row.Cells[_mapName.NameProperty(c => c.NgayHieuLuc)].Value.ToString().Trim() == string.Empty ? string.Empty : Convert.ToDateTime(row.Cells[_mapName.NameProperty(c => c.NgayHieuLuc)].Value).ToString("yyyy-MM-dd");
+                    // Dates are written as dd/MM/yyyy strings, the form LoadDetail and SaoChep read
+                    // back (ConvertCultureVNFix), and a blank cell becomes an empty string.
+                    // Convert.ToDateTime throws on text it cannot parse, and the catch below then
+                    // shows the error.
+                    hocVien.NgayBanHanh = row.Cells[_mapName.NameProperty(c => c.NgayBanHanh)].Value.ToString().Trim() == string.Empty ? string.Empty : Convert.ToDateTime(row.Cells[_mapName.NameProperty(c => c.NgayBanHanh)].Value).ToString("dd/MM/yyyy");
+                    hocVien.NgayHieuLuc = row.Cells[_mapName.NameProperty(c => c.NgayHieuLuc)].Value.ToString().Trim() == string.Empty ? string.Empty : Convert.ToDateTime(row.Cells[_mapName.NameProperty(c => c.NgayHieuLuc)].Value).ToString("dd/MM/yyyy");
                     hocVien.CoQuanBanHanh = row.Cells[_mapName.NameProperty(c => c.CoQuanBanHanh)].Value.ToString().Trim();
                     hocVien.TrichYeu = row.Cells[_mapName.NameProperty(c => c.TrichYeu)].Value.ToString().Trim();
                     hocVien.NoiDungThamDinh = row.Cells[_mapName.NameProperty(c => c.NoiDungThamDinh)].Value.ToString().Trim();
@@ -467,7 +468,7 @@ namespace vBHXH.FrmUserControl
                 {
                     foreach (var pl in _hanLaps)
                     {
-                        dtbDanhSach.Rows.Add(0, 0, pl.HoTen, pl.MasoBHXH, pl.TenLoaiVanBan, pl.SoVanBan, ConvertProcess.ConvertCultureVNFix(pl.NgayBanHanh), ConvertProcess.ConvertCultureVNFix(pl.NgayHieuLuc)
+                        dtbDanhSach.Rows.Add(0, 0, null, pl.HoTen, pl.MasoBHXH, pl.TenLoaiVanBan, pl.SoVanBan, ConvertProcess.ConvertCultureVNFix(pl.NgayBanHanh), ConvertProcess.ConvertCultureVNFix(pl.NgayHieuLuc)
                             , pl.CoQuanBanHanh, pl.TrichYeu, pl.NoiDungThamDinh, false);
                     }
                 }
@@ -706,14 +707,15 @@ namespace vBHXH.FrmUserControl
                 band.Columns[_mapName.NameProperty(c => c.CoQuanBanHanh)].MaxLength = 255;
                 band.Columns[_mapName.NameProperty(c => c.TrichYeu)].MaxLength = 500;
                 // The name combo is only attached when HR records exist. Without them the name
-                // column stays free text.
+                // column stays free text. It keeps the staff code (Ma) and shows the name, the
+                // cell's Text that SaveDetail stores.
                 if (_nhansu != null && _nhansu.Count > 0)
                 {
                     var dicHosonhansu = new Dictionary<string, ItemCombo>();
                     dicHosonhansu.Add("Ma", new ItemCombo { Hidden = false, Caption = "Mã NV" });
                     dicHosonhansu.Add("HovaTen", new ItemCombo { Hidden = false, Caption = "Họ và tên" });
                     dicHosonhansu.Add("MaSoBHXH", new ItemCombo { Hidden = false, Caption = "Mã số BHXH" });
-                    var combotemp = CaseClass.CreateComboValueList(_nhansu, "HovaTen", "Ma", dicHosonhansu, 150);
+                    var combotemp = CaseClass.CreateComboValueList(_nhansu, "Ma", "HovaTen", dicHosonhansu, 150);
                     band.Columns[_mapName.NameProperty(c => c.HoTen)].ValueList = combotemp;
                     band.Columns[_mapName.NameProperty(c => c.HoTen)].AutoCompleteMode = Infragistics.Win.AutoCompleteMode.SuggestAppend;
                     band.Columns[_mapName.NameProperty(c => c.HoTen)].AutoSuggestFilterMode = Infragistics.Win.AutoSuggestFilterMode.Contains;

@@ -204,8 +204,9 @@ namespace vBHXH.FrmUserControl
                         }
 
                         addItemTk01.KyGui = _CommonDvi.TenDonVi;
-                        // The recipient is the unit's managing BHXH office.
-                        addItemTk01.KinhGui = ": " + string.Format("Bảo hiểm xã hội {0}", _CommonDvi.CoQuanQuanLy);
+                        // The recipient is the unit's managing BHXH office: CoQuanQuanLy holds its code
+                        // (ma_co_quan_bhxh), the office catalogue its name ("Bảo hiểm xã hội quận ...").
+                        addItemTk01.KinhGui = ": " + CaseClass.GetTen_co_quan_bhxhByma_co_quan_bhxh(_CommonDvi.CoQuanQuanLy);
                         // The signing place comes from the unit's city with its province or city
                         // prefix removed. The date parts come from the clock at export time.
                         addItemTk01.DiaDiemNgayThangNam = string.Format("{0}, Ngày {1} tháng {2} năm {3}", _CommonDvi.ThanhPho.Replace(TenDonVi.Tinh, "").Replace(TenDonVi.ThanhPho, "").Trim(), DateTime.Now.Day, DateTime.Now.Month, DateTime.Now.Year);
