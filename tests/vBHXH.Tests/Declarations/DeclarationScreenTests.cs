@@ -367,6 +367,79 @@ namespace vBHXH.Tests.Declarations
         }
     }
 
+    public partial class DeclarationScreenTests
+    {
+        private static void Document(DataRow r, string loai, string so, int day, string coQuan)
+        {
+            r["TenLoaiVanBan"] = loai; r["SoVanBan"] = so; r["NgayBanHanh"] = new DateTime(2026, 12, day); r["NgayHieuLuc"] = new DateTime(2026, 12, day + 1);
+            r["CoQuanBanHanh"] = coQuan; r["TrichYeu"] = "Tăng lao động"; r["NoiDungThamDinh"] = "Đã thẩm định";
+        }
+
+        [Fact]
+        public void D01_TS_of_600_saves_a_row_picked_from_the_staff_records_and_a_typed_one_reopens_them_and_refuses_a_row_without_its_issuer()
+        {
+            // A company of its own whose package fits its one employee (the package limit counts the company's staff).
+            DangNhap.ThongTinCongTy = new thongtincongty { ID = "DVD01", MaDonVi = "TA0101", GoiSanPham = 1 };
+            IoC.Resolve<Ins_hosonhansuService>().AddOrUpdate(new ns_hosonhansu { Ma = "D0101", HovaTen = "Trần Thị Bình", MaSoBHXH = "0101234568", CongTyId = "DVD01" });
+            var kk = Period(6001, Res("tokhai_tk01ts595"));
+            var screen = Open(new _600_BaoTang(kk), kk);
+            Field<vBHXH.FrmUserControl._600_DanhSachHoSo>(screen, "_usercontrolDs").ChangCheckHoSo(true, Res("tokhai_bangke595"));
+            Pump(() => screen.Enabled);
+            var d01 = Field<vBHXH.FrmUserControl.D01TS_595>(screen, "_usercontrol_D01TS_595");
+            var grid = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(d01, "ugDanhSach");
+            var t = Table(d01, "ugDanhSach");
+            Set(d01, "txtTenBangKe", "Bảng kê tháng 12"); Set(d01, "txtKemTheo", "Quyết định tuyển dụng");
+            // The employee picked in the staff picker (Mã định danh) and left: the row takes the name and number.
+            var picked = t.NewRow(); picked["Id"] = 0; Document(picked, "Quyết định", "QD-01", 1, "Sở Lao động"); t.Rows.Add(picked);
+            grid.ActiveCell = grid.Rows[0].Cells["MaDinhDanh"];
+            grid.ActiveCell.Value = "D0101";
+            d01.GetType().GetMethod("uG_D01TS_595_AfterExitEditMode", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(d01, new object[] { grid, EventArgs.Empty });
+            Assert.Equal("Trần Thị Bình", grid.Rows[0].Cells["HoTen"].Text);
+            var typed = t.NewRow(); typed["Id"] = 0; typed["HoTen"] = "Nguyễn Văn An"; typed["MasoBHXH"] = "0101234567"; Document(typed, "Hợp đồng", "HD-02", 3, "Sở Nội vụ"); t.Rows.Add(typed);
+
+            Assert.True(screen.ClickF5(), string.Join(" | ", dialogs.Texts) + Errors(t));
+
+            var saved = IoC.Resolve<Ihs_D01TS_595_dtService>().GetAllByIDRef(kk.ID).OrderBy(r => r.Id).ToList();
+            Assert.Equal(new[] { "Trần Thị Bình", "Nguyễn Văn An" }, saved.Select(r => r.HoTen));
+            Assert.Equal("0101234568", saved[0].MasoBHXH);
+            Assert.Equal("Quyết định tuyển dụng", IoC.Resolve<Ihs_D01TS_595_msService>().Get(kk.ID.ToString()).KemTheo);
+            // The period reopened shows both rows with their dates.
+            var again = Table(Field<vBHXH.FrmUserControl.D01TS_595>(Open(new _600_BaoTang(kk), kk), "_usercontrol_D01TS_595"), "ugDanhSach");
+            Assert.Equal(new[] { "Trần Thị Bình", "Nguyễn Văn An" }, again.Rows.Cast<DataRow>().Select(r => r["HoTen"]));
+            Assert.Equal(new DateTime(2026, 12, 4), again.Rows[1]["NgayHieuLuc"]);
+
+            // The save reloaded the form's table.
+            t = Table(d01, "ugDanhSach");
+            var bad = t.NewRow(); bad["Id"] = 0; bad["HoTen"] = "Lê Văn Cường"; Document(bad, "Hợp đồng", "HD-03", 5, ""); t.Rows.Add(bad);
+            Assert.False(screen.ClickF5());
+            Assert.Contains(dialogs.Texts, d => d.Contains(SaveError));
+            Assert.Equal(2, IoC.Resolve<Ihs_D01TS_595_dtService>().GetAllByIDRef(kk.ID).Count);
+        }
+
+        [Fact]
+        public void TK3_TS_of_600_shows_the_units_fields_under_their_captions_and_saves_a_typed_row_by_F5()
+        {
+            // A company of its own, without staff for the package limit to count.
+            DangNhap.ThongTinCongTy = new thongtincongty { ID = "DVTK3", MaDonVi = "TA0103", GoiSanPham = 0 };
+            var kk = Period(6001, Res("tokhai_tk01ts595"));
+            var screen = Open(new _600_BaoTang(kk), kk);
+            Field<vBHXH.FrmUserControl._600_DanhSachHoSo>(screen, "_usercontrolDs").ChangCheckHoSo(true, Res("tokhai_tk03ts595"));
+            Pump(() => screen.Enabled);
+            var tk03 = Field<vBHXH.FrmUserControl.TK03_TS_595>(screen, "_usercontrol_TK03TS_595");
+            var grid = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(tk03, "uG_DuLieu");
+            var band = grid.DisplayLayout.Bands[0];
+
+            Assert.True(band.Columns["ID"].Hidden);
+            Assert.True(band.Columns["IdRef"].Hidden);
+            Assert.Equal("Tên đơn vị", band.Columns["TenDonVi"].Header.Caption);
+            Assert.Equal("Nơi cấp quyết định thành lập", band.Columns["NoiCapQuyetDinh"].Header.Caption);
+
+            ((System.ComponentModel.BindingList<hs_TK03TS_595_dt>)grid.DataSource).Add(new hs_TK03TS_595_dt { TenDonVi = "Công ty thử nghiệm", MaSoThue = "0100000000" });
+            Assert.True(screen.ClickF5(), string.Join(" | ", dialogs.Texts));
+            Assert.Equal("Công ty thử nghiệm", IoC.Resolve<Ihs_TK03TS_595_dtService>().GetAllByIdRef(kk.ID).Single().TenDonVi);
+        }
+    }
+
     /// <summary>
     /// Answers the program's message boxes while a test runs (the first button: OK or Yes) and keeps their texts. A
     /// window timer: it ticks on the test's thread, in the boxes' own loops.
