@@ -82,20 +82,20 @@ namespace vBHXH.Tests.Gateway
         }
 
         [Fact]
-        public void DeclarationSignedFromItsListIsSentAndKeepsTheGatewaysNumberAndARefusedOneKeepsNone()
+        public void DeclarationSignedFromItsListHoldsTheWorkerAndTheOfficeAndIsSentAndKeepsTheGatewaysNumberAndARefusedOneKeepsNone()
         {
             // The test's company, registered on the gateway with the test certificate (App.config's PFX).
             Signing.TestCertificate.Ensure();
             var cert = vBHXHSig.Signer.GetCertificate(IntPtr.Zero);
             DataFixture.TemplateBesideProgram("TK01_TS_QD505.docx");
             DangNhap.IDCongTy = "DVTEST";
-            DangNhap.ThongTinCongTy = new thongtincongty { ID = "DVTEST", MaDonVi = "TA0001", MaSoThue = "0100000000", TenCongTy = "Công ty thử nghiệm", GoiSanPham = 0, ThanhPhoId = "01" };
+            DangNhap.ThongTinCongTy = new thongtincongty { ID = "DVTEST", MaDonVi = "TA0001", MaSoThue = "0100000000", TenCongTy = "Công ty thử nghiệm", GoiSanPham = 0, ThanhPhoId = "01", MaCoQuan = "01001" };
             // A 600 period whose dossier holds its TK01-TS, as the 010 screen saves them.
             var kk = new kykekhai { Dot = 1, Thang = 11, Nam = 2026, Loai = 6001, CongTyId = "DVTEST", TaiKhoanId = 1, Ten = "Đợt 1 tháng 11/2026" };
             kk.ID = IoC.Resolve<IkykekhaiService>().Add_KyKeKhai(kk);
             var forms = IoC.Resolve<IdanhsachhosoService>();
             forms.Add_danhsachhoso(new danhsachhoso { RefID = kk.ID, STT = "3", Ten = "Tờ khai TK01-TS", BangDuLieu = "tokhai_tk01ts595", TrangThaiChon = true });
-            IoC.Resolve<Ihs_TK01TS_595_dtService>().CreateNew(new hs_TK01TS_595_dt { IdRef = kk.ID, STT = 1, HoTen = "Nguyễn Văn A", NgaySinh = "01/01/1990", CMND = "001090000001" });
+            IoC.Resolve<Ihs_TK01TS_595_dtService>().CreateNew(new hs_TK01TS_595_dt { IdRef = kk.ID, STT = 1, HoTen = "Nguyễn Văn A", MaSoBHXH = "0101234567", NgaySinh = "01/01/1990", GioiTinh = "1", CMND = "001090000001" });
             string registered = "<RETCODE>200{200}" + string.Join("<DLC_DLC>", "DVTEST", "Công ty thử nghiệm", "TA0001", "001", "vBHXH Test Signer",
                 "", cert.SerialNumber, "01/01/2026", "31/12/2027", "", "", "01/01/2026", "True", "31/12/2027", "", "0100000000") + "/n";
 
@@ -109,6 +109,14 @@ namespace vBHXH.Tests.Gateway
                 screen.LoadDanhSachToKhai();
                 Press(screen, "btnSign");
                 Assert.True(forms.GetList(kk.ID).Single().TrangThaiKy);
+                // The signed Word form of the TK01-TS (the list keeps its path): the worker and the unit's managing office by name.
+                using (var doc = DocumentFormat.OpenXml.Packaging.WordprocessingDocument.Open(forms.GetList(kk.ID).Single().DuongDan, false))
+                {
+                    var text = doc.MainDocumentPart.Document.Body.InnerText;
+                    Assert.Contains("NGUYỄN VĂN A", text);
+                    Assert.Contains("01/01/1990", text);
+                    Assert.Contains("Bảo hiểm xã hội quận Ba Đình", text);
+                }
 
                 // The list again, with the signed form's file.
                 screen.LoadDanhSachToKhai();
