@@ -113,9 +113,9 @@ namespace vBHXH.Tests.Gateway
                 using (var doc = DocumentFormat.OpenXml.Packaging.WordprocessingDocument.Open(forms.GetList(kk.ID).Single().DuongDan, false))
                 {
                     var text = doc.MainDocumentPart.Document.Body.InnerText;
-                    Assert.Contains("NGUYỄN VĂN A", text);
-                    Assert.Contains("01/01/1990", text);
-                    Assert.Contains("Bảo hiểm xã hội quận Ba Đình", text);
+                    Assert.Contains("Họ và tên: NGUYỄN VĂN A", text);
+                    Assert.Contains("Ngày sinh: 01/01/1990", text);
+                    Assert.Contains("Kính gửi: Bảo hiểm xã hội quận Ba Đình", text);
                 }
 
                 // The list again, with the signed form's file.
