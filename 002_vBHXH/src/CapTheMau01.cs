@@ -253,7 +253,7 @@ namespace vBHXH
                 lstCombo.Add(CapTheMau01.CheckEnumMau01.c_Ngay_sinh.ToString(), new vBHXH.Base.ItemCombo { Hidden = false, Caption = MapTableName[CapTheMau01.CheckEnumMau01.c_Ngay_sinh.ToString()] });
                 // The dropdown's value is STT, and CCCD and date of birth are shown as visible
                 // columns captioned from MapTableName.
-                UltraCombo cbo = CaseClass.CreateComboValueList(this, _lstNhanSus, _mapName.NameProperty(c => c.STT), CapTheMau01.CheckEnumMau01.c_CCCD.ToString(), lstCombo);
+                UltraCombo cbo = CaseClass.CreateComboValueList(this, _lstNhanSus, CapTheMau01.CheckEnumMau01.c_CCCD.ToString(), _mapName.NameProperty(c => c.STT), lstCombo);
                 band.Columns[_mapName.NameProperty(c => c.HoTen)].ValueList = cbo;
                 band.Columns[_mapName.NameProperty(c => c.HoTen)].AutoCompleteMode = Infragistics.Win.AutoCompleteMode.SuggestAppend;
                 // Suggestions match any part of the text, not just its start.

@@ -127,7 +127,7 @@ namespace vBHXH
                     {Columns.HO_TEN, new ItemCombo {Hidden = false, Caption = Resources.Column_HO_TEN}},
                     {Columns.SO_SO_BHXH, new ItemCombo {Hidden = false, Caption = Resources.Column_SO_SO_BHXH}}
                 };
-                var cb = CaseClass.CreateComboValueList(this, _lstNhanSus, Columns.MA_NS, Columns.HO_TEN, hiddenFields);
+                var cb = CaseClass.CreateComboValueList(this, _lstNhanSus, Columns.HO_TEN, Columns.MA_NS, hiddenFields);
 
                 band.Columns[Columns.MA_NS].ValueList = cb;
                 band.Columns[Columns.MA_NS].AutoCompleteMode = Infragistics.Win.AutoCompleteMode.SuggestAppend;

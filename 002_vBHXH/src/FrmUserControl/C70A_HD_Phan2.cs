@@ -830,7 +830,7 @@ namespace vBHXH.FrmUserControl
                 //Cập nhật table từ HS nhân sự
                 if (ugDanhSach.ActiveCell.Column.Key == "HoTen")
                 {
-                    // The HoTen cell holds the employee code (MaChuDanhSoBHXH) from the combo. The
+                    // The HoTen cell holds the employee code (Ma) from the combo. The
                     // matching record fills the row's mapped columns. Codes that match no record
                     // are still stored in flagHoSoNS under the row index.
                     object ma = ugDanhSach.ActiveCell.Value;
@@ -914,10 +914,10 @@ namespace vBHXH.FrmUserControl
             {
                 var itemColumns = new Dictionary<string, ItemCombo>()
                 {
-                    {"MaChuDanhSoBHXH", new ItemCombo(){Hidden = false, Caption = "Mã"}},
+                    {"Ma", new ItemCombo(){Hidden = false, Caption = "Mã"}},
                     {"SoSoBHXH", new ItemCombo(){Hidden = false, Caption = "CCCD"}},
                 };
-                var c1 = CaseClass.CreateComboValueList(this, _lstNhanSus, "HovaTen", "MaChuDanhSoBHXH", itemColumns);
+                var c1 = CaseClass.CreateComboValueList(this, _lstNhanSus, "HovaTen", "Ma", itemColumns);
                 var column = band.Columns["HoTen"];
                 column.ValueList = c1;
                 column.AutoCompleteMode = Infragistics.Win.AutoCompleteMode.Suggest;
@@ -927,10 +927,10 @@ namespace vBHXH.FrmUserControl
             {
                 var itemColumns = new Dictionary<string, ItemCombo>()
                 {
-                    {"MaChuDanhSoBHXH", new ItemCombo(){Hidden = false, Caption = "Mã"}},
+                    {"Ma", new ItemCombo(){Hidden = false, Caption = "Mã"}},
                     {"SoSoBHXH", new ItemCombo(){Hidden = false, Caption = "CCCD"}},
                 };
-                var c1 = CaseClass.CreateComboValueList(this, _lstNhanSus, "HovaTen", "MaChuDanhSoBHXH", itemColumns);
+                var c1 = CaseClass.CreateComboValueList(this, _lstNhanSus, "HovaTen", "Ma", itemColumns);
                 var column = band.Columns["HoTen"];
                 column.ValueList = c1;
                 column.AutoCompleteMode = Infragistics.Win.AutoCompleteMode.Suggest;

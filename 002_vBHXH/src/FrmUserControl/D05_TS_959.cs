@@ -153,10 +153,10 @@ namespace vBHXH.FrmUserControl
                                     _HDLD = hdldLst.ToList().LastOrDefault();
                                 if (luongLst != null)
                                     _Luong = luongLst.ToList().LastOrDefault();
-                                if (hdldLst != null)
+                                if (hdldLst != null && _HDLD != null)
                                     DataTableProcess.Fill_Data(ugDanhSach.Rows[ugDanhSach.ActiveCell.Row.Index], _HDLD,
                                         MapTableName);
-                                if (luongLst != null)
+                                if (luongLst != null && _Luong != null)
                                     DataTableProcess.Fill_Data(ugDanhSach.Rows[ugDanhSach.ActiveCell.Row.Index], _Luong,
                                         MapTableName);
                                 // The HR record is filled after the contract and salary records,

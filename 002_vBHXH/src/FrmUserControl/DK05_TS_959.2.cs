@@ -61,7 +61,7 @@ namespace vBHXH.FrmUserControl
 
             col = table.Columns.Add(_mapName.NameProperty(c => c.SoDinhDanh), typeof(string));
             col.Caption = DK05.LanguageHelper.SoDinhDanhCN;
-            col.Map_Property<string>(Map_Column, c => c.SoSoBHXH);
+            col.Map_Property<string>(Map_Column, c => c.MaSoBHXH);
 
             col = table.Columns.Add(_mapName.NameProperty(c => c.NgaySinh), typeof(DateTime));
             col.Map_Property<string>(Map_Column, c => c.NgaySinh);

@@ -143,10 +143,10 @@ namespace vBHXH.FrmUserControl
                     for (int i = 0; i < uG_DK05TS_959.Rows.Count - 1; i++)
                     {
                         var hsql = uG_DK05TS_959.Rows[i];
-                        var stt = hsql.Cells[DK05_TS_959.DK05TSEnum.Stt.ToString()].Value.ToString();
+                        var stt = hsql.Cells["CT01"].Value.ToString();
                         if (CheckEnumDK05TS.IsColumnEdit(hsql))
                         {
-                            hsql.Cells[DK05_TS_959.DK05TSEnum.Stt.ToString()].Value = string.Format("{0}.{1}.",
+                            hsql.Cells["CT01"].Value = string.Format("{0}.{1}.",
                                                                                           itemThamGiaDong,
                                                                                           ++row);
                         }
@@ -167,9 +167,9 @@ namespace vBHXH.FrmUserControl
                             // directly followed by another non-editable row gets a new row
                             // inserted under it. This way every such group keeps at least one
                             // editable row.
-                            if (!string.IsNullOrEmpty(hsql.Cells["DK05TSEnum"].Value.ToString()) &&
-                                (DK05TSEnum)hsql.Cells["DK05TSEnum"].Value != DK05TSEnum.TangTieuDe
-                                && (DK05TSEnum)hsql.Cells["DK05TSEnum"].Value != DK05TSEnum.GiamTieuDe
+                            if (!string.IsNullOrEmpty(hsql.Cells["STT"].Value.ToString()) &&
+                                (DK05TSEnum)hsql.Cells["STT"].Value != DK05TSEnum.TangTieuDe
+                                && (DK05TSEnum)hsql.Cells["STT"].Value != DK05TSEnum.GiamTieuDe
                                 &&
                                 !CheckEnumDK05TS.IsColumnEdit(uG_DK05TS_959.Rows[hsql.Index + 1]))
                             {
@@ -178,8 +178,8 @@ namespace vBHXH.FrmUserControl
                                 var nextRow = uG_DK05TS_959.DisplayLayout.Bands[0].AddNew();
 
                                 // The new row takes the enum value one above its heading.
-                                nextRow.Cells["DK05TSEnum"].Value = hsql.Cells["DK05TSEnum"].Value.ToInt() + 1;
-                                nextRow.Cells["Stt"].Value = string.Format("{0}.{1}.", itemThamGiaDong, ++row);
+                                nextRow.Cells["STT"].Value = hsql.Cells["STT"].Value.ToInt() + 1;
+                                nextRow.Cells["CT01"].Value = string.Format("{0}.{1}.", itemThamGiaDong, ++row);
                                 nextRow.ParentCollection.Move(nextRow, hsql.Index + 1);
                                 // Skips the inserted row so it is not renumbered a second time.
                                 i++;

@@ -56,8 +56,7 @@ namespace vBHXH.FrmUserControl
             GiamTieuDeBHTN = 240,
             GiamLaoDongBHTN = 241,
             CongGiam = 299,
-            Cong = 300,
-            Stt
+            Cong = 300
         }
     }
 }

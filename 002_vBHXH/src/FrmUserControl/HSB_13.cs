@@ -142,7 +142,7 @@ namespace vBHXH.FrmUserControl
             col.Map_Property(Map_Column, (ns_hosonhansu d) => d.HovaTen);
             col = newtable.Columns.Add(mapName.NameProperty(d => d.SoDinhDanh), typeof(string));
             col.Caption = "COL_SoDinhDanh/Số định danh";
-            col.Map_Property(Map_Column, (ns_hosonhansu d) => d.SoSoBHXH);
+            col.Map_Property(Map_Column, (ns_hosonhansu d) => d.MaSoBHXH);
             col = newtable.Columns.Add(mapName.NameProperty(d => d.NgaySinh), typeof(DateTime));
             col.Caption = "COL_NgaySinh/Ngày sinh(*)";
             col.Map_Property(Map_Column, (ns_hosonhansu d) => d.NgaySinh);

@@ -63,7 +63,7 @@ namespace vBHXH.FrmUserControl
                                 {
                                     this._Luong = Enumerable.ToList<ns_hosonhansu_Luong>(list2).LastOrDefault<ns_hosonhansu_Luong>();
                                 }
-                                if (list != null)
+                                if (list != null && this._HDLD != null)
                                 {
                                     // The fill order matters. Contract fields are written first,
                                     // then salary, then the employee record, so a cell mapped by
@@ -71,7 +71,7 @@ namespace vBHXH.FrmUserControl
                                     // fill.
                                     DataTableProcess.Fill_Data<ns_hosonhansu_HDLD>(this.uG_TK01_959.Rows[this.uG_TK01_959.ActiveCell.Row.Index], this._HDLD, this.MapTableName);
                                 }
-                                if (list2 != null)
+                                if (list2 != null && this._Luong != null)
                                 {
                                     DataTableProcess.Fill_Data<ns_hosonhansu_Luong>(this.uG_TK01_959.Rows[this.uG_TK01_959.ActiveCell.Row.Index], this._Luong, this.MapTableName);
                                 }

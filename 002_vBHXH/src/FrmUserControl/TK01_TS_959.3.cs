@@ -42,7 +42,7 @@ namespace vBHXH.FrmUserControl
             // Index 3 is the SoDinhDanh column only because exactly three columns come before it.
             // Inserting or removing any earlier Add shifts every hard-coded index below, and the
             // mappings then land on the wrong columns without any error.
-            DataTableProcess.Map_Property(tb.Columns[3], Map_Column, (ns_hosonhansu m) => m.SoSoBHXH);
+            DataTableProcess.Map_Property(tb.Columns[3], Map_Column, (ns_hosonhansu m) => m.MaSoBHXH);
             tb.Columns.Add(mapName.NameProperty(m => m.NgaySinh), typeof(DateTime)).Caption = Constant.NgaySinh;
             DataTableProcess.Map_Property(tb.Columns[4], Map_Column, (ns_hosonhansu m) => m.NgaySinh);
             // CCNSBool is not mapped, so the record gives this column no value. Adding it still

@@ -27,7 +27,7 @@ namespace nhibernateCor.Domain
 		public virtual string CMT { get; set; }
 		public virtual string CoDongBHXH { get; set; }
 		public const string COL_MA = "Ma";
-		public const string COL_TEN = "Ten";
+		public const string COL_TEN = "HovaTen";
 		public virtual string CongTyId { get; set; }
 		public virtual int DaNghiViec { get; set; }
 		public virtual int? DanToc { get; set; }

@@ -211,6 +211,7 @@ namespace vBHXH.Tests.Declarations
         [Fact]
         public void HSB_13_and_HSB_14_of_150_are_saved_together_through_F5()
         {
+            Staff("Đỗ Thị Hà");
             var period = Period("150", 2);
             var screen = Open(new _959_CheDoHuuTri(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
             foreach (var key in new[] { "txt13hsb959", "txt14hsb959" })
@@ -220,13 +221,14 @@ namespace vBHXH.Tests.Declarations
             }
             var hsb13 = Find<UltraGrid>(Find<HSB_13>(screen));
             NewRow(hsb13, "HoTen", "Nguyễn Văn An");
-            NewRow(hsb13, "HoTen", "Lê Văn Cường");
+            Pick(hsb13, hsb13.DisplayLayout.Bands[0].AddNew().Cells["HoTen"], "Đỗ Thị Hà");
             NewRow(Find<UltraGrid>(Find<HSB_14>(screen)), "HoTen", "Phạm Thị Dung");
 
             Assert.True(screen.ClickF5(), string.Join(" | ", messages));
 
-            Assert.Equal(new[] { "Lê Văn Cường", "Nguyễn Văn An" },
-                IoC.Resolve<IHSB_13_dtService>().GetAll_Hsb13_ByIdRef(period.ID).Select(r => r.HoTen).OrderBy(n => n));
+            var saved = IoC.Resolve<IHSB_13_dtService>().GetAll_Hsb13_ByIdRef(period.ID);
+            Assert.Equal(new[] { "Đỗ Thị Hà", "Nguyễn Văn An" }.OrderBy(n => n), saved.Select(r => r.HoTen).OrderBy(n => n));
+            Assert.Equal("0101234500", saved.Single(r => r.HoTen == "Đỗ Thị Hà").SoDinhDanh);
             Assert.Equal("Phạm Thị Dung", IoC.Resolve<IHSB_14_dtService>().GetAll_Hsb14_ByIdRef(period.ID).Single().HoTen);
         }
 
@@ -259,8 +261,11 @@ namespace vBHXH.Tests.Declarations
             var form = Find<D05_TS_959>(screen);
             var grid = Find<UltraGrid>(form);
             var first = grid.Rows.First(r => (int)r.Cells["STT"].Value == 111);
-            first.Cells["CT02"].Value = staff[0];
+            messages.Clear();
+            Pick(grid, first.Cells["CT02"], "Phạm Văn Dũng");
+            Assert.DoesNotContain(messages, m => m.Contains("Error"));
             first.Cells["CT03"].Value = "0101234500";
+            first.Cells["CT06"].Value = "1";
             grid.ActiveRow = first;
             form.Keys_Insert();
             int at = grid.Rows.First(r => (string)r.Cells["CT02"].Text == "Phạm Văn Dũng").Index;
@@ -273,9 +278,11 @@ namespace vBHXH.Tests.Declarations
             grid.Rows[at].Cells["CT04"].Value = 5000000d;
             Assert.True(screen.ClickF5(), string.Join(" | ", messages));
 
-            Assert.Equal(staff, IoC.Resolve<Ihs_D05TS_959_dtService>().GetAll_hs_D05TS959dt_ByIDRef(period.ID).Select(r => r.CT02).OrderBy(n => n));
+            var saved = IoC.Resolve<Ihs_D05TS_959_dtService>().GetAll_hs_D05TS959dt_ByIDRef(period.ID);
+            Assert.Equal(new[] { "Phạm Văn Dũng", staff[1] }, saved.Select(r => r.CT02).OrderBy(n => n == staff[1]));
+            Assert.Equal("1", saved.Single(r => r.CT02 == "Phạm Văn Dũng").CT06);
             var again = Open(new _500_ThuBHXH(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
-            Assert.Equal(2, Find<UltraGrid>(Find<D05_TS_959>(again)).Rows.Count(r => r.Cells["CT02"].Value is string ma && staff.Contains(ma)));
+            Assert.Equal(2, Find<UltraGrid>(Find<D05_TS_959>(again)).Rows.Count(r => r.Cells["CT02"].Value is string ma && (staff.Contains(ma) || ma == "Phạm Văn Dũng")));
         }
 
         [Fact]
@@ -293,6 +300,7 @@ namespace vBHXH.Tests.Declarations
             var loaded = grid.Rows.Where(r => (int)r.Cells["STT"].Value == 111 && r.Cells["CT02"].Value is string).ToList();
             Assert.Equal(staff, loaded.Select(r => (string)r.Cells["CT02"].Value).OrderBy(m => m));
             Assert.Equal(new[] { "0101234500", "0101234501" }, loaded.Select(r => (string)r.Cells["SoDinhDanh"].Value).OrderBy(m => m));
+            Assert.Equal(new[] { "Phạm Văn Dũng", "Trần Thị Bình" }, loaded.Select(r => r.Cells["CT02"].Text).OrderBy(m => m));
 
             Assert.False(screen.ClickF5());
             Assert.Equal("Không được để trống trường dữ liệu", ((DataTable)grid.DataSource).Rows[loaded[0].Index].RowError);
@@ -302,7 +310,13 @@ namespace vBHXH.Tests.Declarations
 
             Assert.Equal(staff, IoC.Resolve<Ihs_DK05TS_959_dtService>().GetAll_hs_DK05TS959dt_ByIDRef(period.ID).Select(r => r.CT02).OrderBy(n => n));
             var again = Open(new _501_CapTheBHYT(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
-            Assert.Equal(2, Find<UltraGrid>(Find<DK05_TS_959>(again)).Rows.Count(r => r.Cells["CT02"].Value is string ma && staff.Contains(ma)));
+            var reopened = Find<UltraGrid>(Find<DK05_TS_959>(again));
+            Assert.Equal(2, reopened.Rows.Count(r => r.Cells["CT02"].Value is string ma && staff.Contains(ma)));
+            messages.Clear();
+            Activate(reopened, reopened.Rows.First(r => staff.Contains(r.Cells["CT02"].Value as string)).Cells["CT02"]);
+            Find<DK05_TS_959>(again).XoaDong();
+            Assert.DoesNotContain(messages, m => m.Contains("Error"));
+            Assert.Equal(1, reopened.Rows.Count(r => r.Cells["CT02"].Value is string ma && staff.Contains(ma)));
         }
 
         [Fact]
@@ -343,6 +357,13 @@ namespace vBHXH.Tests.Declarations
             Assert.Equal("001", row.Cells["MaHuyen_KS"].Text);
 
             Assert.True(screen.ClickF5(), string.Join(" | ", messages));
+            var again = Open(new _500_ThuBHXH(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
+            again.TK01TS_959_TabPage.Tab.Selected = true;
+            Application.DoEvents();
+            var grid = Find<UltraGrid>(Find<TK01_TS_959>(again));
+            Assert.Equal("001", grid.Rows[0].Cells["MaHuyen_KS"].Text);
+            Pick(grid, grid.Rows[0].Cells["HoTen"], "Phạm Văn Dũng");
+            Assert.True(again.ClickF5(), string.Join(" | ", messages));
             Assert.Equal("001", IoC.Resolve<Ihs_TK01TS_959_dtService>().GetAll_hs_TK01TS_959_dt_ByIDRef(period.ID).Single().MaHuyen_KS);
         }
 
@@ -433,6 +454,24 @@ namespace vBHXH.Tests.Declarations
             timer.Start();
             typeof(Control).GetMethod("OnClick", flags).Invoke(DeclarationScreenTests.Field<Control>(form, button), new object[] { EventArgs.Empty });
             timer.Dispose();
+        }
+
+        /// <summary>A cell typed in through its editor, as the user picks a name from its list.</summary>
+        private static void Pick(UltraGrid grid, UltraGridCell cell, string text)
+        {
+            Activate(grid, cell);
+            Assert.True(grid.PerformAction(UltraGridAction.EnterEditMode));
+            grid.EditingControl.Text = text;
+            grid.PerformAction(UltraGridAction.ExitEditMode);
+        }
+
+        /// <summary>The cell made active with its grid's tab shown, as the user's click does.</summary>
+        private static void Activate(UltraGrid grid, UltraGridCell cell)
+        {
+            for (Control c = grid; c != null; c = c.Parent)
+                if (c is Infragistics.Win.UltraWinTabControl.UltraTabPageControl page) page.Tab.Selected = true;
+            Application.DoEvents();
+            grid.ActiveCell = cell;
         }
 
         /// <summary>A row put in through the grid's add row, with one cell typed.</summary>

@@ -26,7 +26,7 @@ namespace vBHXH.FrmUserControl.QD_166_2019
             _with1.Add("STT", new ItemCombo {Hidden = false, Caption = "STT"});
             _with1.Add("HoTen", new ItemCombo {Hidden = false, Caption = "Họ và tên"});
             _with1.Add("MaSoBHXH", new ItemCombo {Hidden = false, Caption = "Số sổ BHXH"});
-            UltraCombo combo = CaseClass.CreateComboValueList<ns_hosonhansu>(this, _nhansu, "MaSoBHXH", "HoTen",
+            UltraCombo combo = CaseClass.CreateComboValueList<ns_hosonhansu>(this, _nhansu, "HoTen", "MaSoBHXH",
                 _with1);
             band.Columns[_mapName.NameProperty(x => x.HoTen)].ValueList = combo;
             band.Columns[_mapName.NameProperty(x => x.HoTen)].AutoCompleteMode = Infragistics.Win.AutoCompleteMode.SuggestAppend;

@@ -31,7 +31,7 @@ namespace vBHXH.FrmUserControl.QD_636
                 };
             // Name suggestions list staff by HovaTen with MaSoBHXH as the value, showing insurance,
             // health-card and ID numbers as extra columns.
-            var control = this.CreateComboValueList(_nhansu, "MaSoBHXH", "HovaTen", valueList);
+            var control = this.CreateComboValueList(_nhansu, "HovaTen", "MaSoBHXH", valueList);
             band.Columns[_mapName.NameProperty(p => p.HoTen)].ValueList = control;
             band.Columns[_mapName.NameProperty(p => p.HoTen)].AutoCompleteMode = Infragistics.Win.AutoCompleteMode.SuggestAppend;
             band.Columns[_mapName.NameProperty(p => p.HoTen)].AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;

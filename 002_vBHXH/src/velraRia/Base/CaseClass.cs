@@ -36,7 +36,7 @@ namespace vBHXH.Base
         #endregion
         #region CheckCombo
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static UltraCombo CreateComboValueList<T>(this Control @this, List<T> lstObject, string nameValue, string nameText, Dictionary<string, ItemCombo> dicTemplate)
+        public static UltraCombo CreateComboValueList<T>(this Control @this, List<T> lstObject, string nameText, string nameValue, Dictionary<string, ItemCombo> dicTemplate)
         {
             // The combo is created hidden and attached to the given control; the caller decides
             // when to show it. Its bands come from the properties of T via DataSource, and the
