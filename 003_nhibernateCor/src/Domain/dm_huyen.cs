@@ -18,6 +18,8 @@ namespace nhibernateCor.Domain
 		public virtual string ma_cha { get; set; }
 		public virtual string ma_hc { get; set; }
 		public virtual string ma_huyen { get; set; }
+		[XmlIgnore]
+		public virtual string MA_HUYEN { get { return ma_huyen; } set { ma_huyen = value; } }
 		public virtual string ma_tinh { get; set; }
 		[XmlIgnore]
 		public virtual string MA_TINH { get { return ma_tinh; } set { ma_tinh = value; } }
@@ -33,6 +35,8 @@ namespace nhibernateCor.Domain
 		[XmlIgnore]
 		public virtual string matinh { get { return MaTinh; } set { MaTinh = value; } }
 		public virtual string ten_huyen { get; set; }
+		[XmlIgnore]
+		public virtual string TEN_HUYEN { get { return ten_huyen; } set { ten_huyen = value; } }
 		public virtual string tinh_id { get; set; }
 	}
 }

@@ -23,7 +23,11 @@ namespace nhibernateCor.Domain
 		[XmlIgnore]
 		public virtual string HUYEN_MA { get { return ma_huyen; } set { ma_huyen = value; } }
 		public virtual string ma_tinh { get; set; }
+		[XmlIgnore]
+		public virtual string MA_TINH { get { return ma_tinh; } set { ma_tinh = value; } }
 		public virtual string ma_xa { get; set; }
+		[XmlIgnore]
+		public virtual string MA_XA { get { return ma_xa; } set { ma_xa = value; } }
 		public virtual string Mahuyen { get; set; }
 		[XmlIgnore]
 		public virtual string MaHuyen { get { return Mahuyen; } set { Mahuyen = value; } }
@@ -37,5 +41,7 @@ namespace nhibernateCor.Domain
 		public virtual string maxa { get { return MaXa; } set { MaXa = value; } }
 		public virtual string mo_ta { get; set; }
 		public virtual string ten_xa { get; set; }
+		[XmlIgnore]
+		public virtual string TEN_XA { get { return ten_xa; } set { ten_xa = value; } }
 	}
 }

@@ -362,6 +362,7 @@ namespace vBHXH.Tests.Declarations
             Application.DoEvents();
             var grid = Find<UltraGrid>(Find<TK01_TS_959>(again));
             Assert.Equal("001", grid.Rows[0].Cells["MaHuyen_KS"].Text);
+            Activate(grid, grid.Rows[0].Cells["MaHuyen_KS"]);
             Pick(grid, grid.Rows[0].Cells["HoTen"], "Phạm Văn Dũng");
             Assert.True(again.ClickF5(), string.Join(" | ", messages));
             Assert.Equal("001", IoC.Resolve<Ihs_TK01TS_959_dtService>().GetAll_hs_TK01TS_959_dt_ByIDRef(period.ID).Single().MaHuyen_KS);
