@@ -137,7 +137,7 @@ namespace vBHXH.FrmUserControl
             col.Caption = "COL_Chon";
             col = newtable.Columns.Add(mapName.NameProperty(d => d.HoTen), typeof(string));
             col.Caption = "COL_HoTenNV/Họ và tên(*)";
-            // The employee code column is a combo bound to the staff register in InitializeLayout.
+            // The name column is a combo bound to the staff register in InitializeLayout.
             col.AddValidate(Add_Validate, InputType.ComboBox);
             col.Map_Property(Map_Column, (ns_hosonhansu d) => d.HovaTen);
             col = newtable.Columns.Add(mapName.NameProperty(d => d.SoDinhDanh), typeof(string));
@@ -513,7 +513,7 @@ namespace vBHXH.FrmUserControl
         {
             if (uG_HSB.Rows.Count() > 0)
             {
-                // Index 2 is HoTen in the GetTable order, so focus starts on the employee code
+                // Index 2 is HoTen in the GetTable order, so focus starts on the employee name
                 // of the first row.
                 uG_HSB.Rows[0].Cells[2].Activate();
                 uG_HSB.PerformAction(UltraGridAction.EnterEditMode);
