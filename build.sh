@@ -10,13 +10,15 @@ set +e
 # The start tests open forms: without a display they run under Xvfb.
 xvfb=""
 [ -z "$DISPLAY" ] && command -v xvfb-run >/dev/null && xvfb="xvfb-run -a"
-# A run that hangs (Mono's libgdiplus/X11 can throw from a paint while a screen's loader thread draws, and the
-# exit question that follows waits for an answer) is stopped after 20 minutes and run once more.
+# Mono's libgdiplus/X11 is not safe with windows drawn on two threads (a screen's loader or notice thread beside
+# the test's): a run that it ends with a native crash, or that hangs (a paint threw and the exit question that
+# followed waits for an answer; stopped after 20 minutes), is run once more, after the stand-ins it started stop.
 for try in 1 2; do
   timeout -k 10 1200 $xvfb mono "$runner" tests/vBHXH.Tests/bin/Release/net48/vBHXH.Tests.dll -noshadow -parallel none | tee "$log"
   rc=${PIPESTATUS[0]}
-  [ "$rc" = 124 ] || [ "$rc" = 137 ] || break
-  echo "The test run did not end within 20 minutes: run again."
+  case "$rc" in 124|134|137|139) ;; *) break ;; esac
+  pkill -f "$(pwd)/stubs/" || true
+  echo "The test run ended without its summary (exit $rc): run again."
 done
 set -e
 total=$(grep -oE 'Total: [0-9]+' "$log" | tail -1 | grep -oE '[0-9]+' || echo 0)

@@ -125,31 +125,35 @@ namespace vBHXH.Tests.Declarations
         [Fact]
         public void The_loading_notice_of_a_refused_save_closes_while_its_message_box_is_up()
         {
-            // The notice as a save shows it: modal on a thread of its own, not the host's stand-in.
+            // The notice's own modal run (as its thread runs it, here on the test's thread: Mono's X11 driver is not
+            // safe with windows on two threads); the refusal's box comes up over it and the close reaches the notice
+            // from the box's loop (150's F5). A notice still up after the box is answered is ended by the test.
             var flags = System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic;
-            typeof(ZThreadLoadingFrm).GetField("Thread1", flags).SetValue(null, null);
-            ZThreadLoadingFrm.ShowForm("Đang xử lý...", 0);
-            var splash = (System.Threading.Thread)typeof(ZThreadLoadingFrm).GetField("Thread1", flags).GetValue(null);
-            DeclarationScreenTests.Pump(() => (typeof(ZThreadLoadingFrm).GetField("Loading", flags).GetValue(null) as Form)?.Visible == true);
-
-            // The refusal's box comes up as the close reaches the notice (150's F5); the box is answered once the
-            // notice is gone (or two seconds on).
+            var ended = new System.Threading.Thread(() => { });
+            ended.Start();
+            ended.Join();
+            typeof(ZThreadLoadingFrm).GetField("Loading", flags).SetValue(null, null);
+            typeof(ZThreadLoadingFrm).GetField("Thread1", flags).SetValue(null, ended);
             screens.Dialogs.Dispose();
+            bool boxShown = false, stayedUp = false;
             int ticks = 0;
             using (var timer = new Timer { Interval = 50 })
             {
                 timer.Tick += (s, e) =>
                 {
+                    var notice = typeof(ZThreadLoadingFrm).GetField("Loading", flags).GetValue(null) as Form;
                     var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
-                    if (box != null && box.Tag == null) { box.Tag = timer; ZThreadLoadingFrm.CloseForm(); }
-                    else if (box != null && (!splash.IsAlive || ++ticks > 40)) box.DialogResult = DialogResult.OK;
+                    if (!boxShown && notice?.Visible == true) { boxShown = true; notice.BeginInvoke(new Action(() => ZMessageNotify.OkError("Error Update"))); }
+                    else if (box != null && box.Tag == null) { box.Tag = timer; ZThreadLoadingFrm.CloseForm(); }
+                    else if (box != null && ++ticks > 10) box.DialogResult = DialogResult.OK;
+                    else if (box == null && boxShown && notice?.Visible == true && ++ticks > 20) { stayedUp = true; notice.DialogResult = DialogResult.Abort; }
                 };
                 timer.Start();
-                ZMessageNotify.OkError("Error Update");
+                typeof(ZThreadLoadingFrm).GetMethod("ShowDialogForm", flags).Invoke(null, new object[] { "Đang xử lý...", IntPtr.Zero });
             }
 
-            DeclarationScreenTests.Pump(() => !splash.IsAlive);
-            Assert.False(splash.IsAlive);
+            Assert.True(boxShown);
+            Assert.False(stayedUp);
         }
 
         [Fact]

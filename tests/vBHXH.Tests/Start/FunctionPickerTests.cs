@@ -35,6 +35,8 @@ namespace vBHXH.Tests.Start
                 Assert.True(form.Login("demo", "123456"));
             }
             bool exit = false;
+            // The screens' loading notice on this thread (ScreenHost): no window drawn on a second thread beside the test's.
+            using (new Declarations.ScreenHost())
             using (var main = LoginTests.WithoutSchedule(new FormMainXp(ref exit, 0)))
             {
                 main.Show();
