@@ -252,7 +252,7 @@ namespace vBHXH.FrmUserControl
             this.btnXuatExcel.Name = "btnXuatExcel";
             this.btnXuatExcel.Size = new System.Drawing.Size(120, 29);
             this.btnXuatExcel.TabIndex = 4;
-            this.btnXuatExcel.Text = "btnXuatExcel";
+            this.btnXuatExcel.Text = "Xuất Excel";
             this.btnXuatExcel.Click += new System.EventHandler(this.btnXuatExcel_Click);
             // 
             // ultraPanel1
@@ -279,7 +279,7 @@ namespace vBHXH.FrmUserControl
             this.btnXoa.Name = "btnXoa";
             this.btnXoa.Size = new System.Drawing.Size(120, 29);
             this.btnXoa.TabIndex = 3;
-            this.btnXoa.Text = "btnXoa";
+            this.btnXoa.Text = "Xóa";
             this.btnXoa.Click += new System.EventHandler(this.btnXoa_Click);
             // 
             // btnSua
@@ -292,7 +292,7 @@ namespace vBHXH.FrmUserControl
             this.btnSua.Name = "btnSua";
             this.btnSua.Size = new System.Drawing.Size(120, 29);
             this.btnSua.TabIndex = 2;
-            this.btnSua.Text = "btnSua";
+            this.btnSua.Text = "Sửa";
             this.btnSua.Click += new System.EventHandler(this.btnSua_Click);
             // 
             // ugDanhSach

@@ -79,7 +79,7 @@ namespace vBHXH.Tests.NhanSu
             }
         }
 
-        // Contracts keep their own rule that a saved one is not deleted; the name is required as in the other catalogues.
+        // Contracts keep their own rule that a saved one is not deleted; the name is required as in the other catalogues; a save says it added.
         [Fact]
         public void A_contract_without_a_name_is_refused()
         {
@@ -89,6 +89,7 @@ namespace vBHXH.Tests.NhanSu
                 {
                     Type(grid, grid.Rows.Count == 1 && Convert.ToString(grid.Rows[0].Cells[4].Value) == "" ? grid.Rows[0] : Insert(screen, grid), 4, "HĐ A");
                     Key(screen, Keys.F5);
+                    Assert.EndsWith(": Thêm thành công!", dialogs.Texts.Last());
                 }
                 using (var screen = Open(typeof(QLDM_HopDongLD), out var grid))
                 {
