@@ -142,6 +142,7 @@ namespace vBHXH
             this.ultraGroupBox2.Name = "ultraGroupBox2";
             this.ultraGroupBox2.Size = new System.Drawing.Size(704, 200);
             this.ultraGroupBox2.TabIndex = 219;
+            this.ultraGroupBox2.Text = "Chứng thư số đã chọn";
             this.ultraGroupBox2.ViewStyle = Infragistics.Win.Misc.GroupBoxViewStyle.Office2003;
             // 
             // ultraLabel1
@@ -154,6 +155,7 @@ namespace vBHXH
             this.ultraLabel1.Name = "ultraLabel1";
             this.ultraLabel1.Size = new System.Drawing.Size(233, 22);
             this.ultraLabel1.TabIndex = 191;
+            this.ultraLabel1.Text = "Tên chủ thể CTS:";
             // 
             // txtTenChuTheCTSLoad
             // 
@@ -181,6 +183,7 @@ namespace vBHXH
             this.btChonLaiChungThu.Name = "btChonLaiChungThu";
             this.btChonLaiChungThu.Size = new System.Drawing.Size(140, 23);
             this.btChonLaiChungThu.TabIndex = 231;
+            this.btChonLaiChungThu.Text = "Chọn chứng thư";
             this.btChonLaiChungThu.Click += new System.EventHandler(this.btChonLaiChungThu_Click);
             // 
             // ultraLabel6
@@ -193,6 +196,7 @@ namespace vBHXH
             this.ultraLabel6.Name = "ultraLabel6";
             this.ultraLabel6.Size = new System.Drawing.Size(233, 22);
             this.ultraLabel6.TabIndex = 208;
+            this.ultraLabel6.Text = "Số điện thoại:";
             // 
             // ultraLabel2
             // 
@@ -204,6 +208,7 @@ namespace vBHXH
             this.ultraLabel2.Name = "ultraLabel2";
             this.ultraLabel2.Size = new System.Drawing.Size(233, 22);
             this.ultraLabel2.TabIndex = 194;
+            this.ultraLabel2.Text = "Tên tổ chức cấp CTS:";
             // 
             // txtEmailLoad
             // 
@@ -235,6 +240,7 @@ namespace vBHXH
             this.ultraLabel5.Name = "ultraLabel5";
             this.ultraLabel5.Size = new System.Drawing.Size(233, 22);
             this.ultraLabel5.TabIndex = 205;
+            this.ultraLabel5.Text = "Email:";
             // 
             // ultraLabel3
             // 
@@ -246,6 +252,7 @@ namespace vBHXH
             this.ultraLabel3.Name = "ultraLabel3";
             this.ultraLabel3.Size = new System.Drawing.Size(233, 22);
             this.ultraLabel3.TabIndex = 197;
+            this.ultraLabel3.Text = "Số serial CTS:";
             // 
             // dtDenNgayLoad
             // 
@@ -273,10 +280,11 @@ namespace vBHXH
             appearance6.BackColor = System.Drawing.Color.Transparent;
             this.ultraLabel17.Appearance = appearance6;
             this.ultraLabel17.Font = new System.Drawing.Font(this.Font.FontFamily, 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.ultraLabel17.Location = new System.Drawing.Point(441, 113);
+            this.ultraLabel17.Location = new System.Drawing.Point(457, 113);
             this.ultraLabel17.Name = "ultraLabel17";
-            this.ultraLabel17.Size = new System.Drawing.Size(136, 23);
+            this.ultraLabel17.Size = new System.Drawing.Size(120, 23);
             this.ultraLabel17.TabIndex = 222;
+            this.ultraLabel17.Text = "Đến ngày:";
             // 
             // ultraLabel4
             // 
@@ -288,6 +296,7 @@ namespace vBHXH
             this.ultraLabel4.Name = "ultraLabel4";
             this.ultraLabel4.Size = new System.Drawing.Size(233, 22);
             this.ultraLabel4.TabIndex = 201;
+            this.ultraLabel4.Text = "Thời hạn hiệu lực:";
             // 
             // dtTuNgayLoad
             // 
@@ -305,10 +314,11 @@ namespace vBHXH
             appearance8.BackColor = System.Drawing.Color.Transparent;
             this.ultraLabel7.Appearance = appearance8;
             this.ultraLabel7.Font = new System.Drawing.Font(this.Font.FontFamily, 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.ultraLabel7.Location = new System.Drawing.Point(229, 113);
+            this.ultraLabel7.Location = new System.Drawing.Point(250, 113);
             this.ultraLabel7.Name = "ultraLabel7";
-            this.ultraLabel7.Size = new System.Drawing.Size(106, 23);
+            this.ultraLabel7.Size = new System.Drawing.Size(85, 23);
             this.ultraLabel7.TabIndex = 223;
+            this.ultraLabel7.Text = "Từ ngày:";
             // 
             // ultraPanel1
             // 
@@ -331,6 +341,7 @@ namespace vBHXH
             this.ultraGroupBox1.Name = "ultraGroupBox1";
             this.ultraGroupBox1.Size = new System.Drawing.Size(704, 232);
             this.ultraGroupBox1.TabIndex = 219;
+            this.ultraGroupBox1.Text = "Thông tin đơn vị";
             this.ultraGroupBox1.ViewStyle = Infragistics.Win.Misc.GroupBoxViewStyle.Office2003;
             // 
             // flowLayoutPanel2
@@ -369,6 +380,7 @@ namespace vBHXH
             this.label7.Name = "label7";
             this.label7.Size = new System.Drawing.Size(239, 22);
             this.label7.TabIndex = 191;
+            this.label7.Text = "Tên đơn vị:";
             // 
             // txtTenCongTy
             // 
@@ -390,6 +402,7 @@ namespace vBHXH
             this.label17.Name = "label17";
             this.label17.Size = new System.Drawing.Size(239, 22);
             this.label17.TabIndex = 214;
+            this.label17.Text = "Mã đơn vị:";
             // 
             // txtMaDonVi
             // 
@@ -411,6 +424,7 @@ namespace vBHXH
             this.label9.Name = "label9";
             this.label9.Size = new System.Drawing.Size(167, 22);
             this.label9.TabIndex = 194;
+            this.label9.Text = "Mã số thuế:";
             // 
             // txtMaSoThue
             // 
@@ -432,6 +446,7 @@ namespace vBHXH
             this.label12.Name = "label12";
             this.label12.Size = new System.Drawing.Size(239, 22);
             this.label12.TabIndex = 197;
+            this.label12.Text = "Cơ quan BHXH quản lý:";
             // 
             // txtCoQuanBHXHQuanLy
             // 
@@ -453,6 +468,7 @@ namespace vBHXH
             this.lbHoTen.Name = "lbHoTen";
             this.lbHoTen.Size = new System.Drawing.Size(239, 22);
             this.lbHoTen.TabIndex = 223;
+            this.lbHoTen.Text = "Họ tên người giao dịch:";
             // 
             // txtHoTen
             // 
@@ -473,6 +489,7 @@ namespace vBHXH
             this.lbSoCMND.Name = "lbSoCMND";
             this.lbSoCMND.Size = new System.Drawing.Size(239, 22);
             this.lbSoCMND.TabIndex = 234;
+            this.lbSoCMND.Text = "Số CMND/CCCD:";
             // 
             // txtSoCMND
             // 
@@ -493,6 +510,7 @@ namespace vBHXH
             this.lbNgayCap.Name = "lbNgayCap";
             this.lbNgayCap.Size = new System.Drawing.Size(126, 22);
             this.lbNgayCap.TabIndex = 233;
+            this.lbNgayCap.Text = "Ngày cấp:";
             // 
             // txtNgayCap
             // 
@@ -512,6 +530,7 @@ namespace vBHXH
             this.lbNoiCap.Name = "lbNoiCap";
             this.lbNoiCap.Size = new System.Drawing.Size(239, 22);
             this.lbNoiCap.TabIndex = 234;
+            this.lbNoiCap.Text = "Nơi cấp:";
             // 
             // ucbbNoiCap
             // 
@@ -532,6 +551,7 @@ namespace vBHXH
             this.ultraLabel9.Name = "ultraLabel9";
             this.ultraLabel9.Size = new System.Drawing.Size(239, 22);
             this.ultraLabel9.TabIndex = 237;
+            this.ultraLabel9.Text = "Phương thức giao dịch:";
             // 
             // ultraCheckEditor1
             // 
@@ -544,6 +564,7 @@ namespace vBHXH
             this.ultraCheckEditor1.Name = "ultraCheckEditor1";
             this.ultraCheckEditor1.Size = new System.Drawing.Size(411, 20);
             this.ultraCheckEditor1.TabIndex = 217;
+            this.ultraCheckEditor1.Text = "Giao dịch điện tử có sử dụng chữ ký số";
             // 
             // ultraPanel2
             // 
@@ -563,6 +584,7 @@ namespace vBHXH
             this.btXemTruoc.Name = "btXemTruoc";
             this.btXemTruoc.Size = new System.Drawing.Size(90, 30);
             this.btXemTruoc.TabIndex = 0;
+            this.btXemTruoc.Text = "Xem trước";
             this.btXemTruoc.Click += new System.EventHandler(this.btXemTruoc_Click);
             // 
             // btLuu
@@ -573,6 +595,7 @@ namespace vBHXH
             this.btLuu.Name = "btLuu";
             this.btLuu.Size = new System.Drawing.Size(75, 30);
             this.btLuu.TabIndex = 0;
+            this.btLuu.Text = "Đăng ký";
             this.btLuu.Click += new System.EventHandler(this.btLuu_Click);
             // 
             // btDong
@@ -583,6 +606,7 @@ namespace vBHXH
             this.btDong.Name = "btDong";
             this.btDong.Size = new System.Drawing.Size(75, 30);
             this.btDong.TabIndex = 0;
+            this.btDong.Text = "Đóng";
             this.btDong.Click += new System.EventHandler(this.btDong_Click);
             // 
             // reportManager1
@@ -612,6 +636,7 @@ namespace vBHXH
             this.ClientSize = new System.Drawing.Size(704, 614);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "FDangKySD";
+            this.Text = "Đăng ký sử dụng phương thức giao dịch điện tử";
             this.FrmControlMau_Fill_Panel.ClientArea.ResumeLayout(false);
             this.FrmControlMau_Fill_Panel.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.ultraGroupBox2)).EndInit();

@@ -1013,7 +1013,7 @@ namespace vBHXH.Frm
             this.ultraGroupBox2.Name = "ultraGroupBox2";
             this.ultraGroupBox2.Size = new System.Drawing.Size(774, 223);
             this.ultraGroupBox2.TabIndex = 219;
-            this.ultraGroupBox2.Text = "";
+            this.ultraGroupBox2.Text = "Chứng thư số đã chọn";
             this.ultraGroupBox2.ViewStyle = Infragistics.Win.Misc.GroupBoxViewStyle.Office2003;
             // 
             // flowLayoutPanel1
@@ -1053,7 +1053,7 @@ namespace vBHXH.Frm
             this.ultraLabel1.Name = "ultraLabel1";
             this.ultraLabel1.Size = new System.Drawing.Size(233, 22);
             this.ultraLabel1.TabIndex = 191;
-            this.ultraLabel1.Text = "";
+            this.ultraLabel1.Text = "Tên chủ thể CTS:";
             // 
             // txtTenChuTheCTSLoad
             // 
@@ -1072,7 +1072,7 @@ namespace vBHXH.Frm
             this.btChonLaiChungThu.Name = "btChonLaiChungThu";
             this.btChonLaiChungThu.Size = new System.Drawing.Size(128, 23);
             this.btChonLaiChungThu.TabIndex = 231;
-            this.btChonLaiChungThu.Text = "";
+            this.btChonLaiChungThu.Text = "Chọn chứng thư";
             this.btChonLaiChungThu.Click += new System.EventHandler(this.btChonLaiChungThu_Click);
             // 
             // ultraLabel2
@@ -1088,7 +1088,7 @@ namespace vBHXH.Frm
             this.ultraLabel2.Name = "ultraLabel2";
             this.ultraLabel2.Size = new System.Drawing.Size(233, 22);
             this.ultraLabel2.TabIndex = 194;
-            this.ultraLabel2.Text = "";
+            this.ultraLabel2.Text = "Tên tổ chức cấp CTS:";
             // 
             // txtTenToChucCKSLoad
             // 
@@ -1114,7 +1114,7 @@ namespace vBHXH.Frm
             this.ultraLabel3.Name = "ultraLabel3";
             this.ultraLabel3.Size = new System.Drawing.Size(233, 22);
             this.ultraLabel3.TabIndex = 197;
-            this.ultraLabel3.Text = "";
+            this.ultraLabel3.Text = "Số serial CTS:";
             // 
             // txtSoSerialCTSLoad
             // 
@@ -1140,7 +1140,7 @@ namespace vBHXH.Frm
             this.ultraLabel4.Name = "ultraLabel4";
             this.ultraLabel4.Size = new System.Drawing.Size(233, 22);
             this.ultraLabel4.TabIndex = 201;
-            this.ultraLabel4.Text = "";
+            this.ultraLabel4.Text = "Thời hạn hiệu lực:";
             // 
             // ultraLabel7
             // 
@@ -1152,7 +1152,7 @@ namespace vBHXH.Frm
             this.ultraLabel7.Name = "ultraLabel7";
             this.ultraLabel7.Size = new System.Drawing.Size(106, 23);
             this.ultraLabel7.TabIndex = 223;
-            this.ultraLabel7.Text = "";
+            this.ultraLabel7.Text = "Từ ngày:";
             // 
             // dtTuNgayLoad
             // 
@@ -1178,7 +1178,7 @@ namespace vBHXH.Frm
             this.ultraLabel17.Name = "ultraLabel17";
             this.ultraLabel17.Size = new System.Drawing.Size(145, 23);
             this.ultraLabel17.TabIndex = 222;
-            this.ultraLabel17.Text = "";
+            this.ultraLabel17.Text = "Đến ngày:";
             // 
             // dtDenNgayLoad
             // 
@@ -1207,7 +1207,7 @@ namespace vBHXH.Frm
             this.ultraLabel5.Name = "ultraLabel5";
             this.ultraLabel5.Size = new System.Drawing.Size(233, 22);
             this.ultraLabel5.TabIndex = 205;
-            this.ultraLabel5.Text = "";
+            this.ultraLabel5.Text = "Email:";
             // 
             // txtEmailLoad
             // 
@@ -1233,7 +1233,7 @@ namespace vBHXH.Frm
             this.ultraLabel6.Name = "ultraLabel6";
             this.ultraLabel6.Size = new System.Drawing.Size(233, 22);
             this.ultraLabel6.TabIndex = 208;
-            this.ultraLabel6.Text = "";
+            this.ultraLabel6.Text = "Số điện thoại:";
             // 
             // makSoDienThoaiLoad
             // 
@@ -1255,7 +1255,7 @@ namespace vBHXH.Frm
             this.ultraGroupBox3.Name = "ultraGroupBox3";
             this.ultraGroupBox3.Size = new System.Drawing.Size(774, 231);
             this.ultraGroupBox3.TabIndex = 220;
-            this.ultraGroupBox3.Text = "";
+            this.ultraGroupBox3.Text = "Chứng thư số đã đăng ký";
             this.ultraGroupBox3.ViewStyle = Infragistics.Win.Misc.GroupBoxViewStyle.Office2003;
             // 
             // flowLayoutPanel3
@@ -1297,7 +1297,7 @@ namespace vBHXH.Frm
             this.ultraLabel10.Name = "ultraLabel10";
             this.ultraLabel10.Size = new System.Drawing.Size(233, 22);
             this.ultraLabel10.TabIndex = 191;
-            this.ultraLabel10.Text = "";
+            this.ultraLabel10.Text = "Tên chủ thể CTS:";
             // 
             // txtTenChuTheCTS
             // 
@@ -1322,7 +1322,7 @@ namespace vBHXH.Frm
             this.ultraLabel11.Name = "ultraLabel11";
             this.ultraLabel11.Size = new System.Drawing.Size(233, 22);
             this.ultraLabel11.TabIndex = 194;
-            this.ultraLabel11.Text = "";
+            this.ultraLabel11.Text = "Tên tổ chức cấp CTS:";
             // 
             // txtTenToChucCKS
             // 
@@ -1347,7 +1347,7 @@ namespace vBHXH.Frm
             this.ultraLabel12.Name = "ultraLabel12";
             this.ultraLabel12.Size = new System.Drawing.Size(233, 22);
             this.ultraLabel12.TabIndex = 197;
-            this.ultraLabel12.Text = "";
+            this.ultraLabel12.Text = "Số serial CTS:";
             // 
             // txtSoSerialCTS
             // 
@@ -1372,7 +1372,7 @@ namespace vBHXH.Frm
             this.ultraLabel13.Name = "ultraLabel13";
             this.ultraLabel13.Size = new System.Drawing.Size(233, 22);
             this.ultraLabel13.TabIndex = 201;
-            this.ultraLabel13.Text = "";
+            this.ultraLabel13.Text = "Thời hạn hiệu lực:";
             // 
             // ultraLabel8
             // 
@@ -1384,7 +1384,7 @@ namespace vBHXH.Frm
             this.ultraLabel8.Name = "ultraLabel8";
             this.ultraLabel8.Size = new System.Drawing.Size(116, 23);
             this.ultraLabel8.TabIndex = 211;
-            this.ultraLabel8.Text = "";
+            this.ultraLabel8.Text = "Từ ngày:";
             // 
             // dtTuNgay
             // 
@@ -1409,7 +1409,7 @@ namespace vBHXH.Frm
             this.ultraLabel9.Name = "ultraLabel9";
             this.ultraLabel9.Size = new System.Drawing.Size(135, 23);
             this.ultraLabel9.TabIndex = 211;
-            this.ultraLabel9.Text = "";
+            this.ultraLabel9.Text = "Đến ngày:";
             // 
             // dtDenNgay
             // 
@@ -1437,7 +1437,7 @@ namespace vBHXH.Frm
             this.ultraLabel16.Name = "ultraLabel16";
             this.ultraLabel16.Size = new System.Drawing.Size(233, 22);
             this.ultraLabel16.TabIndex = 210;
-            this.ultraLabel16.Text = "";
+            this.ultraLabel16.Text = "Ngày đăng ký:";
             // 
             // dtNgayDangKy
             // 
@@ -1479,7 +1479,7 @@ namespace vBHXH.Frm
             this.ultraLabel14.Name = "ultraLabel14";
             this.ultraLabel14.Size = new System.Drawing.Size(233, 22);
             this.ultraLabel14.TabIndex = 205;
-            this.ultraLabel14.Text = "";
+            this.ultraLabel14.Text = "Email:";
             // 
             // txtEmail
             // 
@@ -1504,7 +1504,7 @@ namespace vBHXH.Frm
             this.ultraLabel15.Name = "ultraLabel15";
             this.ultraLabel15.Size = new System.Drawing.Size(233, 22);
             this.ultraLabel15.TabIndex = 208;
-            this.ultraLabel15.Text = "";
+            this.ultraLabel15.Text = "Số điện thoại:";
             // 
             // makSoDienThoai
             // 
@@ -1526,7 +1526,7 @@ namespace vBHXH.Frm
             this.ultraGroupBox1.Name = "ultraGroupBox1";
             this.ultraGroupBox1.Size = new System.Drawing.Size(774, 210);
             this.ultraGroupBox1.TabIndex = 218;
-            this.ultraGroupBox1.Text = "";
+            this.ultraGroupBox1.Text = "Thông tin đơn vị";
             this.ultraGroupBox1.ViewStyle = Infragistics.Win.Misc.GroupBoxViewStyle.Office2003;
             // 
             // flowLayoutPanel2
@@ -1560,7 +1560,7 @@ namespace vBHXH.Frm
             this.label7.Name = "label7";
             this.label7.Size = new System.Drawing.Size(233, 22);
             this.label7.TabIndex = 191;
-            this.label7.Text = "";
+            this.label7.Text = "Tên đơn vị:";
             // 
             // txtTenCongTy
             // 
@@ -1585,7 +1585,7 @@ namespace vBHXH.Frm
             this.label17.Name = "label17";
             this.label17.Size = new System.Drawing.Size(233, 22);
             this.label17.TabIndex = 214;
-            this.label17.Text = "";
+            this.label17.Text = "Mã đơn vị:";
             // 
             // txtMaDonVi
             // 
@@ -1610,7 +1610,7 @@ namespace vBHXH.Frm
             this.label9.Name = "label9";
             this.label9.Size = new System.Drawing.Size(170, 22);
             this.label9.TabIndex = 194;
-            this.label9.Text = "";
+            this.label9.Text = "Mã số thuế:";
             // 
             // txtMaSoThue
             // 
@@ -1635,7 +1635,7 @@ namespace vBHXH.Frm
             this.label12.Name = "label12";
             this.label12.Size = new System.Drawing.Size(233, 22);
             this.label12.TabIndex = 197;
-            this.label12.Text = "";
+            this.label12.Text = "Cơ quan BHXH quản lý:";
             // 
             // txtCoQuanBHXHQuanLy
             // 
@@ -1660,7 +1660,7 @@ namespace vBHXH.Frm
             this.ultraLabel19.Name = "ultraLabel19";
             this.ultraLabel19.Size = new System.Drawing.Size(233, 22);
             this.ultraLabel19.TabIndex = 232;
-            this.ultraLabel19.Text = "";
+            this.ultraLabel19.Text = "Lý do ngừng:";
             // 
             // txtLyDoNgung
             // 
@@ -1691,7 +1691,7 @@ namespace vBHXH.Frm
             this.btXemTruoc.Name = "btXemTruoc";
             this.btXemTruoc.Size = new System.Drawing.Size(155, 30);
             this.btXemTruoc.TabIndex = 1;
-            this.btXemTruoc.Text = "";
+            this.btXemTruoc.Text = "Xem trước";
             this.btXemTruoc.Click += new System.EventHandler(this.btXemTruoc_Click);
             // 
             // btLuu
@@ -1702,7 +1702,7 @@ namespace vBHXH.Frm
             this.btLuu.Name = "btLuu";
             this.btLuu.Size = new System.Drawing.Size(105, 30);
             this.btLuu.TabIndex = 0;
-            this.btLuu.Text = "";
+            this.btLuu.Text = "Ngừng dịch vụ";
             this.btLuu.Click += new System.EventHandler(this.btLuu_Click);
             // 
             // btDong
@@ -1713,7 +1713,7 @@ namespace vBHXH.Frm
             this.btDong.Name = "btDong";
             this.btDong.Size = new System.Drawing.Size(105, 30);
             this.btDong.TabIndex = 0;
-            this.btDong.Text = "";
+            this.btDong.Text = "Đóng";
             this.btDong.Click += new System.EventHandler(this.btDong_Click);
             // 
             // excelExportFilter1
@@ -1745,6 +1745,7 @@ namespace vBHXH.Frm
             this.Controls.Add(this.ultraPanel2);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "FDangKyNgung";
+            this.Text = "Ngừng sử dụng phương thức giao dịch điện tử";
             this.Controls.SetChildIndex(this.FrmControlMau_Fill_Panel, 0);
             this.Controls.SetChildIndex(this.ultraPanel2, 0);
             this.Controls.SetChildIndex(this.ultraPanel1, 0);

@@ -1115,6 +1115,7 @@ namespace vBHXH.Frm
             ultraGroupBox1.Name = "ultraGroupBox1";
             ultraGroupBox1.Size = new System.Drawing.Size(995, 311);
             ultraGroupBox1.TabIndex = 228;
+            ultraGroupBox1.Text = "Chứng thư số đã chọn";
             ultraGroupBox1.ViewStyle = GroupBoxViewStyle.Office2003;
             // 
             // flowLayoutPanel2
@@ -1153,6 +1154,7 @@ namespace vBHXH.Frm
             ultraLabel8.Name = "ultraLabel8";
             ultraLabel8.Size = new System.Drawing.Size(313, 32);
             ultraLabel8.TabIndex = 191;
+            ultraLabel8.Text = "Tên chủ thể CTS:";
             // 
             // txtTenChuTheCTSLoad
             // 
@@ -1171,6 +1173,7 @@ namespace vBHXH.Frm
             btChonLaiChungThu.Name = "btChonLaiChungThu";
             btChonLaiChungThu.Size = new System.Drawing.Size(171, 34);
             btChonLaiChungThu.TabIndex = 231;
+            btChonLaiChungThu.Text = "Chọn chứng thư";
             btChonLaiChungThu.Click += btChonLaiChungThu_Click;
             // 
             // ultraLabel9
@@ -1184,6 +1187,7 @@ namespace vBHXH.Frm
             ultraLabel9.Name = "ultraLabel9";
             ultraLabel9.Size = new System.Drawing.Size(313, 32);
             ultraLabel9.TabIndex = 194;
+            ultraLabel9.Text = "Tên tổ chức cấp CTS:";
             // 
             // txtTenToChucCKSLoad
             // 
@@ -1206,6 +1210,7 @@ namespace vBHXH.Frm
             ultraLabel10.Name = "ultraLabel10";
             ultraLabel10.Size = new System.Drawing.Size(313, 32);
             ultraLabel10.TabIndex = 197;
+            ultraLabel10.Text = "Số serial CTS:";
             // 
             // txtSoSerialCTSLoad
             // 
@@ -1228,6 +1233,7 @@ namespace vBHXH.Frm
             ultraLabel11.Name = "ultraLabel11";
             ultraLabel11.Size = new System.Drawing.Size(313, 32);
             ultraLabel11.TabIndex = 201;
+            ultraLabel11.Text = "Thời hạn hiệu lực:";
             // 
             // ultraLabel12
             // 
@@ -1237,6 +1243,7 @@ namespace vBHXH.Frm
             ultraLabel12.Name = "ultraLabel12";
             ultraLabel12.Size = new System.Drawing.Size(141, 34);
             ultraLabel12.TabIndex = 223;
+            ultraLabel12.Text = "Từ ngày:";
             // 
             // dtTuNgayLoad
             // 
@@ -1257,6 +1264,7 @@ namespace vBHXH.Frm
             ultraLabel13.Name = "ultraLabel13";
             ultraLabel13.Size = new System.Drawing.Size(155, 34);
             ultraLabel13.TabIndex = 222;
+            ultraLabel13.Text = "Đến ngày:";
             // 
             // dtDenNgayLoad
             // 
@@ -1280,6 +1288,7 @@ namespace vBHXH.Frm
             ultraLabel14.Name = "ultraLabel14";
             ultraLabel14.Size = new System.Drawing.Size(313, 32);
             ultraLabel14.TabIndex = 205;
+            ultraLabel14.Text = "Email:";
             // 
             // txtEmailLoad
             // 
@@ -1303,6 +1312,7 @@ namespace vBHXH.Frm
             ultraLabel15.Name = "ultraLabel15";
             ultraLabel15.Size = new System.Drawing.Size(313, 32);
             ultraLabel15.TabIndex = 208;
+            ultraLabel15.Text = "Số điện thoại:";
             // 
             // makSoDienThoaiLoad
             // 
@@ -1324,6 +1334,7 @@ namespace vBHXH.Frm
             ultraGroupBox2.Name = "ultraGroupBox2";
             ultraGroupBox2.Size = new System.Drawing.Size(995, 338);
             ultraGroupBox2.TabIndex = 227;
+            ultraGroupBox2.Text = "Chứng thư số đã đăng ký";
             ultraGroupBox2.ViewStyle = GroupBoxViewStyle.Office2003;
             // 
             // flowLayoutPanel1
@@ -1364,6 +1375,7 @@ namespace vBHXH.Frm
             ultraLabel1.Name = "ultraLabel1";
             ultraLabel1.Size = new System.Drawing.Size(313, 32);
             ultraLabel1.TabIndex = 191;
+            ultraLabel1.Text = "Tên chủ thể CTS:";
             // 
             // txtTenChuTheCTS
             // 
@@ -1386,6 +1398,7 @@ namespace vBHXH.Frm
             ultraLabel2.Name = "ultraLabel2";
             ultraLabel2.Size = new System.Drawing.Size(313, 32);
             ultraLabel2.TabIndex = 194;
+            ultraLabel2.Text = "Tên tổ chức cấp CTS:";
             // 
             // txtTenToChucCKS
             // 
@@ -1408,6 +1421,7 @@ namespace vBHXH.Frm
             ultraLabel3.Name = "ultraLabel3";
             ultraLabel3.Size = new System.Drawing.Size(313, 32);
             ultraLabel3.TabIndex = 197;
+            ultraLabel3.Text = "Số serial CTS:";
             // 
             // txtSoSerialCTS
             // 
@@ -1430,6 +1444,7 @@ namespace vBHXH.Frm
             ultraLabel4.Name = "ultraLabel4";
             ultraLabel4.Size = new System.Drawing.Size(313, 32);
             ultraLabel4.TabIndex = 201;
+            ultraLabel4.Text = "Thời hạn hiệu lực:";
             // 
             // ultraLabel5
             // 
@@ -1439,6 +1454,7 @@ namespace vBHXH.Frm
             ultraLabel5.Name = "ultraLabel5";
             ultraLabel5.Size = new System.Drawing.Size(141, 34);
             ultraLabel5.TabIndex = 211;
+            ultraLabel5.Text = "Từ ngày:";
             // 
             // dtTuNgay
             // 
@@ -1459,6 +1475,7 @@ namespace vBHXH.Frm
             ultraLabel6.Name = "ultraLabel6";
             ultraLabel6.Size = new System.Drawing.Size(144, 34);
             ultraLabel6.TabIndex = 211;
+            ultraLabel6.Text = "Đến ngày:";
             // 
             // dtDenNgay
             // 
@@ -1482,6 +1499,7 @@ namespace vBHXH.Frm
             ultraLabel16.Name = "ultraLabel16";
             ultraLabel16.Size = new System.Drawing.Size(313, 32);
             ultraLabel16.TabIndex = 210;
+            ultraLabel16.Text = "Ngày đăng ký:";
             // 
             // dtNgayDangKy
             // 
@@ -1517,6 +1535,7 @@ namespace vBHXH.Frm
             ultraLabel7.Name = "ultraLabel7";
             ultraLabel7.Size = new System.Drawing.Size(313, 32);
             ultraLabel7.TabIndex = 205;
+            ultraLabel7.Text = "Email:";
             // 
             // txtEmail
             // 
@@ -1539,6 +1558,7 @@ namespace vBHXH.Frm
             ultraLabel17.Name = "ultraLabel17";
             ultraLabel17.Size = new System.Drawing.Size(313, 32);
             ultraLabel17.TabIndex = 208;
+            ultraLabel17.Text = "Số điện thoại:";
             // 
             // makSoDienThoai
             // 
@@ -1560,6 +1580,7 @@ namespace vBHXH.Frm
             ultraGroupBox3.Name = "ultraGroupBox3";
             ultraGroupBox3.Size = new System.Drawing.Size(995, 278);
             ultraGroupBox3.TabIndex = 225;
+            ultraGroupBox3.Text = "Thông tin đơn vị";
             ultraGroupBox3.ViewStyle = GroupBoxViewStyle.Office2003;
             // 
             // flowLayoutPanel3
@@ -1594,6 +1615,7 @@ namespace vBHXH.Frm
             label7.Name = "label7";
             label7.Size = new System.Drawing.Size(259, 32);
             label7.TabIndex = 191;
+            label7.Text = "Tên đơn vị:";
             // 
             // txtTenCongTy
             // 
@@ -1616,6 +1638,7 @@ namespace vBHXH.Frm
             label17.Name = "label17";
             label17.Size = new System.Drawing.Size(259, 32);
             label17.TabIndex = 214;
+            label17.Text = "Mã đơn vị:";
             // 
             // txtMaDonVi
             // 
@@ -1638,6 +1661,7 @@ namespace vBHXH.Frm
             label9.Name = "label9";
             label9.Size = new System.Drawing.Size(219, 32);
             label9.TabIndex = 194;
+            label9.Text = "Mã số thuế:";
             // 
             // txtMaSoThue
             // 
@@ -1660,6 +1684,7 @@ namespace vBHXH.Frm
             label12.Name = "label12";
             label12.Size = new System.Drawing.Size(259, 32);
             label12.TabIndex = 197;
+            label12.Text = "Cơ quan BHXH quản lý:";
             // 
             // txtCoQuanBHXHQuanLy
             // 
@@ -1682,6 +1707,7 @@ namespace vBHXH.Frm
             ultraLabel21.Name = "ultraLabel21";
             ultraLabel21.Size = new System.Drawing.Size(104, 32);
             ultraLabel21.TabIndex = 237;
+            ultraLabel21.Text = "Mã cơ quan:";
             // 
             // txtMaCQQL
             // 
@@ -1704,6 +1730,7 @@ namespace vBHXH.Frm
             ultraLabel19.Name = "ultraLabel19";
             ultraLabel19.Size = new System.Drawing.Size(259, 32);
             ultraLabel19.TabIndex = 233;
+            ultraLabel19.Text = "Địa chỉ:";
             // 
             // txtAddress
             // 
@@ -1735,6 +1762,7 @@ namespace vBHXH.Frm
             btXemTruoc.Name = "btXemTruoc";
             btXemTruoc.Size = new System.Drawing.Size(207, 44);
             btXemTruoc.TabIndex = 1;
+            btXemTruoc.Text = "Xem trước";
             btXemTruoc.Click += btXemTruoc_Click;
             // 
             // btLuu
@@ -1746,6 +1774,7 @@ namespace vBHXH.Frm
             btLuu.Name = "btLuu";
             btLuu.Size = new System.Drawing.Size(115, 44);
             btLuu.TabIndex = 0;
+            btLuu.Text = "Thay đổi";
             btLuu.Click += btLuu_Click;
             // 
             // btDong
@@ -1757,6 +1786,7 @@ namespace vBHXH.Frm
             btDong.Name = "btDong";
             btDong.Size = new System.Drawing.Size(115, 44);
             btDong.TabIndex = 0;
+            btDong.Text = "Đóng";
             btDong.Click += btDong_Click;
             // 
             // reportManager1
@@ -1785,6 +1815,7 @@ namespace vBHXH.Frm
             ClientSize = new System.Drawing.Size(1016, 884);
             Margin = new System.Windows.Forms.Padding(4);
             Name = "FDangKySDThayDoi";
+            Text = "Thay đổi thông tin sử dụng phương thức giao dịch điện tử";
             FrmControlMau_Fill_Panel.ClientArea.ResumeLayout(false);
             FrmControlMau_Fill_Panel.ResumeLayout(false);
             ultraPanel1.ClientArea.ResumeLayout(false);
