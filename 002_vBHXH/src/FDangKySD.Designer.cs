@@ -150,7 +150,7 @@ namespace vBHXH
             this.ultraLabel1.Appearance = appearance1;
             this.ultraLabel1.BackColorInternal = System.Drawing.Color.Transparent;
             this.ultraLabel1.Font = new System.Drawing.Font(this.Font.FontFamily, 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.ultraLabel1.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.ultraLabel1.ForeColor = System.Drawing.SystemColors.ControlText;
             this.ultraLabel1.Location = new System.Drawing.Point(11, 26);
             this.ultraLabel1.Name = "ultraLabel1";
             this.ultraLabel1.Size = new System.Drawing.Size(233, 22);
@@ -191,7 +191,7 @@ namespace vBHXH
             this.ultraLabel6.Appearance = appearance2;
             this.ultraLabel6.BackColorInternal = System.Drawing.Color.Transparent;
             this.ultraLabel6.Font = new System.Drawing.Font(this.Font.FontFamily, 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.ultraLabel6.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.ultraLabel6.ForeColor = System.Drawing.SystemColors.ControlText;
             this.ultraLabel6.Location = new System.Drawing.Point(11, 168);
             this.ultraLabel6.Name = "ultraLabel6";
             this.ultraLabel6.Size = new System.Drawing.Size(233, 22);
@@ -203,7 +203,7 @@ namespace vBHXH
             this.ultraLabel2.Appearance = appearance3;
             this.ultraLabel2.BackColorInternal = System.Drawing.Color.Transparent;
             this.ultraLabel2.Font = new System.Drawing.Font(this.Font.FontFamily, 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.ultraLabel2.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.ultraLabel2.ForeColor = System.Drawing.SystemColors.ControlText;
             this.ultraLabel2.Location = new System.Drawing.Point(11, 55);
             this.ultraLabel2.Name = "ultraLabel2";
             this.ultraLabel2.Size = new System.Drawing.Size(233, 22);
@@ -235,7 +235,7 @@ namespace vBHXH
             this.ultraLabel5.Appearance = appearance4;
             this.ultraLabel5.BackColorInternal = System.Drawing.Color.Transparent;
             this.ultraLabel5.Font = new System.Drawing.Font(this.Font.FontFamily, 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.ultraLabel5.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.ultraLabel5.ForeColor = System.Drawing.SystemColors.ControlText;
             this.ultraLabel5.Location = new System.Drawing.Point(11, 140);
             this.ultraLabel5.Name = "ultraLabel5";
             this.ultraLabel5.Size = new System.Drawing.Size(233, 22);
@@ -247,7 +247,7 @@ namespace vBHXH
             this.ultraLabel3.Appearance = appearance5;
             this.ultraLabel3.BackColorInternal = System.Drawing.Color.Transparent;
             this.ultraLabel3.Font = new System.Drawing.Font(this.Font.FontFamily, 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.ultraLabel3.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.ultraLabel3.ForeColor = System.Drawing.SystemColors.ControlText;
             this.ultraLabel3.Location = new System.Drawing.Point(11, 83);
             this.ultraLabel3.Name = "ultraLabel3";
             this.ultraLabel3.Size = new System.Drawing.Size(233, 22);
@@ -291,7 +291,7 @@ namespace vBHXH
             this.ultraLabel4.Appearance = appearance7;
             this.ultraLabel4.BackColorInternal = System.Drawing.Color.Transparent;
             this.ultraLabel4.Font = new System.Drawing.Font(this.Font.FontFamily, 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.ultraLabel4.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.ultraLabel4.ForeColor = System.Drawing.SystemColors.ControlText;
             this.ultraLabel4.Location = new System.Drawing.Point(11, 111);
             this.ultraLabel4.Name = "ultraLabel4";
             this.ultraLabel4.Size = new System.Drawing.Size(233, 22);
@@ -375,7 +375,7 @@ namespace vBHXH
             this.label7.Appearance = appearance9;
             this.label7.BackColorInternal = System.Drawing.Color.Transparent;
             this.label7.Font = new System.Drawing.Font(this.Font.FontFamily, 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.label7.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.label7.ForeColor = System.Drawing.SystemColors.ControlText;
             this.label7.Location = new System.Drawing.Point(3, 3);
             this.label7.Name = "label7";
             this.label7.Size = new System.Drawing.Size(239, 22);
@@ -397,7 +397,7 @@ namespace vBHXH
             this.label17.Appearance = appearance10;
             this.label17.BackColorInternal = System.Drawing.Color.Transparent;
             this.label17.Font = new System.Drawing.Font(this.Font.FontFamily, 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.label17.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.label17.ForeColor = System.Drawing.SystemColors.ControlText;
             this.label17.Location = new System.Drawing.Point(3, 31);
             this.label17.Name = "label17";
             this.label17.Size = new System.Drawing.Size(239, 22);
@@ -419,7 +419,7 @@ namespace vBHXH
             this.label9.Appearance = appearance11;
             this.label9.BackColorInternal = System.Drawing.Color.Transparent;
             this.label9.Font = new System.Drawing.Font(this.Font.FontFamily, 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.label9.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.label9.ForeColor = System.Drawing.SystemColors.ControlText;
             this.label9.Location = new System.Drawing.Point(400, 31);
             this.label9.Name = "label9";
             this.label9.Size = new System.Drawing.Size(167, 22);
@@ -441,7 +441,7 @@ namespace vBHXH
             this.label12.Appearance = appearance12;
             this.label12.BackColorInternal = System.Drawing.Color.Transparent;
             this.label12.Font = new System.Drawing.Font(this.Font.FontFamily, 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.label12.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.label12.ForeColor = System.Drawing.SystemColors.ControlText;
             this.label12.Location = new System.Drawing.Point(3, 59);
             this.label12.Name = "label12";
             this.label12.Size = new System.Drawing.Size(239, 22);
@@ -463,7 +463,7 @@ namespace vBHXH
             this.lbHoTen.Appearance = appearance13;
             this.lbHoTen.BackColorInternal = System.Drawing.Color.Transparent;
             this.lbHoTen.Font = new System.Drawing.Font(this.Font.FontFamily, 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.lbHoTen.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.lbHoTen.ForeColor = System.Drawing.SystemColors.ControlText;
             this.lbHoTen.Location = new System.Drawing.Point(3, 87);
             this.lbHoTen.Name = "lbHoTen";
             this.lbHoTen.Size = new System.Drawing.Size(239, 22);
@@ -484,7 +484,7 @@ namespace vBHXH
             this.lbSoCMND.Appearance = appearance14;
             this.lbSoCMND.BackColorInternal = System.Drawing.Color.Transparent;
             this.lbSoCMND.Font = new System.Drawing.Font(this.Font.FontFamily, 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.lbSoCMND.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.lbSoCMND.ForeColor = System.Drawing.SystemColors.ControlText;
             this.lbSoCMND.Location = new System.Drawing.Point(3, 115);
             this.lbSoCMND.Name = "lbSoCMND";
             this.lbSoCMND.Size = new System.Drawing.Size(239, 22);
@@ -505,7 +505,7 @@ namespace vBHXH
             this.lbNgayCap.Appearance = appearance15;
             this.lbNgayCap.BackColorInternal = System.Drawing.Color.Transparent;
             this.lbNgayCap.Font = new System.Drawing.Font(this.Font.FontFamily, 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.lbNgayCap.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.lbNgayCap.ForeColor = System.Drawing.SystemColors.ControlText;
             this.lbNgayCap.Location = new System.Drawing.Point(400, 115);
             this.lbNgayCap.Name = "lbNgayCap";
             this.lbNgayCap.Size = new System.Drawing.Size(126, 22);
@@ -525,7 +525,7 @@ namespace vBHXH
             this.lbNoiCap.Appearance = appearance16;
             this.lbNoiCap.BackColorInternal = System.Drawing.Color.Transparent;
             this.lbNoiCap.Font = new System.Drawing.Font(this.Font.FontFamily, 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.lbNoiCap.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.lbNoiCap.ForeColor = System.Drawing.SystemColors.ControlText;
             this.lbNoiCap.Location = new System.Drawing.Point(3, 143);
             this.lbNoiCap.Name = "lbNoiCap";
             this.lbNoiCap.Size = new System.Drawing.Size(239, 22);
@@ -546,7 +546,7 @@ namespace vBHXH
             this.ultraLabel9.Appearance = appearance17;
             this.ultraLabel9.BackColorInternal = System.Drawing.Color.Transparent;
             this.ultraLabel9.Font = new System.Drawing.Font(this.Font.FontFamily, 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.ultraLabel9.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.ultraLabel9.ForeColor = System.Drawing.SystemColors.ControlText;
             this.ultraLabel9.Location = new System.Drawing.Point(3, 171);
             this.ultraLabel9.Name = "ultraLabel9";
             this.ultraLabel9.Size = new System.Drawing.Size(239, 22);

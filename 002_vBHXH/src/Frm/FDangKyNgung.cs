@@ -1048,7 +1048,7 @@ namespace vBHXH.Frm
             this.ultraLabel1.Appearance = appearance1;
             this.ultraLabel1.BackColorInternal = System.Drawing.Color.Transparent;
             this.ultraLabel1.Font = new System.Drawing.Font("", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.ultraLabel1.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.ultraLabel1.ForeColor = System.Drawing.SystemColors.ControlText;
             this.ultraLabel1.Location = new System.Drawing.Point(3, 3);
             this.ultraLabel1.Name = "ultraLabel1";
             this.ultraLabel1.Size = new System.Drawing.Size(233, 22);
@@ -1083,7 +1083,7 @@ namespace vBHXH.Frm
             this.ultraLabel2.Appearance = appearance2;
             this.ultraLabel2.BackColorInternal = System.Drawing.Color.Transparent;
             this.ultraLabel2.Font = new System.Drawing.Font("", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.ultraLabel2.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.ultraLabel2.ForeColor = System.Drawing.SystemColors.ControlText;
             this.ultraLabel2.Location = new System.Drawing.Point(3, 32);
             this.ultraLabel2.Name = "ultraLabel2";
             this.ultraLabel2.Size = new System.Drawing.Size(233, 22);
@@ -1109,7 +1109,7 @@ namespace vBHXH.Frm
             this.ultraLabel3.Appearance = appearance3;
             this.ultraLabel3.BackColorInternal = System.Drawing.Color.Transparent;
             this.ultraLabel3.Font = new System.Drawing.Font("", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.ultraLabel3.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.ultraLabel3.ForeColor = System.Drawing.SystemColors.ControlText;
             this.ultraLabel3.Location = new System.Drawing.Point(3, 60);
             this.ultraLabel3.Name = "ultraLabel3";
             this.ultraLabel3.Size = new System.Drawing.Size(233, 22);
@@ -1135,7 +1135,7 @@ namespace vBHXH.Frm
             this.ultraLabel4.Appearance = appearance4;
             this.ultraLabel4.BackColorInternal = System.Drawing.Color.Transparent;
             this.ultraLabel4.Font = new System.Drawing.Font("", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.ultraLabel4.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.ultraLabel4.ForeColor = System.Drawing.SystemColors.ControlText;
             this.ultraLabel4.Location = new System.Drawing.Point(3, 88);
             this.ultraLabel4.Name = "ultraLabel4";
             this.ultraLabel4.Size = new System.Drawing.Size(233, 22);
@@ -1202,7 +1202,7 @@ namespace vBHXH.Frm
             this.ultraLabel5.Appearance = appearance7;
             this.ultraLabel5.BackColorInternal = System.Drawing.Color.Transparent;
             this.ultraLabel5.Font = new System.Drawing.Font("", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.ultraLabel5.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.ultraLabel5.ForeColor = System.Drawing.SystemColors.ControlText;
             this.ultraLabel5.Location = new System.Drawing.Point(3, 117);
             this.ultraLabel5.Name = "ultraLabel5";
             this.ultraLabel5.Size = new System.Drawing.Size(233, 22);
@@ -1228,7 +1228,7 @@ namespace vBHXH.Frm
             this.ultraLabel6.Appearance = appearance8;
             this.ultraLabel6.BackColorInternal = System.Drawing.Color.Transparent;
             this.ultraLabel6.Font = new System.Drawing.Font("", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.ultraLabel6.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.ultraLabel6.ForeColor = System.Drawing.SystemColors.ControlText;
             this.ultraLabel6.Location = new System.Drawing.Point(3, 145);
             this.ultraLabel6.Name = "ultraLabel6";
             this.ultraLabel6.Size = new System.Drawing.Size(233, 22);
@@ -1292,7 +1292,7 @@ namespace vBHXH.Frm
             this.ultraLabel10.Appearance = appearance9;
             this.ultraLabel10.BackColorInternal = System.Drawing.Color.Transparent;
             this.ultraLabel10.Font = new System.Drawing.Font("", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.ultraLabel10.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.ultraLabel10.ForeColor = System.Drawing.SystemColors.ControlText;
             this.ultraLabel10.Location = new System.Drawing.Point(3, 3);
             this.ultraLabel10.Name = "ultraLabel10";
             this.ultraLabel10.Size = new System.Drawing.Size(233, 22);
@@ -1317,7 +1317,7 @@ namespace vBHXH.Frm
             this.ultraLabel11.Appearance = appearance10;
             this.ultraLabel11.BackColorInternal = System.Drawing.Color.Transparent;
             this.ultraLabel11.Font = new System.Drawing.Font("", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.ultraLabel11.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.ultraLabel11.ForeColor = System.Drawing.SystemColors.ControlText;
             this.ultraLabel11.Location = new System.Drawing.Point(3, 31);
             this.ultraLabel11.Name = "ultraLabel11";
             this.ultraLabel11.Size = new System.Drawing.Size(233, 22);
@@ -1342,7 +1342,7 @@ namespace vBHXH.Frm
             this.ultraLabel12.Appearance = appearance11;
             this.ultraLabel12.BackColorInternal = System.Drawing.Color.Transparent;
             this.ultraLabel12.Font = new System.Drawing.Font("", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.ultraLabel12.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.ultraLabel12.ForeColor = System.Drawing.SystemColors.ControlText;
             this.ultraLabel12.Location = new System.Drawing.Point(3, 59);
             this.ultraLabel12.Name = "ultraLabel12";
             this.ultraLabel12.Size = new System.Drawing.Size(233, 22);
@@ -1367,7 +1367,7 @@ namespace vBHXH.Frm
             this.ultraLabel13.Appearance = appearance12;
             this.ultraLabel13.BackColorInternal = System.Drawing.Color.Transparent;
             this.ultraLabel13.Font = new System.Drawing.Font("", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.ultraLabel13.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.ultraLabel13.ForeColor = System.Drawing.SystemColors.ControlText;
             this.ultraLabel13.Location = new System.Drawing.Point(3, 87);
             this.ultraLabel13.Name = "ultraLabel13";
             this.ultraLabel13.Size = new System.Drawing.Size(233, 22);
@@ -1432,7 +1432,7 @@ namespace vBHXH.Frm
             this.ultraLabel16.Appearance = appearance15;
             this.ultraLabel16.BackColorInternal = System.Drawing.Color.Transparent;
             this.ultraLabel16.Font = new System.Drawing.Font("", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.ultraLabel16.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.ultraLabel16.ForeColor = System.Drawing.SystemColors.ControlText;
             this.ultraLabel16.Location = new System.Drawing.Point(3, 116);
             this.ultraLabel16.Name = "ultraLabel16";
             this.ultraLabel16.Size = new System.Drawing.Size(233, 22);
@@ -1460,7 +1460,7 @@ namespace vBHXH.Frm
             this.ultraLabel18.Appearance = appearance16;
             this.ultraLabel18.BackColorInternal = System.Drawing.Color.Transparent;
             this.ultraLabel18.Font = new System.Drawing.Font("", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.ultraLabel18.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.ultraLabel18.ForeColor = System.Drawing.SystemColors.ControlText;
             this.ultraLabel18.Location = new System.Drawing.Point(342, 116);
             this.ultraLabel18.Name = "ultraLabel18";
             this.ultraLabel18.Size = new System.Drawing.Size(311, 22);
@@ -1474,7 +1474,7 @@ namespace vBHXH.Frm
             this.ultraLabel14.Appearance = appearance17;
             this.ultraLabel14.BackColorInternal = System.Drawing.Color.Transparent;
             this.ultraLabel14.Font = new System.Drawing.Font("", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.ultraLabel14.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.ultraLabel14.ForeColor = System.Drawing.SystemColors.ControlText;
             this.ultraLabel14.Location = new System.Drawing.Point(3, 144);
             this.ultraLabel14.Name = "ultraLabel14";
             this.ultraLabel14.Size = new System.Drawing.Size(233, 22);
@@ -1499,7 +1499,7 @@ namespace vBHXH.Frm
             this.ultraLabel15.Appearance = appearance18;
             this.ultraLabel15.BackColorInternal = System.Drawing.Color.Transparent;
             this.ultraLabel15.Font = new System.Drawing.Font("", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.ultraLabel15.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.ultraLabel15.ForeColor = System.Drawing.SystemColors.ControlText;
             this.ultraLabel15.Location = new System.Drawing.Point(3, 172);
             this.ultraLabel15.Name = "ultraLabel15";
             this.ultraLabel15.Size = new System.Drawing.Size(233, 22);
@@ -1555,7 +1555,7 @@ namespace vBHXH.Frm
             this.label7.Appearance = appearance19;
             this.label7.BackColorInternal = System.Drawing.Color.Transparent;
             this.label7.Font = new System.Drawing.Font("", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.label7.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.label7.ForeColor = System.Drawing.SystemColors.ControlText;
             this.label7.Location = new System.Drawing.Point(3, 3);
             this.label7.Name = "label7";
             this.label7.Size = new System.Drawing.Size(233, 22);
@@ -1580,7 +1580,7 @@ namespace vBHXH.Frm
             this.label17.Appearance = appearance20;
             this.label17.BackColorInternal = System.Drawing.Color.Transparent;
             this.label17.Font = new System.Drawing.Font("", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.label17.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.label17.ForeColor = System.Drawing.SystemColors.ControlText;
             this.label17.Location = new System.Drawing.Point(3, 31);
             this.label17.Name = "label17";
             this.label17.Size = new System.Drawing.Size(233, 22);
@@ -1605,7 +1605,7 @@ namespace vBHXH.Frm
             this.label9.Appearance = appearance21;
             this.label9.BackColorInternal = System.Drawing.Color.Transparent;
             this.label9.Font = new System.Drawing.Font("", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.label9.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.label9.ForeColor = System.Drawing.SystemColors.ControlText;
             this.label9.Location = new System.Drawing.Point(394, 31);
             this.label9.Name = "label9";
             this.label9.Size = new System.Drawing.Size(170, 22);
@@ -1630,7 +1630,7 @@ namespace vBHXH.Frm
             this.label12.Appearance = appearance22;
             this.label12.BackColorInternal = System.Drawing.Color.Transparent;
             this.label12.Font = new System.Drawing.Font("", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.label12.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.label12.ForeColor = System.Drawing.SystemColors.ControlText;
             this.label12.Location = new System.Drawing.Point(3, 59);
             this.label12.Name = "label12";
             this.label12.Size = new System.Drawing.Size(233, 22);
@@ -1655,7 +1655,7 @@ namespace vBHXH.Frm
             this.ultraLabel19.Appearance = appearance23;
             this.ultraLabel19.BackColorInternal = System.Drawing.Color.Transparent;
             this.ultraLabel19.Font = new System.Drawing.Font("", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.ultraLabel19.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.ultraLabel19.ForeColor = System.Drawing.SystemColors.ControlText;
             this.ultraLabel19.Location = new System.Drawing.Point(3, 109);
             this.ultraLabel19.Name = "ultraLabel19";
             this.ultraLabel19.Size = new System.Drawing.Size(233, 22);

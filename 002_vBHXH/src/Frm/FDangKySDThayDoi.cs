@@ -1148,7 +1148,7 @@ namespace vBHXH.Frm
             ultraLabel8.Anchor = AnchorStyles.None;
             ultraLabel8.Appearance = appearance1;
             ultraLabel8.BackColorInternal = System.Drawing.Color.Transparent;
-            ultraLabel8.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            ultraLabel8.ForeColor = System.Drawing.SystemColors.ControlText;
             ultraLabel8.Location = new System.Drawing.Point(4, 5);
             ultraLabel8.Margin = new System.Windows.Forms.Padding(4);
             ultraLabel8.Name = "ultraLabel8";
@@ -1181,7 +1181,7 @@ namespace vBHXH.Frm
             ultraLabel9.Anchor = AnchorStyles.None;
             ultraLabel9.Appearance = appearance2;
             ultraLabel9.BackColorInternal = System.Drawing.Color.Transparent;
-            ultraLabel9.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            ultraLabel9.ForeColor = System.Drawing.SystemColors.ControlText;
             ultraLabel9.Location = new System.Drawing.Point(4, 46);
             ultraLabel9.Margin = new System.Windows.Forms.Padding(4);
             ultraLabel9.Name = "ultraLabel9";
@@ -1204,7 +1204,7 @@ namespace vBHXH.Frm
             ultraLabel10.Anchor = AnchorStyles.None;
             ultraLabel10.Appearance = appearance3;
             ultraLabel10.BackColorInternal = System.Drawing.Color.Transparent;
-            ultraLabel10.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            ultraLabel10.ForeColor = System.Drawing.SystemColors.ControlText;
             ultraLabel10.Location = new System.Drawing.Point(4, 86);
             ultraLabel10.Margin = new System.Windows.Forms.Padding(4);
             ultraLabel10.Name = "ultraLabel10";
@@ -1227,7 +1227,7 @@ namespace vBHXH.Frm
             ultraLabel11.Anchor = AnchorStyles.None;
             ultraLabel11.Appearance = appearance4;
             ultraLabel11.BackColorInternal = System.Drawing.Color.Transparent;
-            ultraLabel11.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            ultraLabel11.ForeColor = System.Drawing.SystemColors.ControlText;
             ultraLabel11.Location = new System.Drawing.Point(4, 127);
             ultraLabel11.Margin = new System.Windows.Forms.Padding(4);
             ultraLabel11.Name = "ultraLabel11";
@@ -1282,7 +1282,7 @@ namespace vBHXH.Frm
             ultraLabel14.Anchor = AnchorStyles.None;
             ultraLabel14.Appearance = appearance7;
             ultraLabel14.BackColorInternal = System.Drawing.Color.Transparent;
-            ultraLabel14.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            ultraLabel14.ForeColor = System.Drawing.SystemColors.ControlText;
             ultraLabel14.Location = new System.Drawing.Point(4, 168);
             ultraLabel14.Margin = new System.Windows.Forms.Padding(4);
             ultraLabel14.Name = "ultraLabel14";
@@ -1306,7 +1306,7 @@ namespace vBHXH.Frm
             ultraLabel15.Anchor = AnchorStyles.None;
             ultraLabel15.Appearance = appearance8;
             ultraLabel15.BackColorInternal = System.Drawing.Color.Transparent;
-            ultraLabel15.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            ultraLabel15.ForeColor = System.Drawing.SystemColors.ControlText;
             ultraLabel15.Location = new System.Drawing.Point(4, 208);
             ultraLabel15.Margin = new System.Windows.Forms.Padding(4);
             ultraLabel15.Name = "ultraLabel15";
@@ -1332,7 +1332,7 @@ namespace vBHXH.Frm
             ultraGroupBox2.Location = new System.Drawing.Point(0, 278);
             ultraGroupBox2.Margin = new System.Windows.Forms.Padding(4);
             ultraGroupBox2.Name = "ultraGroupBox2";
-            ultraGroupBox2.Size = new System.Drawing.Size(995, 338);
+            ultraGroupBox2.Size = new System.Drawing.Size(995, 360);
             ultraGroupBox2.TabIndex = 227;
             ultraGroupBox2.Text = "Chứng thư số đã đăng ký";
             ultraGroupBox2.ViewStyle = GroupBoxViewStyle.Office2003;
@@ -1361,7 +1361,7 @@ namespace vBHXH.Frm
             flowLayoutPanel1.Location = new System.Drawing.Point(39, 38);
             flowLayoutPanel1.Margin = new System.Windows.Forms.Padding(4);
             flowLayoutPanel1.Name = "flowLayoutPanel1";
-            flowLayoutPanel1.Size = new System.Drawing.Size(948, 289);
+            flowLayoutPanel1.Size = new System.Drawing.Size(948, 311);
             flowLayoutPanel1.TabIndex = 215;
             // 
             // ultraLabel1
@@ -1369,7 +1369,7 @@ namespace vBHXH.Frm
             ultraLabel1.Anchor = AnchorStyles.None;
             ultraLabel1.Appearance = appearance9;
             ultraLabel1.BackColorInternal = System.Drawing.Color.Transparent;
-            ultraLabel1.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            ultraLabel1.ForeColor = System.Drawing.SystemColors.ControlText;
             ultraLabel1.Location = new System.Drawing.Point(4, 4);
             ultraLabel1.Margin = new System.Windows.Forms.Padding(4);
             ultraLabel1.Name = "ultraLabel1";
@@ -1392,7 +1392,7 @@ namespace vBHXH.Frm
             ultraLabel2.Anchor = AnchorStyles.None;
             ultraLabel2.Appearance = appearance10;
             ultraLabel2.BackColorInternal = System.Drawing.Color.Transparent;
-            ultraLabel2.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            ultraLabel2.ForeColor = System.Drawing.SystemColors.ControlText;
             ultraLabel2.Location = new System.Drawing.Point(4, 44);
             ultraLabel2.Margin = new System.Windows.Forms.Padding(4);
             ultraLabel2.Name = "ultraLabel2";
@@ -1415,7 +1415,7 @@ namespace vBHXH.Frm
             ultraLabel3.Anchor = AnchorStyles.None;
             ultraLabel3.Appearance = appearance11;
             ultraLabel3.BackColorInternal = System.Drawing.Color.Transparent;
-            ultraLabel3.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            ultraLabel3.ForeColor = System.Drawing.SystemColors.ControlText;
             ultraLabel3.Location = new System.Drawing.Point(4, 84);
             ultraLabel3.Margin = new System.Windows.Forms.Padding(4);
             ultraLabel3.Name = "ultraLabel3";
@@ -1438,7 +1438,7 @@ namespace vBHXH.Frm
             ultraLabel4.Anchor = AnchorStyles.None;
             ultraLabel4.Appearance = appearance12;
             ultraLabel4.BackColorInternal = System.Drawing.Color.Transparent;
-            ultraLabel4.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            ultraLabel4.ForeColor = System.Drawing.SystemColors.ControlText;
             ultraLabel4.Location = new System.Drawing.Point(4, 125);
             ultraLabel4.Margin = new System.Windows.Forms.Padding(4);
             ultraLabel4.Name = "ultraLabel4";
@@ -1493,7 +1493,7 @@ namespace vBHXH.Frm
             ultraLabel16.Anchor = AnchorStyles.None;
             ultraLabel16.Appearance = appearance15;
             ultraLabel16.BackColorInternal = System.Drawing.Color.Transparent;
-            ultraLabel16.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            ultraLabel16.ForeColor = System.Drawing.SystemColors.ControlText;
             ultraLabel16.Location = new System.Drawing.Point(4, 166);
             ultraLabel16.Margin = new System.Windows.Forms.Padding(4);
             ultraLabel16.Name = "ultraLabel16";
@@ -1517,7 +1517,7 @@ namespace vBHXH.Frm
             ultraLabel18.Anchor = AnchorStyles.None;
             ultraLabel18.Appearance = appearance16;
             ultraLabel18.BackColorInternal = System.Drawing.Color.Transparent;
-            ultraLabel18.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            ultraLabel18.ForeColor = System.Drawing.SystemColors.ControlText;
             ultraLabel18.Location = new System.Drawing.Point(474, 166);
             ultraLabel18.Margin = new System.Windows.Forms.Padding(4);
             ultraLabel18.Name = "ultraLabel18";
@@ -1529,7 +1529,7 @@ namespace vBHXH.Frm
             ultraLabel7.Anchor = AnchorStyles.None;
             ultraLabel7.Appearance = appearance17;
             ultraLabel7.BackColorInternal = System.Drawing.Color.Transparent;
-            ultraLabel7.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            ultraLabel7.ForeColor = System.Drawing.SystemColors.ControlText;
             ultraLabel7.Location = new System.Drawing.Point(4, 206);
             ultraLabel7.Margin = new System.Windows.Forms.Padding(4);
             ultraLabel7.Name = "ultraLabel7";
@@ -1552,7 +1552,7 @@ namespace vBHXH.Frm
             ultraLabel17.Anchor = AnchorStyles.None;
             ultraLabel17.Appearance = appearance18;
             ultraLabel17.BackColorInternal = System.Drawing.Color.Transparent;
-            ultraLabel17.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            ultraLabel17.ForeColor = System.Drawing.SystemColors.ControlText;
             ultraLabel17.Location = new System.Drawing.Point(4, 246);
             ultraLabel17.Margin = new System.Windows.Forms.Padding(4);
             ultraLabel17.Name = "ultraLabel17";
@@ -1609,7 +1609,7 @@ namespace vBHXH.Frm
             label7.Anchor = AnchorStyles.None;
             label7.Appearance = appearance19;
             label7.BackColorInternal = System.Drawing.Color.Transparent;
-            label7.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            label7.ForeColor = System.Drawing.SystemColors.ControlText;
             label7.Location = new System.Drawing.Point(4, 4);
             label7.Margin = new System.Windows.Forms.Padding(4);
             label7.Name = "label7";
@@ -1632,7 +1632,7 @@ namespace vBHXH.Frm
             label17.Anchor = AnchorStyles.None;
             label17.Appearance = appearance20;
             label17.BackColorInternal = System.Drawing.Color.Transparent;
-            label17.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            label17.ForeColor = System.Drawing.SystemColors.ControlText;
             label17.Location = new System.Drawing.Point(4, 44);
             label17.Margin = new System.Windows.Forms.Padding(4);
             label17.Name = "label17";
@@ -1655,7 +1655,7 @@ namespace vBHXH.Frm
             label9.Anchor = AnchorStyles.None;
             label9.Appearance = appearance21;
             label9.BackColorInternal = System.Drawing.Color.Transparent;
-            label9.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            label9.ForeColor = System.Drawing.SystemColors.ControlText;
             label9.Location = new System.Drawing.Point(524, 44);
             label9.Margin = new System.Windows.Forms.Padding(4);
             label9.Name = "label9";
@@ -1678,7 +1678,7 @@ namespace vBHXH.Frm
             label12.Anchor = AnchorStyles.None;
             label12.Appearance = appearance22;
             label12.BackColorInternal = System.Drawing.Color.Transparent;
-            label12.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            label12.ForeColor = System.Drawing.SystemColors.ControlText;
             label12.Location = new System.Drawing.Point(4, 84);
             label12.Margin = new System.Windows.Forms.Padding(4);
             label12.Name = "label12";
@@ -1701,7 +1701,7 @@ namespace vBHXH.Frm
             ultraLabel21.Anchor = AnchorStyles.None;
             ultraLabel21.Appearance = appearance23;
             ultraLabel21.BackColorInternal = System.Drawing.Color.Transparent;
-            ultraLabel21.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            ultraLabel21.ForeColor = System.Drawing.SystemColors.ControlText;
             ultraLabel21.Location = new System.Drawing.Point(524, 84);
             ultraLabel21.Margin = new System.Windows.Forms.Padding(4);
             ultraLabel21.Name = "ultraLabel21";
@@ -1724,7 +1724,7 @@ namespace vBHXH.Frm
             ultraLabel19.Anchor = AnchorStyles.None;
             ultraLabel19.Appearance = appearance24;
             ultraLabel19.BackColorInternal = System.Drawing.Color.Transparent;
-            ultraLabel19.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            ultraLabel19.ForeColor = System.Drawing.SystemColors.ControlText;
             ultraLabel19.Location = new System.Drawing.Point(4, 124);
             ultraLabel19.Margin = new System.Windows.Forms.Padding(4);
             ultraLabel19.Name = "ultraLabel19";
