@@ -280,9 +280,9 @@ namespace vBHXH
             appearance6.BackColor = System.Drawing.Color.Transparent;
             this.ultraLabel17.Appearance = appearance6;
             this.ultraLabel17.Font = new System.Drawing.Font(this.Font.FontFamily, 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.ultraLabel17.Location = new System.Drawing.Point(457, 113);
+            this.ultraLabel17.Location = new System.Drawing.Point(470, 113);
             this.ultraLabel17.Name = "ultraLabel17";
-            this.ultraLabel17.Size = new System.Drawing.Size(120, 23);
+            this.ultraLabel17.Size = new System.Drawing.Size(107, 23);
             this.ultraLabel17.TabIndex = 222;
             this.ultraLabel17.Text = "Đến ngày:";
             // 
