@@ -1013,7 +1013,7 @@ namespace vBHXH.Frm
             this.ultraGroupBox2.Name = "ultraGroupBox2";
             this.ultraGroupBox2.Size = new System.Drawing.Size(774, 223);
             this.ultraGroupBox2.TabIndex = 219;
-            this.ultraGroupBox2.Text = "";
+            this.ultraGroupBox2.Text = "Chứng thư số đã chọn";
             this.ultraGroupBox2.ViewStyle = Infragistics.Win.Misc.GroupBoxViewStyle.Office2003;
             // 
             // flowLayoutPanel1
@@ -1048,12 +1048,12 @@ namespace vBHXH.Frm
             this.ultraLabel1.Appearance = appearance1;
             this.ultraLabel1.BackColorInternal = System.Drawing.Color.Transparent;
             this.ultraLabel1.Font = new System.Drawing.Font("", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.ultraLabel1.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.ultraLabel1.ForeColor = System.Drawing.SystemColors.ControlText;
             this.ultraLabel1.Location = new System.Drawing.Point(3, 3);
             this.ultraLabel1.Name = "ultraLabel1";
             this.ultraLabel1.Size = new System.Drawing.Size(233, 22);
             this.ultraLabel1.TabIndex = 191;
-            this.ultraLabel1.Text = "";
+            this.ultraLabel1.Text = "Tên chủ thể CTS:";
             // 
             // txtTenChuTheCTSLoad
             // 
@@ -1072,7 +1072,7 @@ namespace vBHXH.Frm
             this.btChonLaiChungThu.Name = "btChonLaiChungThu";
             this.btChonLaiChungThu.Size = new System.Drawing.Size(128, 23);
             this.btChonLaiChungThu.TabIndex = 231;
-            this.btChonLaiChungThu.Text = "";
+            this.btChonLaiChungThu.Text = "Chọn chứng thư";
             this.btChonLaiChungThu.Click += new System.EventHandler(this.btChonLaiChungThu_Click);
             // 
             // ultraLabel2
@@ -1083,12 +1083,12 @@ namespace vBHXH.Frm
             this.ultraLabel2.Appearance = appearance2;
             this.ultraLabel2.BackColorInternal = System.Drawing.Color.Transparent;
             this.ultraLabel2.Font = new System.Drawing.Font("", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.ultraLabel2.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.ultraLabel2.ForeColor = System.Drawing.SystemColors.ControlText;
             this.ultraLabel2.Location = new System.Drawing.Point(3, 32);
             this.ultraLabel2.Name = "ultraLabel2";
             this.ultraLabel2.Size = new System.Drawing.Size(233, 22);
             this.ultraLabel2.TabIndex = 194;
-            this.ultraLabel2.Text = "";
+            this.ultraLabel2.Text = "Tên tổ chức cấp CTS:";
             // 
             // txtTenToChucCKSLoad
             // 
@@ -1109,12 +1109,12 @@ namespace vBHXH.Frm
             this.ultraLabel3.Appearance = appearance3;
             this.ultraLabel3.BackColorInternal = System.Drawing.Color.Transparent;
             this.ultraLabel3.Font = new System.Drawing.Font("", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.ultraLabel3.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.ultraLabel3.ForeColor = System.Drawing.SystemColors.ControlText;
             this.ultraLabel3.Location = new System.Drawing.Point(3, 60);
             this.ultraLabel3.Name = "ultraLabel3";
             this.ultraLabel3.Size = new System.Drawing.Size(233, 22);
             this.ultraLabel3.TabIndex = 197;
-            this.ultraLabel3.Text = "";
+            this.ultraLabel3.Text = "Số serial CTS:";
             // 
             // txtSoSerialCTSLoad
             // 
@@ -1135,12 +1135,12 @@ namespace vBHXH.Frm
             this.ultraLabel4.Appearance = appearance4;
             this.ultraLabel4.BackColorInternal = System.Drawing.Color.Transparent;
             this.ultraLabel4.Font = new System.Drawing.Font("", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.ultraLabel4.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.ultraLabel4.ForeColor = System.Drawing.SystemColors.ControlText;
             this.ultraLabel4.Location = new System.Drawing.Point(3, 88);
             this.ultraLabel4.Name = "ultraLabel4";
             this.ultraLabel4.Size = new System.Drawing.Size(233, 22);
             this.ultraLabel4.TabIndex = 201;
-            this.ultraLabel4.Text = "";
+            this.ultraLabel4.Text = "Thời hạn hiệu lực:";
             // 
             // ultraLabel7
             // 
@@ -1152,7 +1152,7 @@ namespace vBHXH.Frm
             this.ultraLabel7.Name = "ultraLabel7";
             this.ultraLabel7.Size = new System.Drawing.Size(106, 23);
             this.ultraLabel7.TabIndex = 223;
-            this.ultraLabel7.Text = "";
+            this.ultraLabel7.Text = "Từ ngày:";
             // 
             // dtTuNgayLoad
             // 
@@ -1178,7 +1178,7 @@ namespace vBHXH.Frm
             this.ultraLabel17.Name = "ultraLabel17";
             this.ultraLabel17.Size = new System.Drawing.Size(145, 23);
             this.ultraLabel17.TabIndex = 222;
-            this.ultraLabel17.Text = "";
+            this.ultraLabel17.Text = "Đến ngày:";
             // 
             // dtDenNgayLoad
             // 
@@ -1202,12 +1202,12 @@ namespace vBHXH.Frm
             this.ultraLabel5.Appearance = appearance7;
             this.ultraLabel5.BackColorInternal = System.Drawing.Color.Transparent;
             this.ultraLabel5.Font = new System.Drawing.Font("", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.ultraLabel5.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.ultraLabel5.ForeColor = System.Drawing.SystemColors.ControlText;
             this.ultraLabel5.Location = new System.Drawing.Point(3, 117);
             this.ultraLabel5.Name = "ultraLabel5";
             this.ultraLabel5.Size = new System.Drawing.Size(233, 22);
             this.ultraLabel5.TabIndex = 205;
-            this.ultraLabel5.Text = "";
+            this.ultraLabel5.Text = "Email:";
             // 
             // txtEmailLoad
             // 
@@ -1228,12 +1228,12 @@ namespace vBHXH.Frm
             this.ultraLabel6.Appearance = appearance8;
             this.ultraLabel6.BackColorInternal = System.Drawing.Color.Transparent;
             this.ultraLabel6.Font = new System.Drawing.Font("", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.ultraLabel6.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.ultraLabel6.ForeColor = System.Drawing.SystemColors.ControlText;
             this.ultraLabel6.Location = new System.Drawing.Point(3, 145);
             this.ultraLabel6.Name = "ultraLabel6";
             this.ultraLabel6.Size = new System.Drawing.Size(233, 22);
             this.ultraLabel6.TabIndex = 208;
-            this.ultraLabel6.Text = "";
+            this.ultraLabel6.Text = "Số điện thoại:";
             // 
             // makSoDienThoaiLoad
             // 
@@ -1255,7 +1255,7 @@ namespace vBHXH.Frm
             this.ultraGroupBox3.Name = "ultraGroupBox3";
             this.ultraGroupBox3.Size = new System.Drawing.Size(774, 231);
             this.ultraGroupBox3.TabIndex = 220;
-            this.ultraGroupBox3.Text = "";
+            this.ultraGroupBox3.Text = "Chứng thư số đã đăng ký";
             this.ultraGroupBox3.ViewStyle = Infragistics.Win.Misc.GroupBoxViewStyle.Office2003;
             // 
             // flowLayoutPanel3
@@ -1292,12 +1292,12 @@ namespace vBHXH.Frm
             this.ultraLabel10.Appearance = appearance9;
             this.ultraLabel10.BackColorInternal = System.Drawing.Color.Transparent;
             this.ultraLabel10.Font = new System.Drawing.Font("", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.ultraLabel10.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.ultraLabel10.ForeColor = System.Drawing.SystemColors.ControlText;
             this.ultraLabel10.Location = new System.Drawing.Point(3, 3);
             this.ultraLabel10.Name = "ultraLabel10";
             this.ultraLabel10.Size = new System.Drawing.Size(233, 22);
             this.ultraLabel10.TabIndex = 191;
-            this.ultraLabel10.Text = "";
+            this.ultraLabel10.Text = "Tên chủ thể CTS:";
             // 
             // txtTenChuTheCTS
             // 
@@ -1317,12 +1317,12 @@ namespace vBHXH.Frm
             this.ultraLabel11.Appearance = appearance10;
             this.ultraLabel11.BackColorInternal = System.Drawing.Color.Transparent;
             this.ultraLabel11.Font = new System.Drawing.Font("", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.ultraLabel11.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.ultraLabel11.ForeColor = System.Drawing.SystemColors.ControlText;
             this.ultraLabel11.Location = new System.Drawing.Point(3, 31);
             this.ultraLabel11.Name = "ultraLabel11";
             this.ultraLabel11.Size = new System.Drawing.Size(233, 22);
             this.ultraLabel11.TabIndex = 194;
-            this.ultraLabel11.Text = "";
+            this.ultraLabel11.Text = "Tên tổ chức cấp CTS:";
             // 
             // txtTenToChucCKS
             // 
@@ -1342,12 +1342,12 @@ namespace vBHXH.Frm
             this.ultraLabel12.Appearance = appearance11;
             this.ultraLabel12.BackColorInternal = System.Drawing.Color.Transparent;
             this.ultraLabel12.Font = new System.Drawing.Font("", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.ultraLabel12.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.ultraLabel12.ForeColor = System.Drawing.SystemColors.ControlText;
             this.ultraLabel12.Location = new System.Drawing.Point(3, 59);
             this.ultraLabel12.Name = "ultraLabel12";
             this.ultraLabel12.Size = new System.Drawing.Size(233, 22);
             this.ultraLabel12.TabIndex = 197;
-            this.ultraLabel12.Text = "";
+            this.ultraLabel12.Text = "Số serial CTS:";
             // 
             // txtSoSerialCTS
             // 
@@ -1367,12 +1367,12 @@ namespace vBHXH.Frm
             this.ultraLabel13.Appearance = appearance12;
             this.ultraLabel13.BackColorInternal = System.Drawing.Color.Transparent;
             this.ultraLabel13.Font = new System.Drawing.Font("", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.ultraLabel13.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.ultraLabel13.ForeColor = System.Drawing.SystemColors.ControlText;
             this.ultraLabel13.Location = new System.Drawing.Point(3, 87);
             this.ultraLabel13.Name = "ultraLabel13";
             this.ultraLabel13.Size = new System.Drawing.Size(233, 22);
             this.ultraLabel13.TabIndex = 201;
-            this.ultraLabel13.Text = "";
+            this.ultraLabel13.Text = "Thời hạn hiệu lực:";
             // 
             // ultraLabel8
             // 
@@ -1384,7 +1384,7 @@ namespace vBHXH.Frm
             this.ultraLabel8.Name = "ultraLabel8";
             this.ultraLabel8.Size = new System.Drawing.Size(116, 23);
             this.ultraLabel8.TabIndex = 211;
-            this.ultraLabel8.Text = "";
+            this.ultraLabel8.Text = "Từ ngày:";
             // 
             // dtTuNgay
             // 
@@ -1409,7 +1409,7 @@ namespace vBHXH.Frm
             this.ultraLabel9.Name = "ultraLabel9";
             this.ultraLabel9.Size = new System.Drawing.Size(135, 23);
             this.ultraLabel9.TabIndex = 211;
-            this.ultraLabel9.Text = "";
+            this.ultraLabel9.Text = "Đến ngày:";
             // 
             // dtDenNgay
             // 
@@ -1432,12 +1432,12 @@ namespace vBHXH.Frm
             this.ultraLabel16.Appearance = appearance15;
             this.ultraLabel16.BackColorInternal = System.Drawing.Color.Transparent;
             this.ultraLabel16.Font = new System.Drawing.Font("", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.ultraLabel16.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.ultraLabel16.ForeColor = System.Drawing.SystemColors.ControlText;
             this.ultraLabel16.Location = new System.Drawing.Point(3, 116);
             this.ultraLabel16.Name = "ultraLabel16";
             this.ultraLabel16.Size = new System.Drawing.Size(233, 22);
             this.ultraLabel16.TabIndex = 210;
-            this.ultraLabel16.Text = "";
+            this.ultraLabel16.Text = "Ngày đăng ký:";
             // 
             // dtNgayDangKy
             // 
@@ -1460,7 +1460,7 @@ namespace vBHXH.Frm
             this.ultraLabel18.Appearance = appearance16;
             this.ultraLabel18.BackColorInternal = System.Drawing.Color.Transparent;
             this.ultraLabel18.Font = new System.Drawing.Font("", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.ultraLabel18.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.ultraLabel18.ForeColor = System.Drawing.SystemColors.ControlText;
             this.ultraLabel18.Location = new System.Drawing.Point(342, 116);
             this.ultraLabel18.Name = "ultraLabel18";
             this.ultraLabel18.Size = new System.Drawing.Size(311, 22);
@@ -1474,12 +1474,12 @@ namespace vBHXH.Frm
             this.ultraLabel14.Appearance = appearance17;
             this.ultraLabel14.BackColorInternal = System.Drawing.Color.Transparent;
             this.ultraLabel14.Font = new System.Drawing.Font("", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.ultraLabel14.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.ultraLabel14.ForeColor = System.Drawing.SystemColors.ControlText;
             this.ultraLabel14.Location = new System.Drawing.Point(3, 144);
             this.ultraLabel14.Name = "ultraLabel14";
             this.ultraLabel14.Size = new System.Drawing.Size(233, 22);
             this.ultraLabel14.TabIndex = 205;
-            this.ultraLabel14.Text = "";
+            this.ultraLabel14.Text = "Email:";
             // 
             // txtEmail
             // 
@@ -1499,12 +1499,12 @@ namespace vBHXH.Frm
             this.ultraLabel15.Appearance = appearance18;
             this.ultraLabel15.BackColorInternal = System.Drawing.Color.Transparent;
             this.ultraLabel15.Font = new System.Drawing.Font("", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.ultraLabel15.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.ultraLabel15.ForeColor = System.Drawing.SystemColors.ControlText;
             this.ultraLabel15.Location = new System.Drawing.Point(3, 172);
             this.ultraLabel15.Name = "ultraLabel15";
             this.ultraLabel15.Size = new System.Drawing.Size(233, 22);
             this.ultraLabel15.TabIndex = 208;
-            this.ultraLabel15.Text = "";
+            this.ultraLabel15.Text = "Số điện thoại:";
             // 
             // makSoDienThoai
             // 
@@ -1526,7 +1526,7 @@ namespace vBHXH.Frm
             this.ultraGroupBox1.Name = "ultraGroupBox1";
             this.ultraGroupBox1.Size = new System.Drawing.Size(774, 210);
             this.ultraGroupBox1.TabIndex = 218;
-            this.ultraGroupBox1.Text = "";
+            this.ultraGroupBox1.Text = "Thông tin đơn vị";
             this.ultraGroupBox1.ViewStyle = Infragistics.Win.Misc.GroupBoxViewStyle.Office2003;
             // 
             // flowLayoutPanel2
@@ -1555,12 +1555,12 @@ namespace vBHXH.Frm
             this.label7.Appearance = appearance19;
             this.label7.BackColorInternal = System.Drawing.Color.Transparent;
             this.label7.Font = new System.Drawing.Font("", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.label7.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.label7.ForeColor = System.Drawing.SystemColors.ControlText;
             this.label7.Location = new System.Drawing.Point(3, 3);
             this.label7.Name = "label7";
             this.label7.Size = new System.Drawing.Size(233, 22);
             this.label7.TabIndex = 191;
-            this.label7.Text = "";
+            this.label7.Text = "Tên đơn vị:";
             // 
             // txtTenCongTy
             // 
@@ -1580,12 +1580,12 @@ namespace vBHXH.Frm
             this.label17.Appearance = appearance20;
             this.label17.BackColorInternal = System.Drawing.Color.Transparent;
             this.label17.Font = new System.Drawing.Font("", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.label17.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.label17.ForeColor = System.Drawing.SystemColors.ControlText;
             this.label17.Location = new System.Drawing.Point(3, 31);
             this.label17.Name = "label17";
             this.label17.Size = new System.Drawing.Size(233, 22);
             this.label17.TabIndex = 214;
-            this.label17.Text = "";
+            this.label17.Text = "Mã đơn vị:";
             // 
             // txtMaDonVi
             // 
@@ -1605,12 +1605,12 @@ namespace vBHXH.Frm
             this.label9.Appearance = appearance21;
             this.label9.BackColorInternal = System.Drawing.Color.Transparent;
             this.label9.Font = new System.Drawing.Font("", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.label9.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.label9.ForeColor = System.Drawing.SystemColors.ControlText;
             this.label9.Location = new System.Drawing.Point(394, 31);
             this.label9.Name = "label9";
             this.label9.Size = new System.Drawing.Size(170, 22);
             this.label9.TabIndex = 194;
-            this.label9.Text = "";
+            this.label9.Text = "Mã số thuế:";
             // 
             // txtMaSoThue
             // 
@@ -1630,12 +1630,12 @@ namespace vBHXH.Frm
             this.label12.Appearance = appearance22;
             this.label12.BackColorInternal = System.Drawing.Color.Transparent;
             this.label12.Font = new System.Drawing.Font("", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.label12.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.label12.ForeColor = System.Drawing.SystemColors.ControlText;
             this.label12.Location = new System.Drawing.Point(3, 59);
             this.label12.Name = "label12";
             this.label12.Size = new System.Drawing.Size(233, 22);
             this.label12.TabIndex = 197;
-            this.label12.Text = "";
+            this.label12.Text = "Cơ quan BHXH quản lý:";
             // 
             // txtCoQuanBHXHQuanLy
             // 
@@ -1655,12 +1655,12 @@ namespace vBHXH.Frm
             this.ultraLabel19.Appearance = appearance23;
             this.ultraLabel19.BackColorInternal = System.Drawing.Color.Transparent;
             this.ultraLabel19.Font = new System.Drawing.Font("", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
-            this.ultraLabel19.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.ultraLabel19.ForeColor = System.Drawing.SystemColors.ControlText;
             this.ultraLabel19.Location = new System.Drawing.Point(3, 109);
             this.ultraLabel19.Name = "ultraLabel19";
             this.ultraLabel19.Size = new System.Drawing.Size(233, 22);
             this.ultraLabel19.TabIndex = 232;
-            this.ultraLabel19.Text = "";
+            this.ultraLabel19.Text = "Lý do ngừng:";
             // 
             // txtLyDoNgung
             // 
@@ -1691,7 +1691,7 @@ namespace vBHXH.Frm
             this.btXemTruoc.Name = "btXemTruoc";
             this.btXemTruoc.Size = new System.Drawing.Size(155, 30);
             this.btXemTruoc.TabIndex = 1;
-            this.btXemTruoc.Text = "";
+            this.btXemTruoc.Text = "Xem trước";
             this.btXemTruoc.Click += new System.EventHandler(this.btXemTruoc_Click);
             // 
             // btLuu
@@ -1702,7 +1702,7 @@ namespace vBHXH.Frm
             this.btLuu.Name = "btLuu";
             this.btLuu.Size = new System.Drawing.Size(105, 30);
             this.btLuu.TabIndex = 0;
-            this.btLuu.Text = "";
+            this.btLuu.Text = "Ngừng dịch vụ";
             this.btLuu.Click += new System.EventHandler(this.btLuu_Click);
             // 
             // btDong
@@ -1713,7 +1713,7 @@ namespace vBHXH.Frm
             this.btDong.Name = "btDong";
             this.btDong.Size = new System.Drawing.Size(105, 30);
             this.btDong.TabIndex = 0;
-            this.btDong.Text = "";
+            this.btDong.Text = "Đóng";
             this.btDong.Click += new System.EventHandler(this.btDong_Click);
             // 
             // excelExportFilter1
@@ -1745,6 +1745,7 @@ namespace vBHXH.Frm
             this.Controls.Add(this.ultraPanel2);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "FDangKyNgung";
+            this.Text = "Ngừng sử dụng phương thức giao dịch điện tử";
             this.Controls.SetChildIndex(this.FrmControlMau_Fill_Panel, 0);
             this.Controls.SetChildIndex(this.ultraPanel2, 0);
             this.Controls.SetChildIndex(this.ultraPanel1, 0);

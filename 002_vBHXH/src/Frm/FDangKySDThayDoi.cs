@@ -1115,6 +1115,7 @@ namespace vBHXH.Frm
             ultraGroupBox1.Name = "ultraGroupBox1";
             ultraGroupBox1.Size = new System.Drawing.Size(995, 311);
             ultraGroupBox1.TabIndex = 228;
+            ultraGroupBox1.Text = "Chứng thư số đã chọn";
             ultraGroupBox1.ViewStyle = GroupBoxViewStyle.Office2003;
             // 
             // flowLayoutPanel2
@@ -1147,12 +1148,13 @@ namespace vBHXH.Frm
             ultraLabel8.Anchor = AnchorStyles.None;
             ultraLabel8.Appearance = appearance1;
             ultraLabel8.BackColorInternal = System.Drawing.Color.Transparent;
-            ultraLabel8.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            ultraLabel8.ForeColor = System.Drawing.SystemColors.ControlText;
             ultraLabel8.Location = new System.Drawing.Point(4, 5);
             ultraLabel8.Margin = new System.Windows.Forms.Padding(4);
             ultraLabel8.Name = "ultraLabel8";
             ultraLabel8.Size = new System.Drawing.Size(313, 32);
             ultraLabel8.TabIndex = 191;
+            ultraLabel8.Text = "Tên chủ thể CTS:";
             // 
             // txtTenChuTheCTSLoad
             // 
@@ -1171,6 +1173,7 @@ namespace vBHXH.Frm
             btChonLaiChungThu.Name = "btChonLaiChungThu";
             btChonLaiChungThu.Size = new System.Drawing.Size(171, 34);
             btChonLaiChungThu.TabIndex = 231;
+            btChonLaiChungThu.Text = "Chọn chứng thư";
             btChonLaiChungThu.Click += btChonLaiChungThu_Click;
             // 
             // ultraLabel9
@@ -1178,12 +1181,13 @@ namespace vBHXH.Frm
             ultraLabel9.Anchor = AnchorStyles.None;
             ultraLabel9.Appearance = appearance2;
             ultraLabel9.BackColorInternal = System.Drawing.Color.Transparent;
-            ultraLabel9.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            ultraLabel9.ForeColor = System.Drawing.SystemColors.ControlText;
             ultraLabel9.Location = new System.Drawing.Point(4, 46);
             ultraLabel9.Margin = new System.Windows.Forms.Padding(4);
             ultraLabel9.Name = "ultraLabel9";
             ultraLabel9.Size = new System.Drawing.Size(313, 32);
             ultraLabel9.TabIndex = 194;
+            ultraLabel9.Text = "Tên tổ chức cấp CTS:";
             // 
             // txtTenToChucCKSLoad
             // 
@@ -1200,12 +1204,13 @@ namespace vBHXH.Frm
             ultraLabel10.Anchor = AnchorStyles.None;
             ultraLabel10.Appearance = appearance3;
             ultraLabel10.BackColorInternal = System.Drawing.Color.Transparent;
-            ultraLabel10.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            ultraLabel10.ForeColor = System.Drawing.SystemColors.ControlText;
             ultraLabel10.Location = new System.Drawing.Point(4, 86);
             ultraLabel10.Margin = new System.Windows.Forms.Padding(4);
             ultraLabel10.Name = "ultraLabel10";
             ultraLabel10.Size = new System.Drawing.Size(313, 32);
             ultraLabel10.TabIndex = 197;
+            ultraLabel10.Text = "Số serial CTS:";
             // 
             // txtSoSerialCTSLoad
             // 
@@ -1222,12 +1227,13 @@ namespace vBHXH.Frm
             ultraLabel11.Anchor = AnchorStyles.None;
             ultraLabel11.Appearance = appearance4;
             ultraLabel11.BackColorInternal = System.Drawing.Color.Transparent;
-            ultraLabel11.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            ultraLabel11.ForeColor = System.Drawing.SystemColors.ControlText;
             ultraLabel11.Location = new System.Drawing.Point(4, 127);
             ultraLabel11.Margin = new System.Windows.Forms.Padding(4);
             ultraLabel11.Name = "ultraLabel11";
             ultraLabel11.Size = new System.Drawing.Size(313, 32);
             ultraLabel11.TabIndex = 201;
+            ultraLabel11.Text = "Thời hạn hiệu lực:";
             // 
             // ultraLabel12
             // 
@@ -1237,6 +1243,7 @@ namespace vBHXH.Frm
             ultraLabel12.Name = "ultraLabel12";
             ultraLabel12.Size = new System.Drawing.Size(141, 34);
             ultraLabel12.TabIndex = 223;
+            ultraLabel12.Text = "Từ ngày:";
             // 
             // dtTuNgayLoad
             // 
@@ -1257,6 +1264,7 @@ namespace vBHXH.Frm
             ultraLabel13.Name = "ultraLabel13";
             ultraLabel13.Size = new System.Drawing.Size(155, 34);
             ultraLabel13.TabIndex = 222;
+            ultraLabel13.Text = "Đến ngày:";
             // 
             // dtDenNgayLoad
             // 
@@ -1274,12 +1282,13 @@ namespace vBHXH.Frm
             ultraLabel14.Anchor = AnchorStyles.None;
             ultraLabel14.Appearance = appearance7;
             ultraLabel14.BackColorInternal = System.Drawing.Color.Transparent;
-            ultraLabel14.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            ultraLabel14.ForeColor = System.Drawing.SystemColors.ControlText;
             ultraLabel14.Location = new System.Drawing.Point(4, 168);
             ultraLabel14.Margin = new System.Windows.Forms.Padding(4);
             ultraLabel14.Name = "ultraLabel14";
             ultraLabel14.Size = new System.Drawing.Size(313, 32);
             ultraLabel14.TabIndex = 205;
+            ultraLabel14.Text = "Email:";
             // 
             // txtEmailLoad
             // 
@@ -1297,12 +1306,13 @@ namespace vBHXH.Frm
             ultraLabel15.Anchor = AnchorStyles.None;
             ultraLabel15.Appearance = appearance8;
             ultraLabel15.BackColorInternal = System.Drawing.Color.Transparent;
-            ultraLabel15.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            ultraLabel15.ForeColor = System.Drawing.SystemColors.ControlText;
             ultraLabel15.Location = new System.Drawing.Point(4, 208);
             ultraLabel15.Margin = new System.Windows.Forms.Padding(4);
             ultraLabel15.Name = "ultraLabel15";
             ultraLabel15.Size = new System.Drawing.Size(313, 32);
             ultraLabel15.TabIndex = 208;
+            ultraLabel15.Text = "Số điện thoại:";
             // 
             // makSoDienThoaiLoad
             // 
@@ -1322,8 +1332,9 @@ namespace vBHXH.Frm
             ultraGroupBox2.Location = new System.Drawing.Point(0, 278);
             ultraGroupBox2.Margin = new System.Windows.Forms.Padding(4);
             ultraGroupBox2.Name = "ultraGroupBox2";
-            ultraGroupBox2.Size = new System.Drawing.Size(995, 338);
+            ultraGroupBox2.Size = new System.Drawing.Size(995, 360);
             ultraGroupBox2.TabIndex = 227;
+            ultraGroupBox2.Text = "Chứng thư số đã đăng ký";
             ultraGroupBox2.ViewStyle = GroupBoxViewStyle.Office2003;
             // 
             // flowLayoutPanel1
@@ -1350,7 +1361,7 @@ namespace vBHXH.Frm
             flowLayoutPanel1.Location = new System.Drawing.Point(39, 38);
             flowLayoutPanel1.Margin = new System.Windows.Forms.Padding(4);
             flowLayoutPanel1.Name = "flowLayoutPanel1";
-            flowLayoutPanel1.Size = new System.Drawing.Size(948, 289);
+            flowLayoutPanel1.Size = new System.Drawing.Size(948, 311);
             flowLayoutPanel1.TabIndex = 215;
             // 
             // ultraLabel1
@@ -1358,12 +1369,13 @@ namespace vBHXH.Frm
             ultraLabel1.Anchor = AnchorStyles.None;
             ultraLabel1.Appearance = appearance9;
             ultraLabel1.BackColorInternal = System.Drawing.Color.Transparent;
-            ultraLabel1.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            ultraLabel1.ForeColor = System.Drawing.SystemColors.ControlText;
             ultraLabel1.Location = new System.Drawing.Point(4, 4);
             ultraLabel1.Margin = new System.Windows.Forms.Padding(4);
             ultraLabel1.Name = "ultraLabel1";
             ultraLabel1.Size = new System.Drawing.Size(313, 32);
             ultraLabel1.TabIndex = 191;
+            ultraLabel1.Text = "Tên chủ thể CTS:";
             // 
             // txtTenChuTheCTS
             // 
@@ -1380,12 +1392,13 @@ namespace vBHXH.Frm
             ultraLabel2.Anchor = AnchorStyles.None;
             ultraLabel2.Appearance = appearance10;
             ultraLabel2.BackColorInternal = System.Drawing.Color.Transparent;
-            ultraLabel2.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            ultraLabel2.ForeColor = System.Drawing.SystemColors.ControlText;
             ultraLabel2.Location = new System.Drawing.Point(4, 44);
             ultraLabel2.Margin = new System.Windows.Forms.Padding(4);
             ultraLabel2.Name = "ultraLabel2";
             ultraLabel2.Size = new System.Drawing.Size(313, 32);
             ultraLabel2.TabIndex = 194;
+            ultraLabel2.Text = "Tên tổ chức cấp CTS:";
             // 
             // txtTenToChucCKS
             // 
@@ -1402,12 +1415,13 @@ namespace vBHXH.Frm
             ultraLabel3.Anchor = AnchorStyles.None;
             ultraLabel3.Appearance = appearance11;
             ultraLabel3.BackColorInternal = System.Drawing.Color.Transparent;
-            ultraLabel3.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            ultraLabel3.ForeColor = System.Drawing.SystemColors.ControlText;
             ultraLabel3.Location = new System.Drawing.Point(4, 84);
             ultraLabel3.Margin = new System.Windows.Forms.Padding(4);
             ultraLabel3.Name = "ultraLabel3";
             ultraLabel3.Size = new System.Drawing.Size(313, 32);
             ultraLabel3.TabIndex = 197;
+            ultraLabel3.Text = "Số serial CTS:";
             // 
             // txtSoSerialCTS
             // 
@@ -1424,12 +1438,13 @@ namespace vBHXH.Frm
             ultraLabel4.Anchor = AnchorStyles.None;
             ultraLabel4.Appearance = appearance12;
             ultraLabel4.BackColorInternal = System.Drawing.Color.Transparent;
-            ultraLabel4.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            ultraLabel4.ForeColor = System.Drawing.SystemColors.ControlText;
             ultraLabel4.Location = new System.Drawing.Point(4, 125);
             ultraLabel4.Margin = new System.Windows.Forms.Padding(4);
             ultraLabel4.Name = "ultraLabel4";
             ultraLabel4.Size = new System.Drawing.Size(313, 32);
             ultraLabel4.TabIndex = 201;
+            ultraLabel4.Text = "Thời hạn hiệu lực:";
             // 
             // ultraLabel5
             // 
@@ -1439,6 +1454,7 @@ namespace vBHXH.Frm
             ultraLabel5.Name = "ultraLabel5";
             ultraLabel5.Size = new System.Drawing.Size(141, 34);
             ultraLabel5.TabIndex = 211;
+            ultraLabel5.Text = "Từ ngày:";
             // 
             // dtTuNgay
             // 
@@ -1459,6 +1475,7 @@ namespace vBHXH.Frm
             ultraLabel6.Name = "ultraLabel6";
             ultraLabel6.Size = new System.Drawing.Size(144, 34);
             ultraLabel6.TabIndex = 211;
+            ultraLabel6.Text = "Đến ngày:";
             // 
             // dtDenNgay
             // 
@@ -1476,12 +1493,13 @@ namespace vBHXH.Frm
             ultraLabel16.Anchor = AnchorStyles.None;
             ultraLabel16.Appearance = appearance15;
             ultraLabel16.BackColorInternal = System.Drawing.Color.Transparent;
-            ultraLabel16.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            ultraLabel16.ForeColor = System.Drawing.SystemColors.ControlText;
             ultraLabel16.Location = new System.Drawing.Point(4, 166);
             ultraLabel16.Margin = new System.Windows.Forms.Padding(4);
             ultraLabel16.Name = "ultraLabel16";
             ultraLabel16.Size = new System.Drawing.Size(313, 32);
             ultraLabel16.TabIndex = 210;
+            ultraLabel16.Text = "Ngày đăng ký:";
             // 
             // dtNgayDangKy
             // 
@@ -1499,7 +1517,7 @@ namespace vBHXH.Frm
             ultraLabel18.Anchor = AnchorStyles.None;
             ultraLabel18.Appearance = appearance16;
             ultraLabel18.BackColorInternal = System.Drawing.Color.Transparent;
-            ultraLabel18.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            ultraLabel18.ForeColor = System.Drawing.SystemColors.ControlText;
             ultraLabel18.Location = new System.Drawing.Point(474, 166);
             ultraLabel18.Margin = new System.Windows.Forms.Padding(4);
             ultraLabel18.Name = "ultraLabel18";
@@ -1511,12 +1529,13 @@ namespace vBHXH.Frm
             ultraLabel7.Anchor = AnchorStyles.None;
             ultraLabel7.Appearance = appearance17;
             ultraLabel7.BackColorInternal = System.Drawing.Color.Transparent;
-            ultraLabel7.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            ultraLabel7.ForeColor = System.Drawing.SystemColors.ControlText;
             ultraLabel7.Location = new System.Drawing.Point(4, 206);
             ultraLabel7.Margin = new System.Windows.Forms.Padding(4);
             ultraLabel7.Name = "ultraLabel7";
             ultraLabel7.Size = new System.Drawing.Size(313, 32);
             ultraLabel7.TabIndex = 205;
+            ultraLabel7.Text = "Email:";
             // 
             // txtEmail
             // 
@@ -1533,12 +1552,13 @@ namespace vBHXH.Frm
             ultraLabel17.Anchor = AnchorStyles.None;
             ultraLabel17.Appearance = appearance18;
             ultraLabel17.BackColorInternal = System.Drawing.Color.Transparent;
-            ultraLabel17.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            ultraLabel17.ForeColor = System.Drawing.SystemColors.ControlText;
             ultraLabel17.Location = new System.Drawing.Point(4, 246);
             ultraLabel17.Margin = new System.Windows.Forms.Padding(4);
             ultraLabel17.Name = "ultraLabel17";
             ultraLabel17.Size = new System.Drawing.Size(313, 32);
             ultraLabel17.TabIndex = 208;
+            ultraLabel17.Text = "Số điện thoại:";
             // 
             // makSoDienThoai
             // 
@@ -1560,6 +1580,7 @@ namespace vBHXH.Frm
             ultraGroupBox3.Name = "ultraGroupBox3";
             ultraGroupBox3.Size = new System.Drawing.Size(995, 278);
             ultraGroupBox3.TabIndex = 225;
+            ultraGroupBox3.Text = "Thông tin đơn vị";
             ultraGroupBox3.ViewStyle = GroupBoxViewStyle.Office2003;
             // 
             // flowLayoutPanel3
@@ -1588,12 +1609,13 @@ namespace vBHXH.Frm
             label7.Anchor = AnchorStyles.None;
             label7.Appearance = appearance19;
             label7.BackColorInternal = System.Drawing.Color.Transparent;
-            label7.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            label7.ForeColor = System.Drawing.SystemColors.ControlText;
             label7.Location = new System.Drawing.Point(4, 4);
             label7.Margin = new System.Windows.Forms.Padding(4);
             label7.Name = "label7";
             label7.Size = new System.Drawing.Size(259, 32);
             label7.TabIndex = 191;
+            label7.Text = "Tên đơn vị:";
             // 
             // txtTenCongTy
             // 
@@ -1610,12 +1632,13 @@ namespace vBHXH.Frm
             label17.Anchor = AnchorStyles.None;
             label17.Appearance = appearance20;
             label17.BackColorInternal = System.Drawing.Color.Transparent;
-            label17.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            label17.ForeColor = System.Drawing.SystemColors.ControlText;
             label17.Location = new System.Drawing.Point(4, 44);
             label17.Margin = new System.Windows.Forms.Padding(4);
             label17.Name = "label17";
             label17.Size = new System.Drawing.Size(259, 32);
             label17.TabIndex = 214;
+            label17.Text = "Mã đơn vị:";
             // 
             // txtMaDonVi
             // 
@@ -1632,12 +1655,13 @@ namespace vBHXH.Frm
             label9.Anchor = AnchorStyles.None;
             label9.Appearance = appearance21;
             label9.BackColorInternal = System.Drawing.Color.Transparent;
-            label9.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            label9.ForeColor = System.Drawing.SystemColors.ControlText;
             label9.Location = new System.Drawing.Point(524, 44);
             label9.Margin = new System.Windows.Forms.Padding(4);
             label9.Name = "label9";
             label9.Size = new System.Drawing.Size(219, 32);
             label9.TabIndex = 194;
+            label9.Text = "Mã số thuế:";
             // 
             // txtMaSoThue
             // 
@@ -1654,12 +1678,13 @@ namespace vBHXH.Frm
             label12.Anchor = AnchorStyles.None;
             label12.Appearance = appearance22;
             label12.BackColorInternal = System.Drawing.Color.Transparent;
-            label12.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            label12.ForeColor = System.Drawing.SystemColors.ControlText;
             label12.Location = new System.Drawing.Point(4, 84);
             label12.Margin = new System.Windows.Forms.Padding(4);
             label12.Name = "label12";
             label12.Size = new System.Drawing.Size(259, 32);
             label12.TabIndex = 197;
+            label12.Text = "Cơ quan BHXH quản lý:";
             // 
             // txtCoQuanBHXHQuanLy
             // 
@@ -1676,12 +1701,13 @@ namespace vBHXH.Frm
             ultraLabel21.Anchor = AnchorStyles.None;
             ultraLabel21.Appearance = appearance23;
             ultraLabel21.BackColorInternal = System.Drawing.Color.Transparent;
-            ultraLabel21.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            ultraLabel21.ForeColor = System.Drawing.SystemColors.ControlText;
             ultraLabel21.Location = new System.Drawing.Point(524, 84);
             ultraLabel21.Margin = new System.Windows.Forms.Padding(4);
             ultraLabel21.Name = "ultraLabel21";
             ultraLabel21.Size = new System.Drawing.Size(104, 32);
             ultraLabel21.TabIndex = 237;
+            ultraLabel21.Text = "Mã cơ quan:";
             // 
             // txtMaCQQL
             // 
@@ -1698,12 +1724,13 @@ namespace vBHXH.Frm
             ultraLabel19.Anchor = AnchorStyles.None;
             ultraLabel19.Appearance = appearance24;
             ultraLabel19.BackColorInternal = System.Drawing.Color.Transparent;
-            ultraLabel19.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            ultraLabel19.ForeColor = System.Drawing.SystemColors.ControlText;
             ultraLabel19.Location = new System.Drawing.Point(4, 124);
             ultraLabel19.Margin = new System.Windows.Forms.Padding(4);
             ultraLabel19.Name = "ultraLabel19";
             ultraLabel19.Size = new System.Drawing.Size(259, 32);
             ultraLabel19.TabIndex = 233;
+            ultraLabel19.Text = "Địa chỉ:";
             // 
             // txtAddress
             // 
@@ -1735,6 +1762,7 @@ namespace vBHXH.Frm
             btXemTruoc.Name = "btXemTruoc";
             btXemTruoc.Size = new System.Drawing.Size(207, 44);
             btXemTruoc.TabIndex = 1;
+            btXemTruoc.Text = "Xem trước";
             btXemTruoc.Click += btXemTruoc_Click;
             // 
             // btLuu
@@ -1746,6 +1774,7 @@ namespace vBHXH.Frm
             btLuu.Name = "btLuu";
             btLuu.Size = new System.Drawing.Size(115, 44);
             btLuu.TabIndex = 0;
+            btLuu.Text = "Thay đổi";
             btLuu.Click += btLuu_Click;
             // 
             // btDong
@@ -1757,6 +1786,7 @@ namespace vBHXH.Frm
             btDong.Name = "btDong";
             btDong.Size = new System.Drawing.Size(115, 44);
             btDong.TabIndex = 0;
+            btDong.Text = "Đóng";
             btDong.Click += btDong_Click;
             // 
             // reportManager1
@@ -1785,6 +1815,7 @@ namespace vBHXH.Frm
             ClientSize = new System.Drawing.Size(1016, 884);
             Margin = new System.Windows.Forms.Padding(4);
             Name = "FDangKySDThayDoi";
+            Text = "Thay đổi thông tin sử dụng phương thức giao dịch điện tử";
             FrmControlMau_Fill_Panel.ClientArea.ResumeLayout(false);
             FrmControlMau_Fill_Panel.ResumeLayout(false);
             ultraPanel1.ClientArea.ResumeLayout(false);
