@@ -3119,7 +3119,7 @@ namespace vBHXH {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to txtChonsohoso.
+        ///   Looks up a localized string similar to Chọn số hồ sơ.
         /// </summary>
         internal static string txtChonsohoso {
             get {
@@ -3128,7 +3128,7 @@ namespace vBHXH {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to txtChontepdinhkem.
+        ///   Looks up a localized string similar to Chọn tệp đính kèm.
         /// </summary>
         internal static string txtChontepdinhkem {
             get {
@@ -3859,7 +3859,7 @@ namespace vBHXH {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to txtghidulieuloi.
+        ///   Looks up a localized string similar to Dữ liệu hồ sơ có lỗi. Bạn có muốn tiếp tục ghi không?.
         /// </summary>
         internal static string txtghidulieuloi {
             get {
@@ -4102,7 +4102,7 @@ namespace vBHXH {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to txtLoiDB.
+        ///   Looks up a localized string similar to Lỗi kết nối cơ sở dữ liệu!.
         /// </summary>
         internal static string txtLoiDB {
             get {
@@ -4156,7 +4156,7 @@ namespace vBHXH {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to txtMoFileExcel.
+        ///   Looks up a localized string similar to Mở file Excel.
         /// </summary>
         internal static string txtMoFileExcel {
             get {

@@ -883,7 +883,7 @@ namespace vBHXH.Frm
                     // Only the last failing tab's message is kept. The check order is D01b_TS,
                     // D01_TS, then attachments, so a missing attachment message wins over the
                     // others.
-                    msgValidate = String.Format(MainResource.msgErrorGhi, MainResource.txtd01bts);
+                    msgValidate = String.Format(MainResource.msgErrorGhi, MainResource.txt_D01B);
                 }
             }
             if (ultraTabPage_D01Ts.Tab.Visible)

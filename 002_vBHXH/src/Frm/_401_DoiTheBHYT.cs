@@ -998,7 +998,7 @@ namespace vBHXH.Frm
                     // headerMessage is overwritten by each failing tab, so only the last failure
                     // in the order D01TS, 03bDS_CLTH, TK02TS, attachments is named in the error
                     // box.
-                    headerMessage = string.Format(MainResource.msgErrorGhi, MainResource.txtd01bts);
+                    headerMessage = string.Format(MainResource.msgErrorGhi, MainResource.txt_D01B);
                 }
             }
             if (ultraTabPage_03bds_clth.Tab.Visible)
@@ -1352,7 +1352,7 @@ namespace vBHXH.Frm
             ultraTab1.TabPage = this.ultraTabPage_DanhSach;
             ultraTab1.Text = "";
             ultraTab2.TabPage = this.ultraTabPage_D01TS;
-            ultraTab2.Text = MainResource.txtd01bts;
+            ultraTab2.Text = MainResource.txt_D01B;
             ultraTab2.Visible = false;
             ultraTab3.TabPage = this.ultraTabPage_TK02TS;
             ultraTab3.Text = "";

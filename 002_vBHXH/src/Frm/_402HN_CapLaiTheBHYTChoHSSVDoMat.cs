@@ -965,7 +965,7 @@ namespace vBHXH.Frm
                 {
                     ultraTabPageDinhKem.Tab.Appearance.Image = bmp;
                     ktrFullError = false;
-                    ghiTabLoi += string.Format(MainResource.msgErrorGhi, MainResource.txths_attachfile);// "Hồ sơ đính kèm ";
+                    ghiTabLoi += string.Format(MainResource.msgErrorGhi, MainResource.txt_hs_dinhkem);// "Hồ sơ đính kèm ";
                 }
             }
             #endregion

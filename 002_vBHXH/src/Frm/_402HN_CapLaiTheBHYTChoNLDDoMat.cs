@@ -982,7 +982,7 @@ namespace vBHXH.Frm
                     {
                         ultraTabPage_D01BTS.Tab.Appearance.Image = bmp;
                         flag = false;
-                        stringBuilder.Append(string.Format(MainResource.msgError_D02TSChungThuc, MainResource.txtd01bts));
+                        stringBuilder.Append(string.Format(MainResource.msgError_D02TSChungThuc, MainResource.txt_D01B));
                     }
                 }
 

@@ -780,7 +780,7 @@ namespace vBHXH.Frm
                     {
                         this.ultraTabPage_DinhKem.Tab.Appearance.Image = bm;
                         valid = false;
-                        strMsg.Append(string.Format("{0},", MainResource.txths_attachfile));
+                        strMsg.Append(string.Format("{0},", MainResource.txt_DinhKem));
                     }
                 }
                 if (!valid)

@@ -931,7 +931,7 @@ namespace vBHXH.Frm
                         ultraTabPage_TK01TS_959.Tab.Appearance.Image = resimage;
                         flag = false;
                         s.Append(string.Format(AlertResource.Error_TabPage
-                            , MainResource.txttk01ts959));
+                            , MainResource.txt_DauDu_TK01_TS));
                     }
                 }
                
@@ -947,7 +947,7 @@ namespace vBHXH.Frm
                         ultraTabPage_D01bTS.Tab.Appearance.Image = resimage;
                         flag = false;
                         s.Append(string.Format(AlertResource.Error_TabPage
-                            , MainResource.txtd01bts));
+                            , MainResource.txt_D01B));
                     }
                 }
               
@@ -964,7 +964,7 @@ namespace vBHXH.Frm
                         flag = false;
                         
                         s.Append(string.Format(AlertResource.Error_TabPage
-                            , MainResource.txtbangke959));
+                            , MainResource.txt_BangKe_959));
                     }
                 }
                
@@ -979,7 +979,7 @@ namespace vBHXH.Frm
                     {
                         ultraTabPage_DinhKem.Tab.Appearance.Image = resimage;
                         flag = false;
-                        s.Append(string.Format(AlertResource.Error_TabPage, MainResource.txths_attachfile));
+                        s.Append(string.Format(AlertResource.Error_TabPage, MainResource.txt_DinhKem));
                     }
                 }
 
@@ -1253,11 +1253,11 @@ namespace vBHXH.Frm
             ultraTab2.TabPage = this.ultraTabPage_TK01TS_959;
             ultraTab2.Text = "TK1-TS";
             ultraTab3.TabPage = this.ultraTabPage_D01bTS;
-            ultraTab3.Text = MainResource.txtd01bts;
+            ultraTab3.Text = MainResource.txt_D01B;
             ultraTab4.TabPage = this.ultraTabPage_BangKe_959;
-            ultraTab4.Text = MainResource.txtbangke959;
+            ultraTab4.Text = MainResource.txt_BangKe_959;
             ultraTab5.TabPage = this.ultraTabPage_DinhKem;
-            ultraTab5.Text = MainResource.txths_attachfile;
+            ultraTab5.Text = MainResource.txt_DinhKem;
             this.uTab.Tabs.AddRange(new UltraTab[] {
             ultraTab1,
             ultraTab2,
