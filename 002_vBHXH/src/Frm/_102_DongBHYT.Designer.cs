@@ -75,10 +75,10 @@ namespace vBHXH.Frm
             ultraTab1.TabPage = this.ultraTabPage_DanhSach;
             ultraTab1.Text = "";
             ultraTab2.TabPage = this.ultraTabPage_D01TS;
-            ultraTab2.Text = MainResource.txtd01ts;
+            ultraTab2.Text = "D01-TS";
             ultraTab2.Visible = false;
             ultraTab3.TabPage = this.ultraTabPageControl1;
-            ultraTab3.Text = MainResource.txtd03ts;
+            ultraTab3.Text = "D03-TS";
             ultraTab4.TabPage = this.ultraTabPage_DinhKem;
             ultraTab4.Text = "";
             this.uTab.Tabs.AddRange(new Infragistics.Win.UltraWinTabControl.UltraTab[] {

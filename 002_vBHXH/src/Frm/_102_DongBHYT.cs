@@ -893,7 +893,7 @@ namespace vBHXH.Frm
                         flag = false;
                         // If several tabs fail, each later check overwrites msg, so only the last
                         // failing tab's message is shown (attachments, then D03-TS, then D01-TS).
-                        msg = string.Format(MainResource.msgErrorGhi, MainResource.txtd01ts);
+                        msg = string.Format(MainResource.msgErrorGhi, "D01-TS");
                     }
                 }
                 if (this.ultraTabPageControl1.Tab.Visible)
@@ -907,7 +907,7 @@ namespace vBHXH.Frm
                     {
                         this.ultraTabPageControl1.Tab.Appearance.Image = image;
                         flag = false;
-                        msg = string.Format(MainResource.msgErrorGhi, MainResource.txtd03ts);
+                        msg = string.Format(MainResource.msgErrorGhi, "D03-TS");
                     }
                 }
                 if (ultraTabPage_DinhKem.Tab.Visible)

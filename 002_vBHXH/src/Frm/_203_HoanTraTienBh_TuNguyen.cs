@@ -897,7 +897,7 @@ namespace vBHXH.Frm
                 {
                     ultraTabPage_D01Ts.Tab.Appearance.Image = img;
                     flag = false;
-                    msgValidate = String.Format(MainResource.msgErrorGhi, MainResource.txtd01ts);
+                    msgValidate = String.Format(MainResource.msgErrorGhi, "D01-TS");
                 }
             }
             if (ultraTabPage_DinhKem.Tab.Visible)

@@ -1167,7 +1167,7 @@ namespace vBHXH.Frm
                     {
                         ultraTabPage_TK01TS.Tab.Appearance.Image = bmp;
                         ktdanhsach = false;
-                        textMsg = string.Format(MainResource.msgErrorGhi, MainResource.txttk01ts);
+                        textMsg = string.Format(MainResource.msgErrorGhi, "TK01-TS");
                     }
                 }
 
@@ -1622,7 +1622,7 @@ namespace vBHXH.Frm
             ultraTab5.Text = MainResource.txt03adscls2;
             ultraTab5.Visible = false;
             ultraTab6.TabPage = this.ultraTabPage_TK01TS;
-            ultraTab6.Text = MainResource.txttk01ts;
+            ultraTab6.Text = "TK01-TS";
             ultraTab6.Visible = false;
             ultraTab7.TabPage = this.ultraTabPage_DinhKem;
             ultraTab7.Text = "";

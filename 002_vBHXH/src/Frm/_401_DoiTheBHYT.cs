@@ -1026,7 +1026,7 @@ namespace vBHXH.Frm
                 {
                     ultraTabPage_TK02TS.Tab.Appearance.Image = imagerror;
                     bResult = false;
-                    headerMessage = string.Format(MainResource.msgErrorGhi, MainResource.txttk02ts);
+                    headerMessage = string.Format(MainResource.msgErrorGhi, "TK02-TS");
                 }
             }
 

@@ -966,7 +966,7 @@ namespace vBHXH.Frm
                     {
                         ultraTabPage_D01TS.Tab.Appearance.Image = bmp;
                         flag = false;
-                        stringBuilder.Append(string.Format(MainResource.msgError_D02TSChungThuc, MainResource.txtd01ts));
+                        stringBuilder.Append(string.Format(MainResource.msgError_D02TSChungThuc, "D01-TS"));
                     }
                 }
                 if (ultraTabPage_D01BTS.Tab.Visible)

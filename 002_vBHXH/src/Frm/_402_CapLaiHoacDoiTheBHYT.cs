@@ -1157,7 +1157,7 @@ namespace vBHXH.Frm
                         // msg is overwritten by each failing tab in turn, so only the last failure
                         // is shown. For example, if 4021 and the attachments both fail, the user
                         // sees msgThieuFileDinhKem and nothing about 4021.
-                        msg = string.Format(MainResource.msgErrorGhi, MainResource.txtd01ts4021);
+                        msg = string.Format(MainResource.msgErrorGhi, "4021");
                     }
                 }
                 if (this.ultraTabPage_TK02TS.Tab.Visible)
@@ -1186,7 +1186,7 @@ namespace vBHXH.Frm
                     {
                         this.ultraTabPage_D01TS4022.Tab.Appearance.Image = error;
                         result = false;
-                        msg = string.Format(MainResource.msgErrorGhi, MainResource.txtd01ts4021);
+                        msg = string.Format(MainResource.msgErrorGhi, "4022");
                     }
                 }
                 //Check kiểm tra sự hợp lệ của dữ liệu 03BDS_CLTH

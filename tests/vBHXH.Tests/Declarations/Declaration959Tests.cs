@@ -123,6 +123,16 @@ namespace vBHXH.Tests.Declarations
         }
 
         [Fact]
+        public void The_D01b_TS_bang_ke_and_attachment_tabs_of_110_read_their_names_not_the_dossier_keys()
+        {
+            var period = Period("110", 1);
+            var screen = Open(new _503_CapLaiSoBHXH(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
+
+            var tabs = screen.uTab.Tabs.Cast<Infragistics.Win.UltraWinTabControl.UltraTab>().Select(t => t.Text).ToList();
+            Assert.Equal(new[] { "Danh sách hồ sơ", "TK1-TS", "D01b-TS", "Bảng kê hồ sơ", "Đính kèm" }, tabs);
+        }
+
+        [Fact]
         public void The_loading_notice_of_a_refused_save_closes_while_its_message_box_is_up()
         {
             // The notice's own modal run (as its thread runs it, here on the test's thread: Mono's X11 driver is not
