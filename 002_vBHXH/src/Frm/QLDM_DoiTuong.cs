@@ -505,7 +505,7 @@ namespace vBHXH.Frm
             this.lblF11.Name = "lblF11";
             this.lblF11.Size = new System.Drawing.Size(122, 19);
             this.lblF11.TabIndex = 17;
-            this.lblF11.Text = "";
+            this.lblF11.Text = "F5: Ghi và sửa";
             // 
             // lblInsert
             // 
@@ -516,7 +516,7 @@ namespace vBHXH.Frm
             this.lblInsert.Name = "lblInsert";
             this.lblInsert.Size = new System.Drawing.Size(144, 19);
             this.lblInsert.TabIndex = 16;
-            this.lblInsert.Text = "";
+            this.lblInsert.Text = "Insert: Thêm mới";
             // 
             // panel1
             // 
@@ -542,7 +542,7 @@ namespace vBHXH.Frm
             this.btnGhi.Name = "btnGhi";
             this.btnGhi.Size = new System.Drawing.Size(106, 28);
             this.btnGhi.TabIndex = 23;
-            this.btnGhi.Text = "";
+            this.btnGhi.Text = "Ghi (F5)";
             this.btnGhi.Click += new EventHandler(this.btnGhi_Click);
             // 
             // btnDong
@@ -555,7 +555,7 @@ namespace vBHXH.Frm
             this.btnDong.Name = "btnDong";
             this.btnDong.Size = new System.Drawing.Size(112, 28);
             this.btnDong.TabIndex = 22;
-            this.btnDong.Text = "";
+            this.btnDong.Text = "Thoát (F12)";
             this.btnDong.Click += new EventHandler(this.btnDong_Click);
             // 
             // panel_CV
@@ -611,7 +611,7 @@ namespace vBHXH.Frm
             this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(410, 35);
             this.label3.TabIndex = 28;
-            this.label3.Text = "";
+            this.label3.Text = "DANH MỤC ĐỐI TƯỢNG LAO ĐỘNG";
             // 
             // QLDM_DoiTuong
             // 

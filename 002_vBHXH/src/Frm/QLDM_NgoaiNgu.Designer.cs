@@ -29,7 +29,7 @@ namespace vBHXH.Frm
             this.lblF11.Name = "lblF11";
             this.lblF11.Size = new System.Drawing.Size(122, 19);
             this.lblF11.TabIndex = 17;
-            this.lblF11.Text = "lblF11_Text";
+            this.lblF11.Text = "F5: Ghi và sửa";
             // 
             // lblInsert
             // 
@@ -40,7 +40,7 @@ namespace vBHXH.Frm
             this.lblInsert.Name = "lblInsert";
             this.lblInsert.Size = new System.Drawing.Size(144, 19);
             this.lblInsert.TabIndex = 16;
-            this.lblInsert.Text = "lblInsert_Text";
+            this.lblInsert.Text = "Insert: Thêm mới";
             // 
             // panel1
             // 
@@ -74,7 +74,7 @@ namespace vBHXH.Frm
             this.btnGhi.Name = "btnGhi";
             this.btnGhi.Size = new System.Drawing.Size(106, 28);
             this.btnGhi.TabIndex = 27;
-            this.btnGhi.Text = "btnGhi_Text";
+            this.btnGhi.Text = "Ghi (F5)";
             this.btnGhi.Click += new System.EventHandler(this.btnGhi_Click);
             // 
             // btnDong
@@ -87,7 +87,7 @@ namespace vBHXH.Frm
             this.btnDong.Name = "btnDong";
             this.btnDong.Size = new System.Drawing.Size(112, 28);
             this.btnDong.TabIndex = 26;
-            this.btnDong.Text = "btnDong_Text";
+            this.btnDong.Text = "Thoát (F12)";
             this.btnDong.Click += new System.EventHandler(this.btnDong_Click);
             // 
             // QLDM_NgoaiNgu

@@ -433,7 +433,7 @@ namespace vBHXH.FrmUserControl
             this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(389, 35);
             this.label3.TabIndex = 28;
-            this.label3.Text = "";
+            this.label3.Text = "DANH MỤC TÔN GIÁO";
             // 
             // DM_TonGiao
             // 

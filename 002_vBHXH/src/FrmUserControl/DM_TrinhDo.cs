@@ -449,7 +449,7 @@ namespace vBHXH.FrmUserControl
             this.label3.Name = "label3";
             this.label3.Size = new Size(389, 35);
             this.label3.TabIndex = 28;
-            this.label3.Text = "";
+            this.label3.Text = "DANH MỤC TRÌNH ĐỘ";
             // 
             // DM_TrinhDo
             // 
