@@ -266,7 +266,7 @@ namespace vBHXH.Frm
             this.lblF11.Name = "lblF11";
             this.lblF11.Size = new Size(122, 19);
             this.lblF11.TabIndex = 17;
-            this.lblF11.Text = "F11: Xóa dòng";
+            this.lblF11.Text = "F11";
             // 
             // lblInsert
             // 
@@ -277,7 +277,7 @@ namespace vBHXH.Frm
             this.lblInsert.Name = "lblInsert";
             this.lblInsert.Size = new Size(144, 19);
             this.lblInsert.TabIndex = 16;
-            this.lblInsert.Text = "Insert: Thêm mới";
+            this.lblInsert.Text = "Insert";
             // 
             // panel1
             // 
