@@ -1514,9 +1514,12 @@ namespace vBHXH.FrmUserControl
                                 return;
                             }
                         }
-                        // Rows from the second pass are marked after all of its signers succeed,
-                        // and no message is shown for this pass.
+                        // Rows from the second pass are marked after all of its signers succeed.
                         if (dicFileOnlyXls != null) UpdateStatus(dicFileOnlyXls, new List<Guid>(), true);
+                        if (flag) this.Invoke(new Action(() =>
+                        {
+                            ZMessageNotify.OkInformation(AlertResource.Sign_Success, AlertResource.Window_Information);
+                        }));
                     }
                 }
                 #endregion
