@@ -107,7 +107,8 @@ namespace vBHXH.Tests.Gateway
                 host.Show();
                 gateway.Reply = call => call.StartsWith("DM_SYNC_SER_INFO") ? registered : "<RETCODE>401;Chữ ký số không hợp lệ";
                 screen.LoadDanhSachToKhai();
-                Press(screen, "btnSign");
+                // The sign says so in words (a TK01-TS is a Word form, signed in the list's second pass).
+                Assert.Contains("Thông báo: Ký thành công.", Press(screen, "btnSign"));
                 Assert.True(forms.GetList(kk.ID).Single().TrangThaiKy);
                 // The signed Word form of the TK01-TS (the list keeps its path): the worker and the unit's managing office by name.
                 using (var doc = DocumentFormat.OpenXml.Packaging.WordprocessingDocument.Open(forms.GetList(kk.ID).Single().DuongDan, false))
@@ -128,7 +129,7 @@ namespace vBHXH.Tests.Gateway
                 gateway.Reply = call => call.StartsWith("DM_SYNC_SER_INFO") ? registered : "<ERRCODE>0</ERRCODE><SOHOSO>HS000042</SOHOSO>";
                 // A dossier's folder is named by the second it is built in.
                 Thread.Sleep(1000);
-                Press(screen, "btnSendMail");
+                Assert.Contains("Thông báo: Gửi thành công.", Press(screen, "btnSendMail"));
                 // The description names the unit's procedure and period; the file is the signed dossier, zipped.
                 string[] description = gateway.Calls.Last().Substring("NOP_HOSO/1.0/HOSO_BHXH/".Length).Split(new[] { "<DLC_DLC>" }, StringSplitOptions.None);
                 Assert.Equal(new[] { "600", "11/2026", "DVTEST", "TA0001", "0100000000" },
@@ -226,12 +227,12 @@ namespace vBHXH.Tests.Gateway
 
         /// <summary>
         /// Presses one of the list's buttons as its click does (the screen's worker, ExportReport) and answers the
-        /// message boxes it shows (OK, or Yes to a question) until the worker ends.
+        /// message boxes it shows (OK, or Yes to a question) until the worker ends; gives their captions and texts.
         /// </summary>
-        private static void Press(FrmUserControl.DanhSachToKhai screen, string button)
+        private static List<string> Press(FrmUserControl.DanhSachToKhai screen, string button)
         {
             // A box the worker has the screen show runs its own message loop, in which Dialogs' timer answers it.
-            using (new Declarations.Dialogs())
+            using (var dialogs = new Declarations.Dialogs())
             {
                 var worker = new Thread(o => screen.GetType().GetMethod("ExportReport", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new[] { o }));
                 worker.Start(Field(screen, button));
@@ -241,6 +242,7 @@ namespace vBHXH.Tests.Gateway
                     System.Windows.Forms.Application.DoEvents();
                     Thread.Sleep(20);
                 }
+                return dialogs.Texts;
             }
         }
 
