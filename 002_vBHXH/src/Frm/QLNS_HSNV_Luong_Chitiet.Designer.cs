@@ -221,6 +221,7 @@ namespace vBHXH.Frm
             this.ultraLabel20.Location = new System.Drawing.Point(3, 170);
             this.ultraLabel20.Size = new System.Drawing.Size(131, 22);
             this.ultraLabel20.TabIndex = 10;
+            this.ultraLabel20.Text = "Các khoản bổ sung";
             // 
             // ultraLabel21
             // 
@@ -228,6 +229,7 @@ namespace vBHXH.Frm
             this.ultraLabel21.Location = new System.Drawing.Point(3, 138);
             this.ultraLabel21.Size = new System.Drawing.Size(131, 22);
             this.ultraLabel21.TabIndex = 8;
+            this.ultraLabel21.Text = "Phụ cấp lương";
             // 
             // ultraLabel22
             // 
@@ -235,6 +237,7 @@ namespace vBHXH.Frm
             this.ultraLabel22.Location = new System.Drawing.Point(3, 106);
             this.ultraLabel22.Size = new System.Drawing.Size(131, 22);
             this.ultraLabel22.TabIndex = 6;
+            this.ultraLabel22.Text = "Phụ cấp TNN (%)";
             // 
             // ultraLabel23
             // 
@@ -242,6 +245,7 @@ namespace vBHXH.Frm
             this.ultraLabel23.Location = new System.Drawing.Point(3, 74);
             this.ultraLabel23.Size = new System.Drawing.Size(131, 22);
             this.ultraLabel23.TabIndex = 4;
+            this.ultraLabel23.Text = "Phụ cấp TNVK (%)";
             // 
             // ultraLabel24
             // 
@@ -249,6 +253,7 @@ namespace vBHXH.Frm
             this.ultraLabel24.Location = new System.Drawing.Point(3, 42);
             this.ultraLabel24.Size = new System.Drawing.Size(131, 22);
             this.ultraLabel24.TabIndex = 2;
+            this.ultraLabel24.Text = "Phụ cấp chức vụ";
             // 
             // ultraLabel25
             // 
@@ -256,6 +261,7 @@ namespace vBHXH.Frm
             this.ultraLabel25.Location = new System.Drawing.Point(3, 10);
             this.ultraLabel25.Size = new System.Drawing.Size(131, 22);
             this.ultraLabel25.TabIndex = 0;
+            this.ultraLabel25.Text = "Hệ số lương";
             // 
             // ultraLabel12
             // 
@@ -289,6 +295,7 @@ namespace vBHXH.Frm
             this.btncapnhat1.Location = new System.Drawing.Point(112, 1227);
             this.btncapnhat1.Size = new System.Drawing.Size(95, 31);
             this.btncapnhat1.TabIndex = 30;
+            this.btncapnhat1.Text = "Cập nhật";
             // 
             // ultraTabPageControl3
             // 
@@ -324,6 +331,7 @@ namespace vBHXH.Frm
             this.ultraLabel18.Location = new System.Drawing.Point(5, 40);
             this.ultraLabel18.Size = new System.Drawing.Size(131, 22);
             this.ultraLabel18.TabIndex = 12;
+            this.ultraLabel18.Text = "Phụ cấp chức vụ";
             // 
             // txtTienLuong_ML
             // 
@@ -379,6 +387,7 @@ namespace vBHXH.Frm
             this.ultraLabel14.Location = new System.Drawing.Point(5, 169);
             this.ultraLabel14.Size = new System.Drawing.Size(131, 22);
             this.ultraLabel14.TabIndex = 10;
+            this.ultraLabel14.Text = "Các khoản bổ sung";
             // 
             // ultraLabel15
             // 
@@ -386,6 +395,7 @@ namespace vBHXH.Frm
             this.ultraLabel15.Location = new System.Drawing.Point(5, 137);
             this.ultraLabel15.Size = new System.Drawing.Size(131, 22);
             this.ultraLabel15.TabIndex = 8;
+            this.ultraLabel15.Text = "Phụ cấp lương";
             // 
             // ultraLabel16
             // 
@@ -393,6 +403,7 @@ namespace vBHXH.Frm
             this.ultraLabel16.Location = new System.Drawing.Point(5, 105);
             this.ultraLabel16.Size = new System.Drawing.Size(131, 22);
             this.ultraLabel16.TabIndex = 6;
+            this.ultraLabel16.Text = "Phụ cấp TNN (%)";
             // 
             // ultraLabel17
             // 
@@ -400,6 +411,7 @@ namespace vBHXH.Frm
             this.ultraLabel17.Location = new System.Drawing.Point(5, 73);
             this.ultraLabel17.Size = new System.Drawing.Size(131, 22);
             this.ultraLabel17.TabIndex = 4;
+            this.ultraLabel17.Text = "Phụ cấp TNVK (%)";
             // 
             // ultraLabel19
             // 
@@ -407,6 +419,7 @@ namespace vBHXH.Frm
             this.ultraLabel19.Location = new System.Drawing.Point(5, 8);
             this.ultraLabel19.Size = new System.Drawing.Size(131, 22);
             this.ultraLabel19.TabIndex = 0;
+            this.ultraLabel19.Text = "Mức lương";
             // 
             // ultraPanel1
             // 
@@ -425,6 +438,7 @@ namespace vBHXH.Frm
             this.btnLuuSua.Location = new System.Drawing.Point(327, 6);
             this.btnLuuSua.Size = new System.Drawing.Size(126, 30);
             this.btnLuuSua.TabIndex = 0;
+            this.btnLuuSua.Text = "Lưu (F5)";
             this.btnLuuSua.Click += new System.EventHandler(this.btnLuu_Click);
             // 
             // btnThoat
@@ -435,6 +449,7 @@ namespace vBHXH.Frm
             this.btnThoat.Location = new System.Drawing.Point(459, 6);
             this.btnThoat.Size = new System.Drawing.Size(126, 30);
             this.btnThoat.TabIndex = 1;
+            this.btnThoat.Text = "Thoát (F12)";
             this.btnThoat.Click += new System.EventHandler(this.btnThoat_Click);
             // 
             // ultraGroupBox3
@@ -464,15 +479,16 @@ namespace vBHXH.Frm
             this.ultraGroupBox3.Location = new System.Drawing.Point(0, 0);
             this.ultraGroupBox3.Size = new System.Drawing.Size(597, 499);
             this.ultraGroupBox3.TabIndex = 226;
+            this.ultraGroupBox3.Text = "Hợp đồng và mức đóng";
             this.ultraGroupBox3.ViewStyle = Infragistics.Win.Misc.GroupBoxViewStyle.Office2003;
             // 
             // ultraLabel13
             // 
-            this.ultraLabel13.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.ultraLabel13.BackColorInternal = System.Drawing.Color.Transparent;
             this.ultraLabel13.Location = new System.Drawing.Point(11, 247);
             this.ultraLabel13.Size = new System.Drawing.Size(119, 22);
             this.ultraLabel13.TabIndex = 14;
+            this.ultraLabel13.Text = "Tiền lương, phụ cấp";
             // 
             // ucDiaDiem
             // 
@@ -486,7 +502,6 @@ namespace vBHXH.Frm
             // 
             // dtpHieuLucDen
             // 
-            this.dtpHieuLucDen.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.dtpHieuLucDen.AutoSize = false;
             this.dtpHieuLucDen.Location = new System.Drawing.Point(390, 46);
             this.dtpHieuLucDen.Size = new System.Drawing.Size(171, 22);
@@ -495,15 +510,14 @@ namespace vBHXH.Frm
             // 
             // lbHieuLucDen
             // 
-            this.lbHieuLucDen.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.lbHieuLucDen.BackColorInternal = System.Drawing.Color.Transparent;
             this.lbHieuLucDen.Location = new System.Drawing.Point(304, 48);
             this.lbHieuLucDen.Size = new System.Drawing.Size(80, 22);
             this.lbHieuLucDen.TabIndex = 6;
+            this.lbHieuLucDen.Text = "Đến ngày";
             // 
             // ultraTabMucDong
             // 
-            this.ultraTabMucDong.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.ultraTabMucDong.Controls.Add(this.ultraTabSharedControlsPage2);
             this.ultraTabMucDong.Controls.Add(this.ultraTabPageControl3);
             this.ultraTabMucDong.Controls.Add(this.ultraTabPageControl4);
@@ -513,8 +527,10 @@ namespace vBHXH.Frm
             this.ultraTabMucDong.TabIndex = 15;
             ultraTab1.Key = "0";
             ultraTab1.TabPage = this.ultraTabPageControl4;
+            ultraTab1.Text = "Hệ số lương";
             ultraTab2.Key = "1";
             ultraTab2.TabPage = this.ultraTabPageControl3;
+            ultraTab2.Text = "Mức lương";
             ultraTab2.Visible = false;
             this.ultraTabMucDong.Tabs.AddRange(new Infragistics.Win.UltraWinTabControl.UltraTab[] {
             ultraTab1,
@@ -527,15 +543,14 @@ namespace vBHXH.Frm
             // 
             // ultraLabel2
             // 
-            this.ultraLabel2.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.ultraLabel2.BackColorInternal = System.Drawing.Color.Transparent;
             this.ultraLabel2.Location = new System.Drawing.Point(12, 17);
             this.ultraLabel2.Size = new System.Drawing.Size(119, 22);
             this.ultraLabel2.TabIndex = 0;
+            this.ultraLabel2.Text = "Số hợp đồng";
             // 
             // txtSoHopDong
             // 
-            this.txtSoHopDong.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.txtSoHopDong.AutoSize = false;
             this.txtSoHopDong.Location = new System.Drawing.Point(137, 17);
             this.txtSoHopDong.MaxLength = 255;
@@ -544,15 +559,14 @@ namespace vBHXH.Frm
             // 
             // ultraLabel3
             // 
-            this.ultraLabel3.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.ultraLabel3.BackColorInternal = System.Drawing.Color.Transparent;
             this.ultraLabel3.Location = new System.Drawing.Point(12, 73);
             this.ultraLabel3.Size = new System.Drawing.Size(119, 22);
             this.ultraLabel3.TabIndex = 8;
+            this.ultraLabel3.Text = "Ngày ký";
             // 
             // dtpNgayKy
             // 
-            this.dtpNgayKy.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.dtpNgayKy.AutoSize = false;
             this.dtpNgayKy.Location = new System.Drawing.Point(137, 73);
             this.dtpNgayKy.Size = new System.Drawing.Size(161, 22);
@@ -561,20 +575,21 @@ namespace vBHXH.Frm
             // 
             // ultraLabel4
             // 
-            this.ultraLabel4.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.ultraLabel4.BackColorInternal = System.Drawing.Color.Transparent;
             this.ultraLabel4.Location = new System.Drawing.Point(304, 17);
             this.ultraLabel4.Size = new System.Drawing.Size(80, 22);
             this.ultraLabel4.TabIndex = 1;
+            this.ultraLabel4.Text = "Loại hợp đồng";
             // 
             // ultraOptionSet1
             // 
-            this.ultraOptionSet1.Anchor = System.Windows.Forms.AnchorStyles.None;
             appearance4.FontData.SizeInPoints = 10F;
             this.ultraOptionSet1.Appearance = appearance4;
             this.ultraOptionSet1.BorderStyle = Infragistics.Win.UIElementBorderStyle.None;
             this.ultraOptionSet1.ItemOrigin = new System.Drawing.Point(15, 0);
             valueListItem1.CheckState = System.Windows.Forms.CheckState.Checked;
+            valueListItem1.DisplayText = "Hệ số lương";
+            valueListItem2.DisplayText = "Mức lương";
             this.ultraOptionSet1.Items.AddRange(new Infragistics.Win.ValueListItem[] {
             valueListItem1,
             valueListItem2});
@@ -585,7 +600,6 @@ namespace vBHXH.Frm
             // 
             // ucLoaiHopDong
             // 
-            this.ucLoaiHopDong.Anchor = System.Windows.Forms.AnchorStyles.None;
             appearance5.BackColor = System.Drawing.Color.White;
             this.ucLoaiHopDong.Appearance = appearance5;
             this.ucLoaiHopDong.AutoSize = false;
@@ -597,23 +611,22 @@ namespace vBHXH.Frm
             // 
             // ultraLabel1
             // 
-            this.ultraLabel1.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.ultraLabel1.BackColorInternal = System.Drawing.Color.Transparent;
             this.ultraLabel1.Location = new System.Drawing.Point(12, 205);
             this.ultraLabel1.Size = new System.Drawing.Size(119, 22);
             this.ultraLabel1.TabIndex = 12;
+            this.ultraLabel1.Text = "Mức đóng theo";
             // 
             // ultraLabel6
             // 
-            this.ultraLabel6.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.ultraLabel6.BackColorInternal = System.Drawing.Color.Transparent;
             this.ultraLabel6.Location = new System.Drawing.Point(12, 45);
             this.ultraLabel6.Size = new System.Drawing.Size(119, 22);
             this.ultraLabel6.TabIndex = 4;
+            this.ultraLabel6.Text = "Hiệu lực từ ngày";
             // 
             // txtGhiChu
             // 
-            this.txtGhiChu.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.txtGhiChu.Location = new System.Drawing.Point(137, 110);
             this.txtGhiChu.MaxLength = 255;
             this.txtGhiChu.Multiline = true;
@@ -623,7 +636,6 @@ namespace vBHXH.Frm
             // 
             // dtpHieuLucTu
             // 
-            this.dtpHieuLucTu.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.dtpHieuLucTu.AutoSize = false;
             this.dtpHieuLucTu.Location = new System.Drawing.Point(137, 45);
             this.dtpHieuLucTu.Size = new System.Drawing.Size(161, 22);
@@ -633,11 +645,11 @@ namespace vBHXH.Frm
             // 
             // ultraLabel7
             // 
-            this.ultraLabel7.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.ultraLabel7.BackColorInternal = System.Drawing.Color.Transparent;
             this.ultraLabel7.Location = new System.Drawing.Point(12, 110);
             this.ultraLabel7.Size = new System.Drawing.Size(119, 22);
             this.ultraLabel7.TabIndex = 10;
+            this.ultraLabel7.Text = "Ghi chú";
             // 
             // ultraLabel10
             // 
@@ -691,12 +703,14 @@ namespace vBHXH.Frm
             this.ultraLabel9.Location = new System.Drawing.Point(3, 31);
             this.ultraLabel9.Size = new System.Drawing.Size(100, 22);
             this.ultraLabel9.TabIndex = 221;
+            this.ultraLabel9.Text = "Bậc";
             // 
             // ultraLabel8
             // 
             this.ultraLabel8.Location = new System.Drawing.Point(3, 4);
             this.ultraLabel8.Size = new System.Drawing.Size(124, 22);
             this.ultraLabel8.TabIndex = 220;
+            this.ultraLabel8.Text = "Chức danh";
             // 
             // QLNS_HSNV_Luong_Chitiet
             // 
@@ -707,6 +721,7 @@ namespace vBHXH.Frm
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "Thông tin lương, hợp đồng";
             this.FrmControlMau_Fill_Panel.ClientArea.ResumeLayout(false);
             this.FrmControlMau_Fill_Panel.ResumeLayout(false);
             this.ultraTabPageControl4.ResumeLayout(false);
