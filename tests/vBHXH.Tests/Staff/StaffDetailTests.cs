@@ -60,8 +60,10 @@ namespace vBHXH.Tests.Staff
                 typeof(QLNS_HoSoNV).GetMethod("ut_DMPB_MouseClick", Flags).Invoke(screen, new object[] { tree, null }); // the user clicks the department
                 dialog.Add<QLNS_HSNV_Luong_Chitiet>(d =>
                 {
+                    var soHopDong = DeclarationScreenTests.Field<Control>(d, "txtSoHopDong");
+                    Assert.True(soHopDong.Top >= soHopDong.Parent.DisplayRectangle.Top); // the top row lies inside its group, not under the title bar
                     DeclarationScreenTests.Field<UltraNumericEditor>(d, "txtTienLuong_HSL").Value = 2.34m;
-                    DeclarationScreenTests.Field<Control>(d, "txtSoHopDong").Text = "HD-01";
+                    soHopDong.Text = "HD-01";
                     Call(d, "btnLuu_Click", null);
                 });
                 dialog.Add<QLNS_HSNV_GiaDinh_Chitiet>(d => // a member without a document type
