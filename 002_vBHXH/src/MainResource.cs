@@ -350,7 +350,7 @@ namespace vBHXH {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to checkDiachi.
+        ///   Looks up a localized string similar to Bạn chưa nhập địa chỉ!.
         /// </summary>
         internal static string checkDiachi {
             get {
@@ -359,7 +359,7 @@ namespace vBHXH {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to checkHoten.
+        ///   Looks up a localized string similar to Bạn chưa nhập họ tên!.
         /// </summary>
         internal static string checkHoten {
             get {
@@ -368,7 +368,7 @@ namespace vBHXH {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to checkMasothue.
+        ///   Looks up a localized string similar to Bạn chưa nhập mã số thuế!.
         /// </summary>
         internal static string checkMasothue {
             get {
@@ -377,7 +377,7 @@ namespace vBHXH {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to checkSodienthoai.
+        ///   Looks up a localized string similar to Bạn chưa nhập số điện thoại!.
         /// </summary>
         internal static string checkSodienthoai {
             get {
@@ -386,7 +386,7 @@ namespace vBHXH {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to checkSotaikhoan.
+        ///   Looks up a localized string similar to Bạn chưa nhập số tài khoản!.
         /// </summary>
         internal static string checkSotaikhoan {
             get {
@@ -395,7 +395,7 @@ namespace vBHXH {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to checkTendonvi.
+        ///   Looks up a localized string similar to Bạn chưa nhập tên đơn vị!.
         /// </summary>
         internal static string checkTendonvi {
             get {
@@ -404,7 +404,7 @@ namespace vBHXH {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to checkTenTree.
+        ///   Looks up a localized string similar to Bạn chưa nhập tên kỳ kê khai!.
         /// </summary>
         internal static string checkTenTree {
             get {
@@ -915,7 +915,7 @@ namespace vBHXH {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Errer Exception.
+        ///   Looks up a localized string similar to Đã xảy ra lỗi, thao tác không thành công!.
         /// </summary>
         internal static string msgErrorException {
             get {
@@ -1056,7 +1056,7 @@ namespace vBHXH {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Success.
+        ///   Looks up a localized string similar to Sửa thành công!.
         /// </summary>
         internal static string msgSuathanhcong {
             get {
@@ -1131,7 +1131,7 @@ namespace vBHXH {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to File bị thiếu file handkem\n Yêu cầu kiểm tra lại mẫu file audit!.
+        ///   Looks up a localized string similar to Hồ sơ bị thiếu file đính kèm, vui lòng kiểm tra lại!.
         /// </summary>
         internal static string msgThieuFileDinhKem {
             // The "\n" in this value is stored as it appears in the .resx. Whether it shows as a
@@ -1172,7 +1172,7 @@ namespace vBHXH {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Thoát thành công.
+        ///   Looks up a localized string similar to Bạn có muốn thoát không?.
         /// </summary>
         internal static string msgthoat {
             get {

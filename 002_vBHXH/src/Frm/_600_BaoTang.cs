@@ -1419,7 +1419,7 @@ namespace vBHXH.Frm
                 {
                     tab_DanhSach.Tab.Appearance.Image = image;
                     check = false;
-                    stringBuilder.Append(String.Format(MainResource.msgThaydoicapnhat, MainResource.Infomation_Danhsach));
+                    stringBuilder.Append(String.Format(MainResource.msgErrorGhi1, MainResource.Infomation_Danhsach));
                 }
                 else
                 {
@@ -1459,7 +1459,7 @@ namespace vBHXH.Frm
                     {
                         CaseClass.SetIconOnTab(tab_D02TS_TK01_595, "error");
                         check = false;
-                        stringBuilder.Append(String.Format(MainResource.msgThaydoicapnhat, tab_D02TS_TK01_595.Tab.Text));
+                        stringBuilder.Append(String.Format(MainResource.msgErrorGhi1, tab_D02TS_TK01_595.Tab.Text));
                     }
                 }
                 #endregion
@@ -1471,7 +1471,7 @@ namespace vBHXH.Frm
                         CaseClass.SetIconOnTab(tab_D03TS_595, "error");
                         tab_D03TS_595.Tab.Appearance.Image = image;
                         check = false;
-                        stringBuilder.Append(String.Format(MainResource.msgThaydoicapnhat, tab_D03TS_595.Tab.Text));
+                        stringBuilder.Append(String.Format(MainResource.msgErrorGhi1, tab_D03TS_595.Tab.Text));
                     }
                     else
                     {
@@ -1496,7 +1496,7 @@ namespace vBHXH.Frm
                         CaseClass.SetIconOnTab(tab_D05TS_595, "error");
                         tab_D05TS_595.Tab.Appearance.Image = image;
                         check = false;
-                        stringBuilder.Append(String.Format(MainResource.msgThaydoicapnhat, tab_D05TS_595.Tab.Text));
+                        stringBuilder.Append(String.Format(MainResource.msgErrorGhi1, tab_D05TS_595.Tab.Text));
                     }
                     else
                     {
@@ -1523,7 +1523,7 @@ namespace vBHXH.Frm
                         CaseClass.SetIconOnTab(tab_TK01TS_595, "error");
                         tab_TK01TS_595.Tab.Appearance.Image =  image;
                         check = false;
-                        stringBuilder.Append(String.Format(MainResource.msgThaydoicapnhat, tab_TK01TS_595.Tab.Text));
+                        stringBuilder.Append(String.Format(MainResource.msgErrorGhi1, tab_TK01TS_595.Tab.Text));
                     }
                 }
                 #endregion
@@ -1534,7 +1534,7 @@ namespace vBHXH.Frm
                     {
                         CaseClass.SetIconOnTab(tab_D01TS_595, "error");
                         check = false;
-                        stringBuilder.Append(String.Format(MainResource.msgThaydoicapnhat, tab_D01TS_595.Tab.Text));
+                        stringBuilder.Append(String.Format(MainResource.msgErrorGhi1, tab_D01TS_595.Tab.Text));
                     }
                     else
                     {
@@ -1550,7 +1550,7 @@ namespace vBHXH.Frm
                     {
                         CaseClass.SetIconOnTab(tab_TK03TS_595, "error");
                         check = false;
-                        stringBuilder.Append(String.Format(MainResource.msgThaydoicapnhat, tab_TK03TS_595.Tab.Text));
+                        stringBuilder.Append(String.Format(MainResource.msgErrorGhi1, tab_TK03TS_595.Tab.Text));
                     }
                     else
                     {
@@ -1570,7 +1570,7 @@ namespace vBHXH.Frm
                     {
                         CaseClass.SetIconOnTab(tab_DinhKem, "error");
                         check = false;
-                        stringBuilder.Append(String.Format(MainResource.msgThaydoicapnhat, tab_DinhKem.Tab.Text));
+                        stringBuilder.Append(String.Format(MainResource.msgErrorGhi1, tab_DinhKem.Tab.Text));
                     }
                 }
                 #endregion

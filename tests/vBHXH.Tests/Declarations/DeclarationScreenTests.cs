@@ -178,7 +178,9 @@ namespace vBHXH.Tests.Declarations
 
             var bad = t.NewRow(); bad["Id"] = 0; Person(bad, "Trần Thị Bình", "0101234568"); bad["NgaySinh"] = DBNull.Value; t.Rows.Add(bad);
             Assert.False(screen.ClickF5());
-            Assert.Contains(dialogs.Texts, d => d.Contains(SaveError));
+            // The refusal names the tab that holds the error.
+            var tab = Field<Infragistics.Win.UltraWinTabControl.UltraTabPageControl>(screen, "tab_TK01TS_595").Tab.Text;
+            Assert.Contains(dialogs.Texts, d => d.Contains(SaveError) && d.Contains(tab));
             Assert.Single(IoC.Resolve<Ihs_TK01TS_595_dtService>().GetAll_hs_TK01TS_595_dt_ByIDRef(kk.ID));
         }
     }
