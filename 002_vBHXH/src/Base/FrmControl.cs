@@ -136,8 +136,8 @@ namespace vBHXH.Base
                 // ValidData is the inverse of what ValidateData returned, so callers can read it
                 // after Ghi to tell a rejected input from a failed save.
                 ValidData = false;
-                ZMessageNotify.OkStop(MainResource.Error,
-                                      MainResource.msDulieusaikhonghople);
+                ZMessageNotify.OkStop(MainResource.msDulieusaikhonghople,
+                                      MainResource.Error);
                 return false;
             }
             ValidData = true;
@@ -162,8 +162,8 @@ namespace vBHXH.Base
             if (check == true)
             {
                 ValidData = false;
-                ZMessageNotify.OkStop(MainResource.Error,
-                                      MainResource.msDulieusaikhonghople);
+                ZMessageNotify.OkStop(MainResource.msDulieusaikhonghople,
+                                      MainResource.Error);
                 return false;
 
             }

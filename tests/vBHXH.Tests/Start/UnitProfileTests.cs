@@ -87,6 +87,21 @@ namespace vBHXH.Tests.Start
         }
 
         [Fact]
+        public void The_service_registration_without_a_certificate_is_refused_with_a_box_that_says_why()
+        {
+            LogInAndSync("hn");
+            using (var host = new Declarations.ScreenHost())
+            {
+                var panel = new System.Windows.Forms.Panel();
+                host.Window.Controls.Add(panel);
+                var screen = new vBHXH.FDangKySD(DangNhap.TaiKhoanId);
+                vBHXH.Utils.ControlsProcess.AddControlToPanel(panel, screen);
+                Assert.False(screen.Ghi());
+                Assert.Contains(Declarations.DeclarationScreenTests.Res("Error") + ": " + Declarations.DeclarationScreenTests.Res("msDulieusaikhonghople"), host.Dialogs.Texts);
+            }
+        }
+
+        [Fact]
         public void The_unit_screen_refuses_an_emptied_required_field()
         {
             DangNhap.ThongTinCongTy = new thongtincongty
