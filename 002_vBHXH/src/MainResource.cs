@@ -1131,7 +1131,7 @@ namespace vBHXH {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Hồ sơ bị thiếu file đính kèm, vui lòng kiểm tra lại!.
+        ///   Looks up a localized string similar to File bị thiếu file handkem\n Yêu cầu kiểm tra lại mẫu file audit!.
         /// </summary>
         internal static string msgThieuFileDinhKem {
             // The "\n" in this value is stored as it appears in the .resx. Whether it shows as a
