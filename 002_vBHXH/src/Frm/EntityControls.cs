@@ -39,6 +39,7 @@ namespace vBHXH.FrmUserControl
 
         protected override bool SaveDetail()
         {
+            uG_DuLieu.UpdateData();
             var ok = SaveRows(int.Parse(IdRef), _rows.ToList(), _deleted);
             if (ok) _deleted.Clear();
             return ok;
