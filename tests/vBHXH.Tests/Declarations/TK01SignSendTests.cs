@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
@@ -12,17 +13,21 @@ using Xunit;
 namespace vBHXH.Tests.Declarations
 {
     /// <summary>
-    /// 600's TK01-TS typed into its grid's add-row and saved by F5, and signed from the declaration list.
+    /// 600's TK01-TS: rows typed into its grid's add-row and loaded from the staff records, saved by F5 and signed
+    /// from the declaration list.
     /// </summary>
     [Collection("data")]
     public class TK01SignSendTests : IDisposable
     {
         private readonly ScreenHost screens = new ScreenHost();
+        private _600_BaoTang screen;
+        private vBHXH.FrmUserControl.TK01_TS_595 tk01;
+        private Infragistics.Win.UltraWinGrid.UltraGrid grid;
 
         public TK01SignSendTests()
         {
             DataFixture.Init();
-            DangNhap.ThongTinCongTy = new thongtincongty { ID = "DVTEST", MaDonVi = "TA0001", GoiSanPham = 0 };
+            DeclarationScreenTests.Places();
             DangNhap.TaiKhoanId = 1;
         }
 
@@ -31,43 +36,109 @@ namespace vBHXH.Tests.Declarations
             screens.Dispose();
         }
 
-        /// <summary>A click into the add-row's cell of the column, as the user's: the grid begins its edit there.</summary>
-        private static void ClickAddRow(Infragistics.Win.UltraWinGrid.UltraGrid grid, string column)
+        /// <summary>A 600 period of the company, its screen open on the ticked TK01-TS.</summary>
+        private kykekhai Open(string company)
+        {
+            DangNhap.IDCongTy = company;
+            DangNhap.ThongTinCongTy = new thongtincongty { ID = company, MaDonVi = "TA0001", MaSoThue = "0100000000", TenCongTy = "Công ty thử nghiệm", GoiSanPham = 1, ThanhPhoId = "01", MaCoQuan = "01001" };
+            var kk = DeclarationScreenTests.Period(6001, DeclarationScreenTests.Res("tokhai_tk01ts595"));
+            screen = new _600_BaoTang(kk) { Dock = DockStyle.Fill };
+            screens.Window.Controls.Add(screen);
+            screen.LoadKyKeKhai(new System.Collections.Generic.List<kykekhai> { kk });
+            DeclarationScreenTests.Pump(() => screen.Enabled);
+            DeclarationScreenTests.Field<vBHXH.FrmUserControl._600_DanhSachHoSo>(screen, "_usercontrolDs").ChangCheckHoSo(true, DeclarationScreenTests.Res("tokhai_tk01ts595"));
+            tk01 = DeclarationScreenTests.Field<vBHXH.FrmUserControl.TK01_TS_595>(screen, "_usercontrol_TK01TS_595");
+            grid = DeclarationScreenTests.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(tk01, "ugDanhSach");
+            DeclarationScreenTests.Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(screen, "uTab").SelectedTab =
+                DeclarationScreenTests.Field<Infragistics.Win.UltraWinTabControl.UltraTabPageControl>(screen, "tab_TK01TS_595").Tab;
+            return kk;
+        }
+
+        /// <summary>A click into the add-row's name cell, as the user's: the grid begins its edit there.</summary>
+        private void ClickAddRow()
         {
             var view = (DataGridView)grid;
-            view.CurrentCell = view.Rows[0].Cells[column];
+            view.CurrentCell = view.Rows[0].Cells["HoTen"];
             view.BeginEdit(false);
             DeclarationScreenTests.Pump(() => view.IsCurrentCellInEditMode);
+        }
+
+        /// <summary>The name typed into the add-row; the row's other fields put in as the user picks them.</summary>
+        private void TypeRow(string name, DateTime born)
+        {
+            ClickAddRow();
+            ((DataGridView)grid).EditingControl.Text = name;
+            ((DataGridView)grid).EndEdit();
+            Fill(DeclarationScreenTests.Table(tk01, "ugDanhSach").Rows.Cast<DataRow>().Single(r => (string)r["HoTen"] == name));
+            DeclarationScreenTests.Table(tk01, "ugDanhSach").Rows.Cast<DataRow>().Single(r => (string)r["HoTen"] == name)["NgaySinh"] = born;
+        }
+
+        private static void Fill(DataRow r)
+        {
+            r["GioiTinh"] = "Nam"; r["CCNS"] = "CD"; r["QuocTich"] = "VN"; r["DanToc"] = "01"; r["MaTinh_KS"] = "T9"; r["MaHuyen_KS"] = "H9";
+            r["MaXa_KS"] = "X9"; r["MaTinh_NN"] = "T9"; r["MaHuyen_NN"] = "H9"; r["MaXa_NN"] = "X9"; r["DiaChi_NN"] = "1 Tràng Tiền";
         }
 
         [Fact]
         public void An_add_row_left_without_a_value_makes_no_row_and_a_typed_one_is_saved()
         {
-            DeclarationScreenTests.Places();
-            var kk = DeclarationScreenTests.Period(6001, DeclarationScreenTests.Res("tokhai_tk01ts595"));
-            var screen = new _600_BaoTang(kk) { Dock = DockStyle.Fill };
-            screens.Window.Controls.Add(screen);
-            screen.LoadKyKeKhai(new System.Collections.Generic.List<kykekhai> { kk });
-            DeclarationScreenTests.Pump(() => screen.Enabled);
-            DeclarationScreenTests.Field<vBHXH.FrmUserControl._600_DanhSachHoSo>(screen, "_usercontrolDs").ChangCheckHoSo(true, DeclarationScreenTests.Res("tokhai_tk01ts595"));
-            var tk01 = DeclarationScreenTests.Field<vBHXH.FrmUserControl.TK01_TS_595>(screen, "_usercontrol_TK01TS_595");
-            var grid = DeclarationScreenTests.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(tk01, "ugDanhSach");
-            DeclarationScreenTests.Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(screen, "uTab").SelectedTab =
-                DeclarationScreenTests.Field<Infragistics.Win.UltraWinTabControl.UltraTabPageControl>(screen, "tab_TK01TS_595").Tab;
+            var kk = Open("DVTEST");
+            TypeRow("Nguyễn Văn An", new DateTime(1990, 5, 1));
+            ClickAddRow();
 
-            // The name typed into the add-row (the other fields put in its row), then the add-row clicked and left empty.
-            ClickAddRow(grid, "HoTen");
-            ((DataGridView)grid).EditingControl.Text = "Nguyễn Văn An";
-            ((DataGridView)grid).EndEdit();
-            var row = DeclarationScreenTests.Table(tk01, "ugDanhSach").Rows.Cast<DataRow>().Single();
-            row["MaSoBHXH"] = "0101234567"; row["NgaySinh"] = new DateTime(1990, 5, 1); row["GioiTinh"] = "Nam"; row["CCNS"] = "CD";
-            row["QuocTich"] = "VN"; row["DanToc"] = "01"; row["MaTinh_KS"] = "T9"; row["MaHuyen_KS"] = "H9"; row["MaXa_KS"] = "X9";
-            row["MaTinh_NN"] = "T9"; row["MaHuyen_NN"] = "H9"; row["MaXa_NN"] = "X9"; row["DiaChi_NN"] = "1 Tràng Tiền";
-            ClickAddRow(grid, "HoTen");
-
-            Assert.True(screen.ClickF5(), string.Join(" | ", screens.Dialogs.Texts) + DeclarationScreenTests.Errors(row.Table));
+            Assert.True(screen.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
 
             Assert.Equal(new[] { "Nguyễn Văn An" }, IoC.Resolve<Ihs_TK01TS_595_dtService>().GetAll_hs_TK01TS_595_dt_ByIDRef(kk.ID).Select(r => r.HoTen));
+        }
+
+        [Fact]
+        public void The_signed_TK01_TS_Word_form_holds_the_row_loaded_from_the_staff_records_and_the_typed_one()
+        {
+            Signing.TestCertificate.Ensure();
+            var cert = vBHXHSig.Signer.GetCertificate(IntPtr.Zero);
+            DataFixture.TemplateBesideProgram("TK01_TS_QD505.docx");
+            var kk = Open("DVSIGN");
+            IoC.Resolve<Ins_hosonhansuService>().AddOrUpdate(new ns_hosonhansu { Ma = "DVSIGN01", HovaTen = "Phạm Văn Dũng", MaSoBHXH = "0101234599", CongTyId = "DVSIGN", NgaySinh = "01/02/1990", GioiTinh = 1 });
+            // "Nạp dữ liệu": the staff picker, everyone ticked and confirmed.
+            var picker = new Timer { Interval = 100 };
+            picker.Tick += (s, e) =>
+            {
+                var f = Application.OpenForms.OfType<FrmLinkDataHSNS_TK01>().FirstOrDefault(x => x.Visible);
+                if (f == null) return;
+                picker.Stop();
+                DeclarationScreenTests.Field<CheckBox>(f, "chball").Checked = true;
+                typeof(FrmLinkDataHSNS_TK01).GetMethod("btnLinkData_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
+            };
+            picker.Start();
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(DeclarationScreenTests.Field<Control>(tk01, "btnNapDuLieu"), new object[] { EventArgs.Empty });
+            picker.Dispose();
+            Fill(DeclarationScreenTests.Table(tk01, "ugDanhSach").Rows.Cast<DataRow>().Single());
+            TypeRow("Nguyễn Văn An", new DateTime(1990, 5, 1));
+            ClickAddRow();
+            Assert.True(screen.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
+
+            string registered = "<RETCODE>200{200}" + string.Join("<DLC_DLC>", "DVSIGN", "Công ty thử nghiệm", "TA0001", "001", "vBHXH Test Signer",
+                "", cert.SerialNumber, "01/01/2026", "31/12/2027", "", "", "01/01/2026", "True", "31/12/2027", "", "0100000000") + "/n";
+            using (var gateway = new Gateway.GatewayReplies("http://127.0.0.1:18083/") { Reply = call => registered })
+            {
+                var list = vBHXH.FrmUserControl.DanhSachToKhai.Instance;
+                screens.Window.Controls.Add(list);
+                list.LoadDanhSachToKhai();
+                var worker = new System.Threading.Thread(() => list.GetType().GetMethod("ExportReport", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new[] { DeclarationScreenTests.Field<object>(list, "btnSign") }));
+                worker.Start();
+                DeclarationScreenTests.Pump(() => !worker.IsAlive);
+            }
+
+            Assert.Contains("Thông báo: Ký thành công.", screens.Dialogs.Texts);
+            var form = IoC.Resolve<IdanhsachhosoService>().GetList(kk.ID).Single(f => f.BangDuLieu == DeclarationScreenTests.Res("tokhai_tk01ts595"));
+            using (var doc = DocumentFormat.OpenXml.Packaging.WordprocessingDocument.Open(form.DuongDan, false))
+            {
+                var text = doc.MainDocumentPart.Document.Body.InnerText;
+                Assert.Contains("PHẠM VĂN DŨNG", text);
+                Assert.Contains("01/02/1990", text);
+                Assert.Contains("NGUYỄN VĂN AN", text);
+                Assert.Contains("Kính gửi: Bảo hiểm xã hội quận Ba Đình", text);
+            }
         }
     }
 }
