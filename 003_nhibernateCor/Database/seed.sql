@@ -252,6 +252,12 @@ insert into dm_phuongan (Ma, ma_pa, ma_phuong_an, ma_phuongan, ten_phuong_an, Di
 ('KL', 'KL', 'KL', 'KL', 'Nghỉ không lương', 'Nghỉ không lương'),
 ('TS', 'TS', 'TS', 'TS', 'Nghỉ thai sản', 'Nghỉ thai sản'),
 ('DL', 'DL', 'DL', 'DL', 'Điều chỉnh lương', 'Điều chỉnh lương');
+insert into dm_phuongan_BHXHTN (ma_pa, maphuongan, ma_phuongan_khoila, ten_phuong_an) values
+('TM', 'TM', 'TM', 'Tham gia mới'),
+('DT', 'DT', 'DT', 'Đóng tiếp'),
+('DC', 'DC', 'DC', 'Điều chỉnh mức thu nhập, phương thức đóng'),
+('DB', 'DB', 'DB', 'Đóng bù'),
+('GH', 'GH', 'GH', 'Dừng đóng');
 insert into ns_dantoc (ID, Ten, Ma, madantoc, "Index") values
 (1, 'Kinh', '01', '01', 1),
 (2, 'Tày', '02', '02', 2),

@@ -271,8 +271,8 @@ namespace vBHXH.FrmUserControl
                 ultraCBHinhThucTinh.Value = "";
                 HideHinhThucTinh(false);
                 // A new declaration takes the company base salary, falling back to 1490000 when
-                // the company has none.
-                txtLuongCoSo.Value = DangNhap.ThongTinCongTy.MucLuongDonVi ?? 1490000;
+                // the company has none (0, as the regional-wage option stores it, is none).
+                txtLuongCoSo.Value = DangNhap.ThongTinCongTy.MucLuongDonVi > 0 ? DangNhap.ThongTinCongTy.MucLuongDonVi : 1490000;
                 // Required fields are highlighted at once on a new declaration, before any save is
                 // tried.
                 if (ConvertProcess.IsNullOrEmpty(ultraCBNhomDoiTuong.Value))

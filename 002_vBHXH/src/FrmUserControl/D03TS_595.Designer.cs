@@ -101,17 +101,18 @@ namespace vBHXH.FrmUserControl
             }
 
             string Ma_BV = rows.Cells[_mapName.NameProperty((nhibernateCor.Domain.hs_D03TS_595_dt x) => x.Ma_BV)].Value.ToString();
+            // The hospital list holds "code_name" (GetVlstdm_benhvienAlls2): the stored code takes its name.
             if (!rows.Cells[_mapName.NameProperty((nhibernateCor.Domain.hs_D03TS_595_dt x) => x.Ma_BV)].Value.ToString()
-                    .Contains(".") && Ma_BV != "")
+                    .Contains("_") && Ma_BV != "")
             {
                 rows.Cells[_mapName.NameProperty((nhibernateCor.Domain.hs_D03TS_595_dt x) => x.Ma_BV)].Value =
                     rows.Cells[_mapName.NameProperty((nhibernateCor.Domain.hs_D03TS_595_dt x) => x.Ma_BV)].Value != DBNull.Value &&
                     rows.Cells[_mapName.NameProperty((nhibernateCor.Domain.hs_D03TS_595_dt x) => x.MaTinh_BV)].Value != DBNull.Value
                         ? rows.Cells[_mapName.NameProperty((nhibernateCor.Domain.hs_D03TS_595_dt x) => x.Ma_BV)].Value
                               .ToString() +
-                          "." +
-                          rows.Cells[_mapName.NameProperty((nhibernateCor.Domain.hs_D03TS_595_dt x) => x.MaTinh_BV)].Value
-                              .ToString()
+                          "_" +
+                          vBHXH.Base.CaseClass.GetTenBenhVienTheoDM(Ma_BV, rows.Cells[_mapName.NameProperty((nhibernateCor.Domain.hs_D03TS_595_dt x) => x.MaTinh_BV)].Value
+                              .ToString())
                         : (object)DBNull.Value;
             }
 

@@ -89,9 +89,9 @@ namespace vBHXH.Utils
                 string strAdd = In_D03_TS_595("1", new nhibernateCor.Domain.hs_D03TS_595_dt() { HoTen = "Phần lương cơ bản đóng BHXH" }, nhomDT);
                 sb.Append(strAdd);
 
-                // Rows are filtered by the category code stored as a string. A row with a null
-                // LoaiBHXH makes Equals throw, and the whole export returns null.
-                listDT.Where(o => o.LoaiBHXH.Equals("1")).ToList().ForEach(dt => In_D03_TS_595_ToXMLString(ref i, dt, sb, nhomDT));
+                // Rows are filtered by the category the save stores (Loai: 1-4 for the detail
+                // rows of the four groups, 0 for headings and totals).
+                listDT.Where(o => o.Loai == 1).ToList().ForEach(dt => In_D03_TS_595_ToXMLString(ref i, dt, sb, nhomDT));
                 if (i == 1)
                 {
                     // A blank row keeps the sub-group visible in the printed table when it has no
@@ -102,21 +102,21 @@ namespace vBHXH.Utils
                 i = 1;
                 strAdd = In_D03_TS_595("2", new nhibernateCor.Domain.hs_D03TS_595_dt() { HoTen = "Phần Bảo hiểm xã hội tự nguyện" }, nhomDT);
                 sb.Append(strAdd);
-                listDT.Where(o => o.LoaiBHXH.Equals("2")).ToList().ForEach(dt => In_D03_TS_595_ToXMLString(ref i, dt, sb, nhomDT));
+                listDT.Where(o => o.Loai == 2).ToList().ForEach(dt => In_D03_TS_595_ToXMLString(ref i, dt, sb, nhomDT));
                 if (i == 1)
                 {
                     strAdd = In_D03_TS_595("", new nhibernateCor.Domain.hs_D03TS_595_dt() { HoTen = "" }, nhomDT);
                     sb.Append(strAdd);
                 }
                 i = 1;
-                IEnumerable<nhibernateCor.Domain.hs_D03TS_595_dt> listDT1 = listDT.Where(o => o.LoaiBHXH.Equals("1"));
+                IEnumerable<nhibernateCor.Domain.hs_D03TS_595_dt> listDT1 = listDT.Where(o => o.Loai == 1);
                 strAdd = TinhTong_D03(listDT1, "I + II", nhomDT);
                 sb.Append(strAdd);
                 strAdd = In_D03_TS_595("II", new nhibernateCor.Domain.hs_D03TS_595_dt() { HoTen = "THAI SẢN" }, nhomDT, true);
                 sb.Append(strAdd);
                 strAdd = In_D03_TS_595("3", new nhibernateCor.Domain.hs_D03TS_595_dt() { HoTen = "Phần lương cơ bản đóng BHXH" }, nhomDT, false);
                 sb.Append(strAdd);
-                listDT.Where(o => o.LoaiBHXH.Equals("3")).ToList().ForEach(dt => In_D03_TS_595_ToXMLString(ref i, dt, sb, nhomDT));
+                listDT.Where(o => o.Loai == 3).ToList().ForEach(dt => In_D03_TS_595_ToXMLString(ref i, dt, sb, nhomDT));
                 if (i == 1)
                 {
                     strAdd = In_D03_TS_595("", new nhibernateCor.Domain.hs_D03TS_595_dt() { HoTen = "" }, nhomDT);
@@ -125,13 +125,13 @@ namespace vBHXH.Utils
                 i = 1;
                 strAdd = In_D03_TS_595("4", new nhibernateCor.Domain.hs_D03TS_595_dt() { HoTen = "Phần Bảo hiểm xã hội tự nguyện" }, nhomDT, false);
                 sb.Append(strAdd);
-                listDT.Where(o => o.LoaiBHXH.Equals("4")).ToList().ForEach(dt => In_D03_TS_595_ToXMLString(ref i, dt, sb, nhomDT));
+                listDT.Where(o => o.Loai == 4).ToList().ForEach(dt => In_D03_TS_595_ToXMLString(ref i, dt, sb, nhomDT));
                 if (i == 1)
                 {
                     strAdd = In_D03_TS_595("", new nhibernateCor.Domain.hs_D03TS_595_dt() { HoTen = "" }, nhomDT);
                     sb.Append(strAdd);
                 }
-                IEnumerable<nhibernateCor.Domain.hs_D03TS_595_dt> listDT2 = listDT.Where(o => o.LoaiBHXH.Equals("3"));
+                IEnumerable<nhibernateCor.Domain.hs_D03TS_595_dt> listDT2 = listDT.Where(o => o.Loai == 3);
                 strAdd = TinhTong_D03(listDT2, "III", nhomDT);
                 sb.Append(strAdd);
 
@@ -355,7 +355,7 @@ namespace vBHXH.Utils
                 sb.Append(In_D05_TS_595("I", new nhibernateCor.Domain.hs_D05TS_595_dt() { HoTen = "Nghỉ đẻ, khám thai, sẩy thai, nạo, hút thai, phá thai" }, true));
                 string strAdd = In_D05_TS_595("1", new nhibernateCor.Domain.hs_D05TS_595_dt() { HoTen = "Phần lương cơ bản đóng BHXH" });
                 sb.Append(strAdd);
-                listDT.Where(o => o.LoaiBHXH.Equals("1")).ToList().ForEach(dt => In_D05_TS_595_ToXMLString(ref i, dt, sb));
+                listDT.Where(o => o.Loai == 1).ToList().ForEach(dt => In_D05_TS_595_ToXMLString(ref i, dt, sb));
                 if (i == 1)
                 {
                     strAdd = In_D05_TS_595("", new nhibernateCor.Domain.hs_D05TS_595_dt() { HoTen = "" });
@@ -364,21 +364,21 @@ namespace vBHXH.Utils
                 i = 1;
                 strAdd = In_D05_TS_595("2", new nhibernateCor.Domain.hs_D05TS_595_dt() { HoTen = "Phần Bảo hiểm xã hội tự nguyện" });
                 sb.Append(strAdd);
-                listDT.Where(o => o.LoaiBHXH.Equals("2")).ToList().ForEach(dt => In_D05_TS_595_ToXMLString(ref i, dt, sb));
+                listDT.Where(o => o.Loai == 2).ToList().ForEach(dt => In_D05_TS_595_ToXMLString(ref i, dt, sb));
                 if (i == 1)
                 {
                     strAdd = In_D05_TS_595("", new nhibernateCor.Domain.hs_D05TS_595_dt() { HoTen = "" });
                     sb.Append(strAdd);
                 }
                 i = 1;
-                IEnumerable<nhibernateCor.Domain.hs_D05TS_595_dt> listDT1 = listDT.Where(o => o.LoaiBHXH.Equals("1"));
+                IEnumerable<nhibernateCor.Domain.hs_D05TS_595_dt> listDT1 = listDT.Where(o => o.Loai == 1);
                 strAdd = TinhTong_D05(listDT1, "I + II");
                 sb.Append(strAdd);
                 strAdd = In_D05_TS_595("II", new nhibernateCor.Domain.hs_D05TS_595_dt() { HoTen = "THAI SẢN" }, true);
                 sb.Append(strAdd);
                 strAdd = In_D05_TS_595("3", new nhibernateCor.Domain.hs_D05TS_595_dt() { HoTen = "Phần lương cơ bản đóng BHXH" }, false);
                 sb.Append(strAdd);
-                listDT.Where(o => o.LoaiBHXH.Equals("3")).ToList().ForEach(dt => In_D05_TS_595_ToXMLString(ref i, dt, sb));
+                listDT.Where(o => o.Loai == 3).ToList().ForEach(dt => In_D05_TS_595_ToXMLString(ref i, dt, sb));
                 if (i == 1)
                 {
                     strAdd = In_D05_TS_595("", new nhibernateCor.Domain.hs_D05TS_595_dt() { HoTen = "" }, false);
@@ -387,13 +387,13 @@ namespace vBHXH.Utils
                 i = 1;
                 strAdd = In_D05_TS_595("4", new nhibernateCor.Domain.hs_D05TS_595_dt() { HoTen = "Phần Bảo hiểm xã hội tự nguyện" }, false);
                 sb.Append(strAdd);
-                listDT.Where(o => o.LoaiBHXH.Equals("4")).ToList().ForEach(dt => In_D05_TS_595_ToXMLString(ref i, dt, sb));
+                listDT.Where(o => o.Loai == 4).ToList().ForEach(dt => In_D05_TS_595_ToXMLString(ref i, dt, sb));
                 if (i == 1)
                 {
                     strAdd = In_D05_TS_595("", new nhibernateCor.Domain.hs_D05TS_595_dt() { HoTen = "" }, false);
                     sb.Append(strAdd);
                 }
-                IEnumerable<nhibernateCor.Domain.hs_D05TS_595_dt> listDT2 = listDT.Where(o => o.LoaiBHXH.Equals("3"));
+                IEnumerable<nhibernateCor.Domain.hs_D05TS_595_dt> listDT2 = listDT.Where(o => o.Loai == 3);
                 strAdd = TinhTong_D05(listDT2, "III");
                 sb.Append(strAdd);
                 sb.Append(str2);
