@@ -394,10 +394,9 @@ namespace vBHXH.FrmUserControl
                             listData.ForEach(
                                 i =>
                                 {
+                                    // The row keeps its stored ID, so the next save updates it
+                                    // (and F3 queues it in IdDelete) rather than adding it again.
                                     var row = table.CreateRow(i);
-                                    // ID is reset to 0, so each loaded row counts as a new record
-                                    // rather than a link to the stored one.
-                                    row[_mapName.NameProperty(x => x.ID)] = 0;
                                     // RanDomGuid is given listkey, and each key is added to it, so
                                     // that every row gets its own ID_TK01 within this load.
                                     var key = RanDomGuid(listkey);

@@ -70,10 +70,9 @@ namespace vBHXH.FrmUserControl
                         {
                             listData.ForEach(delegate(hs_D05TS_595_dt useName)
                             {
+                                // Saved rows keep their stored IDs, so the next save updates
+                                // them rather than adding them again.
                                 DataRow r2 = DataTableProcess.CreateRow<hs_D05TS_595_dt>(table, useName);
-                                // Saved rows are copied into the grid with ID set to 0, so the
-                                // grid rows keep no link to their stored IDs.
-                                r2[_mapName.NameProperty(u => u.ID)] = 0;
                                 table.Rows.Add(r2);
                             });
                         }
