@@ -271,8 +271,8 @@ namespace vBHXH.FrmUserControl
                 ultraCBHinhThucTinh.Value = "";
                 HideHinhThucTinh(false);
                 // A new declaration takes the company base salary, falling back to 1490000 when
-                // the company has none.
-                txtLuongCoSo.Value = DangNhap.ThongTinCongTy.MucLuongDonVi ?? 1490000;
+                // the company has none (0, as the regional-wage option stores it, is none).
+                txtLuongCoSo.Value = DangNhap.ThongTinCongTy.MucLuongDonVi > 0 ? DangNhap.ThongTinCongTy.MucLuongDonVi : 1490000;
                 // Required fields are highlighted at once on a new declaration, before any save is
                 // tried.
                 if (ConvertProcess.IsNullOrEmpty(ultraCBNhomDoiTuong.Value))
@@ -394,10 +394,9 @@ namespace vBHXH.FrmUserControl
                             listData.ForEach(
                                 i =>
                                 {
+                                    // The row keeps its stored ID, so the next save updates it
+                                    // (and F3 queues it in IdDelete) rather than adding it again.
                                     var row = table.CreateRow(i);
-                                    // ID is reset to 0, so each loaded row counts as a new record
-                                    // rather than a link to the stored one.
-                                    row[_mapName.NameProperty(x => x.ID)] = 0;
                                     // RanDomGuid is given listkey, and each key is added to it, so
                                     // that every row gets its own ID_TK01 within this load.
                                     var key = RanDomGuid(listkey);
