@@ -386,8 +386,8 @@ namespace vBHXH.FrmUserControl.CV_3968_2021
             // Each grid is rebuilt from a new table. Rows get a sequence number starting at 1 in
             // load order and a trailing false flag.
             var dtdv = GetTable("gironDVChuQuan");
-            var dtbd = GetTable("gironNghiOm");
-            var dtnn = GetTable("gironBenhNN");
+            var dtbd = GetTable("TH1");
+            var dtnn = GetTable("TH2");
             try
             {
                 var i = 1;
