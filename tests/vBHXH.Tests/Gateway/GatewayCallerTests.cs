@@ -229,7 +229,7 @@ namespace vBHXH.Tests.Gateway
         /// Presses one of the list's buttons as its click does (the screen's worker, ExportReport) and answers the
         /// message boxes it shows (OK, or Yes to a question) until the worker ends; gives their captions and texts.
         /// </summary>
-        private static List<string> Press(FrmUserControl.DanhSachToKhai screen, string button)
+        internal static List<string> Press(FrmUserControl.DanhSachToKhai screen, string button)
         {
             // A box the worker has the screen show runs its own message loop, in which Dialogs' timer answers it.
             using (var dialogs = new Declarations.Dialogs())

@@ -1,0 +1,101 @@
+using System;
+using System.IO;
+using System.Linq;
+using nhibernateCor.Domain;
+using nhibernateCor.IService;
+using nhibernateHlp;
+using vBHXH.Frm;
+using vBHXH.Tests.Data;
+using vBHXH.Tests.Gateway;
+using Xunit;
+
+namespace vBHXH.Tests.Declarations
+{
+    /// <summary>Issue 33, procedure 3968 (codes 030/031): M05A-HSB's lists open and save with their own layouts; the period is signed and sent.</summary>
+    [Collection("data")]
+    public class Issue33CongVan3968Tests : IDisposable
+    {
+        private readonly GatewayReplies gateway = new GatewayReplies("http://127.0.0.1:18083/");
+
+        public Issue33CongVan3968Tests()
+        {
+            DataFixture.Init();
+            DangNhap.TenTaiKhoan = "demo";
+            DangNhap.MatKhau = "123456";
+            DangNhap.TaiKhoanId = 1;
+            DangNhap.IDCongTy = "DVTEST";
+            DangNhap.ThongTinCongTy = new thongtincongty { ID = "DVTEST", MaDonVi = "TA0001", MaSoThue = "0100000000", TenCongTy = "Công ty thử nghiệm", GoiSanPham = 0, ThanhPhoId = "01", MaCoQuan = "01001" };
+        }
+
+        public void Dispose()
+        {
+            gateway.Dispose();
+        }
+
+        [Fact]
+        public void M05A_HSB_opens_and_is_kept_by_Luu_tam_with_its_accident_and_disease_lists_laid_out_and_no_issue_date_kept_empty()
+        {
+            DeclarationScreenTests.Places();
+            var kk = DeclarationScreenTests.Period(30, DeclarationScreenTests.Res("txtM05AHSB"));
+            using (var screens = new ScreenHost())
+            {
+                var screen = new _3968_CongVan(kk) { Dock = System.Windows.Forms.DockStyle.Fill };
+                screens.Window.Controls.Add(screen);
+                screen.LoadKyKeKhai(new System.Collections.Generic.List<kykekhai> { kk });
+                DeclarationScreenTests.Pump(() => screen.Enabled);
+                var m05 = DeclarationScreenTests.Field<vBHXH.FrmUserControl.CV_3968_2021.M05A_HSB>(screen, "_usercontrol_M05A_HSB");
+                m05.SaveTemporary();
+                foreach (var grid in new[] { "ugDanhSach2", "ugDanhSach3" })
+                {
+                    // Each list's layout (ugDanhSachTH2/TH3_InitializeLayout) finds its columns and runs to its end.
+                    var band = DeclarationScreenTests.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(m05, grid).DisplayLayout.Bands[0];
+                    Assert.True(band.Columns["Id"].Hidden);
+                    Assert.Equal(200, band.Columns["Ngay"].Width);
+                }
+                Assert.Equal("", IoC.Resolve<Ihs_M05A_HSB_NoiDungService>().GetAll_ByIDRef(kk.ID).Single().NgayCapCmnd);
+                Assert.Null(DeclarationScreenTests.Field<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(m05, "dtNgayCap").Value);
+            }
+        }
+
+        [Fact]
+        public void M05A_HSB_and_DNHDKCB_of_a_3968_period_are_signed_and_sent()
+        {
+            Signing.TestCertificate.Ensure();
+            DataFixture.TemplateBesideProgram("Mau_05A_HSB.docx");
+            DataFixture.TemplateBesideProgram("DNHDKCB_CV3968.docx");
+            var cert = vBHXHSig.Signer.GetCertificate(IntPtr.Zero);
+            var kk = new kykekhai { Dot = 1, Thang = 10, Nam = 2026, Loai = 39681, CongTyId = "DVTEST", TaiKhoanId = 1, Ten = "Đợt 1 tháng 10/2026" };
+            kk.ID = IoC.Resolve<IkykekhaiService>().Add_KyKeKhai(kk);
+            var forms = IoC.Resolve<IdanhsachhosoService>();
+            forms.Add_danhsachhoso(new danhsachhoso { RefID = kk.ID, STT = "1", Ten = "Mẫu M05A-HSB", BangDuLieu = DeclarationScreenTests.Res("txtM05AHSB"), TrangThaiChon = true });
+            forms.Add_danhsachhoso(new danhsachhoso { RefID = kk.ID, STT = "2", Ten = "Danh sách đề nghị", BangDuLieu = DeclarationScreenTests.Res("txtDNHDKCB"), TrangThaiChon = true });
+            IoC.Resolve<Ihs_M05A_HSB_NoiDungService>().AddOrUpdate(new hs_M05A_HSB_NoiDung { IdRef = kk.ID, HoTen = "Nguyễn Văn An", MasoBhxh = "0101234567", Cmnd = "001090001234", NoiCapCmnd = "Hà Nội", NgayCapCmnd = "02/03/2015", NgheNghiep = "Thợ hàn", DiachiDss = "1 Tràng Tiền", MatinhDss = "01", MahuyenDss = "001", MaxaDss = "00001", HinhThucNhan = "TM" });
+            IoC.Resolve<Ihs_DNHDKCBService>().AddOrUpdate(new hs_DNHDKCB { IdRef = kk.ID, SoYTe = "Sở Y tế Hà Nội", CoSoKcb = "Phòng khám An Bình", CongVanSo = "12/CV", GiayPhepHd = "GP-01", NgayCapPhep = "05/06/2020", Diachi = "2 Hàng Bài", Matinh = "01", Mahuyen = "001", Maxa = "00001", NamDeNghi = "2026", ThuTruong = "Trần Văn Bình" });
+            string registered = "<RETCODE>200{200}" + string.Join("<DLC_DLC>", "DVTEST", "Công ty thử nghiệm", "TA0001", "001", "vBHXH Test Signer",
+                "", cert.SerialNumber, "01/01/2026", "31/12/2027", "", "", "01/01/2026", "True", "31/12/2027", "", "0100000000") + "/n";
+
+            using (var host = new System.Windows.Forms.Form())
+            {
+                var screen = FrmUserControl.DanhSachToKhai.Instance;
+                host.Controls.Add(screen);
+                host.Show();
+                gateway.Reply = call => call.StartsWith("DM_SYNC_SER_INFO") ? registered : "<ERRCODE>0</ERRCODE><SOHOSO>HS003968</SOHOSO>";
+                screen.LoadDanhSachToKhai();
+                var signed = GatewayCallerTests.Press(screen, "btnSign");
+                Assert.Contains("Thông báo: Ký thành công.", signed);
+                Assert.True(forms.GetList(kk.ID).All(f => f.TrangThaiKy));
+                // The signed Word forms, written from the templates beside the program.
+                using (var doc = DocumentFormat.OpenXml.Packaging.WordprocessingDocument.Open(forms.GetList(kk.ID).First(f => f.STT == "1").DuongDan, false))
+                    Assert.Contains("Họ và tên: Nguyễn Văn An", doc.MainDocumentPart.Document.Body.InnerText);
+                using (var doc = DocumentFormat.OpenXml.Packaging.WordprocessingDocument.Open(forms.GetList(kk.ID).First(f => f.STT == "2").DuongDan, false))
+                    Assert.Contains("Phòng khám An Bình", doc.MainDocumentPart.Document.Body.InnerText);
+                screen.LoadDanhSachToKhai();
+                System.Threading.Thread.Sleep(1000);
+                Assert.Contains("Thông báo: Gửi thành công.", GatewayCallerTests.Press(screen, "btnSendMail"));
+                Assert.Equal("HS003968", IoC.Resolve<IlichsugiaodichService>().Get_All().Single(h => h.IdRef == kk.ID).SoHoSo);
+                Assert.True(forms.GetList(kk.ID).All(f => f.TrangThaiGui));
+            }
+            Directory.Delete(Path.Combine(System.Windows.Forms.Application.StartupPath, "HoSoCongThuc"), true);
+        }
+    }
+}
