@@ -44,7 +44,7 @@ namespace vBHXH.FrmUserControl
                 #region Nơi sinh, nơi đăng ký khai sinh
                 case "MaHuyen_KS":
 
-                    MaTinh = uG_TK01_959.ActiveCell.Row.Cells[mapName.NameProperty(o => o.MaTinh_KS)].Text.ToString();
+                    MaTinh = uG_TK01_959.ActiveCell.Row.Cells[mapName.NameProperty(o => o.MaTinh_KS)].Value.ToString();
                     // An empty province code gets a fresh empty ValueList, so the cell offers no
                     // choices until the province is filled in.
                     if (MaTinh == "")
@@ -56,11 +56,11 @@ namespace vBHXH.FrmUserControl
                         // dmHuyen is overwritten on each activation, so after this it holds only
                         // the districts of the province in this row.
                         dmHuyen = CaseClass.Lstdm_huyens.Where(x => x.MaTinh == MaTinh).ToList();
-                        uG_TK01_959.ActiveCell.Row.Cells["MaHuyen_KS"].ValueList = CaseClass.LoadValueListForCellHuyenCelect(dmHuyen);
+                        uG_TK01_959.ActiveCell.Row.Cells["MaHuyen_KS"].ValueList = CaseClass.Vlstdm_huyenAlls2(dmHuyen);
                     }
                     break;
                 case "MaHuyen_HK":
-                    MaTinh = uG_TK01_959.ActiveCell.Row.Cells[mapName.NameProperty(o => o.MaTinh_HK)].Text.ToString();
+                    MaTinh = uG_TK01_959.ActiveCell.Row.Cells[mapName.NameProperty(o => o.MaTinh_HK)].Value.ToString();
                     if (MaTinh == "")
                     {
                         uG_TK01_959.ActiveCell.Row.Cells[mapName.NameProperty(o => o.MaHuyen_HK)].ValueList = newValueList;
@@ -68,11 +68,11 @@ namespace vBHXH.FrmUserControl
                     else
                     {
                         dmHuyen = CaseClass.Lstdm_huyens.Where(x => x.MaTinh == MaTinh).ToList();
-                        uG_TK01_959.ActiveCell.Row.Cells["MaHuyen_HK"].ValueList = CaseClass.LoadValueListForCellHuyenCelect(dmHuyen);
+                        uG_TK01_959.ActiveCell.Row.Cells["MaHuyen_HK"].ValueList = CaseClass.Vlstdm_huyenAlls2(dmHuyen);
                     }
                     break;
                 case "MaHuyen_LH":
-                    MaTinh = uG_TK01_959.ActiveCell.Row.Cells[mapName.NameProperty(o => o.MaTinh_LH)].Text.ToString();
+                    MaTinh = uG_TK01_959.ActiveCell.Row.Cells[mapName.NameProperty(o => o.MaTinh_LH)].Value.ToString();
                     if (MaTinh == "")
                     {
                         uG_TK01_959.ActiveCell.Row.Cells[mapName.NameProperty(o => o.MaHuyen_LH)].ValueList = newValueList;
@@ -80,7 +80,7 @@ namespace vBHXH.FrmUserControl
                     else
                     {
                         dmHuyen = CaseClass.Lstdm_huyens.Where(x => x.MaTinh == MaTinh).ToList();
-                        uG_TK01_959.ActiveCell.Row.Cells["MaHuyen_LH"].ValueList = CaseClass.LoadValueListForCellHuyenCelect(dmHuyen);
+                        uG_TK01_959.ActiveCell.Row.Cells["MaHuyen_LH"].ValueList = CaseClass.Vlstdm_huyenAlls2(dmHuyen);
                     }
                     break;
 
@@ -89,7 +89,7 @@ namespace vBHXH.FrmUserControl
                     // The commune list is keyed by the district cell of the same group, so the
                     // variable holds a district code here despite its name. An empty district
                     // gives an empty dropdown, not the full commune list.
-                    MaTinh = uG_TK01_959.ActiveCell.Row.Cells[mapName.NameProperty(o => o.MaHuyen_KS)].Text.ToString();
+                    MaTinh = uG_TK01_959.ActiveCell.Row.Cells[mapName.NameProperty(o => o.MaHuyen_KS)].Value.ToString();
                     if (MaTinh == "")
                     {
                         uG_TK01_959.ActiveCell.Row.Cells[mapName.NameProperty(o => o.MaXa_KS)].ValueList = newValueList;
@@ -97,11 +97,11 @@ namespace vBHXH.FrmUserControl
                     else
                     {
                         dmXa = CaseClass.Lstdm_xas.Where(x => x.MaHuyen == MaTinh).ToList();
-                        uG_TK01_959.ActiveCell.Row.Cells["MaXa_KS"].ValueList = CaseClass.LoadValueListForCellXaCelect(dmXa);
+                        uG_TK01_959.ActiveCell.Row.Cells["MaXa_KS"].ValueList = CaseClass.Vlstdm_xaAlls2(dmXa);
                     }
                     break;
                 case "MaXa_HK":
-                    MaTinh = uG_TK01_959.ActiveCell.Row.Cells[mapName.NameProperty(o => o.MaHuyen_HK)].Text.ToString();
+                    MaTinh = uG_TK01_959.ActiveCell.Row.Cells[mapName.NameProperty(o => o.MaHuyen_HK)].Value.ToString();
                     if (MaTinh == "")
                     {
                         uG_TK01_959.ActiveCell.Row.Cells[mapName.NameProperty(o => o.MaXa_HK)].ValueList = newValueList;
@@ -109,11 +109,11 @@ namespace vBHXH.FrmUserControl
                     else
                     {
                         dmXa = CaseClass.Lstdm_xas.Where(x => x.MaHuyen == MaTinh).ToList();
-                        uG_TK01_959.ActiveCell.Row.Cells["MaXa_HK"].ValueList = CaseClass.LoadValueListForCellXaCelect(dmXa);
+                        uG_TK01_959.ActiveCell.Row.Cells["MaXa_HK"].ValueList = CaseClass.Vlstdm_xaAlls2(dmXa);
                     }
                     break;
                 case "MaXa_LH":
-                    MaTinh = uG_TK01_959.ActiveCell.Row.Cells[mapName.NameProperty(o => o.MaHuyen_LH)].Text.ToString();
+                    MaTinh = uG_TK01_959.ActiveCell.Row.Cells[mapName.NameProperty(o => o.MaHuyen_LH)].Value.ToString();
                     if (MaTinh == "")
                     {
                         uG_TK01_959.ActiveCell.Row.Cells[mapName.NameProperty(o => o.MaXa_LH)].ValueList = newValueList;
@@ -121,7 +121,7 @@ namespace vBHXH.FrmUserControl
                     else
                     {
                         dmXa = CaseClass.Lstdm_xas.Where(x => x.MaHuyen == MaTinh).ToList();
-                        uG_TK01_959.ActiveCell.Row.Cells["MaXa_LH"].ValueList = CaseClass.LoadValueListForCellXaCelect(dmXa);
+                        uG_TK01_959.ActiveCell.Row.Cells["MaXa_LH"].ValueList = CaseClass.Vlstdm_xaAlls2(dmXa);
                     }
                     break;
                 #endregion
