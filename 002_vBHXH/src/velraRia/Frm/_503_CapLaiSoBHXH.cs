@@ -379,7 +379,7 @@ namespace vBHXH.Frm
                 {
                     if (check)
                     {
-                        var kvDmhs = new Dictionary<string, string> {{"filepath", filename}, {"key", idLienKet}};
+                        var kvDmhs = new Dictionary<string, string> {{"TEN_CT", filename}, {"MaLienKet", idLienKet}};
                         _usercontrolDinhKem.Keys_Insert(kvDmhs);
                     }
                     else
@@ -1058,11 +1058,11 @@ namespace vBHXH.Frm
                 if (ultraTabPage_TK01TS_959.Tab.Active) _usercontrol_TK01TS_959.Keys_Insert();
                 if (ultraTabPage_D01bTS.Tab.Active) _usercontrol_D01bTS.Keys_Insert();
                 if (ultraTabPage_BangKe_959.Tab.Active)_usercontrol_BangKe_959.Keys_Insert();
-                // Adding on the attachment tab passes the marker "add" as the path and the dossier
+                // Adding on the attachment tab passes the marker "add" as the name and the dossier
                 // type number as the key.
                 if (ultraTabPage_DinhKem.Tab.Active)
                 {
-                    var kvDmhs = new Dictionary<string, string> {{"filepath", "add"}, {"key", ""+(int)(HandleLoadForm.Load_TT_LoaiHoSo.LoaiHoSo_K10TS)} };
+                    var kvDmhs = new Dictionary<string, string> {{"TEN_CT", "add"}, {"MaLienKet", ""+(int)(HandleLoadForm.Load_TT_LoaiHoSo.LoaiHoSo_K10TS)} };
                     _usercontrolDinhKem.Keys_Insert(kvDmhs);
                 }
             }
