@@ -252,8 +252,9 @@ namespace vBHXH.FrmUserControl
                         {
                             DataRow dr = DataTableProcess.CreateRow(_tableNhanSu, item, new[] { "Select" });
                             dr["Select"] = false;
-                            // Template rows start with Xoa set to 0.
+                            // Template rows start with Xoa and ID set to 0, so a filled one is saved as a new row of the period.
                             dr["Xoa"] = 0;
+                            dr["ID"] = 0;
                             _tableNhanSu.Rows.Add(dr);
                         }
                     }
