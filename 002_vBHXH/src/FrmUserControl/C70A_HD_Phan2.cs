@@ -230,7 +230,7 @@ namespace vBHXH.FrmUserControl
             dt = dataTable.Columns.Add("DotGiaiQuyet", typeof(string));
             dt.Caption = "Đợt giải quyết";
 
-            dt = dataTable.Columns.Add("LyDo", typeof(string));
+            dt = dataTable.Columns.Add(_mapName.NameProperty(x => x.HinhThucTroCap), typeof(string));
             dt.Caption = "Lý do";
 
             dt = dataTable.Columns.Add("LyDoDieuChinh", typeof(string));
@@ -358,7 +358,7 @@ namespace vBHXH.FrmUserControl
                         foreach (var cell in row.Cells)
                         {
                             // Only columns 3 to 6 in the total row can be edited, by their index
-                            // in the GetTable order: SoSoBHXH, DotGiaiQuyet, LyDo and
+                            // in the GetTable order: SoSoBHXH, DotGiaiQuyet, HinhThucTroCap and
                             // LyDoDieuChinh. Reordering columns in GetTable changes which cells
                             // stay open.
                             if (cell.Column.Index < 3 || cell.Column.Index > 6)
@@ -850,7 +850,7 @@ namespace vBHXH.FrmUserControl
                 }
                 //Data không được dài quá 250 ký tự
                 if (ugDanhSach.ActiveCell.Row.Cells["STT"].Value.ToString() != ((int)C70AHDP2Enum.CongTong).ToString())
-                    if (!string.IsNullOrEmpty(ugDanhSach.ActiveCell.Value.ToString()) && ugDanhSach.ActiveCell.Value.ToString().Length > 250 && (ugDanhSach.ActiveCell.Column.Key == "LyDo" || ugDanhSach.ActiveCell.Column.Key == "LyDoDieuChinh"))
+                    if (!string.IsNullOrEmpty(ugDanhSach.ActiveCell.Value.ToString()) && ugDanhSach.ActiveCell.Value.ToString().Length > 250 && (ugDanhSach.ActiveCell.Column.Key == _mapName.NameProperty(x => x.HinhThucTroCap) || ugDanhSach.ActiveCell.Column.Key == "LyDoDieuChinh"))
                     {
                         ugDanhSach.ActiveCell.Value = ugDanhSach.ActiveCell.Value.ToString().Substring(0, 250);
                     }
@@ -879,7 +879,7 @@ namespace vBHXH.FrmUserControl
                 band.Columns["HoTen"].Header.Fixed = true;
                 // These limits are the same ones LoadDetail uses when it trims stored text (250
                 // for reasons and notes, 150 for period and name).
-                band.Columns["LyDo"].MaxLength = 250;
+                band.Columns[_mapName.NameProperty(x => x.HinhThucTroCap)].MaxLength = 250;
                 band.Columns["LyDoDieuChinh"].MaxLength = 250;
                 band.Columns["NoiDungDieuChinh"].MaxLength = 250;
                 band.Columns["GhiChu"].MaxLength = 250;
