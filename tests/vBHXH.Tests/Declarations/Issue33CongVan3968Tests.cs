@@ -76,7 +76,7 @@ namespace vBHXH.Tests.Declarations
 
             using (var host = new System.Windows.Forms.Form())
             {
-                var screen = FrmUserControl.DanhSachToKhai.Instance;
+                var screen = GatewayCallerTests.List();
                 host.Controls.Add(screen);
                 host.Show();
                 gateway.Reply = call => call.StartsWith("DM_SYNC_SER_INFO") ? registered : "<ERRCODE>0</ERRCODE><SOHOSO>HS003968</SOHOSO>";

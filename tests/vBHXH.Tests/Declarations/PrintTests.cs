@@ -88,7 +88,7 @@ namespace vBHXH.Tests.Declarations
             IoC.Resolve<Ihs_D03TS_595_msService>().AddOrUpdate(new hs_D03TS_595_ms { IdRef = kk.ID, DoiTuongThamGia = "TN", LuongCoSo = "1490000" });
             IoC.Resolve<Ihs_D03TS_595_dtService>().AddOrUpdate(new hs_D03TS_595_dt { IdRef = kk.ID, STT = 111, Loai = 1, HoTen = "Trần Thị Bình", NgaySinh = "04/03/1991" });
             IoC.Resolve<Ihs_D05TS_595_dtService>().AddOrUpdate(new hs_D05TS_595_dt { IdRef = kk.ID, STT = 111, Loai = 1, HoTen = "Lê Văn Cường", MasoBHXH = "0101234702" });
-            var list = DanhSachToKhai.Instance;
+            var list = Gateway.GatewayCallerTests.List();
             Func<string, object[], object> call = (name, args) => typeof(DanhSachToKhai).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, args);
             call("CreateCommonIvan", new object[0]);
 

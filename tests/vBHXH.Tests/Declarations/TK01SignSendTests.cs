@@ -121,7 +121,7 @@ namespace vBHXH.Tests.Declarations
                 "", cert.SerialNumber, "01/01/2026", "31/12/2027", "", "", "01/01/2026", "True", "31/12/2027", "", "0100000000") + "/n";
             using (var gateway = new Gateway.GatewayReplies("http://127.0.0.1:18083/") { Reply = call => registered })
             {
-                var list = vBHXH.FrmUserControl.DanhSachToKhai.Instance;
+                var list = Gateway.GatewayCallerTests.List();
                 screens.Window.Controls.Add(list);
                 list.LoadDanhSachToKhai();
                 var worker = new System.Threading.Thread(() => list.GetType().GetMethod("ExportReport", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new[] { DeclarationScreenTests.Field<object>(list, "btnSign") }));

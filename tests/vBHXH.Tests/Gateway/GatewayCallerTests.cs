@@ -102,7 +102,7 @@ namespace vBHXH.Tests.Gateway
             using (var host = new System.Windows.Forms.Form())
             {
                 // "Lấy danh sách tờ khai" (TaiXML) shows this list, filled from the periods.
-                var screen = FrmUserControl.DanhSachToKhai.Instance;
+                var screen = List();
                 host.Controls.Add(screen);
                 host.Show();
                 gateway.Reply = call => call.StartsWith("DM_SYNC_SER_INFO") ? registered : "<RETCODE>401;Chữ ký số không hợp lệ";
@@ -223,6 +223,14 @@ namespace vBHXH.Tests.Gateway
                 Environment.SetEnvironmentVariable("PATH", path);
                 Directory.Delete(dir, true);
             }
+        }
+
+        /// <summary>The main window's declaration list; a test before this one may have disposed it with its window.</summary>
+        internal static FrmUserControl.DanhSachToKhai List()
+        {
+            if (FrmUserControl.DanhSachToKhai.Instance.IsDisposed)
+                typeof(FrmUserControl.DanhSachToKhai).GetField("_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            return FrmUserControl.DanhSachToKhai.Instance;
         }
 
         /// <summary>
