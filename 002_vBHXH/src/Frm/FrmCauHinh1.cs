@@ -637,6 +637,7 @@ namespace vBHXH.Frm
                             }
                             Application.Restart();
                         }
+                        else Application.Exit();
                     }
                     else
                     {
