@@ -81,6 +81,8 @@ namespace vBHXH.Frm
                     // matches, the field is set to an empty string rather than null.
                     itct.ThanhPhoId = _tinhSrv.layTinh_TheoMa(organ.district_id).Count > 0 ? _tinhSrv.layTinh_TheoMa(organ.district_id)[0].ma_tinh : "";
                     itct.QuanHuyenId = organ.province_id;
+                    // The managing office that the BHXH row below gets (the unit profile's general tab shows it).
+                    itct.MaCoQuan = Base.CaseClass.GetMaCQQLByMaHuyen(organ.province_id);
                     // business_type is trimmed before the lookup, so a value padded with spaces
                     // still matches. An unknown code gives an empty string. A null business_type
                     // throws here, and the outer catch shows that error.

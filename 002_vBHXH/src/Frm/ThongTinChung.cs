@@ -98,7 +98,7 @@ namespace vBHXH.Frm
             {
                 cbbTinhThanhPho.DataSource = CaseClass.LstTinhs;
                 cbbTinhThanhPho.DisplayMember = ChuoiKyTu.Ten;
-                cbbTinhThanhPho.ValueMember = ChuoiKyTu.Id;
+                cbbTinhThanhPho.ValueMember = CaseClass.COL_ma_tinh;
                 // The handlers are attached here instead of in the designer, before the province
                 // value is set on the next lines. Setting that value raises ValueChanged, which
                 // fills the district list and selects the saved MaCoQuan.
