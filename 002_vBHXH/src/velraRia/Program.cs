@@ -280,7 +280,7 @@ namespace vBHXH
             // recursion goes as deep as the department tree.
             foreach (var pb in data.Where(c => c.ChaId == chaId))
             {
-                pb.MaPBCha = string.Empty;
+                pb.MaPBCha = chaId == 0 ? string.Empty : data.First(c => c.ID == chaId).Ma.ToString();
                 foreach (var temp in data.Where(c => c.ChaId == pb.ID))
                 {
                     temp.MaPBCha = pb.Ma.ToString();
