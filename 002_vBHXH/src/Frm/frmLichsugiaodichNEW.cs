@@ -157,9 +157,9 @@ namespace vBHXH.Frm
                 // These counts cover only the rows returned for the current page (at most
                 // pageSize), not the whole history. An empty status is counted as in progress,
                 // which matches GetTrangThaiHoSo's default.
-                lbDaXuLyThanhCong.Text = string.Format("{0:N0}", list.Where(x => x.HoanThanhHS == "T").Count());
-                lbDangXuLy.Text = string.Format("{0:N0}", list.Where(x => x.HoanThanhHS == "G" || x.HoanThanhHS == "").Count());
-                lbLoi.Text = string.Format("{0:N0}", list.Where(x => x.HoanThanhHS == "L").Count());
+                lbDaXuLyThanhCong.Text = string.Format("{0:N0}", list.Where(x => x.HoanThanhHS == "1").Count());
+                lbDangXuLy.Text = string.Format("{0:N0}", list.Where(x => x.HoanThanhHS == "0" || x.HoanThanhHS == "").Count());
+                lbLoi.Text = string.Format("{0:N0}", list.Where(x => x.HoanThanhHS == "-1").Count());
                 lbTatCaGiaoDich.Text = string.Format("{0:N0}", list.Count());
             }
         }
@@ -210,14 +210,14 @@ namespace vBHXH.Frm
         }
 
         /// <summary>
-        /// Maps the status code to its label: "T" is success, "L" is error, and anything else,
+        /// Maps the status code to its label: "1" is success, "-1" is error, and anything else,
         /// including empty or null, is shown as in progress.
         /// </summary>
         string GetTrangThaiHoSo(string trangThai)
         {
-            if (trangThai == "T")
+            if (trangThai == "1")
                 return "Thành cộng";
-            else if (trangThai == "L")
+            else if (trangThai == "-1")
                 return "Lỗi";
             else
                 return "Đang xữ lý";
