@@ -146,7 +146,9 @@ namespace vBHXH.Frm
                     r["SoHoSo"] = item.SoHoSo;
                     r["TrangThaiKy"] = item.TrangThaiKy ? "Đã ký" : "";
                     r["CT7"] = item.CT7;
-                    r["HoanThanhHS"] = GetTrangThaiHoSo(item.HoanThanhHS);
+                    // The status that ECS_ThongTinChungTu's look-up fetched is kept in CheckNull (UpdateByMaTraVe);
+                    // until one, the send's HoanThanhHS ("0").
+                    r["HoanThanhHS"] = GetTrangThaiHoSo(item.CheckNull ?? item.HoanThanhHS);
                     r["button"] = "Nhận thông báo";
                     r[_mapName.NameProperty(o => o.DuongDan)] = item.DuongDan;
 
@@ -157,9 +159,9 @@ namespace vBHXH.Frm
                 // These counts cover only the rows returned for the current page (at most
                 // pageSize), not the whole history. An empty status is counted as in progress,
                 // which matches GetTrangThaiHoSo's default.
-                lbDaXuLyThanhCong.Text = string.Format("{0:N0}", list.Where(x => x.HoanThanhHS == "1").Count());
-                lbDangXuLy.Text = string.Format("{0:N0}", list.Where(x => x.HoanThanhHS == "0" || x.HoanThanhHS == "").Count());
-                lbLoi.Text = string.Format("{0:N0}", list.Where(x => x.HoanThanhHS == "-1").Count());
+                lbDaXuLyThanhCong.Text = string.Format("{0:N0}", list.Where(x => (x.CheckNull ?? x.HoanThanhHS) == "1").Count());
+                lbDangXuLy.Text = string.Format("{0:N0}", list.Where(x => (x.CheckNull ?? x.HoanThanhHS) == "0" || (x.CheckNull ?? x.HoanThanhHS) == "").Count());
+                lbLoi.Text = string.Format("{0:N0}", list.Where(x => (x.CheckNull ?? x.HoanThanhHS) == "-1").Count());
                 lbTatCaGiaoDich.Text = string.Format("{0:N0}", list.Count());
             }
         }
