@@ -146,7 +146,9 @@ namespace vBHXH.Frm
                     r["SoHoSo"] = item.SoHoSo;
                     r["TrangThaiKy"] = item.TrangThaiKy ? "Đã ký" : "";
                     r["CT7"] = item.CT7;
-                    r["HoanThanhHS"] = GetTrangThaiHoSo(item.HoanThanhHS);
+                    // The status that ECS_ThongTinChungTu's look-up fetched is kept in CheckNull (UpdateByMaTraVe);
+                    // until one, the send's HoanThanhHS ("0").
+                    r["HoanThanhHS"] = GetTrangThaiHoSo(item.CheckNull ?? item.HoanThanhHS);
                     r["button"] = "Nhận thông báo";
                     r[_mapName.NameProperty(o => o.DuongDan)] = item.DuongDan;
 
@@ -157,9 +159,9 @@ namespace vBHXH.Frm
                 // These counts cover only the rows returned for the current page (at most
                 // pageSize), not the whole history. An empty status is counted as in progress,
                 // which matches GetTrangThaiHoSo's default.
-                lbDaXuLyThanhCong.Text = string.Format("{0:N0}", list.Where(x => x.HoanThanhHS == "T").Count());
-                lbDangXuLy.Text = string.Format("{0:N0}", list.Where(x => x.HoanThanhHS == "G" || x.HoanThanhHS == "").Count());
-                lbLoi.Text = string.Format("{0:N0}", list.Where(x => x.HoanThanhHS == "L").Count());
+                lbDaXuLyThanhCong.Text = string.Format("{0:N0}", list.Where(x => (x.CheckNull ?? x.HoanThanhHS) == "1").Count());
+                lbDangXuLy.Text = string.Format("{0:N0}", list.Where(x => (x.CheckNull ?? x.HoanThanhHS) == "0" || (x.CheckNull ?? x.HoanThanhHS) == "").Count());
+                lbLoi.Text = string.Format("{0:N0}", list.Where(x => (x.CheckNull ?? x.HoanThanhHS) == "-1").Count());
                 lbTatCaGiaoDich.Text = string.Format("{0:N0}", list.Count());
             }
         }
@@ -210,14 +212,14 @@ namespace vBHXH.Frm
         }
 
         /// <summary>
-        /// Maps the status code to its label: "T" is success, "L" is error, and anything else,
+        /// Maps the status code to its label: "1" is success, "-1" is error, and anything else,
         /// including empty or null, is shown as in progress.
         /// </summary>
         string GetTrangThaiHoSo(string trangThai)
         {
-            if (trangThai == "T")
+            if (trangThai == "1")
                 return "Thành cộng";
-            else if (trangThai == "L")
+            else if (trangThai == "-1")
                 return "Lỗi";
             else
                 return "Đang xữ lý";
