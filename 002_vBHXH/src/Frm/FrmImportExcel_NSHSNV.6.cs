@@ -407,8 +407,9 @@ namespace vBHXH.Frm
                     _ns_chucvuService.Add(ToListChucVu(match_item_ns));
                     // The form closes only after everything is saved. On an exception the message
                     // is shown and the form stays open, though records saved earlier in this
-                    // method remain.
-                    Close();
+                    // method remain. It ends through its DialogResult: under Mono, Close is refused
+                    // while the loading notice's modal run (closed in finally) is the active one.
+                    DialogResult = DialogResult.OK;
                 }
             catch (Exception ex)
             {

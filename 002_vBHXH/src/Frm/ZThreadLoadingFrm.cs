@@ -205,8 +205,10 @@ namespace vBHXH.Frm
             if (Loading != null && Loading.lblProcess.InvokeRequired && Loading.InvokeRequired)
             {
                 // Invoke is synchronous, so the label text and bounds are set before this call
-                // returns.
-                Loading.Invoke(new DelegateSetlbl(UpdateLoading), new object[] { strInfo });
+                // returns. With no window there is nothing to show the text on: a notice closed just before (its
+                // thread still ending, so ShowForm starts no new one) keeps its form but not its window.
+                if (Loading.IsHandleCreated)
+                    Loading.Invoke(new DelegateSetlbl(UpdateLoading), new object[] { strInfo });
             }
             else
             {

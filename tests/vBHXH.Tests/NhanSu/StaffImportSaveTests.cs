@@ -11,6 +11,7 @@ using nhibernateCor.IService;
 using nhibernateHlp;
 using vBHXH.Base;
 using vBHXH.Frm;
+using Infragistics.Win.UltraWinGrid;
 using vBHXH.Tests.Declarations;
 using Xunit;
 
@@ -34,7 +35,7 @@ namespace vBHXH.Tests.NhanSu
         }
 
         [Fact]
-        public void Importing_an_xls_file_stores_its_employees_and_their_family_members_under_the_chosen_department()
+        public void Importing_an_xls_file_stores_its_employees_with_their_family_salary_and_contract_under_the_chosen_department()
         {
             // The layout's religion and marital-status lists are built from stored entries.
             IoC.Resolve<Ins_tongiaoService>().Update(new[] { new ns_tongiao { ID = 0, Ten = "Không" } });
@@ -58,13 +59,27 @@ namespace vBHXH.Tests.NhanSu
                             new Dictionary<string, string> { { "stt", "2" }, { "HoTen", "Phạm Văn Dũng" }, { "GioiTinh", "1" }, { "NamSinh", "07/08/1991" }, { "QuanHe", "Chồng" } }
                         },
                         new Dictionary<string, string> { { "BoSung1", "1" }, { "HovaTen", "Nguyễn Văn An" }, { "NgaySinh", "01/02/1990" }, { "GioiTinh", "1" }, { "DanToc", "1" }, { "QuocTich", "1" },
-                            { "HoKhauTinhThanh", "01" }, { "HoKhauQuanHuyen", "001" }, { "DiaChiTinhThanh", "01" }, { "DiaChiQuanHuyen", "001" }, { "MaSoBHXH", "0101234567" } },
+                            { "HoKhauTinhThanh", "01" }, { "HoKhauQuanHuyen", "001" }, { "DiaChiTinhThanh", "01" }, { "DiaChiQuanHuyen", "001" }, { "MaSoBHXH", "0101234567" }, { "MucLuong", "5000000" } },
                         new Dictionary<string, string> { { "BoSung1", "2" }, { "HovaTen", "Trần Thị Bình" }, { "NgaySinh", "03/04/1992" }, { "GioiTinh", "0" }, { "DanToc", "1" }, { "QuocTich", "1" },
-                            { "HoKhauTinhThanh", "01" }, { "HoKhauQuanHuyen", "001" }, { "DiaChiTinhThanh", "01" }, { "DiaChiQuanHuyen", "002" }, { "CMT", "012345678" } });
+                            { "HoKhauTinhThanh", "01" }, { "HoKhauQuanHuyen", "001" }, { "DiaChiTinhThanh", "01" }, { "DiaChiQuanHuyen", "002" }, { "CMT", "012345678" }, { "HSL_CB", "2,34" } });
 
                     Assert.Equal(DialogResult.OK, form.Import());
                     form.Show();
+                    // The notice the duplicate check (ValidateData) closed, its thread still ending, so the save's
+                    // ShowForm leaves it: the form of another thread whose window is gone.
+                    var notice = new FrmLoading1[1];
+                    var maker = new Thread(() =>
+                    {
+                        notice[0] = new FrmLoading1();
+                        notice[0].Handle.ToString();
+                        notice[0].lblProcess.Handle.ToString();
+                        notice[0].Close();
+                    });
+                    maker.Start();
+                    maker.Join();
+                    typeof(ZThreadLoadingFrm).GetField("Loading", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, notice[0]);
                     typeof(FrmImportExcel_NSHSNV).GetMethod("btnLuu_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                    Assert.Equal(DialogResult.OK, form.DialogResult); // the import's form ends after the save
                 }
             }
             finally
@@ -81,6 +96,18 @@ namespace vBHXH.Tests.NhanSu
             Assert.Equal(new[] { "Nguyễn Văn An", "Trần Thị Bình" }, stored.Select(x => x.Ho + " " + x.Ten)); // as the staff lists show them
             var family = IoC.Resolve<Ins_hosonhansu_GiaDinhService>();
             Assert.Equal(new[] { "Lê Thị Hoa", "Phạm Văn Dũng" }, stored.Select(x => Assert.Single(family.Get_ByMaNhanVien(x.Ma)).HoTen));
+            var salaries = stored.Select(x => Assert.Single(IoC.Resolve<Ins_hosonhansu_LuongService>().Get_ByMaNhanVien(x.Ma))).ToList();
+            Assert.Equal("5000000", salaries[0].MucLuong);
+            Assert.Equal("2,34", salaries[1].HSL_CB);
+            foreach (var x in stored) // each employee's form shows its salary and contract row and its family member
+                using (new Dialogs()) // the form's system-error boxes (README)
+                using (var detail = new QLNS_ChiTietHoSoNV(x.ID, department, x.Ma))
+                {
+                    Assert.Single(IoC.Resolve<Ins_hosonhansu_HDLDService>().Get_ByMaNhanVien(x.Ma));
+                    detail.Show();
+                    Assert.Equal(1, DeclarationScreenTests.Field<UltraGrid>(detail, "ugDanhSachLuong").Rows.Count);
+                    Assert.Equal(1, DeclarationScreenTests.Field<UltraGrid>(detail, "ugDanhSachGiaDinh").Rows.Count);
+                }
         }
     }
 }
