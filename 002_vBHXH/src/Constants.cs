@@ -6,8 +6,8 @@ namespace vBHXH
         /// <summary>Code of a province, district or commune (dm_tinh, dm_huyen, dm_xa).</summary>
         public const string COL_XML_DONVI_ID = "donvi_id";
         public const string COL_XML_TEN = "ten";
-        /// <summary>Id and name of a hospital (dm_benhvien).</summary>
-        public const string COL_XML_ID = "id";
+        /// <summary>Code and name of a hospital (dm_benhvien): the code the record keeps and the form checks.</summary>
+        public const string COL_XML_ID = "maBV";
         public const string COL_DB_TEN_BENH_VIEN = "ten_benhvien";
     }
 }

@@ -278,8 +278,8 @@ namespace vBHXH.Frm
                 else if (name == AppResource.SearchCbbbenhvien)
                 {
                     // This province combo drives the hospital list instead of districts. Hospitals
-                    // are keyed by COL_XML_ID and shown by name, and are filtered on tinh_id like
-                    // districts.
+                    // are keyed by COL_XML_ID and shown by name (CreateUltraCombo takes the shown
+                    // member first), and are filtered on tinh_id like districts.
                     if (!ConvertProcess.StrIsNullOrEmpty(Value))
                     {
                         _validateHigh.HighlightDelete((Control)combo);
@@ -288,8 +288,8 @@ namespace vBHXH.Frm
                             CreateUltraCombo(
                                 ucNoiKhamChuaBenh,
                                 dmbv.Where(c => c.tinh_id == Value).ToList(),
-                                Constants.COL_XML_ID,
-                                Constants.COL_DB_TEN_BENH_VIEN);
+                                Constants.COL_DB_TEN_BENH_VIEN,
+                                Constants.COL_XML_ID);
                         }
                         else
                         {

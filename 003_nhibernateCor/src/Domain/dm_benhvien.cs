@@ -26,6 +26,8 @@ namespace nhibernateCor.Domain
 		public virtual string MaBenhVien { get; set; }
 		public virtual string maBV { get; set; }
 		[XmlIgnore]
+		public virtual string Ma_BenhVien { get { return maBV; } set { maBV = value; } }
+		[XmlIgnore]
 		public virtual string Mabv { get { return maBV; } set { maBV = value; } }
 		[XmlIgnore]
 		public virtual string MaBV { get { return maBV; } set { maBV = value; } }
@@ -37,6 +39,8 @@ namespace nhibernateCor.Domain
 		[XmlIgnore]
 		public virtual string MaTinh { get { return MATINH; } set { MATINH = value; } }
 		public virtual string ten_benhvien { get; set; }
+		[XmlIgnore]
+		public virtual string Ten_BenhVien { get { return ten_benhvien; } set { ten_benhvien = value; } }
 		public virtual string ten_bv { get; set; }
 		public virtual string TenBenhvien { get; set; }
 		public virtual string Tinh { get; set; }

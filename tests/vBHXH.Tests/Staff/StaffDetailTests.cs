@@ -142,13 +142,21 @@ namespace vBHXH.Tests.Staff
             using (var f = Show(new QLNS_ChiTietHoSoNV(an.ID, dept, an.Ma)))
             {
                 DeclarationScreenTests.Field<Control>(f, "txtHovaTen").Text = "Nguyễn Văn Cường";
+                Pick(f, "ucNoiKhamChuaBenhTinhThanh", 0); // Thành phố Hà Nội
+                Pick(f, "ucNoiKhamChuaBenh", 0);
+                DeclarationScreenTests.Field<UltraDateTimeEditor>(f, "dtpNgayHetHanBHYT").Value = DateTime.Today.AddDays(-3); // the others' cards end today (the form's date)
                 Assert.True(Save(f));
             }
+            using (var f = Show(new QLNS_ChiTietHoSoNV(an.ID, dept, an.Ma)))
+                Assert.Equal("Bệnh viện Bạch Mai", DeclarationScreenTests.Field<UltraCombo>(f, "ucNoiKhamChuaBenh").Text);
 
             var names = new[] { "Nguyễn Văn Cường", "Trần Thị Bình" };
             Assert.Equal(names, Listed(new NS_QLDS_SinhNhat(), "HovaTen"));
             Assert.Equal(names, Listed(new NS_QLDS_SapHetHD(), "HovaTen"));
             Assert.Equal(names, Listed(new NS_QLDS_HoatDong(), "ho_ten"));
+            var cards = new NS_QLDS_HetHanBHYT();
+            DeclarationScreenTests.Field<UltraDateTimeEditor>(cards, "dtpNgay").Value = DateTime.Today; // cards ended before today
+            Assert.Equal(new[] { "Nguyễn Văn Cường" }, Listed(cards, "HoVaTen"));
             using (var export = new FrmExportExcel_NSHSNV())
                 Assert.Equal(new[] { "001090000001", "001090000002" }, DeclarationScreenTests.Table(export, "ugDanhSach").Rows.Cast<System.Data.DataRow>()
                     .Select(r => (string)r["CMT"]).OrderBy(x => x));
