@@ -13,5 +13,9 @@ namespace nhibernateCor.Domain
 		public virtual string maphuongan { get { return ma_pa; } set { ma_pa = value; } }
 		public virtual string ma_phuongan_khoila { get; set; }
 		public virtual string ten_phuong_an { get; set; }
+		[XmlIgnore]
+		public virtual string Ten { get { return ten_phuong_an; } set { ten_phuong_an = value; } }
+		[XmlIgnore]
+		public virtual string Phuongan { get { return ten_phuong_an; } set { ten_phuong_an = value; } }
 	}
 }

@@ -26,14 +26,14 @@ namespace nhibernateCor.ServiceImp
         }
 
         /// <summary>
-        /// Returns the first match for the given id, or a new empty entity when none exists, so
+        /// Returns the first match for the given period (IdRef), or a new empty entity when none exists, so
         /// callers never receive null.
         /// </summary>
         public hs_D03TS_595_ms Get(string idRef)
         {
             using (mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                var query = mySession.CreateQuery("from hs_D03TS_595_ms where ID=:keyword");
+                var query = mySession.CreateQuery("from hs_D03TS_595_ms where IdRef=:keyword");
                 query.SetParameter("keyword", idRef);
                 IList<hs_D03TS_595_ms> PhiaDuoisList = query.List<hs_D03TS_595_ms>();
                 if (PhiaDuoisList.Count > 0)

@@ -24,7 +24,7 @@ namespace vBHXH.Tests.Declarations
             DangNhap.MatKhau = "123456";
             DangNhap.TaiKhoanId = 1;
             DangNhap.IDCongTy = "DVTEST";
-            DangNhap.ThongTinCongTy = new thongtincongty { ID = "DVTEST", MaDonVi = "TA0001", MaSoThue = "0100000000", TenCongTy = "Công ty thử nghiệm", GoiSanPham = 0, ThanhPhoId = "01", MaCoQuan = "01001" };
+            DangNhap.ThongTinCongTy = new thongtincongty { ID = "DVTEST", MaDonVi = "TA0001", MaSoThue = "0100000000", TenCongTy = "Công ty thử nghiệm", GoiSanPham = 50, ThanhPhoId = "01", MaCoQuan = "01001" };
         }
 
         public void Dispose()
