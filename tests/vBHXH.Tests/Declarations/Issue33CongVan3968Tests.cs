@@ -23,8 +23,8 @@ namespace vBHXH.Tests.Declarations
             DangNhap.TenTaiKhoan = "demo";
             DangNhap.MatKhau = "123456";
             DangNhap.TaiKhoanId = 1;
-            DangNhap.IDCongTy = "DVTEST";
-            DangNhap.ThongTinCongTy = new thongtincongty { ID = "DVTEST", MaDonVi = "TA0001", MaSoThue = "0100000000", TenCongTy = "Công ty thử nghiệm", GoiSanPham = 50, ThanhPhoId = "01", MaCoQuan = "01001" };
+            DangNhap.IDCongTy = "DV3968";
+            DangNhap.ThongTinCongTy = new thongtincongty { ID = "DV3968", MaDonVi = "TA0001", MaSoThue = "0100000000", TenCongTy = "Công ty thử nghiệm", GoiSanPham = 50, ThanhPhoId = "01", MaCoQuan = "01001" };
         }
 
         public void Dispose()
@@ -64,14 +64,14 @@ namespace vBHXH.Tests.Declarations
             DataFixture.TemplateBesideProgram("Mau_05A_HSB.docx");
             DataFixture.TemplateBesideProgram("DNHDKCB_CV3968.docx");
             var cert = vBHXHSig.Signer.GetCertificate(IntPtr.Zero);
-            var kk = new kykekhai { Dot = 1, Thang = 10, Nam = 2026, Loai = 39681, CongTyId = "DVTEST", TaiKhoanId = 1, Ten = "Đợt 1 tháng 10/2026" };
+            var kk = new kykekhai { Dot = 1, Thang = 10, Nam = 2026, Loai = 39681, CongTyId = "DV3968", TaiKhoanId = 1, Ten = "Đợt 1 tháng 10/2026" };
             kk.ID = IoC.Resolve<IkykekhaiService>().Add_KyKeKhai(kk);
             var forms = IoC.Resolve<IdanhsachhosoService>();
             forms.Add_danhsachhoso(new danhsachhoso { RefID = kk.ID, STT = "1", Ten = "Mẫu M05A-HSB", BangDuLieu = DeclarationScreenTests.Res("txtM05AHSB"), TrangThaiChon = true });
             forms.Add_danhsachhoso(new danhsachhoso { RefID = kk.ID, STT = "2", Ten = "Danh sách đề nghị", BangDuLieu = DeclarationScreenTests.Res("txtDNHDKCB"), TrangThaiChon = true });
             IoC.Resolve<Ihs_M05A_HSB_NoiDungService>().AddOrUpdate(new hs_M05A_HSB_NoiDung { IdRef = kk.ID, HoTen = "Nguyễn Văn An", MasoBhxh = "0101234567", Cmnd = "001090001234", NoiCapCmnd = "Hà Nội", NgayCapCmnd = "02/03/2015", NgheNghiep = "Thợ hàn", DiachiDss = "1 Tràng Tiền", MatinhDss = "01", MahuyenDss = "001", MaxaDss = "00001", HinhThucNhan = "TM" });
             IoC.Resolve<Ihs_DNHDKCBService>().AddOrUpdate(new hs_DNHDKCB { IdRef = kk.ID, SoYTe = "Sở Y tế Hà Nội", CoSoKcb = "Phòng khám An Bình", CongVanSo = "12/CV", GiayPhepHd = "GP-01", NgayCapPhep = "05/06/2020", Diachi = "2 Hàng Bài", Matinh = "01", Mahuyen = "001", Maxa = "00001", NamDeNghi = "2026", ThuTruong = "Trần Văn Bình" });
-            string registered = "<RETCODE>200{200}" + string.Join("<DLC_DLC>", "DVTEST", "Công ty thử nghiệm", "TA0001", "001", "vBHXH Test Signer",
+            string registered = "<RETCODE>200{200}" + string.Join("<DLC_DLC>", "DV3968", "Công ty thử nghiệm", "TA0001", "001", "vBHXH Test Signer",
                 "", cert.SerialNumber, "01/01/2026", "31/12/2027", "", "", "01/01/2026", "True", "31/12/2027", "", "0100000000") + "/n";
 
             using (var host = new System.Windows.Forms.Form())
