@@ -1,0 +1,56 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
+using nhibernateCor.Domain;
+using vBHXH.Frm;
+using vBHXH.FrmUserControl;
+using vBHXH.Tests.Data;
+using Xunit;
+
+namespace vBHXH.Tests.Declarations
+{
+    /// <summary>Issue 33 checked by hand: a value picked from a list cell of 600's forms is taken as the user leaves the cell.</summary>
+    [Collection("data")]
+    public class Issue33HandTests : IDisposable
+    {
+        private readonly ScreenHost screens = new ScreenHost();
+
+        public Issue33HandTests()
+        {
+            DataFixture.Init();
+            DangNhap.TaiKhoanId = 1;
+            DangNhap.ThongTinCongTy = new thongtincongty { ID = "DVHAND", MaDonVi = "TA0158", GoiSanPham = 0 };
+        }
+
+        public void Dispose()
+        {
+            screens.Dispose();
+        }
+
+        [Fact]
+        public void A_plan_picked_in_a_D05_TS_row_is_taken_with_no_error_box_when_the_user_moves_on()
+        {
+            var kk = DeclarationScreenTests.Period(6001, DeclarationScreenTests.Res("tokhai_tk01ts595"));
+            var screen = new _600_BaoTang(kk) { Dock = DockStyle.Fill };
+            screens.Window.Controls.Add(screen);
+            screen.LoadKyKeKhai(new System.Collections.Generic.List<kykekhai> { kk });
+            DeclarationScreenTests.Pump(() => screen.Enabled);
+            DeclarationScreenTests.Field<_600_DanhSachHoSo>(screen, "_usercontrolDs").ChangCheckHoSo(true, DeclarationScreenTests.Res("tokhai_d05ts595"));
+            DeclarationScreenTests.Pump(() => screen.Enabled);
+            var grid = DeclarationScreenTests.Field<UltraGrid>(DeclarationScreenTests.Field<D05TS_595>(screen, "_usercontrol_D05TS_595"), "ugDanhSach");
+            var row = grid.Rows.First(r => (int)r.Cells["STT"].Value == 111);
+            var view = (DataGridView)grid;
+
+            view.CurrentCell = view.Rows[row.Index].Cells["PA"];
+            view.BeginEdit(false);
+            DeclarationScreenTests.Pump(() => view.IsCurrentCellInEditMode);
+            view.EditingControl.Text = "Tham gia mới";
+            view.CurrentCell = view.Rows[row.Index].Cells["Phuongthuc"];
+            DeclarationScreenTests.Pump(() => true);
+
+            Assert.Equal("TM", row.Cells["PA"].Value);
+            Assert.Empty(screens.Dialogs.Texts);
+        }
+    }
+}
