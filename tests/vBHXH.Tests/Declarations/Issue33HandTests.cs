@@ -52,5 +52,32 @@ namespace vBHXH.Tests.Declarations
             Assert.Equal("TM", row.Cells["PA"].Value);
             Assert.Empty(screens.Dialogs.Texts);
         }
+
+        [Fact]
+        public void A_TK3_TS_row_typed_after_a_click_on_the_add_row_is_saved_with_no_blank_row_beside_it()
+        {
+            var kk = DeclarationScreenTests.Period(6001, DeclarationScreenTests.Res("tokhai_tk01ts595"));
+            var screen = new _600_BaoTang(kk) { Dock = DockStyle.Fill };
+            screens.Window.Controls.Add(screen);
+            screen.LoadKyKeKhai(new System.Collections.Generic.List<kykekhai> { kk });
+            DeclarationScreenTests.Pump(() => screen.Enabled);
+            DeclarationScreenTests.Field<_600_DanhSachHoSo>(screen, "_usercontrolDs").ChangCheckHoSo(true, DeclarationScreenTests.Res("tokhai_tk03ts595"));
+            DeclarationScreenTests.Pump(() => screen.Enabled);
+            DeclarationScreenTests.Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(screen, "uTab").SelectedTab =
+                DeclarationScreenTests.Field<Infragistics.Win.UltraWinTabControl.UltraTabPageControl>(screen, "tab_TK03TS_595").Tab;
+            DeclarationScreenTests.Pump(() => true);
+            var view = (DataGridView)DeclarationScreenTests.Field<UltraGrid>(DeclarationScreenTests.Field<TK03_TS_595>(screen, "_usercontrol_TK03TS_595"), "uG_DuLieu");
+
+            // The user's click on the add-row's first cell: the mouse goes down and up there.
+            var rect = view.GetCellDisplayRectangle(view.Columns["MaDonVi"].Index, 0, false);
+            var at = new MouseEventArgs(MouseButtons.Left, 1, rect.X + 5, rect.Y + 5, 0);
+            foreach (var on in new[] { "OnMouseDown", "OnMouseUp" })
+                typeof(DataGridView).GetMethod(on, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(view, new object[] { at });
+            DeclarationScreenTests.Pump(() => view.IsCurrentCellInEditMode);
+            view.EditingControl.Text = "TA0158A";
+            Assert.True(screen.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
+
+            Assert.Equal(new[] { "TA0158A" }, nhibernateHlp.IoC.Resolve<nhibernateCor.IService.Ihs_TK03TS_595_dtService>().GetAllByIdRef(kk.ID).Select(r => r.MaDonVi));
+        }
     }
 }
