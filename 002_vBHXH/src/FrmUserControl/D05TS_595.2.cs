@@ -315,6 +315,8 @@ namespace vBHXH.FrmUserControl
 
             // The rate block the amount edits read before working out the self-paid share (not saved).
             _col = _tbl.Columns.Add("KhoiTinhTL", typeof(string));
+            // The allowances the Mức chuẩn change takes off a total before the self-paid share (not saved; empty counts as 0).
+            foreach (var name in new[] { "dt_TienNuoiDuongPHT", "dt_HoTroChiPhiHocTap", "dt_TroCapTaiNan" }) _tbl.Columns.Add(name, typeof(string));
 
             // The table returned has columns only and no rows, ready for imported data to fill.
             return _tbl;

@@ -28,16 +28,22 @@ namespace vBHXH.Tests.Declarations
             screens.Dispose();
         }
 
-        [Fact]
-        public void A_plan_picked_in_a_D05_TS_row_is_taken_with_no_error_box_when_the_user_moves_on()
+        /// <summary>A 600 period's screen, as the main window opens it, with the form ticked.</summary>
+        private _600_BaoTang Open(kykekhai kk, string form)
         {
-            var kk = DeclarationScreenTests.Period(6001, DeclarationScreenTests.Res("tokhai_tk01ts595"));
             var screen = new _600_BaoTang(kk) { Dock = DockStyle.Fill };
             screens.Window.Controls.Add(screen);
             screen.LoadKyKeKhai(new System.Collections.Generic.List<kykekhai> { kk });
             DeclarationScreenTests.Pump(() => screen.Enabled);
-            DeclarationScreenTests.Field<_600_DanhSachHoSo>(screen, "_usercontrolDs").ChangCheckHoSo(true, DeclarationScreenTests.Res("tokhai_d05ts595"));
+            DeclarationScreenTests.Field<_600_DanhSachHoSo>(screen, "_usercontrolDs").ChangCheckHoSo(true, DeclarationScreenTests.Res(form));
             DeclarationScreenTests.Pump(() => screen.Enabled);
+            return screen;
+        }
+
+        [Fact]
+        public void A_plan_picked_in_a_D05_TS_row_is_taken_with_no_error_box_when_the_user_moves_on()
+        {
+            var screen = Open(DeclarationScreenTests.Period(6001, DeclarationScreenTests.Res("tokhai_tk01ts595")), "tokhai_d05ts595");
             var grid = DeclarationScreenTests.Field<UltraGrid>(DeclarationScreenTests.Field<D05TS_595>(screen, "_usercontrol_D05TS_595"), "ugDanhSach");
             var row = grid.Rows.First(r => (int)r.Cells["STT"].Value == 111);
             var view = (DataGridView)grid;
@@ -57,12 +63,7 @@ namespace vBHXH.Tests.Declarations
         public void A_TK3_TS_row_typed_after_a_click_on_the_add_row_is_saved_with_no_blank_row_beside_it()
         {
             var kk = DeclarationScreenTests.Period(6001, DeclarationScreenTests.Res("tokhai_tk01ts595"));
-            var screen = new _600_BaoTang(kk) { Dock = DockStyle.Fill };
-            screens.Window.Controls.Add(screen);
-            screen.LoadKyKeKhai(new System.Collections.Generic.List<kykekhai> { kk });
-            DeclarationScreenTests.Pump(() => screen.Enabled);
-            DeclarationScreenTests.Field<_600_DanhSachHoSo>(screen, "_usercontrolDs").ChangCheckHoSo(true, DeclarationScreenTests.Res("tokhai_tk03ts595"));
-            DeclarationScreenTests.Pump(() => screen.Enabled);
+            var screen = Open(kk, "tokhai_tk03ts595");
             DeclarationScreenTests.Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(screen, "uTab").SelectedTab =
                 DeclarationScreenTests.Field<Infragistics.Win.UltraWinTabControl.UltraTabPageControl>(screen, "tab_TK03TS_595").Tab;
             DeclarationScreenTests.Pump(() => true);
@@ -78,6 +79,19 @@ namespace vBHXH.Tests.Declarations
             Assert.True(screen.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
 
             Assert.Equal(new[] { "TA0158A" }, nhibernateHlp.IoC.Resolve<nhibernateCor.IService.Ihs_TK03TS_595_dtService>().GetAllByIdRef(kk.ID).Select(r => r.MaDonVi));
+        }
+
+        [Fact]
+        public void A_Muc_chuan_set_on_D05_TS_as_a_reopen_does_fills_the_self_paid_share_of_a_row_with_a_total()
+        {
+            var screen = Open(DeclarationScreenTests.Period(6001, DeclarationScreenTests.Res("tokhai_tk01ts595")), "tokhai_d05ts595");
+            var d05 = DeclarationScreenTests.Field<D05TS_595>(screen, "_usercontrol_D05TS_595");
+            var row = DeclarationScreenTests.Field<UltraGrid>(d05, "ugDanhSach").Rows.First(r => (int)r.Cells["STT"].Value == 111);
+            row.Cells["Tongtien"].Value = 3960000m;
+
+            DeclarationScreenTests.Field<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(d05, "txtMucChuanNgheo").Value = 1500000m;
+
+            Assert.Equal("3960000", row.Cells["TienTudong"].Value.ToString());
         }
     }
 }
