@@ -93,5 +93,19 @@ namespace vBHXH.Tests.Declarations
 
             Assert.Equal("3960000", row.Cells["TienTudong"].Value.ToString());
         }
+
+        [Fact]
+        public void A_save_of_D05_TS_rows_moves_them_to_the_staff_records_with_no_system_error_box()
+        {
+            var kk = DeclarationScreenTests.Period(6001, DeclarationScreenTests.Res("tokhai_tk01ts595"));
+            var screen = Open(kk, "tokhai_d05ts595");
+            var row = DeclarationScreenTests.Field<UltraGrid>(DeclarationScreenTests.Field<D05TS_595>(screen, "_usercontrol_D05TS_595"), "ugDanhSach").Rows.First(r => (int)r.Cells["STT"].Value == 111);
+            row.Cells["HoTen"].Value = "Đỗ Thị Hoa"; row.Cells["MasoBHXH"].Value = "0101234700"; row.Cells["Tuthang"].Value = "12/2026"; row.Cells["Sothang"].Value = 12;
+            row.Cells["PA"].Value = "TM"; row.Cells["Phuongthuc"].Value = "XA"; row.Cells["MucTien"].Value = 1500000m; row.Cells["Tongtien"].Value = 3960000m; row.Cells["TienTudong"].Value = "3960000";
+
+            Assert.True(screen.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
+
+            Assert.DoesNotContain(screens.Dialogs.Texts, t => t.Contains("lỗi hệ thống"));
+        }
     }
 }
