@@ -75,9 +75,9 @@ namespace vBHXH.Utils
                     newLD.Tyle = itemD05TS595dt.Tyle ?? "";
                     newLD.Tongtien = ConvertProcess.ToDecimal(itemD05TS595dt.Tongtien).ToString();
                     newLD.Tuthang = itemD05TS595dt.Tuthang ?? "";
-                    newLD.Sothang = itemD05TS595dt.Sothang.ToString();
+                    newLD.Sothang = itemD05TS595dt.Sothang ?? "";
                     newLD.TyleNSNN = itemD05TS595dt.TyleNSNN ?? "";
-                    newLD.Sothang = itemD05TS595dt.Sothang.ToString();
+                    newLD.Sothang = itemD05TS595dt.Sothang ?? "";
                     newLD.Ghichu = itemD05TS595dt.Ghichu ?? "";
                     // A missing CCNS is written as "0".
                     newLD.CCNS = itemD05TS595dt.CCNS.HasValue ? itemD05TS595dt.CCNS.Value.ToString() : "0";

@@ -107,5 +107,15 @@ namespace vBHXH.Tests.Declarations
 
             Assert.DoesNotContain(screens.Dialogs.Texts, t => t.Contains("lỗi hệ thống"));
         }
+
+        [Fact]
+        public void The_signed_D05_TS_XML_holds_its_rows_beside_the_group_headings_that_have_no_month_count()
+        {
+            var rows = new System.Collections.Generic.List<hs_D05TS_595_dt> { new hs_D05TS_595_dt { HoTen = "Tăng", STT = 100 }, new hs_D05TS_595_dt { HoTen = "Đỗ Thị Hoa", Sothang = "12", PA = "TM", STT = 111 } };
+
+            var path = vBHXH.Utils.XmlImpSupport.Write_XML_D05_TS_595("d05", rows, new System.Collections.Generic.List<hs_D05TS_595_ms> { new hs_D05TS_595_ms { SoSoBHXH = 12 } });
+
+            Assert.Contains("<HoTen>Đỗ Thị Hoa</HoTen>", System.IO.File.ReadAllText(path));
+        }
     }
 }
