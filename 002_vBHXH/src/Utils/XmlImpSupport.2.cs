@@ -27,8 +27,9 @@ namespace vBHXH.Utils
                 string pathcon = Application.StartupPath + @"\XML" + strTuNgayCuoiThang;
 
                 // The timestamp plus a new Guid keeps file names unique even when two files are
-                // written in the same instant. The "_999" suffix is fixed.
-                string _fileNameOutput = strPO + id.ToString() + "_" + fileOutput + "_999.XML";
+                // written in the same instant. The "_999" suffix is fixed; the sign takes its XML by
+                // the extension ".xml".
+                string _fileNameOutput = strPO + id.ToString() + "_" + fileOutput + "_999.xml";
 
                 string _pathName = pathcon + "\\" + _fileNameOutput;
 

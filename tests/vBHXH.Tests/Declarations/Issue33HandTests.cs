@@ -116,6 +116,7 @@ namespace vBHXH.Tests.Declarations
             var path = vBHXH.Utils.XmlImpSupport.Write_XML_D05_TS_595("d05", rows, new System.Collections.Generic.List<hs_D05TS_595_ms> { new hs_D05TS_595_ms { SoSoBHXH = 12 } });
 
             Assert.Contains("<HoTen>Đỗ Thị Hoa</HoTen>", System.IO.File.ReadAllText(path));
+            Assert.Equal(".xml", System.IO.Path.GetExtension(path)); // the extension by which the sign takes an XML to sign
         }
     }
 }
