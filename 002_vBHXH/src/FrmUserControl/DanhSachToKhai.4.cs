@@ -185,9 +185,9 @@ namespace vBHXH.FrmUserControl
                             {
                                 Directory.CreateDirectory(pathCongThuc);
                             }
-                            // The dossier name carries the period of the last packed row and the
-                            // login account name.
-                            var pathFileCongThuc = string.Format(MainResource.IVAN_HoSo_XMLFormatFileName, pathCongThuc, DateTime.Now.ToString(MainResource.IVAN_NowFormatShortName), "",
+                            // The dossier name carries the period of the last packed row (its ID, so two
+                            // periods of one month sent in one press get two names) and the login account name.
+                            var pathFileCongThuc = string.Format(MainResource.IVAN_HoSo_XMLFormatFileName, pathCongThuc, DateTime.Now.ToString(MainResource.IVAN_NowFormatShortName), kyKeKhai.ID.ToString(),
                                                                   MainResource.tokhai_thang + kyKeKhai.Thang + MainResource.tokhai_khacnam + kyKeKhai.Nam + MainResource.tokhai_khacnam + vBHXH.Frm.DangNhap.TenTaiKhoan);
                             var allFiles = new List<string>();
                             flag = false;

@@ -3,6 +3,8 @@ using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
+using nhibernateCor.IService;
+using nhibernateHlp;
 using vBHXH.Frm;
 using vBHXH.FrmUserControl;
 using vBHXH.Tests.Data;
@@ -117,6 +119,41 @@ namespace vBHXH.Tests.Declarations
 
             Assert.Contains("<HoTen>Đỗ Thị Hoa</HoTen>", System.IO.File.ReadAllText(path));
             Assert.Equal(".xml", System.IO.Path.GetExtension(path)); // the extension by which the sign takes an XML to sign
+        }
+
+        [Fact]
+        public void Two_3968_periods_of_one_month_are_sent_in_one_press_each_with_its_dossier_number()
+        {
+            Signing.TestCertificate.Ensure();
+            DataFixture.TemplateBesideProgram("Mau_05A_HSB.docx");
+            DataFixture.TemplateBesideProgram("DNHDKCB_CV3968.docx");
+            DangNhap.TenTaiKhoan = "demo"; DangNhap.MatKhau = "123456"; DangNhap.IDCongTy = "DVHAND";
+            DangNhap.ThongTinCongTy = new thongtincongty { ID = "DVHAND", MaDonVi = "TA0158", MaSoThue = "0100000000", TenCongTy = "Công ty thử nghiệm", GoiSanPham = 0, ThanhPhoId = "01", MaCoQuan = "01001" };
+            var forms = IoC.Resolve<IdanhsachhosoService>();
+            var periods = new[] { 1, 2 }.Select(dot =>
+            {
+                var kk = new kykekhai { Dot = dot, Thang = 11, Nam = 2026, Loai = 39681, CongTyId = "DVHAND", TaiKhoanId = 1, Ten = "Đợt " + dot };
+                kk.ID = IoC.Resolve<IkykekhaiService>().Add_KyKeKhai(kk);
+                forms.Add_danhsachhoso(new danhsachhoso { RefID = kk.ID, STT = "2", Ten = "Danh sách đề nghị", BangDuLieu = DeclarationScreenTests.Res("txtDNHDKCB"), TrangThaiChon = true });
+                IoC.Resolve<Ihs_DNHDKCBService>().AddOrUpdate(new hs_DNHDKCB { IdRef = kk.ID, SoYTe = "Sở Y tế Hà Nội", CoSoKcb = "Phòng khám An Bình", CongVanSo = "12/CV", GiayPhepHd = "GP-01", NgayCapPhep = "05/06/2020", Diachi = "2 Hàng Bài", Matinh = "01", Mahuyen = "001", Maxa = "00001", NamDeNghi = "2026", ThuTruong = "Trần Văn Bình" });
+                return kk;
+            }).ToList();
+            var cert = vBHXHSig.Signer.GetCertificate(IntPtr.Zero);
+            string registered = "<RETCODE>200{200}" + string.Join("<DLC_DLC>", "DVHAND", "Công ty thử nghiệm", "TA0158", "001", "vBHXH Test Signer",
+                "", cert.SerialNumber, "01/01/2026", "31/12/2027", "", "", "01/01/2026", "True", "31/12/2027", "", "0100000000") + "/n";
+            using (var gateway = new Gateway.GatewayReplies("http://127.0.0.1:18083/") { Reply = call => call.StartsWith("DM_SYNC_SER_INFO") ? registered : "<ERRCODE>0</ERRCODE><SOHOSO>HS001111</SOHOSO>" })
+            {
+                var list = Gateway.GatewayCallerTests.List();
+                screens.Window.Controls.Add(list);
+                list.LoadDanhSachToKhai();
+                Gateway.GatewayCallerTests.Press(list, "btnSign");
+                list.LoadDanhSachToKhai();
+
+                var sent = Gateway.GatewayCallerTests.Press(list, "btnSendMail");
+
+                Assert.DoesNotContain(sent, t => t.Contains("lỗi hệ thống"));
+                Assert.All(periods, kk => Assert.Contains(IoC.Resolve<IlichsugiaodichService>().Get_All(), h => h.IdRef == kk.ID && h.SoHoSo == "HS001111"));
+            }
         }
     }
 }
