@@ -27,8 +27,9 @@ namespace vBHXH.Utils
                 string pathcon = Application.StartupPath + @"\XML" + strTuNgayCuoiThang;
 
                 // The timestamp plus a new Guid keeps file names unique even when two files are
-                // written in the same instant. The "_999" suffix is fixed.
-                string _fileNameOutput = strPO + id.ToString() + "_" + fileOutput + "_999.XML";
+                // written in the same instant. The "_999" suffix is fixed; the sign takes its XML by
+                // the extension ".xml".
+                string _fileNameOutput = strPO + id.ToString() + "_" + fileOutput + "_999.xml";
 
                 string _pathName = pathcon + "\\" + _fileNameOutput;
 
@@ -75,9 +76,9 @@ namespace vBHXH.Utils
                     newLD.Tyle = itemD05TS595dt.Tyle ?? "";
                     newLD.Tongtien = ConvertProcess.ToDecimal(itemD05TS595dt.Tongtien).ToString();
                     newLD.Tuthang = itemD05TS595dt.Tuthang ?? "";
-                    newLD.Sothang = itemD05TS595dt.Sothang.ToString();
+                    newLD.Sothang = itemD05TS595dt.Sothang ?? "";
                     newLD.TyleNSNN = itemD05TS595dt.TyleNSNN ?? "";
-                    newLD.Sothang = itemD05TS595dt.Sothang.ToString();
+                    newLD.Sothang = itemD05TS595dt.Sothang ?? "";
                     newLD.Ghichu = itemD05TS595dt.Ghichu ?? "";
                     // A missing CCNS is written as "0".
                     newLD.CCNS = itemD05TS595dt.CCNS.HasValue ? itemD05TS595dt.CCNS.Value.ToString() : "0";
