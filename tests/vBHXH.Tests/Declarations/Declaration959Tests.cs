@@ -21,7 +21,7 @@ namespace vBHXH.Tests.Declarations
     /// The message boxes the screens show are answered (Yes/OK) and kept, so a test can read what was said (ScreenHost).
     /// </summary>
     [Collection("data")]
-    public class Declaration959Tests : IDisposable
+    public partial class Declaration959Tests : IDisposable
     {
         /// <summary>The TK1-TS key of the 500 dossier list (hoso.BangDuLieu, MainResource.txttk01ts959).</summary>
         private const string TK01 = "txttk01ts959";
@@ -344,6 +344,8 @@ namespace vBHXH.Tests.Declarations
             var grid = Find<UltraGrid>(form);
             var first = grid.Rows.First(r => (int)r.Cells["STT"].Value == 111);
             first.Cells["HoTen"].Value = "Nguyễn Văn An";
+            var reason = grid.DisplayLayout.Bands[0].Columns.Cast<UltraGridColumn>().Single(c => c.Header.Caption == "Lý do").Key;
+            first.Cells[reason].Value = "Tính sai số ngày nghỉ";
             grid.ActiveRow = first;
             form.Keys_Insert();
             grid.Rows[grid.Rows.First(r => (string)r.Cells["HoTen"].Text == "Nguyễn Văn An").Index + 1].Cells["HoTen"].Value = "Lê Văn Cường";
@@ -354,7 +356,10 @@ namespace vBHXH.Tests.Declarations
             var saved = IoC.Resolve<Ihs_C70A_HD_P2_959_dtService>().GetAll_hs_C70A_HD_P2_959_dt_ByIDRef(period.ID);
             Assert.Equal(new[] { "Lê Văn Cường", "Nguyễn Văn An" }, saved.Where(r => r.STT == 111).Select(r => r.HoTen).OrderBy(n => n));
             var again = Open(new _959_ThaiSanOmDau(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
-            Assert.Equal(2, Find<UltraGrid>(Find<C70A_HD_Phan2>(again)).Rows.Count(r => (int)r.Cells["STT"].Value == 111));
+            var reopened = Find<UltraGrid>(Find<C70A_HD_Phan2>(again));
+            Assert.Equal(2, reopened.Rows.Count(r => (int)r.Cells["STT"].Value == 111));
+            // The reason typed comes back (its column keeps the row's HinhThucTroCap).
+            Assert.Equal("Tính sai số ngày nghỉ", reopened.Rows.Single(r => (r.Cells["HoTen"].Value as string) == "Nguyễn Văn An").Cells[reason].Value);
         }
 
         [Fact]

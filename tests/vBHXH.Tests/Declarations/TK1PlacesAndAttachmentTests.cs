@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -9,7 +8,6 @@ using nhibernateCor.IService;
 using nhibernateHlp;
 using vBHXH.Frm;
 using vBHXH.FrmUserControl;
-using vBHXH.Tests.Data;
 using Xunit;
 
 namespace vBHXH.Tests.Declarations
@@ -18,36 +16,25 @@ namespace vBHXH.Tests.Declarations
     /// TK1-TS's district and ward lists (082) and the attachment form of 110 (503), through the screens as the menu
     /// opens them: a period, the screen on it, a form ticked in its list, cells picked, F5 (ClickF5), the screen again.
     /// </summary>
-    [Collection("data")]
-    public class TK1PlacesAndAttachmentTests : IDisposable
+    public partial class Declaration959Tests
     {
-        private readonly ScreenHost screens = new ScreenHost();
-
-        public TK1PlacesAndAttachmentTests()
-        {
-            DataFixture.Init();
-            DangNhap.ThongTinCongTy = new thongtincongty { ID = "DV0001", TenCongTy = "Công ty thử nghiệm", MaDonVi = "TA0001A" };
-            DangNhap.IDCongTy = "DV0001";
-            DangNhap.TaiKhoanId = 1;
-        }
-
         [Fact]
         public void A_typed_TK1_TS_row_of_082_picks_Ha_Noi_Ba_Dinh_and_a_ward_from_the_lists_and_keeps_them()
         {
             var period = Period("082", 5);
             var screen = Open(new _500_ThuBHXH(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
-            Find<_500_DanhSachHoSo>(screen).ChangCheckHoSo(true, "txttk01ts959");
+            Find<_500_DanhSachHoSo>(screen).ChangCheckHoSo(true, TK01);
             var form = Find<TK01_TS_959>(screen);
             var grid = Find<UltraGrid>(form);
             form.Keys_Insert();
             var row = grid.Rows[grid.Rows.Count - 1];
             row.Cells["HoTen"].Value = "Nguyễn Văn An";
             row.Cells["SoDinhDanh"].Value = "0123456789";
-            Pick(grid, row.Cells["MaTinh_KS"], "Thành phố Hà Nội");
-            Pick(grid, row.Cells["MaHuyen_KS"], "Quận Ba Đình");
-            Pick(grid, row.Cells["MaXa_KS"], "Phường Trúc Bạch");
+            PickListed(grid, row.Cells["MaTinh_KS"], "Thành phố Hà Nội");
+            PickListed(grid, row.Cells["MaHuyen_KS"], "Quận Ba Đình");
+            PickListed(grid, row.Cells["MaXa_KS"], "Phường Trúc Bạch");
 
-            Assert.True(screen.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
+            Assert.True(screen.ClickF5(), string.Join(" | ", messages));
 
             var saved = IoC.Resolve<Ihs_TK01TS_959_dtService>().GetAll_hs_TK01TS_959_dt_ByIDRef(period.ID).Single();
             Assert.Equal(new[] { "01", "001", "00004" }, new[] { saved.MaTinh_KS, saved.MaHuyen_KS, saved.MaXa_KS });
@@ -73,7 +60,7 @@ namespace vBHXH.Tests.Declarations
             row.Cells["DinhKem"].Value = "FILENAME giayto.pdf";
             row.Cells["FilePath"].Value = "../DinhKem/giayto.pdf";
 
-            Assert.True(screen.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
+            Assert.True(screen.ClickF5(), string.Join(" | ", messages));
 
             var saved = IoC.Resolve<Ihs_attachfileService>().GetAll_hs_attachfile_ByIDRefandCongtyID(period.ID, "DV0001").Single();
             Assert.Equal("Giấy tờ đính kèm", saved.TEN_CT);
@@ -82,55 +69,12 @@ namespace vBHXH.Tests.Declarations
             Assert.Contains(Find<UltraGrid>(Find<Dinh_Kem>(again)).Rows.Cast<UltraGridRow>(), r => r.Cells["FilePath"].Value as string == "../DinhKem/giayto.pdf");
         }
 
-        private static kykekhai Period(string code, int dot)
-        {
-            var picker = new FrmChonKyKeKhai(code);
-            picker.Chon(dot, 12, 2026);
-            return picker.LstKyKeKhai[0];
-        }
-
-        private T Open<T>(T screen, Action<T> load) where T : Control
-        {
-            foreach (Control c in screens.Window.Controls.Cast<Control>().ToList()) c.Dispose();
-            screen.Dock = DockStyle.Fill;
-            screens.Window.Controls.Add(screen);
-            load(screen);
-            DeclarationScreenTests.Pump(() => screen.Enabled);
-            return screen;
-        }
-
-        /// <summary>The cell made active with its tab shown (its list built), then an item of the list typed in.</summary>
-        private static void Pick(UltraGrid grid, UltraGridCell cell, string text)
+        /// <summary>An item of the cell's own list, typed in as the user picks it.</summary>
+        private static void PickListed(UltraGrid grid, UltraGridCell cell, string text)
         {
             Activate(grid, cell);
             Assert.Contains(((ValueList)cell.ValueListResolved).ValueListItems.Cast<ValueListItem>(), i => i.DisplayText == text);
-            Assert.True(grid.PerformAction(UltraGridAction.EnterEditMode));
-            grid.EditingControl.Text = text;
-            grid.PerformAction(UltraGridAction.ExitEditMode);
-        }
-
-        private static void Activate(UltraGrid grid, UltraGridCell cell)
-        {
-            for (Control c = grid; c != null; c = c.Parent)
-                if (c is Infragistics.Win.UltraWinTabControl.UltraTabPageControl page) page.Tab.Selected = true;
-            Application.DoEvents();
-            grid.ActiveCell = cell;
-        }
-
-        private static T Find<T>(Control parent) where T : Control
-        {
-            foreach (Control c in parent.Controls)
-            {
-                if (c is T t) return t;
-                var inner = Find<T>(c);
-                if (inner != null) return inner;
-            }
-            return null;
-        }
-
-        public void Dispose()
-        {
-            screens.Dispose();
+            Pick(grid, cell, text);
         }
     }
 }
