@@ -71,8 +71,7 @@ namespace vBHXH.Tests.Declarations
             forms.Add_danhsachhoso(new danhsachhoso { RefID = kk.ID, STT = "2", Ten = "Danh sách đề nghị", BangDuLieu = DeclarationScreenTests.Res("txtDNHDKCB"), TrangThaiChon = true });
             IoC.Resolve<Ihs_M05A_HSB_NoiDungService>().AddOrUpdate(new hs_M05A_HSB_NoiDung { IdRef = kk.ID, HoTen = "Nguyễn Văn An", MasoBhxh = "0101234567", Cmnd = "001090001234", NoiCapCmnd = "Hà Nội", NgayCapCmnd = "02/03/2015", NgheNghiep = "Thợ hàn", DiachiDss = "1 Tràng Tiền", MatinhDss = "01", MahuyenDss = "001", MaxaDss = "00001", HinhThucNhan = "TM" });
             IoC.Resolve<Ihs_DNHDKCBService>().AddOrUpdate(new hs_DNHDKCB { IdRef = kk.ID, SoYTe = "Sở Y tế Hà Nội", CoSoKcb = "Phòng khám An Bình", CongVanSo = "12/CV", GiayPhepHd = "GP-01", NgayCapPhep = "05/06/2020", Diachi = "2 Hàng Bài", Matinh = "01", Mahuyen = "001", Maxa = "00001", NamDeNghi = "2026", ThuTruong = "Trần Văn Bình" });
-            string registered = "<RETCODE>200{200}" + string.Join("<DLC_DLC>", "DV3968", "Công ty thử nghiệm", "TA0001", "001", "vBHXH Test Signer",
-                "", cert.SerialNumber, "01/01/2026", "31/12/2027", "", "", "01/01/2026", "True", "31/12/2027", "", "0100000000") + "/n";
+            string registered = GatewayCallerTests.Registered("DV3968", "TA0001", cert);
 
             using (var host = new System.Windows.Forms.Form())
             {

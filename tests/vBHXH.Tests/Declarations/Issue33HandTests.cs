@@ -139,8 +139,7 @@ namespace vBHXH.Tests.Declarations
                 return kk;
             }).ToList();
             var cert = vBHXHSig.Signer.GetCertificate(IntPtr.Zero);
-            string registered = "<RETCODE>200{200}" + string.Join("<DLC_DLC>", "DVHAND", "Công ty thử nghiệm", "TA0158", "001", "vBHXH Test Signer",
-                "", cert.SerialNumber, "01/01/2026", "31/12/2027", "", "", "01/01/2026", "True", "31/12/2027", "", "0100000000") + "/n";
+            string registered = Gateway.GatewayCallerTests.Registered("DVHAND", "TA0158", cert);
             using (var gateway = new Gateway.GatewayReplies("http://127.0.0.1:18083/") { Reply = call => call.StartsWith("DM_SYNC_SER_INFO") ? registered : "<ERRCODE>0</ERRCODE><SOHOSO>HS001111</SOHOSO>" })
             {
                 var list = Gateway.GatewayCallerTests.List();

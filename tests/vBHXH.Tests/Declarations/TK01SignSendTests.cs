@@ -117,8 +117,7 @@ namespace vBHXH.Tests.Declarations
             ClickAddRow();
             Assert.True(screen.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
 
-            string registered = "<RETCODE>200{200}" + string.Join("<DLC_DLC>", "DVSIGN", "Công ty thử nghiệm", "TA0001", "001", "vBHXH Test Signer",
-                "", cert.SerialNumber, "01/01/2026", "31/12/2027", "", "", "01/01/2026", "True", "31/12/2027", "", "0100000000") + "/n";
+            string registered = Gateway.GatewayCallerTests.Registered("DVSIGN", "TA0001", cert);
             using (var gateway = new Gateway.GatewayReplies("http://127.0.0.1:18083/") { Reply = call => registered })
             {
                 var list = Gateway.GatewayCallerTests.List();

@@ -96,8 +96,7 @@ namespace vBHXH.Tests.Gateway
             var forms = IoC.Resolve<IdanhsachhosoService>();
             forms.Add_danhsachhoso(new danhsachhoso { RefID = kk.ID, STT = "3", Ten = "Tờ khai TK01-TS", BangDuLieu = "tokhai_tk01ts595", TrangThaiChon = true });
             IoC.Resolve<Ihs_TK01TS_595_dtService>().CreateNew(new hs_TK01TS_595_dt { IdRef = kk.ID, STT = 1, HoTen = "Nguyễn Văn A", MaSoBHXH = "0101234567", NgaySinh = "01/01/1990", GioiTinh = "1", CMND = "001090000001" });
-            string registered = "<RETCODE>200{200}" + string.Join("<DLC_DLC>", "DVTEST", "Công ty thử nghiệm", "TA0001", "001", "vBHXH Test Signer",
-                "", cert.SerialNumber, "01/01/2026", "31/12/2027", "", "", "01/01/2026", "True", "31/12/2027", "", "0100000000") + "/n";
+            string registered = Registered("DVTEST", "TA0001", cert);
 
             using (var host = new System.Windows.Forms.Form())
             {
@@ -223,6 +222,13 @@ namespace vBHXH.Tests.Gateway
                 Environment.SetEnvironmentVariable("PATH", path);
                 Directory.Delete(dir, true);
             }
+        }
+
+        /// <summary>The gateway's answer to the registration look-up (DM_SYNC_SER_INFO): the unit registered with the test certificate.</summary>
+        internal static string Registered(string unit, string maDonVi, System.Security.Cryptography.X509Certificates.X509Certificate2 cert)
+        {
+            return "<RETCODE>200{200}" + string.Join("<DLC_DLC>", unit, "Công ty thử nghiệm", maDonVi, "001", "vBHXH Test Signer",
+                "", cert.SerialNumber, "01/01/2026", "31/12/2027", "", "", "01/01/2026", "True", "31/12/2027", "", "0100000000") + "/n";
         }
 
         /// <summary>The main window's declaration list; a test before this one may have disposed it with its window.</summary>
