@@ -159,9 +159,10 @@ namespace vBHXH.Frm
                 // These counts cover only the rows returned for the current page (at most
                 // pageSize), not the whole history. An empty status is counted as in progress,
                 // which matches GetTrangThaiHoSo's default.
-                lbDaXuLyThanhCong.Text = string.Format("{0:N0}", list.Where(x => (x.CheckNull ?? x.HoanThanhHS) == "1").Count());
-                lbDangXuLy.Text = string.Format("{0:N0}", list.Where(x => (x.CheckNull ?? x.HoanThanhHS) == "0" || (x.CheckNull ?? x.HoanThanhHS) == "").Count());
-                lbLoi.Text = string.Format("{0:N0}", list.Where(x => (x.CheckNull ?? x.HoanThanhHS) == "-1").Count());
+                var trangThai = list.Select(x => x.CheckNull ?? x.HoanThanhHS).ToList();
+                lbDaXuLyThanhCong.Text = string.Format("{0:N0}", trangThai.Where(x => x == "1").Count());
+                lbDangXuLy.Text = string.Format("{0:N0}", trangThai.Where(x => x == "0" || x == "").Count());
+                lbLoi.Text = string.Format("{0:N0}", trangThai.Where(x => x == "-1").Count());
                 lbTatCaGiaoDich.Text = string.Format("{0:N0}", list.Count());
             }
         }
