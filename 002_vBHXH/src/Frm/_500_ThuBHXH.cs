@@ -1465,6 +1465,7 @@ namespace vBHXH.Frm
                     }
                 if (!saved)
                 {
+                    ZThreadLoadingFrm.CloseForm();
                     ZMessageNotify.OkError(string.Format(MainResource.msgErrorGhi, sb.ToString()), MainResource.msgCaptionError);
                     return false;
                 }
