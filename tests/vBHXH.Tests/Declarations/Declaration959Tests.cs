@@ -116,9 +116,14 @@ namespace vBHXH.Tests.Declarations
             var screen = Open(new _500_ThuBHXH(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
             Find<_500_DanhSachHoSo>(screen).ChangCheckHoSo(true, TK01);
             messages.Clear();
+            // The boxes answered when the loading notice is closed: none, it closes before the refusal's box.
+            int boxesAtClose = -1;
+            var notice = (Form)typeof(ZThreadLoadingFrm).GetField("Loading", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null);
+            notice.FormClosing += (s, e) => { if (boxesAtClose < 0) boxesAtClose = messages.Count; };
 
             Assert.False(screen.ClickF5());
             Assert.Contains(messages, m => m.Contains("ghi không thành công"));
+            Assert.Equal(0, boxesAtClose);
             Assert.Empty(IoC.Resolve<IdanhsachhosoService>().GetAll_HoSo_ByIDRef(period.ID));
         }
 

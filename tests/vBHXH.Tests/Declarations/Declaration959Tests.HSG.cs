@@ -1,0 +1,51 @@
+using System;
+using System.IO;
+using System.Linq;
+using nhibernateCor.Domain;
+using nhibernateCor.IService;
+using nhibernateHlp;
+using vBHXH.Frm;
+using vBHXH.Tests.Data;
+using vBHXH.Tests.Gateway;
+using Xunit;
+
+namespace vBHXH.Tests.Declarations
+{
+    public partial class Declaration959Tests
+    {
+        [Fact]
+        public void The_16_HSB_and_receipt_Word_forms_of_a_160_period_are_signed_and_sent()
+        {
+            screens.Dialogs.Dispose();
+            Signing.TestCertificate.Ensure();
+            DataFixture.TemplateBesideProgram("HSB_207.docx");
+            DataFixture.TemplateBesideProgram("HSG_PGN_207.docx");
+            var cert = vBHXHSig.Signer.GetCertificate(IntPtr.Zero);
+            DangNhap.IDCongTy = "DVHSG";
+            DangNhap.ThongTinCongTy = new thongtincongty { ID = "DVHSG", MaDonVi = "TA0001", MaSoThue = "0100000000", TenCongTy = "Công ty thử nghiệm", GoiSanPham = 1, ThanhPhoId = "01", MaCoQuan = "01001" };
+            var period = Period("160", 1);
+            var forms = IoC.Resolve<IdanhsachhosoService>();
+            forms.Add_danhsachhoso(new danhsachhoso { RefID = period.ID, STT = "7", Ten = "Mẫu 16-HSB", BangDuLieu = "hsg_16_hsb", TrangThaiChon = true });
+            forms.Add_danhsachhoso(new danhsachhoso { RefID = period.ID, STT = "8", Ten = "Phiếu giao nhận hồ sơ", BangDuLieu = "hsg_pgn", TrangThaiChon = true });
+            IoC.Resolve<Ihsg_16HSB_msService>().CreateNew(new hsg_16HSB_ms { IdRef = period.ID, HoTen_NC = "Nguyễn Văn An", SoSoBHXH_NC = "0101234567", NgayChet = "01/11/2026", HovaTen_UQ = "Trần Thị Bình", CMT_UQ = "001190001234", NgayLap = "10/12/2026" });
+
+            using (var gateway = new GatewayReplies("http://127.0.0.1:18083/"))
+            {
+                var list = GatewayCallerTests.List();
+                host.Controls.Add(list);
+                string registered = GatewayCallerTests.Registered("DVHSG", "TA0001", cert);
+                gateway.Reply = call => call.StartsWith("DM_SYNC_SER_INFO") ? registered : "<ERRCODE>0</ERRCODE><SOHOSO>HS000160</SOHOSO>";
+                list.LoadDanhSachToKhai();
+                Assert.Contains("Thông báo: Ký thành công.", GatewayCallerTests.Press(list, "btnSign"));
+                Assert.True(forms.GetList(period.ID).All(f => f.TrangThaiKy));
+                using (var doc = DocumentFormat.OpenXml.Packaging.WordprocessingDocument.Open(forms.GetList(period.ID).Single(f => f.STT == "7").DuongDan, false))
+                    Assert.Contains("Họ và tên người chết: Nguyễn Văn An", doc.MainDocumentPart.Document.Body.InnerText);
+                list.LoadDanhSachToKhai();
+                System.Threading.Thread.Sleep(1000);
+                Assert.Contains("Thông báo: Gửi thành công.", GatewayCallerTests.Press(list, "btnSendMail"));
+            }
+            Assert.Equal("HS000160", IoC.Resolve<IlichsugiaodichService>().Get_All().Single(h => h.IdRef == period.ID).SoHoSo);
+            Directory.Delete(Path.Combine(System.Windows.Forms.Application.StartupPath, "HoSoCongThuc"), true);
+        }
+    }
+}
