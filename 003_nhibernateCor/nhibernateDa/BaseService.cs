@@ -31,6 +31,15 @@ namespace nhibernateDa
             get { return NHibernateSessionManager.Instance.GetSessionFrom(sessionFactoryConfigPath); }
         }
 
+        /// <summary>
+        /// The thread's session emptied for a read, so that rows other sessions wrote since it first
+        /// loaded them are read as stored, not handed back as first loaded.
+        /// </summary>
+        private ISession ReadSession
+        {
+            get { ISession session = NHibernateSession; session.Clear(); return session; }
+        }
+
         public ISessionFactory SessonFactory
         {
             get { return NHibernateSessionManager.Instance.GetSessionFactoryFor(sessionFactoryConfigPath); }
@@ -38,12 +47,12 @@ namespace nhibernateDa
 
         public IQueryable<T> Query
         {
-            get { return NHibernateSession.Query<T>(); }
+            get { return ReadSession.Query<T>(); }
         }
 
         public List<T> GetAll()
         {
-            return new List<T>(NHibernateSession.CreateCriteria(typeof(T)).List<T>());
+            return new List<T>(ReadSession.CreateCriteria(typeof(T)).List<T>());
         }
 
         public T Get(System.Linq.Expressions.Expression<System.Func<T, bool>> predicate)
@@ -53,7 +62,7 @@ namespace nhibernateDa
 
         public T Getbykey(TId id)
         {
-            return NHibernateSession.Get<T>(id);
+            return ReadSession.Get<T>(id);
         }
 
         public T CreateNew(T entity)

@@ -162,6 +162,21 @@ namespace vBHXH.Tests.Staff
                     .Select(r => (string)r["CMT"]).OrderBy(x => x));
         }
 
+        [Fact]
+        public void The_quit_list_shows_the_leaving_date_saved_in_the_form_after_it_was_listed_in_the_same_run()
+        {
+            var dept = NhanSu.StaffRecordsTests.AddDepartment("Phòng Kế toán", null);
+            var id = AddEmployee("Nguyễn Văn An", dept, 1);
+            Assert.Equal(new[] { "" }, Listed(new NS_QLDS_DaThoiViec(), "NgayThoiViec"));
+            using (var f = Show(new QLNS_ChiTietHoSoNV(id, dept, IoC.Resolve<Ins_hosonhansuService>().Get_ByID(id)[0].Ma)))
+            {
+                DeclarationScreenTests.Field<UltraDateTimeEditor>(f, "dtpNgayThoiViec").Value = DateTime.Today.AddDays(-15);
+                Required(f);
+                Assert.True(Save(f));
+            }
+            Assert.Equal(new[] { DateTime.Today.AddDays(-15).ToString() }, Listed(new NS_QLDS_DaThoiViec(), "NgayThoiViec"));
+        }
+
         /// <summary>The names a staff list shows for the company's department, opened as the main window opens it.</summary>
         private static string[] Listed(BaseGridNhanSu list, string nameColumn)
         {

@@ -139,19 +139,24 @@ namespace vBHXH.Tests.Start
             // As the send writes its rows (status "0"), two dossiers.
             foreach (var n in new[] { "1", "2" })
                 history.Add(new List<lichsugiaodich_dt> { new lichsugiaodich_dt { IdRef = 3600 + int.Parse(n), SoHoSo = "HS36" + n, MaTraVe = "M36" + n, CT3 = "GT_600", HoanThanhHS = "0", CongTyId = "DV3601", Record = 0 } });
-            // ECS_ThongTinChungTu's look-up: the first accepted.
+            Shows(new[] { "Đang xữ lý", "Đang xữ lý" }, new[] { "0", "2", "0" });
+            // ECS_ThongTinChungTu's look-up: the first accepted; the screen opened again in the same run shows it.
             var accepted = history.GetBySoHoSo("HS361");
             accepted.HoanThanhHS = "1";
             history.UpdateByMaTraVe(accepted);
+            Shows(new[] { "Thành cộng", "Đang xữ lý" }, new[] { "1", "1", "0" });
+        }
 
+        private static void Shows(string[] statuses, string[] counts)
+        {
             using (var host = new Declarations.ScreenHost())
             {
                 var screen = new frmLichsugiaodichNEW();
                 ControlsProcess.AddControlToPanel(host.Window, screen);
                 var rows = ((UltraGrid)typeof(frmLichsugiaodichNEW).GetField("ugLSGD", Private).GetValue(screen)).Rows;
-                Assert.Equal(new[] { "Thành cộng", "Đang xữ lý" }, rows.Select(r => r.Cells["HoanThanhHS"].Text).ToArray());
+                Assert.Equal(statuses, rows.Select(r => r.Cells["HoanThanhHS"].Text).ToArray());
                 Func<string, string> label = name => ((Control)typeof(frmLichsugiaodichNEW).GetField(name, Private).GetValue(screen)).Text;
-                Assert.Equal(new[] { "1", "1", "0" }, new[] { label("lbDaXuLyThanhCong"), label("lbDangXuLy"), label("lbLoi") });
+                Assert.Equal(counts, new[] { label("lbDaXuLyThanhCong"), label("lbDangXuLy"), label("lbLoi") });
             }
         }
     }
