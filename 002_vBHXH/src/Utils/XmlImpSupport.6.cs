@@ -31,10 +31,10 @@ namespace vBHXH.Utils
                 string direct = Application.StartupPath + @"\Data_upload" + @"\" + id;
                 if (!Directory.Exists(direct))
                     Directory.CreateDirectory(direct);
-                // The name is the timestamp string, a fresh GUID, ".P.", the caller's name and a
-                // trailing dot. The GUID keeps two files written in the same second from colliding
-                // in the day folder.
-                var detail = t + "." + g + ".P." + fileOutput + @".";
+                // The name is the timestamp string, a fresh GUID, ".P.", the caller's name and
+                // ".xml", the extension by which the sign takes it. The GUID keeps two files
+                // written in the same second from colliding in the day folder.
+                var detail = t + "." + g + ".P." + fileOutput + @".xml";
                 var file = direct + @"\" + detail;
 
                 var u = new C70a();
@@ -304,7 +304,7 @@ namespace vBHXH.Utils
                 string direct = Application.StartupPath + @"\Data_upload" + @"\" + id;
                 if (!Directory.Exists(direct))
                     Directory.CreateDirectory(direct);
-                var detail = t + "." + g + ".P." + FileOutput + @".";
+                var detail = t + "." + g + ".P." + FileOutput + @".xml";
                 var file = direct + @"\" + detail;
                 var u = new DT01();
                 var dt01 = new vBHXH.Models.HoSoVN.DT01_IVAN.ChungTu();
@@ -372,7 +372,7 @@ namespace vBHXH.Utils
                 string direct = Application.StartupPath + @"\Data_upload" + @"\" + id;
                 if (!Directory.Exists(direct))
                     Directory.CreateDirectory(direct);
-                var detail = t + "." + g + ".P." + FileOutput + @".";
+                var detail = t + "." + g + ".P." + FileOutput + @".xml";
                 var file = direct + @"\" + detail;
                 var u = new DT02();
                 var dt02 = new vBHXH.Models.HoSoVN.DT02_IVAN.ChungTu();

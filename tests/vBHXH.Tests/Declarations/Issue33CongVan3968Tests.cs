@@ -96,5 +96,38 @@ namespace vBHXH.Tests.Declarations
             }
             Directory.Delete(Path.Combine(System.Windows.Forms.Application.StartupPath, "HoSoCongThuc"), true);
         }
+        [Fact]
+        public void A_630_period_with_two_C70a_HD_rows_is_signed_and_sent_with_a_3968_period_in_one_press()
+        {
+            Signing.TestCertificate.Ensure();
+            DataFixture.TemplateBesideProgram("DNHDKCB_CV3968.docx");
+            DangNhap.IDCongTy = "DV630";
+            DangNhap.ThongTinCongTy = new thongtincongty { ID = "DV630", MaDonVi = "TA0630", MaSoThue = "0100000000", TenCongTy = "Công ty thử nghiệm", GoiSanPham = 50, ThanhPhoId = "01", MaCoQuan = "01001" };
+            var forms = IoC.Resolve<IdanhsachhosoService>();
+            var c70a = new kykekhai { Dot = 1, Thang = 12, Nam = 2026, Loai = 6301, CongTyId = "DV630", TaiKhoanId = 1, Ten = "Đợt 1 tháng 12/2026" };
+            c70a.ID = IoC.Resolve<IkykekhaiService>().Add_KyKeKhai(c70a);
+            forms.Add_danhsachhoso(new danhsachhoso { RefID = c70a.ID, STT = "1", Ten = "C70a-HD", BangDuLieu = "c70a-636", TrangThaiChon = true });
+            IoC.Resolve<IC70A_636_msService>().AddUpdateDelete(new C70A_636_ms { IdRef = c70a.ID, Dot = "1", Thang = "12", Nam = "2026", MaDonVi = "TA0630", CoDinhKem = "HD" });
+            IoC.Resolve<IC70A_636_dtService>().AddUpdateDelete(new[] { "Nguyễn Văn An", "Trần Thị Bình" }.Select((name, i) => new C70A_636_dt { IdRef = c70a.ID, Loai = 1, PhatSinh_DieuChinh = 1, Ma = "01", MaNhomHuong = "1", HoTen = name, SoBHXH = "010123456" + i, TuNgayDonViDeNghi = "01/12/2026", SoNgayDonViDeNghi = 3 }).ToList(), new int[0]);
+            var cv = new kykekhai { Dot = 1, Thang = 12, Nam = 2026, Loai = 39681, CongTyId = "DV630", TaiKhoanId = 1, Ten = "Đợt 1 tháng 12/2026" };
+            cv.ID = IoC.Resolve<IkykekhaiService>().Add_KyKeKhai(cv);
+            forms.Add_danhsachhoso(new danhsachhoso { RefID = cv.ID, STT = "2", Ten = "Danh sách đề nghị", BangDuLieu = DeclarationScreenTests.Res("txtDNHDKCB"), TrangThaiChon = true });
+            IoC.Resolve<Ihs_DNHDKCBService>().AddOrUpdate(new hs_DNHDKCB { IdRef = cv.ID, SoYTe = "Sở Y tế Hà Nội", CoSoKcb = "Phòng khám An Bình", CongVanSo = "12/CV", GiayPhepHd = "GP-01", NgayCapPhep = "05/06/2020", Diachi = "2 Hàng Bài", Matinh = "01", Mahuyen = "001", Maxa = "00001", NamDeNghi = "2026", ThuTruong = "Trần Văn Bình" });
+            string registered = GatewayCallerTests.Registered("DV630", "TA0630", vBHXHSig.Signer.GetCertificate(IntPtr.Zero));
+
+            using (var host = new System.Windows.Forms.Form())
+            {
+                var screen = GatewayCallerTests.List();
+                host.Controls.Add(screen);
+                host.Show();
+                gateway.Reply = call => call.StartsWith("DM_SYNC_SER_INFO") ? registered : "<ERRCODE>0</ERRCODE><SOHOSO>HS000630</SOHOSO>";
+                screen.LoadDanhSachToKhai();
+                Assert.Contains("Thông báo: Ký thành công.", GatewayCallerTests.Press(screen, "btnSign"));
+                Assert.True(forms.GetList(c70a.ID).Single().TrangThaiKy);
+                screen.LoadDanhSachToKhai();
+                Assert.Contains("Thông báo: Gửi thành công.", GatewayCallerTests.Press(screen, "btnSendMail"));
+                Assert.All(new[] { c70a, cv }, kk => Assert.Equal("HS000630", IoC.Resolve<IlichsugiaodichService>().Get_All().Single(h => h.IdRef == kk.ID).SoHoSo));
+            }
+        }
     }
 }
