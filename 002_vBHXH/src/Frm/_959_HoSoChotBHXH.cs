@@ -87,7 +87,7 @@ namespace vBHXH.Frm
                 ControlsProcess.AddControlToPanel(panel_PNG301_22022016, _usercontrol_PhieuGiaoNhan959_301_22022016, "", "");
 
                 //D01_TS
-                _usercontrol_D01TS_959 = new FrmUserControl.D01_TS();
+                _usercontrol_D01TS_959 = new FrmUserControl.D01_TS { Loai = MainResource.txtD01TS959 };
                 ControlsProcess.AddControlToPanel(panel_D01TS_959, _usercontrol_D01TS_959, "", "");
 
                 //Danh sách hồ sơ

@@ -111,7 +111,7 @@ namespace vBHXH.Frm
 
         private readonly C70B_HD_PC _usercontrol_C70BHD_PC = new C70B_HD_PC();
         private readonly C70B_HD_PE _usercontrol_C70BHD_PE = new C70B_HD_PE();
-        private readonly D01_TS _usercontrol_D01TS_959 = new D01_TS();
+        private readonly D01_TS _usercontrol_D01TS_959 = new D01_TS { Loai = MainResource.txtD01TS959 };
         private readonly PhieuGiaoNhan_601 _usercontrol_PGN_601 = new PhieuGiaoNhan_601();
 
         private readonly Ihs_D02TS_959_dtService _hsd02Service;

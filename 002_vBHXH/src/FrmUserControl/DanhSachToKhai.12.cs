@@ -439,12 +439,12 @@ namespace vBHXH.FrmUserControl
         }
 
         /// <summary>
-        /// The D01-TS records of the period kept under loaiHoSo (or loaiHoSo_loaiKeKhai, by the same key
-        /// rule as D01bTS_ExportExcel), one row each from row 10.
+        /// The D01-TS records of the period kept under loaiHoSo (the form's key, the kind its screen saves
+        /// them under), one row each from row 10.
         /// </summary>
         private string D01TS_ExportExcel(kykekhai kykekhai, string loaiHoSo, int loaiKeKhai, string pathBarcode, bool xuat = false)
         {
-            var key = loaiHoSo == (loaiHoSo + loaiKeKhai).Substring(0, 3) ? loaiHoSo : loaiHoSo + "_" + loaiKeKhai;
+            var key = loaiHoSo;
             var lst = _hs_D01TS_dtSrv.GetAll_hs_D01TS_dt_ByIDRef_And_Type(kykekhai.ID, key).ToList();
             if (lst.Count == 0) return "";
             KyKeKhaiChoCommonDvi(kykekhai);
