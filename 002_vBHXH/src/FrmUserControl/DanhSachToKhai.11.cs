@@ -65,17 +65,18 @@ namespace vBHXH.FrmUserControl
                     new DictonaryWriteExcel("BangChu", CellExcel.J, 10, "BangChu")
                 };
                
-                // Header cells for the second part, in template row 49. Columns F and H are not
-                // listed, so the template's own content stays there.
+                // The second part's row cells (the fields of hs_C70A_HD_P2_959_dt, in the columns the
+                // TỔNG CỘNG row writes them). Columns F and H are not listed, so the template's own
+                // content stays there.
                 List<DictonaryWriteExcel> colGroupCacNamTruoc = new List<DictonaryWriteExcel>
                 {
-                    new DictonaryWriteExcel("MaDonViSoLaoDong/DaiLy", CellExcel.B, 49, "MaDonViSoLaoDong/DaiLy"), 
-                    new DictonaryWriteExcel("MaBHXH", CellExcel.C, 49, "MaBHXH"),
-                    new DictonaryWriteExcel("MaSoBhxh_LD", CellExcel.D, 49, "MaSoBhxh_LD"),
-                    new DictonaryWriteExcel("SoThang", CellExcel.E, 49, "SoThang"), 
-                    new DictonaryWriteExcel("MucDongBhxh", CellExcel.G, 49,"MucDongBhxh"),
-                    new DictonaryWriteExcel("SoBhxhPhaiDong", CellExcel.I, 49, "SoBhxhPhaiDong"), 
-                    new DictonaryWriteExcel("BangChu", CellExcel.J, 49, "BangChu") 
+                    new DictonaryWriteExcel("HoTen", CellExcel.B, 49, "HoTen"), 
+                    new DictonaryWriteExcel("SoSoBHXH", CellExcel.C, 49, "SoSoBHXH"),
+                    new DictonaryWriteExcel("DotGiaiQuyet", CellExcel.D, 49, "DotGiaiQuyet"),
+                    new DictonaryWriteExcel("NoiDungDieuChinh", CellExcel.E, 49, "NoiDungDieuChinh"), 
+                    new DictonaryWriteExcel("LyDoDieuChinh", CellExcel.G, 49,"LyDoDieuChinh"),
+                    new DictonaryWriteExcel("HinhThucTroCap", CellExcel.I, 49, "HinhThucTroCap"), 
+                    new DictonaryWriteExcel("GhiChu", CellExcel.J, 49, "GhiChu") 
                 };
                 // "FileExport" is the file name label here; the reconciliation export below uses
                 // "Du_lieu_doi_chieu" so the two outputs get different names.
@@ -136,15 +137,15 @@ namespace vBHXH.FrmUserControl
                     new DictonaryWriteExcel("BangChu", CellExcel.J, 10, "BangChu")
                 };
                
-                // Only columns B to G of row 49 are filled here. SoBhxhPhaiDong and BangChu are
-                // left to the template.
+                // Only columns B to G of the second part's rows are filled here. HinhThucTroCap and
+                // GhiChu are left to the template.
                 List<DictonaryWriteExcel> colGroupCacNamTruoc = new List<DictonaryWriteExcel>
                 {
-                    new DictonaryWriteExcel("MaDonViSoLaoDong/DaiLy", CellExcel.B, 49, "MaDonViSoLaoDong/DaiLy"), 
-                    new DictonaryWriteExcel("MaBHXH", CellExcel.C, 49, "MaBHXH"),
-                    new DictonaryWriteExcel("MaSoBhxh_LD", CellExcel.D, 49, "MaSoBhxh_LD"),
-                    new DictonaryWriteExcel("SoThang", CellExcel.E, 49, "SoThang"), 
-                    new DictonaryWriteExcel("MucDongBhxh", CellExcel.G, 49,"MucDongBhxh")
+                    new DictonaryWriteExcel("HoTen", CellExcel.B, 49, "HoTen"), 
+                    new DictonaryWriteExcel("SoSoBHXH", CellExcel.C, 49, "SoSoBHXH"),
+                    new DictonaryWriteExcel("DotGiaiQuyet", CellExcel.D, 49, "DotGiaiQuyet"),
+                    new DictonaryWriteExcel("NoiDungDieuChinh", CellExcel.E, 49, "NoiDungDieuChinh"), 
+                    new DictonaryWriteExcel("LyDoDieuChinh", CellExcel.G, 49,"LyDoDieuChinh")
                 };
                 var pathFile = GetNameFileExport(kykekhai,"Du_lieu_doi_chieu");
                return ExcelImpSupport.Write_XLSX_ListToSheet_C70A_HD_TS_959(pathFile, TemplateExcel.C70A_HD_959,

@@ -602,7 +602,8 @@ namespace vBHXH.FrmUserControl
 				Email = thongtincty.Email,
 				ThanhPho = tinh == null ? "" : tinh.ten_tinh,
 				CoQuanQuanLy = thongtincty.MaCoQuan,
-				NguoiKyToKhai = thongtincty.NguoiKyToKhai
+				NguoiKyToKhai = thongtincty.NguoiKyToKhai,
+				NguoiKy = thongtincty.NguoiKyToKhai
 			};
 		}
 

@@ -913,6 +913,8 @@ namespace vBHXH.FrmUserControl
                                         dicFilePdf.Add(file, pathCv);
                                         item.Value.PathFileSign = pathCv;
                                         break;
+                                    // The Excel forms the 959 and HSG exports write are Office packages, signed as the Word ones.
+                                    case ".xlsx":
                                     case MainResource.Extension_DOCX:
                                         xlstbmN.Add(file);
                                         item.Value.PathFileSign = file;

@@ -73,7 +73,7 @@ namespace vBHXH.Utils
                             if (listP1 == null && listP2 == null)
                                 return null;
                             var sheetTemplate = Template.GetSheetAt(0);
-                            var sheetNewName = "";
+                            var sheetNewName = "C70a-HD";
                             // The output is written into a copy of the first template sheet. The
                             // original is removed before saving. Template rows 0, 7, 9 and 11 of
                             // this copy are reused below as patterns through CopyRow, so their

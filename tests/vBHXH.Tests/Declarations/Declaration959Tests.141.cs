@@ -1,0 +1,86 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Infragistics.Win.UltraWinGrid;
+using nhibernateCor.Domain;
+using nhibernateCor.IService;
+using nhibernateHlp;
+using vBHXH.Frm;
+using vBHXH.FrmUserControl;
+using vBHXH.Tests.Gateway;
+using Xunit;
+
+namespace vBHXH.Tests.Declarations
+{
+    public partial class Declaration959Tests
+    {
+        [Fact]
+        public void C70a_HD_part_2_and_D01_TS_of_141_are_signed_with_their_rows_and_sent()
+        {
+            Signing.TestCertificate.Ensure();
+            var cert = vBHXHSig.Signer.GetCertificate(IntPtr.Zero);
+            DangNhap.IDCongTy = "DV0141";
+            DangNhap.ThongTinCongTy = new thongtincongty { ID = "DV0141", MaDonVi = "TA0001", MaSoThue = "0100000000", TenCongTy = "Công ty thử nghiệm", GoiSanPham = 50, ThanhPhoId = "01", MaCoQuan = "01001", NguoiKyToKhai = "Trần Văn Bình" };
+            var period = Period("141", 1);
+            var screen = Open(new _959_ThaiSanOmDau(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
+            foreach (var key in new[] { "txtc70ahd9592", "txtd01ts959" })
+            {
+                Tick(screen, key);
+                screen.CheckHoSo(null, true, key, "", "");
+            }
+            var p2 = Find<UltraGrid>(Find<C70A_HD_Phan2>(screen));
+            var first = p2.Rows.First(r => (int)r.Cells["STT"].Value == 111);
+            first.Cells["HoTen"].Value = "Nguyễn Văn An";
+            p2.ActiveRow = first;
+            Find<C70A_HD_Phan2>(screen).Keys_Insert();
+            p2.Rows[p2.Rows.First(r => r.Cells["HoTen"].Text == "Nguyễn Văn An").Index + 1].Cells["HoTen"].Value = "Lê Văn Cường";
+            var d01 = Find<D01_TS>(screen);
+            foreach (var name in new[] { "Phạm Thị Dung", "Đỗ Thị Hà" })
+            {
+                d01.Keys_Insert();
+                var grid = Find<UltraGrid>(d01);
+                grid.Rows[grid.Rows.Count - 1].Cells["HoTen"].Value = name;
+                grid.Rows[grid.Rows.Count - 1].Cells["NgaySinh"].Value = new DateTime(1990, 5, 1);
+                grid.Rows[grid.Rows.Count - 1].Cells["NgayCap"].Value = new DateTime(2010, 6, 1);
+            }
+            Assert.True(screen.ClickF5(), string.Join(" | ", messages));
+
+            var forms = IoC.Resolve<IdanhsachhosoService>();
+            using (var gateway = new GatewayReplies("http://127.0.0.1:18083/"))
+            {
+                string registered = GatewayCallerTests.Registered("DV0141", "TA0001", cert);
+                gateway.Reply = call => call.StartsWith("DM_SYNC_SER_INFO") ? registered : "<ERRCODE>0</ERRCODE><SOHOSO>HS000141</SOHOSO>";
+                var list = GatewayCallerTests.List();
+                host.Controls.Add(list);
+                list.LoadDanhSachToKhai();
+                // The boxes are answered by this class's own ScreenHost, which keeps their texts (messages).
+                GatewayCallerTests.Press(list, "btnSign");
+                Assert.Contains("Thông báo: Ký thành công.", messages);
+                Assert.True(forms.GetList(period.ID).Where(f => f.TrangThaiChon).All(f => f.TrangThaiKy));
+                // The signed files hold the rows typed.
+                var c70a = Cells(forms.GetList(period.ID).Single(f => f.BangDuLieu == "txtc70ahd9592").DuongDan).ToList();
+                var d01ts = Cells(forms.GetList(period.ID).Single(f => f.BangDuLieu == "txtd01ts959").DuongDan).ToList();
+                Assert.True(new[] { "Nguyễn Văn An", "Lê Văn Cường" }.All(c70a.Contains) && new[] { "Phạm Thị Dung", "Đỗ Thị Hà" }.All(d01ts.Contains));
+                list.LoadDanhSachToKhai();
+                System.Threading.Thread.Sleep(1000);
+                GatewayCallerTests.Press(list, "btnSendMail");
+                Assert.Contains("Thông báo: Gửi thành công.", messages);
+            }
+            Assert.Equal("HS000141", IoC.Resolve<IlichsugiaodichService>().Get_All().Single(h => h.IdRef == period.ID).SoHoSo);
+            Assert.True(forms.GetList(period.ID).Where(f => f.TrangThaiChon).All(f => f.TrangThaiGui));
+        }
+
+        /// <summary>The texts of all cells of a written workbook's sheets.</summary>
+        private static IEnumerable<string> Cells(string xlsx)
+        {
+            using (var file = System.IO.File.OpenRead(xlsx))
+            {
+                var book = new NPOI.XSSF.UserModel.XSSFWorkbook(file);
+                for (int i = 0; i < book.NumberOfSheets; i++)
+                    foreach (NPOI.SS.UserModel.IRow row in book.GetSheetAt(i))
+                        foreach (var cell in row.Cells)
+                            yield return cell.ToString();
+            }
+        }
+    }
+}
