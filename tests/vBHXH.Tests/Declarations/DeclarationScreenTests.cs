@@ -124,6 +124,8 @@ namespace vBHXH.Tests.Declarations
             var saved = IoC.Resolve<IC70A_636_dtService>().GetAll_ByIDRef(kk.ID);
             Assert.Equal("Nguyễn Văn An", saved.Single().HoTen);
             Assert.Equal("Nguyễn Văn An", Table(c70a, "ugDanhSachOmDau").Rows.Cast<DataRow>().Single()["HoTen"]);
+            // The row read back saves again as it was (its adjustment code stays one the row check takes).
+            Assert.True(screen.ClickF5(), string.Join(" | ", dialogs.Texts) + Errors(om));
 
             var bad = om.NewRow();
             bad["Ma"] = "01"; bad["HoTen"] = "Trần Thị Bình"; bad["SoCMND"] = "001090005678"; bad["SoBHXH"] = "0101234568";

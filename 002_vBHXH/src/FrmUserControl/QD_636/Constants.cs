@@ -67,10 +67,10 @@ namespace vBHXH.FrmUserControl.QD_636
         public const string BHXHDieuChinh_TruyThu_column = "PhatSinh_DieuChinh";
     }
 
-    /// <summary>Value written to the arrears column.</summary>
+    /// <summary>Value written to the adjustment column of a loaded row: a code of the column's own list (lstDieuChinh_PhatSinh), as new rows start with.</summary>
     public static class LocalDataResxEnVn
     {
-        public const int Key_3 = 3;
+        public const int Key_3 = 1;
     }
 
     /// <summary>Period kinds (kykekhai.Loai) of claims made outside the province.</summary>
