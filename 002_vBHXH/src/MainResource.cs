@@ -4474,6 +4474,7 @@ namespace vBHXH {
         internal const string Extension_HTML = ".html";
         internal const string Extension_PDF = ".pdf";
         internal const string Extension_XLS = ".xls";
+        internal const string Extension_XLSX = ".xlsx";
         internal const string Extension_XML = ".xml";
         internal const string ND = "ND";
         internal const string NV = "NV";

@@ -913,6 +913,7 @@ namespace vBHXH.FrmUserControl
                                         dicFilePdf.Add(file, pathCv);
                                         item.Value.PathFileSign = pathCv;
                                         break;
+                                    case MainResource.Extension_XLSX:
                                     case MainResource.Extension_DOCX:
                                         xlstbmN.Add(file);
                                         item.Value.PathFileSign = file;
@@ -1412,6 +1413,7 @@ namespace vBHXH.FrmUserControl
                                         dicFilePdf.Add(file, pathCv);
                                         item.Value.PathFileSign = pathCv;
                                         break;
+                                    case MainResource.Extension_XLSX:
                                     case MainResource.Extension_DOCX:
                                         xlstbmN.Add(file);
                                         item.Value.PathFileSign = file;

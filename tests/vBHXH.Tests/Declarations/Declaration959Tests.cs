@@ -247,6 +247,57 @@ namespace vBHXH.Tests.Declarations
         }
 
         [Fact]
+        public void PGN_606_and_HSB_13_of_150_are_signed_with_their_rows_and_sent()
+        {
+            Signing.TestCertificate.Ensure();
+            var cert = vBHXHSig.Signer.GetCertificate(IntPtr.Zero);
+            DangNhap.TenTaiKhoan = "demo";
+            DangNhap.MatKhau = "123456";
+            DangNhap.IDCongTy = "DV150";
+            DangNhap.ThongTinCongTy = new thongtincongty { ID = "DV150", MaDonVi = "TA0150", MaSoThue = "0100000000", TenCongTy = "Công ty thử nghiệm", GoiSanPham = 50, ThanhPhoId = "01", MaCoQuan = "01001" };
+            var period = Period("150", 3);
+            var screen = Open(new _959_CheDoHuuTri(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
+            foreach (var key in new[] { "txtpgn606", "txt13hsb959" })
+            {
+                Tick(screen, key);
+                screen.CheckHoSo(null, true, key, "", "");
+            }
+            SetValue(Find<PGN_606>(screen), "txtA1", 5);
+            SetValue(Find<PGN_606>(screen), "txtA2", 3);
+            var hsb13 = Find<UltraGrid>(Find<HSB_13>(screen));
+            NewRow(hsb13, "HoTen", "Nguyễn Văn An");
+            NewRow(hsb13, "HoTen", "Lê Văn Cường");
+            Assert.True(screen.ClickF5(), string.Join(" | ", messages));
+            string registered = Gateway.GatewayCallerTests.Registered("DV150", "TA0150", cert);
+
+            using (var gateway = new Gateway.GatewayReplies("http://127.0.0.1:18083/"))
+            {
+                var list = Gateway.GatewayCallerTests.List();
+                host.Controls.Add(list);
+                gateway.Reply = call => call.StartsWith("DM_SYNC_SER_INFO") ? registered : "<ERRCODE>0</ERRCODE><SOHOSO>HS000150</SOHOSO>";
+                list.LoadDanhSachToKhai();
+                Gateway.GatewayCallerTests.Press(list, "btnSign");
+                Assert.Contains("Thông báo: Ký thành công.", messages);
+                var forms = IoC.Resolve<IdanhsachhosoService>().GetList(period.ID).Where(f => f.TrangThaiChon).ToList();
+                Assert.True(forms.All(f => f.TrangThaiKy));
+                string Cells(string key)
+                {
+                    using (var package = new OfficeOpenXml.ExcelPackage(new System.IO.FileInfo(forms.Single(f => f.BangDuLieu == key).DuongDan)))
+                        return string.Join("|", package.Workbook.Worksheets.SelectMany(w => w.Cells.Select(c => c.Text)));
+                }
+                Assert.Contains("5|3", Cells("txtpgn606"));
+                Assert.Contains("Tôi tên là : Nguyễn Văn An", Cells("txt13hsb959"));
+                Assert.Contains("Tôi tên là : Lê Văn Cường", Cells("txt13hsb959"));
+                list.LoadDanhSachToKhai();
+                System.Threading.Thread.Sleep(1000);
+                Gateway.GatewayCallerTests.Press(list, "btnSendMail");
+                Assert.Contains("Thông báo: Gửi thành công.", messages);
+                Assert.Equal("HS000150", IoC.Resolve<IlichsugiaodichService>().Get_All().Single(h => h.IdRef == period.ID).SoHoSo);
+            }
+            System.IO.Directory.Delete(System.IO.Path.Combine(Application.StartupPath, "HoSoCongThuc"), true);
+        }
+
+        [Fact]
         public void Bang_ke_of_080_saves_an_employee_loaded_from_the_staff_records_and_a_typed_row()
         {
             Staff("Phạm Văn Dũng");
