@@ -124,7 +124,7 @@ namespace vBHXH.Utils
                                     // Cell 1 of row 31 is not null-checked, so the template must
                                     // already contain it. Day and month are not zero-padded: the
                                     // ninth of March gives 9 and 3.
-                                    sheet.GetRow(31).GetCell(1).SetCellValue(string.Format("{0}, {1}, Ngày {2} tháng {3} năm {4}", ThanhPhoCTy, DateTime.Now.Day,
+                                    sheet.GetRow(31).GetCell(1).SetCellValue(string.Format("{0}, Ngày {1} tháng {2} năm {3}", ThanhPhoCTy, DateTime.Now.Day,
                                         DateTime.Now.Month, DateTime.Now.Year));
 
                                     // A null declarant name is written as an empty cell instead of
@@ -273,7 +273,7 @@ namespace vBHXH.Utils
                                     if (sheet.GetRow(35).GetCell(9) == null) { sheet.GetRow(35).CreateCell(9); }
                                     // Row 31 cell 1 must already exist in the template. Day and
                                     // month are written without zero padding.
-                                    sheet.GetRow(31).GetCell(1).SetCellValue(string.Format("{0}, {1}, Ngày {2} tháng {3} năm {4}", ThanhPhoCTy, DateTime.Now.Day,
+                                    sheet.GetRow(31).GetCell(1).SetCellValue(string.Format("{0}, Ngày {1} tháng {2} năm {3}", ThanhPhoCTy, DateTime.Now.Day,
                                         DateTime.Now.Month, DateTime.Now.Year));
 
                                     string NguoiKeKhai = (ThongTinCongTy.NguoiKeKhai == null) ? "" : ThongTinCongTy.NguoiKeKhai;
