@@ -126,7 +126,7 @@ namespace vBHXH.Utils
                         var index_sheet = 1;
                         foreach (var val in inputObject)
                         {
-                            object value = ReflectPropertyValue(val, "HoSoHSB");
+                            object value = ReflectPropertyValue(val, "HoTen");
                             if (value == null)
                             {
                                 value = "";

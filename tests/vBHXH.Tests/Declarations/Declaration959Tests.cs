@@ -278,6 +278,7 @@ namespace vBHXH.Tests.Declarations
                 list.LoadDanhSachToKhai();
                 Gateway.GatewayCallerTests.Press(list, "btnSign");
                 Assert.Contains("Thông báo: Ký thành công.", messages);
+                Assert.DoesNotContain(messages, m => m.Contains("lỗi hệ thống"));
                 var forms = IoC.Resolve<IdanhsachhosoService>().GetList(period.ID).Where(f => f.TrangThaiChon).ToList();
                 Assert.True(forms.All(f => f.TrangThaiKy));
                 string Cells(string key)
