@@ -913,8 +913,7 @@ namespace vBHXH.FrmUserControl
                                         dicFilePdf.Add(file, pathCv);
                                         item.Value.PathFileSign = pathCv;
                                         break;
-                                    // The Excel forms the 959 and HSG exports write are Office packages, signed as the Word ones.
-                                    case ".xlsx":
+                                    case MainResource.Extension_XLSX:
                                     case MainResource.Extension_DOCX:
                                         xlstbmN.Add(file);
                                         item.Value.PathFileSign = file;
@@ -1414,6 +1413,7 @@ namespace vBHXH.FrmUserControl
                                         dicFilePdf.Add(file, pathCv);
                                         item.Value.PathFileSign = pathCv;
                                         break;
+                                    case MainResource.Extension_XLSX:
                                     case MainResource.Extension_DOCX:
                                         xlstbmN.Add(file);
                                         item.Value.PathFileSign = file;
