@@ -109,9 +109,9 @@ namespace vBHXH.FrmUserControl
                         // the same run can match them.
                         var DBHSNSTemp = _nsHosonhansuSrv.Get_Alls(DangNhap.ThongTinCongTy.ID).ToDictionary(x => x.Ma);
 
-                        // Rows with an empty name are skipped and are never counted toward
-                        // countSuccess.
-                        foreach (var val in DBD05Temp.Values.Where(x => x.HoTen.IsNotNullOrEmpty()).OrderBy(x => x.STT))
+                        // Rows with an empty name and the heading and total rows (told apart by
+                        // STT) are skipped and are never counted toward countSuccess.
+                        foreach (var val in DBD05Temp.Values.Where(x => x.HoTen.IsNotNullOrEmpty() && CheckEnumD05TS595.IsColumnEdit((D05TS595Enum)x.STT.GetValueOrDefault())).OrderBy(x => x.STT))
                         {
                             var d05 = val;
                             ns_hosonhansu nsTemp = null;

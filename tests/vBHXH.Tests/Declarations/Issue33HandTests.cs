@@ -101,13 +101,19 @@ namespace vBHXH.Tests.Declarations
         {
             var kk = DeclarationScreenTests.Period(6001, DeclarationScreenTests.Res("tokhai_tk01ts595"));
             var screen = Open(kk, "tokhai_d05ts595");
-            var row = DeclarationScreenTests.Field<UltraGrid>(DeclarationScreenTests.Field<D05TS_595>(screen, "_usercontrol_D05TS_595"), "ugDanhSach").Rows.First(r => (int)r.Cells["STT"].Value == 111);
+            var rows = DeclarationScreenTests.Field<UltraGrid>(DeclarationScreenTests.Field<D05TS_595>(screen, "_usercontrol_D05TS_595"), "ugDanhSach").Rows;
+            var row = rows.First(r => (int)r.Cells["STT"].Value == 111);
             row.Cells["HoTen"].Value = "Đỗ Thị Hoa"; row.Cells["MasoBHXH"].Value = "0101234700"; row.Cells["Tuthang"].Value = "12/2026"; row.Cells["Sothang"].Value = 12;
             row.Cells["PA"].Value = "TM"; row.Cells["Phuongthuc"].Value = "XA"; row.Cells["MucTien"].Value = 1500000m; row.Cells["Tongtien"].Value = 3960000m; row.Cells["TienTudong"].Value = "3960000";
+            var second = rows.First(r => (int)r.Cells["STT"].Value == 121);
+            foreach (var cell in new[] { "Tuthang", "Sothang", "PA", "Phuongthuc", "MucTien", "Tongtien", "TienTudong" }) second.Cells[cell].Value = row.Cells[cell].Value;
+            second.Cells["HoTen"].Value = "Lê Văn Nam"; second.Cells["MasoBHXH"].Value = "0101234701";
 
             Assert.True(screen.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
 
             Assert.DoesNotContain(screens.Dialogs.Texts, t => t.Contains("lỗi hệ thống"));
+            // Only the two people are staff: the heading and total rows (Tăng, Cộng tăng ...) are not moved.
+            Assert.Equal(new[] { "Lê Văn Nam", "Đỗ Thị Hoa" }, IoC.Resolve<Ins_hosonhansuService>().Get_Alls("DVHAND").Select(s => s.HovaTen).OrderBy(n => n, StringComparer.Ordinal));
         }
 
         [Fact]
