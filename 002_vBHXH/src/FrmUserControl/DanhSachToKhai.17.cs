@@ -273,9 +273,8 @@ namespace vBHXH.FrmUserControl
                     {
                         DateTime dateTime = hs_m05A_HSB_NoiDung.NgayCapCmnd.ConvertStringToDateTime();
                         // {1} is the ID number, {2} is the issuing place, and {3} to {5} are day,
-                        // month and year. The place sits before the date in the arguments to match
-                        // the template text.
-                        m05A_HSB_Word.CMND = string.Format("☒ CMND {0}       Số {1}             Ngày cấp: {2}/{3}/{4}        Nơi cấp:{5}", new object[6]
+                        // month and year, written as dd/MM/yyyy before the place.
+                        m05A_HSB_Word.CMND = string.Format("☒ CMND {0}       Số {1}             Ngày cấp: {3:00}/{4:00}/{5}        Nơi cấp: {2}", new object[6]
                         {
                             (hs_m05A_HSB_NoiDung.Cmnd.Length != 9) ? "☐" : "☒",
                             hs_m05A_HSB_NoiDung.Cmnd,

@@ -85,7 +85,10 @@ namespace vBHXH.Tests.Declarations
                 Assert.True(forms.GetList(kk.ID).All(f => f.TrangThaiKy));
                 // The signed Word forms, written from the templates beside the program.
                 using (var doc = DocumentFormat.OpenXml.Packaging.WordprocessingDocument.Open(forms.GetList(kk.ID).First(f => f.STT == "1").DuongDan, false))
+                {
                     Assert.Contains("Họ và tên: Nguyễn Văn An", doc.MainDocumentPart.Document.Body.InnerText);
+                    Assert.Contains("Ngày cấp: 02/03/2015        Nơi cấp: Hà Nội", doc.MainDocumentPart.Document.Body.InnerText);
+                }
                 using (var doc = DocumentFormat.OpenXml.Packaging.WordprocessingDocument.Open(forms.GetList(kk.ID).First(f => f.STT == "2").DuongDan, false))
                     Assert.Contains("Phòng khám An Bình", doc.MainDocumentPart.Document.Body.InnerText);
                 screen.LoadDanhSachToKhai();
