@@ -199,7 +199,7 @@ namespace vBHXH.FrmUserControl
                             }
 
                             addItemTk01.KCBBanDau = CaseClass.GetNoiDangKiKCBBanDau(dt.MaTinh_BV, dt.Ma_BV);
-                            addItemTk01.NguoiKy = ": " + addItemTk01.HoTen1;
+                            addItemTk01.NguoiKy = addItemTk01.HoTen1;
 
                         }
 

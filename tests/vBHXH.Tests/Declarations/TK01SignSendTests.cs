@@ -132,11 +132,15 @@ namespace vBHXH.Tests.Declarations
             var form = IoC.Resolve<IdanhsachhosoService>().GetList(kk.ID).Single(f => f.BangDuLieu == DeclarationScreenTests.Res("tokhai_tk01ts595"));
             using (var doc = DocumentFormat.OpenXml.Packaging.WordprocessingDocument.Open(form.DuongDan, false))
             {
-                var text = doc.MainDocumentPart.Document.Body.InnerText;
+                var text = string.Join("|", doc.MainDocumentPart.Document.Body.Elements<DocumentFormat.OpenXml.Wordprocessing.Paragraph>().Select(p => p.InnerText));
                 Assert.Contains("PHẠM VĂN DŨNG", text);
                 Assert.Contains("01/02/1990", text);
-                Assert.Contains("NGUYỄN VĂN AN", text);
+                Assert.Contains("|Họ và tên: NGUYỄN VĂN AN|", text);
                 Assert.Contains("Kính gửi: Bảo hiểm xã hội quận Ba Đình", text);
+                // Each value the export fills has its place and one colon: the birth places, the signer of a row with a BHXH number.
+                Assert.Contains("|Xã: thử|Huyện: thử|Tỉnh: thử|", text);
+                Assert.Contains("|Người kê khai: PHẠM VĂN DŨNG", text);
+                Assert.DoesNotContain(": :", text);
             }
         }
     }
