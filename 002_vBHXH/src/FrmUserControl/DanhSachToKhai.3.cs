@@ -122,7 +122,7 @@ namespace vBHXH.FrmUserControl
                     table.Rows.Add(MainResource.tokhai + maQuyTrinh + " - " + hs.Ten, thangNam, hs.BangDuLieu, hs.SoHoSo ?? "", bool.TrueString, true, ngayLap,
                         file, kk.ID, hs.ID, MainResource.tochuc, hs.Ten, Guid.NewGuid(), "2A_" + hs.ID, hs.TrangThaiKy, hs.TrangThaiGui,
                         hs.TrangThaiKy ? EnumHelper.GetDescription(KyGui.Daky) : "", hs.TrangThaiGui ? EnumHelper.GetDescription(KyGui.Danop) : "", "", file,
-                        fileXuat, "", hs.STT ?? "", kk.ID.ToString(), hs.BangDuLieu, kk.HinhThucNopKykeKhai.ToString(), "GT_" + maQuyTrinh + " - " + kk.Ten, hs.Ten,
+                        fileXuat, "", hs.STT ?? "", kk.ID.ToString(), hs.BangDuLieu, kk.HinhThucNopKykeKhai.ToString(), "GT_" + loai + " - " + kk.Ten, hs.Ten,
                         kk.Dot.ToString(), thangNam, hs.TrangThaiKy.ToString(), hs.TrangThaiGui.ToString(), file, file, true, false, "", hs.STT ?? "", "",
                         hs.ID.ToString(), "", "", "", "");
                 }

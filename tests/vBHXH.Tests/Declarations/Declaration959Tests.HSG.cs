@@ -43,6 +43,10 @@ namespace vBHXH.Tests.Declarations
                 list.LoadDanhSachToKhai();
                 System.Threading.Thread.Sleep(1000);
                 Assert.Contains("Thông báo: Gửi thành công.", GatewayCallerTests.Press(list, "btnSendMail"));
+                // A 150 period of the same Đợt and month is a group (and dossier) of its own.
+                forms.Add_danhsachhoso(new danhsachhoso { RefID = Period("150", 1).ID, STT = "1", Ten = "Phiếu giao nhận hồ sơ 606", BangDuLieu = "txtpgn606", TrangThaiChon = true });
+                list.LoadDanhSachToKhai();
+                Assert.Equal(2, Find<Infragistics.Win.UltraWinGrid.UltraGrid>(list).Rows.Count);
             }
             Assert.Equal("HS000160", IoC.Resolve<IlichsugiaodichService>().Get_All().Single(h => h.IdRef == period.ID).SoHoSo);
             Directory.Delete(Path.Combine(System.Windows.Forms.Application.StartupPath, "HoSoCongThuc"), true);
