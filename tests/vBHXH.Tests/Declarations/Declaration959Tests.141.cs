@@ -53,9 +53,8 @@ namespace vBHXH.Tests.Declarations
                 var list = GatewayCallerTests.List();
                 host.Controls.Add(list);
                 list.LoadDanhSachToKhai();
-                // The boxes are answered by this class's own ScreenHost, which keeps their texts (messages).
-                GatewayCallerTests.Press(list, "btnSign");
-                Assert.Contains("Thông báo: Ký thành công.", messages);
+                // A box is answered by Press's Dialogs or by this class's own ScreenHost (messages), whichever sees it first.
+                Assert.Contains("Thông báo: Ký thành công.", GatewayCallerTests.Press(list, "btnSign").Concat(messages));
                 Assert.True(forms.GetList(period.ID).Where(f => f.TrangThaiChon).All(f => f.TrangThaiKy));
                 // The signed files hold the rows typed.
                 var c70a = Cells(forms.GetList(period.ID).Single(f => f.BangDuLieu == "txtc70ahd9592").DuongDan).ToList();
@@ -63,8 +62,7 @@ namespace vBHXH.Tests.Declarations
                 Assert.True(new[] { "Nguyễn Văn An", "Lê Văn Cường" }.All(c70a.Contains) && new[] { "Phạm Thị Dung", "Đỗ Thị Hà" }.All(d01ts.Contains));
                 list.LoadDanhSachToKhai();
                 System.Threading.Thread.Sleep(1000);
-                GatewayCallerTests.Press(list, "btnSendMail");
-                Assert.Contains("Thông báo: Gửi thành công.", messages);
+                Assert.Contains("Thông báo: Gửi thành công.", GatewayCallerTests.Press(list, "btnSendMail").Concat(messages));
             }
             Assert.Equal("HS000141", IoC.Resolve<IlichsugiaodichService>().Get_All().Single(h => h.IdRef == period.ID).SoHoSo);
             Assert.True(forms.GetList(period.ID).Where(f => f.TrangThaiChon).All(f => f.TrangThaiGui));
