@@ -281,9 +281,10 @@ namespace vBHXH.Tests.Declarations
                 host.Controls.Add(list);
                 gateway.Reply = call => call.StartsWith("DM_SYNC_SER_INFO") ? registered : "<ERRCODE>0</ERRCODE><SOHOSO>HS000150</SOHOSO>";
                 list.LoadDanhSachToKhai();
-                Gateway.GatewayCallerTests.Press(list, "btnSign");
-                Assert.Contains("Thông báo: Ký thành công.", messages);
-                Assert.DoesNotContain(messages, m => m.Contains("lỗi hệ thống"));
+                // A box is answered by Press's Dialogs or by this class's own ScreenHost (messages), whichever sees it first.
+                var signed = Gateway.GatewayCallerTests.Press(list, "btnSign").Concat(messages).ToList();
+                Assert.Contains("Thông báo: Ký thành công.", signed);
+                Assert.DoesNotContain(signed, m => m.Contains("lỗi hệ thống"));
                 var forms = IoC.Resolve<IdanhsachhosoService>().GetList(period.ID).Where(f => f.TrangThaiChon).ToList();
                 Assert.True(forms.All(f => f.TrangThaiKy));
                 string Cells(string key)
@@ -296,8 +297,7 @@ namespace vBHXH.Tests.Declarations
                 Assert.Contains("Tôi tên là : Lê Văn Cường", Cells("txt13hsb959"));
                 list.LoadDanhSachToKhai();
                 System.Threading.Thread.Sleep(1000);
-                Gateway.GatewayCallerTests.Press(list, "btnSendMail");
-                Assert.Contains("Thông báo: Gửi thành công.", messages);
+                Assert.Contains("Thông báo: Gửi thành công.", Gateway.GatewayCallerTests.Press(list, "btnSendMail").Concat(messages));
                 Assert.Equal("HS000150", IoC.Resolve<IlichsugiaodichService>().Get_All().Single(h => h.IdRef == period.ID).SoHoSo);
             }
             System.IO.Directory.Delete(System.IO.Path.Combine(Application.StartupPath, "HoSoCongThuc"), true);
