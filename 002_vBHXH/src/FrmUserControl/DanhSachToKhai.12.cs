@@ -444,14 +444,13 @@ namespace vBHXH.FrmUserControl
         /// </summary>
         private string D01TS_ExportExcel(kykekhai kykekhai, string loaiHoSo, int loaiKeKhai, string pathBarcode, bool xuat = false)
         {
-            var key = loaiHoSo;
-            var lst = _hs_D01TS_dtSrv.GetAll_hs_D01TS_dt_ByIDRef_And_Type(kykekhai.ID, key).ToList();
+            var lst = _hs_D01TS_dtSrv.GetAll_hs_D01TS_dt_ByIDRef_And_Type(kykekhai.ID, loaiHoSo).ToList();
             if (lst.Count == 0) return "";
             KyKeKhaiChoCommonDvi(kykekhai);
             foreach (var item in lst) item.HoTen = GetHoTen(item.HoTen);
             var dic = new[] { "HoTen", "MaSoQuanLy", "NgaySinh", "GioiTinh", "SoCMND", "NoiCap", "NgayCap", "DonVi", "NoiDung", "HoSoGuiKem" }
                 .Select((ten, i) => new DictonaryWriteExcel(ten, (CellExcel)(i + 1), 10, ten)).ToList();
-            var file = GetNameFileExport(kykekhai, (xuat ? "XUAT-D01-TS_" : "D01-TS_") + key);
+            var file = GetNameFileExport(kykekhai, (xuat ? "XUAT-D01-TS_" : "D01-TS_") + loaiHoSo);
             return xuat
                 ? ExcelImpSupport.Write_XLSX_ListToSheet_Xuat(file, TemplateExcel.D01, lst, dic, "HoTen", "", null, 0, _CommonDvi, pathBarcode)
                 : ExcelImpSupport.Write_XLSX_ListToSheet(file, TemplateExcel.D01, lst, dic, "HoTen", "", null, 0, _CommonDvi, pathBarcode);

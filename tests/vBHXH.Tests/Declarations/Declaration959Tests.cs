@@ -287,14 +287,10 @@ namespace vBHXH.Tests.Declarations
                 Assert.DoesNotContain(signed, m => m.Contains("lỗi hệ thống"));
                 var forms = IoC.Resolve<IdanhsachhosoService>().GetList(period.ID).Where(f => f.TrangThaiChon).ToList();
                 Assert.True(forms.All(f => f.TrangThaiKy));
-                string Cells(string key)
-                {
-                    using (var package = new OfficeOpenXml.ExcelPackage(new System.IO.FileInfo(forms.Single(f => f.BangDuLieu == key).DuongDan)))
-                        return string.Join("|", package.Workbook.Worksheets.SelectMany(w => w.Cells.Select(c => c.Text)));
-                }
-                Assert.Contains("5|3", Cells("txtpgn606"));
-                Assert.Contains("Tôi tên là : Nguyễn Văn An", Cells("txt13hsb959"));
-                Assert.Contains("Tôi tên là : Lê Văn Cường", Cells("txt13hsb959"));
+                string Written(string key) => string.Join("|", Cells(forms.Single(f => f.BangDuLieu == key).DuongDan));
+                Assert.Contains("5|3", Written("txtpgn606"));
+                Assert.Contains("Tôi tên là : Nguyễn Văn An", Written("txt13hsb959"));
+                Assert.Contains("Tôi tên là : Lê Văn Cường", Written("txt13hsb959"));
                 list.LoadDanhSachToKhai();
                 System.Threading.Thread.Sleep(1000);
                 Assert.Contains("Thông báo: Gửi thành công.", Gateway.GatewayCallerTests.Press(list, "btnSendMail").Concat(messages));
