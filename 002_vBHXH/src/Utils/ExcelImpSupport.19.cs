@@ -27,8 +27,8 @@ namespace vBHXH.Utils
 				string source = sdenum.EnumHelper.GetDescription(enumTemplate);
 				string str = DateTime.Now.ToString("yyyyMMdd");
 				// Output goes to a per-day folder under the application directory, e.g.
-				// Excel_Output\20240105\name.xlsx.
-				string text = Application.StartupPath + "\\Excel_Output\\" + str + "\\";
+				// EXCEL_OUTPUT\20240105\name.xlsx.
+				string text = Application.StartupPath + "\\EXCEL_OUTPUT\\" + str + "\\";
 				string text2 = text + file_output + ".xlsx";
 				if (!Directory.Exists(Path.GetDirectoryName(text2)))
 				{
