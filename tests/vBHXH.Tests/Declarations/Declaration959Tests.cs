@@ -252,7 +252,7 @@ namespace vBHXH.Tests.Declarations
         }
 
         [Fact]
-        public void PGN_606_and_HSB_13_of_150_are_signed_with_their_rows_and_sent()
+        public void PGN_606_HSB_13_and_HSB_14_of_150_are_signed_with_their_rows_and_sent()
         {
             Signing.TestCertificate.Ensure();
             var cert = vBHXHSig.Signer.GetCertificate(IntPtr.Zero);
@@ -262,7 +262,7 @@ namespace vBHXH.Tests.Declarations
             DangNhap.ThongTinCongTy = new thongtincongty { ID = "DV150", MaDonVi = "TA0150", MaSoThue = "0100000000", TenCongTy = "Công ty thử nghiệm", GoiSanPham = 50, ThanhPhoId = "01", MaCoQuan = "01001" };
             var period = Period("150", 3);
             var screen = Open(new _959_CheDoHuuTri(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
-            foreach (var key in new[] { "txtpgn606", "txt13hsb959" })
+            foreach (var key in new[] { "txtpgn606", "txt13hsb959", "txt14hsb959" })
             {
                 Tick(screen, key);
                 screen.CheckHoSo(null, true, key, "", "");
@@ -272,6 +272,7 @@ namespace vBHXH.Tests.Declarations
             var hsb13 = Find<UltraGrid>(Find<HSB_13>(screen));
             NewRow(hsb13, "HoTen", "Nguyễn Văn An");
             NewRow(hsb13, "HoTen", "Lê Văn Cường");
+            NewRow(Find<UltraGrid>(Find<HSB_14>(screen)), "HoTen", "Phạm Thị Dung");
             Assert.True(screen.ClickF5(), string.Join(" | ", messages));
             string registered = Gateway.GatewayCallerTests.Registered("DV150", "TA0150", cert);
 
@@ -291,6 +292,7 @@ namespace vBHXH.Tests.Declarations
                 Assert.Contains("5|3", Written("txtpgn606"));
                 Assert.Contains("Tôi tên là : Nguyễn Văn An", Written("txt13hsb959"));
                 Assert.Contains("Tôi tên là : Lê Văn Cường", Written("txt13hsb959"));
+                Assert.Contains("Họ và tên: Phạm Thị Dung", Written("txt14hsb959"));
                 list.LoadDanhSachToKhai();
                 System.Threading.Thread.Sleep(1000);
                 Assert.Contains("Thông báo: Gửi thành công.", Gateway.GatewayCallerTests.Press(list, "btnSendMail").Concat(messages));
