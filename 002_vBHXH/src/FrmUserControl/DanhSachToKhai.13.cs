@@ -103,8 +103,8 @@ namespace vBHXH.FrmUserControl
 
 
                             addItemTk01.GioiTinh = !string.IsNullOrEmpty(dt.GioiTinh) ? $": {(dt.GioiTinh.Equals("0") ? "Nữ" : "Nam")}" : "";
-                            addItemTk01.QuocTich = ": " + CaseClass.GetTenTheoMa(dt.QuocTich);
-                            addItemTk01.DanToc = ": " + CaseClass.GetTenDantocByMaDantoc(dt.DanToc);
+                            addItemTk01.QuocTich = ": " + _dmQuocgiaService.Getbykey(dt.QuocTich.ToInt())?.ten_quoc_gia;
+                            addItemTk01.DanToc = ": " + CaseClass.GetTenDantoc(dt.DanToc.ToInt());
                             // The unit prefixes are stripped so that only the bare place name
                             // follows the colon. The same stripping is repeated for each birth and
                             // contact place.

@@ -73,11 +73,15 @@ namespace vBHXH.Tests.Declarations
             DeclarationScreenTests.Table(tk01, "ugDanhSach").Rows.Cast<DataRow>().Single(r => (string)r["HoTen"] == name)["NgaySinh"] = born;
         }
 
-        private static void Fill(DataRow r)
+        private void Fill(DataRow r)
         {
-            r["GioiTinh"] = "Nam"; r["CCNS"] = "CD"; r["QuocTich"] = "VN"; r["DanToc"] = "01"; r["MaTinh_KS"] = "T9"; r["MaHuyen_KS"] = "H9";
+            r["GioiTinh"] = "Nam"; r["CCNS"] = "CD"; r["QuocTich"] = Pick("QuocTich", "Việt Nam"); r["DanToc"] = Pick("DanToc", "Kinh"); r["MaTinh_KS"] = "T9"; r["MaHuyen_KS"] = "H9";
             r["MaXa_KS"] = "X9"; r["MaTinh_NN"] = "T9"; r["MaHuyen_NN"] = "H9"; r["MaXa_NN"] = "X9"; r["DiaChi_NN"] = "1 Tràng Tiền";
         }
+
+        /// <summary>The value the grid's list for the column stores for the name picked.</summary>
+        private object Pick(string column, string name) =>
+            ((Infragistics.Win.ValueList)grid.DisplayLayout.Bands[0].Columns[column].ValueList).ValueListItems.Cast<Infragistics.Win.ValueListItem>().Single(i => i.DisplayText == name).DataValue;
 
         [Fact]
         public void An_add_row_left_without_a_value_makes_no_row_and_a_typed_one_is_saved()
@@ -136,6 +140,7 @@ namespace vBHXH.Tests.Declarations
                 Assert.Contains("PHẠM VĂN DŨNG", text);
                 Assert.Contains("01/02/1990", text);
                 Assert.Contains("|Họ và tên: NGUYỄN VĂN AN|", text);
+                Assert.Contains("|Quốc tịch: Việt Nam|Dân tộc: Kinh|", text);
                 Assert.Contains("Kính gửi: Bảo hiểm xã hội quận Ba Đình", text);
                 // Each value the export fills has its place and one colon: the birth places, the signer of a row with a BHXH number.
                 Assert.Contains("|Xã: thử|Huyện: thử|Tỉnh: thử|", text);
