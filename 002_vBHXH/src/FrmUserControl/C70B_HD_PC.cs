@@ -1059,7 +1059,6 @@ namespace vBHXH.FrmUserControl {
             this.txtMoTai.Name = "txtMoTai";
             this.txtMoTai.Size = new Size(231, 27);
             this.txtMoTai.TabIndex = 56;
-            this.txtMoTai.Visible = false;
             // 
             // ultraLabel3
             // 
@@ -1092,7 +1091,6 @@ namespace vBHXH.FrmUserControl {
             this.txtSoHieuTK.Name = "txtSoHieuTK";
             this.txtSoHieuTK.Size = new Size(105, 27);
             this.txtSoHieuTK.TabIndex = 53;
-            this.txtSoHieuTK.Visible = false;
             this.txtSoHieuTK.ValueChanged += new EventHandler(this.ultraSoHieuTK_ValueChanged);
             // 
             // txtQuy

@@ -51,18 +51,18 @@ namespace vBHXH.FrmUserControl
             {
                 #region Đối chiếu
 
-                // Header cells for the first part, all in template row 10, columns B to J.
+                // The first part's row cells (the fields of hs_C70A_HD_P1_959_dt), columns B to J.
                 List<DictonaryWriteExcel> colGroup = new List<DictonaryWriteExcel>
                 {
-                    new DictonaryWriteExcel("MaDonViSoLaoDong/DaiLy", CellExcel.B, 10, "MaDonViSoLaoDong/DaiLy"),
-                    new DictonaryWriteExcel("MaBHXH", CellExcel.C, 10, "MaBHXH"),
-                    new DictonaryWriteExcel("MaHoSo", CellExcel.D, 10, "MaHoSo"),
-                    new DictonaryWriteExcel("Thang", CellExcel.E, 10, "Thang"),
-                    new DictonaryWriteExcel("Quy", CellExcel.F, 10, "Quy"),
-                    new DictonaryWriteExcel("Nam", CellExcel.G, 10, "Nam"),
-                    new DictonaryWriteExcel("ThangLapQuyetToan", CellExcel.H, 10, "ThangLapQuyetToan"),
-                    new DictonaryWriteExcel("NamLapQuyetToan", CellExcel.I, 10, "NamLapQuyetToan"),
-                    new DictonaryWriteExcel("BangChu", CellExcel.J, 10, "BangChu")
+                    new DictonaryWriteExcel("HoTen", CellExcel.B, 10, "HoTen"),
+                    new DictonaryWriteExcel("SoSoBHXH", CellExcel.C, 10, "SoSoBHXH"),
+                    new DictonaryWriteExcel("TinhTrang", CellExcel.D, 10, "TinhTrang"),
+                    new DictonaryWriteExcel("ThoiDiem", CellExcel.E, 10, "ThoiDiem"),
+                    new DictonaryWriteExcel("TuNgay", CellExcel.F, 10, "TuNgay"),
+                    new DictonaryWriteExcel("DenNgay", CellExcel.G, 10, "DenNgay"),
+                    new DictonaryWriteExcel("TongSo", CellExcel.H, 10, "TongSo"),
+                    new DictonaryWriteExcel("HinhThuc", CellExcel.I, 10, "HinhThuc"),
+                    new DictonaryWriteExcel("GhiChu", CellExcel.J, 10, "GhiChu")
                 };
                
                 // The second part's row cells (the fields of hs_C70A_HD_P2_959_dt, in the columns the
@@ -126,15 +126,15 @@ namespace vBHXH.FrmUserControl
 
                 List<DictonaryWriteExcel> colGroup = new List<DictonaryWriteExcel>
                 {
-                    new DictonaryWriteExcel("MaDonViSoLaoDong/DaiLy", CellExcel.B, 10, "MaDonViSoLaoDong/DaiLy"),
-                    new DictonaryWriteExcel("MaBHXH", CellExcel.C, 10, "MaBHXH"),
-                    new DictonaryWriteExcel("MaHoSo", CellExcel.D, 10, "MaHoSo"),
-                    new DictonaryWriteExcel("Thang", CellExcel.E, 10, "Thang"),
-                    new DictonaryWriteExcel("Quy", CellExcel.F, 10, "Quy"),
-                    new DictonaryWriteExcel("Nam", CellExcel.G, 10, "Nam"),
-                    new DictonaryWriteExcel("ThangLapQuyetToan", CellExcel.H, 10, "ThangLapQuyetToan"),
-                    new DictonaryWriteExcel("NamLapQuyetToan", CellExcel.I, 10, "NamLapQuyetToan"),
-                    new DictonaryWriteExcel("BangChu", CellExcel.J, 10, "BangChu")
+                    new DictonaryWriteExcel("HoTen", CellExcel.B, 10, "HoTen"),
+                    new DictonaryWriteExcel("SoSoBHXH", CellExcel.C, 10, "SoSoBHXH"),
+                    new DictonaryWriteExcel("TinhTrang", CellExcel.D, 10, "TinhTrang"),
+                    new DictonaryWriteExcel("ThoiDiem", CellExcel.E, 10, "ThoiDiem"),
+                    new DictonaryWriteExcel("TuNgay", CellExcel.F, 10, "TuNgay"),
+                    new DictonaryWriteExcel("DenNgay", CellExcel.G, 10, "DenNgay"),
+                    new DictonaryWriteExcel("TongSo", CellExcel.H, 10, "TongSo"),
+                    new DictonaryWriteExcel("HinhThuc", CellExcel.I, 10, "HinhThuc"),
+                    new DictonaryWriteExcel("GhiChu", CellExcel.J, 10, "GhiChu")
                 };
                
                 // Only columns B to G of the second part's rows are filled here. HinhThucTroCap and

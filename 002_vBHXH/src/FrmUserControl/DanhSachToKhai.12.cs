@@ -34,6 +34,10 @@ namespace vBHXH.FrmUserControl
             var hsC70BhdPaMsMss = _ihsC70BHD_PA_msService.Get(kykekhai.ID.ToString());
             var hsC70BhdPbMsMss = _ihsC70BHD_PB_msService.Get(kykekhai.ID.ToString());
             var hsC70BhdPcMsMss = _ihsC70BHD_PC_msService.Get(kykekhai.ID.ToString());
+            // No screen stores part A's header (the writer's date, account and bank): where it is absent
+            // the date is the period's and the account and bank are those typed in part C's header.
+            if (hsC70BhdPaMsMss.ID <= 0)
+                hsC70BhdPaMsMss = new hs_C70B_HD_PA_959_ms { Dot = kykekhai.Dot.ToString(), Thang = kykekhai.Thang.ToString(), Nam = kykekhai.Nam.ToString(), SoHieuTK = hsC70BhdPcMsMss.SoHieuTK, MoTai = hsC70BhdPcMsMss.MoTai };
             var source1 = new List<hs_C70B_HD_PA_Muc1_959_dt>();
             var source2 = new List<hs_C70B_HD_PA_Muc2_959_dt>();
             var source3 = new List<hs_C70B_HD_PB_Muc1_959_dt>();

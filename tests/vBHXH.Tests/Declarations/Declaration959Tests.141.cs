@@ -23,7 +23,7 @@ namespace vBHXH.Tests.Declarations
             DangNhap.ThongTinCongTy = new thongtincongty { ID = "DV0141", MaDonVi = "TA0001", MaSoThue = "0100000000", TenCongTy = "Công ty thử nghiệm", GoiSanPham = 50, ThanhPhoId = "01", MaCoQuan = "01001", NguoiKyToKhai = "Trần Văn Bình" };
             var period = Period("141", 1);
             var screen = Open(new _959_ThaiSanOmDau(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
-            foreach (var key in new[] { "txtc70ahd9592", "txtd01ts959" })
+            foreach (var key in new[] { "txtc70ahd9592", "txtd01ts959", "txtc70ahd959", "txtc70bhdpc959" })
             {
                 Tick(screen, key);
                 screen.CheckHoSo(null, true, key, "", "");
@@ -43,6 +43,17 @@ namespace vBHXH.Tests.Declarations
                 grid.Rows[grid.Rows.Count - 1].Cells["NgaySinh"].Value = new DateTime(1990, 5, 1);
                 grid.Rows[grid.Rows.Count - 1].Cells["NgayCap"].Value = new DateTime(2010, 6, 1);
             }
+            var p1 = Find<UltraGrid>(Find<C70A_HD_Phan1>(screen));
+            foreach (var typed in new[] { new[] { "Hoàng Văn Đức", "0101234501", "05/11/2026" }, new[] { "Vũ Thị Lan", "0101234502", "12/11/2026" } })
+            {
+                Find<C70A_HD_Phan1>(screen).Keys_Insert();
+                var row = p1.Rows[p1.Rows.Count - 1];
+                row.Cells["HoTen"].Value = typed[0];
+                row.Cells["SoSoBHXH"].Value = typed[1];
+                row.Cells["TuNgay"].Value = typed[2];
+            }
+            SetValue(screen, "txtSoHieuTK", "1234567890");
+            SetValue(screen, "txtMoTai", "Ngân hàng Công thương Hà Nội");
             Assert.True(screen.ClickF5(), string.Join(" | ", messages));
 
             var forms = IoC.Resolve<IdanhsachhosoService>();
@@ -60,6 +71,10 @@ namespace vBHXH.Tests.Declarations
                 var c70a = Cells(forms.GetList(period.ID).Single(f => f.BangDuLieu == "txtc70ahd9592").DuongDan).ToList();
                 var d01ts = Cells(forms.GetList(period.ID).Single(f => f.BangDuLieu == "txtd01ts959").DuongDan).ToList();
                 Assert.True(new[] { "Nguyễn Văn An", "Lê Văn Cường" }.All(c70a.Contains) && new[] { "Phạm Thị Dung", "Đỗ Thị Hà" }.All(d01ts.Contains));
+                // Part 1's rows (name, book number, date) and C70b-HD's account and bank as typed.
+                Assert.Subset(new HashSet<string>(c70a), new HashSet<string> { "Hoàng Văn Đức", "0101234501", "05/11/2026", "Vũ Thị Lan", "0101234502", "12/11/2026" });
+                var c70b = Cells(forms.GetList(period.ID).Single(f => f.BangDuLieu == "txtc70bhdpc959").DuongDan).ToList();
+                Assert.Subset(new HashSet<string>(c70b), new HashSet<string> { "Tài khoản số: 1234567890", "Tại: Ngân hàng Công thương Hà Nội", "(Ngày 1 tháng 12 năm 2026)" });
                 list.LoadDanhSachToKhai();
                 System.Threading.Thread.Sleep(1000);
                 Assert.Contains("Thông báo: Gửi thành công.", GatewayCallerTests.Press(list, "btnSendMail").Concat(messages));
