@@ -236,7 +236,7 @@ namespace vBHXH.FrmUserControl
             try
             {
                 UltraTextEditor txt1 = (UltraTextEditor)sender;
-                if ( CheckNumber(txt1.Text))
+                if (txt1.Text.Length > 0 && !CheckNumber(txt1.Text))
                 {
                     ZMessageNotify.OkError("Nhập số đăng ký không đúng", "Thông báo");
                     txt1.Text = string.Empty;

@@ -30,6 +30,7 @@ namespace vBHXH.Tests.Declarations
             SetValue(Find<PhieuGiaoNhan_959_301>(screen), "txtLoai1", "7");
             SetValue(Find<PhieuGiaoNhan_959_301>(screen), "txtLoai4", "4");
             SetValue(Find<PhieuGiaoNhan_959_301_moi>(screen), "txtDiaChi", "Số 1 Tràng Tiền, Hà Nội");
+            SetValue(Find<PhieuGiaoNhan_959_301_moi>(screen), "txtLoai1", "5");
             Assert.True(screen.ClickF5(), string.Join(" | ", messages));
 
             var forms = IoC.Resolve<IdanhsachhosoService>();
@@ -45,6 +46,7 @@ namespace vBHXH.Tests.Declarations
                 List<string> Written(string key) => Cells(forms.GetList(period.ID).Single(f => f.BangDuLieu == key).DuongDan).ToList();
                 Assert.True(new[] { "7", "4" }.All(Written("txtpgn959_301").Contains));
                 Assert.Contains("Số 1 Tràng Tiền, Hà Nội", Written("txtpgn959_301_22022016"));
+                Assert.Contains(Written("txtpgn959_301_22022016"), c => c.StartsWith("5"));
                 list.LoadDanhSachToKhai();
                 System.Threading.Thread.Sleep(1000);
                 Assert.Contains("Thông báo: Gửi thành công.", GatewayCallerTests.Press(list, "btnSendMail").Concat(messages));
