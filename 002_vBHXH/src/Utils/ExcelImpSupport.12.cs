@@ -414,7 +414,7 @@ namespace vBHXH.Utils
 
                                     // Row 31 cell 1 must exist in the template. Day and month are
                                     // not zero-padded.
-                                    sheet.GetRow(31).GetCell(1).SetCellValue(string.Format("{0}, {1}, Ngày {2} tháng {3} năm {4}", ThanhPhoCTy, DateTime.Now.Day,
+                                    sheet.GetRow(31).GetCell(1).SetCellValue(string.Format("{0}, Ngày {1} tháng {2} năm {3}", ThanhPhoCTy, DateTime.Now.Day,
                                         DateTime.Now.Month, DateTime.Now.Year));
 
                                     string NguoiKeKhai = (ThongTinCongTy.NguoiKeKhai == null) ? "" : ThongTinCongTy.NguoiKeKhai;

@@ -41,7 +41,9 @@ namespace vBHXH.Tests.Declarations
                 var list = GatewayCallerTests.List();
                 host.Controls.Add(list);
                 list.LoadDanhSachToKhai();
-                Assert.Contains("Thông báo: Ký thành công.", GatewayCallerTests.Press(list, "btnSign").Concat(messages));
+                var signed = GatewayCallerTests.Press(list, "btnSign").Concat(messages).ToList();
+                Assert.Contains("Thông báo: Ký thành công.", signed);
+                Assert.DoesNotContain(signed, m => m.Contains("lỗi hệ thống"));
                 Assert.True(forms.GetList(period.ID).Where(f => f.TrangThaiChon).All(f => f.TrangThaiKy));
                 List<string> Written(string key) => Cells(forms.GetList(period.ID).Single(f => f.BangDuLieu == key).DuongDan).ToList();
                 Assert.True(new[] { "7", "4" }.All(Written("txtpgn959_301").Contains));
