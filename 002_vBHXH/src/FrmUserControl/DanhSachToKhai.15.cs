@@ -84,8 +84,8 @@ namespace vBHXH.FrmUserControl
                             data.GioiTinh = ConvertProcess.IsNotNullOrEmpty(hs_D03TS.GioiTinh) ? "x " + (hs_D03TS.GioiTinh.Value == 0
                                                     ? "Nam" : "Nữ")
                                                     : string.Empty;
-                            data.QuocTich = "x " + CaseClass.GetTenTheoMa(hs_D03TS.QuocTich);
-                            data.DanToc = "x " + CaseClass.GetTenDantocByMaDantoc(hs_D03TS.DanToc);
+                            data.QuocTich = "x " + _dmQuocgiaService.Getbykey(hs_D03TS.QuocTich.ToInt())?.ten_quoc_gia;
+                            data.DanToc = "x " + CaseClass.GetTenDantoc(hs_D03TS.DanToc.ToInt());
                             // Administrative prefixes such as Phường/Xã, Huyện/Quận and Tỉnh/T.
                             // are stripped from place names so the template's own labels are not
                             // doubled. Replace removes every occurrence, not only a leading one.
