@@ -338,7 +338,7 @@ namespace vBHXH.Utils
                                     }
                                     if (kihieuTP.Contains("Thành phố "))
                                     {
-                                        kihieuTP = kihieuTP.Substring(8, kihieuTP.Length - 8);
+                                        kihieuTP = kihieuTP.Substring(9, kihieuTP.Length - 9);
                                     }
                                     Exsheet_PhieuGiaoNhanHS.GetRow(3).GetCell(9).SetCellValue(string.Format("{0}, ngày {1} tháng {2} năm {3}", kihieuTP, DateTime.Now.Day, DateTime.Now.Month, DateTime.Now.Year));
 

@@ -118,7 +118,7 @@ namespace vBHXH.Utils
                                     // and the caught exception makes the method return null.
                                     if (ThanhPhoCTy.Contains("Thành phố "))
                                     {
-                                        ThanhPhoCTy = ThanhPhoCTy.Substring(8, ThanhPhoCTy.Length - 8);
+                                        ThanhPhoCTy = ThanhPhoCTy.Substring(9, ThanhPhoCTy.Length - 9);
                                     }
 
                                     // Cell 1 of row 31 is not null-checked, so the template must
@@ -268,7 +268,7 @@ namespace vBHXH.Utils
                                     }
                                     if (ThanhPhoCTy.Contains("Thành phố "))
                                     {
-                                        ThanhPhoCTy = ThanhPhoCTy.Substring(8, ThanhPhoCTy.Length - 8);
+                                        ThanhPhoCTy = ThanhPhoCTy.Substring(9, ThanhPhoCTy.Length - 9);
                                     }
                                     if (sheet.GetRow(35).GetCell(9) == null) { sheet.GetRow(35).CreateCell(9); }
                                     // Row 31 cell 1 must already exist in the template. Day and
@@ -409,7 +409,7 @@ namespace vBHXH.Utils
                                     }
                                     if (ThanhPhoCTy.Contains("Thành phố "))
                                     {
-                                        ThanhPhoCTy = ThanhPhoCTy.Substring(8, ThanhPhoCTy.Length - 8);
+                                        ThanhPhoCTy = ThanhPhoCTy.Substring(9, ThanhPhoCTy.Length - 9);
                                     }
 
                                     // Row 31 cell 1 must exist in the template. Day and month are

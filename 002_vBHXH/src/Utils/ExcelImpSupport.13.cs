@@ -145,7 +145,7 @@ namespace vBHXH.Utils
                                 }
                                 if (getProvinceCode.Contains("THÀNH PHỐ"))
                                 {
-                                    getProvinceCode = getProvinceCode.Substring(8, getProvinceCode.Length - 8);
+                                    getProvinceCode = getProvinceCode.Substring(9, getProvinceCode.Length - 9);
                                 }
 
                                 // Row 33 col 1 is assumed to exist. Day and month are padded to
@@ -327,7 +327,7 @@ namespace vBHXH.Utils
                                 }
                                 if (getProvinceCode.Contains("THÀNH PHỐ"))
                                 {
-                                    getProvinceCode = getProvinceCode.Substring(8, getProvinceCode.Length - 8);
+                                    getProvinceCode = getProvinceCode.Substring(9, getProvinceCode.Length - 9);
                                 }
 
                                 sht.GetRow(33).GetCell(1).SetCellValue(

@@ -134,7 +134,7 @@ namespace vBHXH.Utils
                                 }
                                 else if (temp0.Contains("Thành phố"))
                                 {
-                                    temp0 = temp0.Substring(8, temp0.Length - 8);
+                                    temp0 = temp0.Substring(9, temp0.Length - 9);
                                 }
 
                                 // Row 232 and its cell are created when absent, so the

@@ -100,12 +100,12 @@ namespace vBHXH.Utils
                             var thanhPho = _commonDvi.ThanhPho;
                             if (thanhPho.Contains("Thành phố"))
                             {
-                                thanhPho = thanhPho.Substring(4, thanhPho.Length - 4);
+                                thanhPho = thanhPho.Substring(9, thanhPho.Length - 9);
                             }
 
                             if (thanhPho.Contains("Tỉnh"))
                             {
-                                thanhPho = thanhPho.Substring(8, thanhPho.Length - 8);
+                                thanhPho = thanhPho.Substring(4, thanhPho.Length - 4);
                             }
 
                             // The same place-and-date line goes into the three signature columns
@@ -180,12 +180,12 @@ namespace vBHXH.Utils
                             var thanhPho = _commonDvi.ThanhPho;
                             if (thanhPho.Contains("Thành phố"))
                             {
-                                thanhPho = thanhPho.Substring(4, thanhPho.Length - 4);
+                                thanhPho = thanhPho.Substring(9, thanhPho.Length - 9);
                             }
 
                             if (thanhPho.Contains("Tỉnh"))
                             {
-                                thanhPho = thanhPho.Substring(8, thanhPho.Length - 8);
+                                thanhPho = thanhPho.Substring(4, thanhPho.Length - 4);
                             }
 
                             worksheetCopy.Cells[27, 1].Value =

@@ -80,7 +80,7 @@ namespace vBHXH.Utils
 							}
 							if (text3.Contains("Tỉnh "))
 							{
-								text3 = text3.Substring(8, text3.Length - 8);
+								text3 = text3.Substring(5, text3.Length - 5);
 							}
 							excelWorksheet.Cells[38, 8].Value = $"{text3}, ngày {DateTime.Now.Day} tháng {DateTime.Now.Month} năm {DateTime.Now.Year}";
 							excelPackage.Save();
@@ -235,7 +235,7 @@ namespace vBHXH.Utils
 							}
 							if (text4.Contains("Tỉnh "))
 							{
-								text4 = text4.Substring(8, text4.Length - 8);
+								text4 = text4.Substring(5, text4.Length - 5);
 							}
 							excelWorksheet2.Cells[38, 8].Value = $"{text4}, ngày {DateTime.Now.Day} tháng {DateTime.Now.Month} năm {DateTime.Now.Year}";
 							// The applicant's name is also written into row 44, column 8 of each

@@ -107,7 +107,7 @@ namespace vBHXH.Utils
                             }
                             else if (text.Contains("Thành phố"))
                             {
-                                text = text.Substring(8, text.Length - 8);
+                                text = text.Substring(9, text.Length - 9);
                             }
                             // Day and month are zero-padded, so 5 March prints "05" and "03".
                             worksheet.Cells[26, 7].Value = string.Format("{0}, Ngày {1} Tháng {2} Năm {3}", text, DateTime.Now.Day.ToString().Length == 1 ? "0" + DateTime.Now.Day.ToString() : DateTime.Now.Day.ToString(), DateTime.Now.Month.ToString().Length == 1 ? "0" + DateTime.Now.Month.ToString() : DateTime.Now.Month.ToString(), DateTime.Now.Year);

@@ -223,7 +223,7 @@ namespace vBHXH.Utils
                                 }
                                 else if (getTinhThanhPho.Contains("Thành phố"))
                                 {
-                                    getTinhThanhPho = getTinhThanhPho.Substring(8, getTinhThanhPho.Length - 8);
+                                    getTinhThanhPho = getTinhThanhPho.Substring(9, getTinhThanhPho.Length - 9);
                                 }
 
                                 // The place-and-date line uses today's date, not a date from the

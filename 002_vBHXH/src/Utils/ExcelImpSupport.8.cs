@@ -319,15 +319,14 @@ namespace vBHXH.Utils
                             sheet.GetRow(rowIndex).GetCell(14).SetCellValue(TongSoTien > 0 ? string.Format(@"{0:###,###,###,#}", TongSoTien).TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd(',') : "");
                             string ngay = _commonDvi.ThanhPho;
                             // Removes a leading prefix from the city name before it is used in the
-                            // place-and-date line; the two spellings use different cut lengths, 4
-                            // and 8.
+                            // place-and-date line.
                             if (ngay.Contains("Thành phố"))
                             {
-                                ngay = ngay.Substring(4, ngay.Length - 4);
+                                ngay = ngay.Substring(9, ngay.Length - 9);
                             }
                             else if (ngay.Contains("Thành Phố"))
                             {
-                                ngay = ngay.Substring(8, ngay.Length - 8);
+                                ngay = ngay.Substring(9, ngay.Length - 9);
                             }
 
                             rowIndex++;

@@ -332,16 +332,16 @@ namespace vBHXH.Utils
                             writeSheet.CopyRow(8, position);
                             //Cột 13 bí đánh dấu thuộc thành phố nào
                             string tenTinh = _commonDvi.ThanhPho;//"Hà Nội", ... nếu có thêm tỉnh sẽ update tiếp vào đây dùng để gắn vào ngày 
-                            // Both branches test the same condition, so only the Substring(4)
-                            // branch can run. For "Thành phố Hà Nội" it yields "h phố Hà Nội".
+                            // Both branches test the same condition, so only the first
+                            // branch can run.
                             // This line throws if ThanhPho is null.
                             if (tenTinh.Contains("Thành phố"))
                             {
-                                tenTinh = tenTinh.Substring(4, tenTinh.Length - 4);
+                                tenTinh = tenTinh.Substring(9, tenTinh.Length - 9);
                             }
                             else if (tenTinh.Contains("Thành phố"))
                             {
-                                tenTinh = tenTinh.Substring(8, tenTinh.Length - 8);
+                                tenTinh = tenTinh.Substring(9, tenTinh.Length - 9);
                             }
                             writeSheet.GetRow(position).GetCell(13).SetCellValue(string.Format("{0}, ngày {1} tháng {2} năm {3}", tenTinh, DateTime.Now.Day, DateTime.Now.Month, DateTime.Now.Year));
 

@@ -293,6 +293,8 @@ namespace vBHXH.Tests.Declarations
                 Assert.Contains("Tôi tên là : Nguyễn Văn An", Written("txt13hsb959"));
                 Assert.Contains("Tôi tên là : Lê Văn Cường", Written("txt13hsb959"));
                 Assert.Contains("Họ và tên: Phạm Thị Dung", Written("txt14hsb959"));
+                // 13-HSB's place-and-date line names the city whole, not cut short ("h phố Hà Nội").
+                Assert.Contains(Cells(forms.Single(f => f.BangDuLieu == "txt13hsb959").DuongDan), c => c.StartsWith(" Hà Nội, ngày "));
                 list.LoadDanhSachToKhai();
                 System.Threading.Thread.Sleep(1000);
                 Assert.Contains("Thông báo: Gửi thành công.", Gateway.GatewayCallerTests.Press(list, "btnSendMail").Concat(messages));
