@@ -1050,9 +1050,9 @@ namespace vBHXH.Utils
                             }
                             // The totals go to row 29 (zero-based) only when positive; zero or
                             // less leaves the cell blank.
-                            sheet.GetRow(29).GetCell(14).SetCellValue(values > 0 ? string.Format("{0:0,0}", values).TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd(',') : "");
-                            sheet.GetRow(29).GetCell(15).SetCellValue(values2 > 0 ? string.Format("{0:0,0}", values2).TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd(',') : "");
-                            sheet.GetRow(29).GetCell(18).SetCellValue(values3 > 0 ? string.Format("{0:0,0}", values3).TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd(',') : "");
+                            sheet.GetRow(29).GetCell(14).SetCellValue(values > 0 ? string.Format("{0:0,0}", values) : "");
+                            sheet.GetRow(29).GetCell(15).SetCellValue(values2 > 0 ? string.Format("{0:0,0}", values2) : "");
+                            sheet.GetRow(29).GetCell(18).SetCellValue(values3 > 0 ? string.Format("{0:0,0}", values3) : "");
 
                             // The place name has "Thành phố" and "tỉnh" removed before it goes
                             // into the date line. The day is always two digits, the month is not
@@ -1163,9 +1163,9 @@ namespace vBHXH.Utils
                                 values5 += Convert.ToDouble(item.PhuCapCV);
                                 values6 += Convert.ToDouble(item.PhuCapKhac);
                             }
-                            sheet.GetRow(19).GetCell(14).SetCellValue(values4 > 0 ? string.Format("{0:0,0}", values4).TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd(',') : "");
-                            sheet.GetRow(19).GetCell(15).SetCellValue(values5 > 0 ? string.Format("{0:0,0}", values5).TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd(',') : "");
-                            sheet.GetRow(19).GetCell(18).SetCellValue(values6 > 0 ? string.Format("{0:0,0}", values6).TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd(',') : "");
+                            sheet.GetRow(19).GetCell(14).SetCellValue(values4 > 0 ? string.Format("{0:0,0}", values4) : "");
+                            sheet.GetRow(19).GetCell(15).SetCellValue(values5 > 0 ? string.Format("{0:0,0}", values5) : "");
+                            sheet.GetRow(19).GetCell(18).SetCellValue(values6 > 0 ? string.Format("{0:0,0}", values6) : "");
 
                             var DataCell_New1 = sheet.GetRow(18).GetCell(14).CellStyle;
                             DataCell_New1.FillBackgroundColor = IndexedColors.Lime.Index;

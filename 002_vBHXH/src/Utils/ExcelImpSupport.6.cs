@@ -350,10 +350,10 @@ namespace vBHXH.Utils
                             worksheet.Cells[indexTong1, 2].Value = "Tổng cộng";
                             worksheet.Cells[indexTong1, ConvertProcess.CastInt(CellExcelEpplus.B)].Style.Font.Bold = true;
                             // A zero total leaves the cell blank instead of writing 0.
-                            worksheet.Cells[indexTong1, 5].Value = tongTien5To12 > 0 ? string.Format("{0}", tongTien5To12).TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd(',') : "";
-                            worksheet.Cells[indexTong1, 6].Value = tongTien6To12 > 0 ? string.Format("{0}", tongTien6To12).TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd(',') : "";
-                            worksheet.Cells[indexTong1, 9].Value = tongTien9To12 > 0 ? string.Format("{0}", tongTien9To12).TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd(',') : "";
-                            worksheet.Cells[indexTong1, 10].Value = tongTien40To12 > 0 ? string.Format("{0}", tongTien40To12).TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd(',') : "";
+                            worksheet.Cells[indexTong1, 5].Value = tongTien5To12 > 0 ? string.Format("{0}", tongTien5To12) : "";
+                            worksheet.Cells[indexTong1, 6].Value = tongTien6To12 > 0 ? string.Format("{0}", tongTien6To12) : "";
+                            worksheet.Cells[indexTong1, 9].Value = tongTien9To12 > 0 ? string.Format("{0}", tongTien9To12) : "";
+                            worksheet.Cells[indexTong1, 10].Value = tongTien40To12 > 0 ? string.Format("{0}", tongTien40To12) : "";
                         }
                         int endIndexLT = 0;
                         if (thanhPho)

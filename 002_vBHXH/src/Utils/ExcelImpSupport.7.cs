@@ -132,7 +132,7 @@ namespace vBHXH.Utils
                                         }
                                         else sheet1.GetRow(index).GetCell(cell).SetCellValue(value != null ? valtempazxcvb : "");
                                     }
-                                    else sheet1.GetRow(index).GetCell(cell).SetCellValue(value != null ? string.Format("{0:#,##0.####}", double.Parse(value.ToString(), ci)).TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd(',') : "");
+                                    else sheet1.GetRow(index).GetCell(cell).SetCellValue(value != null ? string.Format("{0:#,##0.####}", double.Parse(value.ToString(), ci)) : "");
                                     break;
                                 }
                                 catch (Exception)
@@ -321,10 +321,10 @@ namespace vBHXH.Utils
                                 }
                             }
                             // A zero total leaves the cell blank instead of showing 0.
-                            sheet1.GetRow(13).GetCell(3).SetCellValue(sumtangsll > 0 ? string.Format("{0:#,##0.####}", sumtangsll).TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd(',') : "");
-                            sheet1.GetRow(13).GetCell(6).SetCellValue(sumtangbh > 0 ? string.Format("{0:#,##0.####}", sumtangbh).TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd(',') : "");
-                            sheet1.GetRow(19).GetCell(3).SetCellValue(sumupdatesll > 0 ? string.Format("{0:#,##0.####}", sumupdatesll).TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd(',') : "");
-                            sheet1.GetRow(19).GetCell(6).SetCellValue(sumupdatebh > 0 ? string.Format("{0:#,##0.####}", sumupdatebh).TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd(',') : "");
+                            sheet1.GetRow(13).GetCell(3).SetCellValue(sumtangsll > 0 ? string.Format("{0:#,##0.####}", sumtangsll) : "");
+                            sheet1.GetRow(13).GetCell(6).SetCellValue(sumtangbh > 0 ? string.Format("{0:#,##0.####}", sumtangbh) : "");
+                            sheet1.GetRow(19).GetCell(3).SetCellValue(sumupdatesll > 0 ? string.Format("{0:#,##0.####}", sumupdatesll) : "");
+                            sheet1.GetRow(19).GetCell(6).SetCellValue(sumupdatebh > 0 ? string.Format("{0:#,##0.####}", sumupdatebh) : "");
                             sheet1.GetRow(22).GetCell(1).SetCellValue($"- Số người cần đối chiếu với cơ quan BHXH:   {countDaSo}");
 
                             // Sections are filled from the bottom up: 18, 16, 12, then 10. Rows
@@ -485,7 +485,7 @@ namespace vBHXH.Utils
                         {
                             try
                             {
-                                sheet1.GetRow(index).GetCell(cell).SetCellValue(value != null ? string.Format("{0:#,##0.####}", double.Parse(value.ToString(), ci)).TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd(',') : "");
+                                sheet1.GetRow(index).GetCell(cell).SetCellValue(value != null ? string.Format("{0:#,##0.####}", double.Parse(value.ToString(), ci)) : "");
                                 break;
                             }
                             catch (Exception)

@@ -314,9 +314,8 @@ namespace vBHXH.Utils
                             // there are none.
                             sheet.GetRow(rowIndex).GetCell(7).SetCellValue(GetListCountHoGiaDinh.Count > 0 ? ConvertProcess.ChuanHoaChuoiDangSo(GetListCountHoGiaDinh.Count.ToString()) : "");
                             // The "#" grouping pattern formats the total with thousand separators.
-                            // The trailing zeros and comma are then trimmed, so 1,500,000 becomes
-                            // "1,5". The cell stays blank when the total is zero.
-                            sheet.GetRow(rowIndex).GetCell(14).SetCellValue(TongSoTien > 0 ? string.Format(@"{0:###,###,###,#}", TongSoTien).TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd(',') : "");
+                            // The cell stays blank when the total is zero.
+                            sheet.GetRow(rowIndex).GetCell(14).SetCellValue(TongSoTien > 0 ? string.Format(@"{0:###,###,###,#}", TongSoTien) : "");
                             string ngay = _commonDvi.ThanhPho;
                             // Removes a leading prefix from the city name before it is used in the
                             // place-and-date line.

@@ -316,11 +316,8 @@ namespace vBHXH.Utils
                             // The count is of dsThon, which holds every input row, not of distinct
                             // groups. For example, 3 households with 7 people total show 7.
                             writeSheet.GetRow(position).GetCell(7).SetCellValue(dsThon.Count > 0 ? (dsThon.Count.ToString().ChuanHoaChuoiDangSo()) : "");
-                            // The value is formatted like "1.234.567,5" under vi-VN. The trailing
-                            // '0' trims are meant to drop zero decimals before the comma is
-                            // removed. Note that TrimEnd('0') also strips integer zeros when there
-                            // is no decimal part, for example "1.000" becomes "1.".
-                            writeSheet.GetRow(position).GetCell(14).SetCellValue(sumSoTien > 0 ? string.Format("{0:#,##0.####}", sumSoTien).TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd(',') : "");
+                            // The value is formatted like "1.234.567,5" under vi-VN.
+                            writeSheet.GetRow(position).GetCell(14).SetCellValue(sumSoTien > 0 ? string.Format("{0:#,##0.####}", sumSoTien) : "");
 
 
                             position++;
