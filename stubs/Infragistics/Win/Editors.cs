@@ -414,6 +414,9 @@ namespace Infragistics.Win.UltraWinEditors
             base.Value = committed;
             Format = DateTimePickerFormat.Custom;
             ApplyFormat();
+            // Mono's drop-down calendar: a date picked in an empty box fills it, also the date the picker still holds (no change raised).
+            if (typeof(DateTimePicker).GetField("month_calendar", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(this) is MonthCalendar calendar)
+                calendar.DateSelected += (s, e) => { if (isNull) OnValueChanged(EventArgs.Empty); };
         }
 
         public Appearance Appearance

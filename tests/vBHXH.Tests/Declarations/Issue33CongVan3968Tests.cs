@@ -16,6 +16,7 @@ namespace vBHXH.Tests.Declarations
     public class Issue33CongVan3968Tests : IDisposable
     {
         private readonly GatewayReplies gateway = new GatewayReplies("http://127.0.0.1:18083/");
+        private readonly System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
 
         public Issue33CongVan3968Tests()
         {
@@ -30,13 +31,15 @@ namespace vBHXH.Tests.Declarations
         public void Dispose()
         {
             gateway.Dispose();
+            System.Threading.Thread.CurrentThread.CurrentCulture = culture;
         }
 
         [Fact]
-        public void M05A_HSB_opens_and_is_kept_by_Luu_tam_with_its_accident_and_disease_lists_laid_out_and_no_issue_date_kept_empty()
+        public void M05A_HSB_opens_and_is_kept_by_Luu_tam_with_its_accident_and_disease_lists_laid_out_and_no_issue_date_kept_empty_then_today_picked_from_the_calendar()
         {
             DeclarationScreenTests.Places();
             var kk = DeclarationScreenTests.Period(30, DeclarationScreenTests.Res("txtM05AHSB"));
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("vi-VN"); // as Program sets it
             using (var screens = new ScreenHost())
             {
                 var screen = new _3968_CongVan(kk) { Dock = System.Windows.Forms.DockStyle.Fill };
@@ -53,7 +56,18 @@ namespace vBHXH.Tests.Declarations
                     Assert.Equal(200, band.Columns["Ngay"].Width);
                 }
                 Assert.Equal("", IoC.Resolve<Ihs_M05A_HSB_NoiDungService>().GetAll_ByIDRef(kk.ID).Single().NgayCapCmnd);
-                Assert.Null(DeclarationScreenTests.Field<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(m05, "dtNgayCap").Value);
+                var ngayCap = DeclarationScreenTests.Field<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(m05, "dtNgayCap");
+                Assert.Null(ngayCap.Value);
+                // The user opens the empty box's calendar and picks today, the date the picker underneath already holds.
+                var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                var calendar = (System.Windows.Forms.MonthCalendar)typeof(System.Windows.Forms.DateTimePicker).GetField("month_calendar", flags).GetValue(ngayCap);
+                typeof(System.Windows.Forms.DateTimePicker).GetMethod("DropDownMonthCalendar", flags).Invoke(ngayCap, null);
+                var at = Enumerable.Range(0, calendar.Width * calendar.Height).Select(i => new System.Drawing.Point(i % calendar.Width, i / calendar.Width))
+                    .First(p => calendar.HitTest(p).HitArea == System.Windows.Forms.MonthCalendar.HitArea.Date && calendar.HitTest(p).Time == DateTime.Today);
+                foreach (var click in new[] { "OnMouseDown", "OnMouseUp" })
+                    typeof(System.Windows.Forms.Control).GetMethod(click, flags).Invoke(calendar, new object[] { new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, at.X, at.Y, 0) });
+                m05.SaveTemporary();
+                Assert.Equal(DateTime.Today.ToString("dd/MM/yyyy"), IoC.Resolve<Ihs_M05A_HSB_NoiDungService>().GetAll_ByIDRef(kk.ID).Single().NgayCapCmnd);
             }
         }
 
