@@ -440,7 +440,8 @@ namespace Infragistics.Win.UltraWinEditors
         string DisplayFormat => !string.IsNullOrEmpty(formatString) ? formatString
             : !string.IsNullOrEmpty(maskInput) && Masks.IsDate(maskInput) ? Masks.DateFormat(maskInput) : "dd/MM/yyyy";
 
-        void ApplyFormat() => CustomFormat = isNull ? " " : DisplayFormat;
+        // Mono repaints no new CustomFormat by itself (an empty box filled with the date it holds, or emptied).
+        void ApplyFormat() { CustomFormat = isNull ? " " : DisplayFormat; Invalidate(); }
 
         public DateTime DateTime { get => base.Value; set => Value = value; }
 
