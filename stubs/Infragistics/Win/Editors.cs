@@ -414,6 +414,9 @@ namespace Infragistics.Win.UltraWinEditors
             base.Value = committed;
             Format = DateTimePickerFormat.Custom;
             ApplyFormat();
+            // Mono's drop-down calendar: a date picked in an empty box fills it, also the date the picker still holds (no change raised).
+            if (typeof(DateTimePicker).GetField("month_calendar", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(this) is MonthCalendar calendar)
+                calendar.DateSelected += (s, e) => { if (isNull) OnValueChanged(EventArgs.Empty); };
         }
 
         public Appearance Appearance
@@ -437,7 +440,8 @@ namespace Infragistics.Win.UltraWinEditors
         string DisplayFormat => !string.IsNullOrEmpty(formatString) ? formatString
             : !string.IsNullOrEmpty(maskInput) && Masks.IsDate(maskInput) ? Masks.DateFormat(maskInput) : "dd/MM/yyyy";
 
-        void ApplyFormat() => CustomFormat = isNull ? " " : DisplayFormat;
+        // Mono repaints no new CustomFormat by itself (an empty box filled with the date it holds, or emptied).
+        void ApplyFormat() { CustomFormat = isNull ? " " : DisplayFormat; Invalidate(); }
 
         public DateTime DateTime { get => base.Value; set => Value = value; }
 
