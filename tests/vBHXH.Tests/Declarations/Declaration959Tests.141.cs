@@ -52,9 +52,25 @@ namespace vBHXH.Tests.Declarations
                 row.Cells["SoSoBHXH"].Value = typed[1];
                 row.Cells["TuNgay"].Value = typed[2];
             }
+            // The user types a letter into the last row's STT and tabs on: it is refused and told once, also when the window is
+            // activated again after the box (WM_ACTIVATE, as the window manager does); then the number, which is taken.
+            Activate(p1, p1.Rows[p1.Rows.Count - 1].Cells["STT"]);
+            p1.Focus();
+            messages.Clear();
+            var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            foreach (var text in new[] { "a", "7" })
+            {
+                Assert.True(p1.PerformAction(UltraGridAction.EnterEditMode));
+                p1.EditingControl.Text = text;
+                typeof(System.Windows.Forms.Control).GetMethod("ProcessDialogKey", flags).Invoke(p1.EditingControl, new object[] { System.Windows.Forms.Keys.Tab });
+                typeof(System.Windows.Forms.Form).GetMethod("WndProc", flags).Invoke(host, new object[] { System.Windows.Forms.Message.Create(host.Handle, 0x0006, (IntPtr)1, IntPtr.Zero) });
+                DeclarationScreenTests.Pump(() => true);
+            }
+            Assert.Equal(new[] { "Data Error: The Value in a cell being edited is not valid." }, messages);
             SetValue(screen, "txtSoHieuTK", "1234567890");
             SetValue(screen, "txtMoTai", "Ngân hàng Công thương Hà Nội");
             Assert.True(screen.ClickF5(), string.Join(" | ", messages));
+            Assert.Equal(7, IoC.Resolve<Ihs_C70A_HD_P1_959_dtService>().GetAll_hs_C70A_HD_P1_959_dt_ByIDRef(period.ID).Single(r => r.HoTen == "Vũ Thị Lan").STT);
 
             var forms = IoC.Resolve<IdanhsachhosoService>();
             using (var gateway = new GatewayReplies("http://127.0.0.1:18083/"))
