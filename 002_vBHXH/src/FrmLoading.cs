@@ -55,7 +55,6 @@ namespace vBHXH
             ControlBox = false;
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterScreen;
-            TopMost = true;
             Text = "vBHXH";
             Cursor = Cursors.WaitCursor;
             ResumeLayout(false);

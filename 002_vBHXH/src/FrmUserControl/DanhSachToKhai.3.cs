@@ -92,7 +92,7 @@ namespace vBHXH.FrmUserControl
         /// Lists the forms chosen in each of the company's declaration periods, one group per period, in the
         /// columns that signing, sending and the grid layout read. A signed form's file is given relative to
         /// the application folder, where sending looks for it; the group's kind (maLoaiHs) starts with GT_, the
-        /// kind whose steps the transaction history looks up.
+        /// kind whose steps the transaction history looks up. Only the forms not yet sent are ticked for signing and sending.
         /// </summary>
         public void LoadDanhSachToKhai()
         {
@@ -119,7 +119,7 @@ namespace vBHXH.FrmUserControl
                     string file = RelativeToStartup(hs.DuongDan), fileXuat = RelativeToStartup(hs.DuongDanXuat);
                     string path = Application.StartupPath + MainResource.rpPath + file;
                     string ngayLap = file != "" && File.Exists(path) ? File.GetLastWriteTime(path).ToString("dd/MM/yyyy") : "";
-                    table.Rows.Add(MainResource.tokhai + maQuyTrinh + " - " + hs.Ten, thangNam, hs.BangDuLieu, hs.SoHoSo ?? "", bool.TrueString, true, ngayLap,
+                    table.Rows.Add(MainResource.tokhai + maQuyTrinh + " - " + hs.Ten, thangNam, hs.BangDuLieu, hs.SoHoSo ?? "", bool.TrueString, !hs.TrangThaiGui, ngayLap,
                         file, kk.ID, hs.ID, MainResource.tochuc, hs.Ten, Guid.NewGuid(), "2A_" + hs.ID, hs.TrangThaiKy, hs.TrangThaiGui,
                         hs.TrangThaiKy ? EnumHelper.GetDescription(KyGui.Daky) : "", hs.TrangThaiGui ? EnumHelper.GetDescription(KyGui.Danop) : "", "", file,
                         fileXuat, "", hs.STT ?? "", kk.ID.ToString(), hs.BangDuLieu, kk.HinhThucNopKykeKhai.ToString(), "GT_" + loai + " - " + kk.Ten, hs.Ten,

@@ -93,6 +93,9 @@ namespace vBHXH.FrmUserControl
                     // one dossier.
                     foreach (UltraGridGroupByRow group in ugDSToKhai.Rows.All)
                     {
+                        // A period with no ticked form is not sent (and not missed).
+                        if (!group.Rows.Any(r => (bool)r.Cells[MainResource.ColUgDSToKhaicbchon].Value))
+                            continue;
                         if (group.Rows.Count > 0)
                         {
                             // The procedure code is the first four characters once
@@ -113,6 +116,9 @@ namespace vBHXH.FrmUserControl
                             dicFileToKhai.Clear();
                             foreach (var row in group.Rows)
                             {
+                                // Only the ticked forms go into the dossier, as the sign takes them.
+                                if (!(bool)row.Cells[MainResource.ColUgDSToKhaicbchon].Value)
+                                    continue;
                                 // A row marked "no activity" only clears isKhongCoPhatSinh and
                                 // adds no file. That flag is never set back to true, so after one
                                 // such row, later empty groups no longer count as missing

@@ -141,6 +141,22 @@ namespace vBHXH.Tests.Gateway
                 // The kind whose steps the transaction history looks up.
                 Assert.StartsWith("GT_600", history.CT3);
                 Assert.True(forms.GetList(kk.ID).Single().TrangThaiGui);
+
+                // A new period beside the sent one: the list ticks the unsent form alone, so the send sends the new
+                // period and asks nothing about the sent one.
+                var kk2 = new kykekhai { Dot = 1, Thang = 12, Nam = 2026, Loai = 6001, CongTyId = "DVTEST", TaiKhoanId = 1, Ten = "Đợt 1 tháng 12/2026" };
+                kk2.ID = IoC.Resolve<IkykekhaiService>().Add_KyKeKhai(kk2);
+                forms.Add_danhsachhoso(new danhsachhoso { RefID = kk2.ID, STT = "3", Ten = "Tờ khai TK01-TS", BangDuLieu = "tokhai_tk01ts595", TrangThaiChon = true });
+                IoC.Resolve<Ihs_TK01TS_595_dtService>().CreateNew(new hs_TK01TS_595_dt { IdRef = kk2.ID, STT = 1, HoTen = "Nguyễn Văn B", MaSoBHXH = "0101234568", NgaySinh = "01/01/1991", GioiTinh = "1", CMND = "001091000001" });
+                screen.LoadDanhSachToKhai();
+                Press(screen, "btnSign");
+                screen.LoadDanhSachToKhai();
+                gateway.Reply = call => call.StartsWith("DM_SYNC_SER_INFO") ? registered : "<ERRCODE>0</ERRCODE><SOHOSO>HS000043</SOHOSO>";
+                var sent = Press(screen, "btnSendMail");
+                Assert.Contains("Thông báo: Gửi thành công.", sent);
+                Assert.DoesNotContain(sent, t => t.StartsWith("Hồ sơ đã gửi"));
+                Assert.Equal("HS000043", IoC.Resolve<IlichsugiaodichService>().Get_All().Single(h => h.IdRef == kk2.ID).SoHoSo);
+                Assert.Equal("HS000042", IoC.Resolve<IlichsugiaodichService>().Get_All().Single(h => h.IdRef == kk.ID).SoHoSo);
             }
             Directory.Delete(Path.Combine(System.Windows.Forms.Application.StartupPath, "HoSoCongThuc"), true);
         }
