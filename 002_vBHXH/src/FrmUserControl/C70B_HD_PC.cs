@@ -309,12 +309,12 @@ namespace vBHXH.FrmUserControl {
             column.Caption = "C/độ nghỉ";
             column = tableNhanSu.Columns.Add("MaNS", typeof(string));
             column.Caption = "Mã";
-            DataTableProcess.Map_Property(column, Map_Column, m => m.HovaTen);
-            column = tableNhanSu.Columns.Add("HovaTen", typeof(string));
+            column = tableNhanSu.Columns.Add("HoTen", typeof(string));
             column.Caption = "Họ và tên";
-            DataTableProcess.Map_Property(column, Map_Column, m => m.SoSoBHXH);
+            DataTableProcess.Map_Property(column, Map_Column, m => m.HovaTen);
             column = tableNhanSu.Columns.Add("SoSoBHXH", typeof(string));
             column.Caption = "Sổ BHXH";
+            DataTableProcess.Map_Property(column, Map_Column, m => m.SoSoBHXH);
             column = tableNhanSu.Columns.Add("TuNgay", typeof(string));
             column.Caption = "Từ ngày";
             column = tableNhanSu.Columns.Add("DenNgay", typeof(double));

@@ -191,59 +191,54 @@ namespace vBHXH.FrmUserControl
             // fractional part, such as 1500.5, is not an integer string and throws a
             // FormatException. A total above Int32.MaxValue also throws.
             var str7 = ConvertMoney.DocSo(Convert.ToInt32(num4.ToString()));
-			// Header cells sit on row 22. The signature blocks repeat at rows 62, 102, 142 and
-			// 181, and each list names the kykekhai field written into each column. Moving a block
-			// in the template means changing its row number here.
+			// The row cells of each part (the fields of its rows), from column B; the amount sits in the column of its
+			// part's totals (L in part A item 1, F in part B item 1 and part C). The row numbers are the parts' first
+			// rows in the template; the writer places each row by its kind.
 			var list55 = new List<DictonaryWriteExcel>
 			{
-				new DictonaryWriteExcel("kykekhai.MaSoThue", CellExcel.B, 22,"kykekhai.MaSoThue"),
-				new DictonaryWriteExcel("kykekhai.Thang", CellExcel.C, 22,"kykekhai.Thang"),
-				new DictonaryWriteExcel("kykekhai.Nam", CellExcel.D, 22,"kykekhai.Nam"),
-				new DictonaryWriteExcel("kykekhai.LoaiToKhai", CellExcel.E, 22,"kykekhai.LoaiToKhai"),
-				new DictonaryWriteExcel("kykekhai.Lan", CellExcel.F, 22,"kykekhai.Lan"),
-				new DictonaryWriteExcel("kykekhai.MaDonVi", CellExcel.G, 22,"kykekhai.MaDonVi"),
-				new DictonaryWriteExcel("kykekhai.PhongGiaoDich", CellExcel.H, 22,"kykekhai.PhongGiaoDich"),
-				new DictonaryWriteExcel("kykekhai.SoDienThoai", CellExcel.I, 22,"kykekhai.SoDienThoai"),
-				new DictonaryWriteExcel("kykekhai.Fax", CellExcel.J, 22,"kykekhai.Fax"),
-				new DictonaryWriteExcel("kykekhai.Email", CellExcel.K, 22,"kykekhai.Email"),
-				new DictonaryWriteExcel("kykekhai.DaiLy_MaSoThue", CellExcel.L, 22,"kykekhai.DaiLy_MaSoThue"),
-				new DictonaryWriteExcel("kykekhai.DaiLy_TenTuCacTruong", CellExcel.M, 22,"kykekhai.DaiLy_TenTuCacTruong")
+				new DictonaryWriteExcel("HoTen", CellExcel.B, 22, "HoTen"),
+				new DictonaryWriteExcel("SoSoBHXH", CellExcel.C, 22, "SoSoBHXH"),
+				new DictonaryWriteExcel("ThoiGianDong", CellExcel.D, 22, "ThoiGianDong"),
+				new DictonaryWriteExcel("TienLuong", CellExcel.E, 22, "TienLuong"),
+				new DictonaryWriteExcel("TinhTrang", CellExcel.F, 22, "TinhTrang"),
+				new DictonaryWriteExcel("ThoiDiem", CellExcel.G, 22, "ThoiDiem"),
+				new DictonaryWriteExcel("TuNgay", CellExcel.H, 22, "TuNgay"),
+				new DictonaryWriteExcel("DenNgay", CellExcel.I, 22, "DenNgay"),
+				new DictonaryWriteExcel("TongSo", CellExcel.J, 22, "TongSo"),
+				new DictonaryWriteExcel("LuyKe", CellExcel.K, 22, "LuyKe"),
+				new DictonaryWriteExcel("SoTien", CellExcel.L, 22, "SoTien")
 			};
             var list56 = new List<DictonaryWriteExcel>
 			{
-				new DictonaryWriteExcel("kykekhai.MaSoThue", CellExcel.B, 62,"kykekhai.MaSoThue"),
-				new DictonaryWriteExcel("kykekhai.Thang", CellExcel.C, 62,"kykekhai.Thang"),
-				new DictonaryWriteExcel("kykekhai.SoNguoiKy", CellExcel.E, 62,"kykekhai.SoNguoiKy"),
-				new DictonaryWriteExcel("kykekhai.In_TenNguoiKy", CellExcel.K, 62,"kykekhai.In_TenNguoiKy")
+				new DictonaryWriteExcel("HoTen", CellExcel.B, 62, "HoTen"),
+				new DictonaryWriteExcel("SoSoBHXH", CellExcel.C, 62, "SoSoBHXH"),
+				new DictonaryWriteExcel("LyDo", CellExcel.D, 62, "LyDo"),
+				new DictonaryWriteExcel("GhiChu", CellExcel.E, 62, "GhiChu")
 			};
             var list57 = new List<DictonaryWriteExcel>
 			{
-				new DictonaryWriteExcel("kykekhai.MaSoThue", CellExcel.B, 102,"kykekhai.MaSoThue"),
-				new DictonaryWriteExcel("kykekhai.Thang", CellExcel.C, 102,"kykekhai.Thang"),
-				new DictonaryWriteExcel("kykekhai.NgayKy", CellExcel.D, 102,"kykekhai.NgayKy"),
-				new DictonaryWriteExcel("kykekhai.Email", CellExcel.E, 102,"kykekhai.Email"),
-				new DictonaryWriteExcel("kykekhai.DaiLy_MaSoThue", CellExcel.F, 102,"kykekhai.DaiLy_MaSoThue"),
-				new DictonaryWriteExcel("kykekhai.In_MaNguoiKy", CellExcel.G, 102,"kykekhai.In_MaNguoiKy"),
-				new DictonaryWriteExcel("kykekhai.DaiLy_CCHN", CellExcel.J, 102,"kykekhai.DaiLy_CCHN"),
-				new DictonaryWriteExcel("kykekhai.DaiLy_TenTuCacTruong", CellExcel.L, 102,"kykekhai.DaiLy_TenTuCacTruong")
+				new DictonaryWriteExcel("HoTen", CellExcel.B, 102, "HoTen"),
+				new DictonaryWriteExcel("SoSoBHXH", CellExcel.C, 102, "SoSoBHXH"),
+				new DictonaryWriteExcel("TrongKy", CellExcel.D, 102, "TrongKy"),
+				new DictonaryWriteExcel("LuyKe", CellExcel.E, 102, "LuyKe"),
+				new DictonaryWriteExcel("SoTien", CellExcel.F, 102, "SoTien"),
+				new DictonaryWriteExcel("NoiDung", CellExcel.G, 102, "NoiDung"),
+				new DictonaryWriteExcel("DotXetDuyet", CellExcel.H, 102, "DotXetDuyet")
 			};
             var list58 = new List<DictonaryWriteExcel>
 			{
-				new DictonaryWriteExcel("kykekhai.MaSoThue", CellExcel.B, 142,"kykekhai.MaSoThue"),
-				new DictonaryWriteExcel("kykekhai.Thang", CellExcel.C, 142,"kykekhai.Thang"),
-				new DictonaryWriteExcel("kykekhai.SoNguoiKy", CellExcel.F, 142,"kykekhai.SoNguoiKy"),
-				new DictonaryWriteExcel("kykekhai.In_TenNguoiKy", CellExcel.K, 142,"kykekhai.In_TenNguoiKy")
+				new DictonaryWriteExcel("HoTen", CellExcel.B, 142, "HoTen"),
+				new DictonaryWriteExcel("SoSoBHXH", CellExcel.C, 142, "SoSoBHXH"),
+				new DictonaryWriteExcel("LyDo", CellExcel.D, 142, "LyDo"),
+				new DictonaryWriteExcel("GhiChu", CellExcel.E, 142, "GhiChu")
 			};
             var list59 = new List<DictonaryWriteExcel>
 			{
-				new DictonaryWriteExcel("kykekhai.MaSoThue", CellExcel.B, 181,"kykekhai.MaSoThue"),
-				new DictonaryWriteExcel("kykekhai.Thang", CellExcel.C, 181,"kykekhai.Thang"),
-				new DictonaryWriteExcel("kykekhai.NgayKy", CellExcel.D, 181,"kykekhai.NgayKy"),
-				new DictonaryWriteExcel("kykekhai.Email", CellExcel.E, 181,"kykekhai.Email"),
-				new DictonaryWriteExcel("kykekhai.DaiLy_MaSoThue", CellExcel.F, 181,"kykekhai.DaiLy_MaSoThue"),
-				new DictonaryWriteExcel("kykekhai.In_MaNguoiKy", CellExcel.G, 181,"kykekhai.In_MaNguoiKy"),
-				new DictonaryWriteExcel("kykekhai.DaiLy_CCHN", CellExcel.L, 181,"kykekhai.DaiLy_CCHN"),
-				new DictonaryWriteExcel("kykekhai.DaiLy_TenTuCacTruong", CellExcel.M, 181,"kykekhai.DaiLy_TenTuCacTruong")
+				new DictonaryWriteExcel("HoTen", CellExcel.B, 181, "HoTen"),
+				new DictonaryWriteExcel("SoSoBHXH", CellExcel.C, 181, "SoSoBHXH"),
+				new DictonaryWriteExcel("TrongKy", CellExcel.D, 181, "TrongKy"),
+				new DictonaryWriteExcel("LuyKe", CellExcel.E, 181, "LuyKe"),
+				new DictonaryWriteExcel("SoTien", CellExcel.F, 181, "SoTien")
 			};
             // loai ("#TK" unless the caller names another) is passed on to GetNameFileExport to build the output file name.
             var nameFileExport1 = this.GetNameFileExport(kykekhai, loai);

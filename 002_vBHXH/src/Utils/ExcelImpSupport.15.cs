@@ -14,6 +14,15 @@ namespace vBHXH.Utils
     {
         #region Support C70B-HD-TS-959
         /// <summary>
+        /// The writer's row kind ("17"-"30") of a row kind the C70B-HD screens save (their C70Enum entry kinds 111, 121,
+        /// 131 / 211 … 281 / 311, 321, 331, in the same order); any other kind gets one no part lists.
+        /// </summary>
+        private static string C70BHD_Stt(int kind)
+        {
+            return (Array.IndexOf(new[] { 111, 121, 131, 211, 221, 231, 241, 251, 261, 271, 281, 311, 321, 331 }, kind) + 17).ToString();
+        }
+
+        /// <summary>
         /// Fills the C70B-HD/TS-959 template and returns the saved path. It returns null when all
         /// five section lists are null, when the template copy is not found on disk, or when any
         /// exception is shown.
@@ -99,10 +108,10 @@ namespace vBHXH.Utils
                                 // "0". The single-argument string.Format treats the built string
                                 // as a format string; it holds only digits and separators, so no
                                 // braces reach it.
-                                sheetM.GetRow(215).GetCell(3).SetCellValue(string.Format(TinhTongPA1 > 0 ? string.Format("{0:#,0.#################}", TinhTongPA1).TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd(',') : ""));
-                                sheetM.GetRow(216).GetCell(3).SetCellValue(string.Format(TinhTongPB1 > 0 ? string.Format("{0:#,0.#################}", TinhTongPB1).TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd(',') : ""));
-                                sheetM.GetRow(217).GetCell(3).SetCellValue(string.Format(TinhTongPC > 0 ? string.Format("{0:#,0.#################}", TinhTongPC).TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd(',') : ""));
-                                sheetM.GetRow(218).GetCell(3).SetCellValue(string.Format(TotalResult > 0 ? string.Format("{0:#,0.#################}", TotalResult).TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd(',') : ""));
+                                sheetM.GetRow(215).GetCell(3).SetCellValue(string.Format(TinhTongPA1 > 0 ? string.Format("{0:#,0.#################}", TinhTongPA1) : ""));
+                                sheetM.GetRow(216).GetCell(3).SetCellValue(string.Format(TinhTongPB1 > 0 ? string.Format("{0:#,0.#################}", TinhTongPB1) : ""));
+                                sheetM.GetRow(217).GetCell(3).SetCellValue(string.Format(TinhTongPC > 0 ? string.Format("{0:#,0.#################}", TinhTongPC) : ""));
+                                sheetM.GetRow(218).GetCell(3).SetCellValue(string.Format(TotalResult > 0 ? string.Format("{0:#,0.#################}", TotalResult) : ""));
                                 // The amount in words is only written when there is a positive
                                 // total, matching the blank totals above.
                                 if (TotalResult > 0)
@@ -232,10 +241,10 @@ namespace vBHXH.Utils
 
                                 foreach (hs_C70B_HD_PC_959_dt item in listPC)
                                 {
-                                    // STT is matched by its string form, so only the exact values
-                                    // "17" to "30" are routed to a category list. Other entries
-                                    // are not listed but still count toward sumPC below.
-                                    switch (item.STT.ToString())
+                                    // The saved kind is matched by its writer's row kind "17" to
+                                    // "30". Other entries are not listed but still count toward
+                                    // sumPC below.
+                                    switch (C70BHD_Stt(item.STT))
                                     {
                                         case "17":
                                             pcStt17.Add(item);
@@ -337,7 +346,7 @@ namespace vBHXH.Utils
                                     // Row 212 holds the PC total. Rows 185, 203 and 211 hold the
                                     // group subtotals, each placed just after the last category
                                     // row of its group.
-                                    sheetM.GetRow(212).GetCell(5).SetCellValue(sumPC > 0 ? string.Format("{0:#,0.#################}", sumPC).TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd(',') : "");
+                                    sheetM.GetRow(212).GetCell(5).SetCellValue(sumPC > 0 ? string.Format("{0:#,0.#################}", sumPC) : "");
                                 }
 
 
@@ -346,7 +355,7 @@ namespace vBHXH.Utils
                                 if (sheetM.GetRow(185).GetCell(5) == null) sheetM.GetRow(185).CreateCell(5);
                                 if (sumPC > 0)
                                 {
-                                    sheetM.GetRow(185).GetCell(5).SetCellValue(sumPCGroup1 > 0 ? string.Format("{0:#,0.#################}", sumPCGroup1).TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd(',') : "");
+                                    sheetM.GetRow(185).GetCell(5).SetCellValue(sumPCGroup1 > 0 ? string.Format("{0:#,0.#################}", sumPCGroup1) : "");
                                 }
 
 
@@ -355,7 +364,7 @@ namespace vBHXH.Utils
                                 if (sheetM.GetRow(203).GetCell(5) == null) sheetM.GetRow(203).CreateCell(5);
                                 if (sumPC > 0)
                                 {
-                                    sheetM.GetRow(203).GetCell(5).SetCellValue(sumPCGroup2 > 0 ? string.Format("{0:#,0.#################}", sumPCGroup2).TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd(',') : "");
+                                    sheetM.GetRow(203).GetCell(5).SetCellValue(sumPCGroup2 > 0 ? string.Format("{0:#,0.#################}", sumPCGroup2) : "");
                                 }
 
 
@@ -364,7 +373,7 @@ namespace vBHXH.Utils
                                 if (sheetM.GetRow(211).GetCell(5) == null) sheetM.GetRow(211).CreateCell(5);
                                 if (sumPC > 0)
                                 {
-                                    sheetM.GetRow(211).GetCell(5).SetCellValue(sumPCGroup3 > 0 ? string.Format("{0:#,0.#################}", sumPCGroup3).TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd(',') : "");
+                                    sheetM.GetRow(211).GetCell(5).SetCellValue(sumPCGroup3 > 0 ? string.Format("{0:#,0.#################}", sumPCGroup3) : "");
                                 }
 
                                 // Categories are written from the highest template row (210 for
@@ -474,7 +483,7 @@ namespace vBHXH.Utils
                                 foreach (hs_C70B_HD_PB_Muc2_959_dt item in listPB2)
                                 {
                                     // As in PC, entries with STT outside "17"–"30" are ignored.
-                                    switch (item.STT.ToString())
+                                    switch (C70BHD_Stt(item.STT))
                                     {
                                         case "17":
                                             pb2Stt17.Add(item);
@@ -613,7 +622,7 @@ namespace vBHXH.Utils
 
                                 foreach (var item in listPB1)
                                 {
-                                    switch (item.STT.ToString())
+                                    switch (C70BHD_Stt(item.STT))
                                     {
                                         case "17":
                                             pb1Stt17.Add(item);
@@ -689,28 +698,28 @@ namespace vBHXH.Utils
                                 // the branch, a group at zero gets an empty cell.
                                 if (sumPB1 > 0)
                                 {
-                                    sheetM.GetRow(133).GetCell(5).SetCellValue(sumPB1 > 0 ? string.Format("{0:#,0.#################}", sumPB1).TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd(',') : "");
+                                    sheetM.GetRow(133).GetCell(5).SetCellValue(sumPB1 > 0 ? string.Format("{0:#,0.#################}", sumPB1) : "");
                                 }
 
                                 if (sheetM.GetRow(106) == null) sheetM.CreateRow(106);
                                 if (sheetM.GetRow(106).GetCell(5) == null) sheetM.GetRow(106).CreateCell(5);
                                 if (sumPB1 > 0)
                                 {
-                                    sheetM.GetRow(106).GetCell(5).SetCellValue(sumPB1Group1 > 0 ? string.Format("{0:#,0.#################}", sumPB1Group1).TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd(',') : "");
+                                    sheetM.GetRow(106).GetCell(5).SetCellValue(sumPB1Group1 > 0 ? string.Format("{0:#,0.#################}", sumPB1Group1) : "");
                                 }
 
                                 if (sheetM.GetRow(124) == null) sheetM.CreateRow(124);
                                 if (sheetM.GetRow(124).GetCell(5) == null) sheetM.GetRow(124).CreateCell(5);
                                 if (sumPB1 > 0)
                                 {
-                                    sheetM.GetRow(124).GetCell(5).SetCellValue(sumPB1Group2 > 0 ? string.Format("{0:#,0.#################}", sumPB1Group2).TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd(',') : "");
+                                    sheetM.GetRow(124).GetCell(5).SetCellValue(sumPB1Group2 > 0 ? string.Format("{0:#,0.#################}", sumPB1Group2) : "");
                                 }
 
                                 if (sheetM.GetRow(132) == null) sheetM.CreateRow(132);
                                 if (sheetM.GetRow(132).GetCell(5) == null) sheetM.GetRow(132).CreateCell(5);
                                 if (sumPB1 > 0)
                                 {
-                                    sheetM.GetRow(132).GetCell(5).SetCellValue(sumPB1Group3 > 0 ? string.Format("{0:#,0.#################}", sumPB1Group3).TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd(',') : "");
+                                    sheetM.GetRow(132).GetCell(5).SetCellValue(sumPB1Group3 > 0 ? string.Format("{0:#,0.#################}", sumPB1Group3) : "");
                                 }
 
                                 // The same bottom-up order is used, from row 131 (STT 30) to row
@@ -812,7 +821,7 @@ namespace vBHXH.Utils
 
                                 foreach (var item in listPA2)
                                 {
-                                    switch (item.STT.ToString())
+                                    switch (C70BHD_Stt(item.STT))
                                     {
                                         case "17":
                                             pa2Stt17.Add(item);
@@ -944,7 +953,7 @@ namespace vBHXH.Utils
                                 // PA1 sums use the same group split as PC and PB1.
                                 foreach (var item in listPA1)
                                 {
-                                    switch (item.STT.ToString())
+                                    switch (C70BHD_Stt(item.STT))
                                     {
                                         case "17":
                                             pa1Stt17.Add(item);
@@ -1020,28 +1029,28 @@ namespace vBHXH.Utils
                                 // the branch, a group at zero gets an empty cell.
                                 if (sumPA1 > 0)
                                 {
-                                    sheetM.GetRow(53).GetCell(11).SetCellValue(sumPA1 > 0 ? string.Format("{0:#,0.#################}", sumPA1).TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd(',') : "");
+                                    sheetM.GetRow(53).GetCell(11).SetCellValue(sumPA1 > 0 ? string.Format("{0:#,0.#################}", sumPA1) : "");
                                 }
 
                                 if (sheetM.GetRow(26) == null) sheetM.CreateRow(26);
                                 if (sheetM.GetRow(26).GetCell(11) == null) sheetM.GetRow(26).CreateCell(11);
                                 if (sumPA1 > 0)
                                 {
-                                    sheetM.GetRow(26).GetCell(11).SetCellValue(sumPA1Group1 > 0 ? string.Format("{0:#,0.#################}", sumPA1Group1).TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd(',') : "");
+                                    sheetM.GetRow(26).GetCell(11).SetCellValue(sumPA1Group1 > 0 ? string.Format("{0:#,0.#################}", sumPA1Group1) : "");
                                 }
 
                                 if (sheetM.GetRow(44) == null) sheetM.CreateRow(44);
                                 if (sheetM.GetRow(44).GetCell(11) == null) sheetM.GetRow(44).CreateCell(11);
                                 if (sumPA1 > 0)
                                 {
-                                    sheetM.GetRow(44).GetCell(11).SetCellValue(sumPA1Group2 > 0 ? string.Format("{0:#,0.#################}", sumPA1Group2).TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd(',') : "");
+                                    sheetM.GetRow(44).GetCell(11).SetCellValue(sumPA1Group2 > 0 ? string.Format("{0:#,0.#################}", sumPA1Group2) : "");
                                 }
 
                                 if (sheetM.GetRow(52) == null) sheetM.CreateRow(52);
                                 if (sheetM.GetRow(52).GetCell(11) == null) sheetM.GetRow(52).CreateCell(11);
                                 if (sumPA1 > 0)
                                 {
-                                    sheetM.GetRow(52).GetCell(11).SetCellValue(sumPA1Group3 > 0 ? string.Format("{0:#,0.#################}", sumPA1Group3).TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd('0').TrimEnd(',') : "");
+                                    sheetM.GetRow(52).GetCell(11).SetCellValue(sumPA1Group3 > 0 ? string.Format("{0:#,0.#################}", sumPA1Group3) : "");
                                 }
                                 // PA1 is written last because it is the topmost section. It uses
                                 // the same bottom-up order, from row 51 (STT 30) to row 21 (STT

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
@@ -21,6 +22,10 @@ namespace vBHXH.Tests.Declarations
             var cert = vBHXHSig.Signer.GetCertificate(IntPtr.Zero);
             DangNhap.IDCongTy = "DV0141";
             DangNhap.ThongTinCongTy = new thongtincongty { ID = "DV0141", MaDonVi = "TA0001", MaSoThue = "0100000000", TenCongTy = "Công ty thử nghiệm", GoiSanPham = 50, ThanhPhoId = "01", MaCoQuan = "01001", NguoiKyToKhai = "Trần Văn Bình" };
+            // The two staff part C picks (code, name, book number, amount, the kind of the row: 111 "1. Bản thân ốm thường", 231 "3. Sinh con").
+            var picks = new[] { new[] { "C70B01", "Ngô Thị Mai", "0101234581", "5000000", "111" }, new[] { "C70B02", "Trịnh Văn Nam", "0101234582", "5500000", "231" } };
+            foreach (var pick in picks)
+                IoC.Resolve<Ins_hosonhansuService>().AddOrUpdate(new ns_hosonhansu { Ma = pick[0], HovaTen = pick[1], SoSoBHXH = pick[2], CongTyId = "DV0141" });
             var period = Period("141", 1);
             var screen = Open(new _959_ThaiSanOmDau(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
             foreach (var key in new[] { "txtc70ahd9592", "txtd01ts959", "txtc70ahd959", "txtc70bhdpc959" })
@@ -54,6 +59,21 @@ namespace vBHXH.Tests.Declarations
             }
             SetValue(screen, "txtSoHieuTK", "1234567890");
             SetValue(screen, "txtMoTai", "Ngân hàng Công thương Hà Nội");
+            // Part C: the two staff picked by code into the rows of their kinds, with their amounts.
+            Control page = Find<C70B_HD_PC>(screen);
+            while (!(page is Infragistics.Win.UltraWinTabControl.UltraTabPageControl)) page = page.Parent;
+            ((Infragistics.Win.UltraWinTabControl.UltraTabPageControl)page).Tab.Selected = true;
+            Application.DoEvents();
+            var pc = Find<UltraGrid>(Find<C70B_HD_PC>(screen));
+            foreach (var pick in picks)
+            {
+                var row = pc.Rows.First(r => r.Cells["STT"].Value.ToString() == pick[4]);
+                row.Cells["MaNS"].Value = pick[0];
+                pc.ActiveCell = row.Cells["MaNS"];
+                pc.PerformAction(UltraGridAction.EnterEditMode);
+                pc.PerformAction(UltraGridAction.ExitEditMode);
+                row.Cells["SoTien"].Value = pick[3];
+            }
             Assert.True(screen.ClickF5(), string.Join(" | ", messages));
 
             var forms = IoC.Resolve<IdanhsachhosoService>();
@@ -75,12 +95,27 @@ namespace vBHXH.Tests.Declarations
                 Assert.Subset(new HashSet<string>(c70a), new HashSet<string> { "Hoàng Văn Đức", "0101234501", "05/11/2026", "Vũ Thị Lan", "0101234502", "12/11/2026" });
                 var c70b = Cells(forms.GetList(period.ID).Single(f => f.BangDuLieu == "txtc70bhdpc959").DuongDan).ToList();
                 Assert.Subset(new HashSet<string>(c70b), new HashSet<string> { "Tài khoản số: 1234567890", "Tại: Ngân hàng Công thương Hà Nội", "(Ngày 1 tháng 12 năm 2026)" });
+                // Part C's rows under their kinds (the template's rows 180 and 192: name, book number, amount), the
+                // kinds' group totals (185, 203) and the part's total (212), whole.
+                var pcSheet = Cells(forms.GetList(period.ID).Single(f => f.BangDuLieu == "txtc70bhdpc959").DuongDan, 180, 185, 192, 203, 212);
+                Assert.Equal(new[] { "Ngô Thị Mai", "0101234581", "5000000", "5.000.000", "Trịnh Văn Nam", "0101234582", "5500000", "5.500.000", "10.500.000" },
+                    new[] { pcSheet[180][1], pcSheet[180][2], pcSheet[180][5], pcSheet[185][5], pcSheet[192][1], pcSheet[192][2], pcSheet[192][5], pcSheet[203][5], pcSheet[212][5] });
                 list.LoadDanhSachToKhai();
                 System.Threading.Thread.Sleep(1000);
                 Assert.Contains("Thông báo: Gửi thành công.", GatewayCallerTests.Press(list, "btnSendMail").Concat(messages));
             }
             Assert.Equal("HS000141", IoC.Resolve<IlichsugiaodichService>().Get_All().Single(h => h.IdRef == period.ID).SoHoSo);
             Assert.True(forms.GetList(period.ID).Where(f => f.TrangThaiChon).All(f => f.TrangThaiGui));
+        }
+
+        /// <summary>The texts of the cells of the given rows of a written workbook's first sheet, by row and column.</summary>
+        private static Dictionary<int, Dictionary<int, string>> Cells(string xlsx, params int[] rows)
+        {
+            using (var file = System.IO.File.OpenRead(xlsx))
+            {
+                var sheet = new NPOI.XSSF.UserModel.XSSFWorkbook(file).GetSheetAt(0);
+                return rows.ToDictionary(r => r, r => sheet.GetRow(r).Cells.ToDictionary(c => c.ColumnIndex, c => c.ToString()));
+            }
         }
 
         /// <summary>The texts of all cells of a written workbook's sheets.</summary>
