@@ -97,32 +97,16 @@ namespace vBHXH.FrmUserControl
         public Boolean CoDuLieuTK01()
         {
             // A row counts as empty only when every listed cell is null or DBNull; one filled cell
-            // makes it non-empty. Returns true if at least one such row exists, so an empty grid
-            // returns false.
-            if (ugDanhSach.Rows.Any(p => (p.Cells["sohieuTo"].Value == DBNull.Value || p.Cells["sohieuTo"].Value == null) &&
-                                          (p.Cells["txtDanhSo"].Value == DBNull.Value || p.Cells["txtDanhSo"].Value == null) &&
-                                          (p.Cells["maSoHS"].Value == DBNull.Value || p.Cells["maSoHS"].Value == null) &&
-                                          (p.Cells["hoVaTen"].Value == DBNull.Value || p.Cells["hoVaTen"].Value == null) &&
-                                          (p.Cells["hoVaTen"].Value == DBNull.Value || p.Cells["hoVaTen"].Value == null) &&
-                                          (p.Cells["soSoBHXH"].Value == DBNull.Value || p.Cells["soSoBHXH"].Value == null) &&
-                                          (p.Cells["ngayThangNamSinh"].Value == DBNull.Value || p.Cells["ngayThangNamSinh"].Value == null) &&
-                                          (p.Cells["gioiTinh"].Value == DBNull.Value || p.Cells["gioiTinh"].Value == null) &&
-                                          (p.Cells["danToc"].Value == DBNull.Value || p.Cells["danToc"].Value == null) &&
-                                          (p.Cells["ngayVaoLam"].Value == DBNull.Value || p.Cells["ngayVaoLam"].Value == null) &&
-                                          (p.Cells["noiDangKyKCB"].Value == DBNull.Value || p.Cells["noiDangKyKCB"].Value == null) &&
-                                          (p.Cells["canCu"].Value == DBNull.Value || p.Cells["canCu"].Value == null) &&
-                                          (p.Cells["mucLuong"].Value == DBNull.Value || p.Cells["mucLuong"].Value == null) &&
-                                          (p.Cells["mucTienLuongLamThemGio"].Value == DBNull.Value || p.Cells["mucTienLuongLamThemGio"].Value == null) &&
-                                          (p.Cells["mucPhuCapChucVu"].Value == DBNull.Value || p.Cells["mucPhuCapChucVu"].Value == null) &&
-                                          (p.Cells["mucPhuCapKhuVuc"].Value == DBNull.Value || p.Cells["mucPhuCapKhuVuc"].Value == null) &&
-                                          (p.Cells["mucPhuCapTrachNhiem"].Value == DBNull.Value || p.Cells["mucPhuCapTrachNhiem"].Value == null) &&
-                                          (p.Cells["mucPhuCapKhac"].Value == DBNull.Value || p.Cells["mucPhuCapKhac"].Value == null) &&
-                                          (p.Cells["luongNgungQuyDinh"].Value == DBNull.Value || p.Cells["luongNgungQuyDinh"].Value == null) &&
-                                          (p.Cells["luongNgungKhongQuyDinh"].Value == DBNull.Value || p.Cells["luongNgungKhongQuyDinh"].Value == null) &&
-                                          (p.Cells["ngayNgungDongLuongQuyDinh"].Value == DBNull.Value || p.Cells["ngayNgungDongLuongQuyDinh"].Value == null) &&
-                                          (p.Cells["ngayNgungDongLuongKhongQuyDinh"].Value == DBNull.Value || p.Cells["ngayNgungDongLuongKhongQuyDinh"].Value == null) &&
-                                          (p.Cells["luongSauLanDieuChinh"].Value == DBNull.Value || p.Cells["luongSauLanDieuChinh"].Value == null) &&
-                                          (p.Cells["ngayBatDauDongLuongSauLanDieuChinh"].Value == DBNull.Value || p.Cells["ngayBatDauDongLuongSauLanDieuChinh"].Value == null)))
+            // makes it non-empty. Returns true if at least one non-empty row exists, so an empty
+            // grid returns false.
+            if (ugDanhSach.Rows.Any(p => !((p.Cells["HoTen"].Value == DBNull.Value || p.Cells["HoTen"].Value == null) &&
+                                          (p.Cells["MasoBHXH"].Value == DBNull.Value || p.Cells["MasoBHXH"].Value == null) &&
+                                          (p.Cells["NgaySinh"].Value == DBNull.Value || p.Cells["NgaySinh"].Value == null) &&
+                                          (p.Cells["GioiTinh"].Value == DBNull.Value || p.Cells["GioiTinh"].Value == null) &&
+                                          (p.Cells["DanToc"].Value == DBNull.Value || p.Cells["DanToc"].Value == null) &&
+                                          (p.Cells["Ma_BV"].Value == DBNull.Value || p.Cells["Ma_BV"].Value == null) &&
+                                          (p.Cells["CMND"].Value == DBNull.Value || p.Cells["CMND"].Value == null) &&
+                                          (p.Cells["MucTien"].Value == DBNull.Value || p.Cells["MucTien"].Value == null))))
                 return true;
 
             return false;

@@ -96,23 +96,23 @@ namespace vBHXH.FrmUserControl
             Infragistics.Win.ValueList values = new Infragistics.Win.ValueList();
             string value;
             switch (colActive) {
-                case "MaHuyen_KhamBenhSanh":
-                    value = ugDanhSach.ActiveCell.Row.Cells["MaTinh_KS"].Text.ToString();
+                case "MaHuyen_KS":
+                    value = Convert.ToString(ugDanhSach.ActiveCell.Row.Cells["MaTinh_KS"].Value);
                     if (value == "")
                     {
                         ugDanhSach.ActiveCell.Row.Cells["MaHuyen_KS"].ValueList = values;
                     }
                     else
                     {
-                        // The filter matches on the province text of the row. Calling Equals on
-                        // value means a district with a null Matinh is skipped rather than
-                        // throwing.
+                        // The filter matches on the province code of the row (the cell's text is
+                        // the province's name). Calling Equals on value means a district with a
+                        // null Matinh is skipped rather than throwing.
                         dmHuyen = CaseClass.Lstdm_huyens.Where(o => value.Equals(o.Matinh)).ToList();
-                        ugDanhSach.ActiveCell.Row.Cells["MaHuyen_KhamBenhSanh"].ValueList = CaseClass.Vlstdm_huyenAlls2(dmHuyen);
+                        ugDanhSach.ActiveCell.Row.Cells["MaHuyen_KS"].ValueList = CaseClass.Vlstdm_huyenAlls2(dmHuyen);
                     }
                     break;
-                case "MaHuyen_QuanLy":
-                    value = ugDanhSach.ActiveCell.Row.Cells["MaTinh_NN"].Text.ToString();
+                case "MaHuyen_NN":
+                    value = Convert.ToString(ugDanhSach.ActiveCell.Row.Cells["MaTinh_NN"].Value);
                     if (value == "")
                     {
                         ugDanhSach.ActiveCell.Row.Cells["MaHuyen_NN"].ValueList = values;
@@ -120,11 +120,11 @@ namespace vBHXH.FrmUserControl
                     else
                     {
                         dmHuyen = CaseClass.Lstdm_huyens.Where(o => value.Equals(o.Matinh)).ToList();
-                        ugDanhSach.ActiveCell.Row.Cells["MaHuyen_QuanLy"].ValueList = CaseClass.Vlstdm_huyenAlls2(dmHuyen);
+                        ugDanhSach.ActiveCell.Row.Cells["MaHuyen_NN"].ValueList = CaseClass.Vlstdm_huyenAlls2(dmHuyen);
                     }
                     break;
-                case "MaXa_KhamBenhSanh":
-                    value = ugDanhSach.ActiveCell.Row.Cells["MaHuyen_KS"].Text.ToString();
+                case "MaXa_KS":
+                    value = Convert.ToString(ugDanhSach.ActiveCell.Row.Cells["MaHuyen_KS"].Value);
                     if (value == "")
                     {
                         ugDanhSach.ActiveCell.Row.Cells["MaXa_KS"].ValueList = values;
@@ -132,11 +132,11 @@ namespace vBHXH.FrmUserControl
                     else
                     {
                         dmXa = CaseClass.Lstdm_xas.Where(o => value.Equals(o.Mahuyen)).ToList();
-                        ugDanhSach.ActiveCell.Row.Cells["MaXa_KhamBenhSanh"].ValueList = CaseClass.Vlstdm_xaAlls2(dmXa);
+                        ugDanhSach.ActiveCell.Row.Cells["MaXa_KS"].ValueList = CaseClass.Vlstdm_xaAlls2(dmXa);
                     }
                     break;
-                case "MaXa_QuanLy":
-                    value = ugDanhSach.ActiveCell.Row.Cells["MaHuyen_NN"].Text.ToString();
+                case "MaXa_NN":
+                    value = Convert.ToString(ugDanhSach.ActiveCell.Row.Cells["MaHuyen_NN"].Value);
                     if (value == "")
                     {
                         ugDanhSach.ActiveCell.Row.Cells["MaXa_NN"].ValueList = values;
@@ -144,7 +144,7 @@ namespace vBHXH.FrmUserControl
                     else
                     {
                         dmXa = CaseClass.Lstdm_xas.Where(o => value.Equals(o.Mahuyen)).ToList();
-                        ugDanhSach.ActiveCell.Row.Cells["MaXa_QuanLy"].ValueList = CaseClass.Vlstdm_xaAlls2(dmXa);
+                        ugDanhSach.ActiveCell.Row.Cells["MaXa_NN"].ValueList = CaseClass.Vlstdm_xaAlls2(dmXa);
                     }
                     break;
                 case "Ma_BV":                 

@@ -83,6 +83,20 @@ namespace vBHXH.Tests.Declarations
         private object Pick(string column, string name) =>
             ((Infragistics.Win.ValueList)grid.DisplayLayout.Bands[0].Columns[column].ValueList).ValueListItems.Cast<Infragistics.Win.ValueListItem>().Single(i => i.DisplayText == name).DataValue;
 
+        /// <summary>The names the list of the row's cell offers once the user has entered the cell.</summary>
+        private string[] Offered(Infragistics.Win.UltraWinGrid.UltraGridRow row, string column)
+        {
+            grid.ActiveCell = row.Cells[column];
+            return ((Infragistics.Win.ValueList)row.Cells[column].ValueListResolved).ValueListItems.Cast<Infragistics.Win.ValueListItem>().Select(i => i.DisplayText).ToArray();
+        }
+
+        /// <summary>The item of that name picked from the list the cell offers.</summary>
+        private void Choose(Infragistics.Win.UltraWinGrid.UltraGridRow row, string column, string name)
+        {
+            Offered(row, column);
+            row.Cells[column].Value = ((Infragistics.Win.ValueList)row.Cells[column].ValueListResolved).ValueListItems.Cast<Infragistics.Win.ValueListItem>().Single(i => i.DisplayText == name).DataValue;
+        }
+
         [Fact]
         public void An_add_row_left_without_a_value_makes_no_row_and_a_typed_one_is_saved()
         {
@@ -119,7 +133,24 @@ namespace vBHXH.Tests.Declarations
             Fill(DeclarationScreenTests.Table(tk01, "ugDanhSach").Rows.Cast<DataRow>().Single());
             TypeRow("Nguyễn Văn An", new DateTime(1990, 5, 1));
             ClickAddRow();
+            // An's birthplace from the lists the row offers: its province's districts, then its district's wards.
+            var an = grid.Rows.Single(r => r.Cells["HoTen"].Text == "Nguyễn Văn An");
+            Choose(an, "MaTinh_KS", "Thành phố Hà Nội");
+            Assert.DoesNotContain("Huyện thử", Offered(an, "MaHuyen_KS"));
+            Choose(an, "MaHuyen_KS", "Quận Hoàn Kiếm");
+            Assert.DoesNotContain("Phường Phúc Xá", Offered(an, "MaXa_KS"));
+            Choose(an, "MaXa_KS", "Phường Hàng Mã");
+            // D05-TS ticked with it, "kèm theo TK01-TS", one participant row.
+            var forms = DeclarationScreenTests.Field<vBHXH.FrmUserControl._600_DanhSachHoSo>(screen, "_usercontrolDs");
+            forms.ChangCheckHoSo(true, DeclarationScreenTests.Res("tokhai_d05ts595"));
+            forms.ChangCheckHoSo(true, DeclarationScreenTests.Res("tokhai_tk01ts_d05595"));
+            var d05 = DeclarationScreenTests.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(DeclarationScreenTests.Field<vBHXH.FrmUserControl.D05TS_595>(screen, "_usercontrol_D05TS_595"), "ugDanhSach");
+            var p = d05.Rows.First(r => (int)r.Cells["STT"].Value == 111);
+            p.Cells["HoTen"].Value = "Nguyễn Văn An"; p.Cells["MasoBHXH"].Value = "0101234698"; p.Cells["NgaySinh"].Value = new DateTime(1990, 5, 1);
+            p.Cells["Tuthang"].Value = "12/2026"; p.Cells["Sothang"].Value = 12; p.Cells["PA"].Value = "TM"; p.Cells["Phuongthuc"].Value = "1";
+            p.Cells["MucTien"].Value = 1500000m; p.Cells["Tongtien"].Value = 3960000m; p.Cells["TienTudong"].Value = "3960000";
             Assert.True(screen.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
+            Assert.Equal(new[] { "Nguyễn Văn An" }, IoC.Resolve<Ihs_D05TS_595_dtService>().GetAllByIDRef(kk.ID).Where(r => r.STT == 111).Select(r => r.HoTen));
 
             string registered = Gateway.GatewayCallerTests.Registered("DVSIGN", "TA0001", cert);
             using (var gateway = new Gateway.GatewayReplies("http://127.0.0.1:18083/") { Reply = call => registered })
@@ -144,6 +175,7 @@ namespace vBHXH.Tests.Declarations
                 Assert.Contains("Kính gửi: Bảo hiểm xã hội quận Ba Đình", text);
                 // Each value the export fills has its place and one colon: the birth places, the signer of a row with a BHXH number.
                 Assert.Contains("|Xã: thử|Huyện: thử|Tỉnh: thử|", text);
+                Assert.Contains("|Xã: Hàng Mã|", text);
                 Assert.Contains("|Người kê khai: PHẠM VĂN DŨNG", text);
                 Assert.DoesNotContain(": :", text);
             }
