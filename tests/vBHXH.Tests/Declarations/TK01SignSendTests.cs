@@ -140,17 +140,7 @@ namespace vBHXH.Tests.Declarations
             Choose(an, "MaHuyen_KS", "Quận Hoàn Kiếm");
             Assert.DoesNotContain("Phường Phúc Xá", Offered(an, "MaXa_KS"));
             Choose(an, "MaXa_KS", "Phường Hàng Mã");
-            // D05-TS ticked with it, "kèm theo TK01-TS", one participant row.
-            var forms = DeclarationScreenTests.Field<vBHXH.FrmUserControl._600_DanhSachHoSo>(screen, "_usercontrolDs");
-            forms.ChangCheckHoSo(true, DeclarationScreenTests.Res("tokhai_d05ts595"));
-            forms.ChangCheckHoSo(true, DeclarationScreenTests.Res("tokhai_tk01ts_d05595"));
-            var d05 = DeclarationScreenTests.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(DeclarationScreenTests.Field<vBHXH.FrmUserControl.D05TS_595>(screen, "_usercontrol_D05TS_595"), "ugDanhSach");
-            var p = d05.Rows.First(r => (int)r.Cells["STT"].Value == 111);
-            p.Cells["HoTen"].Value = "Nguyễn Văn An"; p.Cells["MasoBHXH"].Value = "0101234698"; p.Cells["NgaySinh"].Value = new DateTime(1990, 5, 1);
-            p.Cells["Tuthang"].Value = "12/2026"; p.Cells["Sothang"].Value = 12; p.Cells["PA"].Value = "TM"; p.Cells["Phuongthuc"].Value = "1";
-            p.Cells["MucTien"].Value = 1500000m; p.Cells["Tongtien"].Value = 3960000m; p.Cells["TienTudong"].Value = "3960000";
             Assert.True(screen.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
-            Assert.Equal(new[] { "Nguyễn Văn An" }, IoC.Resolve<Ihs_D05TS_595_dtService>().GetAllByIDRef(kk.ID).Where(r => r.STT == 111).Select(r => r.HoTen));
 
             string registered = Gateway.GatewayCallerTests.Registered("DVSIGN", "TA0001", cert);
             using (var gateway = new Gateway.GatewayReplies("http://127.0.0.1:18083/") { Reply = call => registered })
@@ -179,6 +169,18 @@ namespace vBHXH.Tests.Declarations
                 Assert.Contains("|Người kê khai: PHẠM VĂN DŨNG", text);
                 Assert.DoesNotContain(": :", text);
             }
+
+            // D05-TS then ticked with it, "kèm theo TK01-TS", one participant row: saved with TK01-TS.
+            var forms = DeclarationScreenTests.Field<vBHXH.FrmUserControl._600_DanhSachHoSo>(screen, "_usercontrolDs");
+            forms.ChangCheckHoSo(true, DeclarationScreenTests.Res("tokhai_d05ts595"));
+            forms.ChangCheckHoSo(true, DeclarationScreenTests.Res("tokhai_tk01ts_d05595"));
+            var d05 = DeclarationScreenTests.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(DeclarationScreenTests.Field<vBHXH.FrmUserControl.D05TS_595>(screen, "_usercontrol_D05TS_595"), "ugDanhSach");
+            var row05 = d05.Rows.First(r => (int)r.Cells["STT"].Value == 111);
+            row05.Cells["HoTen"].Value = "Nguyễn Văn An"; row05.Cells["MasoBHXH"].Value = "0101234698"; row05.Cells["NgaySinh"].Value = new DateTime(1990, 5, 1);
+            row05.Cells["Tuthang"].Value = "12/2026"; row05.Cells["Sothang"].Value = 12; row05.Cells["PA"].Value = "TM"; row05.Cells["Phuongthuc"].Value = "1";
+            row05.Cells["MucTien"].Value = 1500000m; row05.Cells["Tongtien"].Value = 3960000m; row05.Cells["TienTudong"].Value = "3960000";
+            Assert.True(screen.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
+            Assert.Equal(new[] { "Nguyễn Văn An" }, IoC.Resolve<Ihs_D05TS_595_dtService>().GetAllByIDRef(kk.ID).Where(r => r.STT == 111).Select(r => r.HoTen));
         }
     }
 }
