@@ -67,8 +67,8 @@ namespace vBHXH.Tests.Declarations
             {
                 Assert.True(p1.PerformAction(UltraGridAction.EnterEditMode));
                 p1.EditingControl.Text = text;
-                typeof(System.Windows.Forms.Control).GetMethod("ProcessDialogKey", flags).Invoke(p1.EditingControl, new object[] { System.Windows.Forms.Keys.Tab });
-                typeof(System.Windows.Forms.Form).GetMethod("WndProc", flags).Invoke(host, new object[] { System.Windows.Forms.Message.Create(host.Handle, 0x0006, (IntPtr)1, IntPtr.Zero) });
+                typeof(Control).GetMethod("ProcessDialogKey", flags).Invoke(p1.EditingControl, new object[] { Keys.Tab });
+                typeof(Form).GetMethod("WndProc", flags).Invoke(host, new object[] { Message.Create(host.Handle, 0x0006, (IntPtr)1, IntPtr.Zero) });
                 DeclarationScreenTests.Pump(() => true);
             }
             Assert.Equal(new[] { "Data Error: The Value in a cell being edited is not valid." }, messages);
