@@ -38,7 +38,7 @@ namespace vBHXH.FrmUserControl
             {
                 try
                 {
-                    ZThreadLoadingFrm.ShowForm("Vui lÃ²ng chá» trong giÃ¢y lÃ¡t ....", 0);
+                    ZThreadLoadingFrm.ShowForm("Vui lòng chờ trong giây lát ....", 0);
                     
                     // Each section title maps to the next title or total row. A key marks the
                     // start of a section where imported rows go, and the values are the rows that
@@ -59,7 +59,7 @@ namespace vBHXH.FrmUserControl
                     if (frm.Table.Rows.Count <= 0)
                     {
                         ZThreadLoadingFrm.CloseForm();
-                        MessageBox.Show("Dá»¯ liá»‡u náº¡p vÃ o khÃ´ng há»£p lá»‡", "ThÃ´ng bao", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBox.Show("Dữ liệu nạp vào không hợp lệ", "Thông bao", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
                     }
                     // Copy the grid before clearing it. The old rows are needed later to keep them

@@ -111,6 +111,8 @@ namespace vBHXH.Tests.Declarations
                 Assert.Subset(new HashSet<string>(c70a), new HashSet<string> { "Hoàng Văn Đức", "0101234501", "05/11/2026", "Vũ Thị Lan", "0101234502", "12/11/2026" });
                 var c70b = Cells(forms.GetList(period.ID).Single(f => f.BangDuLieu == "txtc70bhdpc959").DuongDan).ToList();
                 Assert.Subset(new HashSet<string>(c70b), new HashSet<string> { "Tài khoản số: 1234567890", "Tại: Ngân hàng Công thương Hà Nội", "(Ngày 1 tháng 12 năm 2026)" });
+                // The total in words (row 219) in Vietnamese, as the program spells 10.500.000.
+                Assert.Contains("Tổng số viết bằng chữ: một mươi không triệu năm trăm không mươi không ngàn đồng", c70b);
                 // Part C's rows under their kinds (the template's rows 180 and 192: name, book number, amount), the
                 // kinds' group totals (185, 203) and the part's total (212), whole.
                 var pcSheet = Cells(forms.GetList(period.ID).Single(f => f.BangDuLieu == "txtc70bhdpc959").DuongDan, 180, 185, 192, 203, 212);

@@ -28,7 +28,7 @@ namespace vBHXH.Utils
                 // leaving one digit word plus the 6-digit group word.
                 if (r == 0)
                 {
-                    s += " tá»·";
+                    s += " tỷ";
                     for (int j = 0; j < 3; j++)
                     {
                         tach = sall.Substring(i, 3);
@@ -38,7 +38,7 @@ namespace vBHXH.Utils
                 }
                 else if (r == 6)
                 {
-                    s += " triá»‡u";
+                    s += " triệu";
                     for (int j = 0; j < 2; j++)
                     {
                         tach = sall.Substring(i, 3);
@@ -47,7 +47,7 @@ namespace vBHXH.Utils
                 }
                 else if (r == 3)
                 {
-                    s += " ngĂ n";
+                    s += " ngàn";
                     tach = sall.Substring(i, 3);
                     if (tach == "000") i += 3;
                 }
@@ -56,18 +56,18 @@ namespace vBHXH.Utils
                     // Inside a 3-digit group, a remainder of 2 or 1 gives the hundreds or tens
                     // word after the digit.
                     r = (pos - i) % 3;
-                    if (r == 2) s += " trÄƒm"; else if (r == 1) s += " mÆ°Æ¡i";
+                    if (r == 2) s += " trăm"; else if (r == 1) s += " mươi";
                 }
             }
-            s = s.Replace("mÆ°Æ¡i má»™t", "mÆ°Æ¡i má»‘t");
-            s = s.Replace("linh má»™t", "linh má»‘t");
-            s = s.Replace("mÆ°Æ¡i má»‘t", "mÆ°Æ¡i má»™t");
-            s = s.Replace("linh má»‘t", "linh má»™t");
-            s = s.Replace("mÆ°Æ¡i bá»‘n", "mÆ°Æ¡i tÆ°");
-            s = s.Replace("phay", "pháº©y");
-            s = s.Replace("mÆ°Æ¡i nÄƒm", "mÆ°Æ¡i lÄƒm");
+            s = s.Replace("mươi một", "mươi mốt");
+            s = s.Replace("linh một", "linh mốt");
+            s = s.Replace("mươi mốt", "mươi một");
+            s = s.Replace("linh mốt", "linh một");
+            s = s.Replace("mươi bốn", "mươi tư");
+            s = s.Replace("phay", "phẩy");
+            s = s.Replace("mươi năm", "mươi lăm");
             s = s.Trim();
-            return s + " Ä‘á»“ng";
+            return s + " đồng";
         }
 
         /// <summary>
@@ -79,10 +79,10 @@ namespace vBHXH.Utils
             switch (so)
             {
                 case 0:
-                    tienchu = "khĂ´ng";
+                    tienchu = "không";
                     break;
                 case 1:
-                    tienchu = "má»™t";
+                    tienchu = "một";
                     break;
                 case 2:
                     tienchu = "hai";
@@ -91,22 +91,22 @@ namespace vBHXH.Utils
                     tienchu = "ba";
                     break;
                 case 4:
-                    tienchu = "bá»‘n";
+                    tienchu = "bốn";
                     break;
                 case 5:
-                    tienchu = "nÄƒm";
+                    tienchu = "năm";
                     break;
                 case 6:
-                    tienchu = "sĂ¡u";
+                    tienchu = "sáu";
                     break;
                 case 7:
-                    tienchu = "báº£y";
+                    tienchu = "bảy";
                     break;
                 case 8:
-                    tienchu = "tĂ¡m";
+                    tienchu = "tám";
                     break;
                 case 9:
-                    tienchu = "chĂ­n";
+                    tienchu = "chín";
                     break;
             }
             return tienchu;
