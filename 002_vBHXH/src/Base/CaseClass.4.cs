@@ -27,12 +27,11 @@ namespace vBHXH.Base
                 PropertyInfo PI_TEN_HUYEN = type.GetProperty("TEN_HUYEN");
                 if (PI_MA_TINH != null && PI_MA_HUYEN != null && PI_TEN_HUYEN != null)
                 {
-                    // Each key is the province code glued directly to the district code with no
-                    // separator, so "01" + "002" gives "01002"; two rows whose parts split
-                    // differently but concatenate alike share one DataValue.
+                    // Each key is the district code joined to its province code by "_", so "002"
+                    // and "01" give "002_01"; GetValue reads the district code back.
                     ValueListItem[] array = lstObject.Select(item => new { MATINH = PI_MA_TINH.GetValue(item).ToString(), MAHUYEN = PI_MA_HUYEN.GetValue(item).ToString(), TENHUYEN = PI_TEN_HUYEN.GetValue(item).ToString() }).Select(item => new ValueListItem()
                     {
-                        DataValue = item.MATINH + item.MAHUYEN,
+                        DataValue = item.MAHUYEN + "_" + item.MATINH,
                         DisplayText = item.TENHUYEN
                     }).ToArray();
                     // Items are added only after the whole array is built, so a failure on one row
@@ -58,9 +57,9 @@ namespace vBHXH.Base
                 PropertyInfo PI_MA_TEN_XA = type.GetProperty("TEN_XA");
                 if (PI_MA_TINH != null && PI_MA_HUYEN != null && PI_MA_XA != null && PI_MA_TEN_XA != null)
                 {
-                    // The commune key is province + district + commune codes concatenated in that
-                    // order, e.g. "01" + "002" + "00037" gives "0100200037"; grid cells bound to
-                    // this list must store the same composite form.
+                    // The commune key is commune, district and province codes joined by "_" in that
+                    // order, e.g. "00037_002_01"; grid cells bound to this list must store the same
+                    // composite form.
                     ValueListItem[] array = lstObject.Select(item => new
                                             {
                                                 MATINH = PI_MA_TINH.GetValue(item).ToString(),
@@ -69,7 +68,7 @@ namespace vBHXH.Base
                                                 TENXA = PI_MA_TEN_XA.GetValue(item).ToString()
                                             }).Select(item => new ValueListItem()
                                             {
-                                                DataValue = item.MATINH + item.MAHUYEN + item.MAXA,
+                                                DataValue = item.MAXA + "_" + item.MAHUYEN + "_" + item.MATINH,
                                                 DisplayText = item.TENXA
                                             }).ToArray();                    
                     valuelist.ValueListItems.AddRange(array);

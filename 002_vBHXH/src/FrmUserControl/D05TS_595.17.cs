@@ -29,10 +29,10 @@ namespace vBHXH.FrmUserControl
             switch (colKey)
             {
                 case D05TS_595_dt_Properties.MaTinh_KS:
-                    item = row.Cells[_mapName.NameProperty(p => p.MaTinh_KS)].Text.ToString();
-                    // The check compares the cell's displayed Text, not its Value. Whitespace is
-                    // not trimmed, so a code of one space is treated as non-blank and matches no
-                    // children.
+                    item = Convert.ToString(row.Cells[_mapName.NameProperty(p => p.MaTinh_KS)].Value);
+                    // The check compares the cell's code (its Value; the Text is the shown name; a
+                    // district's code is the part before "_"). Whitespace is not trimmed, so a code
+                    // of one space is treated as non-blank and matches no children.
                     if (item == "")
                         row.Cells[_mapName.NameProperty(p => p.MaHuyen_KS)].ValueList = listTinhValue;
                     else
@@ -45,7 +45,7 @@ namespace vBHXH.FrmUserControl
                     }
                     break;
                 case D05TS_595_dt_Properties.MaHuyen_KS:
-                    item = row.Cells[_mapName.NameProperty(p => p.MaHuyen_KS)].Text.ToString();
+                    item = Convert.ToString(row.Cells[_mapName.NameProperty(p => p.MaHuyen_KS)].Value).GetValue();
                     if (item == "")
                         row.Cells[_mapName.NameProperty(p => p.MaXa_KS)].ValueList = listTinhValue;
                     else
@@ -57,7 +57,7 @@ namespace vBHXH.FrmUserControl
                     }
                     break;
                 case D05TS_595_dt_Properties.MaTinh_NN:
-                    item = row.Cells[_mapName.NameProperty(p => p.MaTinh_NN)].Text.ToString();
+                    item = Convert.ToString(row.Cells[_mapName.NameProperty(p => p.MaTinh_NN)].Value);
                     if (item == "")
                         row.Cells[_mapName.NameProperty(p => p.MaHuyen_NN)].ValueList = listTinhValue;
                     else
@@ -69,7 +69,7 @@ namespace vBHXH.FrmUserControl
                     }
                     break;
                 case D05TS_595_dt_Properties.MaHuyen_NN:
-                    item = row.Cells[_mapName.NameProperty(p => p.MaHuyen_NN)].Text.ToString();
+                    item = Convert.ToString(row.Cells[_mapName.NameProperty(p => p.MaHuyen_NN)].Value).GetValue();
                     if (item == "")
                         row.Cells[_mapName.NameProperty(p => p.MaXa_NN)].ValueList = listTinhValue;
                     else
@@ -79,7 +79,7 @@ namespace vBHXH.FrmUserControl
                     }
                     break;
                 case D05TS_595_dt_Properties.MaTinh_DangSS:
-                    item = row.Cells[_mapName.NameProperty(p => p.MaTinh_DangSS)].Text.ToString();
+                    item = Convert.ToString(row.Cells[_mapName.NameProperty(p => p.MaTinh_DangSS)].Value);
                     if (item == "")
                         row.Cells[_mapName.NameProperty(p => p.MaHuyen_DangSS)].ValueList = listTinhValue;
                     else
@@ -89,7 +89,7 @@ namespace vBHXH.FrmUserControl
                     }
                     break;
                 case D05TS_595_dt_Properties.MaHuyen_DangSS:
-                    item = row.Cells[_mapName.NameProperty(p => p.MaHuyen_DangSS)].Text.ToString();
+                    item = Convert.ToString(row.Cells[_mapName.NameProperty(p => p.MaHuyen_DangSS)].Value).GetValue();
                     if (item == "")
                         row.Cells[_mapName.NameProperty(p => p.MaXa_DangSS)].ValueList = listTinhValue;
                     else
@@ -99,7 +99,7 @@ namespace vBHXH.FrmUserControl
                     }
                     break;
                 case D05TS_595_dt_Properties.MaTinh_BV:
-                    item = row.Cells[_mapName.NameProperty(p => p.MaTinh_BV)].Text.ToString();
+                    item = Convert.ToString(row.Cells[_mapName.NameProperty(p => p.MaTinh_BV)].Value);
                     if (item == "")
                         row.Cells[_mapName.NameProperty(p => p.Ma_BV)].ValueList = listTinhValue;
                     else

@@ -155,7 +155,7 @@ namespace vBHXH.FrmUserControl
 
                     //Mahuyen_KS
                     if (ConvertProcess.IsNotNullOrEmpty(row[_mapName.NameProperty(x => x.MaHuyen_KS)]) &&
-                        !CaseClass.Lstdm_huyens.Exists(p => p.Mahuyen == row[_mapName.NameProperty(x => x.MaHuyen_KS)].ToString()))
+                        !CaseClass.Lstdm_huyens.Exists(p => p.Mahuyen == row[_mapName.NameProperty(x => x.MaHuyen_KS)].ToString().GetValue()))
                     {
                         row.SetColumnError(row.Table.Columns[_mapName.NameProperty(x => x.MaHuyen_KS)], AlertResource.Error_InvalidData);
                         statusError = false;
@@ -163,7 +163,7 @@ namespace vBHXH.FrmUserControl
 
                     //Mahuyen_NN
                     if (ConvertProcess.IsNotNullOrEmpty(row[_mapName.NameProperty(x => x.MaHuyen_NN)]) &&
-                        !CaseClass.Lstdm_huyens.Exists(p => p.Mahuyen == row[_mapName.NameProperty(x => x.MaHuyen_NN)].ToString()))
+                        !CaseClass.Lstdm_huyens.Exists(p => p.Mahuyen == row[_mapName.NameProperty(x => x.MaHuyen_NN)].ToString().GetValue()))
                     {
                         row.SetColumnError(row.Table.Columns[_mapName.NameProperty(x => x.MaHuyen_NN)], AlertResource.Error_InvalidData);
                         statusError = false;
@@ -171,7 +171,7 @@ namespace vBHXH.FrmUserControl
 
                     //Mahuyen_DangSS
                     if (ConvertProcess.IsNotNullOrEmpty(row[_mapName.NameProperty(x => x.MaHuyen_DangSS)]) &&
-                        !CaseClass.Lstdm_huyens.Exists(p => p.Mahuyen == row[_mapName.NameProperty(x => x.MaHuyen_DangSS)].ToString()))
+                        !CaseClass.Lstdm_huyens.Exists(p => p.Mahuyen == row[_mapName.NameProperty(x => x.MaHuyen_DangSS)].ToString().GetValue()))
                     {
                         row.SetColumnError(row.Table.Columns[_mapName.NameProperty(x => x.MaHuyen_DangSS)], AlertResource.Error_InvalidData);
                         statusError = false;
@@ -179,7 +179,7 @@ namespace vBHXH.FrmUserControl
 
                     //Maxa_KS
                     if (ConvertProcess.IsNotNullOrEmpty(row[_mapName.NameProperty(x => x.MaXa_KS)]) &&
-                        !CaseClass.Lstdm_xas.Exists(p => p.Maxa == row[_mapName.NameProperty(x => x.MaXa_KS)].ToString()))
+                        !CaseClass.Lstdm_xas.Exists(p => p.Maxa == row[_mapName.NameProperty(x => x.MaXa_KS)].ToString().GetValue()))
                     {
                         row.SetColumnError(row.Table.Columns[_mapName.NameProperty(x => x.MaXa_KS)], AlertResource.Error_InvalidData);
                         statusError = false;
@@ -187,7 +187,7 @@ namespace vBHXH.FrmUserControl
 
                     //Maxa_NN
                     if (ConvertProcess.IsNotNullOrEmpty(row[_mapName.NameProperty(x => x.MaXa_NN)]) &&
-                        !CaseClass.Lstdm_xas.Exists(p => p.Maxa == row[_mapName.NameProperty(x => x.MaXa_NN)].ToString()))
+                        !CaseClass.Lstdm_xas.Exists(p => p.Maxa == row[_mapName.NameProperty(x => x.MaXa_NN)].ToString().GetValue()))
                     {
                         row.SetColumnError(row.Table.Columns[_mapName.NameProperty(x => x.MaXa_NN)], AlertResource.Error_InvalidData);
                         statusError = false;
@@ -195,7 +195,7 @@ namespace vBHXH.FrmUserControl
 
                     //Maxa_DangSS
                     if (ConvertProcess.IsNotNullOrEmpty(row[_mapName.NameProperty(x => x.MaXa_DangSS)]) &&
-                        !CaseClass.Lstdm_xas.Exists(p => p.Maxa == row[_mapName.NameProperty(x => x.MaXa_DangSS)].ToString()))
+                        !CaseClass.Lstdm_xas.Exists(p => p.Maxa == row[_mapName.NameProperty(x => x.MaXa_DangSS)].ToString().GetValue()))
                     {
                         row.SetColumnError(row.Table.Columns[_mapName.NameProperty(x => x.MaXa_DangSS)], AlertResource.Error_InvalidData);
                         statusError = false;
@@ -203,7 +203,7 @@ namespace vBHXH.FrmUserControl
 
                     //Ma_bv
                     if (ConvertProcess.IsNotNullOrEmpty(row[_mapName.NameProperty(x => x.Ma_BV)]) &&
-                        !CaseClass.LstBenhviens2.Exists(p => p.Mabv == row[_mapName.NameProperty(x => x.Ma_BV)].ToString()))
+                        !CaseClass.LstBenhviens2.Exists(p => p.Mabv == row[_mapName.NameProperty(x => x.Ma_BV)].ToString().GetValue()))
                     {
                         row.SetColumnError(row.Table.Columns[_mapName.NameProperty(x => x.Ma_BV)], AlertResource.Error_InvalidData);
                         statusError = false;

@@ -170,17 +170,59 @@ namespace vBHXH.Tests.Declarations
                 Assert.DoesNotContain(": :", text);
             }
 
-            // D05-TS then ticked with it, "kèm theo TK01-TS", one participant row: saved with TK01-TS.
+            // D05-TS then ticked with it, "kèm theo TK01-TS", one participant row without a BHXH number ("Xuất TK1/TS"
+            // ticked): its places and hospital picked from the row's lists, each offering the parent's children.
             var forms = DeclarationScreenTests.Field<vBHXH.FrmUserControl._600_DanhSachHoSo>(screen, "_usercontrolDs");
             forms.ChangCheckHoSo(true, DeclarationScreenTests.Res("tokhai_d05ts595"));
             forms.ChangCheckHoSo(true, DeclarationScreenTests.Res("tokhai_tk01ts_d05595"));
             var d05 = DeclarationScreenTests.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(DeclarationScreenTests.Field<vBHXH.FrmUserControl.D05TS_595>(screen, "_usercontrol_D05TS_595"), "ugDanhSach");
             var row05 = d05.Rows.First(r => (int)r.Cells["STT"].Value == 111);
-            row05.Cells["HoTen"].Value = "Nguyễn Văn An"; row05.Cells["MasoBHXH"].Value = "0101234698"; row05.Cells["NgaySinh"].Value = new DateTime(1990, 5, 1);
+            row05.Cells["HoTen"].Value = "Nguyễn Văn An"; row05.Cells["XuatTK01"].Value = true; row05.Cells["NgaySinh"].Value = new DateTime(1990, 5, 1);
             row05.Cells["Tuthang"].Value = "12/2026"; row05.Cells["Sothang"].Value = 12; row05.Cells["PA"].Value = "TM"; row05.Cells["Phuongthuc"].Value = "1";
             row05.Cells["MucTien"].Value = 1500000m; row05.Cells["Tongtien"].Value = 3960000m; row05.Cells["TienTudong"].Value = "3960000";
+            row05.Cells["GioiTinh"].Value = 1; row05.Cells["QuocTich"].Value = "VN"; row05.Cells["DanToc"].Value = "01"; row05.Cells["DiaChi_NN"].Value = "1 Tràng Tiền";
+            foreach (var p in new[] { "MaTinh_KS|Thành phố Hà Nội|MaHuyen_KS|Quận Hoàn Kiếm", "MaHuyen_KS|Quận Hoàn Kiếm|MaXa_KS|Phường Hàng Mã", "MaTinh_NN|Thành phố Hà Nội|MaHuyen_NN|Quận Ba Đình", "MaTinh_BV|Thành phố Hà Nội|Ma_BV|Bệnh viện Bạch Mai" }.Select(x => x.Split('|')))
+            {
+                PickIn(d05, row05, p[0], p[1]);
+                var offered = Offered05(d05, row05, p[0], p[2]);
+                Assert.Contains(p[3], offered);
+                Assert.DoesNotContain(p[2] == "MaXa_KS" ? "Phường Phúc Xá" : "Huyện thử", offered);
+                PickIn(d05, row05, p[2], p[3]);
+            }
             Assert.True(screen.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
-            Assert.Equal(new[] { "Nguyễn Văn An" }, IoC.Resolve<Ihs_D05TS_595_dtService>().GetAllByIDRef(kk.ID).Where(r => r.STT == 111).Select(r => r.HoTen));
+            var saved = IoC.Resolve<Ihs_D05TS_595_dtService>().GetAllByIDRef(kk.ID).Single(r => r.STT == 111);
+            Assert.Equal(new[] { "Nguyễn Văn An", "002", "00043", "001", "01929" }, new[] { saved.HoTen, saved.MaHuyen_KS, saved.MaXa_KS, saved.MaHuyen_NN, saved.Ma_BV });
+
+            // Reopened: the places and the hospital kept, shown by name once their parents are entered.
+            var again = new _600_BaoTang(kk) { Dock = DockStyle.Fill };
+            screens.Window.Controls.Add(again);
+            again.LoadKyKeKhai(new System.Collections.Generic.List<kykekhai> { kk });
+            DeclarationScreenTests.Pump(() => again.Enabled);
+            d05 = DeclarationScreenTests.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(DeclarationScreenTests.Field<vBHXH.FrmUserControl.D05TS_595>(again, "_usercontrol_D05TS_595"), "ugDanhSach");
+            row05 = d05.Rows.First(r => (int)r.Cells["STT"].Value == 111);
+            Offered05(d05, row05, "MaTinh_KS", "MaHuyen_KS"); Offered05(d05, row05, "MaHuyen_KS", "MaXa_KS");
+            Assert.Equal(new[] { "Quận Hoàn Kiếm", "Phường Hàng Mã", "Bệnh viện Bạch Mai" }, new[] { "MaHuyen_KS", "MaXa_KS", "Ma_BV" }.Select(c => row05.Cells[c].Text));
+        }
+
+        /// <summary>A name picked from the list of the row's cell as the user does: the cell entered, the name put in its editor.</summary>
+        private static void PickIn(Infragistics.Win.UltraWinGrid.UltraGrid g, Infragistics.Win.UltraWinGrid.UltraGridRow row, string column, string name)
+        {
+            Offered05(g, row, column, column);
+            Assert.True(g.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.EnterEditMode));
+            g.EditingControl.Text = name;
+            g.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.ExitEditMode);
+        }
+
+        /// <summary>The names D05-TS's row offers in the column once the user enters its parent cell (again), its tab shown.</summary>
+        private static string[] Offered05(Infragistics.Win.UltraWinGrid.UltraGrid g, Infragistics.Win.UltraWinGrid.UltraGridRow row, string parent, string column)
+        {
+            for (Control c = g; c != null; c = c.Parent)
+                if (c is Infragistics.Win.UltraWinTabControl.UltraTabPageControl page) page.Tab.Selected = true;
+            g.ActiveCell = row.Cells["HoTen"];
+            g.ActiveCell = row.Cells[parent];
+            var list = row.Cells[column].ValueListResolved;
+            return list is Infragistics.Win.ValueList vl ? vl.ValueListItems.Cast<Infragistics.Win.ValueListItem>().Select(i => i.DisplayText).ToArray()
+                : ((Infragistics.Win.UltraWinGrid.UltraDropDownBase)list).Rows.Select(r => r.Cells["ten_benhvien"].Text).ToArray();
         }
     }
 }
