@@ -333,7 +333,8 @@ insert into danhmuc_tempbaocao (LaCha, Loai, Ma, STT, Ten, TenCha) values (0, 9,
 -- and one empty row of each kind a person is typed or loaded into (STT: the form's row-kind enum; the heading text in
 -- the name column). D05-TS and DK05 (and D03-TS, D05-TS of 600): increase and decrease of participants and of the
 -- contribution level (the sections the staff picker offers: 111, 121, 211, 221); C70a-HD part 2: the sickness, maternity and
--- convalescence benefits and the total; C70b-HD part C: the same benefits with each group's total and the grand total.
+-- convalescence benefits and the total; C70b-HD part C: the same benefits with each group's total and the grand total;
+-- C70b-HD parts A and B, item 2: the same benefits (3. Sinh con one kind, as in part C) and the total.
 insert into hs_D05TS_959_dt (IdRef, STT, CT02) values
 (-1, 100, 'Tăng'), (-1, 110, 'Tăng lao động'), (-1, 111, null), (-1, 120, 'Tăng mức đóng'), (-1, 121, null), (-1, 199, 'Cộng tăng'),
 (-1, 200, 'Giảm'), (-1, 210, 'Giảm lao động'), (-1, 211, null), (-1, 220, 'Giảm mức đóng'), (-1, 221, null), (-1, 299, 'Cộng giảm');
@@ -359,6 +360,16 @@ insert into hs_C70B_HD_PC_959_dt (IdRef, STT, HoTen) values
 (-1, 280, '8. Thực hiện biện pháp tránh thai'), (-1, 281, null), (-1, 299, 'Cộng II'),
 (-1, 300, 'III. Dưỡng sức, phục hồi sức khỏe'), (-1, 310, '1. Sau ốm đau'), (-1, 311, null), (-1, 320, '2. Sau thai sản'), (-1, 321, null),
 (-1, 330, '3. Sau tai nạn lao động, bệnh nghề nghiệp'), (-1, 331, null), (-1, 399, 'Cộng III'), (-1, 400, 'Tổng cộng');
+insert into hs_C70B_HD_PA_Muc2_959_dt (IdRef, STT, HoTen) values
+(-1, 100, 'I. Chế độ ốm đau'), (-1, 110, '1. Bản thân ốm thường'), (-1, 111, null), (-1, 120, '2. Bản thân ốm dài ngày'), (-1, 121, null),
+(-1, 130, '3. Con ốm'), (-1, 131, null),
+(-1, 200, 'II. Chế độ thai sản'), (-1, 210, '1. Khám thai'), (-1, 211, null), (-1, 220, '2. Sẩy thai, nạo, hút thai, thai chết lưu'), (-1, 221, null),
+(-1, 230, '3. Sinh con'), (-1, 231, null), (-1, 240, '4. Mang thai hộ'), (-1, 241, null), (-1, 250, '5. Nhờ mang thai hộ'), (-1, 251, null),
+(-1, 260, '6. Lao động nam khi vợ sinh con'), (-1, 261, null), (-1, 270, '7. Trợ cấp một lần khi sinh con'), (-1, 271, null),
+(-1, 280, '8. Thực hiện biện pháp tránh thai'), (-1, 281, null),
+(-1, 300, 'III. Dưỡng sức, phục hồi sức khỏe'), (-1, 310, '1. Sau ốm đau'), (-1, 311, null), (-1, 320, '2. Sau thai sản'), (-1, 321, null),
+(-1, 330, '3. Sau tai nạn lao động, bệnh nghề nghiệp'), (-1, 331, null), (-1, 500, 'Tổng cộng');
+insert into hs_C70B_HD_PB_Muc2_959_dt (IdRef, STT, HoTen) select IdRef, STT, HoTen from hs_C70B_HD_PA_Muc2_959_dt where IdRef = -1 order by ID;
 insert into hs_D03TS_595_dt (IdRef, STT, CT01, HoTen) values
 (-1, 100, 'I', 'Tăng'), (-1, 110, '1', 'Tăng lao động'), (-1, 111, null, null), (-1, 120, '2', 'Tăng mức đóng'), (-1, 121, null, null),
 (-1, 199, null, 'Cộng tăng'), (-1, 200, 'II', 'Giảm'), (-1, 210, '1', 'Giảm lao động'), (-1, 211, null, null), (-1, 220, '2', 'Giảm mức đóng'),

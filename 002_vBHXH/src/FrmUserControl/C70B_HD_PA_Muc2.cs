@@ -355,7 +355,7 @@ namespace vBHXH.FrmUserControl
                 _tableNhanSu = GetTable();
                 // Rows saved with IdRef -1 act as the template: one row per category, in display
                 // order. Categories that have saved data are expanded into those rows; all others
-                // keep the template row with IdRef reset to 0.
+                // keep the template row with ID reset to 0.
                 List<hs_C70B_HD_PA_Muc2_959_dt> lstAll = _hsC70BHDPaMuc2959DTSrv.GetAll_hs_C70B_HD_PA_Muc2_959_dt_ByIDRef(-1);
                 if (lstAll != null)
                 {
@@ -373,6 +373,7 @@ namespace vBHXH.FrmUserControl
                                 {
                                     DataRow dr = DataTableProcess.CreateRow(_tableNhanSu, item, "Selected");
                                     dr["Selected"] = false;
+                                    dr["STTExcel"] = item.STT;
                                     _tableNhanSu.Rows.Add(dr);
                                 }
                             }
@@ -380,7 +381,8 @@ namespace vBHXH.FrmUserControl
                             {
                                 DataRow dr = DataTableProcess.CreateRow(_tableNhanSu, itemOnlyDt, "Selected");
                                 dr["Selected"] = false;
-                                dr["IdRef"] = 0;
+                                dr["STTExcel"] = itemOnlyDt.STT;
+                                dr["ID"] = 0;
                                 _tableNhanSu.Rows.Add(dr);
                             }
                         }
@@ -398,7 +400,7 @@ namespace vBHXH.FrmUserControl
         {
             DataTable _table = new DataTable();
             DataColumn col;
-            col = _table.Columns.Add("IdRef", typeof(int));
+            col = _table.Columns.Add("ID", typeof(int));
             col.DefaultValue = 0;
             col = _table.Columns.Add("STT", typeof(string));
             col.Caption = "STT";
@@ -415,7 +417,7 @@ namespace vBHXH.FrmUserControl
             DataTableProcess.Map_Property(col, Map_Column, ((ns_hosonhansu ns) => ns.SoSoBHXH));
             col.Caption = "Số sổ BHXH";
 
-            col = _table.Columns.Add("NoiCapSo", typeof(string));
+            col = _table.Columns.Add("LyDo", typeof(string));
             col.Caption = "Nơi cấp sổ";
 
             col = _table.Columns.Add("GhiChu", typeof(string));
@@ -446,9 +448,10 @@ namespace vBHXH.FrmUserControl
                     if (string.IsNullOrEmpty(dataRow["HoTen"].ToString())) continue;
                     PropertyDefault<hs_C70B_HD_PA_Muc2_959_dt> property = new PropertyDefault<hs_C70B_HD_PA_Muc2_959_dt>();
                     property.Add(p => p.IdRef, int.Parse(IdRef));
+                    property.Add(p => p.STT, (int)dataRow["STTExcel"]);
 
             // STT is excluded because in the grid it holds the display number such as "1.2", not
-            // the category code.
+            // the category code, which is STTExcel.
             hs_C70B_HD_PA_Muc2_959_dt entiy = dataRow.CreateEntity<hs_C70B_HD_PA_Muc2_959_dt>(property, null, "STT", "Selected");
             // Existing rows are saved only when AfterCellUpdate has flagged them as Selected. New
             // rows, those with ID 0 or less, are always added.
@@ -627,10 +630,10 @@ namespace vBHXH.FrmUserControl
                                                 foreach (var item in _lstHsC70BHDPaMuc2959DT.Where(c => c.STT == (int)dsTsEnum && !string.IsNullOrEmpty(c.HoTen)).ToList())
                                                 {
                                                     DataRow dr = DataTableProcess.CreateRow(_tableNhanSu, item);
-                                                    // IdRef is reset so the copied rows save as new rows
+                                                    // ID is reset so the copied rows save as new rows
                                                     // of this period, not as updates to the source
                                                     // period.
-                                                    dr["IdRef"] = 0;
+                                                    dr["ID"] = 0;
                                                     _tableNhanSu.Rows.Add(dr);
                                                 }
                                             }
@@ -660,8 +663,8 @@ namespace vBHXH.FrmUserControl
                                                 // Replacing old data queues the saved IDs of the
                                                 // category for deletion and adds a fresh template
                                                 // row.
-                                                if ((int)row["IdRef"] > 0)
-                                                    IdDelete.Add((int)row["IdRef"]);
+                                                if ((int)row["ID"] > 0)
+                                                    IdDelete.Add((int)row["ID"]);
                                             }
                                             _tableNhanSu.Rows.Add(DataTableProcess.CreateRow(_tableNhanSu, itemOnlyDt));
                                         }
@@ -670,7 +673,7 @@ namespace vBHXH.FrmUserControl
                                 default:
                                     {
                                         DataRow dr = DataTableProcess.CreateRow(_tableNhanSu, itemOnlyDt);
-                                        dr["IdRef"] = 0;
+                                        dr["ID"] = 0;
                                         _tableNhanSu.Rows.Add(dr);
                                     }
                                     break;
@@ -694,8 +697,8 @@ namespace vBHXH.FrmUserControl
             // the data rows among the selected rows are removed, so headers can never be deleted.
             if (grid.ActiveCell != null && CheckEnumC70.IsColumnEdit(grid.Rows[grid.ActiveCell.Row.Index]))
             {
-                var strRowDelId = grid.Rows[grid.ActiveCell.Row.Index].Cells["IdRef"].Value.ToString();
-                // An empty IdRef means the row was never saved, so nothing is queued for deletion.
+                var strRowDelId = grid.Rows[grid.ActiveCell.Row.Index].Cells["ID"].Value.ToString();
+                // An empty ID means the row was never saved, so nothing is queued for deletion.
                 int rowDelId = int.Parse(string.IsNullOrEmpty(strRowDelId) ? "0" : strRowDelId);
                 if (rowDelId > 0) IdDelete.Add(rowDelId);
 
@@ -711,7 +714,7 @@ namespace vBHXH.FrmUserControl
                     List<UltraGridRow> selecteds = new List<UltraGridRow>();
                     foreach (UltraGridRow selectedRow in grid.Selected.Rows)
                     {
-                        var strRowDelId = selectedRow.Cells["IdRef"].Value.ToString();
+                        var strRowDelId = selectedRow.Cells["ID"].Value.ToString();
                         int rowDelId = int.Parse(string.IsNullOrEmpty(strRowDelId) ? "0" : strRowDelId);
                         if (CheckEnumC70.IsColumnEdit(selectedRow))
                         {
@@ -836,8 +839,8 @@ namespace vBHXH.FrmUserControl
         public void NapDuLIeu()
         {
             Frm.FrmReadExcel f = new Frm.FrmReadExcel("NapDanhSachA", "");
-            // The Excel reader receives this table's columns and the value 2, and skips IdRef.
-            if (f.ShowDialog(GetTable().Columns, 2, "IdRef") == DialogResult.OK)
+            // The Excel reader receives this table's columns and the value 2, and skips ID.
+            if (f.ShowDialog(GetTable().Columns, 2, "ID") == DialogResult.OK)
             {
                 try
                 {
@@ -987,7 +990,7 @@ namespace vBHXH.FrmUserControl
                                 // final table a category's data rows come before its own template
                                 // row.
                                 DataRow dr = DataTableProcess.CreateRow(_tableNhanSu, itemOnlyDt);
-                                dr["IdRef"] = 0;
+                                dr["ID"] = 0;
                                 _tableNhanSu.Rows.Add(dr);
                             }
                         }
@@ -998,9 +1001,9 @@ namespace vBHXH.FrmUserControl
                         {
                             foreach (DataRow row in dt.Rows)
                             {
-                                if (row["IdRef"] != null && (int)row["IdRef"] > 0)
+                                if (row["ID"] != null && (int)row["ID"] > 0)
                                 {
-                                    IdDelete.Add((int)row["IdRef"]);
+                                    IdDelete.Add((int)row["ID"]);
                                 }
                             }
                         }
@@ -1080,7 +1083,7 @@ namespace vBHXH.FrmUserControl
             try
             {
                 UltraGridBand band = e.Layout.Bands[0];
-                band.Columns["IdRef"].Hidden = true;
+                band.Columns["ID"].Hidden = true;
                 band.Columns["STTExcel"].Hidden = true;
                 band.Columns["Selected"].Hidden = true;
 
@@ -1092,8 +1095,8 @@ namespace vBHXH.FrmUserControl
                 band.Columns["HoTen"].MaxWidth = 430;
                 band.Columns["HoTen"].Header.Fixed = true;
 
-                band.Columns["NoiCapSo"].MinWidth = 450;
-                band.Columns["NoiCapSo"].MaxWidth = 450;
+                band.Columns["LyDo"].MinWidth = 450;
+                band.Columns["LyDo"].MaxWidth = 450;
                 
 
                 band.Columns["STT"].CellActivation = Activation.NoEdit;

@@ -27,12 +27,12 @@ namespace vBHXH.FrmUserControl
         private static class ColumnName
         {
             public const string _ID = "ID";
-            public const string _cbdSTT = "STT";
+            public const string _cbdSTT = "TT";
             public const string _hoTenNguoiNhan = "HoTen";
             public const string _bdcMaSoHoSo = "HoTen";
-            public const string _dienthoai = "DienThoai";
-            public const string _nghiTuNgay = "NghiTuNgay";
-            public const string _uiEnum = "C70Enum";
+            public const string _dienthoai = "LyDo";
+            public const string _nghiTuNgay = "GhiChu";
+            public const string _uiEnum = "STT";
             public const string _bdSoUyQuyenChi = "Check";
             public const string _ichMaHoSo = "Ma";
             public const string _ichHovaTen = "HovaTen";

@@ -28,7 +28,7 @@ namespace vBHXH.Tests.Declarations
                 IoC.Resolve<Ins_hosonhansuService>().AddOrUpdate(new ns_hosonhansu { Ma = pick[0], HovaTen = pick[1], SoSoBHXH = pick[2], CongTyId = "DV0141" });
             var period = Period("141", 1);
             var screen = Open(new _959_ThaiSanOmDau(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
-            foreach (var key in new[] { "txtc70ahd9592", "txtd01ts959", "txtc70ahd959", "txtc70bhdpc959" })
+            foreach (var key in new[] { "txtc70ahd9592", "txtd01ts959", "txtc70ahd959", "txtc70bhdpc959", "txtc70bhdpa2959", "txtc70bhdpb2959" })
             {
                 Tick(screen, key);
                 screen.CheckHoSo(null, true, key, "", "");
@@ -74,11 +74,23 @@ namespace vBHXH.Tests.Declarations
             Assert.Equal(new[] { "Data Error: The Value in a cell being edited is not valid." }, messages);
             SetValue(screen, "txtSoHieuTK", "1234567890");
             SetValue(screen, "txtMoTai", "Ngân hàng Công thương Hà Nội");
+            // Parts A and B item 2: one row each under the kind "1. Bản thân ốm thường" (name, book number, reason).
+            var item2 = new[] { new[] { "Đinh Văn Hải", "0101234591", "Chưa đủ thời gian đóng" }, new[] { "Lý Thị Hoa", "0101234592", "Thiếu giấy ra viện" } };
+            var parts = new Control[] { Find<C70B_HD_PA_Muc2>(screen), Find<C70B_HD_PB_Muc2>(screen), Find<C70B_HD_PC>(screen) };
+            for (int i = 0; i < 3; i++)
+            {
+                Control page = parts[i];
+                while (!(page is Infragistics.Win.UltraWinTabControl.UltraTabPageControl)) page = page.Parent;
+                ((Infragistics.Win.UltraWinTabControl.UltraTabPageControl)page).Tab.Selected = true;
+                Application.DoEvents();
+                if (i == 2) break;
+                var g = Find<UltraGrid>(parts[i]);
+                var row = g.Rows[g.Rows.First(r => r.Cells["HoTen"].Text == "1. Bản thân ốm thường").Index + 1];
+                row.Cells["HoTen"].Value = item2[i][0];
+                row.Cells["SoSoBHXH"].Value = item2[i][1];
+                row.Cells["LyDo"].Value = item2[i][2];
+            }
             // Part C: the two staff picked by code into the rows of their kinds, with their amounts.
-            Control page = Find<C70B_HD_PC>(screen);
-            while (!(page is Infragistics.Win.UltraWinTabControl.UltraTabPageControl)) page = page.Parent;
-            ((Infragistics.Win.UltraWinTabControl.UltraTabPageControl)page).Tab.Selected = true;
-            Application.DoEvents();
             var pc = Find<UltraGrid>(Find<C70B_HD_PC>(screen));
             foreach (var pick in picks)
             {
@@ -116,6 +128,9 @@ namespace vBHXH.Tests.Declarations
                 var pcSheet = Cells(forms.GetList(period.ID).Single(f => f.BangDuLieu == "txtc70bhdpc959").DuongDan, 180, 185, 192, 203, 212);
                 Assert.Equal(new[] { "Ngô Thị Mai", "0101234581", "5000000", "5.000.000", "Trịnh Văn Nam", "0101234582", "5500000", "5.500.000", "10.500.000" },
                     new[] { pcSheet[180][1], pcSheet[180][2], pcSheet[180][5], pcSheet[185][5], pcSheet[192][1], pcSheet[192][2], pcSheet[192][5], pcSheet[203][5], pcSheet[212][5] });
+                // Parts A and B item 2's rows at their kind's rows (62 and 142 of the template).
+                var item2Sheet = Cells(forms.GetList(period.ID).Single(f => f.BangDuLieu == "txtc70bhdpa2959").DuongDan, 61, 141);
+                Assert.Equal(item2.SelectMany(r => r), new[] { 61, 141 }.SelectMany(r => new[] { item2Sheet[r][1], item2Sheet[r][2], item2Sheet[r][3] }));
                 list.LoadDanhSachToKhai();
                 System.Threading.Thread.Sleep(1000);
                 Assert.Contains("Thông báo: Gửi thành công.", GatewayCallerTests.Press(list, "btnSendMail").Concat(messages));
