@@ -148,7 +148,7 @@ namespace vBHXH.FrmUserControl
                     }
                     break;
                 case "Ma_BV":                 
-                    value = ugDanhSach.ActiveCell.Row.Cells["MaTinh_BV"].Text.ToString();
+                    value = Convert.ToString(ugDanhSach.ActiveCell.Row.Cells["MaTinh_BV"].Value);
 
                     if (value == "")
                     {

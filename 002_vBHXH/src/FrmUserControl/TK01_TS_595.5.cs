@@ -256,7 +256,7 @@ namespace vBHXH.FrmUserControl
                     {
                         // The hospital code is looked up across the whole hospital list,
                         // independent of MaTinh_BV.
-                        if (!CaseClass.LstBenhviens2.Exists(a => a.MaBV == row[_mapName.NameProperty(x => x.Ma_BV)].ToString()))
+                        if (!CaseClass.LstBenhviens2.Exists(a => a.MaBV == row[_mapName.NameProperty(x => x.Ma_BV)].ToString().GetValue()))
                         {
                             row.SetColumnError(row.Table.Columns[_mapName.NameProperty(x => x.Ma_BV)], AlertResource.Error_InvalidData);
                             kq = true;

@@ -94,9 +94,8 @@ namespace vBHXH.FrmUserControl
                         dr[_mapName.NameProperty(t => t.Id)] = (entity.Id.IsNullOrEmpty()) ? 0 : entity.Id;
                         if (!ConvertProcess.IsNullOrEmpty(entity.MaTinh_BV) && !ConvertProcess.IsNullOrEmpty(entity.Ma_BV))
                         {
-                            // Shown only when both parts are present, e.g. Ma_BV "A01" with
-                            // MaTinh_BV "01" gives "A01 - 01".
-                            dr[_mapName.NameProperty(t => t.Ma_BV)] = entity.Ma_BV + " - " + entity.MaTinh_BV;
+                            // The hospital list holds "code_name" (GetVlstdm_benhvienAlls2): the stored code takes its name.
+                            dr[_mapName.NameProperty(t => t.Ma_BV)] = entity.Ma_BV + "_" + vBHXH.Base.CaseClass.GetTenBenhVienTheoDM(entity.Ma_BV, entity.MaTinh_BV);
                         }
                         dr["XacDinh"] = "Hợp lệ";
                         // Numbering follows reload order from 1, so the third surviving row gets

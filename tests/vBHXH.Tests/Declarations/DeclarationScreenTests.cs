@@ -147,9 +147,11 @@ namespace vBHXH.Tests.Declarations
                 IoC.Resolve<Idm_tinhService>().CreateNew(new dm_tinh { Ma = "T9", ma_tinh = "T9", ten_tinh = "Tỉnh thử" });
                 IoC.Resolve<Idm_huyenService>().CreateNew(new dm_huyen { Ma = "H9", ma_huyen = "H9", ma_tinh = "T9", MaTinh = "T9", ten_huyen = "Huyện thử" });
                 IoC.Resolve<Idm_xaService>().CreateNew(new dm_xa { Ma = "X9", ma_xa = "X9", MaXa = "X9", ma_huyen = "H9", ma_tinh = "T9", MaTinh = "T9", Mahuyen = "H9", ten_xa = "Xã thử" });
+                IoC.Resolve<Idm_benhvienService>().CreateNew(new dm_benhvien { ma_benhvien = "T9001", MA_BV = "T9001", maBV = "T9001", MATINH = "T9", tinh_tp = "T9", ten_bv = "Bệnh viện thử", ten_benhvien = "Bệnh viện thử" });
                 vBHXH.Base.CaseClass.LstTinhs = new List<dm_tinh>();
                 vBHXH.Base.CaseClass.Lstdm_huyens = new List<dm_huyen>();
                 vBHXH.Base.CaseClass.Lstdm_xas = new List<dm_xa>();
+                vBHXH.Base.CaseClass.Lstdm_benhviens = new List<dm_benhvien>();
             }
         }
 

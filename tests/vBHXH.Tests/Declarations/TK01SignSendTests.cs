@@ -140,7 +140,15 @@ namespace vBHXH.Tests.Declarations
             Choose(an, "MaHuyen_KS", "Quận Hoàn Kiếm");
             Assert.DoesNotContain("Phường Phúc Xá", Offered(an, "MaXa_KS"));
             Choose(an, "MaXa_KS", "Phường Hàng Mã");
+            // Dũng's hospital from the list of the province picked for it: the test province's hospital is not offered.
+            var dung = grid.Rows.Single(r => r.Cells["MaSoBHXH"].Text == "0101234599");
+            Choose(dung, "MaTinh_BV", "Thành phố Hà Nội");
+            grid.ActiveCell = dung.Cells["Ma_BV"];
+            var hospitals = ((Infragistics.Win.UltraWinGrid.UltraDropDownBase)dung.Cells["Ma_BV"].ValueListResolved).Rows;
+            Assert.DoesNotContain(hospitals, h => h.Cells["ten_benhvien"].Text == "Bệnh viện thử");
+            dung.Cells["Ma_BV"].Value = hospitals.Single(h => h.Cells["ten_benhvien"].Text == "Bệnh viện Bạch Mai").Cells["ma_benhvien"].Value;
             Assert.True(screen.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
+            Assert.Equal("01929", IoC.Resolve<Ihs_TK01TS_595_dtService>().GetAll_hs_TK01TS_595_dt_ByIDRef(kk.ID).Single(r => r.MaSoBHXH == "0101234599").Ma_BV);
 
             string registered = Gateway.GatewayCallerTests.Registered("DVSIGN", "TA0001", cert);
             using (var gateway = new Gateway.GatewayReplies("http://127.0.0.1:18083/") { Reply = call => registered })
@@ -166,6 +174,7 @@ namespace vBHXH.Tests.Declarations
                 // Each value the export fills has its place and one colon: the birth places, the signer of a row with a BHXH number.
                 Assert.Contains("|Xã: thử|Huyện: thử|Tỉnh: thử|", text);
                 Assert.Contains("|Xã: Hàng Mã|", text);
+                Assert.Contains("|Nơi KCB ban đầu: Bệnh viện Bạch Mai|", text);
                 Assert.Contains("|Người kê khai: PHẠM VĂN DŨNG", text);
                 Assert.DoesNotContain(": :", text);
             }
