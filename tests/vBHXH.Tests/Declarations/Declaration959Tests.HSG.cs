@@ -1,10 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using nhibernateHlp;
 using vBHXH.Frm;
+using vBHXH.FrmUserControl.HSG;
 using vBHXH.Tests.Data;
 using vBHXH.Tests.Gateway;
 using Xunit;
@@ -16,18 +19,30 @@ namespace vBHXH.Tests.Declarations
         [Fact]
         public void The_16_HSB_and_receipt_Word_forms_of_a_160_period_are_signed_and_sent()
         {
-            screens.Dialogs.Dispose();
             Signing.TestCertificate.Ensure();
             DataFixture.TemplateBesideProgram("HSB_207.docx");
             DataFixture.TemplateBesideProgram("HSG_PGN_207.docx");
             var cert = vBHXHSig.Signer.GetCertificate(IntPtr.Zero);
+            var code = Staff("Nguyễn Văn An")[0];
+            IoC.Resolve<Ins_hosonhansu_GiaDinhService>().AddOrUpdate(new ns_hosonhansu_GiaDinh { Ma_GiaDinh = code, HoTen = "Trần Thị Bình", QuanHe = "Vợ", NamSinh = "01/02/1992" });
             DangNhap.IDCongTy = "DVHSG";
             DangNhap.ThongTinCongTy = new thongtincongty { ID = "DVHSG", MaDonVi = "TA0001", MaSoThue = "0100000000", TenCongTy = "Công ty thử nghiệm", GoiSanPham = 1, ThanhPhoId = "01", MaCoQuan = "01001" };
             var period = Period("160", 1);
             var forms = IoC.Resolve<IdanhsachhosoService>();
             forms.Add_danhsachhoso(new danhsachhoso { RefID = period.ID, STT = "7", Ten = "Mẫu 16-HSB", BangDuLieu = "hsg_16_hsb", TrangThaiChon = true });
             forms.Add_danhsachhoso(new danhsachhoso { RefID = period.ID, STT = "8", Ten = "Phiếu giao nhận hồ sơ", BangDuLieu = "hsg_pgn", TrangThaiChon = true });
-            IoC.Resolve<Ihsg_16HSB_msService>().CreateNew(new hsg_16HSB_ms { IdRef = period.ID, HoTen_NC = "Nguyễn Văn An", SoSoBHXH_NC = "0101234567", NgayChet = "01/11/2026", HovaTen_UQ = "Trần Thị Bình", CMT_UQ = "001190001234", NgayLap = "10/12/2026" });
+            var screen = Open(new _959_HSG(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
+            Tick(screen, "hsg_16_hsb");
+            screen.CheckHoSo(null, true, "hsg_16_hsb", "", "");
+            var form = Find<HSG_16_HSB>(screen);
+            Find<System.Windows.Forms.ComboBox>(Find<UltraCombo>(form)).SelectedItem = "Nguyễn Văn An"; // picked from the name list
+            ((Infragistics.Win.UltraWinEditors.UltraDateTimeEditor)form.Controls.Find("txtNgayChet", true)[0]).Value = new DateTime(2026, 11, 1);
+            form.Controls.Find("txtHovaTen_UQ", true)[0].Text = "Trần Thị Bình";
+            Assert.True(screen.ClickF5());
+            Assert.Equal("0101234500", IoC.Resolve<Ihsg_16HSB_msService>().GetByIdRef(period.ID).SoSoBHXH_NC);
+            var again = Open(new _959_HSG(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
+            Assert.Equal("Nguyễn Văn An", Find<UltraCombo>(Find<HSG_16_HSB>(again)).Text);
+            screens.Dialogs.Dispose();
 
             using (var gateway = new GatewayReplies("http://127.0.0.1:18083/"))
             {

@@ -90,9 +90,9 @@ namespace vBHXH.FrmUserControl.HSG
             Dictionary<string, ItemCombo> _groupCol_HoTen = new Dictionary<string, ItemCombo>()
             {
                 {"HovaTen", new ItemCombo() {Hidden = false, Caption = "Họ và tên",Width = 250} },
-                {"MaViec", new ItemCombo() {Hidden = false, Caption = "Mã NV",Width = 120} }
+                {"Ma", new ItemCombo() {Hidden = false, Caption = "Mã NV",Width = 120} }
             };
-            CaseClass.CreateComboValueList2(cbbHovaTenNguoiChet, _lstNhanSu, "MaViec", "HovaTen", _groupCol_HoTen);
+            CaseClass.CreateComboValueList2(cbbHovaTenNguoiChet, _lstNhanSu, "Ma", "HovaTen", _groupCol_HoTen);
             cbbHovaTenNguoiChet.AutoCompleteMode = Infragistics.Win.AutoCompleteMode.SuggestAppend;
             cbbHovaTenNguoiChet.AutoSuggestFilterMode = Infragistics.Win.AutoSuggestFilterMode.Contains;
             if (hsg_16hsb_ms.IsNotNullOrEmpty())
