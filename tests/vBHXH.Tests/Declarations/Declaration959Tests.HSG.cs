@@ -23,7 +23,7 @@ namespace vBHXH.Tests.Declarations
             DataFixture.TemplateBesideProgram("HSB_207.docx");
             DataFixture.TemplateBesideProgram("HSG_PGN_207.docx");
             var cert = vBHXHSig.Signer.GetCertificate(IntPtr.Zero);
-            var code = Staff("Nguyễn Văn An")[0];
+            var code = Staff("Lý Văn Khoa")[0];
             IoC.Resolve<Ins_hosonhansu_GiaDinhService>().AddOrUpdate(new ns_hosonhansu_GiaDinh { Ma_GiaDinh = code, HoTen = "Trần Thị Bình", QuanHe = "Vợ", NamSinh = "01/02/1992" });
             DangNhap.IDCongTy = "DVHSG";
             DangNhap.ThongTinCongTy = new thongtincongty { ID = "DVHSG", MaDonVi = "TA0001", MaSoThue = "0100000000", TenCongTy = "Công ty thử nghiệm", GoiSanPham = 1, ThanhPhoId = "01", MaCoQuan = "01001" };
@@ -35,13 +35,13 @@ namespace vBHXH.Tests.Declarations
             Tick(screen, "hsg_16_hsb");
             screen.CheckHoSo(null, true, "hsg_16_hsb", "", "");
             var form = Find<HSG_16_HSB>(screen);
-            Find<System.Windows.Forms.ComboBox>(Find<UltraCombo>(form)).SelectedItem = "Nguyễn Văn An"; // picked from the name list
+            Find<System.Windows.Forms.ComboBox>(Find<UltraCombo>(form)).SelectedItem = "Lý Văn Khoa"; // picked from the name list
             ((Infragistics.Win.UltraWinEditors.UltraDateTimeEditor)form.Controls.Find("txtNgayChet", true)[0]).Value = new DateTime(2026, 11, 1);
             form.Controls.Find("txtHovaTen_UQ", true)[0].Text = "Trần Thị Bình";
             Assert.True(screen.ClickF5());
             Assert.Equal("0101234500", IoC.Resolve<Ihsg_16HSB_msService>().GetByIdRef(period.ID).SoSoBHXH_NC);
             var again = Open(new _959_HSG(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
-            Assert.Equal("Nguyễn Văn An", Find<UltraCombo>(Find<HSG_16_HSB>(again)).Text);
+            Assert.Equal("Lý Văn Khoa", Find<UltraCombo>(Find<HSG_16_HSB>(again)).Text);
             screens.Dialogs.Dispose();
 
             using (var gateway = new GatewayReplies("http://127.0.0.1:18083/"))
@@ -54,7 +54,7 @@ namespace vBHXH.Tests.Declarations
                 Assert.Contains("Thông báo: Ký thành công.", GatewayCallerTests.Press(list, "btnSign"));
                 Assert.True(forms.GetList(period.ID).All(f => f.TrangThaiKy));
                 using (var doc = DocumentFormat.OpenXml.Packaging.WordprocessingDocument.Open(forms.GetList(period.ID).Single(f => f.STT == "7").DuongDan, false))
-                    Assert.Contains("Họ và tên người chết: Nguyễn Văn An", doc.MainDocumentPart.Document.Body.InnerText);
+                    Assert.Contains("Họ và tên người chết: Lý Văn Khoa", doc.MainDocumentPart.Document.Body.InnerText);
                 list.LoadDanhSachToKhai();
                 System.Threading.Thread.Sleep(1000);
                 Assert.Contains("Thông báo: Gửi thành công.", GatewayCallerTests.Press(list, "btnSendMail"));
