@@ -24,7 +24,7 @@ namespace vBHXH.Tests.Declarations
             DataFixture.TemplateBesideProgram("HSG_PGN_207.docx");
             var cert = vBHXHSig.Signer.GetCertificate(IntPtr.Zero);
             var code = Staff("Lý Văn Khoa")[0];
-            IoC.Resolve<Ins_hosonhansu_GiaDinhService>().AddOrUpdate(new ns_hosonhansu_GiaDinh { Ma_GiaDinh = code, HoTen = "Trần Thị Bình", QuanHe = "Vợ", NamSinh = "01/02/1992" });
+            IoC.Resolve<Ins_hosonhansu_GiaDinhService>().AddOrUpdate(new ns_hosonhansu_GiaDinh { Ma_GiaDinh = code, HoTen = "Trần Thị Bình", QuanHe = "Vợ", NamSinh = "1992", CCNS = 2 });
             DangNhap.IDCongTy = "DVHSG";
             DangNhap.ThongTinCongTy = new thongtincongty { ID = "DVHSG", MaDonVi = "TA0001", MaSoThue = "0100000000", TenCongTy = "Công ty thử nghiệm", GoiSanPham = 1, ThanhPhoId = "01", MaCoQuan = "01001" };
             var period = Period("160", 1);

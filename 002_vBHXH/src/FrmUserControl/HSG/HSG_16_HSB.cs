@@ -672,7 +672,9 @@ namespace vBHXH.FrmUserControl.HSG
                                     datacreate["MaGiaDinh"] = item.ID;
                                     datacreate["CCNS"] = item.CCNS;
                                     datacreate["GioiTinh_NT"] = item.GioiTinh;
-                                    datacreate["NgaySinh_NT"] = item.NamSinh;
+                                    // NamSinh holds the forms ToStringByCCNS writes (CCNS 0, 1, 2); the column takes a date.
+                                    DateTime ngaySinh;
+                                    datacreate["NgaySinh_NT"] = DateTime.TryParseExact(item.NamSinh, new[] { "dd/MM/yyyy", "MM/yyyy", "yyyy" }, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out ngaySinh) ? (object)ngaySinh : DBNull.Value;
                                     datacreate["MoiQuanHe"] = item.QuanHe;
                                     dt.Rows.Add(datacreate);
                                 }
