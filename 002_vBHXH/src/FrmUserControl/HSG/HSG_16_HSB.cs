@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using vBHXH.Utils;
@@ -674,7 +675,7 @@ namespace vBHXH.FrmUserControl.HSG
                                     datacreate["GioiTinh_NT"] = item.GioiTinh;
                                     // NamSinh holds the forms ToStringByCCNS writes (CCNS 0, 1, 2); the column takes a date.
                                     DateTime ngaySinh;
-                                    datacreate["NgaySinh_NT"] = DateTime.TryParseExact(item.NamSinh, new[] { "dd/MM/yyyy", "MM/yyyy", "yyyy" }, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out ngaySinh) ? (object)ngaySinh : DBNull.Value;
+                                    datacreate["NgaySinh_NT"] = DateTime.TryParseExact(item.NamSinh, new[] { "dd/MM/yyyy", "MM/yyyy", "yyyy" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out ngaySinh) ? (object)ngaySinh : DBNull.Value;
                                     datacreate["MoiQuanHe"] = item.QuanHe;
                                     dt.Rows.Add(datacreate);
                                 }
