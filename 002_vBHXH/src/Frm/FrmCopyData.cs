@@ -245,12 +245,12 @@ namespace vBHXH.Frm
                     }
                     else
                     {
+                        idrefSaoChep = int.Parse(ucbLanPhatSinh.Value.ToString());
+                        // The picked option's value: "True" is "Nối thêm dữ liệu mới" (keep the rows).
+                        khongXoa = bool.Parse(ultraOptionSet1.CheckedItem.DataValue.ToString());
                         // Closes the modal dialog. The ShowDialog<T> overloads read
                         // ucbLanPhatSinh.Value again after it returns.
                         DialogResult = DialogResult.OK;
-                        idrefSaoChep = int.Parse(ucbLanPhatSinh.Value.ToString());
-                        // CheckedIndex 0 is the first option in ultraOptionSet1.
-                        khongXoa = ultraOptionSet1.CheckedIndex == 0;
                     }
                 }
             }

@@ -50,7 +50,7 @@ namespace vBHXH.Frm
             var openFile = new OpenFileDialog
                                {
                                    RestoreDirectory = true,
-                                   Filter = MainResource.txtFilterExcelxlsx,
+                                   Filter = "Excel (*.xlsm)|*.xlsm",
                                    Multiselect = false,
                                    Title = MainResource.txtMoFileExcel,
                                    CheckFileExists = true,
@@ -127,9 +127,9 @@ namespace vBHXH.Frm
                 // The file-picking dialog runs first. Reading starts only after Load confirms with
                 // OK, and _fileName must already be set by then.
                 if (ShowDialog() != DialogResult.OK) return DialogResult.Cancel;
-                // Index 0 is the "add new, delete old data" option, so AddNew is true when
-                // existing data is to be replaced. Index 1 keeps old data.
-                AddNew = ultraOptionSet2.CheckedIndex == 0 ? true : false;
+                // Index 0 is "Thêm mới (xóa dữ liệu cũ)", index 1 keeps old data; the forms read
+                // AddNew true as keep (NapDuLieu's deleteOld is !AddNew).
+                AddNew = ultraOptionSet2.CheckedIndex == 1;
                 var excelProcess = new ExcelProcess(_fileName, TemplateKey);
                 upsbLoading.Maximum = 100;
                 excelProcess.Reading += ExcelProcssOnReading;
@@ -250,7 +250,7 @@ namespace vBHXH.Frm
                 var isRunErro = false;
                 var result = "";
                 if (ShowDialog() != DialogResult.OK) return DialogResult.Cancel;
-                AddNew = ultraOptionSet2.CheckedIndex == 0 ? true : false;
+                AddNew = ultraOptionSet2.CheckedIndex == 1;
                 var excelProcess = new ExcelProcess(_fileName, TemplateKey);
                 upsbLoading.Maximum = 100;
                 excelProcess.Reading += ExcelProcssOnReading;

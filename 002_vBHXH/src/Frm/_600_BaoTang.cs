@@ -1138,10 +1138,10 @@ namespace vBHXH.Frm
             try
             {
                 // Like the other forwarded actions, this calls the active tab's control by method
-                // name and passes no arguments.
+                // name and passes no arguments: the form's template writer.
                 var tn = uTab.ActiveTab;
                 var control = BaseClass.GetUserControlInTab(tn.TabPage);
-                BaseClass.ExcuteFunction(control, "vBHXHGetDataFromServer",
+                BaseClass.ExcuteFunction(control, "FileMau",
                     new Type[]
                             {
                                 
