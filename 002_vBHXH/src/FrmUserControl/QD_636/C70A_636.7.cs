@@ -67,22 +67,22 @@ namespace vBHXH.FrmUserControl.QD_636
             switch (_kykekhai.Loai)
             {
                 case (int)Loai.HoSoKeHoach:
-                    sht.Add(new ExcelSheetObject(TableName.C70A_636_dt, null, KEY, 5, null, DataTableProcess.GetDataColumns(GetTable("Q_3"))));
-                    sht.Add(new ExcelSheetObject(TableName.BV_QD_636_dt, null, KEY, 5, null, DataTableProcess.GetDataColumns(GetTable("Q_7"))));
-                    sht.Add(new ExcelSheetObject(TableName.GCN_QD_636_dt, null, KEY, 5, null, DataTableProcess.GetDataColumns(GetTable(ugDanhSachDuongSuc.Name))));
+                    sht.Add(new ExcelSheetObject(TableName.C70A_636_dt, null, KEY, 5, null, DataTableProcess.GetDataColumns(GetTable(tab_DauOm.Tab.Key))));
+                    sht.Add(new ExcelSheetObject(TableName.BV_QD_636_dt, null, KEY, 5, null, DataTableProcess.GetDataColumns(GetTable(tab_ThaiSan.Tab.Key))));
+                    sht.Add(new ExcelSheetObject(TableName.GCN_QD_636_dt, null, KEY, 5, null, DataTableProcess.GetDataColumns(GetTable(tab_DuongSuc.Tab.Key))));
                     break;
                 case (int)Loai.HoSoVayVonVaoAnSinhXaHoi:
                     BV01_636 bv = new BV01_636();
                     GCN2_636 gcn = new GCN2_636();
-                    sht.Add(new ExcelSheetObject(TableName.C70A_636_dt, null, KEY, 5, null, DataTableProcess.GetDataColumns(GetTable("Q_3"))));
+                    sht.Add(new ExcelSheetObject(TableName.C70A_636_dt, null, KEY, 5, null, DataTableProcess.GetDataColumns(GetTable(tab_DauOm.Tab.Key))));
                     sht.Add(new ExcelSheetObject(TableName.BV_QD_636_dt + "_Nhom2", null, KEY, 5, null, DataTableProcess.GetDataColumns(bv.GetTable())));
                     sht.Add(new ExcelSheetObject(TableName.GCN_QD_636_dt + "_Nhom2", null, KEY, 5, null, DataTableProcess.GetDataColumns(gcn.GetTable())));
                     break;
                 case (int)Loai.HoSoGiamDinhVaChuaDu7NgayLam:
-                    sht.Add(new ExcelSheetObject(TableName.BV_QD_636_dt, null, KEY, 5, null, DataTableProcess.GetDataColumns(GetTable("Q_7"))));
+                    sht.Add(new ExcelSheetObject(TableName.BV_QD_636_dt, null, KEY, 5, null, DataTableProcess.GetDataColumns(GetTable(tab_ThaiSan.Tab.Key))));
                     break;
                 case (int)Loai.HoSoGiamDinhDuSangElbevoCoSoKCBKhac:
-                    sht.Add(new ExcelSheetObject(TableName.GCN_QD_636_dt, null, KEY, 5, null, DataTableProcess.GetDataColumns(GetTable(ugDanhSachDuongSuc.Name))));
+                    sht.Add(new ExcelSheetObject(TableName.GCN_QD_636_dt, null, KEY, 5, null, DataTableProcess.GetDataColumns(GetTable(tab_DuongSuc.Tab.Key))));
                     break;
             }
 
