@@ -1428,7 +1428,7 @@ namespace vBHXH.Utils
                     PatchFile = SaveFileEmbedded(fileName, pathSave, defaultExt, path);
                 }
 
-                if (ConvertProcess.StrNotNullOrEmpty(PatchFile)) Process.Start(PatchFile);
+                if (ConvertProcess.StrNotNullOrEmpty(PatchFile)) StartShell(PatchFile);
 
             }
             catch (Exception error)
