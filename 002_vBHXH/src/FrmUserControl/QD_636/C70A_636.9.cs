@@ -86,22 +86,21 @@ namespace vBHXH.FrmUserControl.QD_636
                     if ((int)tableRow["Id"] > 0)
                        IdDelete.Add((int)tableRow["Id"]);
                 }
-                _tableOmDau = GetTable("OM_ĐAU");
-                _tableThaiSan = GetTable("THAI_SẢN");
-                _tableDuongSuc = GetTable("DƯỠNG_SỨC");
+                _tableOmDau = GetTable(tab_DauOm.Tab.Key);
+                _tableThaiSan = GetTable(tab_ThaiSan.Tab.Key);
+                _tableDuongSuc = GetTable(tab_DuongSuc.Tab.Key);
                 cleardt();
             }
             var details = _c70adtservice.GetAll_ByIDRef(idrefSaoChep);
             if (details != null && details.Count > 0)
             {
                 var lstSaoChep = new List<SaoChepC70A>();
-                // Details are split by the first letter of C70ADetail: "O" rows go to the sickness
-                // grid, "T" to maternity and "D" to convalescence. Rows starting with any other
-                // letter are not copied.
-                foreach (var item in details.Where(j => j.C70ADetail.StartsWith("O")).ToList())
+                // Details are split by Loai, as they are saved and loaded: 1 rows go to the sickness
+                // grid, 2 to maternity and 3 to convalescence. Rows of any other Loai are not copied.
+                foreach (var item in details.Where(j => j.Loai == 1).ToList())
                 {
-                    // ID 0 makes the copied row new, and C70ADetail "1" replaces the group letter
-                    // once the row is in its grid.
+                    // ID 0 makes the copied row new, and C70ADetail "1" is what a row typed in the
+                    // grid holds.
                     item.ID = 0;
                     item.C70ADetail = "1";
                     item.Ma = "OM_ĐAU" + OD;
@@ -120,7 +119,7 @@ namespace vBHXH.FrmUserControl.QD_636
                     var dr = _tableOmDau.CreateRow(item);
                     _tableOmDau.Rows.Add(dr);
                 }
-                foreach (var item in details.Where(j => j.C70ADetail.StartsWith("T")).ToList())
+                foreach (var item in details.Where(j => j.Loai == 2).ToList())
                 {
                     item.ID = 0;
                     item.C70ADetail = "1";
@@ -135,7 +134,7 @@ namespace vBHXH.FrmUserControl.QD_636
                 }
                 ugDanhSachThaiSan.DataSource = _tableThaiSan;
 
-                foreach (var item in details.Where(j => j.C70ADetail.StartsWith("D")).ToList())
+                foreach (var item in details.Where(j => j.Loai == 3).ToList())
                 {
                     item.ID = 0;
                     item.C70ADetail = "1";
@@ -174,7 +173,6 @@ namespace vBHXH.FrmUserControl.QD_636
                 if (details.Any(j => j.Column11.IsNotNullOrEmpty()))
                     SaoChepToTab("Column11", khongXoa, idrefSaoChep, lstSaoChep);
             }
-            else return;
             ugDanhSachOmDau.DataSource = _tableOmDau;
             ugDanhSachThaiSan.DataSource = _tableThaiSan;
             ugDanhSachDuongSuc.DataSource = _tableDuongSuc;
