@@ -275,23 +275,22 @@ namespace vBHXH.FrmUserControl
         {
             Frm.FrmReadExcel f = new Frm.FrmReadExcel("Nhập dữ liệu từ excel", "Vui lòng chọn file excel");
             DataTable tableFake = GetTable();
-            // Text columns named as in the Excel sheet, added to the grid's own columns so
-            // imported values can be matched by name.
+            // Text columns named as in the Excel sheet, added to the grid's own columns (which
+            // already hold HoTen, NgaySinh, QuocTich and DanToc) so imported values can be matched by name.
             tableFake.Columns.Add("Phong", typeof(string));
             tableFake.Columns.Add("SoTK", typeof(string));
-            tableFake.Columns.Add("HoTen", typeof(string));
-            tableFake.Columns.Add("NgaySinh", typeof(string));
             tableFake.Columns.Add("TenTinhKS", typeof(string));
             tableFake.Columns.Add("TenHuyenKS", typeof(string));
             tableFake.Columns.Add("TenXaKS", typeof(string));
             tableFake.Columns.Add("SoCMND", typeof(string));
-            tableFake.Columns.Add("QuocTich", typeof(string));
-            tableFake.Columns.Add("DanToc", typeof(string));
             tableFake.Columns.Add("TenXa_NN", typeof(string));
             tableFake.Columns.Add("TenHuyen_NN", typeof(string));
             tableFake.Columns.Add("TenTinh_NN", typeof(string));
             tableFake.Columns.Add("TienLuong", typeof(string));
             tableFake.Columns.Add("Tencosokcb", typeof(string));
+            // The members' columns that NapDuLieuTK01's GetThanhVien_595 reads.
+            foreach (string tv in new string[] { "ten_chu_ho", "ma_so_bhxh", "ctht", "dmngaysinh", "matinhks", "mahuyenks", "maxaks", "gioi_tinh", "moi_quan_he", "so_ho_chieu", "ghi_chu", "quoc_tich", "dan_toc", "dchkks", "nguoi_tham_gia" })
+                tableFake.Columns.Add(tv, typeof(string));
             if (f.ShowDialog(tableFake.Columns, 5, new string[] { _mapName.NameProperty(x => x.Id) }) == DialogResult.OK)
             {
                 try

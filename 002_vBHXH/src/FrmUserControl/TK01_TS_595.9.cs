@@ -72,7 +72,6 @@ namespace vBHXH.FrmUserControl
                 key = RanDomGuid(listkey);
                 listkey.Add(key);
                 newRow[_mapName.NameProperty(p => p.ID_TK01)] = key;
-                newRow["DongDungThem"] = "";
                 // listTV is reused per person; AddRange below copies its items into listThanhVien
                 // before the next Clear.
                 if (listTV != null && listTV.Count > 0) listTV.Clear();
@@ -101,14 +100,15 @@ namespace vBHXH.FrmUserControl
                         }
                     }
                 }
-                // DaCoPhuLuc is "1" only when no member rows were read and HoTen_ChuHo is empty.
+                // DaCoPhuLuc (a Boolean column, as D05-TS's load and D02-TS's copy set it) is false only
+                // when no member rows were read and HoTen_ChuHo is empty.
                 if (listTV.Count <= 0)
                 {
                     if (newRow[_mapName.NameProperty(p => p.HoTen_ChuHo)].IsNullOrEmpty())
-                        newRow[_mapName.NameProperty(p => p.DaCoPhuLuc)] = "1";
-                    else newRow[_mapName.NameProperty(p => p.DaCoPhuLuc)] = "0";
+                        newRow[_mapName.NameProperty(p => p.DaCoPhuLuc)] = false;
+                    else newRow[_mapName.NameProperty(p => p.DaCoPhuLuc)] = true;
                 }
-                else newRow[_mapName.NameProperty(p => p.DaCoPhuLuc)] = "0";
+                else newRow[_mapName.NameProperty(p => p.DaCoPhuLuc)] = true;
 
                 listThanhVien.AddRange(listTV);
                 // Rows without HoTen are never added to the grid.

@@ -110,6 +110,61 @@ namespace vBHXH.Tests.Declarations
         }
 
         [Fact]
+        public void The_template_filled_with_two_people_is_loaded_by_F8_in_place_of_the_rows_or_beside_them()
+        {
+            var kk = Open("DVXLSM");
+            // "File mẫu"'s template as FileMau looks it up, two people under its header row (5), saved as .xlsm.
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "tk01-" + Guid.NewGuid().ToString("N") + ".xlsm");
+            using (var stream = typeof(DangNhap).Assembly.GetManifestResourceStream("KeKhai-TK01vBHXH.ExcelTemplate.TK01_595.xlsxChi tiết số lao động TK.xlsx"))
+            using (var book = new OfficeOpenXml.ExcelPackage(stream))
+            {
+                var sheet = book.Workbook.Worksheets[1];
+                var at = Enumerable.Range(1, sheet.Dimension.End.Column).ToDictionary(c => sheet.Cells[5, c].Text);
+                foreach (var p in new[] { "2A2#|Trần Thị Hoa|Lê Văn Bình", "3#|0101234501|0101234502", "4#|15/03/1985|20/07/1992", "6#|Nữ|Nam", "7#|VN|VN", "8#|01|01", "9#|T9|T9", "10#|H9|H9", "14#|T9|T9", "15#|H9|H9", "17#|12 Hàng Bạc|3 Lý Thái Tổ" }.Select(x => x.Split('|')))
+                {
+                    sheet.Cells[6, at[p[0]]].Value = p[1];
+                    sheet.Cells[7, at[p[0]]].Value = p[2];
+                }
+                book.SaveAs(new System.IO.FileInfo(file));
+            }
+            TypeRow("Nguyễn Văn An", new DateTime(1990, 5, 1));
+            Assert.True(screen.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
+
+            Load(file, 0);
+            Assert.Equal(new[] { "Trần Thị Hoa|0101234501|15/03/1985|Nữ|12 Hàng Bạc", "Lê Văn Bình|0101234502|20/07/1992|Nam|3 Lý Thái Tổ" },
+                grid.Rows.Select(r => string.Join("|", new[] { "HoTen", "MaSoBHXH", "NgaySinh", "GioiTinh", "DiaChi_NN" }.Select(c => c == "NgaySinh" ? ((DateTime)r.Cells[c].Value).ToString("dd/MM/yyyy") : r.Cells[c].Text))));
+            Assert.True(screen.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
+            Assert.Equal(new[] { "Lê Văn Bình", "Trần Thị Hoa" }, IoC.Resolve<Ihs_TK01TS_595_dtService>().GetAll_hs_TK01TS_595_dt_ByIDRef(kk.ID).Select(r => r.HoTen).OrderBy(n => n));
+
+            // Loaded again keeping the saved rows: the saved two and the loaded two.
+            Load(file, 1);
+            Assert.Equal(new[] { "Lê Văn Bình|0", "Lê Văn Bình|1", "Trần Thị Hoa|0", "Trần Thị Hoa|1" },
+                grid.Rows.Select(r => r.Cells["HoTen"].Text + "|" + ((int)r.Cells["Id"].Value > 0 ? 1 : 0)).OrderBy(x => x));
+            System.IO.File.Delete(file);
+        }
+
+        /// <summary>The screen's F8 on the TK01-TS tab: the file picked in its dialog, the option (0 "Thêm mới", 1 "Tiếp tục cập nhật") ticked, "Lưu".</summary>
+        private void Load(string file, int option)
+        {
+            var answer = new Timer { Interval = 100 };
+            answer.Tick += (s, e) =>
+            {
+                var f = Application.OpenForms.OfType<FrmReadExcel>().FirstOrDefault(x => x.Visible);
+                if (f == null) return;
+                answer.Stop();
+                typeof(FrmReadExcel).GetField("_fileName", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, file);
+                DeclarationScreenTests.Field<Control>(f, "txtTenFile").Text = file;
+                DeclarationScreenTests.Field<Infragistics.Win.UltraWinEditors.UltraOptionSet>(f, "ultraOptionSet2").CheckedIndex = option;
+                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(DeclarationScreenTests.Field<Control>(f, "btnLoadData"), new object[] { EventArgs.Empty });
+            };
+            answer.Start();
+            var key = new Message();
+            typeof(_600_BaoTang).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { key, Keys.F8 });
+            answer.Dispose();
+            DeclarationScreenTests.Pump(() => true);
+        }
+
+        [Fact]
         public void The_signed_TK01_TS_Word_form_holds_the_row_loaded_from_the_staff_records_and_the_typed_one()
         {
             Signing.TestCertificate.Ensure();
