@@ -1428,7 +1428,7 @@ namespace vBHXH.Utils
                     PatchFile = SaveFileEmbedded(fileName, pathSave, defaultExt, path);
                 }
 
-                if (ConvertProcess.StrNotNullOrEmpty(PatchFile)) Process.Start(PatchFile);
+                if (ConvertProcess.StrNotNullOrEmpty(PatchFile)) StartShell(PatchFile);
 
             }
             catch (Exception error)
@@ -1463,12 +1463,12 @@ namespace vBHXH.Utils
                                 // name. Its lookup uses CaseClass.patchName as the resource
                                 // prefix, not the path parameter. Replace removes every occurrence
                                 // of the extension text from the name, not only the one at the
-                                // end.
+                                // end; a name without an extension is looked up as it is.
                                 for(int i=0; i < extendFiles.Length; i++)
                                 {
                                     var fileSavePath = dir + @"\" + extendFiles[i];
                                     var ext = Path.GetExtension(extendFiles[i]);
-                                    SaveFileEmbedded(extendFiles[i].Replace(ext,""), fileSavePath, ext, CaseClass.patchName);
+                                    SaveFileEmbedded(ext == "" ? extendFiles[i] : extendFiles[i].Replace(ext,""), fileSavePath, ext, CaseClass.patchName);
                                 }
                             }
                             return pathSave.FileName;

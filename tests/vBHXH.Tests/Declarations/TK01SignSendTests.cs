@@ -113,10 +113,26 @@ namespace vBHXH.Tests.Declarations
         public void The_template_filled_with_two_people_is_loaded_by_F8_in_place_of_the_rows_or_beside_them()
         {
             var kk = Open("DVXLSM");
-            // "File mẫu"'s template as FileMau looks it up, two people under its header row (5), saved as .xlsm.
-            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "tk01-" + Guid.NewGuid().ToString("N") + ".xlsm");
-            using (var stream = typeof(DangNhap).Assembly.GetManifestResourceStream("KeKhai-TK01vBHXH.ExcelTemplate.TK01_595.xlsxChi tiết số lao động TK.xlsx"))
-            using (var book = new OfficeOpenXml.ExcelPackage(stream))
+            // "File mẫu": the template saved where the save dialog is told, with no message.
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "tk01-" + Guid.NewGuid().ToString("N"));
+            int shown = screens.Dialogs.Texts.Count;
+            var save = new Timer { Interval = 100 };
+            save.Tick += (s, e) =>
+            {
+                var f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().Name == "DialogForm");
+                if (f == null) return;
+                save.Stop();
+                var dialog = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = file + ".xlsx";
+                ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
+            };
+            save.Start();
+            typeof(_600_BaoTang).GetMethod("lbfilemau_LinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { null, null });
+            save.Dispose();
+            DeclarationScreenTests.Pump(() => true);
+            Assert.Equal(shown, screens.Dialogs.Texts.Count);
+            // Two people under its header row (5), saved as .xlsm.
+            using (var book = new OfficeOpenXml.ExcelPackage(new System.IO.FileInfo(file + ".xlsx")))
             {
                 var sheet = book.Workbook.Worksheets[1];
                 var at = Enumerable.Range(1, sheet.Dimension.End.Column).ToDictionary(c => sheet.Cells[5, c].Text);
@@ -125,7 +141,7 @@ namespace vBHXH.Tests.Declarations
                     sheet.Cells[6, at[p[0]]].Value = p[1];
                     sheet.Cells[7, at[p[0]]].Value = p[2];
                 }
-                book.SaveAs(new System.IO.FileInfo(file));
+                book.SaveAs(new System.IO.FileInfo(file += ".xlsm"));
             }
             TypeRow("Nguyễn Văn An", new DateTime(1990, 5, 1));
             Assert.True(screen.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
@@ -141,6 +157,7 @@ namespace vBHXH.Tests.Declarations
             Assert.Equal(new[] { "Lê Văn Bình|0", "Lê Văn Bình|1", "Trần Thị Hoa|0", "Trần Thị Hoa|1" },
                 grid.Rows.Select(r => r.Cells["HoTen"].Text + "|" + ((int)r.Cells["Id"].Value > 0 ? 1 : 0)).OrderBy(x => x));
             System.IO.File.Delete(file);
+            System.IO.File.Delete(System.IO.Path.ChangeExtension(file, ".xlsx"));
         }
 
         /// <summary>The screen's F8 on the TK01-TS tab: the file picked in its dialog, the option (0 "Thêm mới", 1 "Tiếp tục cập nhật") ticked, "Lưu".</summary>
