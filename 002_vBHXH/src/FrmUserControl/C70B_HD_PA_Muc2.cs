@@ -1128,7 +1128,7 @@ namespace vBHXH.FrmUserControl
                 Dictionary<string, vBHXH.Base.ItemCombo> dic = new Dictionary<string, vBHXH.Base.ItemCombo>();
                 dic.Add("Ma", new vBHXH.Base.ItemCombo() { Hidden = false, Caption = "Mã" });
                 dic.Add("SoSoBHXH", new vBHXH.Base.ItemCombo() { Hidden = false, Caption = "Số BHXH" });
-                var valueCbo = Base.CaseClass.CreateComboValueList(this, _lstNhanSus, "Ma", "ID", dic);
+                var valueCbo = Base.CaseClass.CreateComboValueList(this, _lstNhanSus, "Ma", "Ma", dic);
                 band.Columns["HoTen"].ValueList = valueCbo;
                 band.Columns["HoTen"].AutoCompleteMode = Infragistics.Win.AutoCompleteMode.Suggest;
                 band.Columns["HoTen"].AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;
@@ -1140,7 +1140,7 @@ namespace vBHXH.FrmUserControl
                 Dictionary<string, vBHXH.Base.ItemCombo> dic = new Dictionary<string, vBHXH.Base.ItemCombo>();
                 dic.Add("Ma", new vBHXH.Base.ItemCombo() { Hidden = false, Caption = "Mã" });
                 dic.Add("SoSoBHXH", new vBHXH.Base.ItemCombo() { Hidden = false, Caption = "Số BHXH" });
-                var valueCbo = Base.CaseClass.CreateComboValueList(this, _lstNhanSus, "Ma", "ID", dic);
+                var valueCbo = Base.CaseClass.CreateComboValueList(this, _lstNhanSus, "Ma", "Ma", dic);
                 band.Columns["HoTen"].ValueList = valueCbo;
                 band.Columns["HoTen"].AutoCompleteMode = Infragistics.Win.AutoCompleteMode.Suggest;
                 band.Columns["HoTen"].AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;

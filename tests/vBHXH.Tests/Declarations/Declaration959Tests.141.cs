@@ -24,7 +24,7 @@ namespace vBHXH.Tests.Declarations
             DangNhap.ThongTinCongTy = new thongtincongty { ID = "DV0141", MaDonVi = "TA0001", MaSoThue = "0100000000", TenCongTy = "Công ty thử nghiệm", GoiSanPham = 50, ThanhPhoId = "01", MaCoQuan = "01001", NguoiKyToKhai = "Trần Văn Bình" };
             // The two staff part C picks (code, name, book number, amount, the kind of the row: 111 "1. Bản thân ốm thường", 231 "3. Sinh con").
             var picks = new[] { new[] { "C70B01", "Ngô Thị Mai", "0101234581", "5000000", "111" }, new[] { "C70B02", "Trịnh Văn Nam", "0101234582", "5500000", "231" } };
-            foreach (var pick in picks)
+            foreach (var pick in picks.Append(new[] { "C70B03", "Đinh Văn Hải", "0101234591" }))
                 IoC.Resolve<Ins_hosonhansuService>().AddOrUpdate(new ns_hosonhansu { Ma = pick[0], HovaTen = pick[1], SoSoBHXH = pick[2], CongTyId = "DV0141" });
             var period = Period("141", 1);
             var screen = Open(new _959_ThaiSanOmDau(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
@@ -74,7 +74,8 @@ namespace vBHXH.Tests.Declarations
             Assert.Equal(new[] { "Data Error: The Value in a cell being edited is not valid." }, messages);
             SetValue(screen, "txtSoHieuTK", "1234567890");
             SetValue(screen, "txtMoTai", "Ngân hàng Công thương Hà Nội");
-            // Parts A and B item 2: one row each under the kind "1. Bản thân ốm thường" (name, book number, reason).
+            // Parts A and B item 2: one row each under the kind "1. Bản thân ốm thường" (name, book number, reason); part A's
+            // person is picked from the name list by the code, which fills the name and book number.
             var item2 = new[] { new[] { "Đinh Văn Hải", "0101234591", "Chưa đủ thời gian đóng" }, new[] { "Lý Thị Hoa", "0101234592", "Thiếu giấy ra viện" } };
             var parts = new Control[] { Find<C70B_HD_PA_Muc2>(screen), Find<C70B_HD_PB_Muc2>(screen), Find<C70B_HD_PC>(screen) };
             for (int i = 0; i < 3; i++)
@@ -86,8 +87,12 @@ namespace vBHXH.Tests.Declarations
                 if (i == 2) break;
                 var g = Find<UltraGrid>(parts[i]);
                 var row = g.Rows[g.Rows.First(r => r.Cells["HoTen"].Text == "1. Bản thân ốm thường").Index + 1];
-                row.Cells["HoTen"].Value = item2[i][0];
-                row.Cells["SoSoBHXH"].Value = item2[i][1];
+                if (i == 0) Pick(g, row.Cells["HoTen"], "C70B03");
+                else
+                {
+                    row.Cells["HoTen"].Value = item2[i][0];
+                    row.Cells["SoSoBHXH"].Value = item2[i][1];
+                }
                 row.Cells["LyDo"].Value = item2[i][2];
             }
             // Part C: the two staff picked by code into the rows of their kinds, with their amounts.
@@ -103,6 +108,8 @@ namespace vBHXH.Tests.Declarations
             }
             Assert.True(screen.ClickF5(), string.Join(" | ", messages));
             Assert.Equal(7, IoC.Resolve<Ihs_C70A_HD_P1_959_dtService>().GetAll_hs_C70A_HD_P1_959_dt_ByIDRef(period.ID).Single(r => r.HoTen == "Vũ Thị Lan").STT);
+            var again = Open(new _959_ThaiSanOmDau(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
+            Assert.Contains(Find<UltraGrid>(Find<C70B_HD_PA_Muc2>(again)).Rows, r => r.Cells["HoTen"].Text == "Đinh Văn Hải");
 
             var forms = IoC.Resolve<IdanhsachhosoService>();
             using (var gateway = new GatewayReplies("http://127.0.0.1:18083/"))
