@@ -110,6 +110,37 @@ namespace vBHXH.Tests.Declarations
         }
 
         [Fact]
+        public void Names_pasted_into_the_rows_F2_adds_are_kept_and_saved()
+        {
+            var kk = Open("DVF2");
+            var view = (DataGridView)grid;
+            var flags = BindingFlags.Instance | BindingFlags.NonPublic;
+            var wndProc = typeof(Control).GetMethod("WndProc", flags);
+            foreach (var name in new[] { "Nguyễn Thị Hoa", "Trần Văn Minh" })
+            {
+                // F2 pressed in the grid (the screen adds a row, the grid then takes the key), a click on the new row's name
+                // cell, the name pasted, Tab.
+                var f2 = Message.Create(view.Handle, 0x0100, (IntPtr)Keys.F2, IntPtr.Zero);
+                if (!view.PreProcessMessage(ref f2)) wndProc.Invoke(view, new object[] { f2 });
+                DeclarationScreenTests.Pump(() => true);
+                var rect = view.GetCellDisplayRectangle(view.Columns["HoTen"].Index, view.Rows.Count - 1, false);
+                var at = (IntPtr)(((rect.Top + 5) << 16) | (rect.Left + 5));
+                wndProc.Invoke(view, new object[] { Message.Create(view.Handle, 0x0201, (IntPtr)1, at) });
+                wndProc.Invoke(view, new object[] { Message.Create(view.Handle, 0x0202, IntPtr.Zero, at) });
+                DeclarationScreenTests.Pump(() => view.IsCurrentCellInEditMode);
+                ((TextBox)view.EditingControl).SelectedText = name;
+                typeof(Control).GetMethod("ProcessDialogKey", flags).Invoke(view.EditingControl, new object[] { Keys.Tab });
+                DeclarationScreenTests.Pump(() => true);
+            }
+            Assert.Empty(screens.Dialogs.Texts);
+            foreach (DataRow r in DeclarationScreenTests.Table(tk01, "ugDanhSach").Rows) { Fill(r); r["NgaySinh"] = new DateTime(1990, 5, 1); }
+
+            Assert.True(screen.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
+
+            Assert.Equal(new[] { "Nguyễn Thị Hoa", "Trần Văn Minh" }, IoC.Resolve<Ihs_TK01TS_595_dtService>().GetAll_hs_TK01TS_595_dt_ByIDRef(kk.ID).Select(r => r.HoTen).OrderBy(n => n));
+        }
+
+        [Fact]
         public void The_signed_TK01_TS_Word_form_holds_the_row_loaded_from_the_staff_records_and_the_typed_one()
         {
             Signing.TestCertificate.Ensure();
