@@ -32,6 +32,9 @@ namespace vBHXH.FrmUserControl
             dtImport.Columns.Add("MucLuong_HS", typeof(string));
             dtImport.Columns.Add("LuongDongBHXH_Tien", typeof(string));
             dtImport.Columns.Add("LuongBHXH_Tien", typeof(string));
+            // The members' columns that GetThanhVien_595 reads.
+            foreach (string tv in new string[] { "ten_chu_ho", "ma_so_bhxh", "ctht", "dmngaysinh", "matinhks", "mahuyenks", "maxaks", "gioi_tinh", "moi_quan_he", "so_ho_chieu", "ghi_chu", "quoc_tich", "dan_toc", "dchkks", "nguoi_tham_gia" })
+                dtImport.Columns.Add(tv, typeof(string));
             
             // The dialog maps the sheet onto these columns.
             if (frm.ShowDialog(dtImport.Columns, 6, new string[] { "ID" }) == DialogResult.OK)
@@ -246,16 +249,16 @@ namespace vBHXH.FrmUserControl
                                                             }
                                                         }
                                                             
-                                                        // DaCoPhuLuc is "Không" only when the household has
+                                                        // DaCoPhuLuc (Boolean) is false only when the household has
                                                         // no usable members and no head-of-household name.
-                                                        // Otherwise it is "Có".
+                                                        // Otherwise it is true.
                                                         if (listTV.Count <= 0 && newEmptyRow[_mapName.NameProperty(t => t.HoTen_ChuHo)].IsNullOrEmpty())
                                                         {
-                                                            newEmptyRow[_mapName.NameProperty(t => t.DaCoPhuLuc)] = "KhÃ´ng";
+                                                            newEmptyRow[_mapName.NameProperty(t => t.DaCoPhuLuc)] = false;
                                                         }
                                                         else
                                                         {
-                                                            newEmptyRow[_mapName.NameProperty(t => t.DaCoPhuLuc)] = "CÃ³";
+                                                            newEmptyRow[_mapName.NameProperty(t => t.DaCoPhuLuc)] = true;
                                                         }
                                                         
                                                         listThanhVien.AddRange(listTV);
@@ -282,14 +285,11 @@ namespace vBHXH.FrmUserControl
                                     {
                                         if (listOldThanhVien.Rows.Count >= 1)
                                         {
-                                            // Keep old rows whose STT_595_564 equals a value in
-                                            // menuChain. Those are the section title and total
-                                            // rows that follow the data. An empty STT_595_564
-                                            // counts as 0. CopyToDataTable throws when no row
-                                            // matches, and the catch below then ends the import.
+                                            // Keep the old rows of this slot (their STT is the
+                                            // slot's). The old grid always holds the slot's own
+                                            // template row, so CopyToDataTable has a row to copy.
                                             foreach (DataRow groupRow in listOldThanhVien.AsEnumerable()
-                                                                                        .Where(t => menuChain.Any(z => z.Key != (D05TS595Enum)Utils.ConvertProcess.ToInt(t["STT_595_564"]) 
-                                                                                                        && z.Value == (D05TS595Enum)Utils.ConvertProcess.ToInt(t["STT_595_564"])))
+                                                                                        .Where(t => Utils.ConvertProcess.ToInt(t["STT"]) == (int)dsTsEnum)
                                                                                         .CopyToDataTable().Rows)
                                             {
                                                 var loaiNb = _tableNhanSu.NewRow();

@@ -1,0 +1,120 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
+using nhibernateCor.Domain;
+using nhibernateCor.IService;
+using nhibernateHlp;
+using vBHXH.Frm;
+using vBHXH.Tests.Data;
+using Xunit;
+
+namespace vBHXH.Tests.Declarations
+{
+    /// <summary>600's D05-TS: its "File mẫu" workbook filled and loaded by the screen's F8.</summary>
+    [Collection("data")]
+    public class D05TSLoadTests : IDisposable
+    {
+        private readonly ScreenHost screens = new ScreenHost();
+
+        public D05TSLoadTests()
+        {
+            DataFixture.Init();
+            DangNhap.TaiKhoanId = 1;
+            DangNhap.ThongTinCongTy = new thongtincongty { ID = "DVD05X", MaDonVi = "TA0159", GoiSanPham = 50 };
+        }
+
+        public void Dispose()
+        {
+            screens.Dispose();
+        }
+
+        /// <summary>The period's 600 screen with D05-TS ticked and its tab active.</summary>
+        private _600_BaoTang Open(kykekhai kk)
+        {
+            var screen = new _600_BaoTang(kk) { Dock = DockStyle.Fill };
+            screens.Window.Controls.Add(screen);
+            screen.LoadKyKeKhai(new System.Collections.Generic.List<kykekhai> { kk });
+            DeclarationScreenTests.Pump(() => screen.Enabled);
+            DeclarationScreenTests.Field<vBHXH.FrmUserControl._600_DanhSachHoSo>(screen, "_usercontrolDs").ChangCheckHoSo(true, DeclarationScreenTests.Res("tokhai_d05ts595"));
+            DeclarationScreenTests.Pump(() => screen.Enabled);
+            DeclarationScreenTests.Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(screen, "uTab").SelectedTab =
+                DeclarationScreenTests.Field<Infragistics.Win.UltraWinTabControl.UltraTabPageControl>(screen, "tab_D05TS_595").Tab;
+            return screen;
+        }
+
+        private static UltraGrid Grid(_600_BaoTang screen) =>
+            DeclarationScreenTests.Field<UltraGrid>(DeclarationScreenTests.Field<vBHXH.FrmUserControl.D05TS_595>(screen, "_usercontrol_D05TS_595"), "ugDanhSach");
+
+        /// <summary>The people's rows (Tăng lao động): name, BHXH number, born, amount, total and whether saved.</summary>
+        private static string[] People(_600_BaoTang screen) =>
+            Grid(screen).Rows.Where(r => (int)r.Cells["STT"].Value == 111 && r.Cells["HoTen"].Text != "")
+                .Select(r => string.Join("|", r.Cells["HoTen"].Text, r.Cells["MasoBHXH"].Text, ((DateTime)r.Cells["NgaySinh"].Value).ToString("dd/MM/yyyy"),
+                    Convert.ToDecimal(r.Cells["MucTien"].Value).ToString("0"), Convert.ToDecimal(r.Cells["Tongtien"].Value).ToString("0"), (int)r.Cells["ID"].Value > 0 ? "saved" : "new"))
+                .OrderBy(x => x, StringComparer.Ordinal).ToArray();
+
+        [Fact]
+        public void The_template_filled_with_two_people_is_loaded_by_F8_in_place_of_the_rows_or_beside_them()
+        {
+            var kk = DeclarationScreenTests.Period(6001, DeclarationScreenTests.Res("tokhai_tk01ts595"));
+            var screen = Open(kk);
+            var old = Grid(screen).Rows.First(r => (int)r.Cells["STT"].Value == 111);
+            old.Cells["HoTen"].Value = "Nguyễn Văn Cũ"; old.Cells["MasoBHXH"].Value = "0101234800"; old.Cells["Tuthang"].Value = "12/2026"; old.Cells["Sothang"].Value = 12;
+            old.Cells["PA"].Value = "TM"; old.Cells["Phuongthuc"].Value = "1"; old.Cells["MucTien"].Value = 1500000m; old.Cells["Tongtien"].Value = 3960000m; old.Cells["TienTudong"].Value = "3960000";
+            Assert.True(screen.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
+
+            // "File mẫu"'s template as FileMau looks it up, two people under its "Tăng lao động" row, saved as .xlsm.
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "d05-" + Guid.NewGuid().ToString("N") + ".xlsm");
+            using (var stream = typeof(DangNhap).Assembly.GetManifestResourceStream("vBHXH.Template.D05TS_595.xlsx"))
+            using (var book = new OfficeOpenXml.ExcelPackage(stream))
+            {
+                var sheet = book.Workbook.Worksheets[1];
+                var at = Enumerable.Range(1, sheet.Dimension.End.Column).ToDictionary(c => sheet.Cells[6, c].Text);
+                Assert.Equal("Tăng lao động", sheet.Cells[7, at["Họ và tên (2)"]].Text);
+                sheet.InsertRow(8, 2);
+                foreach (var p in new[] { "Họ và tên (2)|Trần Thị Hoa|Lê Văn Bình", "Mã số BHXH (3)|0101234801|0101234802", "Ngày sinh (27)|15/03/1985|20/07/1992",
+                    "Số tháng (4)|12|6", "Tháng (5)|12/2026|12/2026", "PA (18)|TM|TM", "PT đóng (19)|1|1", "Mức tiền (13)|1500000|2000000" }.Select(x => x.Split('|')))
+                {
+                    sheet.Cells[8, at[p[0]]].Value = p[1];
+                    sheet.Cells[9, at[p[0]]].Value = p[2];
+                }
+                book.SaveAs(new System.IO.FileInfo(file));
+            }
+
+            Load(screen, file, 0);
+            Assert.Equal(new[] { "Lê Văn Bình|0101234802|20/07/1992|2000000|2640000|new", "Trần Thị Hoa|0101234801|15/03/1985|1500000|3960000|new" }, People(screen));
+            Assert.True(screen.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
+            Assert.Equal(new[] { "Lê Văn Bình", "Trần Thị Hoa" }, IoC.Resolve<Ihs_D05TS_595_dtService>().GetAllByIDRef(kk.ID).Where(r => r.STT == 111 && r.HoTen != null).Select(r => r.HoTen).OrderBy(n => n, StringComparer.Ordinal));
+
+            // Reopened, then loaded again keeping the saved rows: the saved two and the loaded two.
+            var again = Open(kk);
+            Assert.Equal(new[] { "Lê Văn Bình|0101234802|20/07/1992|2000000|2640000|saved", "Trần Thị Hoa|0101234801|15/03/1985|1500000|3960000|saved" }, People(again));
+            Load(again, file, 1);
+            Assert.Equal(new[] { "Lê Văn Bình|0101234802|20/07/1992|2000000|2640000|new", "Lê Văn Bình|0101234802|20/07/1992|2000000|2640000|saved",
+                "Trần Thị Hoa|0101234801|15/03/1985|1500000|3960000|new", "Trần Thị Hoa|0101234801|15/03/1985|1500000|3960000|saved" }, People(again));
+            Assert.DoesNotContain(screens.Dialogs.Texts, t => t.Contains("lỗi hệ thống"));
+            System.IO.File.Delete(file);
+        }
+
+        /// <summary>The screen's F8 on the D05-TS tab: the file picked in its dialog, the option (0 "Thêm mới", 1 "Tiếp tục cập nhật") ticked, "Lưu".</summary>
+        private static void Load(_600_BaoTang screen, string file, int option)
+        {
+            var answer = new Timer { Interval = 100 };
+            answer.Tick += (s, e) =>
+            {
+                var f = Application.OpenForms.OfType<FrmReadExcel>().FirstOrDefault(x => x.Visible);
+                if (f == null) return;
+                answer.Stop();
+                typeof(FrmReadExcel).GetField("_fileName", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, file);
+                DeclarationScreenTests.Field<Control>(f, "txtTenFile").Text = file;
+                DeclarationScreenTests.Field<Infragistics.Win.UltraWinEditors.UltraOptionSet>(f, "ultraOptionSet2").CheckedIndex = option;
+                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(DeclarationScreenTests.Field<Control>(f, "btnLoadData"), new object[] { EventArgs.Empty });
+            };
+            answer.Start();
+            typeof(_600_BaoTang).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { new Message(), Keys.F8 });
+            answer.Dispose();
+            DeclarationScreenTests.Pump(() => true);
+        }
+    }
+}
