@@ -85,8 +85,6 @@ namespace vBHXH.FrmUserControl
                                 
                                 if (CheckEnumD05TS595.IsColumnEdit(dsTsEnum))
                                 {
-                                    // Reset to 0 so the editable template row is saved as new.
-                                    d05TrongDanhSach.ID = 0;
                                     // Pull rows from the sheet only when the template row just
                                     // before this one is a key of menuChain. That means this slot
                                     // directly follows a section's title row. Requiring i > 1
@@ -333,6 +331,13 @@ namespace vBHXH.FrmUserControl
                         }
                         else
                         {
+                            // The saved old rows not put back (the section rows, rebuilt with ID 0)
+                            // are queued in IdDelete, so a save keeps each section row once.
+                            foreach (DataRow r in listOldThanhVien.Rows)
+                            {
+                                if (Utils.ConvertProcess.ToInt(r["ID"]) > 0 && !_tableNhanSu.AsEnumerable().Any(n => n["ID"].Equals(r["ID"])))
+                                    IdDelete.Add((int)r["ID"]);
+                            }
                             this.listThanhVien.AddRange(listThanhVien);
                         }
                         ugDanhSach.DataSource = _tableNhanSu;

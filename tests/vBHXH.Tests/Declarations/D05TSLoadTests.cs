@@ -94,6 +94,11 @@ namespace vBHXH.Tests.Declarations
             Assert.Equal(new[] { "Lê Văn Bình|0101234802|20/07/1992|2000000|2640000|new", "Lê Văn Bình|0101234802|20/07/1992|2000000|2640000|saved",
                 "Trần Thị Hoa|0101234801|15/03/1985|1500000|3960000|new", "Trần Thị Hoa|0101234801|15/03/1985|1500000|3960000|saved" }, People(again));
             Assert.DoesNotContain(screens.Dialogs.Texts, t => t.Contains("lỗi hệ thống"));
+            // Saved: the four people, and each section row once.
+            Assert.True(again.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
+            var saved = IoC.Resolve<Ihs_D05TS_595_dtService>().GetAllByIDRef(kk.ID);
+            Assert.Equal(4, saved.Count(r => r.STT == 111 && r.HoTen != null));
+            Assert.Equal(new[] { "Tăng", "Tăng lao động" }, saved.Where(r => r.STT == 100 || r.STT == 110).Select(r => r.HoTen));
             System.IO.File.Delete(file);
         }
 
