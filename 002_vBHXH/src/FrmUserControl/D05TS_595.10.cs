@@ -32,6 +32,9 @@ namespace vBHXH.FrmUserControl
             dtImport.Columns.Add("MucLuong_HS", typeof(string));
             dtImport.Columns.Add("LuongDongBHXH_Tien", typeof(string));
             dtImport.Columns.Add("LuongBHXH_Tien", typeof(string));
+            // The members' columns that GetThanhVien_595 reads.
+            foreach (string tv in new string[] { "ten_chu_ho", "ma_so_bhxh", "ctht", "dmngaysinh", "matinhks", "mahuyenks", "maxaks", "gioi_tinh", "moi_quan_he", "so_ho_chieu", "ghi_chu", "quoc_tich", "dan_toc", "dchkks", "nguoi_tham_gia" })
+                dtImport.Columns.Add(tv, typeof(string));
             
             // The dialog maps the sheet onto these columns.
             if (frm.ShowDialog(dtImport.Columns, 6, new string[] { "ID" }) == DialogResult.OK)
@@ -82,8 +85,6 @@ namespace vBHXH.FrmUserControl
                                 
                                 if (CheckEnumD05TS595.IsColumnEdit(dsTsEnum))
                                 {
-                                    // Reset to 0 so the editable template row is saved as new.
-                                    d05TrongDanhSach.ID = 0;
                                     // Pull rows from the sheet only when the template row just
                                     // before this one is a key of menuChain. That means this slot
                                     // directly follows a section's title row. Requiring i > 1
@@ -246,16 +247,16 @@ namespace vBHXH.FrmUserControl
                                                             }
                                                         }
                                                             
-                                                        // DaCoPhuLuc is "Không" only when the household has
+                                                        // DaCoPhuLuc (Boolean) is false only when the household has
                                                         // no usable members and no head-of-household name.
-                                                        // Otherwise it is "Có".
+                                                        // Otherwise it is true.
                                                         if (listTV.Count <= 0 && newEmptyRow[_mapName.NameProperty(t => t.HoTen_ChuHo)].IsNullOrEmpty())
                                                         {
-                                                            newEmptyRow[_mapName.NameProperty(t => t.DaCoPhuLuc)] = "KhÃ´ng";
+                                                            newEmptyRow[_mapName.NameProperty(t => t.DaCoPhuLuc)] = false;
                                                         }
                                                         else
                                                         {
-                                                            newEmptyRow[_mapName.NameProperty(t => t.DaCoPhuLuc)] = "CÃ³";
+                                                            newEmptyRow[_mapName.NameProperty(t => t.DaCoPhuLuc)] = true;
                                                         }
                                                         
                                                         listThanhVien.AddRange(listTV);
@@ -282,14 +283,11 @@ namespace vBHXH.FrmUserControl
                                     {
                                         if (listOldThanhVien.Rows.Count >= 1)
                                         {
-                                            // Keep old rows whose STT_595_564 equals a value in
-                                            // menuChain. Those are the section title and total
-                                            // rows that follow the data. An empty STT_595_564
-                                            // counts as 0. CopyToDataTable throws when no row
-                                            // matches, and the catch below then ends the import.
+                                            // Keep the old rows of this slot (their STT is the
+                                            // slot's). The old grid always holds the slot's own
+                                            // template row, so CopyToDataTable has a row to copy.
                                             foreach (DataRow groupRow in listOldThanhVien.AsEnumerable()
-                                                                                        .Where(t => menuChain.Any(z => z.Key != (D05TS595Enum)Utils.ConvertProcess.ToInt(t["STT_595_564"]) 
-                                                                                                        && z.Value == (D05TS595Enum)Utils.ConvertProcess.ToInt(t["STT_595_564"])))
+                                                                                        .Where(t => Utils.ConvertProcess.ToInt(t["STT"]) == (int)dsTsEnum)
                                                                                         .CopyToDataTable().Rows)
                                             {
                                                 var loaiNb = _tableNhanSu.NewRow();
@@ -333,6 +331,13 @@ namespace vBHXH.FrmUserControl
                         }
                         else
                         {
+                            // The saved old rows not put back (the section rows, rebuilt with ID 0)
+                            // are queued in IdDelete, so a save keeps each section row once.
+                            foreach (DataRow r in listOldThanhVien.Rows)
+                            {
+                                if (Utils.ConvertProcess.ToInt(r["ID"]) > 0 && !_tableNhanSu.AsEnumerable().Any(n => n["ID"].Equals(r["ID"])))
+                                    IdDelete.Add((int)r["ID"]);
+                            }
                             this.listThanhVien.AddRange(listThanhVien);
                         }
                         ugDanhSach.DataSource = _tableNhanSu;
