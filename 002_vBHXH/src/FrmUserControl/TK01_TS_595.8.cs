@@ -42,8 +42,8 @@ namespace vBHXH.FrmUserControl
 
                     hs_TK01TS_595_dt item = DataTableProcess.CreateEntity<hs_TK01TS_595_dt>(x, mapName, new string[] { null, "Trung" });
                     item.NgaySinh = ConvertProcess.ToStringByCCNS(item.NgaySinh, ConvertProcess.ToInt(item.CCNS));
-                    // The grid can hold Ma_BV in the combined form SaoChep writes (e.g. "001" and
-                    // "79" give "001_79"), so a non-empty value goes through GetValue rather than
+                    // The grid holds Ma_BV as the hospital list does (code_name, as LoadDetail and
+                    // SaoChep write it), so a non-empty value goes through GetValue rather than
                     // being stored as is.
                     item.Ma_BV = ConvertProcess.IsNullOrEmpty(item.Ma_BV) ? "" : item.Ma_BV.GetValue();
                     // Null text fields are stored as empty strings, never as null.
@@ -224,10 +224,8 @@ namespace vBHXH.FrmUserControl
                         DataRow dtR = DataTableProcess.CreateRow<hs_TK01TS_595_dt>(_tableNhanSu, item);
                         
                         if(!ConvertProcess.IsNullOrEmpty(rd.item.MaTinh_BV) && !ConvertProcess.IsNullOrEmpty(rd.item.Ma_BV))
-                        dtR[_mapName.NameProperty(o => o.Ma_BV)] = rd.item.Ma_BV + "_" + rd.item.MaTinh_BV;
+                        dtR[_mapName.NameProperty(o => o.Ma_BV)] = rd.item.Ma_BV + "_" + vBHXH.Base.CaseClass.GetTenBenhVienTheoDM(rd.item.Ma_BV, rd.item.MaTinh_BV);
                         dtR[_mapName.NameProperty(o => o.Id)] = 0;
-                        // Copied rows always get GioiTinh "Nam", whatever the source held.
-                        dtR["GioiTinh"] = "Nam";
                         dtR[_mapName.NameProperty(o => o.ID_TK01)] = key;
                         dtR["Stt"] = stt;
                         _tableNhanSu.Rows.Add(dtR);
