@@ -140,6 +140,7 @@ namespace vBHXH.Tests.Declarations
         [Fact]
         public void D05_TS_of_period_1_copied_by_F7_goes_beside_a_typed_row_then_in_place_of_the_rows_with_their_amounts_and_hospital()
         {
+            // Names no other test has: D05-TS's save adds its people to the staff records, which other tests pick by name.
             var kk = Periods("DVCPD5");
             var srv = IoC.Resolve<Ihs_D05TS_595_dtService>();
             var d05 = Open<vBHXH.FrmUserControl.D05TS_595>(kk[0], "tokhai_d05ts595", "tab_D05TS_595", out var screen);
@@ -147,28 +148,28 @@ namespace vBHXH.Tests.Declarations
             grid.ActiveRow = grid.Rows.First(r => (int)r.Cells["STT"].Value == 111);
             d05.Keys_Insert();
             var rows = grid.Rows.Where(r => (int)r.Cells["STT"].Value == 111).ToList();
-            Participant(rows[0], "Đỗ Thị Hoa", "0101234600", 1500000m);
-            Participant(rows[1], "Vũ Văn Đông", "0101234601", 1800000m);
+            Participant(rows[0], "Đinh Thị Lan", "0101234610", 1500000m);
+            Participant(rows[1], "Tạ Văn Hùng", "0101234611", 1800000m);
             Assert.True(screen.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
             var source = srv.GetAllByIDRef(kk[0].ID).Select(r => r.ID + r.HoTen + r.MucTien).OrderBy(x => x).ToList();
 
             // Period 2 with a row of its own; "Nối thêm" keeps it beside the two copied.
             d05 = Open<vBHXH.FrmUserControl.D05TS_595>(kk[1], "tokhai_d05ts595", "tab_D05TS_595", out screen);
             grid = S.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(d05, "ugDanhSach");
-            Participant(grid.Rows.First(r => (int)r.Cells["STT"].Value == 111), "Lê Văn Cường", "0101234602", 1500000m);
+            Participant(grid.Rows.First(r => (int)r.Cells["STT"].Value == 111), "Hồ Văn Khải", "0101234612", 1500000m);
             Assert.True(screen.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
             Copy(d05, Append);
             Assert.True(screen.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
-            Assert.Equal(new[] { "Lê Văn Cường", "Vũ Văn Đông", "Đỗ Thị Hoa" }, Names(srv, kk[1]));
+            Assert.Equal(new[] { "Hồ Văn Khải", "Tạ Văn Hùng", "Đinh Thị Lan" }, Names(srv, kk[1]));
 
             // "Thay thế": the two of period 1 in place of period 2's rows, as the source holds them.
             Copy(d05, Replace);
             Assert.True(screen.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
             d05 = Open<vBHXH.FrmUserControl.D05TS_595>(kk[1], "tokhai_d05ts595", "tab_D05TS_595", out screen);
             grid = S.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(d05, "ugDanhSach");
-            Assert.Equal(new[] { "Vũ Văn Đông|1800000|Bệnh viện Bạch Mai", "Đỗ Thị Hoa|1500000|Bệnh viện Bạch Mai" },
+            Assert.Equal(new[] { "Tạ Văn Hùng|1800000|Bệnh viện Bạch Mai", "Đinh Thị Lan|1500000|Bệnh viện Bạch Mai" },
                 grid.Rows.Where(r => (int)r.Cells["STT"].Value == 111 && r.Cells["HoTen"].Text != "").Select(r => string.Join("|", r.Cells["HoTen"].Text, r.Cells["MucTien"].Value, r.Cells["Ma_BV"].Text)).OrderBy(n => n, StringComparer.Ordinal));
-            Assert.Equal(new[] { "Vũ Văn Đông", "Đỗ Thị Hoa" }, Names(srv, kk[1]));
+            Assert.Equal(new[] { "Tạ Văn Hùng", "Đinh Thị Lan" }, Names(srv, kk[1]));
             Assert.Equal(source, srv.GetAllByIDRef(kk[0].ID).Select(r => r.ID + r.HoTen + r.MucTien).OrderBy(x => x).ToList());
         }
 
