@@ -287,8 +287,9 @@ namespace vBHXH.FrmUserControl
         private void KillLoading()
         {
             // As with UpdateLoading, the form is closed only when this is called from a thread
-            // other than the one that owns it.
-            if (_loading != null && _loading.InvokeRequired)
+            // other than the one that owns it, and only while it has a window: Mono's InvokeRequired stays
+            // true once its modal run has ended and destroyed it (Windows answers false), and Invoke then throws.
+            if (_loading != null && _loading.IsHandleCreated && _loading.InvokeRequired)
             {
                 _loading.Invoke(new Action(() =>
                 {

@@ -148,6 +148,38 @@ namespace vBHXH.Tests.Declarations
             Assert.True(forms.GetList(period.ID).Where(f => f.TrangThaiChon).All(f => f.TrangThaiGui));
         }
 
+        [Fact]
+        public void Sign_of_141_before_the_service_is_registered_says_so_and_the_program_goes_on()
+        {
+            DangNhap.IDCongTy = "DV1410";
+            DangNhap.ThongTinCongTy = new thongtincongty { ID = "DV1410", MaDonVi = "TA1410", MaSoThue = "0100000000", TenCongTy = "Công ty thử nghiệm", GoiSanPham = 50, ThanhPhoId = "01", MaCoQuan = "01001" };
+            var period = Period("141", 2);
+            var screen = Open(new _959_ThaiSanOmDau(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
+            Tick(screen, "txtd01ts959");
+            screen.CheckHoSo(null, true, "txtd01ts959", "", "");
+            Find<D01_TS>(screen).Keys_Insert();
+            var d01 = Find<UltraGrid>(Find<D01_TS>(screen)).Rows.Last();
+            d01.Cells["HoTen"].Value = "Phạm Thị Dung";
+            d01.Cells["NgaySinh"].Value = new DateTime(1990, 5, 1);
+            d01.Cells["NgayCap"].Value = new DateTime(2010, 6, 1);
+            Assert.True(screen.ClickF5(), string.Join(" | ", messages));
+            using (var gateway = new GatewayReplies("http://127.0.0.1:18083/"))
+            {
+                gateway.Reply = call => "<RETCODE>404;Đơn vị chưa đăng ký dịch vụ";
+                var list = GatewayCallerTests.List();
+                host.Controls.Add(list);
+                list.LoadDanhSachToKhai();
+                // Ký số as clicked: its loading notice runs modal here until the worker closes it after the box.
+                var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                typeof(DanhSachToKhai).GetMethod("btnSign_Click", flags).Invoke(list, new[] { typeof(DanhSachToKhai).GetField("btnSign", flags).GetValue(list), EventArgs.Empty });
+                // A worker closing that notice after its modal run has ended (its window gone; here the next press's worker,
+                // run as the click runs it) says the same and ends, as the first worker's second close in its finally.
+                var said = GatewayCallerTests.Press(list, "btnSign").Concat(messages).ToList();
+                Assert.Equal(2, said.Count(m => m.StartsWith("Chưa đăng ký dịch vụ: Đơn vị chưa đăng ký")));
+                Assert.DoesNotContain(said, m => m.Contains("lỗi hệ thống"));
+            }
+        }
+
         /// <summary>The texts of the cells of the given rows of a written workbook's first sheet, by row and column.</summary>
         private static Dictionary<int, Dictionary<int, string>> Cells(string xlsx, params int[] rows)
         {
