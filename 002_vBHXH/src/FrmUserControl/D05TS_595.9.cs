@@ -196,6 +196,13 @@ namespace vBHXH.FrmUserControl
                 }
                 if (khongXoa)
                 {
+                    // The saved old rows not put back (the section rows, rebuilt with ID 0) are queued in
+                    // IdDelete, so a save keeps each section row once.
+                    foreach (DataRow dr in dttemp.Rows)
+                    {
+                        if ((int)dr[_mapName.NameProperty(x => x.ID)] > 0 && !_tableNhanSu.AsEnumerable().Any(n => n[_mapName.NameProperty(x => x.ID)].Equals(dr[_mapName.NameProperty(x => x.ID)])))
+                            IdDelete.Add((int)dr[_mapName.NameProperty(x => x.ID)]);
+                    }
                 }
                 else
                 {

@@ -161,6 +161,7 @@ namespace vBHXH.Tests.Declarations
             Copy(d05, Append);
             Assert.True(screen.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
             Assert.Equal(new[] { "Hồ Văn Khải", "Tạ Văn Hùng", "Đinh Thị Lan" }, Names(srv, kk[1]));
+            Assert.Equal(new[] { "Tăng", "Tăng lao động" }, srv.GetAllByIDRef(kk[1].ID).Where(r => r.STT == 100 || r.STT == 110).Select(r => r.HoTen));
 
             // "Thay thế": the two of period 1 in place of period 2's rows, as the source holds them.
             Copy(d05, Replace);
