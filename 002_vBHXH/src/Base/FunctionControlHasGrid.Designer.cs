@@ -108,6 +108,8 @@ namespace vBHXH.Base
         }
 
         public List<string> listkey;
+        /// <summary>The members' columns that GetThanhVien_595 reads, for a load's table.</summary>
+        protected static readonly string[] CotThanhVien_595 = new string[] { "ten_chu_ho", "ma_so_bhxh", "ctht", "dmngaysinh", "matinhks", "mahuyenks", "maxaks", "gioi_tinh", "moi_quan_he", "so_ho_chieu", "ghi_chu", "quoc_tich", "dan_toc", "dchkks", "nguoi_tham_gia" };
         public bool GetThanhVien_595(DataRow row, ThanhVien_595 tv, List<string> listkey, string Id_Map)
         {
             if (!string.IsNullOrEmpty(row["ten_chu_ho"].ToString()))

@@ -33,7 +33,7 @@ namespace vBHXH.FrmUserControl
             dtImport.Columns.Add("LuongDongBHXH_Tien", typeof(string));
             dtImport.Columns.Add("LuongBHXH_Tien", typeof(string));
             // The members' columns that GetThanhVien_595 reads.
-            foreach (string tv in new string[] { "ten_chu_ho", "ma_so_bhxh", "ctht", "dmngaysinh", "matinhks", "mahuyenks", "maxaks", "gioi_tinh", "moi_quan_he", "so_ho_chieu", "ghi_chu", "quoc_tich", "dan_toc", "dchkks", "nguoi_tham_gia" })
+            foreach (string tv in CotThanhVien_595)
                 dtImport.Columns.Add(tv, typeof(string));
             
             // The dialog maps the sheet onto these columns.

@@ -287,7 +287,7 @@ namespace vBHXH.FrmUserControl
             tableFake.Columns.Add("TienLuong", typeof(string));
             tableFake.Columns.Add("Tencosokcb", typeof(string));
             // The members' columns that NapDuLieuTK01's GetThanhVien_595 reads.
-            foreach (string tv in new string[] { "ten_chu_ho", "ma_so_bhxh", "ctht", "dmngaysinh", "matinhks", "mahuyenks", "maxaks", "gioi_tinh", "moi_quan_he", "so_ho_chieu", "ghi_chu", "quoc_tich", "dan_toc", "dchkks", "nguoi_tham_gia" })
+            foreach (string tv in CotThanhVien_595)
                 tableFake.Columns.Add(tv, typeof(string));
             if (f.ShowDialog(tableFake.Columns, 5, new string[] { _mapName.NameProperty(x => x.Id) }) == DialogResult.OK)
             {
