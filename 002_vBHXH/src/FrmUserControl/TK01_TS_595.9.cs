@@ -61,11 +61,10 @@ namespace vBHXH.FrmUserControl
                 {
                     newRow[col.ColumnName] = data.Rows[i][col.ColumnName];
                 }
-                // Ma_BV becomes "Ma_BV-MaTinh_BV" only when both are filled, e.g. "001" and "79"
-                // give "001-79".
+                // Ma_BV becomes "code_name" (as a copied or reopened row holds it) only when both are filled.
                 if (!newRow[_mapName.NameProperty(p => p.MaTinh_BV)].IsNullOrEmpty() && !newRow[_mapName.NameProperty(p => p.Ma_BV)].IsNullOrEmpty()) 
                     newRow[_mapName.NameProperty(p => p.Ma_BV)] = newRow[_mapName.NameProperty(p => p.Ma_BV)]?.ToString()
-                                                                + "-" + newRow[_mapName.NameProperty(p => p.MaTinh_BV)]?.ToString();
+                                                                + "_" + CaseClass.GetTenBenhVienTheoDM(newRow[_mapName.NameProperty(p => p.Ma_BV)]?.ToString(), newRow[_mapName.NameProperty(p => p.MaTinh_BV)]?.ToString());
                 // Id 0 marks the row as not yet saved.
                 newRow[_mapName.NameProperty(p => p.Id)] = 0;
                 // The key is added to listkey so no later row or member gets the same ID_TK01.

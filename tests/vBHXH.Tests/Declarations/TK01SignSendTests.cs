@@ -37,11 +37,11 @@ namespace vBHXH.Tests.Declarations
         }
 
         /// <summary>A 600 period of the company, its screen open on the ticked TK01-TS.</summary>
-        private kykekhai Open(string company)
+        private kykekhai Open(string company, kykekhai period = null)
         {
             DangNhap.IDCongTy = company;
             DangNhap.ThongTinCongTy = new thongtincongty { ID = company, MaDonVi = "TA0001", MaSoThue = "0100000000", TenCongTy = "Công ty thử nghiệm", GoiSanPham = 1, ThanhPhoId = "01", MaCoQuan = "01001" };
-            var kk = DeclarationScreenTests.Period(6001, DeclarationScreenTests.Res("tokhai_tk01ts595"));
+            var kk = period ?? DeclarationScreenTests.Period(6001, DeclarationScreenTests.Res("tokhai_tk01ts595"));
             screen = new _600_BaoTang(kk) { Dock = DockStyle.Fill };
             screens.Window.Controls.Add(screen);
             screen.LoadKyKeKhai(new System.Collections.Generic.List<kykekhai> { kk });
@@ -136,7 +136,7 @@ namespace vBHXH.Tests.Declarations
             {
                 var sheet = book.Workbook.Worksheets[1];
                 var at = Enumerable.Range(1, sheet.Dimension.End.Column).ToDictionary(c => sheet.Cells[5, c].Text);
-                foreach (var p in new[] { "2A2#|Trần Thị Hoa|Lê Văn Bình", "3#|0101234501|0101234502", "4#|15/03/1985|20/07/1992", "6#|Nữ|Nam", "7#|VN|VN", "8#|01|01", "9#|T9|T9", "10#|H9|H9", "14#|T9|T9", "15#|H9|H9", "17#|12 Hàng Bạc|3 Lý Thái Tổ" }.Select(x => x.Split('|')))
+                foreach (var p in new[] { "2A2#|Trần Thị Hoa|Lê Văn Bình", "3#|0101234501|0101234502", "4#|15/03/1985|20/07/1992", "6#|Nữ|Nam", "7#|VN|VN", "8#|01|01", "9#|T9|T9", "10#|H9|H9", "14#|T9|T9", "15#|H9|H9", "17#|12 Hàng Bạc|3 Lý Thái Tổ", "18#|01|01", "19#|01929|01929" }.Select(x => x.Split('|')))
                 {
                     sheet.Cells[6, at[p[0]]].Value = p[1];
                     sheet.Cells[7, at[p[0]]].Value = p[2];
@@ -147,10 +147,13 @@ namespace vBHXH.Tests.Declarations
             Assert.True(screen.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
 
             Load(file, 0);
-            Assert.Equal(new[] { "Trần Thị Hoa|0101234501|15/03/1985|Nữ|12 Hàng Bạc", "Lê Văn Bình|0101234502|20/07/1992|Nam|3 Lý Thái Tổ" },
-                grid.Rows.Select(r => string.Join("|", new[] { "HoTen", "MaSoBHXH", "NgaySinh", "GioiTinh", "DiaChi_NN" }.Select(c => c == "NgaySinh" ? ((DateTime)r.Cells[c].Value).ToString("dd/MM/yyyy") : r.Cells[c].Text))));
+            Assert.Equal(new[] { "Trần Thị Hoa|0101234501|15/03/1985|Nữ|12 Hàng Bạc|Bệnh viện Bạch Mai", "Lê Văn Bình|0101234502|20/07/1992|Nam|3 Lý Thái Tổ|Bệnh viện Bạch Mai" },
+                grid.Rows.Select(r => string.Join("|", new[] { "HoTen", "MaSoBHXH", "NgaySinh", "GioiTinh", "DiaChi_NN", "Ma_BV" }.Select(c => c == "NgaySinh" ? ((DateTime)r.Cells[c].Value).ToString("dd/MM/yyyy") : r.Cells[c].Text))));
             Assert.True(screen.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
-            Assert.Equal(new[] { "Lê Văn Bình", "Trần Thị Hoa" }, IoC.Resolve<Ihs_TK01TS_595_dtService>().GetAll_hs_TK01TS_595_dt_ByIDRef(kk.ID).Select(r => r.HoTen).OrderBy(n => n));
+            Assert.Equal(new[] { "Lê Văn Bình|01929", "Trần Thị Hoa|01929" }, IoC.Resolve<Ihs_TK01TS_595_dtService>().GetAll_hs_TK01TS_595_dt_ByIDRef(kk.ID).Select(r => r.HoTen + "|" + r.Ma_BV).OrderBy(n => n));
+            // Reopened: the hospital held as its code, shown by name.
+            Open("DVXLSM", kk);
+            Assert.Equal(Enumerable.Repeat("01929_Bệnh viện Bạch Mai|Bệnh viện Bạch Mai", 2), grid.Rows.Select(r => r.Cells["Ma_BV"].Value + "|" + r.Cells["Ma_BV"].Text));
 
             // Loaded again keeping the saved rows: the saved two and the loaded two.
             Load(file, 1);
