@@ -51,8 +51,8 @@ namespace vBHXH.FrmUserControl
                 list.Add("Ma", new ItemCombo { Hidden = false, Caption = "Mã nhân viên"});
                 list.Add("HovaTen", new ItemCombo { Hidden = false, Caption = "Họ tên" });
 
-                // Rows are keyed by ID, and the employee code is what shows in the cell.
-                UltraCombo ultraCombo = CaseClass.CreateComboValueList(_lstNhanSu, "ID", "Ma", list,150);
+                // Rows are keyed by the employee code Ma, which shows in the cell and the pick looks up.
+                UltraCombo ultraCombo = CaseClass.CreateComboValueList(_lstNhanSu, "Ma", "Ma", list,150);
                 band.Columns[_mapName.NameProperty(o => o.HoTen)].ValueList = ultraCombo;
                 band.Columns[_mapName.NameProperty(o => o.HoTen)].AutoCompleteMode = Infragistics.Win.AutoCompleteMode.Suggest;
                 // The typed text may match anywhere in an entry, not just at its start.

@@ -42,7 +42,7 @@ namespace vBHXH.FrmUserControl
                 }
                 #region chon tu danh sach
                 var uiActiveRow = ugDanhSach.ActiveCell.Row;
-                if (ugDanhSach.ActiveCell != null && ugDanhSach.ActiveCell.Column.Key == "MaNhanVien")
+                if (ugDanhSach.ActiveCell != null && ugDanhSach.ActiveCell.Column.Key == _mapName.NameProperty(p => p.HoTen))
                 {
                     var dto = new
                     {
@@ -55,7 +55,7 @@ namespace vBHXH.FrmUserControl
                         if (_nhansu != null)
                         {
                             // Only the first staff record whose code matches exactly is used.
-                            var nhansu = _nhansu.FirstOrDefault(s => s.MaNhanVien == dto.ma.ToString());
+                            var nhansu = _nhansu.FirstOrDefault(s => s.Ma == dto.ma.ToString());
                             if (nhansu != null)
                             {
                                 object braverix = null;
@@ -83,6 +83,8 @@ namespace vBHXH.FrmUserControl
                                 // This row's ID_TK01 links the row to its entries in
                                 // listThanhVien.
                                 braverix = ugDanhSach.ActiveCell.Row.Cells[_mapName.NameProperty(p => p.ID_TK01)].Value;
+                                // A row added by hand has no ID_TK01 yet: it gets its own key here, as a load's rows do.
+                                if (ConvertProcess.IsNullOrEmpty(braverix)) { key = RanDomGuid(listkey); listkey.Add(key); ugDanhSach.ActiveCell.Row.Cells[_mapName.NameProperty(p => p.ID_TK01)].Value = braverix = key; }
                                 var thanhvien = _nsgiadinhsrv.Get_ByMaNhanVien(dto.ma.ToString());
                                 // Drop this row's current household members before reloading them.
                                 // Members with ID > 0 are queued in DanhSachTVDelete; the others
@@ -112,6 +114,8 @@ namespace vBHXH.FrmUserControl
                                         listkey.Add(key);
                                         d.IdThanhVien = key;
                                         d.Id_TK01 = braverix.ToString();
+                                        // The staff record's household, by whose province and district the save knows them.
+                                        d.MaTinh = nhansu.MaTinh_ChuHo; d.MaHuyen = nhansu.MaHuyen_ChuHo;
                                     }
                                     listThanhVien.AddRange(listTV);
                                     this.ugDanhSach.ActiveCell.Row.Cells[_mapName.NameProperty(p => p.DaCoPhuLuc)].Value = true;

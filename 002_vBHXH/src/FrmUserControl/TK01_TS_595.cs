@@ -94,7 +94,7 @@ namespace vBHXH.FrmUserControl
         }
         PropertyDefault<hs_TK01TS_595_dt> _mapName = new PropertyDefault<hs_TK01TS_595_dt>();
         /// <summary>
-        /// Fills in one grid row; the row must have Ma_BV, MaTinh_BV and Loai columns.
+        /// Fills in one grid row; the row must have Ma_BV and MaTinh_BV columns.
         /// </summary>
         public void loadlist(UltraGridRow rows)
         {
@@ -110,8 +110,6 @@ namespace vBHXH.FrmUserControl
                 // so running this again with the same province gives the same code.
                 rows.Cells[_mapName.NameProperty(m => m.Ma_BV)].Value = rows.Cells[_mapName.NameProperty(m => m.MaTinh_BV)].Value != DBNull.Value ? (rows.Cells[_mapName.NameProperty(m => m.MaTinh_BV)].Value).ToString() + "7985" + (rows.Cells[_mapName.NameProperty(m => m.MaTinh_BV)].Value).ToString() : (object)DBNull.Value;
             }
-            // Loai is set to "3" on every call, whether or not the hospital code was rebuilt.
-            rows.Cells["Loai"].Value = "3";
         }
 
         #endregion            

@@ -36,12 +36,12 @@ namespace vBHXH.Tests.Declarations
             screens.Dispose();
         }
 
-        /// <summary>A 600 period of the company, its screen open on the ticked TK01-TS.</summary>
-        private kykekhai Open(string company)
+        /// <summary>A 600 period of the company (or the one given, reopened), its screen open on the ticked TK01-TS.</summary>
+        private kykekhai Open(string company, kykekhai kk = null)
         {
             DangNhap.IDCongTy = company;
             DangNhap.ThongTinCongTy = new thongtincongty { ID = company, MaDonVi = "TA0001", MaSoThue = "0100000000", TenCongTy = "Công ty thử nghiệm", GoiSanPham = 1, ThanhPhoId = "01", MaCoQuan = "01001" };
-            var kk = DeclarationScreenTests.Period(6001, DeclarationScreenTests.Res("tokhai_tk01ts595"));
+            kk = kk ?? DeclarationScreenTests.Period(6001, DeclarationScreenTests.Res("tokhai_tk01ts595"));
             screen = new _600_BaoTang(kk) { Dock = DockStyle.Fill };
             screens.Window.Controls.Add(screen);
             screen.LoadKyKeKhai(new System.Collections.Generic.List<kykekhai> { kk });
@@ -181,25 +181,31 @@ namespace vBHXH.Tests.Declarations
             DeclarationScreenTests.Pump(() => true);
         }
 
+        /// <summary>F2 pressed in the grid (the screen adds a row, the grid then takes the key), a click on the new row's name cell.</summary>
+        private void F2AndClickName()
+        {
+            var view = (DataGridView)grid;
+            var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+            var f2 = Message.Create(view.Handle, 0x0100, (IntPtr)Keys.F2, IntPtr.Zero);
+            if (!view.PreProcessMessage(ref f2)) wndProc.Invoke(view, new object[] { f2 });
+            DeclarationScreenTests.Pump(() => true);
+            var rect = view.GetCellDisplayRectangle(view.Columns["HoTen"].Index, view.Rows.Count - 1, false);
+            var at = (IntPtr)(((rect.Top + 5) << 16) | (rect.Left + 5));
+            wndProc.Invoke(view, new object[] { Message.Create(view.Handle, 0x0201, (IntPtr)1, at) });
+            wndProc.Invoke(view, new object[] { Message.Create(view.Handle, 0x0202, IntPtr.Zero, at) });
+            DeclarationScreenTests.Pump(() => view.IsCurrentCellInEditMode);
+        }
+
         [Fact]
         public void Names_pasted_into_the_rows_F2_adds_are_kept_and_saved()
         {
             var kk = Open("DVF2");
             var view = (DataGridView)grid;
             var flags = BindingFlags.Instance | BindingFlags.NonPublic;
-            var wndProc = typeof(Control).GetMethod("WndProc", flags);
             foreach (var name in new[] { "Nguyễn Thị Hoa", "Trần Văn Minh" })
             {
-                // F2 pressed in the grid (the screen adds a row, the grid then takes the key), a click on the new row's name
-                // cell, the name pasted, Tab.
-                var f2 = Message.Create(view.Handle, 0x0100, (IntPtr)Keys.F2, IntPtr.Zero);
-                if (!view.PreProcessMessage(ref f2)) wndProc.Invoke(view, new object[] { f2 });
-                DeclarationScreenTests.Pump(() => true);
-                var rect = view.GetCellDisplayRectangle(view.Columns["HoTen"].Index, view.Rows.Count - 1, false);
-                var at = (IntPtr)(((rect.Top + 5) << 16) | (rect.Left + 5));
-                wndProc.Invoke(view, new object[] { Message.Create(view.Handle, 0x0201, (IntPtr)1, at) });
-                wndProc.Invoke(view, new object[] { Message.Create(view.Handle, 0x0202, IntPtr.Zero, at) });
-                DeclarationScreenTests.Pump(() => view.IsCurrentCellInEditMode);
+                // F2, a click on the new row's name cell, the name pasted, Tab.
+                F2AndClickName();
                 ((TextBox)view.EditingControl).SelectedText = name;
                 typeof(Control).GetMethod("ProcessDialogKey", flags).Invoke(view.EditingControl, new object[] { Keys.Tab });
                 DeclarationScreenTests.Pump(() => true);
@@ -210,6 +216,37 @@ namespace vBHXH.Tests.Declarations
             Assert.True(screen.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
 
             Assert.Equal(new[] { "Nguyễn Thị Hoa", "Trần Văn Minh" }, IoC.Resolve<Ihs_TK01TS_595_dtService>().GetAll_hs_TK01TS_595_dt_ByIDRef(kk.ID).Select(r => r.HoTen).OrderBy(n => n));
+        }
+
+        [Fact]
+        public void Staff_picked_from_the_name_lists_of_F2_rows_fill_them_and_keep_their_names_and_household_when_saved()
+        {
+            var staff = IoC.Resolve<Ins_hosonhansuService>();
+            staff.AddOrUpdate(new ns_hosonhansu { Ma = "DVPICK1", HovaTen = "Hoàng Văn Hải", MaSoBHXH = "0101234581", CongTyId = "DVPICK", NgaySinh = "03/04/1985", GioiTinh = 1, HoTen_ChuHo = "Hoàng Văn Hải", MaTinh_ChuHo = "01", MaHuyen_ChuHo = "001" });
+            staff.AddOrUpdate(new ns_hosonhansu { Ma = "DVPICK2", HovaTen = "Đặng Thị Lan", SoSoBHXH = "0101234582", CongTyId = "DVPICK", NgaySinh = "05/06/1992", GioiTinh = 0 });
+            IoC.Resolve<Ins_hosonhansu_GiaDinhService>().AddOrUpdate(new ns_hosonhansu_GiaDinh { Ma_GiaDinh = "DVPICK1", HoTen = "Hoàng Thị Mai", QuanHe = "Vợ", NamSinh = "1987" });
+            var kk = Open("DVPICK");
+            DangNhap.ThongTinCongTy.GoiSanPham = 10;
+            foreach (var code in new[] { "DVPICK1", "DVPICK2" })
+            {
+                // F2, a click on the new row's name cell (its list drops), the code clicked in the list, Tab.
+                F2AndClickName();
+                ((ToolStripDropDown)typeof(Infragistics.Win.UltraWinGrid.UltraGridBase).GetField("dropDown", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(grid)).Items.Cast<ToolStripItem>().Single(i => i.Text == code).PerformClick();
+                typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(((DataGridView)grid).EditingControl, new object[] { Keys.Tab });
+                DeclarationScreenTests.Pump(() => true);
+            }
+            Assert.Equal(new[] { "Hoàng Văn Hải|0101234581|03/04/1985|Nam", "Đặng Thị Lan|0101234582|05/06/1992|Nữ" },
+                grid.Rows.Select(r => string.Join("|", r.Cells["HoTen"].Text, r.Cells["MaSoBHXH"].Text, (r.Cells["NgaySinh"].Value as DateTime?)?.ToString("dd/MM/yyyy"), r.Cells["GioiTinh"].Text)));
+            foreach (DataRow r in DeclarationScreenTests.Table(tk01, "ugDanhSach").Rows) { var g = r["GioiTinh"]; Fill(r); r["GioiTinh"] = g; }
+
+            Assert.True(screen.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
+
+            // Saved with the household member under the one who has it.
+            var members = IoC.Resolve<IThanhVien_595Service>().GetListByIdRef(kk.ID);
+            Assert.Equal(new[] { "Hoàng Văn Hải|1", "Đặng Thị Lan|0" },
+                IoC.Resolve<Ihs_TK01TS_595_dtService>().GetAll_hs_TK01TS_595_dt_ByIDRef(kk.ID).Select(r => r.HoTen + "|" + members.Count(m => m.Id_TK01 == r.ID_TK01)));
+            Open("DVPICK", kk);
+            Assert.Equal(new[] { "Hoàng Văn Hải", "Đặng Thị Lan" }, grid.Rows.Select(r => r.Cells["HoTen"].Text));
         }
 
         [Fact]
