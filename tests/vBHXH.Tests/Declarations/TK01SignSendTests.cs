@@ -54,11 +54,11 @@ namespace vBHXH.Tests.Declarations
             return kk;
         }
 
-        /// <summary>A click into the add-row's name cell, as the user's: the grid begins its edit there.</summary>
-        private void ClickAddRow()
+        /// <summary>A click into the add-row's cell (the name's unless told), as the user's: the grid begins its edit there.</summary>
+        private void ClickAddRow(string column = "HoTen")
         {
             var view = (DataGridView)grid;
-            view.CurrentCell = view.Rows[0].Cells["HoTen"];
+            view.CurrentCell = view.Rows[0].Cells[column];
             view.BeginEdit(false);
             DeclarationScreenTests.Pump(() => view.IsCurrentCellInEditMode);
         }
@@ -146,13 +146,20 @@ namespace vBHXH.Tests.Declarations
             TypeRow("Nguyễn Văn An", new DateTime(1990, 5, 1));
             Assert.True(screen.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
 
+            // Loaded while a cell (the add-row's birth date, clicked into) is in edit: the edit ends before the load, with no error box.
+            ClickAddRow("NgaySinh");
+            ((DataGridView)grid).EditingControl.Focus();
+            int told = screens.Dialogs.Texts.Count;
             Load(file, 0);
+            Assert.Empty(screens.Dialogs.Texts.Skip(told));
             Assert.Equal(new[] { "Trần Thị Hoa|0101234501|15/03/1985|Nữ|12 Hàng Bạc", "Lê Văn Bình|0101234502|20/07/1992|Nam|3 Lý Thái Tổ" },
                 grid.Rows.Select(r => string.Join("|", new[] { "HoTen", "MaSoBHXH", "NgaySinh", "GioiTinh", "DiaChi_NN" }.Select(c => c == "NgaySinh" ? ((DateTime)r.Cells[c].Value).ToString("dd/MM/yyyy") : r.Cells[c].Text))));
             Assert.True(screen.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
             Assert.Equal(new[] { "Lê Văn Bình", "Trần Thị Hoa" }, IoC.Resolve<Ihs_TK01TS_595_dtService>().GetAll_hs_TK01TS_595_dt_ByIDRef(kk.ID).Select(r => r.HoTen).OrderBy(n => n));
 
-            // Loaded again keeping the saved rows: the saved two and the loaded two.
+            // Loaded again keeping the saved rows, also while the add-row's cell is in edit: the saved two and the loaded two.
+            ClickAddRow("NgaySinh");
+            ((DataGridView)grid).EditingControl.Focus();
             Load(file, 1);
             Assert.Equal(new[] { "Lê Văn Bình|0", "Lê Văn Bình|1", "Trần Thị Hoa|0", "Trần Thị Hoa|1" },
                 grid.Rows.Select(r => r.Cells["HoTen"].Text + "|" + ((int)r.Cells["Id"].Value > 0 ? 1 : 0)).OrderBy(x => x));
@@ -177,6 +184,8 @@ namespace vBHXH.Tests.Declarations
             answer.Start();
             var key = new Message();
             typeof(_600_BaoTang).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { key, Keys.F8 });
+            // The window taken back from the closed dialog: Mono's activation of it moves the focus off the grid.
+            DeclarationScreenTests.Field<Control>(tk01, "btnNapDuLieu").Focus();
             answer.Dispose();
             DeclarationScreenTests.Pump(() => true);
         }
