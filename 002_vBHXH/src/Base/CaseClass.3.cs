@@ -138,11 +138,11 @@ namespace vBHXH.Base
                 var la = item.GetThanhVien();
                 yield return new ThanhVien_595()
                 {
-                    HoTenVC5 = item.Ho_Ten,
-                    MaSoBhxh = item.So_BHXH,
-                    QuanHe = item.Quan_He,
+                    HoTenVC5 = item.HoTen,
+                    MaSoBhxh = item.MaSoBHXH,
+                    QuanHe = item.QuanHe,
                     LaTreEm = la,
-                    CanCuocCongDanID = item.CMND_So,
+                    CanCuocCongDanID = item.CMND,
                 };
 
             }

@@ -307,7 +307,7 @@ namespace vBHXH.FrmUserControl
                         DBGiaDinhTemp.Add(gdhs.ID, gdhs);
                         item.IdGiaDinh = gdhs.ID;
                     }
-                    gdhs.TenNguoiGiaDinh = item.HoVaTen;
+                    gdhs.HoTen = item.HoVaTen;
                     gdhs.NamSinh = item.NamSinh;
                     gdhs.NgheNghiep = item.MaNgheNghiep;
                     gdhs.QuanHe = item.MaMQH;

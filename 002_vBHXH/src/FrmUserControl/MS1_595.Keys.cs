@@ -88,7 +88,7 @@ namespace vBHXH.FrmUserControl
                     item.IdGiaDinh = gd.ID;
                 }
                 gd.DM_Ma_NhanVien = maNV;
-                gd.TenNguoiGiaDinh = item.HoVaTen;
+                gd.HoTen = item.HoVaTen;
                 gd.NamSinh = item.NamSinh;
                 gd.NgheNghiep = item.MaNgheNghiep;
                 gd.QuanHe = item.MaMQH;

@@ -227,7 +227,7 @@ namespace vBHXH.Tests.Declarations
             var staff = IoC.Resolve<Ins_hosonhansuService>();
             staff.AddOrUpdate(new ns_hosonhansu { Ma = "DVPICK1", HovaTen = "Hoàng Văn Hải", MaSoBHXH = "0101234581", CongTyId = "DVPICK", NgaySinh = "03/04/1985", GioiTinh = 1, HoTen_ChuHo = "Hoàng Văn Hải", MaTinh_ChuHo = "01", MaHuyen_ChuHo = "001" });
             staff.AddOrUpdate(new ns_hosonhansu { Ma = "DVPICK2", HovaTen = "Đặng Thị Lan", SoSoBHXH = "0101234582", CongTyId = "DVPICK", NgaySinh = "05/06/1992", GioiTinh = 0 });
-            IoC.Resolve<Ins_hosonhansu_GiaDinhService>().AddOrUpdate(new ns_hosonhansu_GiaDinh { Ma_GiaDinh = "DVPICK1", HoTen = "Hoàng Thị Mai", QuanHe = "Vợ", NamSinh = "1987" });
+            IoC.Resolve<Ins_hosonhansu_GiaDinhService>().AddOrUpdate(new ns_hosonhansu_GiaDinh { Ma_GiaDinh = "DVPICK1", HoTen = "Hoàng Thị Mai", QuanHe = "Vợ", MaSoBHXH = "0101234583", CMND = "001187000001", NamSinh = "1987" });
             var kk = Open("DVPICK");
             DangNhap.ThongTinCongTy.GoiSanPham = 10;
             foreach (var code in new[] { "DVPICK1", "DVPICK2" })
@@ -248,6 +248,8 @@ namespace vBHXH.Tests.Declarations
             var members = IoC.Resolve<IThanhVien_595Service>().GetListByIdRef(kk.ID);
             Assert.Equal(new[] { "Hoàng Văn Hải|1", "Đặng Thị Lan|0" },
                 IoC.Resolve<Ihs_TK01TS_595_dtService>().GetAll_hs_TK01TS_595_dt_ByIDRef(kk.ID).Select(r => r.HoTen + "|" + members.Count(m => m.Id_TK01 == r.ID_TK01)));
+            // The member carries the family record as the staff screen writes it (name, relation, BHXH number, ID card).
+            Assert.Equal("Hoàng Thị Mai|Vợ|0101234583|001187000001", members.Select(m => string.Join("|", m.HoTenVC5, m.QuanHe, m.MaSoBHXH, m.CanCuocCongDanID)).Single());
             Open("DVPICK", kk);
             Assert.Equal(new[] { "Hoàng Văn Hải", "Đặng Thị Lan" }, grid.Rows.Select(r => r.Cells["HoTen"].Text));
         }
