@@ -138,11 +138,11 @@ namespace vBHXH.Base
                 var la = item.GetThanhVien();
                 yield return new ThanhVien_595()
                 {
-                    HoTenVC5 = item.HoTen,
+                    HoTen = item.HoTen,
                     MaSoBhxh = item.MaSoBHXH,
-                    QuanHe = item.QuanHe,
+                    MoiQuanHe = item.QuanHe,
                     LaTreEm = la,
-                    CanCuocCongDanID = item.CMND,
+                    CMND = item.CMND,
                 };
 
             }

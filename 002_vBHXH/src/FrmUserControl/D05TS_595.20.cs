@@ -307,10 +307,10 @@ namespace vBHXH.FrmUserControl
                         DBGiaDinhTemp.Add(gdhs.ID, gdhs);
                         item.IdGiaDinh = gdhs.ID;
                     }
-                    gdhs.HoTen = item.HoVaTen;
+                    gdhs.HoTen = item.HoTen;
                     gdhs.NamSinh = item.NamSinh;
                     gdhs.NgheNghiep = item.MaNgheNghiep;
-                    gdhs.QuanHe = item.MaMQH;
+                    gdhs.QuanHe = item.MoiQuanHe;
                 });
             }
         }

@@ -197,9 +197,9 @@ namespace vBHXH.FrmUserControl
                         {
                             if (listThanhVien.Count() > 0)
                             {
-                                // A head is a member whose QUANHE is exactly "CHU", compared
+                                // A head is a member whose MoiQuanHe is exactly "CHU", compared
                                 // case-sensitively. Having members but no head fails the check.
-                                List<ThanhVien_595> chus = listThanhVien.Where(e => e.QUANHE == "CHU").ToList();
+                                List<ThanhVien_595> chus = listThanhVien.Where(e => e.MoiQuanHe == "CHU").ToList();
                                 if (chus.Count() <= 0)
                                 {
                                     row.SetColumnError(row.Table.Columns[_mapName.NameProperty(x => x.HoTen_ChuHo)], AlertResource.Error_InvalidData);

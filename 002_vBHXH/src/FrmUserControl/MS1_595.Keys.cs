@@ -88,10 +88,10 @@ namespace vBHXH.FrmUserControl
                     item.IdGiaDinh = gd.ID;
                 }
                 gd.DM_Ma_NhanVien = maNV;
-                gd.HoTen = item.HoVaTen;
+                gd.HoTen = item.HoTen;
                 gd.NamSinh = item.NamSinh;
                 gd.NgheNghiep = item.MaNgheNghiep;
-                gd.QuanHe = item.MaMQH;
+                gd.QuanHe = item.MoiQuanHe;
             }
         }
 

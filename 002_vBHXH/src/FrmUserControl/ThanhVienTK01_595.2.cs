@@ -59,7 +59,7 @@ namespace vBHXH.FrmUserControl
             {
                 if (string.IsNullOrEmpty(tv.IdThanhVien)) tv.IdThanhVien = Guid.NewGuid().ToString();
                 _thanhVienGoc[tv.IdThanhVien] = tv;
-                _dtThanhVien.Rows.Add(tv.IdThanhVien, tv.HoTen, tv.NgaySinh, tv.CCNS, tv.GioiTinh, tv.MaMQH, tv.CMND, tv.DanToc, tv.QuocTich, tv.MaTinh_KS, tv.MaHuyen_KS, tv.MaXa_KS, tv.GhiChu);
+                _dtThanhVien.Rows.Add(tv.IdThanhVien, tv.HoTen, tv.NgaySinh, tv.CCNS, tv.GioiTinh, tv.MoiQuanHe, tv.CMND, tv.DanToc, tv.QuocTich, tv.MaTinh_KS, tv.MaHuyen_KS, tv.MaXa_KS, tv.GhiChu);
             }
             _dtThanhVien.AcceptChanges();
             UGDanhSach.DataSource = _dtThanhVien;
@@ -119,7 +119,7 @@ namespace vBHXH.FrmUserControl
                 tv.NgaySinh = Convert.ToString(dr["NgaySinh"]);
                 tv.CCNS = Convert.ToString(dr["CCNS"]);
                 tv.GioiTinh = Convert.ToString(dr["GioiTinh"]);
-                tv.MaMQH = Convert.ToString(dr["MaMQH"]);
+                tv.MoiQuanHe = Convert.ToString(dr["MaMQH"]);
                 tv.CMND = Convert.ToString(dr["CMND"]);
                 tv.DanToc = Convert.ToString(dr["DanToc"]);
                 tv.QuocTich = Convert.ToString(dr["QuocTich"]);

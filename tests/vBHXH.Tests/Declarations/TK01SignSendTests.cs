@@ -257,8 +257,8 @@ namespace vBHXH.Tests.Declarations
             var members = IoC.Resolve<IThanhVien_595Service>().GetListByIdRef(kk.ID);
             Assert.Equal(new[] { "Hoàng Văn Hải|1", "Đặng Thị Lan|0" },
                 IoC.Resolve<Ihs_TK01TS_595_dtService>().GetAll_hs_TK01TS_595_dt_ByIDRef(kk.ID).Select(r => r.HoTen + "|" + members.Count(m => m.Id_TK01 == r.ID_TK01)));
-            // The member carries the family record as the staff screen writes it (name, relation, BHXH number, ID card).
-            Assert.Equal("Hoàng Thị Mai|Vợ|0101234583|001187000001", members.Select(m => string.Join("|", m.HoTenVC5, m.QuanHe, m.MaSoBHXH, m.CanCuocCongDanID)).Single());
+            // The member carries the family record as the staff screen writes it, under the names its readers use (name, relation, BHXH number, ID card).
+            Assert.Equal("Hoàng Thị Mai|Vợ|0101234583|001187000001", members.Select(m => string.Join("|", m.HoTen, m.MoiQuanHe, m.MaSoBHXH, m.CMND)).Single());
             Open("DVPICK", kk);
             Assert.Equal(new[] { "Hoàng Văn Hải", "Đặng Thị Lan" }, grid.Rows.Select(r => r.Cells["HoTen"].Text));
         }
