@@ -84,7 +84,12 @@ namespace vBHXH.FrmUserControl
                                 // listThanhVien.
                                 braverix = ugDanhSach.ActiveCell.Row.Cells[_mapName.NameProperty(p => p.ID_TK01)].Value;
                                 // A row added by hand has no ID_TK01 yet: it gets its own key here, as a load's rows do.
-                                if (ConvertProcess.IsNullOrEmpty(braverix)) { key = RanDomGuid(listkey); listkey.Add(key); ugDanhSach.ActiveCell.Row.Cells[_mapName.NameProperty(p => p.ID_TK01)].Value = braverix = key; }
+                                if (ConvertProcess.IsNullOrEmpty(braverix))
+                                {
+                                    key = RanDomGuid(listkey);
+                                    listkey.Add(key);
+                                    ugDanhSach.ActiveCell.Row.Cells[_mapName.NameProperty(p => p.ID_TK01)].Value = braverix = key;
+                                }
                                 var thanhvien = _nsgiadinhsrv.Get_ByMaNhanVien(dto.ma.ToString());
                                 // Drop this row's current household members before reloading them.
                                 // Members with ID > 0 are queued in DanhSachTVDelete; the others
@@ -115,7 +120,8 @@ namespace vBHXH.FrmUserControl
                                         d.IdThanhVien = key;
                                         d.Id_TK01 = braverix.ToString();
                                         // The staff record's household, by whose province and district the save knows them.
-                                        d.MaTinh = nhansu.MaTinh_ChuHo; d.MaHuyen = nhansu.MaHuyen_ChuHo;
+                                        d.MaTinh = nhansu.MaTinh_ChuHo;
+                                        d.MaHuyen = nhansu.MaHuyen_ChuHo;
                                     }
                                     listThanhVien.AddRange(listTV);
                                     this.ugDanhSach.ActiveCell.Row.Cells[_mapName.NameProperty(p => p.DaCoPhuLuc)].Value = true;

@@ -102,8 +102,8 @@ namespace vBHXH.Tests.Declarations
             System.IO.File.Delete(file);
         }
 
-        /// <summary>The screen's F8 on the D05-TS tab: the file picked in its dialog, the option (0 "Thêm mới", 1 "Tiếp tục cập nhật") ticked, "Lưu".</summary>
-        private static void Load(_600_BaoTang screen, string file, int option)
+        /// <summary>The screen's F8 on the open tab (D05-TS, TK01-TS): the file picked in its dialog, the option (0 "Thêm mới", 1 "Tiếp tục cập nhật") ticked, "Lưu".</summary>
+        internal static void Load(_600_BaoTang screen, string file, int option)
         {
             var answer = new Timer { Interval = 100 };
             answer.Tick += (s, e) =>

@@ -173,23 +173,9 @@ namespace vBHXH.Tests.Declarations
         /// <summary>The screen's F8 on the TK01-TS tab: the file picked in its dialog, the option (0 "Thêm mới", 1 "Tiếp tục cập nhật") ticked, "Lưu".</summary>
         private void Load(string file, int option)
         {
-            var answer = new Timer { Interval = 100 };
-            answer.Tick += (s, e) =>
-            {
-                var f = Application.OpenForms.OfType<FrmReadExcel>().FirstOrDefault(x => x.Visible);
-                if (f == null) return;
-                answer.Stop();
-                typeof(FrmReadExcel).GetField("_fileName", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, file);
-                DeclarationScreenTests.Field<Control>(f, "txtTenFile").Text = file;
-                DeclarationScreenTests.Field<Infragistics.Win.UltraWinEditors.UltraOptionSet>(f, "ultraOptionSet2").CheckedIndex = option;
-                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(DeclarationScreenTests.Field<Control>(f, "btnLoadData"), new object[] { EventArgs.Empty });
-            };
-            answer.Start();
-            var key = new Message();
-            typeof(_600_BaoTang).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { key, Keys.F8 });
+            D05TSLoadTests.Load(screen, file, option);
             // The window taken back from the closed dialog: Mono's activation of it moves the focus off the grid.
             DeclarationScreenTests.Field<Control>(tk01, "btnNapDuLieu").Focus();
-            answer.Dispose();
             DeclarationScreenTests.Pump(() => true);
         }
 
