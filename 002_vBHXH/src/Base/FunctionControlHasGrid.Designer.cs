@@ -759,7 +759,7 @@ namespace vBHXH.Base
                 {
                     listTV = listThanhVien.Where(b => b.Id_TK01 == row.Cells[ID_TK01].Value.ToString()).ToList();
                 }
-                if (listTV.Count <= 0 && ConvertProcess.IsNullOrEmpty(row.Cells["id_phu_luc"].Value)
+                if (listTV.Count <= 0 && row.Cells.Exists("id_phu_luc") && ConvertProcess.IsNullOrEmpty(row.Cells["id_phu_luc"].Value)
                     && ConvertProcess.IsNotNullOrEmpty(row.Cells["cong"].Value) && row.Cells["cong"].Value.ToString().Equals("36"))
                 {
                     tv.HoTen = ConvertProcess.IsNotNullOrEmpty(row.Cells["ho_ten"].Value) ? row.Cells["ho_ten"].Value.ToString() : "";
@@ -783,16 +783,16 @@ namespace vBHXH.Base
                 if (thanhvien.trangthai == 1)
                 {
                     DaCoPhuLuc = true;
-                    row.Cells["ho_ten_chu_ho"].Value = thanhvien.hotenchuho ?? string.Empty;
-                    row.Cells["sdt_dd"].Value = thanhvien.dienthoai ?? string.Empty;
-                    row.Cells["ma_so_giay_to"].Value = thanhvien.sogiayto ?? string.Empty;
-                    row.Cells["loai_giay_to"].Value = thanhvien.loaigiayto ?? string.Empty;
-                    row.Cells["ma_tinh"].Value = thanhvien.matinh ?? string.Empty;
-                    row.Cells["ma_huyen"].Value = thanhvien.mahuyen ?? string.Empty;
-                    row.Cells["ma_xa"].Value = thanhvien.maxa ?? string.Empty;
-                    row.Cells["ma_thon"].Value = thanhvien.mathon ?? string.Empty;
-                    row.Cells["ma_so_ho_gia_dinh"].Value = thanhvien.masohogiadinh ?? string.Empty;
-                    row.Cells["dia_chi"].Value = thanhvien.diachihk ?? string.Empty;
+                    row.Cells["HoTen_ChuHo"].Value = thanhvien.hotenchuho ?? string.Empty;
+                    row.Cells["DienThoai"].Value = thanhvien.dienthoai ?? string.Empty;
+                    row.Cells["SoGiayTo"].Value = thanhvien.sogiayto ?? string.Empty;
+                    row.Cells["LoaiGiayTo"].Value = thanhvien.loaigiayto ?? string.Empty;
+                    row.Cells["MaTinh"].Value = thanhvien.matinh ?? string.Empty;
+                    row.Cells["MaHuyen"].Value = thanhvien.mahuyen ?? string.Empty;
+                    row.Cells["MaXa"].Value = thanhvien.maxa ?? string.Empty;
+                    row.Cells["MaThon"].Value = thanhvien.mathon ?? string.Empty;
+                    row.Cells["MaSo_HoGiaDinh"].Value = thanhvien.masohogiadinh ?? string.Empty;
+                    row.Cells["DiaChi_HK"].Value = thanhvien.diachihk ?? string.Empty;
 
                     if (thanhvien.listAdd.Count > 0)
                     {
@@ -837,17 +837,17 @@ namespace vBHXH.Base
                 }
                 else if (thanhvien.trangthai == 2)
                 {
-                    row.Cells["ho_ten_chu_ho"].Value = string.Empty;
-                    row.Cells["sdt_dd"].Value = string.Empty;
-                    row.Cells["ma_so_giay_to"].Value = string.Empty;
-                    row.Cells["loai_giay_to"].Value = string.Empty;
-                    row.Cells["ma_tinh"].Value = string.Empty;
-                    row.Cells["ma_huyen"].Value = string.Empty;
-                    row.Cells["ma_xa"].Value = string.Empty;
-                    row.Cells["ma_thon"].Value = string.Empty;
-                    row.Cells["ma_so_ho_gia_dinh"].Value = string.Empty;
-                    row.Cells["dia_chi"].Value = string.Empty;
-                    row.Cells["cong"].Value = "36";
+                    row.Cells["HoTen_ChuHo"].Value = string.Empty;
+                    row.Cells["DienThoai"].Value = string.Empty;
+                    row.Cells["SoGiayTo"].Value = string.Empty;
+                    row.Cells["LoaiGiayTo"].Value = string.Empty;
+                    row.Cells["MaTinh"].Value = string.Empty;
+                    row.Cells["MaHuyen"].Value = string.Empty;
+                    row.Cells["MaXa"].Value = string.Empty;
+                    row.Cells["MaThon"].Value = string.Empty;
+                    row.Cells["MaSo_HoGiaDinh"].Value = string.Empty;
+                    row.Cells["DiaChi_HK"].Value = string.Empty;
+                    if (row.Cells.Exists("cong")) row.Cells["cong"].Value = "36";
                     DaCoPhuLuc = false;
                     listTV = listThanhVien.Where(b => b.Id_TK01 == row.Cells[ID_TK01].Value.ToString()).ToList();
                     foreach (var c in listTV)

@@ -176,11 +176,17 @@ namespace vBHXH.FrmUserControl
             // The addendum opens only for rows that have a HoTen.
             if (row.Cells[_mapName.NameProperty(p => p.HoTen)].Value.IsNotNullOrEmpty())
             {
+                // A row added by hand has no ID_TK01 yet: it gets its own key here, as at a pick from the staff records.
+                if (row.Cells[_mapName.NameProperty(p => p.ID_TK01)].Value.IsNullOrEmpty())
+                {
+                    key = RanDomGuid(listkey);
+                    listkey.Add(key);
+                    row.Cells[_mapName.NameProperty(p => p.ID_TK01)].Value = key;
+                }
                 bool daCoPhuLuc = row.Cells[_mapName.NameProperty(p => p.DaCoPhuLuc)].Value.ToBool();
                 ClickPhuLuc(row, _mapName.Name(p => p.MaNV), _mapName.Name(p => p.ID_TK01), ref daCoPhuLuc);
 
                 // daCoPhuLuc comes back by ref from ClickPhuLuc and is written back into the row.
-                row.Cells["DongDungThem"].Value = true;
                 row.Cells[_mapName.NameProperty(p => p.DaCoPhuLuc)].Value = daCoPhuLuc;
             }           
         }

@@ -41,17 +41,17 @@ namespace vBHXH.FrmUserControl
         {
             InitializeComponent();
             _idTK01 = Convert.ToString(row.Cells[ID_TK01].Value);
-            txtHoTenChuHo.Text = Convert.ToString(row.Cells["ho_ten_chu_ho"].Value);
-            txtDienThoai.Text = Convert.ToString(row.Cells["sdt_dd"].Value);
-            txtSoGiayTo.Text = Convert.ToString(row.Cells["ma_so_giay_to"].Value);
-            txtLoaiGiayTo.Text = Convert.ToString(row.Cells["loai_giay_to"].Value);
-            txtMaThon.Text = Convert.ToString(row.Cells["ma_thon"].Value);
-            txtMaSoHoGiaDinh.Text = Convert.ToString(row.Cells["ma_so_ho_gia_dinh"].Value);
-            txtDiaChi.Text = Convert.ToString(row.Cells["dia_chi"].Value);
+            txtHoTenChuHo.Text = Convert.ToString(row.Cells["HoTen_ChuHo"].Value);
+            txtDienThoai.Text = Convert.ToString(row.Cells["DienThoai"].Value);
+            txtSoGiayTo.Text = Convert.ToString(row.Cells["SoGiayTo"].Value);
+            txtLoaiGiayTo.Text = Convert.ToString(row.Cells["LoaiGiayTo"].Value);
+            txtMaThon.Text = Convert.ToString(row.Cells["MaThon"].Value);
+            txtMaSoHoGiaDinh.Text = Convert.ToString(row.Cells["MaSo_HoGiaDinh"].Value);
+            txtDiaChi.Text = Convert.ToString(row.Cells["DiaChi_HK"].Value);
             cbbTinh.DataSource = CaseClass.LstTinhs;
-            cbbTinh.Value = Convert.ToString(row.Cells["ma_tinh"].Value);
-            cbbHuyen.Value = Convert.ToString(row.Cells["ma_huyen"].Value);
-            cbbXa.Value = Convert.ToString(row.Cells["ma_xa"].Value);
+            cbbTinh.Value = Convert.ToString(row.Cells["MaTinh"].Value);
+            cbbHuyen.Value = Convert.ToString(row.Cells["MaHuyen"].Value);
+            cbbXa.Value = Convert.ToString(row.Cells["MaXa"].Value);
 
             _dtThanhVien.Columns.Add("IdThanhVien", typeof(string));
             foreach (var cot in CotThanhVien) _dtThanhVien.Columns.Add(cot, typeof(string));
@@ -102,7 +102,7 @@ namespace vBHXH.FrmUserControl
                     listDeleteF11.Add(goc.IdThanhVien);
                     continue;
                 }
-                if (dr.RowState == DataRowState.Unchanged && !IsMoi(dr)) continue;
+                if (dr.RowState == DataRowState.Unchanged && !IsMoi(dr) && CungHo(_thanhVienGoc[(string)dr["IdThanhVien"]])) continue;
                 ThanhVien_595 tv;
                 if (IsMoi(dr))
                 {
@@ -115,6 +115,8 @@ namespace vBHXH.FrmUserControl
                     listUpdate.Add(tv);
                 }
                 tv.Id_TK01 = _idTK01;
+                tv.MaTinh = matinh;
+                tv.MaHuyen = mahuyen;
                 tv.HoTen = Convert.ToString(dr["HoTen"]);
                 tv.NgaySinh = Convert.ToString(dr["NgaySinh"]);
                 tv.CCNS = Convert.ToString(dr["CCNS"]);
@@ -139,6 +141,15 @@ namespace vBHXH.FrmUserControl
         private bool IsMoi(DataRow dr)
         {
             return !(dr["IdThanhVien"] is string id) || !_thanhVienGoc.ContainsKey(id) || _thanhVienGoc[id].checkCH == 1;
+        }
+
+        /// <summary>
+        /// A member already of the household written in the header: the caller's save matches
+        /// members to their row by the household's province and district.
+        /// </summary>
+        private bool CungHo(ThanhVien_595 tv)
+        {
+            return tv.MaTinh == matinh && tv.MaHuyen == mahuyen;
         }
 
         private void btnLamMoi_Click(object sender, EventArgs e)

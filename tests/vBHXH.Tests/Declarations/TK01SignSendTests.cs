@@ -250,6 +250,67 @@ namespace vBHXH.Tests.Declarations
         }
 
         [Fact]
+        public void The_household_appendix_of_a_row_without_a_book_number_is_written_in_its_dialog_saved_and_reopened()
+        {
+            var kk = Open("DVPL");
+            TypeRow("Võ Thị Không Sổ", new DateTime(1995, 2, 3));
+            TypeRow("Nguyễn Văn Có Sổ", new DateTime(1990, 5, 1));
+            ClickAddRow();
+            DeclarationScreenTests.Table(tk01, "ugDanhSach").Rows.Cast<DataRow>().Single(r => r["HoTen"] as string == "Nguyễn Văn Có Sổ")["MaSoBHXH"] = "0101234577";
+            // The first one's 29#: the head, the household and two members written, Ghi.
+            Appendix("Võ Thị Không Sổ", f =>
+            {
+                DeclarationScreenTests.Field<Infragistics.Win.UltraWinEditors.UltraTextEditor>(f, "txtHoTenChuHo").Text = "Võ Văn Chủ";
+                DeclarationScreenTests.Field<Infragistics.Win.UltraWinEditors.UltraTextEditor>(f, "txtMaSoHoGiaDinh").Text = "0199000001";
+                DeclarationScreenTests.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(f, "cbbTinh").Value = "T9";
+                DeclarationScreenTests.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(f, "cbbHuyen").Value = "H9";
+                DeclarationScreenTests.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(f, "cbbXa").Value = "X9";
+                var members = DeclarationScreenTests.Field<DataTable>(f, "_dtThanhVien");
+                members.Rows.Add(null, "Võ Văn Chủ", "01/01/1965", "CD", "Nam", "00");
+                members.Rows.Add(null, "Võ Thị Em", "09/09/2000", "CD", "Nữ", "03");
+                return "Ghi";
+            });
+            Assert.True(screen.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
+            var rows = IoC.Resolve<Ihs_TK01TS_595_dtService>().GetAll_hs_TK01TS_595_dt_ByIDRef(kk.ID);
+            var members = IoC.Resolve<IThanhVien_595Service>().GetListByIdRef(kk.ID);
+            Assert.Equal(new[] { "Võ Thị Không Sổ|Võ Văn Chủ|T9|H9|X9|0199000001|Võ Văn Chủ,Võ Thị Em", "Nguyễn Văn Có Sổ||||||" },
+                rows.Select(r => string.Join("|", r.HoTen, r.HoTen_ChuHo, r.MaTinh, r.MaHuyen, r.MaXa, r.MaSo_HoGiaDinh, string.Join(",", members.Where(m => m.Id_TK01 == r.ID_TK01).Select(m => m.HoTen)))));
+
+            // Reopened: the dialog shows the head and both members; one changed, one deleted, saved.
+            Open("DVPL", kk);
+            string shown = null;
+            Appendix("Võ Thị Không Sổ", f =>
+            {
+                var dt = DeclarationScreenTests.Field<DataTable>(f, "_dtThanhVien");
+                shown = DeclarationScreenTests.Field<Infragistics.Win.UltraWinEditors.UltraTextEditor>(f, "txtHoTenChuHo").Text + "|" + string.Join(",", dt.Rows.Cast<DataRow>().Select(r => r["HoTen"]));
+                dt.Rows.Cast<DataRow>().Single(r => (string)r["HoTen"] == "Võ Văn Chủ").Delete();
+                dt.Rows.Cast<DataRow>().Single(r => r.RowState != DataRowState.Deleted)["HoTen"] = "Võ Thị Em Út";
+                return "Ghi";
+            });
+            Assert.Equal("Võ Văn Chủ|Võ Văn Chủ,Võ Thị Em", shown);
+            Assert.True(screen.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
+            Assert.Equal(new[] { "Võ Thị Em Út" }, IoC.Resolve<IThanhVien_595Service>().GetListByIdRef(kk.ID).Select(m => m.HoTen));
+        }
+
+        /// <summary>A click on the named row's 29#; in the appendix dialog it opens, what the test does, then the button it names.</summary>
+        private void Appendix(string name, Func<Form, string> work)
+        {
+            var dialog = new Timer { Interval = 100 };
+            dialog.Tick += (s, e) =>
+            {
+                var f = Application.OpenForms.OfType<vBHXH.FrmUserControl.ThanhVienTK01_595>().FirstOrDefault(x => x.Visible);
+                if (f == null) return;
+                dialog.Stop();
+                typeof(vBHXH.FrmUserControl.ThanhVienTK01_595).GetMethod("btn" + work(f) + "_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
+            };
+            dialog.Start();
+            var row = grid.Rows.Single(r => r.Cells["HoTen"].Text == name);
+            typeof(vBHXH.FrmUserControl.TK01_TS_595).GetMethod("ugDanhSach_ClickCell", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tk01, new object[] { grid, new Infragistics.Win.UltraWinGrid.ClickCellEventArgs(row.Cells["PhuLuc"]) });
+            dialog.Dispose();
+            Assert.Empty(screens.Dialogs.Texts);
+        }
+
+        [Fact]
         public void The_signed_TK01_TS_Word_form_holds_the_row_loaded_from_the_staff_records_and_the_typed_one()
         {
             Signing.TestCertificate.Ensure();
