@@ -64,13 +64,13 @@ namespace vBHXH.FrmUserControl
                         else
                         {
                             // Document, phone and hamlet fields are cleared and DaCoPhuLuc is
-                            // reset to "Chưa" before the household fields are filled from this
+                            // reset to false before the household fields are filled from this
                             // person.
                             e.Cell.Row.Cells[_mapName.NameProperty((hs_TK01TS_595_dt o) => o.SoGiayTo)].Value = "";
                             e.Cell.Row.Cells[_mapName.NameProperty((hs_TK01TS_595_dt o) => o.LoaiGiayTo)].Value = "";
                             e.Cell.Row.Cells[_mapName.NameProperty((hs_TK01TS_595_dt o) => o.DienThoai)].Value = "";
                             e.Cell.Row.Cells[_mapName.NameProperty((hs_TK01TS_595_dt o) => o.MaThon)].Value = "";
-                            e.Cell.Row.Cells[_mapName.NameProperty((hs_TK01TS_595_dt o) => o.DaCoPhuLuc)].Value = "Chưa";
+                            e.Cell.Row.Cells[_mapName.NameProperty((hs_TK01TS_595_dt o) => o.DaCoPhuLuc)].Value = false;
 
                             UltraGridCell HoTen_ChuHo = e.Cell.Row.Cells[_mapName.NameProperty((hs_TK01TS_595_dt o) => o.HoTen_ChuHo)];
                             HoTen_ChuHo.Value = ((!e.Cell.Row.Cells[_mapName.NameProperty((hs_TK01TS_595_dt o) => o.HoTen)].Value.IsNotNullOrEmpty()) ? "" : e.Cell.Row.Cells[_mapName.NameProperty((hs_TK01TS_595_dt o) => o.HoTen)].Value);
@@ -156,7 +156,7 @@ namespace vBHXH.FrmUserControl
                         List<ThanhVien_595> get2 = listThanhVien.Where((ThanhVien_595 x) => x.STT == "1").ToList();
                         if (get2.Count < 1)
                         {
-                            e.Cell.Row.Cells[_mapName.NameProperty((hs_TK01TS_595_dt o) => o.DaCoPhuLuc)].Value = "Chưa";
+                            e.Cell.Row.Cells[_mapName.NameProperty((hs_TK01TS_595_dt o) => o.DaCoPhuLuc)].Value = false;
                         }
                     }
 

@@ -183,6 +183,9 @@ namespace vBHXH.FrmUserControl
                     listkey.Add(key);
                     row.Cells[_mapName.NameProperty(p => p.ID_TK01)].Value = key;
                 }
+                // A row typed in the add-row or picked has no Id yet: 0, as F2 gives its row, so ClickPhuLuc shows its members again before the save.
+                if (row.Cells[_mapName.NameProperty(p => p.Id)].Value.IsNullOrEmpty())
+                    row.Cells[_mapName.NameProperty(p => p.Id)].Value = 0;
                 bool daCoPhuLuc = row.Cells[_mapName.NameProperty(p => p.DaCoPhuLuc)].Value.ToBool();
                 ClickPhuLuc(row, _mapName.Name(p => p.MaNV), _mapName.Name(p => p.ID_TK01), ref daCoPhuLuc);
 

@@ -63,6 +63,7 @@ namespace vBHXH.FrmUserControl
             }
             _dtThanhVien.AcceptChanges();
             UGDanhSach.DataSource = _dtThanhVien;
+            UGDanhSach.FixGrid();
             UGDanhSach.DisplayLayout.Bands[0].Columns["IdThanhVien"].Hidden = true;
         }
 
