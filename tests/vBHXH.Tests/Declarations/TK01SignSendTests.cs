@@ -265,9 +265,16 @@ namespace vBHXH.Tests.Declarations
                 DeclarationScreenTests.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(f, "cbbTinh").Value = "T9";
                 DeclarationScreenTests.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(f, "cbbHuyen").Value = "H9";
                 DeclarationScreenTests.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(f, "cbbXa").Value = "X9";
-                var members = DeclarationScreenTests.Field<DataTable>(f, "_dtThanhVien");
-                members.Rows.Add(null, "Võ Văn Chủ", "01/01/1965", "CD", "Nam", "00");
-                members.Rows.Add(null, "Võ Thị Em", "09/09/2000", "CD", "Nữ", "03");
+                // The members typed into the dialog grid's add-row.
+                var view = (DataGridView)DeclarationScreenTests.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(f, "UGDanhSach");
+                foreach (var member in new[] { "Võ Văn Chủ", "Võ Thị Em" })
+                {
+                    view.CurrentCell = view.Rows[0].Cells["HoTen"];
+                    view.BeginEdit(false);
+                    DeclarationScreenTests.Pump(() => view.IsCurrentCellInEditMode);
+                    view.EditingControl.Text = member;
+                    view.EndEdit();
+                }
                 return "Ghi";
             });
             Assert.True(screen.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
