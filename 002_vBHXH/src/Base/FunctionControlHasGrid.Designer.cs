@@ -859,7 +859,7 @@ namespace vBHXH.Base
                         listThanhVien.Remove(c);
                     }
                     this.issaved = false;
-                    ZMessageNotify.Ok("THÔNG BÁO", "Đã làm mới dữ liệu phụ lục D02-TS");
+                    ZMessageNotify.Ok("Đã làm mới dữ liệu phụ lục D02-TS", "THÔNG BÁO");
                 }
                 thanhvien.Dispose();
             }

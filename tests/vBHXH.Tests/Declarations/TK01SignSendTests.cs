@@ -277,6 +277,7 @@ namespace vBHXH.Tests.Declarations
                 }
                 return "Ghi";
             });
+            Assert.Empty(screens.Dialogs.Texts);
             Assert.True(screen.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
             var rows = IoC.Resolve<Ihs_TK01TS_595_dtService>().GetAll_hs_TK01TS_595_dt_ByIDRef(kk.ID);
             var members = IoC.Resolve<IThanhVien_595Service>().GetListByIdRef(kk.ID);
@@ -292,11 +293,20 @@ namespace vBHXH.Tests.Declarations
                 shown = DeclarationScreenTests.Field<Infragistics.Win.UltraWinEditors.UltraTextEditor>(f, "txtHoTenChuHo").Text + "|" + string.Join(",", dt.Rows.Cast<DataRow>().Select(r => r["HoTen"]));
                 dt.Rows.Cast<DataRow>().Single(r => (string)r["HoTen"] == "Võ Văn Chủ").Delete();
                 dt.Rows.Cast<DataRow>().Single(r => r.RowState != DataRowState.Deleted)["HoTen"] = "Võ Thị Em Út";
+                DeclarationScreenTests.Field<Infragistics.Win.UltraWinEditors.UltraTextEditor>(f, "txtHoTenChuHo").Text = "Võ Thị Em Út";
                 return "Ghi";
             });
             Assert.Equal("Võ Văn Chủ|Võ Văn Chủ,Võ Thị Em", shown);
             Assert.True(screen.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
             Assert.Equal(new[] { "Võ Thị Em Út" }, IoC.Resolve<IThanhVien_595Service>().GetListByIdRef(kk.ID).Select(m => m.HoTen));
+            Assert.Equal("Võ Thị Em Út", IoC.Resolve<Ihs_TK01TS_595_dtService>().GetAll_hs_TK01TS_595_dt_ByIDRef(kk.ID).Single(r => r.HoTen == "Võ Thị Không Sổ").HoTen_ChuHo);
+
+            // "Làm mới": the appendix cleared, saved so.
+            Appendix("Võ Thị Không Sổ", f => "LamMoi");
+            Assert.Equal("THÔNG BÁO: Đã làm mới dữ liệu phụ lục D02-TS", screens.Dialogs.Texts.Last());
+            Assert.True(screen.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
+            Assert.Empty(IoC.Resolve<IThanhVien_595Service>().GetListByIdRef(kk.ID));
+            Assert.Equal("", IoC.Resolve<Ihs_TK01TS_595_dtService>().GetAll_hs_TK01TS_595_dt_ByIDRef(kk.ID).Single(r => r.HoTen == "Võ Thị Không Sổ").HoTen_ChuHo);
         }
 
         /// <summary>A click on the named row's 29#; in the appendix dialog it opens, what the test does, then the button it names.</summary>
@@ -314,7 +324,6 @@ namespace vBHXH.Tests.Declarations
             var row = grid.Rows.Single(r => r.Cells["HoTen"].Text == name);
             typeof(vBHXH.FrmUserControl.TK01_TS_595).GetMethod("ugDanhSach_ClickCell", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tk01, new object[] { grid, new Infragistics.Win.UltraWinGrid.ClickCellEventArgs(row.Cells["PhuLuc"]) });
             dialog.Dispose();
-            Assert.Empty(screens.Dialogs.Texts);
         }
 
         [Fact]
