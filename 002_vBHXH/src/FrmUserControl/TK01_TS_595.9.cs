@@ -109,6 +109,12 @@ namespace vBHXH.FrmUserControl
                 }
                 else newRow[_mapName.NameProperty(p => p.DaCoPhuLuc)] = true;
 
+                // The members take the household's province and district, by which the save knows them (as at a pick from the staff records).
+                foreach (var m in listTV)
+                {
+                    m.MaTinh = newRow[_mapName.NameProperty(p => p.MaTinh)] as string;
+                    m.MaHuyen = newRow[_mapName.NameProperty(p => p.MaHuyen)] as string;
+                }
                 listThanhVien.AddRange(listTV);
                 // Rows without HoTen are never added to the grid.
                 if (!string.IsNullOrEmpty(newRow[_mapName.NameProperty(p => p.HoTen)].ToString())) _tableNhanSu.Rows.Add(newRow);
