@@ -281,11 +281,12 @@ namespace vBHXH.FrmUserControl
             dt.Columns["ThaoTac"].DefaultValue = false;
             // Uncaptioned state the form keeps per row: LoadDetail marks stored rows "XacDinh",
             // an edit or a staff pick sets CheckDatToanBoNhanVien, rows taken from the staff
-            // records carry "isAdd", and SaveDetail rewrites a stored row only when "Trung" is set.
+            // records carry "isAdd", and SaveDetail rewrites a stored row only when "Trung" is set:
+            // every row is so, and an edit of a stored row is saved.
             dt.Columns.Add("XacDinh", typeof(string));
             dt.Columns.Add("CheckDatToanBoNhanVien", typeof(bool));
             dt.Columns.Add("isAdd", typeof(string));
-            dt.Columns.Add("Trung", typeof(bool)).DefaultValue = false;
+            dt.Columns.Add("Trung", typeof(bool)).DefaultValue = true;
             return dt;
         }
         #endregion

@@ -197,8 +197,6 @@ namespace vBHXH.FrmUserControl
 
                 // daCoPhuLuc comes back by ref from ClickPhuLuc and is written back into the row.
                 row.Cells[_mapName.NameProperty(p => p.DaCoPhuLuc)].Value = daCoPhuLuc;
-                // A stored row is rewritten by the save only when marked so: the household written or cleared here is kept.
-                row.Cells["Trung"].Value = true;
             }           
         }
         #endregion

@@ -297,9 +297,12 @@ namespace vBHXH.Tests.Declarations
                 return "Ghi";
             });
             Assert.Equal("Võ Văn Chủ|Võ Văn Chủ,Võ Thị Em", shown);
+            // The other saved row edited beside it.
+            DeclarationScreenTests.Table(tk01, "ugDanhSach").Rows.Cast<DataRow>().Single(r => r["HoTen"] as string == "Nguyễn Văn Có Sổ")["DiaChi_NN"] = "2 Hàng Bài";
             Assert.True(screen.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
             Assert.Equal(new[] { "Võ Thị Em Út" }, IoC.Resolve<IThanhVien_595Service>().GetListByIdRef(kk.ID).Select(m => m.HoTen));
             Assert.Equal("Võ Thị Em Út", IoC.Resolve<Ihs_TK01TS_595_dtService>().GetAll_hs_TK01TS_595_dt_ByIDRef(kk.ID).Single(r => r.HoTen == "Võ Thị Không Sổ").HoTen_ChuHo);
+            Assert.Equal("2 Hàng Bài", IoC.Resolve<Ihs_TK01TS_595_dtService>().GetAll_hs_TK01TS_595_dt_ByIDRef(kk.ID).Single(r => r.HoTen == "Nguyễn Văn Có Sổ").DiaChi_NN);
 
             // "Làm mới": the appendix cleared, saved so.
             Appendix("Võ Thị Không Sổ", f => "LamMoi");
