@@ -82,14 +82,7 @@ namespace vBHXH.FrmUserControl
                                 loadlist(ugDanhSach.ActiveCell.Row);
                                 // This row's ID_TK01 links the row to its entries in
                                 // listThanhVien.
-                                braverix = ugDanhSach.ActiveCell.Row.Cells[_mapName.NameProperty(p => p.ID_TK01)].Value;
-                                // A row added by hand has no ID_TK01 yet: it gets its own key here, as a load's rows do.
-                                if (ConvertProcess.IsNullOrEmpty(braverix))
-                                {
-                                    key = RanDomGuid(listkey);
-                                    listkey.Add(key);
-                                    ugDanhSach.ActiveCell.Row.Cells[_mapName.NameProperty(p => p.ID_TK01)].Value = braverix = key;
-                                }
+                                braverix = KhoaTK01(ugDanhSach.ActiveCell.Row);
                                 var thanhvien = _nsgiadinhsrv.Get_ByMaNhanVien(dto.ma.ToString());
                                 // Drop this row's current household members before reloading them.
                                 // Members with ID > 0 are queued in DanhSachTVDelete; the others

@@ -176,19 +176,27 @@ namespace vBHXH.FrmUserControl
                 FormatProcess.ShowException(ex);
             }
         }
+        /// <summary>
+        /// The row's ID_TK01, which links it to its members in listThanhVien: a row added by hand
+        /// has none yet and gets its own key, unique against listkey, as a load's rows do.
+        /// </summary>
+        private object KhoaTK01(UltraGridRow row)
+        {
+            if (row.Cells[_mapName.NameProperty(p => p.ID_TK01)].Value.IsNullOrEmpty())
+            {
+                key = RanDomGuid(listkey);
+                listkey.Add(key);
+                row.Cells[_mapName.NameProperty(p => p.ID_TK01)].Value = key;
+            }
+            return row.Cells[_mapName.NameProperty(p => p.ID_TK01)].Value;
+        }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowAddendum(UltraGridRow row)
         {
             // The addendum opens only for rows that have a HoTen.
             if (row.Cells[_mapName.NameProperty(p => p.HoTen)].Value.IsNotNullOrEmpty())
             {
-                // A row added by hand has no ID_TK01 yet: it gets its own key here, as at a pick from the staff records.
-                if (row.Cells[_mapName.NameProperty(p => p.ID_TK01)].Value.IsNullOrEmpty())
-                {
-                    key = RanDomGuid(listkey);
-                    listkey.Add(key);
-                    row.Cells[_mapName.NameProperty(p => p.ID_TK01)].Value = key;
-                }
+                KhoaTK01(row);
                 // A row typed in the add-row or picked has no Id yet: 0, as F2 gives its row, so ClickPhuLuc shows its members again before the save.
                 if (row.Cells[_mapName.NameProperty(p => p.Id)].Value.IsNullOrEmpty())
                     row.Cells[_mapName.NameProperty(p => p.Id)].Value = 0;
