@@ -281,13 +281,13 @@ namespace vBHXH.FrmUserControl
                                 // The household head is found by the exact relation text "Chủ sổ".
                                 // Any other spelling leaves the list empty and reports a missing
                                 // head.
-                                List<ThanhVien_595> listCoHo = listThanhVien.Where(p => p.QHHGD == "Chủ sổ").ToList();
+                                List<ThanhVien_595> listCoHo = listThanhVien.Where(p => p.MoiQuanHe == "Chủ sổ").ToList();
                                 if (listCoHo.Count() > 0)
                                 {
                                     // Every member marked as head must share the row's province
                                     // code. A single mismatch fails the row, and the district is
                                     // not compared.
-                                    if (listCoHo.Exists(p => p.MaTinh_Ho != row[_mapName.NameProperty(x => x.MaTinh)].ToString()))
+                                    if (listCoHo.Exists(p => p.MaTinh != row[_mapName.NameProperty(x => x.MaTinh)].ToString()))
                                     {
                                         row.SetColumnError(row.Table.Columns["DaCoPhuLuc"], AlertResource.Warning_MaHuyen);
                                         statusError = false;

@@ -1,12 +1,15 @@
 using System;
+using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using nhibernateHlp;
 using vBHXH.Frm;
+using vBHXH.FrmUserControl;
 using vBHXH.Tests.Data;
 using Xunit;
 
@@ -100,6 +103,54 @@ namespace vBHXH.Tests.Declarations
             Assert.Equal(4, saved.Count(r => r.STT == 111 && r.HoTen != null));
             Assert.Equal(new[] { "Tăng", "Tăng lao động" }, saved.Where(r => r.STT == 100 || r.STT == 110).Select(r => r.HoTen));
             System.IO.File.Delete(file);
+        }
+
+        [Fact]
+        public void A_row_exported_to_TK1_TS_is_saved_with_the_household_of_its_appendix_once_a_member_is_the_head()
+        {
+            var kk = DeclarationScreenTests.Period(6001, DeclarationScreenTests.Res("tokhai_tk01ts595"));
+            var screen = Open(kk);
+            DeclarationScreenTests.Field<_600_DanhSachHoSo>(screen, "_usercontrolDs").ChangCheckHoSo(true, DeclarationScreenTests.Res("tokhai_tk01ts_d05595"));
+            var row = Grid(screen).Rows.First(r => (int)r.Cells["STT"].Value == 111);
+            foreach (var c in "HoTen|Võ Thị Không Sổ|Tuthang|12/2026|Sothang|12|PA|TM|Phuongthuc|1|MucTien|1500000|Tongtien|3960000|TienTudong|3960000|GioiTinh|1|QuocTich|VN|DanToc|01|MaTinh_KS|01|MaHuyen_KS|002|MaTinh_NN|01|MaHuyen_NN|001|DiaChi_NN|1 Tràng Tiền".Split('|').Select((v, i) => new { v, i }).GroupBy(x => x.i / 2))
+                row.Cells[c.First().v].Value = c.Last().v;
+            row.Cells["XuatTK01"].Value = true; row.Cells["NgaySinh"].Value = new DateTime(1995, 2, 3);
+            // Its Phụ lục: the head, the household and two members, none related as "Chủ sổ".
+            Appendix(screen, row, f =>
+            {
+                DeclarationScreenTests.Field<UltraTextEditor>(f, "txtHoTenChuHo").Text = "Võ Văn Chủ";
+                DeclarationScreenTests.Field<UltraComboEditor>(f, "cbbTinh").Value = "01";
+                DeclarationScreenTests.Field<UltraComboEditor>(f, "cbbHuyen").Value = "001";
+                foreach (var m in new[] { "Võ Văn Chủ", "Võ Thị Em" }) DeclarationScreenTests.Field<DataTable>(f, "_dtThanhVien").Rows.Add(null, m, "01/01/1970", "CD", "Nam", "Con");
+            });
+            Assert.False(screen.ClickF5());
+            var table = DeclarationScreenTests.Table(DeclarationScreenTests.Field<D05TS_595>(screen, "_usercontrol_D05TS_595"), "ugDanhSach");
+            Assert.Equal("Danh sách thành viên hộ gia đình chưa có chủ hộ", table.Rows.Cast<DataRow>().Single(r => r["HoTen"] as string == "Võ Thị Không Sổ").GetColumnError("DaCoPhuLuc"));
+
+            // The head's relation written "Chủ sổ": saved, both members under the row.
+            Appendix(screen, row, f => DeclarationScreenTests.Field<DataTable>(f, "_dtThanhVien").Rows.Cast<DataRow>().First(r => (string)r["HoTen"] == "Võ Văn Chủ")["MaMQH"] = "Chủ sổ");
+            Assert.True(screen.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
+            var saved = IoC.Resolve<Ihs_D05TS_595_dtService>().GetAllByIDRef(kk.ID).Single(r => r.HoTen == "Võ Thị Không Sổ");
+            Assert.Equal(new[] { "Võ Thị Em|Con", "Võ Văn Chủ|Chủ sổ" }, IoC.Resolve<IThanhVien_595Service>().GetListByIdRef(kk.ID)
+                .Where(m => m.Id_TK01 == saved.ID_TK01).Select(m => m.HoTen + "|" + m.MoiQuanHe).OrderBy(x => x, StringComparer.Ordinal));
+        }
+
+        /// <summary>A click on the row's Phụ lục: in the household dialog it opens, what the test does, then Ghi.</summary>
+        private static void Appendix(_600_BaoTang screen, UltraGridRow row, Action<Form> work)
+        {
+            var dialog = new Timer { Interval = 100 };
+            dialog.Tick += (s, e) =>
+            {
+                var f = Application.OpenForms.OfType<ThanhVienTK01_595>().FirstOrDefault(x => x.Visible);
+                if (f == null) return;
+                dialog.Stop();
+                work(f);
+                typeof(ThanhVienTK01_595).GetMethod("btnGhi_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
+            };
+            dialog.Start();
+            typeof(D05TS_595).GetMethod("ugDanhSach_ClickCell", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(DeclarationScreenTests.Field<D05TS_595>(screen, "_usercontrol_D05TS_595"), new object[] { null, new ClickCellEventArgs(row.Cells["PhuLuc"]) });
+            dialog.Dispose();
         }
 
         /// <summary>The screen's F8 on the open tab (D05-TS, TK01-TS): the file picked in its dialog, the option (0 "Thêm mới", 1 "Tiếp tục cập nhật") ticked, "Lưu".</summary>
