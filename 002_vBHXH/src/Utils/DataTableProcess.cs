@@ -103,11 +103,11 @@ namespace vBHXH.Utils
                     }
                     else if (column.DataType == typeof(bool) && value != null && value.GetType() != typeof(bool))
                     {
-                        // For a bool column fed a non-bool value, only the text "CÓ" in any letter
-                        // case gives true; every other text, including "true", gives false. A
-                        // value that is already a bool skips this branch and is stored as is by
-                        // the final else.
-                        if (value.ToString().ToUpper().Equals("CÓ"))
+                        // For a bool column fed a non-bool value, the text "CÓ" or "true" (as
+                        // CreateEntity writes a ticked cell to a text property) in any letter case
+                        // gives true; every other text gives false. A value that is already a bool
+                        // skips this branch and is stored as is by the final else.
+                        if (value.ToString().ToUpper().Equals("CÓ") || ConvertProcess.ToBool(value))
                             row[column.ColumnName] = true;
                         else row[column.ColumnName] = false;
                     }

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace vBHXH.Tests.Declarations
 {
-    /// <summary>600's D05-TS: its "File mẫu" workbook filled and loaded by the screen's F8.</summary>
+    /// <summary>600's D05-TS: its "File mẫu" workbook filled and loaded by the screen's F8; a row's ticks through a reopen.</summary>
     [Collection("data")]
     public class D05TSLoadTests : IDisposable
     {
@@ -100,6 +100,26 @@ namespace vBHXH.Tests.Declarations
             Assert.Equal(4, saved.Count(r => r.STT == 111 && r.HoTen != null));
             Assert.Equal(new[] { "Tăng", "Tăng lao động" }, saved.Where(r => r.STT == 100 || r.STT == 110).Select(r => r.HoTen));
             System.IO.File.Delete(file);
+        }
+
+        [Fact]
+        public void A_rows_ticks_are_shown_as_saved_when_reopened_and_kept_by_the_next_save()
+        {
+            var kk = DeclarationScreenTests.Period(6001, DeclarationScreenTests.Res("tokhai_tk01ts595"));
+            var screen = Open(kk);
+            var row = Grid(screen).Rows.First(r => (int)r.Cells["STT"].Value == 111);
+            row.Cells["HoTen"].Value = "Nguyễn Văn Cũ"; row.Cells["MasoBHXH"].Value = "0101234800"; row.Cells["Tuthang"].Value = "12/2026"; row.Cells["Sothang"].Value = 12;
+            row.Cells["PA"].Value = "TM"; row.Cells["Phuongthuc"].Value = "1"; row.Cells["MucTien"].Value = 1500000m; row.Cells["Tongtien"].Value = 3960000m; row.Cells["TienTudong"].Value = "3960000";
+            row.Cells["DaCoSo"].Value = true; row.Cells["CheckChuHo"].Value = true; row.Cells["XuatTK01"].Value = true;
+            Assert.True(screen.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
+
+            // Reopened: the three ticked; saved again, the stored row keeps them.
+            var again = Open(kk);
+            row = Grid(again).Rows.First(r => (int)r.Cells["STT"].Value == 111);
+            Assert.Equal(new object[] { true, true, true }, new[] { "DaCoSo", "CheckChuHo", "XuatTK01" }.Select(c => row.Cells[c].Value));
+            Assert.True(again.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
+            var saved = IoC.Resolve<Ihs_D05TS_595_dtService>().GetAllByIDRef(kk.ID).Single(r => r.STT == 111);
+            Assert.Equal(new[] { "True", "True", "True" }, new[] { saved.DaCoSo, saved.CheckChuHo, saved.XuatTK01 });
         }
 
         /// <summary>The screen's F8 on the open tab (D05-TS, TK01-TS): the file picked in its dialog, the option (0 "Thêm mới", 1 "Tiếp tục cập nhật") ticked, "Lưu".</summary>
