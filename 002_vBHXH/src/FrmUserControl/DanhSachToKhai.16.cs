@@ -163,9 +163,9 @@ namespace vBHXH.FrmUserControl
                         tK01_Word.PhuLuc.Xa = CaseClass.GetTenXa(dt.MaXa);
                         tK01_Word.PhuLuc.Huyen = CaseClass.GetTenHuyen(dt.MaHuyen);
                         tK01_Word.PhuLuc.Tinh = CaseClass.GetTenTinh(dt.MaTinh);
-                        // Members are attached by household code. An empty or unmatched code gives
-                        // an empty appendix list.
-                        ds = tvlist.Where(x => x.Ma_HoGiaDinh == dt.MaSo_HoGiaDinh).ToList();
+                        // Members are attached by the row's ID_TK01, the key the form gives its
+                        // members.
+                        ds = tvlist.Where(x => x.Id_TK01 == dt.ID_TK01).ToList();
                         // Numbering restarts at 1 for each household. It writes ThutuThanhVien
                         // onto the shared member objects, so a member matched by two records keeps
                         // the later number.

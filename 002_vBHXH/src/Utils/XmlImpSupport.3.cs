@@ -264,10 +264,10 @@ namespace vBHXH.Utils
                         int tmpstt = 1;
                         // Household members are the members of the row's household.
                         if ( ( from a in listthanhvien_595
-                               where a.Ma_HoGiaDinh == dt.MaSo_HoGiaDinh
+                               where a.Id_TK01 == dt.ID_TK01
                                select a ).ToList().Count > 0 ) {
                             foreach ( var tmpThanhVien595 in ( from a in listthanhvien_595
-                                                             where a.Ma_HoGiaDinh == dt.MaSo_HoGiaDinh
+                                                             where a.Id_TK01 == dt.ID_TK01
                                                              select a ).ToList() ) {
                                 var tvien = new ThanhVien();
                                 tvien.STT = tmpstt.ToString();

@@ -258,25 +258,7 @@ namespace vBHXH.Tests.Declarations
             ClickAddRow();
             DeclarationScreenTests.Table(tk01, "ugDanhSach").Rows.Cast<DataRow>().Single(r => r["HoTen"] as string == "Nguyễn Văn Có Sổ")["MaSoBHXH"] = "0101234577";
             // The first one's 29#: the head, the household and two members written, Ghi.
-            Appendix("Võ Thị Không Sổ", f =>
-            {
-                DeclarationScreenTests.Field<Infragistics.Win.UltraWinEditors.UltraTextEditor>(f, "txtHoTenChuHo").Text = "Võ Văn Chủ";
-                DeclarationScreenTests.Field<Infragistics.Win.UltraWinEditors.UltraTextEditor>(f, "txtMaSoHoGiaDinh").Text = "0199000001";
-                DeclarationScreenTests.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(f, "cbbTinh").Value = "T9";
-                DeclarationScreenTests.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(f, "cbbHuyen").Value = "H9";
-                DeclarationScreenTests.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(f, "cbbXa").Value = "X9";
-                // The members typed into the dialog grid's add-row.
-                var view = (DataGridView)DeclarationScreenTests.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(f, "UGDanhSach");
-                foreach (var member in new[] { "Võ Văn Chủ", "Võ Thị Em" })
-                {
-                    view.CurrentCell = view.Rows[0].Cells["HoTen"];
-                    view.BeginEdit(false);
-                    DeclarationScreenTests.Pump(() => view.IsCurrentCellInEditMode);
-                    view.EditingControl.Text = member;
-                    view.EndEdit();
-                }
-                return "Ghi";
-            });
+            Appendix("Võ Thị Không Sổ", Household);
             Assert.Empty(screens.Dialogs.Texts);
             Assert.True(screen.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
             var rows = IoC.Resolve<Ihs_TK01TS_595_dtService>().GetAll_hs_TK01TS_595_dt_ByIDRef(kk.ID);
@@ -312,6 +294,26 @@ namespace vBHXH.Tests.Declarations
             Assert.Equal("", IoC.Resolve<Ihs_TK01TS_595_dtService>().GetAll_hs_TK01TS_595_dt_ByIDRef(kk.ID).Single(r => r.HoTen == "Võ Thị Không Sổ").HoTen_ChuHo);
         }
 
+        /// <summary>In the household dialog: the head, the household (code 0199000001, T9/H9/X9) and two members typed into its grid's add-row, Ghi.</summary>
+        private static string Household(Form f)
+        {
+            DeclarationScreenTests.Field<Infragistics.Win.UltraWinEditors.UltraTextEditor>(f, "txtHoTenChuHo").Text = "Võ Văn Chủ";
+            DeclarationScreenTests.Field<Infragistics.Win.UltraWinEditors.UltraTextEditor>(f, "txtMaSoHoGiaDinh").Text = "0199000001";
+            DeclarationScreenTests.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(f, "cbbTinh").Value = "T9";
+            DeclarationScreenTests.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(f, "cbbHuyen").Value = "H9";
+            DeclarationScreenTests.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(f, "cbbXa").Value = "X9";
+            var view = (DataGridView)DeclarationScreenTests.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(f, "UGDanhSach");
+            foreach (var member in new[] { "Võ Văn Chủ", "Võ Thị Em" })
+            {
+                view.CurrentCell = view.Rows[0].Cells["HoTen"];
+                view.BeginEdit(false);
+                DeclarationScreenTests.Pump(() => view.IsCurrentCellInEditMode);
+                view.EditingControl.Text = member;
+                view.EndEdit();
+            }
+            return "Ghi";
+        }
+
         /// <summary>A click on the named row's 29#; in the appendix dialog it opens, what the test does, then the button it names.</summary>
         private void Appendix(string name, Func<Form, string> work)
         {
@@ -327,6 +329,44 @@ namespace vBHXH.Tests.Declarations
             var row = grid.Rows.Single(r => r.Cells["HoTen"].Text == name);
             typeof(vBHXH.FrmUserControl.TK01_TS_595).GetMethod("ugDanhSach_ClickCell", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tk01, new object[] { grid, new Infragistics.Win.UltraWinGrid.ClickCellEventArgs(row.Cells["PhuLuc"]) });
             dialog.Dispose();
+        }
+
+        /// <summary>"Ký số" in the declaration list, the company registered with the certificate.</summary>
+        private void Sign(string company, System.Security.Cryptography.X509Certificates.X509Certificate2 cert)
+        {
+            string registered = Gateway.GatewayCallerTests.Registered(company, "TA0001", cert);
+            using (var gateway = new Gateway.GatewayReplies("http://127.0.0.1:18083/") { Reply = call => registered })
+            {
+                var list = Gateway.GatewayCallerTests.List();
+                screens.Window.Controls.Add(list);
+                list.LoadDanhSachToKhai();
+                var worker = new System.Threading.Thread(() => list.GetType().GetMethod("ExportReport", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new[] { DeclarationScreenTests.Field<object>(list, "btnSign") }));
+                worker.Start();
+                DeclarationScreenTests.Pump(() => !worker.IsAlive);
+            }
+        }
+
+        [Fact]
+        public void The_XML_the_TK01_TS_sign_writes_lists_the_members_written_in_29_under_their_row_and_none_under_a_row_without_a_household()
+        {
+            Signing.TestCertificate.Ensure();
+            DataFixture.TemplateBesideProgram("TK01_TS_QD505.docx");
+            var kk = Open("DVHGD");
+            TypeRow("Võ Thị Không Sổ", new DateTime(1995, 2, 3));
+            TypeRow("Nguyễn Văn Có Sổ", new DateTime(1990, 5, 1));
+            ClickAddRow();
+            DeclarationScreenTests.Table(tk01, "ugDanhSach").Rows.Cast<DataRow>().Single(r => r["HoTen"] as string == "Nguyễn Văn Có Sổ")["MaSoBHXH"] = "0101234577";
+            Appendix("Võ Thị Không Sổ", Household);
+            Assert.True(screen.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
+            var started = DateTime.Now.AddSeconds(-1);
+
+            Sign("DVHGD", vBHXHSig.Signer.GetCertificate(IntPtr.Zero));
+
+            Assert.Contains("Thông báo: Ký thành công.", screens.Dialogs.Texts);
+            var written = new System.IO.DirectoryInfo(System.IO.Path.Combine(Application.StartupPath, "xmlData")).GetFiles("*_" + kk.ID + "_*hoso_tk01ts595_01-SBH_-", System.IO.SearchOption.AllDirectories);
+            var xml = System.Xml.Linq.XDocument.Parse(System.IO.File.ReadAllText(written.Where(f => f.LastWriteTime >= started).Single().FullName));
+            Assert.Equal(new[] { "Võ Thị Không Sổ|0199000001|Võ Văn Chủ,Võ Thị Em", "Nguyễn Văn Có Sổ||" }, xml.Descendants("LaoDong").Select(l => string.Join("|", (string)l.Element("HoTen"),
+                (string)l.Element("PhuLuc")?.Element("Maso_HoGiadinh"), string.Join(",", l.Descendants("ThanhVien").Select(t => (string)t.Element("HoTen"))))));
         }
 
         [Fact]
@@ -370,16 +410,7 @@ namespace vBHXH.Tests.Declarations
             Assert.True(screen.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
             Assert.Equal("01929", IoC.Resolve<Ihs_TK01TS_595_dtService>().GetAll_hs_TK01TS_595_dt_ByIDRef(kk.ID).Single(r => r.MaSoBHXH == "0101234599").Ma_BV);
 
-            string registered = Gateway.GatewayCallerTests.Registered("DVSIGN", "TA0001", cert);
-            using (var gateway = new Gateway.GatewayReplies("http://127.0.0.1:18083/") { Reply = call => registered })
-            {
-                var list = Gateway.GatewayCallerTests.List();
-                screens.Window.Controls.Add(list);
-                list.LoadDanhSachToKhai();
-                var worker = new System.Threading.Thread(() => list.GetType().GetMethod("ExportReport", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new[] { DeclarationScreenTests.Field<object>(list, "btnSign") }));
-                worker.Start();
-                DeclarationScreenTests.Pump(() => !worker.IsAlive);
-            }
+            Sign("DVSIGN", cert);
 
             Assert.Contains("Thông báo: Ký thành công.", screens.Dialogs.Texts);
             var form = IoC.Resolve<IdanhsachhosoService>().GetList(kk.ID).Single(f => f.BangDuLieu == DeclarationScreenTests.Res("tokhai_tk01ts595"));
