@@ -55,7 +55,7 @@ namespace vBHXH
             var ktDong = true;
             var ktThanhCong = true;
             var log = new Dictionary<int, string>();
-            var listFunction = new List<string>() { "CheckDataControl", "CheckDataUpdate" };
+            var listFunction = new List<string>() { "Xoa", "Xoa_danhsachhoso" };
             // Uses the cache when the same control is passed again. Only TabActive is refreshed
             // then, and TabVisible and TabText keep the values read when the list was built.
             if (!ReferenceEquals(_controlDangcheck, control) || _list.Count <= 0)
@@ -102,7 +102,7 @@ namespace vBHXH
                                         // tab gets its own entry. The text is the form's type name
                                         // followed directly by the routine names, with no
                                         // separator, for example
-                                        // "FormXCheckDataControl,CheckDataUpdate".
+                                        // "FormXXoa,Xoa_danhsachhoso".
                                         log.Add(_list.IndexOf(item), item.UserControl.GetType().Name + listFunction.Aggregate((x, y) => x + "," + y));
                                         ktThanhCong = false;
                                         // Stops at the first failure, so tabs after it are not
@@ -190,7 +190,7 @@ namespace vBHXH
             var ktThanhCong = false;
             var ktDong = true;
             var log = new Dictionary<int, string>();
-            var listFunction = new List<string>() { "CheckDataControl", "CheckDataUpdate" };
+            var listFunction = new List<string>() { "Xoa", "Xoa_danhsachhoso" };
             if (!ReferenceEquals(_controlDangcheck, control) || _list.Count <= 0)
             {
                 _controlDangcheck = control;
@@ -295,7 +295,7 @@ namespace vBHXH
             var ktThanhCong = false;
             var ktDong = true;
             var log = new Dictionary<int, string>();
-            var listFunction = new List<string>() { "CheckDataControl", "CheckDataUpdate" };
+            var listFunction = new List<string>() { "Xoa", "Xoa_danhsachhoso" };
             if (!ReferenceEquals(_controlDangcheck, control) || _list.Count <= 0)
             {
                 _controlDangcheck = control;
@@ -401,7 +401,7 @@ namespace vBHXH
             var ktThanhCong = false;
             var ktDong = true;
             var log = new Dictionary<int, string>();
-            var listFunction = new List<string>() { "CheckDataControl", "CheckDataUpdate" };
+            var listFunction = new List<string>() { "Xoa", "Xoa_danhsachhoso" };
             if (!ReferenceEquals(_controlDangcheck, control) || _list.Count <= 0)
             {
                 _controlDangcheck = control;

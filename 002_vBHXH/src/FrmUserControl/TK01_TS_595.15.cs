@@ -23,10 +23,10 @@ namespace vBHXH.FrmUserControl
             btnXoa = new UltraButton { Text = "Xóa", Dock = DockStyle.Right, Width = 80 };
             btnSaoChep = new UltraButton { Text = "Sao chép", Dock = DockStyle.Right, Width = 90 };
             ugDanhSach = new UltraGrid { Dock = DockStyle.Fill };
-            // The load and copy buttons are handed to the screen that holds the form (its staff-record load and F7).
+            // The load, copy and delete buttons are handed to the screen that holds the form (its staff-record load, F7 and F3).
             btnNapDuLieu.Click += (s, e) => _event("ImportFromPersonnelProfile_Key");
             btnSaoChep.Click += (s, e) => _event("F7_SaoChepDuLieu_Key");
-            btnXoa.Click += (s, e) => Keys_Xoa();
+            btnXoa.Click += (s, e) => _event("btnXoa");
             ugDanhSach.ClickCell += ugDanhSach_ClickCell;
             ugDanhSach.AfterCellActivate += uG_TK01_595_AfterCellActivate;
             ugDanhSach.CellDataError += uG_TK01_595_CellDataError;

@@ -110,6 +110,27 @@ namespace vBHXH.Tests.Declarations
         }
 
         [Fact]
+        public void F3_on_TK01_TS_asks_and_deletes_its_saved_rows_from_the_screen_and_the_DB()
+        {
+            var kk = Open("DVXOA");
+            var srv = IoC.Resolve<Ihs_TK01TS_595_dtService>();
+            srv.AddUpdateDelete(new[] {
+                new hs_TK01TS_595_dt { IdRef = kk.ID, STT = 1, HoTen = "Nguyễn Văn An", MaSoBHXH = "0101234567", NgaySinh = "01/05/1990", GioiTinh = "Nam" },
+                new hs_TK01TS_595_dt { IdRef = kk.ID, STT = 2, HoTen = "Trần Thị Bình", MaSoBHXH = "0101234568", NgaySinh = "02/06/1991", GioiTinh = "Nữ" } }, new int[0]);
+            Open("DVXOA", kk);
+            Assert.Equal(2, DeclarationScreenTests.Table(tk01, "ugDanhSach").Rows.Count);
+            int told = screens.Dialogs.Texts.Count;
+
+            // F3 as the screen takes it, its question answered Yes.
+            typeof(_600_BaoTang).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { new Message(), Keys.F3 });
+            DeclarationScreenTests.Pump(() => true);
+
+            Assert.Equal(new[] { "Thông báo: Xóa TK01-TS ?", "Thông báo: Đã Xóa TK01-TS!" }, screens.Dialogs.Texts.Skip(told));
+            Assert.Empty(srv.GetAll_hs_TK01TS_595_dt_ByIDRef(kk.ID));
+            Assert.Equal(0, DeclarationScreenTests.Table(tk01, "ugDanhSach").Rows.Count);
+        }
+
+        [Fact]
         public void The_template_filled_with_two_people_is_loaded_by_F8_in_place_of_the_rows_or_beside_them()
         {
             var kk = Open("DVXLSM");
