@@ -1773,7 +1773,7 @@ namespace vBHXH.Frm
             {
                 var tn = uTab.ActiveTab;
                 var control = BaseClass.GetUserControlInTab(tn.TabPage);
-                BaseClass.ExcuteFunction(control, "ScrollTop",
+                BaseClass.ExcuteFunction(control, "XoaDong",
                     new Type[]
                             {
 

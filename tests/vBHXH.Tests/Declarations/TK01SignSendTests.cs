@@ -335,6 +335,33 @@ namespace vBHXH.Tests.Declarations
             return "Ghi";
         }
 
+        [Fact]
+        public void F11_on_a_saved_row_takes_it_and_its_household_members_out_at_the_save()
+        {
+            var kk = Open("DVF11");
+            TypeRow("Võ Thị Xóa", new DateTime(1995, 2, 3));
+            TypeRow("Trần Văn Giữ", new DateTime(1990, 5, 1));
+            ClickAddRow();
+            Appendix("Võ Thị Xóa", Household);
+            Appendix("Trần Văn Giữ", Household);
+            Assert.True(screen.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
+
+            // Reopened: no row active, F11 takes nothing; the first row's name clicked, F11, F5.
+            Open("DVF11", kk);
+            var key = typeof(_600_BaoTang).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic);
+            grid.ActiveCell = null;
+            key.Invoke(screen, new object[] { new Message(), Keys.F11 });
+            Assert.Equal(2, grid.Rows.Count);
+            grid.ActiveCell = grid.Rows.Single(r => r.Cells["HoTen"].Text == "Võ Thị Xóa").Cells["HoTen"];
+            key.Invoke(screen, new object[] { new Message(), Keys.F11 });
+            Assert.Equal(new[] { "Trần Văn Giữ" }, grid.Rows.Select(r => r.Cells["HoTen"].Text));
+            Assert.Empty(screens.Dialogs.Texts);
+            Assert.True(screen.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
+            var kept = IoC.Resolve<Ihs_TK01TS_595_dtService>().GetAll_hs_TK01TS_595_dt_ByIDRef(kk.ID).Single();
+            Assert.Equal("Trần Văn Giữ", kept.HoTen);
+            Assert.Equal(new[] { "Võ Văn Chủ|" + kept.ID_TK01, "Võ Thị Em|" + kept.ID_TK01 }, IoC.Resolve<IThanhVien_595Service>().GetListByIdRef(kk.ID).Select(m => m.HoTen + "|" + m.Id_TK01));
+        }
+
         /// <summary>A click on the named row's 29#; in the appendix dialog it opens, what the test does, then the button it names.</summary>
         private void Appendix(string name, Func<Form, string> work)
         {
