@@ -145,17 +145,16 @@ namespace vBHXH.FrmUserControl
 				}
 				if (listThanhVien != null)
 				{
+					// The members of this form's saved rows (by ID_TK01): the period's list also holds
+					// TK01-TS's, which that form saves; a removed row's members are in DanhSachTVDelete.
 					listTV = (from item in listThanhVien
-					where !CheckXoaDong(IdDelete, item.ID_DanhSach)
+					where list.Any(r => r.ID_TK01 == item.Id_TK01)
 					select item).ToList();
 					foreach (ThanhVien_595 item3 in listThanhVien)
 					{
 						item3.IdRef = int.Parse(IdRef);
 					}
-					// Pending member deletions that belong to a removed row are taken out here,
-					// since that row is already gone.
-					DanhSachTVDelete.RemoveAll((int id) => CheckXoaDong(IdDelete, id));
-					_thanhvienSrv.AddUpdateDelete(listThanhVien, DanhSachTVDelete);
+					_thanhvienSrv.AddUpdateDelete(listTV, DanhSachTVDelete);
 				}
 				issaved = true;
 				// The first save after a temporary save marks the period with 2, any other with 1;
@@ -171,12 +170,6 @@ namespace vBHXH.FrmUserControl
 			}
 			result = true;
 			return result;
-		}
-
-		/// <summary>True when id is one of the deleted rows' ids in listId.</summary>
-		private bool CheckXoaDong(List<int> listId, object id)
-		{
-			return listId.Contains(id.ToInt());
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -232,6 +225,9 @@ namespace vBHXH.FrmUserControl
 				{
 					IdDelete.Add(num2);
 				}
+				// The row's household members (ID_TK01) go with it, a stored one at the next save.
+				foreach (var m in listThanhVien.Where(m => m.Id_TK01 == grid.Rows[index].Cells["ID_TK01"].Value.ToString()).ToList())
+				{ if (m.ID > 0) DanhSachTVDelete.Add(m.ID); listThanhVien.Remove(m); }
 				num = index;
 				grid.Rows[index].Delete(false);
 				issaved = false;
@@ -249,6 +245,8 @@ namespace vBHXH.FrmUserControl
 						{
 							IdDelete.Add(num3);
 						}
+						foreach (var m in listThanhVien.Where(m => m.Id_TK01 == item.Cells["ID_TK01"].Value.ToString()).ToList())
+						{ if (m.ID > 0) DanhSachTVDelete.Add(m.ID); listThanhVien.Remove(m); }
 						list.Add(item);
 						num = item.Index;
 					}

@@ -85,7 +85,8 @@ namespace vBHXH.FrmUserControl
                 if (listThanhVien != null)
                     foreach (var x in listThanhVien.Where(p => p.IdRef == null || p.IdRef == 0))
                         x.IdRef = int.Parse(IdRef);
-                thanhvienSrv.AddUpdateDelete(listThanhVien, DanhSachTVDelete);
+                // Only this form's rows' members: the period's list also holds D05-TS's, which that form saves.
+                thanhvienSrv.AddUpdateDelete(listThanhVien.Where(m => listkhongtrung.Any(r => r.ID_TK01 == m.Id_TK01)), DanhSachTVDelete);
                 _iKykekhaiService.UpdateByID(Convert.ToInt32(IdRef), check == true ? 1 : 2);
                 check = true;
                 issaved = true;
