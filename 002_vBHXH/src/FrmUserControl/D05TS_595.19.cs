@@ -58,7 +58,7 @@ namespace vBHXH.FrmUserControl
                 // For each section heading, a data row is added only when no grid row already
                 // carries that section's key, so repeated calls leave existing rows alone and
                 // never duplicate one.
-                if (ugDanhSach.Rows.Where(o => o.Cells["Key"].Value.ToStr() == item.Value.ToInt().ToStr()).Count() == 0)
+                if (ugDanhSach.Rows.Where(o => o.Cells["STT"].Value.ToStr() == ((int)item.Value).ToStr()).Count() == 0)
                 {
                     newRow = _tableNhanSu.NewRow();
                     // Each new row gets a random key that is not yet in listkey, and the key is
@@ -67,13 +67,13 @@ namespace vBHXH.FrmUserControl
                     listkey.Add(ktt);
                     // The heading row is looked up by its own key and is assumed present; if it is
                     // missing, rowMoc is null and the Cells access below throws.
-                    rowMoc = ugDanhSach.Rows.Where(u => u.Cells["Key"].Value.ToStr() == item.Key.ToInt().ToStr()).FirstOrDefault();
+                    rowMoc = ugDanhSach.Rows.Where(u => u.Cells["STT"].Value.ToStr() == ((int)item.Key).ToStr()).FirstOrDefault();
                     newRow[_mapName.NameProperty(x => x.ID)] = 0;
-                    newRow[_mapName.NameProperty(x => x.CT01)] = rowMoc.Cells[_mapName.NameProperty(x => x.CT01)];
+                    newRow[_mapName.NameProperty(x => x.CT01)] = rowMoc.Cells[_mapName.NameProperty(x => x.CT01)].Value;
                     newRow[_mapName.NameProperty(x => x.ID_TK01)] = ktt;
                     newRow[_mapName.NameProperty(x => x.PhuLuc)] = 1;
                     newRow[_mapName.NameProperty(x => x.DaCoPhuLuc)] = false;
-                    newRow[_mapName.NameProperty(x => x.STT)] = item.Value.ToInt();
+                    newRow[_mapName.NameProperty(x => x.STT)] = (int)item.Value;
                     // The new row is inserted into the bound table directly after its heading row,
                     // so it appears at the top of that section rather than at the end of the grid.
                     _tableNhanSu.Rows.InsertAt(newRow, rowMoc.Index + 1);

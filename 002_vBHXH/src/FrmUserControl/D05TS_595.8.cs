@@ -217,7 +217,7 @@ namespace vBHXH.FrmUserControl
 			if (grid.ActiveCell != null && CheckEnumD03TS595.IsColumnEdit(grid.Rows[grid.ActiveCell.Row.Index]))
 			{
 				int index = grid.ActiveCell.Row.Index;
-				string value = grid.Rows[index].Cells["ID_DanhSach"].Value.ToString();
+				string value = grid.Rows[index].Cells["ID"].Value.ToString();
 				// An empty ID means the row was never saved, so there is nothing to delete in
 				// storage.
 				int num2 = int.Parse(string.IsNullOrEmpty(value) ? "0" : value);
@@ -237,7 +237,7 @@ namespace vBHXH.FrmUserControl
 				List<UltraGridRow> list = new List<UltraGridRow>();
 				foreach (UltraGridRow item in grid.Selected.Rows)
 				{
-					string value2 = item.Cells["ID_DanhSach"].Value.ToString();
+					string value2 = item.Cells["ID"].Value.ToString();
 					int num3 = int.Parse(string.IsNullOrEmpty(value2) ? "0" : value2);
 					if ((CheckEnumD02TS595.IsColumnEdit(item)))
 					{
