@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using nhibernateHlp;
@@ -121,7 +122,9 @@ namespace vBHXH.Tests.Declarations
             Assert.Equal(2, DeclarationScreenTests.Table(tk01, "ugDanhSach").Rows.Count);
             int told = screens.Dialogs.Texts.Count;
 
-            // F3 as the screen takes it, its question answered Yes.
+            // F3 as the screen takes it, a name cell in edit mode, its question answered Yes.
+            var grid = DeclarationScreenTests.Field<UltraGrid>(tk01, "ugDanhSach");
+            grid.Rows[0].Cells["HoTen"].Activate(); grid.PerformAction(UltraGridAction.EnterEditMode);
             typeof(_600_BaoTang).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { new Message(), Keys.F3 });
             DeclarationScreenTests.Pump(() => true);
 
