@@ -283,6 +283,21 @@ namespace vBHXH.Base
         {
             return false;
         }
+        /// <summary>
+        /// Takes a deleted row's household members (by its ID_TK01) out of listThanhVien; a stored one is
+        /// deleted at the next save.
+        /// </summary>
+        protected void XoaThanhVienCuaDong(UltraGridRow row)
+        {
+            foreach (var c in listThanhVien.Where(b => b.Id_TK01 == row.Cells["ID_TK01"].Value.ToString()).ToList())
+            {
+                if (c.ID > 0)
+                {
+                    DanhSachTVDelete.Add(c.ID);
+                }
+                listThanhVien.Remove(c);
+            }
+        }
         protected virtual bool InsertRow()
         {
             return true;

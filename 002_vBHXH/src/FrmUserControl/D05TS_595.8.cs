@@ -225,9 +225,8 @@ namespace vBHXH.FrmUserControl
 				{
 					IdDelete.Add(num2);
 				}
-				// The row's household members (ID_TK01) go with it, a stored one at the next save.
-				foreach (var m in listThanhVien.Where(m => m.Id_TK01 == grid.Rows[index].Cells["ID_TK01"].Value.ToString()).ToList())
-				{ if (m.ID > 0) DanhSachTVDelete.Add(m.ID); listThanhVien.Remove(m); }
+				// The row's household members go with it.
+				XoaThanhVienCuaDong(grid.Rows[index]);
 				num = index;
 				grid.Rows[index].Delete(false);
 				issaved = false;
@@ -245,8 +244,7 @@ namespace vBHXH.FrmUserControl
 						{
 							IdDelete.Add(num3);
 						}
-						foreach (var m in listThanhVien.Where(m => m.Id_TK01 == item.Cells["ID_TK01"].Value.ToString()).ToList())
-						{ if (m.ID > 0) DanhSachTVDelete.Add(m.ID); listThanhVien.Remove(m); }
+						XoaThanhVienCuaDong(item);
 						list.Add(item);
 						num = item.Index;
 					}

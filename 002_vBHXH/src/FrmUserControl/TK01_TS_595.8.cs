@@ -134,9 +134,8 @@ namespace vBHXH.FrmUserControl
                     // for deletion at the next save.
                     if (idValue > 0)
                         this.IdDelete.Add(idValue);
-                    // The row's household members (ID_TK01) go with it, a stored one at the next save.
-                    foreach (var m in listThanhVien.Where(m => m.Id_TK01 == this.ugDanhSach.Rows[this.ugDanhSach.ActiveCell.Row.Index].Cells[_mapName.NameProperty(x => x.ID_TK01)].Value.ToString()).ToList())
-                    { if (m.ID > 0) DanhSachTVDelete.Add(m.ID); listThanhVien.Remove(m); }
+                    // The row's household members go with it.
+                    XoaThanhVienCuaDong(this.ugDanhSach.Rows[this.ugDanhSach.ActiveCell.Row.Index]);
                     this.ugDanhSach.Rows[this.ugDanhSach.ActiveCell.Row.Index].Delete(false);
                     issaved = false;
 
@@ -150,8 +149,7 @@ namespace vBHXH.FrmUserControl
                         int idValue = int.Parse(string.IsNullOrEmpty(id) ? "0" : id);
                         if (idValue > 0)
                             this.IdDelete.Add(idValue);
-                        foreach (var m in listThanhVien.Where(m => m.Id_TK01 == row.Cells[_mapName.NameProperty(x => x.ID_TK01)].Value.ToString()).ToList())
-                        { if (m.ID > 0) DanhSachTVDelete.Add(m.ID); listThanhVien.Remove(m); }
+                        XoaThanhVienCuaDong(row);
                         listRow.Add(row);
                     }
                     // Re-selecting exactly the collected rows keeps the deleted set equal to the

@@ -156,22 +156,8 @@ namespace vBHXH.Tests.Declarations
         }
 
         /// <summary>A click on the row's Phụ lục: in the household dialog it opens, what the test does, then Ghi.</summary>
-        private static void Appendix(_600_BaoTang screen, UltraGridRow row, Action<Form> work)
-        {
-            var dialog = new Timer { Interval = 100 };
-            dialog.Tick += (s, e) =>
-            {
-                var f = Application.OpenForms.OfType<ThanhVienTK01_595>().FirstOrDefault(x => x.Visible);
-                if (f == null) return;
-                dialog.Stop();
-                work(f);
-                typeof(ThanhVienTK01_595).GetMethod("btnGhi_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
-            };
-            dialog.Start();
-            typeof(D05TS_595).GetMethod("ugDanhSach_ClickCell", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(DeclarationScreenTests.Field<D05TS_595>(screen, "_usercontrol_D05TS_595"), new object[] { null, new ClickCellEventArgs(row.Cells["PhuLuc"]) });
-            dialog.Dispose();
-        }
+        private static void Appendix(_600_BaoTang screen, UltraGridRow row, Action<Form> work) =>
+            TK01SignSendTests.Appendix(DeclarationScreenTests.Field<D05TS_595>(screen, "_usercontrol_D05TS_595"), row, f => { work(f); return "Ghi"; });
 
         /// <summary>The screen's F8 on the open tab (D05-TS, TK01-TS): the file picked in its dialog, the option (0 "Thêm mới", 1 "Tiếp tục cập nhật") ticked, "Lưu".</summary>
         internal static void Load(_600_BaoTang screen, string file, int option)

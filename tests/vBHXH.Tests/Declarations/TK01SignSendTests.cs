@@ -366,7 +366,11 @@ namespace vBHXH.Tests.Declarations
         }
 
         /// <summary>A click on the named row's 29#; in the appendix dialog it opens, what the test does, then the button it names.</summary>
-        private void Appendix(string name, Func<Form, string> work)
+        private void Appendix(string name, Func<Form, string> work) =>
+            Appendix(tk01, grid.Rows.Single(r => r.Cells["HoTen"].Text == name), work);
+
+        /// <summary>A click on the row's appendix cell (PhuLuc) of the form: in the household dialog it opens, what work does, then the button it names.</summary>
+        internal static void Appendix(Control form, Infragistics.Win.UltraWinGrid.UltraGridRow row, Func<Form, string> work)
         {
             var dialog = new Timer { Interval = 100 };
             dialog.Tick += (s, e) =>
@@ -377,8 +381,7 @@ namespace vBHXH.Tests.Declarations
                 typeof(vBHXH.FrmUserControl.ThanhVienTK01_595).GetMethod("btn" + work(f) + "_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
             };
             dialog.Start();
-            var row = grid.Rows.Single(r => r.Cells["HoTen"].Text == name);
-            typeof(vBHXH.FrmUserControl.TK01_TS_595).GetMethod("ugDanhSach_ClickCell", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tk01, new object[] { grid, new Infragistics.Win.UltraWinGrid.ClickCellEventArgs(row.Cells["PhuLuc"]) });
+            form.GetType().GetMethod("ugDanhSach_ClickCell", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, new Infragistics.Win.UltraWinGrid.ClickCellEventArgs(row.Cells["PhuLuc"]) });
             dialog.Dispose();
         }
 
