@@ -1317,7 +1317,7 @@ namespace vBHXH.Frm
                 //check usercontrol đã có trong Tabpage hay chua (vì get cứng đang bị lỗi)
                 var usercontrol = BaseClass.GetUserControlInTab(ultraTab.TabPage);
                 // Attachment rows need a default file name and creator key. Other tabs use their
-                // own parameterless Insert.
+                // own parameterless Keys_Insert.
                 if (usercontrol is Dinh_Kem)
                 {
                     Dictionary<string, string> _dicKeys = new Dictionary<string, string>()
@@ -1329,7 +1329,7 @@ namespace vBHXH.Frm
                 }
                 else
                 {
-                    BaseClass.ExcuteFunction(usercontrol, "Insert");
+                    BaseClass.ExcuteFunction(usercontrol, "Keys_Insert");
                 }
             }
             catch (Exception ex)

@@ -66,5 +66,22 @@ namespace vBHXH.Tests.Declarations
             Assert.Equal("HS000160", IoC.Resolve<IlichsugiaodichService>().Get_All().Single(h => h.IdRef == period.ID).SoHoSo);
             Directory.Delete(Path.Combine(System.Windows.Forms.Application.StartupPath, "HoSoCongThuc"), true);
         }
+
+        [Fact]
+        public void F2_on_the_16_HSB_tab_of_160_adds_numbered_rows()
+        {
+            var period = Period("160", 1);
+            var screen = Open(new _959_HSG(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
+            Tick(screen, "hsg_16_hsb");
+            screen.CheckHoSo(null, true, "hsg_16_hsb", "", "");
+            var form = Find<HSG_16_HSB>(screen);
+            Find<Infragistics.Win.UltraWinTabControl.UltraTabControl>(screen).SelectedTab = ((Infragistics.Win.UltraWinTabControl.UltraTabPageControl)form.Parent.Parent).Tab;
+            var key = typeof(_959_HSG).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            key.Invoke(screen, new object[] { new System.Windows.Forms.Message(), System.Windows.Forms.Keys.F2 });
+            key.Invoke(screen, new object[] { new System.Windows.Forms.Message(), System.Windows.Forms.Keys.F2 });
+
+            var grid = (UltraGrid)form.Controls.Find("ugDanhSach", true)[0];
+            Assert.Equal(new[] { "1", "2" }, grid.Rows.Select(r => r.Cells["stt"].Value.ToString()));
+        }
     }
 }
