@@ -66,12 +66,12 @@ namespace vBHXH.Base
         public const string SoSoBaoHiemMask = "nnnnnnnnnn";
         public const string SDTMask = "###########";
 
-        // input masks: "{LOC}" makes the mask follow the computer's number settings; the
-        // digit strings are cut to the wanted length
+        // "{LOC}" makes an input mask follow the computer's number settings; the digit strings
+        // are cut to the wanted length for a column's number format ('#' becomes the mask's 'n')
         public const string MaskNormalNumber = "{LOC}";
-        public const string NormalNumber = "nnnnnnnnnnnnnnnnnnnnnnnnn";
-        public const string NumbersChungMinhNhanDan = "nnnnnnnnnnnn";
-        public const string NumbersMatMaHoNV = "nnnnnnnnnnnnnnnnnnnn";
+        public const string NormalNumber = "#########################";
+        public const string NumbersChungMinhNhanDan = "############";
+        public const string NumbersMatMaHoNV = "####################";
 
         // dates
         public const string MaskNgayThangNamDefault = "dd/MM/yyyy";

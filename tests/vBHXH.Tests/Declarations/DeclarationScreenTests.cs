@@ -135,6 +135,26 @@ namespace vBHXH.Tests.Declarations
             Assert.Contains(dialogs.Texts, t => t.Contains(SaveError));
             Assert.Single(IoC.Resolve<IC70A_636_dtService>().GetAll_ByIDRef(kk.ID));
         }
+
+        /// <summary>630's C70a-HD: a number of days typed into a row's "Số ngày" shows as typed once the cell is left.</summary>
+        [Fact]
+        public void C70a_HD_of_630_shows_a_typed_number_of_days_as_typed()
+        {
+            var kk = Period(6301, "c70a-636");
+            var screen = Open(new _630_OD_TS_DS(kk), kk);
+            var c70a = Field<vBHXH.FrmUserControl.QD_636.C70A_636>(screen, "_usercontrol_C70A_636");
+            Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(c70a, "ultraComboDinhKem").Value = "HD";
+            var om = Table(c70a, "ugDanhSachOmDau");
+            var row = om.NewRow(); row["Ma"] = "01"; row["HoTen"] = "Nguyễn Văn An"; om.Rows.Add(row);
+            Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(screen, "uTab").SelectedTab = Field<Infragistics.Win.UltraWinTabControl.UltraTabPageControl>(screen, "tab_C70aHD_636").Tab;
+            var grid = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(c70a, "ugDanhSachOmDau");
+            grid.ActiveCell = grid.Rows[0].Cells["SoNgayDonViDeNghi"];
+            Assert.True(grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.EnterEditMode));
+            grid.EditingControl.Text = "5";
+            grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.ExitEditMode);
+
+            Assert.Equal("5", grid.Rows[0].Cells["SoNgayDonViDeNghi"].Text);
+        }
     }
 
     public partial class DeclarationScreenTests
