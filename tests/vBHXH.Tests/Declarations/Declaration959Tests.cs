@@ -252,6 +252,30 @@ namespace vBHXH.Tests.Declarations
         }
 
         [Fact]
+        public void F2_pressed_twice_in_an_empty_13_HSB_of_150_adds_no_blank_row_and_no_error()
+        {
+            var period = Period("150", 4);
+            var screen = Open(new _959_CheDoHuuTri(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
+            Tick(screen, "txt13hsb959");
+            screen.CheckHoSo(null, true, "txt13hsb959", "", "");
+            var grid = Find<UltraGrid>(Find<HSB_13>(screen));
+            // The 13-HSB tab shown and the grid focused, no cell in it active (a click in its empty area).
+            Activate(grid, null);
+            var view = (DataGridView)grid;
+            view.Focus();
+            for (int i = 0; i < 2; i++)
+            {
+                // F2 as the grid takes it: the screen's ProcessCmdKey first, then the grid's own key handling.
+                var f2 = Message.Create(view.Handle, 0x0100, (IntPtr)Keys.F2, IntPtr.Zero);
+                if (!view.PreProcessMessage(ref f2)) typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(view, new object[] { f2 });
+                DeclarationScreenTests.Pump(() => true);
+            }
+
+            Assert.Empty(messages);
+            Assert.Equal(0, grid.Rows.Count);
+        }
+
+        [Fact]
         public void PGN_606_HSB_13_and_HSB_14_of_150_are_signed_with_their_rows_and_sent()
         {
             Signing.TestCertificate.Ensure();
