@@ -271,6 +271,24 @@ namespace vBHXH.Tests.Declarations
             Assert.DoesNotContain(dialogs.Texts, t => t.Contains("Error"));
         }
 
+        /// <summary>630's GCS: a birth certificate row saved for the period is shown, with its numbers, when its form is opened.</summary>
+        [Fact]
+        public void A_saved_GCS_row_of_630_is_shown_when_its_form_is_opened()
+        {
+            var kk = Period(6301, "c70a-636");
+            IoC.Resolve<Ihs_GCS_636Service>().AddUpdateDelete(new[] { new hs_GCS_636 { IdRef = kk.ID, Ma = "01", IdC70A = "C7001", IdSort = 40000002, HoTenMe = "Trần Thị Bình", NamSinh = "1991", SoConSinh = 2 } }, new int[0]);
+            var screen = Open(new _630_OD_TS_DS(kk), kk);
+            var gcs = Field<vBHXH.FrmUserControl.QD_636.GCS_636>(screen, "_usercontrol_GCS_636");
+            dialogs.Texts.Clear();
+
+            screen.CheckHoSo(true, "gcs-636");
+
+            var row = Table(gcs, "ugDanhSach").Rows.Cast<DataRow>().Single();
+            Assert.Equal("Trần Thị Bình", row["HoTenMe"]);
+            Assert.Equal(2, row["SoConSinh"]);
+            Assert.Empty(dialogs.Texts);
+        }
+
         [Fact]
         public void Row_checks_mark_a_code_missing_from_the_catalogues_and_a_social_insurance_number_not_ten_digits_long()
         {

@@ -56,6 +56,8 @@ namespace vBHXH.FrmUserControl.QD_636
             col = ds.Columns.Add(_mapName.NameProperty(p => p.IdC70A), typeof(string));
             col = ds.Columns.Add("Chon", typeof(bool));
             col.DefaultValue = false;
+            col = ds.Columns.Add("Grouping", typeof(bool));
+            col.DefaultValue = false;
             col = ds.Columns.Add(_mapName.NameProperty(p => p.IdSort), typeof(int));
             return ds;
         }
