@@ -786,7 +786,7 @@ namespace vBHXH
         /// Collects the forms inside each tab page: tab page, then a Panel, then a control whose
         /// direct base type is UserControl, FunctionControl or FunctionControlHasGrid. Types are
         /// compared by Name only, so an exact type match is needed, and a form two levels below
-        /// UserControl is not found.
+        /// UserControl is not found, save the project's plain forms, whose generic base is skipped.
         /// </summary>
         private static List<UltraTabPageControlUserControl> GetControlUltraTabControl(UltraTabControl control)
         {
@@ -805,6 +805,7 @@ namespace vBHXH
                             foreach (Control subPanel in panel.Controls)
                             {
                                 var type = subPanel.GetType().BaseType;
+                                if (type != null && type.IsGenericType) type = type.BaseType;
                                 if (type != null && (type.Name == typeof(UserControl).Name || type.Name == typeof(FunctionControl).Name || type.Name == typeof(FunctionControlHasGrid).Name))
                                 {
                                     result.Add(new UltraTabPageControlUserControl()
@@ -839,6 +840,7 @@ namespace vBHXH
                     foreach (Control subPanel in panel.Controls)
                     {
                         var type = subPanel.GetType().BaseType;
+                        if (type != null && type.IsGenericType) type = type.BaseType;
                         if (type != null && (type.Name == typeof(UserControl).Name || type.Name == typeof(FunctionControl).Name || type.Name == typeof(FunctionControlHasGrid).Name))
                         {
                             return subPanel;
