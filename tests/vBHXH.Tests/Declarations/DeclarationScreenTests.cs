@@ -590,6 +590,25 @@ namespace vBHXH.Tests.Declarations
             Assert.True(screen.ClickF5(), string.Join(" | ", dialogs.Texts));
             Assert.Equal("Công ty thử nghiệm", IoC.Resolve<Ihs_TK03TS_595_dtService>().GetAllByIdRef(kk.ID).Single().TenDonVi);
         }
+
+        [Fact]
+        public void F3_on_the_TK3_TS_tab_of_600_deletes_its_saved_rows()
+        {
+            DangNhap.ThongTinCongTy = new thongtincongty { ID = "DVTK3F3", MaDonVi = "TA0104", GoiSanPham = 0 };
+            var kk = Period(6001, Res("tokhai_tk01ts595"));
+            var screen = Open(new _600_BaoTang(kk), kk);
+            Field<vBHXH.FrmUserControl._600_DanhSachHoSo>(screen, "_usercontrolDs").ChangCheckHoSo(true, Res("tokhai_tk03ts595"));
+            Pump(() => screen.Enabled);
+            var rows = (System.ComponentModel.BindingList<hs_TK03TS_595_dt>)Field<Infragistics.Win.UltraWinGrid.UltraGrid>(Field<Control>(screen, "_usercontrol_TK03TS_595"), "uG_DuLieu").DataSource;
+            rows.Add(new hs_TK03TS_595_dt { TenDonVi = "Công ty A" });
+            rows.Add(new hs_TK03TS_595_dt { TenDonVi = "Công ty B" });
+            Assert.True(screen.ClickF5(), string.Join(" | ", dialogs.Texts));
+            Assert.Equal(2, IoC.Resolve<Ihs_TK03TS_595_dtService>().GetAllByIdRef(kk.ID).Count);
+
+            Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(screen, "uTab").SelectedTab = Field<Infragistics.Win.UltraWinTabControl.UltraTabPageControl>(screen, "tab_TK03TS_595").Tab;
+            screen.GetType().GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { new Message(), Keys.F3 });
+            Assert.Empty(IoC.Resolve<Ihs_TK03TS_595_dtService>().GetAllByIdRef(kk.ID));
+        }
     }
 
     /// <summary>
