@@ -102,7 +102,7 @@ namespace vBHXH.FrmUserControl
             var table = new DataTable();
 
             var stt = 1;
-            var column = table.Columns.Add("id", typeof(int));
+            var column = table.Columns.Add("Id", typeof(int));
             column.DefaultValue = 0;
 
             //STT
@@ -506,11 +506,11 @@ namespace vBHXH.FrmUserControl
                         FormatProcess.ShowException(ex);
                     }
                     break;
-                case "SoSoBHXH":
-                case "SoToRoi":
+                case "TuThang":
+                case "DenThang":
                     if (!string.IsNullOrEmpty(ma.ToString()))
                     {
-                        // Non-empty book number and loose-sheet values are reformatted by
+                        // Non-empty from and to month values are reformatted by
                         // CaseClass.CheckNhapThangNam before being written back to the cell.
                         var maNCN = CaseClass.CheckNhapThangNam(ma.ToString());
                         ugDanhSach.ActiveCell.Value = maNCN;

@@ -11,7 +11,8 @@ using NHibernate;
 namespace nhibernateCor.ServiceImp
 {
     /// <summary>
-    /// Detail rows are soft-deleted: the delete methods clear Act rather than removing the row.
+    /// Detail rows are soft-deleted: the delete methods clear Act rather than removing the row,
+    /// and the read skips rows with Act cleared.
     /// </summary>
     public class hsg_01A_DSNS_dtService : BaseService<hsg_01A_DSNS_dt, int>, Ihsg_01A_DSNS_dtService
     {
@@ -22,9 +23,7 @@ namespace nhibernateCor.ServiceImp
         }
         public List<hsg_01A_DSNS_dt> GetAllByIdref(int idref)
         {
-            // Reads through BaseService's Query and does not filter on Act, so soft-deleted rows
-            // are returned too.
-            return Query.Where(x => x.IdRef == idref).ToList();
+            return Query.Where(x => x.IdRef == idref && x.Act).ToList();
         }
 
         public int DeleteById(string id)

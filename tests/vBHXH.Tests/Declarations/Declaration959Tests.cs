@@ -211,6 +211,52 @@ namespace vBHXH.Tests.Declarations
         }
 
         [Fact]
+        public void HSG_02_DS_people_of_160_keep_their_book_numbers_and_a_second_F5_stores_them_once()
+        {
+            var period = Period("160", 2);
+            var screen = Open(new _959_HSG(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
+            Tick(screen, "hsg_02_ds");
+            screen.CheckHoSo(null, true, "hsg_02_ds", "", "");
+            var form = Find<HSG_02_DS>(screen);
+            var grid = Find<UltraGrid>(form);
+            foreach (var number in new[] { "0101234567", "0101234568" })
+            {
+                form.Keys_Insert();
+                var row = grid.Rows[grid.Rows.Count - 1];
+                row.Cells["HovaTen"].Value = "Nguyễn Văn An";
+                Pick(grid, row.Cells["SoSoBHXH"], number);
+                Pick(grid, row.Cells["TuThang"], "15/01/2026");
+            }
+            Assert.True(screen.ClickF5());
+            Assert.True(screen.ClickF5());
+
+            var saved = IoC.Resolve<Ihsg_02_DSService>().GetAllByIdref(period.ID);
+            Assert.Equal(new[] { "0101234567", "0101234568" }, saved.Select(r => r.SoSoBHXH).OrderBy(n => n));
+            Assert.All(saved, r => Assert.Equal("01/2026", r.TuThang));
+        }
+
+        [Fact]
+        public void HSG_01A_DSNS_rows_of_160_deleted_by_F3_are_gone_from_the_tab_and_the_DB()
+        {
+            var period = Period("160", 3);
+            var screen = Open(new _959_HSG(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
+            Tick(screen, "hsg_01a_dsns");
+            screen.CheckHoSo(null, true, "hsg_01a_dsns", "", "");
+            var form = Find<HSG_01a_DSNS>(screen);
+            form.Keys_Insert();
+            var grid = Find<UltraGrid>(form);
+            grid.Rows[grid.Rows.Count - 1].Cells["HovaTen"].Value = "Phạm Thị Dung";
+            Assert.True(screen.ClickF5());
+
+            Activate(grid, grid.Rows[0].Cells["HovaTen"]);
+            screen.ClickF3();
+
+            Assert.Contains("Đã Xóa 01A-DSNS!", string.Join(" | ", messages));
+            Assert.Equal(0, grid.Rows.Count);
+            Assert.Empty(IoC.Resolve<Ihsg_01A_DSNS_dtService>().GetAllByIdref(period.ID));
+        }
+
+        [Fact]
         public void C70a_HD_row_of_141_is_saved_through_F5()
         {
             var period = Period("141", 1);
