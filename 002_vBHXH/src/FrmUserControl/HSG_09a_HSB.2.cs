@@ -18,7 +18,9 @@ namespace vBHXH.FrmUserControl
             // Reordering or inserting columns renumbers every caption after them.
             int num = 1;
             DataTable dataTable = new DataTable();
-            DataColumn dataColumn = dataTable.Columns.Add("STT", typeof(int));
+            DataColumn dataColumn = dataTable.Columns.Add("Id", typeof(int));
+            dataColumn.DefaultValue = 0;
+            dataColumn = dataTable.Columns.Add(_mapName.NameProperty((hsg_09A_HSB_dt p) => p.SoTT), typeof(int));
             dataColumn.DefaultValue = 0;
             dataColumn = dataTable.Columns.Add("DaChon", typeof(string));
             // Yields "DaChon1_v'". num is 2 after this line.

@@ -251,7 +251,7 @@ namespace vBHXH.FrmUserControl
 		{
 			IdDelete = new List<int>();
 			var dt= GetTable("hsg_09A_HSB_dt");
-			var dt1 = GetTable("hsg_09A_HSB_dt2");
+			var dt1 = GetTable("TH2");
 			// The birth date read from storage is kept only when it matches this pattern, whose
 			// minimum length comes from CD_SLKyTrongHo. Otherwise the cell is set to DBNull.
 			var regex = new Regex("^([^(0-9\\*\\\"<>\\:\\?\\/\\|)]{" + CaseClass.GlobalCauHinh.CD_SLKyTrongHo + ",})$");
@@ -268,7 +268,7 @@ namespace vBHXH.FrmUserControl
 						// returned by GetTable.
 						dt.Rows.Add(
 							item.Id,
-							0,
+							item.SoTT, null,
 							item.HovaTen,
 							item.MoiQuanHe,
 							item.CCNS,
@@ -294,7 +294,7 @@ namespace vBHXH.FrmUserControl
 					{
 						dt1.Rows.Add(
 							item.Id,
-							0,
+							item.SoTT, null,
 							item.HovaTen_HTC,
 							
 							item.HovaTen_NTC,
@@ -347,7 +347,7 @@ namespace vBHXH.FrmUserControl
 				{
 					// A Value that matches a staff Id is replaced by that person's name. Any other
 					// value is stored as trimmed text.
-					if (_lstNhanSu.Any(x => x.Id == (long)cbbHovaTenNguoiKhai.Value))
+					if (_lstNhanSu.Any(x => x.Id.Equals(cbbHovaTenNguoiKhai.Value)))
 					{
 						ms.HovaTen = _lstNhanSu.First(x => x.Id == (long)cbbHovaTenNguoiKhai.Value).HovaTen;
 					}
@@ -356,7 +356,7 @@ namespace vBHXH.FrmUserControl
 				
 				if (ConvertProcess.IsNotNullOrEmpty(cbbHovaTenNguoiChet.Value))
 				{
-					if (_lstNhanSu.Any(x => x.Id == (long)cbbHovaTenNguoiChet.Value))
+					if (_lstNhanSu.Any(x => x.Id.Equals(cbbHovaTenNguoiChet.Value)))
 					{
 						ms.HovaTen_NC = _lstNhanSu.First(x => x.Id == (long)cbbHovaTenNguoiChet.Value).HovaTen;
 					}

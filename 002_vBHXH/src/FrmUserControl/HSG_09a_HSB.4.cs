@@ -28,7 +28,7 @@ namespace vBHXH.FrmUserControl
                     // non-numeric IdRef throws here and ends in the catch below, so nothing from
                     // either list is written.
                     clauses.Add(d => d.IdRef, int.Parse(IdRef));
-                    entity = DataTableProcess.CreateEntity<hsg_09A_HSB_dt>(((System.Data.DataRowView)(item.ListObject)).Row, clauses, "Id");
+                    entity = DataTableProcess.CreateEntity<hsg_09A_HSB_dt>(((System.Data.DataRowView)(item.ListObject)).Row, clauses);
                     // Runs the income through a decimal conversion so it is stored as that
                     // number's text form rather than as it was typed.
                     entity.MucThuNhap = ConvertProcess.ToDecimal(entity.MucThuNhap).ToString() ?? "";
@@ -46,7 +46,7 @@ namespace vBHXH.FrmUserControl
                     var entity = (hsg_09A_HSB_dt2)null;
                     PropertyDefault<hsg_09A_HSB_dt2> clauses = new PropertyDefault<hsg_09A_HSB_dt2>();
                     clauses.Add(d => d.IdRef, int.Parse(IdRef));
-                    entity = DataTableProcess.CreateEntity<hsg_09A_HSB_dt2>(((System.Data.DataRowView)(item.ListObject)).Row, clauses, "Id");
+                    entity = DataTableProcess.CreateEntity<hsg_09A_HSB_dt2>(((System.Data.DataRowView)(item.ListObject)).Row, clauses);
                     insertList2.Add(entity);
                 }
                 if (insertList2.Count > 0) _dt2Service.AddOrUpdate(insertList2);
@@ -150,7 +150,7 @@ namespace vBHXH.FrmUserControl
                     {
                         // Values must follow the column order of the table from GetTable. The
                         // leading 0 is the Id, so every copied row is treated as new on save.
-                        dtTable.Rows.Add(0, stt++, item.HovaTen, item.MoiQuanHe, item.CCNS, item.NgaySinh, item.GioiTinh, item.DiaChi, item.SoDinhDanh, item.MucThuNhap, item.TyLe, item.DieuKien, item.MaGiaDinh, false);
+                        dtTable.Rows.Add(0, stt++, null, item.HovaTen, item.MoiQuanHe, item.CCNS, item.NgaySinh, item.GioiTinh, item.DiaChi, item.SoDinhDanh, item.MucThuNhap, item.TyLe, item.DieuKien, item.MaGiaDinh, false);
                     }
                 }
                 else
@@ -170,7 +170,7 @@ namespace vBHXH.FrmUserControl
                 ugDanhSach.DataSource = dtTable;
                 CapNhatStt(ugDanhSach);
                 //insert danh sách hưởng trợ cấp khi chết
-                dtTable = GetTable("hsg_09A_HSB_dt2");
+                dtTable = GetTable("TH2");
                 List<hsg_09A_HSB_dt2> listHTC = _dt2Service.GetAllByIdref(IdRefSaoChep);
                 if (listHTC != null && listHTC.Count > 0)
                 {
@@ -178,7 +178,7 @@ namespace vBHXH.FrmUserControl
                     {
                         // Both Id and Stt are 0 here. Stt is renumbered by CapNhatStt after
                         // binding.
-                        dtTable.Rows.Add(0, 0, item.HovaTen_HTC, item.HovaTen_NTC, item.MoiQuanHe, item.SoDinhDanh, item.DiaChi, false);
+                        dtTable.Rows.Add(0, 0, null, item.HovaTen_HTC, item.HovaTen_NTC, item.MoiQuanHe, item.SoDinhDanh, item.DiaChi, false);
                     }
                 }
                 else

@@ -145,16 +145,16 @@ namespace vBHXH.FrmUserControl
                 leave = true;
                 if (change)
                 {
-                    var cbb = (UltraCombo)sender;
-                    if (cbb.Value.IsNotNullOrEmpty())
+                    var cbb = sender as UltraCombo;
+                    if (cbb != null && cbb.Value.IsNotNullOrEmpty())
                     {
                         // The combo value is a personnel ID; a value with no matching record fills
                         // nothing.
-                        if (_lstNhanSu != null && _lstNhanSu.Count > 0 && _lstNhanSu.Any(a => a.ID == int.Parse(cbb.Value.ToString())))
+                        if (_lstNhanSu != null && _lstNhanSu.Count > 0 && _lstNhanSu.Any(a => a.Id.Equals(cbb.Value)))
                         {
                             var ns =
                                 _lstNhanSu.First(
-                                    a => a.ID == int.Parse(cbb.Value.ToString()));
+                                    a => a.Id.Equals(cbb.Value));
                             if (cbb.Name.Equals("cbbHovaTenNguoiChet"))
                             {
                                 dtNgaySinhNguoiKhai.Value = ns.NgaySinh;

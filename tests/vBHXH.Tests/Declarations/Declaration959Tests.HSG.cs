@@ -83,5 +83,43 @@ namespace vBHXH.Tests.Declarations
             var grid = (UltraGrid)form.Controls.Find("ugDanhSach", true)[0];
             Assert.Equal(new[] { "1", "2" }, grid.Rows.Select(r => r.Cells["stt"].Value.ToString()));
         }
+
+        [Fact]
+        public void The_09A_HSB_of_160_keeps_its_relatives_and_beneficiaries_once_through_two_F5s()
+        {
+            Staff("Đỗ Văn Minh"); // a unit with a staff record; the names below are typed, none of them picked
+            var period = Period("160", 5);
+            var screen = Open(new _959_HSG(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
+            Tick(screen, "hsg_09a_hsb");
+            screen.CheckHoSo(null, true, "hsg_09a_hsb", "", "");
+            var form = Find<vBHXH.FrmUserControl.HSG_09a_HSB>(screen);
+            Find<Infragistics.Win.UltraWinTabControl.UltraTabControl>(screen).SelectedTab = ((Infragistics.Win.UltraWinTabControl.UltraTabPageControl)form.Parent.Parent).Tab;
+            DeclarationScreenTests.Field<UltraCombo>(form, "cbbHovaTenNguoiChet").Text = "Nguyễn Văn Chết";
+            var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            foreach (var box in new[] { "txtSoBHXH", "cbbHovaTenNguoiKhai" }) // typed in and left
+            {
+                var c = DeclarationScreenTests.Field<System.Windows.Forms.Control>(form, box);
+                c.Text = box == "txtSoBHXH" ? "0101234567" : "Trần Thị Khai";
+                typeof(System.Windows.Forms.Control).GetMethod("OnLeave", flags).Invoke(c, new object[] { EventArgs.Empty });
+            }
+            foreach (var name in new[] { "ugDanhSach", "ugDanhSachTH2" })
+            {
+                var grid = (UltraGrid)form.Controls.Find(name, true)[0];
+                typeof(System.Windows.Forms.Control).GetMethod("OnMouseClick", flags).Invoke(grid, new object[] { new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, 5, 5, 0) });
+                foreach (var person in new[] { "Nguyễn Thị Hoa", "Nguyễn Văn Bình" })
+                {
+                    typeof(_959_HSG).GetMethod("ProcessCmdKey", flags).Invoke(screen, new object[] { new System.Windows.Forms.Message(), System.Windows.Forms.Keys.F2 });
+                    grid.Rows[grid.Rows.Count - 1].Cells[name == "ugDanhSach" ? "HovaTen" : "HovaTen_HTC"].Value = person;
+                }
+            }
+            Assert.True(screen.ClickF5());
+            Assert.True(screen.ClickF5());
+
+            Assert.Equal("Trần Thị Khai", IoC.Resolve<Ihsg_09A_HSB_msService>().GetAll_ByIDRef(period.ID).Single().HovaTen);
+            Assert.Equal(2, IoC.Resolve<Ihsg_09A_HSB_dtService>().GetAllByIdref(period.ID).Count);
+            Assert.Equal(2, IoC.Resolve<Ihsg_09A_HSB_dt2Service>().GetAllByIdref(period.ID).Count);
+            var again = Find<vBHXH.FrmUserControl.HSG_09a_HSB>(Open(new _959_HSG(period), s => s.LoadKyKeKhai(new List<kykekhai> { period })));
+            Assert.Equal(new[] { "Nguyễn Thị Hoa", "Nguyễn Văn Bình" }, ((UltraGrid)again.Controls.Find("ugDanhSachTH2", true)[0]).Rows.Select(r => r.Cells["HovaTen_HTC"].Value.ToString()));
+        }
     }
 }
