@@ -1,3 +1,4 @@
+using System.Linq;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using nhibernateHlp;
@@ -16,7 +17,7 @@ namespace vBHXH.FrmUserControl.HSG
 
         protected override hsg_01_BB LoadRecord(int idRef)
         {
-            return _hsg01BbSrv.GetByIdRef(idRef);
+            return _hsg01BbSrv.GetAll_ByIDRef(idRef).FirstOrDefault(r => r.Act);
         }
 
         protected override void SaveRecord(int idRef, hsg_01_BB record)
@@ -24,6 +25,12 @@ namespace vBHXH.FrmUserControl.HSG
             record.IdRef = idRef;
             if (record.Id > 0) _hsg01BbSrv.Update(record);
             else _hsg01BbSrv.Save(record);
+        }
+
+        /// <summary>160's F5 stores the record when this is true: the loaded record, whatever is typed in it.</summary>
+        public override bool ValidateData()
+        {
+            return Record != null;
         }
 
         protected override void DeleteRecord(hsg_01_BB record)

@@ -68,6 +68,27 @@ namespace vBHXH.Tests.Declarations
         }
 
         [Fact]
+        public void F2_and_F3_reach_the_02A_tab_of_160_and_F5_stores_01_BB()
+        {
+            var period = Period("160", 2);
+            var screen = Open(new _959_HSG(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
+            foreach (var form in new[] { "hsg_02a", "hsg_01_bb" }) { Tick(screen, form); screen.CheckHoSo(null, true, form, "", ""); }
+            var grid = Find<UltraGrid>(Find<HSG_02a>(screen));
+            Find<Infragistics.Win.UltraWinTabControl.UltraTabControl>(screen).SelectedTab = ((Infragistics.Win.UltraWinTabControl.UltraTabPageControl)grid.Parent.Parent.Parent).Tab;
+            var key = typeof(_959_HSG).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            key.Invoke(screen, new object[] { new System.Windows.Forms.Message(), System.Windows.Forms.Keys.F2 });
+            key.Invoke(screen, new object[] { new System.Windows.Forms.Message(), System.Windows.Forms.Keys.F2 });
+            foreach (var row in (System.ComponentModel.BindingList<hsg_02A_dt>)grid.DataSource) row.HovaTen = "Nguyễn Văn An";
+            ((hsg_01_BB)Find<System.Windows.Forms.PropertyGrid>(Find<HSG_01_BB>(screen)).SelectedObject).So_PGN = "12";
+
+            Assert.True(screen.ClickF5(), string.Join(" | ", messages));
+            Assert.Equal(2, IoC.Resolve<Ihsg_02A_dtService>().GetAllByIdref(period.ID).Count);
+            Assert.Equal("12", IoC.Resolve<Ihsg_01_BBService>().GetByIdRef(period.ID).So_PGN);
+            key.Invoke(screen, new object[] { new System.Windows.Forms.Message(), System.Windows.Forms.Keys.F3 });
+            Assert.Equal(0, grid.Rows.Count);
+        }
+
+        [Fact]
         public void F2_on_the_16_HSB_tab_of_160_adds_numbered_rows()
         {
             var period = Period("160", 1);
