@@ -1,4 +1,3 @@
-using System.Linq;
 using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using nhibernateHlp;
@@ -17,7 +16,7 @@ namespace vBHXH.FrmUserControl.HSG
 
         protected override hsg_01_BB LoadRecord(int idRef)
         {
-            return _hsg01BbSrv.GetAll_ByIDRef(idRef).FirstOrDefault(r => r.Act);
+            return _hsg01BbSrv.GetByIdRef(idRef);
         }
 
         protected override void SaveRecord(int idRef, hsg_01_BB record)

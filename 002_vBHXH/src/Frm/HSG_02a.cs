@@ -18,7 +18,7 @@ namespace vBHXH.FrmUserControl.HSG
 
         protected override IEnumerable<hsg_02A_dt> LoadRows(int idRef)
         {
-            return _hsg02ADtSrv.GetAllByIdref(idRef).Where(r => r.Act);
+            return _hsg02ADtSrv.GetAllByIdref(idRef);
         }
 
         protected override bool SaveRows(int idRef, List<hsg_02A_dt> rows, List<hsg_02A_dt> deleted)

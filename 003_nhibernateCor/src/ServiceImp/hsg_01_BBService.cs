@@ -24,7 +24,7 @@ namespace nhibernateCor.ServiceImp
         {
             try
             {
-                return Query.FirstOrDefault(x => x.IdRef == idref);
+                return Query.FirstOrDefault(x => x.IdRef == idref && x.Act);
             }
             catch (Exception e)
             {

@@ -11,7 +11,7 @@ using NHibernate;
 namespace nhibernateCor.ServiceImp
 {
     /// <summary>
-    /// Detail rows are soft-deleted by clearing Act; reads do not filter on it.
+    /// Detail rows are soft-deleted by clearing Act, which the read skips.
     /// </summary>
     public class hsg_02A_dtService : BaseService<hsg_02A_dt, int>, Ihsg_02A_dtService
     {
@@ -22,7 +22,7 @@ namespace nhibernateCor.ServiceImp
         }
         public List<hsg_02A_dt> GetAllByIdref(int idref)
         {
-            return Query.Where(x => x.IdRef == idref).ToList();
+            return Query.Where(x => x.IdRef == idref && x.Act).ToList();
         }
 
         /// <summary>
