@@ -213,7 +213,7 @@ namespace vBHXH.Tests.Declarations
         [Fact]
         public void HSG_02_DS_people_of_160_keep_their_book_numbers_and_a_second_F5_stores_them_once()
         {
-            var period = Period("160", 2);
+            var period = Period("160", 4);
             var screen = Open(new _959_HSG(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
             Tick(screen, "hsg_02_ds");
             screen.CheckHoSo(null, true, "hsg_02_ds", "", "");
