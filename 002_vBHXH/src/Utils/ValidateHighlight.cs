@@ -690,8 +690,12 @@ namespace vBHXH.Utils
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void ClearHighlightErorr()
         {
+            // Clear removes the marks (Mono's Dispose leaves them).
             if (_errorProvider != null)
+            {
+                _errorProvider.Clear();
                 _errorProvider.Dispose();
+            }
         }
 
         /// <summary>

@@ -142,5 +142,22 @@ namespace vBHXH.Tests.Declarations
             var again = Find<vBHXH.FrmUserControl.HSG_09a_HSB>(Open(new _959_HSG(period), s => s.LoadKyKeKhai(new List<kykekhai> { period })));
             Assert.Equal(new[] { "Nguyễn Thị Hoa", "Nguyễn Văn Bình" }, ((UltraGrid)again.Controls.Find("ugDanhSachTH2", true)[0]).Rows.Select(r => r.Cells["HovaTen_HTC"].Value.ToString()));
         }
+
+        [Fact]
+        public void A_09A_HSB_box_that_F5_marked_empty_loses_its_mark_once_filled()
+        {
+            var period = Period("160", 6);
+            var screen = Open(new _959_HSG(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
+            Tick(screen, "hsg_09a_hsb");
+            screen.CheckHoSo(null, true, "hsg_09a_hsb", "", "");
+            var form = Find<vBHXH.FrmUserControl.HSG_09a_HSB>(screen);
+            var box = DeclarationScreenTests.Field<UltraCombo>(form, "cbbHovaTenNguoiKhai");
+            var marks = DeclarationScreenTests.Field<System.Windows.Forms.ErrorProvider>(DeclarationScreenTests.Field<vBHXH.Utils.ValidateHighlight>(form, "_validateHighlight"), "_errorProvider");
+            Assert.False(screen.ClickF5());
+            Assert.NotEqual("", marks.GetError(box));
+            box.Text = "Trần Thị Khai";
+            Assert.False(screen.ClickF5()); // still no relative
+            Assert.Equal("", marks.GetError(box));
+        }
     }
 }
