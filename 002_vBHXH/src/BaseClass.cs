@@ -786,7 +786,7 @@ namespace vBHXH
         /// Collects the forms inside each tab page: tab page, then a Panel, then a control whose
         /// direct base type is UserControl, FunctionControl or FunctionControlHasGrid. Types are
         /// compared by Name only, so an exact type match is needed, and a form two levels below
-        /// UserControl is not found, save the project's plain forms, whose generic base is skipped.
+        /// UserControl is not found, except the project's plain forms: their generic base is skipped.
         /// </summary>
         private static List<UltraTabPageControlUserControl> GetControlUltraTabControl(UltraTabControl control)
         {

@@ -18,7 +18,7 @@ namespace nhibernateCor.ServiceImp
         {
         }
         /// <summary>
-        /// A failed query returns a blank new hsg_01_BB, while a missing row returns null.
+        /// A failed query returns a blank new hsg_01_BB, while a missing or deleted (Act cleared) row returns null.
         /// </summary>
         public hsg_01_BB GetByIdRef(int idref)
         {

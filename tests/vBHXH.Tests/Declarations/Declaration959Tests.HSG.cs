@@ -74,17 +74,16 @@ namespace vBHXH.Tests.Declarations
             var screen = Open(new _959_HSG(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
             foreach (var form in new[] { "hsg_02a", "hsg_01_bb" }) { Tick(screen, form); screen.CheckHoSo(null, true, form, "", ""); }
             var grid = Find<UltraGrid>(Find<HSG_02a>(screen));
-            Find<Infragistics.Win.UltraWinTabControl.UltraTabControl>(screen).SelectedTab = ((Infragistics.Win.UltraWinTabControl.UltraTabPageControl)grid.Parent.Parent.Parent).Tab;
-            var key = typeof(_959_HSG).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-            key.Invoke(screen, new object[] { new System.Windows.Forms.Message(), System.Windows.Forms.Keys.F2 });
-            key.Invoke(screen, new object[] { new System.Windows.Forms.Message(), System.Windows.Forms.Keys.F2 });
+            ShowTab(screen, Find<HSG_02a>(screen));
+            Press(screen, System.Windows.Forms.Keys.F2);
+            Press(screen, System.Windows.Forms.Keys.F2);
             foreach (var row in (System.ComponentModel.BindingList<hsg_02A_dt>)grid.DataSource) row.HovaTen = "Nguyễn Văn An";
             ((hsg_01_BB)Find<System.Windows.Forms.PropertyGrid>(Find<HSG_01_BB>(screen)).SelectedObject).So_PGN = "12";
 
             Assert.True(screen.ClickF5(), string.Join(" | ", messages));
             Assert.Equal(2, IoC.Resolve<Ihsg_02A_dtService>().GetAllByIdref(period.ID).Count);
             Assert.Equal("12", IoC.Resolve<Ihsg_01_BBService>().GetByIdRef(period.ID).So_PGN);
-            key.Invoke(screen, new object[] { new System.Windows.Forms.Message(), System.Windows.Forms.Keys.F3 });
+            Press(screen, System.Windows.Forms.Keys.F3);
             Assert.Equal(0, grid.Rows.Count);
         }
 
@@ -96,10 +95,9 @@ namespace vBHXH.Tests.Declarations
             Tick(screen, "hsg_16_hsb");
             screen.CheckHoSo(null, true, "hsg_16_hsb", "", "");
             var form = Find<HSG_16_HSB>(screen);
-            Find<Infragistics.Win.UltraWinTabControl.UltraTabControl>(screen).SelectedTab = ((Infragistics.Win.UltraWinTabControl.UltraTabPageControl)form.Parent.Parent).Tab;
-            var key = typeof(_959_HSG).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-            key.Invoke(screen, new object[] { new System.Windows.Forms.Message(), System.Windows.Forms.Keys.F2 });
-            key.Invoke(screen, new object[] { new System.Windows.Forms.Message(), System.Windows.Forms.Keys.F2 });
+            ShowTab(screen, form);
+            Press(screen, System.Windows.Forms.Keys.F2);
+            Press(screen, System.Windows.Forms.Keys.F2);
 
             var grid = (UltraGrid)form.Controls.Find("ugDanhSach", true)[0];
             Assert.Equal(new[] { "1", "2" }, grid.Rows.Select(r => r.Cells["stt"].Value.ToString()));
@@ -114,7 +112,7 @@ namespace vBHXH.Tests.Declarations
             Tick(screen, "hsg_09a_hsb");
             screen.CheckHoSo(null, true, "hsg_09a_hsb", "", "");
             var form = Find<vBHXH.FrmUserControl.HSG_09a_HSB>(screen);
-            Find<Infragistics.Win.UltraWinTabControl.UltraTabControl>(screen).SelectedTab = ((Infragistics.Win.UltraWinTabControl.UltraTabPageControl)form.Parent.Parent).Tab;
+            ShowTab(screen, form);
             DeclarationScreenTests.Field<UltraCombo>(form, "cbbHovaTenNguoiChet").Text = "Nguyễn Văn Chết";
             var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
             foreach (var box in new[] { "txtSoBHXH", "cbbHovaTenNguoiKhai" }) // typed in and left
@@ -129,7 +127,7 @@ namespace vBHXH.Tests.Declarations
                 typeof(System.Windows.Forms.Control).GetMethod("OnMouseClick", flags).Invoke(grid, new object[] { new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, 5, 5, 0) });
                 foreach (var person in new[] { "Nguyễn Thị Hoa", "Nguyễn Văn Bình" })
                 {
-                    typeof(_959_HSG).GetMethod("ProcessCmdKey", flags).Invoke(screen, new object[] { new System.Windows.Forms.Message(), System.Windows.Forms.Keys.F2 });
+                    Press(screen, System.Windows.Forms.Keys.F2);
                     grid.Rows[grid.Rows.Count - 1].Cells[name == "ugDanhSach" ? "HovaTen" : "HovaTen_HTC"].Value = person;
                 }
             }
@@ -159,5 +157,13 @@ namespace vBHXH.Tests.Declarations
             Assert.False(screen.ClickF5()); // still no relative
             Assert.Equal("", marks.GetError(box));
         }
+
+        /// <summary>The form's tab brought to the front, as a click on it does.</summary>
+        private static void ShowTab(System.Windows.Forms.Control screen, System.Windows.Forms.Control form) =>
+            Find<Infragistics.Win.UltraWinTabControl.UltraTabControl>(screen).SelectedTab = ((Infragistics.Win.UltraWinTabControl.UltraTabPageControl)form.Parent.Parent).Tab;
+
+        /// <summary>A key as the screen takes it (its ProcessCmdKey).</summary>
+        private static void Press(System.Windows.Forms.Control screen, System.Windows.Forms.Keys key) =>
+            screen.GetType().GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(screen, new object[] { new System.Windows.Forms.Message(), key });
     }
 }
