@@ -4,6 +4,7 @@ using nhibernateCor.Domain;
 using nhibernateCor.IService;
 using nhibernateCor.ServiceImp;
 using nhibernateHlp;
+using vBHXH.Web.Client.Ultils;
 using Xunit;
 
 namespace vBHXH.Tests.Data
@@ -90,6 +91,18 @@ namespace vBHXH.Tests.Data
             svc.Delete_IDref(7401);
             Assert.Empty(svc.GetAll_hs_01DSXNS_ms_ByIDRef(7401));
             Assert.Single(svc.GetAll_hs_01DSXNS_ms_ByIDRef(7402));
+        }
+
+        [Fact]
+        public void A_12_HSB_row_reaches_the_sync_s_data_under_its_period()
+        {
+            var svc = IoC.Resolve<IHSB_12_dtService>();
+            svc.SaveDetail(new List<HSB_12_dt> { new HSB_12_dt { ID_HSB12 = "7501" } }, new int[0]);
+
+            // As FrmSynchronize reads a period's 12-HSB rows for the upload.
+            var data = svc.GetAll_Hsb12_ByIdRef(7501).ToList().ToHsgHsb12Dt("DV0001");
+
+            Assert.Equal("7501", data.Single().KyKeKhaiId);
         }
     }
 }

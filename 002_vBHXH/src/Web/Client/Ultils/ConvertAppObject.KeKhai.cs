@@ -14,8 +14,8 @@ namespace vBHXH.Web.Client.Ultils
     /// <summary>
     /// Declaration records (kỳ kê khai and its 595/166/HSG tables) to the online service's data
     /// objects, for the cloud synchronisation. Each member is copied from the entity property of
-    /// the same name (case ignored); ID and IdRef travel as text in Id and KyKeKhaiId, and every
-    /// item is tagged with the company id given by the caller.
+    /// the same name (case ignored); ID and IdRef (12-HSB's ID_HSB12) travel as text in Id and
+    /// KyKeKhaiId, and every item is tagged with the company id given by the caller.
     /// </summary>
     public static partial class ConvertAppObject
     {
@@ -48,7 +48,7 @@ namespace vBHXH.Web.Client.Ultils
         public static List<Hsg09AHsbMsData> ToHsg09AHsbMs(this List<hsg_09A_HSB_ms> list, string congtyId) { return list.ToData<Hsg09AHsbMsData>(congtyId); }
         public static List<Hsg16HsbDtData> ToHsg16HsbDt(this List<hsg_16HSB_dt> list, string congtyId) { return list.ToData<Hsg16HsbDtData>(congtyId); }
         public static List<Hsg16HsbMsData> ToHsg16HsbMs(this List<hsg_16HSB_ms> list, string congtyId) { return list.ToData<Hsg16HsbMsData>(congtyId); }
-        public static List<HsgHsb12DtData> ToHsgHsb12Dt(this List<HSB_12_dt> list, string congtyId) { return list.ToData<HsgHsb12DtData>(congtyId); }
+        public static List<HsgHsb12DtData> ToHsgHsb12Dt(this List<HSB_12_dt> list, string congtyId) { return list.ToData<HsgHsb12DtData>(congtyId, (dt, d) => d.KyKeKhaiId = ((HSB_12_dt)dt).ID_HSB12); }
         public static List<HsgHsb12MsData> ToHsgHsb12Ms(this List<HSB_12_ms> list, string congtyId) { return list.ToData<HsgHsb12MsData>(congtyId); }
         public static List<HsgHsb13DtData> ToHsgHsb13Dt(this List<HSB_13_dt> list, string congtyId) { return list.ToData<HsgHsb13DtData>(congtyId); }
         public static List<HsgHsb14DtData> ToHsgHsb14Dt(this List<HSB_14_dt> list, string congtyId) { return list.ToData<HsgHsb14DtData>(congtyId); }
