@@ -322,7 +322,7 @@ namespace vBHXH.Tests.Declarations
         }
 
         [Fact]
-        public void PGN_606_HSB_13_and_HSB_14_of_150_are_signed_with_their_rows_and_sent()
+        public void PGN_606_HSB_12_HSB_13_and_HSB_14_of_150_are_signed_with_their_rows_and_sent()
         {
             Signing.TestCertificate.Ensure();
             var cert = vBHXHSig.Signer.GetCertificate(IntPtr.Zero);
@@ -331,8 +331,10 @@ namespace vBHXH.Tests.Declarations
             DangNhap.IDCongTy = "DV150";
             DangNhap.ThongTinCongTy = new thongtincongty { ID = "DV150", MaDonVi = "TA0150", MaSoThue = "0100000000", TenCongTy = "Công ty thử nghiệm", GoiSanPham = 50, ThanhPhoId = "01", MaCoQuan = "01001" };
             var period = Period("150", 3);
+            // 12-HSB's header as its form stores it.
+            IoC.Resolve<IHSB_12_msService>().AddOrUpdate(new HSB_12_ms { IdRef = period.ID, TenDonVi = "Công ty thử nghiệm", XetDeNghi = "Hưởng lương hưu", Dot = "3", ChucDanh = "Trưởng phòng", QuyetDinh = "Số 12/QĐ", Thang = "12", Nam = "2026" });
             var screen = Open(new _959_CheDoHuuTri(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
-            foreach (var key in new[] { "txtpgn606", "txt13hsb959", "txt14hsb959" })
+            foreach (var key in new[] { "txtpgn606", "txt12hsb959", "txt13hsb959", "txt14hsb959" })
             {
                 Tick(screen, key);
                 screen.CheckHoSo(null, true, key, "", "");
@@ -360,6 +362,7 @@ namespace vBHXH.Tests.Declarations
                 Assert.True(forms.All(f => f.TrangThaiKy));
                 string Written(string key) => string.Join("|", Cells(forms.Single(f => f.BangDuLieu == key).DuongDan));
                 Assert.Contains("5|3", Written("txtpgn606"));
+                Assert.Contains("Tên đơn vị|Xét đề nghị|Đợt|Chức danh|Quyết định|Tháng|Năm|Công ty thử nghiệm|Hưởng lương hưu|3|Trưởng phòng|Số 12/QĐ|12|2026", Written("txt12hsb959"));
                 Assert.Contains("Tôi tên là : Nguyễn Văn An", Written("txt13hsb959"));
                 Assert.Contains("Tôi tên là : Lê Văn Cường", Written("txt13hsb959"));
                 Assert.Contains("Họ và tên: Phạm Thị Dung", Written("txt14hsb959"));
