@@ -252,9 +252,6 @@ namespace vBHXH.FrmUserControl
 			IdDelete = new List<int>();
 			var dt= GetTable("hsg_09A_HSB_dt");
 			var dt1 = GetTable("TH2");
-			// The birth date read from storage is kept only when it matches this pattern, whose
-			// minimum length comes from CD_SLKyTrongHo. Otherwise the cell is set to DBNull.
-			var regex = new Regex("^([^(0-9\\*\\\"<>\\:\\?\\/\\|)]{" + CaseClass.GlobalCauHinh.CD_SLKyTrongHo + ",})$");
 			try
 			{
 				// Both tables are created first, but the grids are bound only when IdRef is set.
@@ -272,7 +269,7 @@ namespace vBHXH.FrmUserControl
 							item.HovaTen,
 							item.MoiQuanHe,
 							item.CCNS,
-							item.NgaySinh != null ? (!regex.IsMatch(item.NgaySinh) ? DBNull.Value : (object)item.NgaySinh) : DBNull.Value,
+							(object)item.NgaySinh.ConvertCultureVN() ?? DBNull.Value,
 							item.GioiTinh,
 							item.DiaChi,
 							item.SoDinhDanh,

@@ -131,8 +131,15 @@ namespace vBHXH.Tests.Declarations
                     grid.Rows[grid.Rows.Count - 1].Cells[name == "ugDanhSach" ? "HovaTen" : "HovaTen_HTC"].Value = person;
                 }
             }
+            var relatives = (UltraGrid)form.Controls.Find("ugDanhSach", true)[0];
+            relatives.Rows[0].Cells["NgaySinh"].Value = new DateTime(2010, 2, 1);
+            relatives.Rows[0].Cells["GioiTinh"].Value = "Nam";
             Assert.True(screen.ClickF5());
+            Assert.Equal(new DateTime(2010, 2, 1), relatives.Rows[0].Cells["NgaySinh"].Value); // shown after the reload
             Assert.True(screen.ClickF5());
+            var stored = IoC.Resolve<Ihsg_09A_HSB_dtService>().GetAllByIdref(period.ID).Single(r => r.HovaTen == "Nguyễn Thị Hoa");
+            Assert.Equal("01/02/2010", stored.NgaySinh);
+            Assert.Equal("01/02/2010", stored.NgaySinhNam);
 
             Assert.Equal("Trần Thị Khai", IoC.Resolve<Ihsg_09A_HSB_msService>().GetAll_ByIDRef(period.ID).Single().HovaTen);
             Assert.Equal(2, IoC.Resolve<Ihsg_09A_HSB_dtService>().GetAllByIdref(period.ID).Count);
