@@ -165,7 +165,17 @@ create table DanhSachHoSoC12HN (
     );
 create table HSB_12_dt (
         ID  integer primary key autoincrement,
-       ID_HSB12 TEXT
+       ID_HSB12 TEXT,
+       HoTen TEXT,
+       NgaySinh TEXT,
+       SoDinhDanh TEXT,
+       ChucVu TEXT,
+       TuNgay TEXT,
+       DiaChi TEXT,
+       MaBV TEXT,
+       PhuongThuc TEXT,
+       TroCap1Lan TEXT,
+       ChucDanhLienQuan TEXT
     );
 create table HSB_12_ms (
         ID  integer primary key autoincrement,

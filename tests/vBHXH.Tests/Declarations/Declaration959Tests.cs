@@ -298,6 +298,53 @@ namespace vBHXH.Tests.Declarations
         }
 
         [Fact]
+        public void HSB_12_of_150_stores_its_header_and_people_through_F5_and_a_second_F5_updates_them()
+        {
+            var period = Period("150", 5);
+            var screen = Open(new _959_CheDoHuuTri(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
+            Tick(screen, "txt12hsb959");
+            screen.CheckHoSo(null, true, "txt12hsb959", "", "");
+            var form = Find<HSB_12>(screen);
+            form.Controls.Find("txtXetDeNghi", true)[0].Text = "Giám đốc BHXH quận Ba Đình";
+            form.Controls.Find("txtQuyetDinh", true)[0].Text = "Quyết định số 12/QĐ";
+            var grid = Find<UltraGrid>(form);
+            NewRow(grid, "HoTen", "Nguyễn Văn An");
+            grid.Rows[0].Cells["NgaySinh"].Value = new DateTime(1966, 3, 1);
+            grid.Rows[0].Cells["PhuongThuc"].Value = 1;
+            NewRow(grid, "HoTen", "Lê Văn Cường");
+            grid.Rows[1].Cells["TroCap1Lan"].Value = true;
+            Assert.True(screen.ClickF5(), string.Join(" | ", messages));
+
+            form.Controls.Find("txtQuyetDinh", true)[0].Text = "Quyết định số 13/QĐ";
+            Pick(grid, grid.Rows[0].Cells["ChucVu"], "Trưởng phòng");
+            Assert.True(screen.ClickF5(), string.Join(" | ", messages));
+
+            var ms = IoC.Resolve<IHSB_12_msService>().GetAll_ByIDRef(period.ID).Single();
+            Assert.Equal(new[] { "Công ty thử nghiệm", "Giám đốc BHXH quận Ba Đình", "Quyết định số 13/QĐ", "5", "12", "2026" },
+                new[] { ms.TenDonVi, ms.XetDeNghi, ms.QuyetDinh, ms.Dot, ms.Thang, ms.Nam });
+            var rows = IoC.Resolve<IHSB_12_dtService>().GetAll_Hsb12_ByIdRef(period.ID).OrderBy(r => r.ID).ToList();
+            Assert.Equal(new[] { "Nguyễn Văn An|01/03/1966|Trưởng phòng|1", "Lê Văn Cường|||" },
+                rows.Select(r => string.Join("|", r.HoTen, r.NgaySinh, r.ChucVu, r.PhuongThuc)));
+            Assert.Equal("True", rows[1].TroCap1Lan);
+        }
+
+        [Fact]
+        public void HSB_12_of_150_refuses_a_person_with_a_birth_date_but_no_name()
+        {
+            var period = Period("150", 6);
+            var screen = Open(new _959_CheDoHuuTri(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
+            Tick(screen, "txt12hsb959");
+            screen.CheckHoSo(null, true, "txt12hsb959", "", "");
+            var grid = Find<UltraGrid>(Find<HSB_12>(screen));
+            NewRow(grid, "HoTen", "Nguyễn Văn An");
+            NewRow(grid, "NgaySinh", new DateTime(1966, 3, 1));
+
+            Assert.False(screen.ClickF5());
+            Assert.Contains(messages, m => m.Contains("cập nhật không thành công"));
+            Assert.Empty(IoC.Resolve<IHSB_12_dtService>().GetAll_Hsb12_ByIdRef(period.ID));
+        }
+
+        [Fact]
         public void F2_pressed_twice_in_an_empty_13_HSB_of_150_adds_no_blank_row_and_no_error()
         {
             var period = Period("150", 4);
