@@ -378,8 +378,6 @@ namespace vBHXH.Tests.Declarations
             DangNhap.IDCongTy = "DV150";
             DangNhap.ThongTinCongTy = new thongtincongty { ID = "DV150", MaDonVi = "TA0150", MaSoThue = "0100000000", TenCongTy = "Công ty thử nghiệm", GoiSanPham = 50, ThanhPhoId = "01", MaCoQuan = "01001" };
             var period = Period("150", 3);
-            // 12-HSB's header as its form stores it.
-            IoC.Resolve<IHSB_12_msService>().AddOrUpdate(new HSB_12_ms { IdRef = period.ID, TenDonVi = "Công ty thử nghiệm", XetDeNghi = "Hưởng lương hưu", Dot = "3", ChucDanh = "Trưởng phòng", QuyetDinh = "Số 12/QĐ", Thang = "12", Nam = "2026" });
             var screen = Open(new _959_CheDoHuuTri(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
             foreach (var key in new[] { "txtpgn606", "txt12hsb959", "txt13hsb959", "txt14hsb959" })
             {
@@ -392,6 +390,11 @@ namespace vBHXH.Tests.Declarations
             NewRow(hsb13, "HoTen", "Nguyễn Văn An");
             NewRow(hsb13, "HoTen", "Lê Văn Cường");
             NewRow(Find<UltraGrid>(Find<HSB_14>(screen)), "HoTen", "Phạm Thị Dung");
+            var hsb12 = Find<HSB_12>(screen);
+            hsb12.Controls.Find("txtXetDeNghi", true)[0].Text = "Hưởng lương hưu";
+            hsb12.Controls.Find("txtChucDanh", true)[0].Text = "Trưởng phòng";
+            hsb12.Controls.Find("txtQuyetDinh", true)[0].Text = "Số 12/QĐ";
+            NewRow(Find<UltraGrid>(hsb12), "HoTen", "Trần Văn Bình");
             Assert.True(screen.ClickF5(), string.Join(" | ", messages));
             string registered = Gateway.GatewayCallerTests.Registered("DV150", "TA0150", cert);
 
