@@ -29,9 +29,9 @@ namespace vBHXH.Base
             {
                 // setup paths
                 string file = prefix+"-"+ DateTime.Now.ToFileTime() + ".zip";
-                // Trailing and leading backslashes are trimmed so exactly one separator joins
+                // Trailing backslashes are trimmed so exactly one separator joins
                 // folder and file name.
-                string pathSaveFile = pathFolderBackup.Trim(new char[] { '\\' }) + @"\" + file;
+                string pathSaveFile = pathFolderBackup.TrimEnd(new char[] { '\\' }) + @"\" + file;
                 if (!Directory.Exists(pathFolderBackup))
                 {
                     Directory.CreateDirectory(pathFolderBackup);
@@ -64,18 +64,31 @@ namespace vBHXH.Base
             // One background thread per service writes its XML file in parallel; background
             // threads do not keep the process alive on exit.
             List<System.Threading.Thread> workerThreads = new List<System.Threading.Thread>();
+            Exception error = null;
             foreach (var item in iDatas)
             {
-                System.Threading.Thread t = new System.Threading.Thread(() => SaveDataToXml(item.Key, item.Value, pathTempFolder)) { IsBackground = true };
+                System.Threading.Thread t = new System.Threading.Thread(() =>
+                {
+                    try
+                    {
+                        SaveDataToXml(item.Key, item.Value, pathTempFolder);
+                    }
+                    catch (Exception ex)
+                    {
+                        error = ex;
+                    }
+                }) { IsBackground = true };
                 t.Start();
                 workerThreads.Add(t);
             }
             foreach (System.Threading.Thread sth in workerThreads)
             {
-                // Each join waits at most one second, so a slow export may still be writing when
-                // the folder is zipped and its file can be missing or partial.
-                sth.Join(1000);
+                // Each join waits until the export has finished, so every file is complete
+                // before the folder is zipped.
+                sth.Join();
             }
+            // An export that failed fails the whole backup, so the catch in Backup reports it.
+            if (error != null) throw error;
             // save to zip file
             ProcessData.ZipFolder(pathTempFolder, pathSaveFolder);
             //log
