@@ -69,7 +69,7 @@ namespace vBHXH.Base
                 BringToFront();
                 Focus();
             }
-            else base.OnLoad(e);
+            base.OnLoad(e);
         }
 
         protected override CreateParams CreateParams
