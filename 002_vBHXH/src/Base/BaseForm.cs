@@ -107,7 +107,7 @@ namespace vBHXH.Base
             if (m.Msg == 0x84)
             {
                 // Trap WM_NCHITTEST
-                Point pos = new Point(m.LParam.ToInt32() & 0xffff, m.LParam.ToInt32() >> 16);
+                Point pos = new Point((short)(m.LParam.ToInt64() & 0xffff), (short)((m.LParam.ToInt64() >> 16) & 0xffff));
                 pos = PointToClient(pos);
                 // The top 32 px act as the caption and match the band painted in OnPaint, so
                 // dragging there moves the window.
@@ -549,7 +549,7 @@ namespace vBHXH.Base
 
         private void palPopup_Paint(object sender, PaintEventArgs e)
         {
-            palLoadingMain.Location = new Point((e.ClipRectangle.Width - palLoadingMain.Width) / 2, (e.ClipRectangle.Height - palLoadingMain.Height) / 2);
+            palLoadingMain.Location = new Point((palPopup.Width - palLoadingMain.Width) / 2, (palPopup.Height - palLoadingMain.Height) / 2);
             palLoadingMain.Refresh();
         }
 
