@@ -297,7 +297,7 @@ namespace vBHXH.Base
                 }
                 // A non-empty cell name moves editing to the last row, which overrides the focus
                 // chosen just above.
-                if (!string.IsNullOrEmpty(nameCellActive))
+                if (!string.IsNullOrEmpty(nameCellActive) && grid.Rows.Count > 0)
                 {
                     grid.Rows[grid.Rows.Count - 1].Cells[nameCellActive].Activate();
                     grid.PerformAction(UltraGridAction.EnterEditMode);
@@ -320,6 +320,7 @@ namespace vBHXH.Base
         protected void DeleteRowGrid(UltraGrid grid, string nameId)
         {
             bool isDelete = false;
+            grid.Selected.Rows.Clear();
             foreach (UltraGridRow row in grid.Rows)
             {
                 if (row.Cells["id"].Text == nameId && !row.Cells["id"].Text.Equals("0"))
@@ -327,6 +328,7 @@ namespace vBHXH.Base
                     if (!string.IsNullOrEmpty(row.Cells["IdPhuCap"].Text))
                         IdDelete.Add(Convert.ToInt32(row.Cells["IdPhuCap"].Text));
                     row.Activate();
+                    row.Selected = true;
                     isDelete = true;
                 }
             }
@@ -334,7 +336,6 @@ namespace vBHXH.Base
             if (isDelete)
             {
                 grid.DeleteSelectedRows();
-                grid.ActiveRow.Delete();
             }
                 
 
