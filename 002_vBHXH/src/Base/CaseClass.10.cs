@@ -191,12 +191,12 @@ namespace vBHXH.Base
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string CheckNhapThangNam(string dateInput)
         {
-            string[] formats = { "dd-MM-yyyy", "d-M-yyyy", "dd/MM/yyyy", "d/M/yyyy" };
+            string[] formats = { "dd-MM-yyyy", "d-M-yyyy", "dd/MM/yyyy", "d/M/yyyy", "MM-yyyy", "MM/yyyy", "M-yyyy", "M/yyyy" };
             try
             {
-                // Only a full day, month and year is accepted, for example 5-3-1975 or 05/03/1975,
-                // which gives 03/1975; a month and year alone, like 03/1975, goes to the catch and
-                // shows the message.
+                // A full day, month and year is accepted, for example 5-3-1975 or 05/03/1975,
+                // which gives 03/1975; a month and year alone, like 03/1975 or 3/1975, is accepted
+                // too.
                 var date = DateTime.ParseExact(dateInput.ToString(), formats, new System.Globalization.CultureInfo("vi-VN"), System.Globalization.DateTimeStyles.None);
                 var _thang = date.Month.ToString().Length > 1 ? date.Month.ToString() : "0" + date.Month.ToString();
                 var re = _thang + "/" + date.Year.ToString();
