@@ -270,11 +270,13 @@ namespace vBHXH.Base
                     // Converts the column width into a pixel wrap width at 7.5 pixels per width
                     // unit, e.g. a width of 20 gives 150 pixels.
                     int pixelWidth = Convert.ToInt32(width * 7.5);
-                    var drawingFont = new Font(excelFont.Name, excelFont.Size);
-                    // Converts the measured pixel height to points (72/96, which assumes 96 DPI)
-                    // and caps it at 409, e.g. 120 px becomes 90 pt, and anything above 545 px is
-                    // held at 409.
-                    return Math.Min(Convert.ToDouble(graphics.MeasureString(text, drawingFont, pixelWidth).Height) * 72 / 96, 409);
+                    using (var drawingFont = new Font(excelFont.Name, excelFont.Size))
+                    {
+                        // Converts the measured pixel height to points (72/96, which assumes 96 DPI)
+                        // and caps it at 409, e.g. 120 px becomes 90 pt, and anything above 545 px is
+                        // held at 409.
+                        return Math.Min(Convert.ToDouble(graphics.MeasureString(text, drawingFont, pixelWidth).Height) * 72 / 96, 409);
+                    }
                 }
             }
         }
