@@ -135,6 +135,8 @@ namespace vBHXH.Base
         public static string GetTenCoQuanBhxhHaNoi(string ma_co_quan_bhxh)
         {
             dm_cqBHXH t = LaydmcqBHXH(ma_co_quan_bhxh);
+            if (t == null)
+                return "";
             // Case-insensitive match: the first Hanoi entry whose name contains the office name
             // wins, and an empty string is returned when none does.
             var dmCoQuanBhxh = danhmuc_cqquanlyBHXHHNDAO.Instance.FindAll().FirstOrDefault(h => h.Ten.ToUpper().Contains(t.ten_co_quan_bhxh.ToUpper()));
