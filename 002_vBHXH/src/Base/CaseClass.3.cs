@@ -116,6 +116,7 @@ namespace vBHXH.Base
                 {
                     item.Hidden = true;
                 }
+                ultraCombo.Rows.Band.Columns[DisplayMember].Hidden = false;
 
                 ultraCombo.FixUltracombo();
             }
