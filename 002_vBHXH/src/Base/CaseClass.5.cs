@@ -155,9 +155,9 @@ namespace vBHXH.Base
         public static string GetTenHuyen(this string ma_xa, string ma_huyen, string ma_tinh)
         {
             string _ten_xa = "";
-            // This reads the backing field, so nothing is loaded here. Before Lstdm_xas has been
-            // read once, this returns an empty string. A match needs all three codes.
-            var _item = _lstdm_xas.FirstOrDefault(k => k.ma_xa == ma_xa && k.ma_huyen == ma_huyen && k.ma_tinh == ma_tinh);
+            // This reads through Lstdm_xas, so the commune list is loaded if needed. A match
+            // needs all three codes.
+            var _item = Lstdm_xas.FirstOrDefault(k => k.ma_xa == ma_xa && k.ma_huyen == ma_huyen && k.ma_tinh == ma_tinh);
             if (_item != null)
                 _ten_xa = _item.ten_xa;
             return _ten_xa;
@@ -349,9 +349,9 @@ namespace vBHXH.Base
             pTrangThai.Add("12", "Đã Chuyển");
 
 
-            // Each pair's Key serves as both the stored value and the displayed text, so the
-            // status texts are not what the list shows.
-            var _ItemByLoaiTongHop = CreateComboValueList(pTrangThai.ToList(), "Key", "Key", cboKhaiSinhKhiTuan, 200);
+            // Each pair's Key serves as the stored value and its Value as the displayed status
+            // text.
+            var _ItemByLoaiTongHop = CreateComboValueList(pTrangThai.ToList(), "Key", "Value", cboKhaiSinhKhiTuan, 200);
             return _ItemByLoaiTongHop;
         }
     }
