@@ -316,16 +316,16 @@ namespace vBHXH.Base
             return ret;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool BenVien_TheoTinh(this UltraGridCell ucell)
+        public static bool BenVien_TheoTinh(this UltraGridCell ucell, UltraGridCell ucellTinh)
         {
 
             object ma_bv = ucell.Value;
-            object ma_tinh = ucell.Value;
-            if (ma_bv != null && !string.IsNullOrEmpty(ma_bv.ToString()) && !string.IsNullOrEmpty(ma_tinh.ToString()))
+            string ma_tinh = System.Convert.ToString(ucellTinh.Value);
+            if (ma_bv != null && !string.IsNullOrEmpty(ma_bv.ToString()))
             {
-                // GetTendm_BenhVien2 returns an empty string rather than null, so this test passes
-                // for any cell whose value is not empty.
-                if (GetTendm_BenhVien2(ma_bv.ToString(), ma_tinh.ToString()) != null)
+                // The lookups return an empty string rather than null, so this test checks for a
+                // non-empty name; a row with no province is checked against the whole catalogue.
+                if (!string.IsNullOrEmpty(ma_tinh == "" ? GetTendm_BenhVien(ma_bv.ToString()) : GetTendm_BenhVien2(ma_bv.ToString(), ma_tinh)))
                 {
                     string tenbv = GetTendm_BenhVien2(ma_bv.ToString(), ma_tinh.ToString());
                     return true;

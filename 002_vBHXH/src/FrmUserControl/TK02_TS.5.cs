@@ -179,7 +179,7 @@ namespace vBHXH.FrmUserControl
 
                         if (!item.Cells[mapName.NameProperty(p => p.DangKyKCB)].Value.ToString().StrIsNullOrEmpty())
                         {
-                            if (!CaseClass.BenVien_TheoTinh(item.Cells[mapName.NameProperty(p => p.DangKyKCB)]))
+                            if (!CaseClass.BenVien_TheoTinh(item.Cells[mapName.NameProperty(p => p.DangKyKCB)], item.Cells[mapName.NameProperty(p => p.DangKyKCBTinhThanh)]))
                             {
                                 dt.Rows[item.Index].HighlightColumnInRowGet(dt.Columns[mapName.NameProperty(p => p.DangKyKCB)], "Nơi đăng ký KCB không hợp lệ");
                                 isEdited = true;
