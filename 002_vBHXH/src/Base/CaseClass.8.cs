@@ -408,21 +408,21 @@ namespace vBHXH.Base
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static string GetHoKhau(this ns_hosonhansu hs)
         {
-            string v_result = hs.HoKhau != null && hs.HoKhau.StrIsNullOrEmpty() ? hs.HoKhau + ", " : "";
-            v_result += hs.HoKhauPhuongXa != null && hs.HoKhauPhuongXa.StrIsNullOrEmpty() ? hs.HoKhauPhuongXa + ", " : "";
-            v_result += hs.HoKhauQuanHuyen != null && hs.HoKhauQuanHuyen.StrIsNullOrEmpty() && hs.HoKhauQuanHuyen.GetTenQuanHuyen().StrNotNullOrEmpty() ? hs.HoKhauQuanHuyen.GetTenQuanHuyen() + ", " : "";
-            v_result += hs.HoKhauTinhThanh != null && hs.HoKhauTinhThanh.StrIsNullOrEmpty() && GetTenThanhPho(hs.HoKhauTinhThanh).StrNotNullOrEmpty() ? GetTenThanhPho(hs.HoKhauTinhThanh) + ", " : "";
+            string v_result = hs.HoKhau != null && hs.HoKhau.StrNotNullOrEmpty() ? hs.HoKhau + ", " : "";
+            v_result += hs.HoKhauPhuongXa != null && hs.HoKhauPhuongXa.StrNotNullOrEmpty() ? hs.HoKhauPhuongXa + ", " : "";
+            v_result += hs.HoKhauQuanHuyen != null && hs.HoKhauQuanHuyen.StrNotNullOrEmpty() && hs.HoKhauQuanHuyen.GetTenQuanHuyen().StrNotNullOrEmpty() ? hs.HoKhauQuanHuyen.GetTenQuanHuyen() + ", " : "";
+            v_result += hs.HoKhauTinhThanh != null && hs.HoKhauTinhThanh.StrNotNullOrEmpty() && GetTenThanhPho(hs.HoKhauTinhThanh).StrNotNullOrEmpty() ? GetTenThanhPho(hs.HoKhauTinhThanh) + ", " : "";
             return v_result;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static string GetDiaChi(this ns_hosonhansu hs)
         {
             string v_result =
-                hs.DiaChi != null && hs.DiaChi.StrIsNullOrEmpty() ? hs.DiaChi + ", " : "";
-            v_result += hs.DiaChiPhuongXa != null && hs.DiaChiPhuongXa.StrIsNullOrEmpty() ? hs.DiaChiPhuongXa + ", " : "";
-            v_result += hs.DiaChiQuanHuyen != null && hs.DiaChiQuanHuyen.StrIsNullOrEmpty() && hs.DiaChiQuanHuyen.GetTenQuanHuyen().StrNotNullOrEmpty() ?
+                hs.DiaChi != null && hs.DiaChi.StrNotNullOrEmpty() ? hs.DiaChi + ", " : "";
+            v_result += hs.DiaChiPhuongXa != null && hs.DiaChiPhuongXa.StrNotNullOrEmpty() ? hs.DiaChiPhuongXa + ", " : "";
+            v_result += hs.DiaChiQuanHuyen != null && hs.DiaChiQuanHuyen.StrNotNullOrEmpty() && hs.DiaChiQuanHuyen.GetTenQuanHuyen().StrNotNullOrEmpty() ?
                     hs.DiaChiQuanHuyen.GetTenQuanHuyen() + ", " : "";
-            v_result += hs.DiaChiTinhThanh != null && hs.DiaChiTinhThanh.StrIsNullOrEmpty() && GetTenThanhPho(hs.DiaChiTinhThanh).StrNotNullOrEmpty() ?
+            v_result += hs.DiaChiTinhThanh != null && hs.DiaChiTinhThanh.StrNotNullOrEmpty() && GetTenThanhPho(hs.DiaChiTinhThanh).StrNotNullOrEmpty() ?
                     GetTenThanhPho(hs.DiaChiTinhThanh) + ", " : "";
             return v_result;
         }
