@@ -81,13 +81,13 @@ namespace vBHXH.Base
             return false;
         }
         /// <summary>
-        /// Returns true when the cell value is non-empty. GetTenDantocMa never returns null, so the
-        /// null check always passes and an unknown ID still gives true. The cell value is never
+        /// Returns true when the cell value is non-empty and GetTenDantocMa finds a name for it, so
+        /// an unknown ID gives false. The cell value is never
         /// changed.
         /// </summary>
         public static bool Dantoc_ConvertMaToInt(this Infragistics.Win.UltraWinGrid.UltraGridCell ucell) {
             object oValue =ucell.Value ;
-            if (oValue != null && !string.IsNullOrEmpty(oValue.ToString()) && CaseClass.GetTenDantocMa(oValue.ToString()) != null)
+            if (oValue != null && !string.IsNullOrEmpty(oValue.ToString()) && !string.IsNullOrEmpty(CaseClass.GetTenDantocMa(oValue.ToString())))
             {
                 string tenDanhDto = CaseClass.GetTenDantocMa(oValue.ToString()).ToString();
                 return true;
