@@ -144,9 +144,9 @@ namespace vBHXH.Base
             // Save runs on the calling thread, not through Invoke, so an override that touches
             // controls must marshal its own calls when Ghi is called from a worker thread.
             bool b = Save();
-            // The form is reloaded after every save that passed validation, even when Save
-            // returned false, so unsaved edits are replaced by the reloaded data.
-            this.Invoke(new Action(() => { LoadForm(); }));
+            // The form is reloaded only after a successful save, so unsaved edits and pending
+            // deletes are kept when Save returned false.
+            if (b) this.Invoke(new Action(() => { LoadForm(); }));
             return b;
         }
 
@@ -507,24 +507,28 @@ namespace vBHXH.Base
         {
             if (grid.Selected.Rows.Count > 0)
             {
+                List<int> ids = new List<int>();
+                int countBefore = grid.Rows.Count;
                 foreach (Infragistics.Win.UltraWinGrid.UltraGridRow row in grid.Selected.Rows)
                 {
                     string id = row.Cells[nameColumnId].Value.ToString();
                     int idDelete = int.Parse(string.IsNullOrEmpty(id) ? "0" : id);
-                    if (idDelete > 0) IdDelete.Add(idDelete);
+                    if (idDelete > 0) ids.Add(idDelete);
                 }
                 // This overload calls DeleteSelectedRows with no argument, so the grid's own
-                // confirm prompt may appear. The IDs were already added to IdDelete, so they stay
-                // in the list even if the user cancels.
+                // confirm prompt may appear. The IDs are added to IdDelete only when rows were
+                // actually removed.
                 grid.DeleteSelectedRows();
+                if (grid.Rows.Count < countBefore) IdDelete.AddRange(ids);
             }
             else if (grid.ActiveCell != null)
             {
                 int i = grid.ActiveCell.Row.Index;
                 string id = grid.Rows[i].Cells[nameColumnId].Value.ToString();
                 int idDelete = int.Parse(string.IsNullOrEmpty(id) ? "0" : id);
-                if (idDelete > 0) IdDelete.Add(idDelete);
+                int countBefore = grid.Rows.Count;
                 grid.Rows[grid.ActiveCell.Row.Index].Delete();
+                if (idDelete > 0 && grid.Rows.Count < countBefore) IdDelete.Add(idDelete);
                 // After the delete, focus goes to the row that moved into the removed row's place.
                 // When the last row was removed and several rows remain, no cell is activated.
                 if (grid.Rows.Count == 1)
@@ -583,7 +587,8 @@ namespace vBHXH.Base
                 {
                     // Numbering follows DataTable order, not the grid's sort order, and starts at
                     // 1. For example, three rows get 1, 2 and 3. Rows already marked deleted are
-                    // also in tb.Rows, and writing to them throws.
+                    // also in tb.Rows, so they are skipped.
+                    if (item.RowState == DataRowState.Deleted) continue;
                     item[indexColumnId] = ++j;
                 }
                 // The grid is rebound to the same table so it shows the new numbers.
@@ -607,6 +612,7 @@ namespace vBHXH.Base
                 int j = 0;
                 foreach (DataRow item in tb.Rows)
                 {
+                    if (item.RowState == DataRowState.Deleted) continue;
                     item[nameColumnId] = ++j;
                 }
                 grid.DataSource = tb;
