@@ -978,7 +978,7 @@ namespace vBHXH.Base
             {
                 try
                 {
-                    prop.SetValue(ns, Convert.ChangeType(value, t), null);
+                    prop.SetValue(ns, Convert.ChangeType(value, System.Nullable.GetUnderlyingType(t) ?? t), null);
                 }
                 catch
                 {
