@@ -167,6 +167,7 @@ namespace vBHXH
                     }
                     catch (Exception ex)
                     {
+                        ZThreadLoadingFrm.CloseForm();
                         FormatProcess.ShowException(ex);
                     }
                 }
@@ -240,6 +241,7 @@ namespace vBHXH
                         }
                         catch (Exception ex)
                         {
+                            ZThreadLoadingFrm.CloseForm();
                             FormatProcess.ShowException(ex);
                         }
 
@@ -274,6 +276,7 @@ namespace vBHXH
                     }
                     catch (Exception ex)
                     {
+                        ZThreadLoadingFrm.CloseForm();
                         FormatProcess.ShowException(ex);
                     }
                 }
@@ -338,6 +341,7 @@ namespace vBHXH
                         }
                         catch (Exception ex)
                         {
+                            ZThreadLoadingFrm.CloseForm();
                             FormatProcess.ShowException(ex);
                         }
 
@@ -378,6 +382,7 @@ namespace vBHXH
                     }
                     catch (Exception ex)
                     {
+                        ZThreadLoadingFrm.CloseForm();
                         FormatProcess.ShowException(ex);
                     }
                 }
@@ -444,6 +449,7 @@ namespace vBHXH
                         }
                         catch (Exception ex)
                         {
+                            ZThreadLoadingFrm.CloseForm();
                             FormatProcess.ShowException(ex);
                         }
 
@@ -482,6 +488,7 @@ namespace vBHXH
                     }
                     catch (Exception ex)
                     {
+                        ZThreadLoadingFrm.CloseForm();
                         FormatProcess.ShowException(ex);
                     }
                 }
@@ -578,6 +585,8 @@ namespace vBHXH
                     MessageBox.Show(@"Bạn chắc chắn làm mới lại " + tabText + @" ?", @"Xác nhận", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     ZThreadLoadingFrm.ShowForm("Đang thực thi", 0);
+                    try
+                    {
                     // Only the active tab is processed, so it runs at most once unless several
                     // cached entries are marked active.
                     foreach (var item in _list.Where(c => c.TabActive))
@@ -615,7 +624,11 @@ namespace vBHXH
 
                     }
 
-                    ZThreadLoadingFrm.CloseForm();
+                    }
+                    finally
+                    {
+                        ZThreadLoadingFrm.CloseForm();
+                    }
                 }
             }
             else
@@ -623,7 +636,8 @@ namespace vBHXH
                 if (MessageBox.Show(@"Bạn chắc chắn cập nhật toàn bộ tờ khai ?", @"Xác nhận", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     ZThreadLoadingFrm.ShowForm("Đang thực thi", 0);
-
+                    try
+                    {
                     foreach (var item in _list)
                     {
 
@@ -651,7 +665,11 @@ namespace vBHXH
                             log.Add(_list.IndexOf(item), item.UserControl.GetType().Name + listFunction1.Aggregate((x, y) => x + "," + y));
                         }
                     }
-                    ZThreadLoadingFrm.CloseForm();
+                    }
+                    finally
+                    {
+                        ZThreadLoadingFrm.CloseForm();
+                    }
                 }
             }
             if (!ktDong)
@@ -730,6 +748,8 @@ namespace vBHXH
                     // Errors are only written to file here. No message is shown, and the method
                     // goes on to the log step.
                     log2File.LogExceptionToFile(ex);
+                    ZThreadLoadingFrm.CloseForm();
+                    ktThanhCong = false;
                 }
             }
             else
@@ -737,7 +757,7 @@ namespace vBHXH
                 return false;
             }
 
-            if (!ktDong)
+            if (!ktDong && log.Count > 0)
             {
                 log2File.LogToFile(log2File.LogFileType.TRACE, log.Values.Aggregate((i, j) => i + "," + j));
             }
@@ -760,7 +780,7 @@ namespace vBHXH
                 var dangChon = control.ActiveTab;
                 foreach (var item in _list)
                 {
-                    item.TabActive = dangChon.TabPage.Name == item.UltraTabPageControl.Name;
+                    item.TabActive = dangChon != null && dangChon.TabPage.Name == item.UltraTabPageControl.Name;
                 }
                 // Both must be set before their index is read.
                 if (control.SelectedTab == null || control.ActiveTab == null)
