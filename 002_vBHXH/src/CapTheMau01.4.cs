@@ -44,9 +44,10 @@ namespace vBHXH
             catch (Exception ex)
             {
                 FormatProcess.ShowException(ex, false, "");
+                return false;
             }
-            // Returns true even when the save threw, since the catch only shows the error, so the
-            // caller cannot tell a failed save from a good one.
+            // Returns true only when the header was stored; a save that threw returns false
+            // above, so the caller can tell a failed save from a good one.
             return true;
         }
     }
