@@ -112,17 +112,17 @@ namespace vBHXH
                             error3 = true;
                         }
                         if (
-                            row[_mapName.NameProperty(x => x.Huyen_HK)]
+                            row[_mapName.NameProperty(x => x.Xa_HK)]
                                 .IsNotNullOrEmpty() &&
-                            !CaseClass.Lstdm_xas.Exists(x => x.Ma == row[_mapName.NameProperty(x => x.Huyen_HK)].ToString()))
+                            !CaseClass.Lstdm_xas.Exists(x => x.Ma == row[_mapName.NameProperty(x => x.Xa_HK)].ToString()))
                         {
                             row.SetColumnError(_mapName.NameProperty(x => x.Xa_HK), AlertResource.Error_InvalidData);
                             error3 = true;
                         }
                         if (
-                            row[_mapName.NameProperty(x => x.Huyen_LH)]
+                            row[_mapName.NameProperty(x => x.Xa_LH)]
                                 .IsNotNullOrEmpty() &&
-                                !CaseClass.Lstdm_xas.Exists(x => x.Ma == row[_mapName.NameProperty(x => x.Huyen_LH)].ToString()))
+                                !CaseClass.Lstdm_xas.Exists(x => x.Ma == row[_mapName.NameProperty(x => x.Xa_LH)].ToString()))
                         {
                             row.SetColumnError(_mapName.NameProperty(x => x.Xa_LH), AlertResource.Error_InvalidData);
                             error3 = true;
