@@ -57,6 +57,7 @@ namespace vBHXH
                         DataTable dtSource = ugDanhSach.DataSource as DataTable;
 
                         IList<CapTheMau01_dt> _lstDsMau = _icapthemau01_dt.GetDSMau();
+                        bool daChepKCapThe = false;
                         if (_lstDsMau != null && _lstDsMau.Count > 0)
                         {
                             for (int di = 0; di < _lstDsMau.Count; di++)
@@ -97,7 +98,7 @@ namespace vBHXH
                                                         // section takes only its own rows. The break at the
                                                         // end of the outer loop means only the first
                                                         // matching heading in the sheet is used.
-                                                        if (dicNextProperty.Any(x => x.Key == (Mau01959Enum)dtExcel.Rows[j]["flag"]))
+                                                        if (!string.IsNullOrEmpty(dtExcel.Rows[j]["flag"].ToString()) && dicNextProperty.Any(x => x.Key == (Mau01959Enum)dtExcel.Rows[j]["flag"]))
                                                         {
                                                             i = j - 1;
                                                             break;
@@ -146,10 +147,12 @@ namespace vBHXH
                                         // DeNghiKCapThe are copied across again, so the import
                                         // adds to them instead of replacing them. This happens
                                         // only when at least one existing row has a HoTen.
-                                        if (isAddNew
+                                        if (isAddNew && !daChepKCapThe
                                          && dtSource.AsEnumerable().Any(dataRow => !string.IsNullOrEmpty((dataRow[_mapName.NameProperty(b => b.HoTen)].ToString())))
+                                         && dtSource.AsEnumerable().Any(b => b["flag"] != DBNull.Value && Convert.ToInt32(b["flag"]) == (int)Mau01959Enum.DeNghiKCapThe)
                                           && !(dtSource.Rows.Count < 1))
                                         {
+                                            daChepKCapThe = true;
                                             foreach (DataRow dataRow2 in dtSource.AsEnumerable()
                                                 .Where(b => b["flag"] != DBNull.Value && Convert.ToInt32(b["flag"]) == (int)Mau01959Enum.DeNghiKCapThe)
                                                 .CopyToDataTable()
@@ -180,7 +183,7 @@ namespace vBHXH
                         {
                             foreach (DataRow dataRow in dtSource.Rows)
                             {
-                                if (dataRow["flag"] != null && (int)dataRow["flag"] > 0)
+                                if (dataRow["flag"] != null && dataRow["flag"] != DBNull.Value && (int)dataRow["flag"] > 0)
                                 {
                                     IdDelete.Add((int)dataRow["flag"]);
                                 }
