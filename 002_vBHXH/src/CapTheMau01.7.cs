@@ -101,7 +101,10 @@ namespace vBHXH
                         }
                         ZThreadLoadingFrm.ShowForm("Đang lưu dữ liệu!", 0);
                         success = ExcelExporter.Mau01_ExportExcel(saveFile.FileName, list);
-                        ZMessageNotify.Ok("Xuất dữ liệu thành công!", "Thông báo");
+                        if (success)
+                            ZMessageNotify.Ok("Xuất dữ liệu thành công!", "Thông báo");
+                        else
+                            ZMessageNotify.OkError("Xuất dữ liệu không thành công!", "Thông báo");
                     }
                 }
                 else
