@@ -30,7 +30,7 @@ namespace vBHXH
 						row.Cells[_mapName.NameProperty<CapTheMau01_dt>(p => p.Huyen_HK)].ValueList = ValueListCbo;
 					else
 					{
-						dmHuyen = CaseClass.Lstdm_huyens.Where(p => p.Ma.S_String() == stt).ToList();
+						dmHuyen = CaseClass.Lstdm_huyens.Where(p => p.MaTinh == stt).ToList();
 						row.Cells["Huyen_HK"].ValueList = FormatProcess.comboHuyen(dmHuyen);
 					}
 					break;
@@ -52,7 +52,7 @@ namespace vBHXH
 						row.Cells[_mapName.NameProperty<CapTheMau01_dt>(p => p.Huyen_LH)].ValueList = ValueListCbo;
 					else
 					{
-						dmHuyen = CaseClass.Lstdm_huyens.Where(p => p.Ma.S_String() == stt).ToList();
+						dmHuyen = CaseClass.Lstdm_huyens.Where(p => p.MaTinh == stt).ToList();
 						row.Cells["Huyen_LH"].ValueList = FormatProcess.comboHuyen(dmHuyen);
 					}
 					break;
