@@ -176,10 +176,9 @@ namespace vBHXH
                     // grid is rebound to it at the end.
                     TableNhanSu = (DataTable)ugDanhSach.DataSource;
                     // Rows come in groups: an editable row belongs to the nearest non-editable row
-                    // above it, which acts as the group header. The loop stops one row before the
-                    // end, so reading Rows[row.Index + 1] further down always stays inside the
-                    // grid.
-                    for (var i = 0; i < ugDanhSach.Rows.Count - 1; i++)
+                    // above it, which acts as the group header. The loop runs to the last row, so
+                    // Rows[row.Index + 1] is read further down only when that row exists.
+                    for (var i = 0; i < ugDanhSach.Rows.Count; i++)
                     {
                         UltraGridRow row = ugDanhSach.Rows[i];
                         string ck = row.Cells[_mapName.NameProperty(d => d.CT01)].Value.ToString();
@@ -206,7 +205,7 @@ namespace vBHXH
                             }
                             // A header that has a HoTen but no editable row directly below it gets
                             // one empty data row inserted after it.
-                            if (!string.IsNullOrEmpty(ugDanhSach.Rows[row.Index].Cells["HoTen"].Value.ToString()) && !CheckEnumMau01.IsColumnEdit(ugDanhSach.Rows[row.Index + 1]))
+                            if (!string.IsNullOrEmpty(ugDanhSach.Rows[row.Index].Cells["HoTen"].Value.ToString()) && row.Index + 1 < ugDanhSach.Rows.Count && !CheckEnumMau01.IsColumnEdit(ugDanhSach.Rows[row.Index + 1]))
                             {
                                 DataRow dtRow = TableNhanSu.NewRow();
                                 // The inserted row takes the header's STT + 1 and the group's
