@@ -27,11 +27,14 @@ namespace vBHXH
             // With fewer than two rows nothing is compared or cleared, and the result is false.
             if (dt.Rows.Count > 1)
             {
+                for (int k = 1; k < dt.Rows.Count; k++)
+                {
+                    ValidateHighlight.HighlightColumnInColumnClear(dt.Rows[k], dt.Rows[k].Table.Columns[value]);
+                }
                 for (int i = 0; i < dt.Rows.Count - 1; i++)
                 {
                     for (int j = i + 1; j < dt.Rows.Count; j++)
                     {
-                        ValidateHighlight.HighlightColumnInColumnClear(dt.Rows[j], dt.Rows[j].Table.Columns[value]);
                         // Values are compared as strings, and empty values never count. For
                         // example, "A","B","A","" flags rows 0 and 2 and returns true. The break
                         // means each row i flags only its first later match.
