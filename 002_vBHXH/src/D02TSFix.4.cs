@@ -46,6 +46,7 @@ namespace vBHXH
             catch (Exception ex)
             {
                 FormatProcess.ShowException(ex);
+                return false;
             }
 
             return true;
@@ -86,6 +87,7 @@ namespace vBHXH
             catch (Exception ex)
             {
                 FormatProcess.ShowException(ex);
+                return false;
             }
             return true;
         }
@@ -381,9 +383,9 @@ namespace vBHXH
                 }
                 if (index + 1 < grid.Rows.Count && CheckEnumD02TS.IsColumnEdit(grid.Rows[index + 1]))
                 {
-                    grid.ActiveCell = ugDanhSach.Rows[index -
+                    grid.ActiveCell = ugDanhSach.Rows[index +
                                                       1].Cells[D02TSFixColumnEnum.Col3.GetDescription()];
-                    grid.Rows[index -
+                    grid.Rows[index +
                               1].Cells[D02TSFixColumnEnum.Col3.GetDescription()]
                         .Activate();
                     grid.PerformAction(UltraGridAction.EnterEditMode);
