@@ -104,15 +104,14 @@ namespace vBHXH
                                                 {
                                                     int columnIndex = num3 + 1;
                                                     // Copies the sheet rows that follow the matching
-                                                    // header. The bound is Count - 1, so the sheet's
-                                                    // last row is never copied.
-                                                    while (columnIndex < (dtExcel.Rows.Count - 1))
+                                                    // header.
+                                                    while (columnIndex < dtExcel.Rows.Count)
                                                     {
-                                                        // This test depends only on dsTsEnum, not on the
-                                                        // Excel row. If the current template row is itself a
+                                                        // The loop stops at the next section boundary in the
+                                                        // sheet. If the current template row is itself a
                                                         // section boundary, the loop stops before copying
                                                         // anything.
-                                                        if (Enumerable.Any<KeyValuePair<D02TSEnum, D02TSEnum>>(dictionary, x => (x.Value == dsTsEnum)))
+                                                        if (Enumerable.Any<KeyValuePair<D02TSEnum, D02TSEnum>>(dictionary, x => (x.Value == dsTsEnum)) || (!string.IsNullOrEmpty(dtExcel.Rows[columnIndex]["D02TSEnum"].ToString()) && Enumerable.Any<KeyValuePair<D02TSEnum, D02TSEnum>>(dictionary, x => (x.Value == (D02TSEnum) dtExcel.Rows[columnIndex]["D02TSEnum"]))))
                                                         {
                                                             num3 = columnIndex - 1;
                                                             break;
@@ -156,9 +155,9 @@ namespace vBHXH
                                     }
                                     // The Any check also guards CopyToDataTable, which throws when
                                     // the sequence is empty.
-                                    if ((addNew && dataSource.AsEnumerable().Any<DataRow>(x => (((D02TSEnum) x["D02TSEnum"]).CheckAdd() == 0))) && (dataSource.Rows.Count >= 1))
+                                    if ((addNew && dataSource.AsEnumerable().Any<DataRow>(x => ((((D02TSEnum) x["D02TSEnum"]).CheckAdd() == 0) && (((D02TSEnum) x["D02TSEnum"]) == dsTsEnum)))) && (dataSource.Rows.Count >= 1))
                                     {
-                                        foreach (DataRow row4 in dataSource.AsEnumerable().Where<DataRow>(x => ((D02TSEnum) x["D02TSEnum"]).CheckAdd() == 0).CopyToDataTable<DataRow>().Rows)
+                                        foreach (DataRow row4 in dataSource.AsEnumerable().Where<DataRow>(x => (((D02TSEnum) x["D02TSEnum"]).CheckAdd() == 0) && (((D02TSEnum) x["D02TSEnum"]) == dsTsEnum)).CopyToDataTable<DataRow>().Rows)
                                         {
                                             DataRow row5 = _tableNhanSu.NewRow();
                                             foreach (DataColumn column2 in row5.Table.Columns)
@@ -167,9 +166,7 @@ namespace vBHXH
                                             }
                                             if (!string.IsNullOrEmpty(row5["ID"].ToString()))
                                             {
-                                                // Each copy goes one place above the current last
-                                                // row of the table.
-                                                _tableNhanSu.Rows.InsertAt(row5, _tableNhanSu.Rows.Count - 1);
+                                                _tableNhanSu.Rows.InsertAt(row5, _tableNhanSu.Rows.Count);
                                             }
                                         }
                                     }
