@@ -142,7 +142,7 @@ namespace vBHXH
 
                 //Đóng BHTN, BHYT, BHXH
                 if (ugDanhSach.ActiveCell.Column.Key == _mapName.NameProperty(i => i.HeSoLuong)
-                    && ConvertProcess.StrNotNullOrEmpty(ugDanhSach.ActiveCell.Row.Cells[_mapName.NameProperty(i => i.HeSoLuong)].Value.ToString())
+                    && ConvertProcess.StrNotNullOrEmpty(Convert.ToString(ugDanhSach.ActiveCell.Row.Cells[_mapName.NameProperty(i => i.HeSoLuong)].Value))
                     && ConvertProcess.Castdouble(ugDanhSach.ActiveCell.Row.Cells[_mapName.NameProperty(i => i.HeSoLuong)].Value) > 0)
                 {
                     // Mirror of the MucDong rule. A positive coefficient such as 2.34 locks the
@@ -152,9 +152,9 @@ namespace vBHXH
                 else
                 {
                     if (ugDanhSach.ActiveCell.Column.Key == _mapName.NameProperty(i => i.HeSoLuong)
-                        && (ConvertProcess.StrNotNullOrEmpty(ugDanhSach.ActiveCell.Row.Cells[_mapName.NameProperty(i => i.HeSoLuong)].Value.ToString())
+                        && (ConvertProcess.StrNotNullOrEmpty(Convert.ToString(ugDanhSach.ActiveCell.Row.Cells[_mapName.NameProperty(i => i.HeSoLuong)].Value))
                         && ConvertProcess.Castdouble(ugDanhSach.ActiveCell.Row.Cells[_mapName.NameProperty(i => i.HeSoLuong)].Value) == 0
-                        || ConvertProcess.StrIsNullOrEmpty(ugDanhSach.ActiveCell.Row.Cells[_mapName.NameProperty(i => i.HeSoLuong)].Value.ToString())))
+                        || ConvertProcess.StrIsNullOrEmpty(Convert.ToString(ugDanhSach.ActiveCell.Row.Cells[_mapName.NameProperty(i => i.HeSoLuong)].Value))))
                     {
                         ugDanhSach.ActiveCell.Row.Cells[_mapName.NameProperty(i => i.MucDong)].Activation = Activation.AllowEdit;
                     }
@@ -163,7 +163,7 @@ namespace vBHXH
 
                 //Đóng BHTN
                 if (ugDanhSach.ActiveCell.Column.Key == _mapName.NameProperty(i => i.ML_DK)
-                    && ConvertProcess.StrNotNullOrEmpty(ugDanhSach.ActiveCell.Row.Cells[_mapName.NameProperty(i => i.ML_DK)].Value.ToString())
+                    && ConvertProcess.StrNotNullOrEmpty(Convert.ToString(ugDanhSach.ActiveCell.Row.Cells[_mapName.NameProperty(i => i.ML_DK)].Value))
                     && ConvertProcess.Castdouble(ugDanhSach.ActiveCell.Row.Cells[_mapName.NameProperty(i => i.ML_DK)].Value) > 0)
                 {
                     // Same exclusive pairing for ML_DK and HSL_DK. A positive value in one
@@ -173,9 +173,9 @@ namespace vBHXH
                 else
                 {
                     if (ugDanhSach.ActiveCell.Column.Key == _mapName.NameProperty(i => i.ML_DK)
-                        && (ConvertProcess.StrNotNullOrEmpty(ugDanhSach.ActiveCell.Row.Cells[_mapName.NameProperty(i => i.ML_DK)].Value.ToString())
+                        && (ConvertProcess.StrNotNullOrEmpty(Convert.ToString(ugDanhSach.ActiveCell.Row.Cells[_mapName.NameProperty(i => i.ML_DK)].Value))
                         && ConvertProcess.Castdouble(ugDanhSach.ActiveCell.Row.Cells[_mapName.NameProperty(i => i.ML_DK)].Value) == 0
-                        || ConvertProcess.StrIsNullOrEmpty(ugDanhSach.ActiveCell.Row.Cells[_mapName.NameProperty(i => i.ML_DK)].Value.ToString())))
+                        || ConvertProcess.StrIsNullOrEmpty(Convert.ToString(ugDanhSach.ActiveCell.Row.Cells[_mapName.NameProperty(i => i.ML_DK)].Value))))
                     {
                         ugDanhSach.ActiveCell.Row.Cells[_mapName.NameProperty(i => i.HSL_DK)].Activation = Activation.AllowEdit;
                     }
@@ -185,7 +185,7 @@ namespace vBHXH
 
                 //Đóng thất nghiệp
                 if (ugDanhSach.ActiveCell.Column.Key == _mapName.NameProperty(i => i.HSL_DK)
-                    && ConvertProcess.StrNotNullOrEmpty(ugDanhSach.ActiveCell.Row.Cells[_mapName.NameProperty(i => i.HSL_DK)].Value.ToString())
+                    && ConvertProcess.StrNotNullOrEmpty(Convert.ToString(ugDanhSach.ActiveCell.Row.Cells[_mapName.NameProperty(i => i.HSL_DK)].Value))
                     && ConvertProcess.Castdouble(ugDanhSach.ActiveCell.Row.Cells[_mapName.NameProperty(i => i.HSL_DK)].Value) > 0)
                 {
                     ugDanhSach.ActiveCell.Row.Cells[_mapName.NameProperty(i => i.ML_DK)].Activation = Activation.Disabled;
@@ -193,9 +193,9 @@ namespace vBHXH
                 else
                 {
                     if (ugDanhSach.ActiveCell.Column.Key == _mapName.NameProperty(i => i.HSL_DK)
-                        && (ConvertProcess.StrNotNullOrEmpty(ugDanhSach.ActiveCell.Row.Cells[_mapName.NameProperty(i => i.HSL_DK)].Value.ToString())
+                        && (ConvertProcess.StrNotNullOrEmpty(Convert.ToString(ugDanhSach.ActiveCell.Row.Cells[_mapName.NameProperty(i => i.HSL_DK)].Value))
                         && ConvertProcess.Castdouble(ugDanhSach.ActiveCell.Row.Cells[_mapName.NameProperty(i => i.HSL_DK)].Value) == 0
-                        || ConvertProcess.StrIsNullOrEmpty(ugDanhSach.ActiveCell.Row.Cells[_mapName.NameProperty(i => i.HSL_DK)].Value.ToString())))
+                        || ConvertProcess.StrIsNullOrEmpty(Convert.ToString(ugDanhSach.ActiveCell.Row.Cells[_mapName.NameProperty(i => i.HSL_DK)].Value))))
                     {
                         ugDanhSach.ActiveCell.Row.Cells[_mapName.NameProperty(i => i.ML_DK)].Activation = Activation.AllowEdit;
                     }
