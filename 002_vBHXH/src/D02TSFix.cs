@@ -167,9 +167,9 @@ namespace vBHXH
             catch (Exception ex)
             {
                 FormatProcess.ShowException(ex, false, "");
-                // Any exception is shown to the user and yields false, the same result as data
-                // where no check tripped.
-                return false;
+                // Any exception is shown to the user and yields true, the same result as data
+                // where a check tripped.
+                return true;
             }
         }
 
