@@ -98,7 +98,6 @@ namespace vBHXH
             // ID_D02 and Loai have no caption and take no caption number.
             Col_CoQuan = tbl.Columns.Add(_mapName.NameProperty((hs_D02TS_595_dt x) => x.ID_D02), typeof(string));
             Col_CoQuan = tbl.Columns.Add(_mapName.NameProperty((hs_D02TS_595_dt x) => x.Loai), typeof(string));
-            tbl.Columns.Add("MaNV", typeof(int));
             Col_CoQuan = tbl.Columns.Add(_mapName.NameProperty((hs_D02TS_595_dt x) => x.MaNV), typeof(string));
             DataTableProcess.Map_Property<string>(Col_CoQuan, Map_Column, (ns_hosonhansu x) => x.Ma);
             Col_CoQuan = tbl.Columns.Add(_mapName.NameProperty((hs_D02TS_595_dt x) => x.TinhLai), typeof(bool));
