@@ -108,13 +108,14 @@ namespace vBHXH
                         ? hs.PhuCapTNVK.Split('-')[0]
                         : hs.PhuCapTNVK;
                     // TienLuong is trimmed only when it holds a dash, but PhuCapCV whenever
-                    // non-empty: trailing zeros, then one trailing comma, go, so "0,50" becomes
+                    // it holds a comma: trailing zeros, then one trailing comma, go, so "0,50" becomes
                     // "0,5".
                     hs.TienLuong = !hs.TienLuong.StrIsNullOrEmpty() &&
                                     hs.TienLuong.Contains("-")
                         ? hs.TienLuong.TrimEnd('0').TrimEnd(',')
                         : hs.TienLuong;
-                    hs.PhuCapCV = !hs.PhuCapCV.StrIsNullOrEmpty()
+                    hs.PhuCapCV = !hs.PhuCapCV.StrIsNullOrEmpty() &&
+                                   hs.PhuCapCV.Contains(",")
                         ? hs.PhuCapCV.TrimEnd('0').TrimEnd(',')
                         : hs.PhuCapCV;
                     hs.PhuCapBoSung = !hs.PhuCapBoSung.StrIsNullOrEmpty() &&
@@ -124,8 +125,8 @@ namespace vBHXH
                     hs.MaPhongBan = hs.MaPhongBan == null ? "" : hs.MaPhongBan.Trim();
                     // The Loai name is replaced by its ID from lstLoai wrapped in dashes, so ID 3
                     // is stored as "-3-".
-                    hs.Loai = string.Format("-{0}-",
-                        CaseClass.lstLoai.FirstOrDefault(l => l.Name.Equals(hs.Loai)).ID);
+                    var loai = CaseClass.lstLoai.FirstOrDefault(l => l.Name.Equals(hs.Loai));
+                    hs.Loai = loai == null ? "" : string.Format("-{0}-", loai.ID);
                     hs.TyleDong = hs.TyleDong.StrIsNullOrEmpty() ? "" : hs.TyleDong;
 
                     #endregion
@@ -190,6 +191,7 @@ namespace vBHXH
             catch (Exception ex)
             {
                 ex.ShowException();
+                return false;
             }
             return true;
         }
