@@ -34,6 +34,7 @@ namespace vBHXH
             row.SetColumnError(row.Table.Columns[_mapName.NameProperty(x => x.PA)], string.Empty);
             row.SetColumnError(row.Table.Columns[_mapName.NameProperty(x => x.MaSoBHXH)], string.Empty);
             row.SetColumnError(row.Table.Columns[_mapName.NameProperty(x => x.ChucVu)], string.Empty);
+            row.SetColumnError(row.Table.Columns[_mapName.NameProperty(x => x.MucHuong)], string.Empty);
             // Rows this check rejects skip validation and return true, with the cleared cells left
             // unmarked.
             if (CheckEnumD02TS595.IsColumnEdit(row))
