@@ -37,10 +37,10 @@ namespace vBHXH
             DataTable dataTable = ugDanhSach.DataSource as DataTable;
             for (int i = 0; i < dataTable.Rows.Count; i++)
             {
-                if (CheckEnumD02TS595.IsColumnEdit(dataTable.Rows[i]))
+                if (CheckEnumD02TS595.IsColumnEdit(dataTable.Rows[i]) && !string.IsNullOrEmpty(dataTable.Rows[i]["cLoaiPhatSinh"].ToString()))
                 {
-                    // Unboxing needs an int-backed value here. A DBNull type in an editable row
-                    // throws InvalidCastException, since this block has no empty check.
+                    // Unboxing needs an int-backed value here. A row whose type cell is empty is
+                    // skipped by the check above.
                     D02TS595Enum loaiPhatSinh = (D02TS595Enum)dataTable.Rows[i]["cLoaiPhatSinh"];
                     if (loaiPhatSinh == D02TS595Enum.TangLaoDong || loaiPhatSinh == D02TS595Enum.TangLaoDongMucDong || loaiPhatSinh == D02TS595Enum.TangLaoDongBHYT || loaiPhatSinh == D02TS595Enum.TangLaoDongBHTN)
                     {
