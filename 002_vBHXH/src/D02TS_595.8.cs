@@ -104,9 +104,9 @@ namespace vBHXH
                                             {
                                                 // Copy rows after the header until one whose
                                                 // STTExcel is a closing marker.
-                                                for (j = k + 1; j < dtExcel.Rows.Count - 1; j++)
+                                                for (j = k + 1; j < dtExcel.Rows.Count; j++)
                                                 {
-                                                    if (dsThongTin.Any(w => w.Value == (D02TS595Enum)dtExcel.Rows[j][Ecd.STTExcel_595]))
+                                                    if (!string.IsNullOrEmpty(dtExcel.Rows[j][Ecd.STTExcel_595].ToString()) && dsThongTin.Any(w => w.Value == (D02TS595Enum)dtExcel.Rows[j][Ecd.STTExcel_595]))
                                                     {
                                                         k = j - 1;
                                                         break;
@@ -152,7 +152,7 @@ namespace vBHXH
                                                 drRow[dc.ColumnName] = (item as DataRow)[dc.ColumnName];
                                             }
                                             if (!string.IsNullOrEmpty(drRow[_mapName.NameProperty(p => p.HoTen)].ToString()))
-                                                _tableNhanSu.Rows.InsertAt(drRow, _tableNhanSu.Rows.Count - 1);
+                                                _tableNhanSu.Rows.InsertAt(drRow, _tableNhanSu.Rows.Count);
                                         }
                                     }
                                 }
@@ -280,7 +280,8 @@ namespace vBHXH
                             // "99,5" and passes.
                             var data = e.Cell.Value.ToString().TrimEnd('0').TrimEnd(',');
 
-                            if (data.Contains(',') && decimal.Parse(data) >= 100)
+                            if ((data.Contains(',') && decimal.Parse(data) >= 100)
+                                || (!data.Contains(',') && decimal.Parse(e.Cell.Value.ToString()) > 100))
                             {
                                 ZMessageNotify.OkError("Tỷ lệ % <= 100", "Thông báo");
                                 e.Cell.Value = DBNull.Value;
@@ -338,9 +339,10 @@ namespace vBHXH
                             if (model != null)
                             {
                                 // The department is the one whose Ma equals the staff member's
-                                // MaPhongBan. _PhongBan keeps its previous value when none
+                                // MaPhongBan. _PhongBan is null when none
                                 // matches.
                                 var l_ns_pb = _nsPhongBanSrv.Get_All(model.CongTyId);
+                                _PhongBan = null;
                                 if (l_ns_pb != null)
                                     foreach (var item in l_ns_pb)
                                         if (item.Ma == model.MaPhongBan)
@@ -360,7 +362,7 @@ namespace vBHXH
                                     // chua sở hữu
                                     row.Fill_Luong_D02595(_Luong, MapTableName);
 
-                                    if (l_ns_pb != null)
+                                    if (l_ns_pb != null && _PhongBan != null)
                                         row.Cells[_mapName.NameProperty(p => p.MaPhongBan)].Value = _PhongBan.Ten;
 
 
