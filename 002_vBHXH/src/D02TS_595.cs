@@ -125,9 +125,9 @@ namespace vBHXH
             bool Flag = false;
             try
             {
-                // Tables with fewer than ten rows are accepted without the per-row name check. The
+                // Only an empty table is accepted without the per-row name check. The
                 // count includes rows whose name is blank.
-                if (tableSource.Rows.Count < 10) return true;
+                if (tableSource.Rows.Count == 0) return true;
                 foreach (DataRow src in ((DataTable)ugDanhSach.DataSource).Rows)
                     if (!BatLoiDongCotSai(src, src.Table.Columns[_mapName.NameProperty(r => r.HoTen)]))
                         Flag = true;
@@ -138,7 +138,7 @@ namespace vBHXH
                 // An exception during the check is shown to the user and the data is treated as
                 // invalid.
                 ex.ShowException(false);
-                return false;
+                return true;
             }
         }
         protected override void LoadMaster()
