@@ -35,9 +35,10 @@ namespace vBHXH
                             if (ns != null)
                             {
                                 // The first department whose code equals the staff member's
-                                // department code is kept. If none match, _PhongBan keeps its
-                                // previous value.
+                                // department code is kept. If none match, _PhongBan is cleared
+                                // and no department name is written.
                                 var lstpb = _nsPhongBanSrv.Get_All(ns.CongTyId);
+                                _PhongBan = null;
                                 if (lstpb != null)
                                 {
                                     foreach (var pb in lstpb)
@@ -61,7 +62,7 @@ namespace vBHXH
                                     // Order matters: the salary record fills the row first, then
                                     // the department name, then the staff record.
                                     ugDanhSach.Rows[ugDanhSach.ActiveCell.Row.Index].Fill_Data(_Luong, MapTableName);
-                                    if (lstpb != null)
+                                    if (lstpb != null && _PhongBan != null)
                                         ugDanhSach.ActiveCell.Row.Cells[_mapName.NameProperty(u => u.CT53)].Value = _PhongBan.Ten;
                                     ugDanhSach.Rows[ugDanhSach.ActiveCell.Row.Index].Fill_Data(ns, MapTableName);
                                     TinhCong(true);
