@@ -198,7 +198,7 @@ namespace vBHXH
             foreach (var rowtk01 in ultraGridTK01.Rows)
             {
               if (!CheckEnumD02TS959.IsColumnEdit(rowd02)
-                || string.IsNullOrEmpty(rowd02.Cells["IDDT"].ToString()))
+                || string.IsNullOrEmpty(Convert.ToString(rowd02.Cells["IDDT"].Value)))
                 continue;
 
               if (rowtk01.Cells[_map.NameProperty(o => o.IDD02)].Value != null
