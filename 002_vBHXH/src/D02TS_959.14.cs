@@ -170,7 +170,7 @@ namespace vBHXH
 									{
 										dataRow[_mapName.NameProperty((hs_D02TS_959_dt p) => p.DIACHIQUANHUYEN)] = ns.DiaChiQuanHuyen;
 									}
-									if (!string.IsNullOrEmpty(ns.DiaChiTinhThanh))
+									if (!string.IsNullOrEmpty(ns.DiaChiTinhThanh) && !string.IsNullOrEmpty(ns.DiaChiQuanHuyen) && !string.IsNullOrEmpty(ns.DiaChiPhuongXa))
 									{
 										dataRow[_mapName.NameProperty((hs_D02TS_959_dt p) => p.DIACHIPHUONGXA)] = ns.DiaChiPhuongXa;
 									}
