@@ -69,6 +69,7 @@ namespace vBHXH
             catch (Exception ex)
             {
                 ex.ShowException();
+                return false;
             }
             return true;
         }
@@ -101,11 +102,12 @@ namespace vBHXH
                             // because only 1–9 are tested.
                             if (!string.IsNullOrEmpty(entity.CT04) && entity.CT04.Trim().Length < 5)
                             {
-                                if (entity.CT04.Contains("1") || entity.CT04.Contains("2") || entity.CT04.Contains("3") || entity.CT04.Contains("4")
+                                int idChucVu;
+                                if ((entity.CT04.Contains("1") || entity.CT04.Contains("2") || entity.CT04.Contains("3") || entity.CT04.Contains("4")
                                     || entity.CT04.Contains("5") || entity.CT04.Contains("6") || entity.CT04.Contains("7") || entity.CT04.Contains("8")
-                                    || entity.CT04.Contains("9"))
+                                    || entity.CT04.Contains("9")) && int.TryParse(entity.CT04, out idChucVu))
                                 {
-                                    var getChucVu = _iNsChucvuService.Get_ByID(int.Parse(entity.CT04));
+                                    var getChucVu = _iNsChucvuService.Get_ByID(idChucVu);
                                     if (getChucVu != null)
                                     {
                                         var getFirts = getChucVu.FirstOrDefault();
@@ -132,6 +134,7 @@ namespace vBHXH
             catch (Exception ex)
             {
                 ex.ShowException();
+                return false;
             }
             return true;
         }
@@ -313,7 +316,7 @@ namespace vBHXH
                                 {
                                     if (_tableNhanSu.Rows.Count >= 1)
                                     {
-                                        foreach (var itentity in _lstHsD02Ts959DTSaoChep.Where(x => CheckEnumD02TS959.IsColumnEdit(x.STT)).ToList())
+                                        foreach (var itentity in dtGetSaoChep)
                                         {
                                             var rowNew = DataTableProcess.CreateRow(_tableNhanSu, itentity);
                                             // An "X" in a CT column zeroes its paired amount in
@@ -369,7 +372,7 @@ namespace vBHXH
                             }
                             else
                             {
-                                foreach (DataRow itdelete in dtn.AsEnumerable().Where(x => CheckEnumD02TS959.IsColumnEdit(x)).CopyToDataTable().Rows)
+                                foreach (DataRow itdelete in dtn.AsEnumerable().Where(x => CheckEnumD02TS959.IsColumnEdit(x)))
                                 {
                                     if ((int)itdelete["ID"] > 0)
                                         IdDelete.Add((int)itdelete["ID"]);
