@@ -113,13 +113,13 @@ namespace vBHXH
                         case D02TS959Enum.TangLaoDongMucDong:
                         case D02TS959Enum.TangLaoDongBHTN:
                         case D02TS959Enum.TangLaoDongBHYT:
-                            row.Cells["MaSoBHXH"].ValueList = obj;
+                            row.Cells["MaSoBHXH"].ValueList = lstBenTang;
                             break;
                         case D02TS959Enum.GiamLaoDong:
                         case D02TS959Enum.GiamLaoDongBHTN:
                         case D02TS959Enum.GiamLaoDongBHYT:
                         case D02TS959Enum.GiamLaoDongMucDong:
-                            row.Cells["MaSoBHXH"].ValueList = obj;
+                            row.Cells["MaSoBHXH"].ValueList = lstBenGiam;
                             break;
                     }
                 }
