@@ -73,9 +73,9 @@ namespace vBHXH
                                                 var d02TsEnumExcel = (D02TS959Enum)tableExcel.Rows[j]["STT"];
                                                 if (!excelD02TsDictionary.ContainsKey(d02TsEnumExcel) || (int)d02TsEnumExcel != listFunc[i - 1].STT)
                                                     continue;
-                                                for (var k = j + 1; k < tableExcel.Rows.Count - 1; k++)
+                                                for (var k = j + 1; k < tableExcel.Rows.Count; k++)
                                                 {
-                                                    if (excelD02TsDictionary.Any(t => t.Key == (D02TS959Enum)tableExcel.Rows[k]["STT"]))
+                                                    if (!string.IsNullOrEmpty(tableExcel.Rows[k]["STT"].ToString()) && excelD02TsDictionary.Any(t => t.Key == (D02TS959Enum)tableExcel.Rows[k]["STT"]))
                                                     {
                                                         j = k - 1; break;
                                                     }
@@ -122,7 +122,7 @@ namespace vBHXH
                                             // kept, subject to the same CALENDAR_MONTH filter as
                                             // imported rows.
                                             if (!string.IsNullOrEmpty(rowAdd["CALENDAR_MONTH"].ToString()))
-                                                _tableNhanSu.Rows.InsertAt(rowAdd, _tableNhanSu.Rows.Count - 1);
+                                                _tableNhanSu.Rows.InsertAt(rowAdd, _tableNhanSu.Rows.Count);
                                         }
                                     }
                                 }
@@ -178,6 +178,7 @@ namespace vBHXH
                 }
                 catch (Exception ex)
                 {
+                    ZThreadLoadingFrm.CloseForm();
                     FormatProcess.ShowException(ex, false, "");
                 }
             }
