@@ -29,7 +29,7 @@ namespace vBHXH
                     string soCMNDTK01 = ((object) uGTk01.Cells[D02TS_959.Column.SO_CMND].Value).ToString();
                     // Rows are matched on the exact ID card text, and the loop stops at the first
                     // hit. Later rows with the same number are left as they were.
-                    if (soCMNDTK01.Length > 0 || soCMNDTK01 != null)
+                    if (soCMNDTK01 != null && soCMNDTK01.Length > 0)
                         //chinh lai tim kiem hoac ma so bhxh hoac so cmnd
                         foreach (UltraGridRow fRow in ugDanhSach.Rows)
                             if (soCMNDTK01 == ((object) fRow.Cells[D02TS_959.Column.SO_CMND].Value).ToString())
@@ -55,7 +55,6 @@ namespace vBHXH
                                 fRow.Cells[D02TS_959.Column.HINH_THOI_DIEU_TRI].Value = (CaseClass.GetValue(((object)uGTk01.Cells[D02TS_959.Column.HINH_THOI_DIEU_TRI].Value).ToString()) == "") ? (object)DBNull.Value : CaseClass.GetValue(((object)uGTk01.Cells[D02TS_959.Column.HINH_THOI_DIEU_TRI].Value).ToString());
                                 fRow.Cells[D02TS_959.Column.SO_THAI_CHET_NON].Value = (CaseClass.GetValue(((object)uGTk01.Cells[D02TS_959.Column.SO_THAI_CHET_NON].Value).ToString()) == "") ? (object)DBNull.Value : CaseClass.GetValue(((object)uGTk01.Cells[D02TS_959.Column.SO_THAI_CHET_NON].Value).ToString());
                                 fRow.Cells[D02TS_959.Column.NGAY_THANG_VIEC_GUI_HS_DE_NGHI_GQ].Value = ((object) uGTk01.Cells[D02TS_959.Column.NGAY_THANG_VIEC_GUI_HS_DE_NGHI_GQ].Value).ToString();
-                                fRow.Cells[D02TS_959.Column.DIEU_KIEN_HUONG_BHXH].Value = ((object) uGTk01.Cells[D02TS_959.Column.DIEU_KIEN_HUONG_BHXH].Value).ToString();
                                 fRow.Cells[D02TS_959.Column.THOI_GIAN_NGHI_THUC_TE].Value = (CaseClass.GetValue(((object)uGTk01.Cells[D02TS_959.Column.THOI_GIAN_NGHI_THUC_TE].Value).ToString()) == "") ? (object)DBNull.Value : CaseClass.GetValue(((object)uGTk01.Cells[D02TS_959.Column.THOI_GIAN_NGHI_THUC_TE].Value).ToString());
                                 fRow.Cells[D02TS_959.Column.THOI_GIAN_NGHI_HUONG_THEO_QD].Value = ((object) uGTk01.Cells[D02TS_959.Column.THOI_GIAN_NGHI_HUONG_THEO_QD].Value).ToString();
                                 // The source cell must hold a number that parses in the current
@@ -100,7 +99,6 @@ namespace vBHXH
                             fRow.Cells[D02TS_959.Column.HINH_THOI_DIEU_TRI].Value = (CaseClass.GetValue(((object)uGTk01.Cells[D02TS_959.Column.HINH_THOI_DIEU_TRI].Value).ToString()) == "") ? (object)DBNull.Value : CaseClass.GetValue(((object)uGTk01.Cells[D02TS_959.Column.HINH_THOI_DIEU_TRI].Value).ToString());
                             fRow.Cells[D02TS_959.Column.SO_THAI_CHET_NON].Value = (CaseClass.GetValue(((object)uGTk01.Cells[D02TS_959.Column.SO_THAI_CHET_NON].Value).ToString()) == "") ? (object)DBNull.Value : CaseClass.GetValue(((object)uGTk01.Cells[D02TS_959.Column.SO_THAI_CHET_NON].Value).ToString());
                             fRow.Cells[D02TS_959.Column.NGAY_THANG_VIEC_GUI_HS_DE_NGHI_GQ].Value = ((object) uGTk01.Cells[D02TS_959.Column.NGAY_THANG_VIEC_GUI_HS_DE_NGHI_GQ].Value).ToString();
-                            fRow.Cells[D02TS_959.Column.DIEU_KIEN_HUONG_BHXH].Value = ((object) uGTk01.Cells[D02TS_959.Column.DIEU_KIEN_HUONG_BHXH].Value).ToString();
                             fRow.Cells[D02TS_959.Column.THOI_GIAN_NGHI_THUC_TE].Value = (CaseClass.GetValue(((object)uGTk01.Cells[D02TS_959.Column.THOI_GIAN_NGHI_THUC_TE].Value).ToString()) == "") ? (object)DBNull.Value : CaseClass.GetValue(((object)uGTk01.Cells[D02TS_959.Column.THOI_GIAN_NGHI_THUC_TE].Value).ToString());
                             fRow.Cells[D02TS_959.Column.THOI_GIAN_NGHI_HUONG_THEO_QD].Value = ((object) uGTk01.Cells[D02TS_959.Column.THOI_GIAN_NGHI_HUONG_THEO_QD].Value).ToString();
                             // As in the ID card branch, an empty or non-numeric wage throws
