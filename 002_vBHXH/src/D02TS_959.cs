@@ -170,8 +170,8 @@ namespace vBHXH
 
 		/// <summary>
 		/// Runs after each row edit and scans every grid row, not just the edited one. Each row
-		/// whose CT02 reads "1" adds a card-return record, so PhuongAn and D02_TraThe end up with
-		/// the last such row's values.
+		/// whose CT02 reads "1" adds or replaces its card-return record, so PhuongAn and
+		/// D02_TraThe end up with the last such row's values.
 		/// </summary>
 		private void ugDanhSach_AfterRowUpdate(object sender, RowEventArgs e)
 		{
@@ -189,6 +189,7 @@ namespace vBHXH
 						phuongan = this.PhuongAn,
 						trathe = this.D02_TraThe
 					});
+					_trathe.RemoveAll(t => t.guildid == guilid);
 					_trathe.Add(vjt);
 				}
 			}
@@ -372,11 +373,12 @@ namespace vBHXH
 			bool _ktTrungNhau = false;
 			if (dt.Rows.Count > 1)
 			{
+				for (int k = 1; k < dt.Rows.Count; k++)
+					ValidateHighlight.HighlightColumnInColumnClear(dt.Rows[k], dt.Rows[k].Table.Columns[value]);
 				for (int i = 0; i < dt.Rows.Count - 1; i++)
 				{
 					for (int j = i + 1; j < dt.Rows.Count; j++)
 					{
-						ValidateHighlight.HighlightColumnInColumnClear(dt.Rows[j], dt.Rows[j].Table.Columns[value]);
 						if (Equals(dt.Rows[i][value].ToString(), dt.Rows[j][value].ToString()) &&
 							ConvertProcess.StrNotNullOrEmpty(dt.Rows[i][value].ToString()))
 						{
