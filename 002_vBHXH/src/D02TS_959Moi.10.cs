@@ -75,11 +75,12 @@ namespace vBHXH
                                                 var d02TsEnumExcel = (D02TS959Enum)dtExcel.Rows[index]["D02TS959Enum"];
                                                 if (!dct.ContainsKey(d02TsEnumExcel) ||
                                                      (int)d02TsEnumExcel != ds[i - 1].STT) continue;
-                                                for (var j = index + 1; j < dtExcel.Rows.Count - 1; j++)
+                                                for (var j = index + 1; j < dtExcel.Rows.Count; j++)
                                                 {
                                                     // Stops at the next title or total row, so rows from
                                                     // the next section are not copied in.
-                                                    if (dct.Any(dSet => dSet.Value == (D02TS959Enum)dtExcel.Rows[j]["D02TS959Enum"]))
+                                                    if (!string.IsNullOrEmpty(dtExcel.Rows[j]["D02TS959Enum"].ToString()) &&
+                                                        dct.Any(dSet => dSet.Value == (D02TS959Enum)dtExcel.Rows[j]["D02TS959Enum"]))
                                                     {
                                                         index = j - 1;
                                                         break;
@@ -134,7 +135,7 @@ namespace vBHXH
                                                     row[colum.ColumnName] = r[colum.ColumnName];
 
                                                 if (!string.IsNullOrEmpty(row["MaSoBHXH_Chon"].ToString()))
-                                                    _tableNhanSu.Rows.InsertAt(row, _tableNhanSu.Rows.Count - 1);
+                                                    _tableNhanSu.Rows.InsertAt(row, _tableNhanSu.Rows.Count);
                                             }
                                     }
                                     // The layout row is added after its section's data rows.
@@ -195,12 +196,13 @@ namespace vBHXH
         }
 
         /// <summary>
-        /// This walks every grid row, not just the one updated. Each call appends one return-card
-        /// entry per row marked "x". PhuongAn and D02_TraThe end up holding the values of the last
-        /// marked row.
+        /// This walks every grid row, not just the one updated. Each call rebuilds the return-card
+        /// entries, one per row marked "x". PhuongAn and D02_TraThe end up holding the values of
+        /// the last marked row.
         /// </summary>
         private void ugDanhSach_AfterRowUpdate(object sender, RowEventArgs e)
         {
+            _trathe.Clear();
             foreach (var row in ugDanhSach.Rows)
             {
                 if (row.Cells["D02TS959Enum"].Value.ToString().Equals("x"))
