@@ -28,7 +28,7 @@ namespace vBHXH
                 var keyColumn = e.Cell.Column.Key;
                 // This reacts only to edits of the STT_CT01 column, and only when the Select cell
                 // holds a non-empty value.
-                if (e.Cell != null && e.Cell.Column.Key == _mapName.NameProperty(c => c.STT_CT01) && !string.IsNullOrEmpty(e.Cell.Row.Cells[_mapName.NameProperty(c => c.Select)].Value.ToString()))
+                if (e.Cell != null && e.Cell.Column.Key == _mapName.NameProperty(c => c.STT_CT01) && e.Cell.Row.Cells[_mapName.NameProperty(c => c.Select)].Value != null && !string.IsNullOrEmpty(e.Cell.Row.Cells[_mapName.NameProperty(c => c.Select)].Value.ToString()))
                 {
                     if (e.Cell.Row.Cells[_mapName.NameProperty(c => c.Select)].Value != null && (bool)e.Cell.Row.Cells[_mapName.NameProperty(c => c.Select)].Value)
                     {
