@@ -107,9 +107,9 @@ namespace vBHXH
                                     if (ns != null)
                                     {
                                         // The department is the first one in the employee's
-                                        // company whose Ma equals MaPhongBan. _Phongban is only
-                                        // assigned on a match, so with no match it keeps whatever
-                                        // an earlier lookup stored.
+                                        // company whose Ma equals MaPhongBan. _Phongban is cleared
+                                        // first, so with no match it stays null.
+                                        _Phongban = null;
                                         List<ns_phongban> listPhongB = _PhongBanSrv.Get_All(ns.CongTyId);
                                         if (listPhongB != null)
                                         {
