@@ -25,10 +25,10 @@ namespace vBHXH
                     int count = 0;
                     string lastSTT = string.Empty;
 
-                    // The loop stops one row short of the end, so the look-ahead to Rows[row.Index
-                    // + 1] below always has a row to read. Rows.Count is read again on each pass,
+                    // The loop visits every row, and the look-ahead to Rows[row.Index + 1] below
+                    // is read only when that row exists. Rows.Count is read again on each pass,
                     // so rows inserted here are counted.
-                    for (int i = 0; i < ugDanhSach.Rows.Count - 1; i++)
+                    for (int i = 0; i < ugDanhSach.Rows.Count; i++)
                     {
                         UltraGridRow row = ugDanhSach.Rows[i];
                         string currentSTT = row.Cells[_mapName.NameProperty(x => x.STT_CT01)].Value.ToString();
@@ -64,7 +64,8 @@ namespace vBHXH
                                 (D02TS959Enum)((row.Cells["CT02"].Value)) != D02TS959Enum.CongTang &&
                                 (D02TS959Enum)((row.Cells["CT02"].Value)) != D02TS959Enum.CongGiam
                                 &&
-                                !CheckEnumD02TS959.IsColumnEdit(ugDanhSach.Rows[row.Index + 1]))
+                                (row.Index + 1 >= ugDanhSach.Rows.Count ||
+                                !CheckEnumD02TS959.IsColumnEdit(ugDanhSach.Rows[row.Index + 1])))
                             {
                                 // thêm nội dung
                                 UltraGridRow newRow = ugDanhSach.DisplayLayout.Bands[0].AddNew();
@@ -230,15 +231,15 @@ namespace vBHXH
 
         private void btnLinkdata_Click(object sender, EventArgs e)
         {
+            FrmLinkDataHSNS_ToKhai frmLinkDataHSNS_ToKhai = null;
             try
             {
-                FrmLinkDataHSNS_ToKhai frmLinkDataHSNS_ToKhai = new FrmLinkDataHSNS_ToKhai();
+                frmLinkDataHSNS_ToKhai = new FrmLinkDataHSNS_ToKhai();
                 frmLinkDataHSNS_ToKhai.ShowDialog();
                 // The loading form is shown only after the modal dialog closes. The finally block
                 // closes it even if the import throws.
                 ZThreadLoadingFrm.ShowForm("Đang tải dữ liệu", 0);
                 linkdata(frmLinkDataHSNS_ToKhai);
-                frmLinkDataHSNS_ToKhai.Dispose();
             }
             catch (Exception ex)
             {
@@ -247,6 +248,8 @@ namespace vBHXH
             finally
             {
                 ZThreadLoadingFrm.CloseForm();
+                if (frmLinkDataHSNS_ToKhai != null)
+                    frmLinkDataHSNS_ToKhai.Dispose();
             }
         }
     }
