@@ -78,12 +78,13 @@ namespace vBHXH
                         checkLoading = true;
                         var iddvTrucThuoc = phongban.ID;
                         // Departments created under the default unit in earlier runs are
-                        // preloaded, so a rerun reuses them. Add throws if two of them share a
-                        // name.
+                        // preloaded, so a rerun reuses them. When two of them share a name the
+                        // first is kept, and one without a name is skipped.
                         List<ns_phongban> dsPhongBanDaImport = _PhongBanSrv.Get_ByDVTrucThuoc(iddvTrucThuoc);
                         if (dsPhongBanDaImport != null && dsPhongBanDaImport.Count > 0)
                             foreach (var item in dsPhongBanDaImport)
-                                dkPhongBanDuocThem.Add(item.Ten, item);
+                                if (item.Ten != null && !dkPhongBanDuocThem.ContainsKey(item.Ten))
+                                    dkPhongBanDuocThem.Add(item.Ten, item);
 
                         // Counts saved rows. Zero selects the warning at the end.
                         int i = 0;
@@ -343,7 +344,7 @@ namespace vBHXH
                             }
 
                             // Only employees without a department get one here. Those who have one
-                            // keep it, while their salary entry gets the default unit's ID.
+                            // keep it, and their salary entry gets that department's ID.
                             if (String.IsNullOrEmpty(domain_hs.MaPhongBan))
                             {
                               
@@ -385,7 +386,7 @@ namespace vBHXH
                             }
                             else
                             {
-                                domain_luong.PhongBan = phongban.ID.ToString();
+                                domain_luong.PhongBan = domain_hs.PhongBanId.ToString();
                             }
                             domain_luong.TuyChonMucDong = !String.IsNullOrEmpty(domain_luong.HSL_CB) && Convert.ToDouble(domain_luong.HSL_CB) > 0;
 
