@@ -70,7 +70,7 @@ namespace vBHXH
             // staff records. PCLuong_DK and PCBS_DK are the exceptions.
             dt.Columns.Add(_mapName.NameProperty((hs_D02TS_959_dt p) => p.HSL_DK), typeof(Double)).Caption = "Hệ số lương đăng ký";
             dt.Columns.Add(_mapName.NameProperty((hs_D02TS_959_dt p) => p.ML_DK), typeof(Double)).Caption = "Mức lương đăng ký";
-            dt.Columns.Add(_mapName.NameProperty((hs_D02TS_959_dt p) => p.PC1_DK), typeof(Double)).Caption = "Mức lương đăng ký";
+            dt.Columns.Add(_mapName.NameProperty((hs_D02TS_959_dt p) => p.PC1_DK), typeof(Double)).Caption = "Phụ cấp đăng ký";
             dt.Columns.Add(_mapName.NameProperty((hs_D02TS_959_dt p) => p.PC2_DK), typeof(Double)).Caption = "Phụ cấp chức vụ lãnh đạo đăng ký";
             dt.Columns.Add(_mapName.NameProperty((hs_D02TS_959_dt p) => p.PC3_DK), typeof(Double)).Caption = "Phụ cấp thâm niên vượt khung đăng ký";
             dt.Columns.Add(_mapName.NameProperty((hs_D02TS_959_dt p) => p.PCLuong_DK), typeof(Double)).Caption = "Phụ cấp nghề đăng ký";
