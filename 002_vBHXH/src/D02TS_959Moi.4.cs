@@ -186,7 +186,7 @@ namespace vBHXH
                                 if (plans != null)
                                 {
                                     var plan = plans.FirstOrDefault();
-                                    item.CT04 = plan.Ten;
+                                    if (plan != null) item.CT04 = plan.Ten;
                                 }
                             }
                         }
@@ -352,6 +352,7 @@ namespace vBHXH
             {
                 txtsotheBHYT.Text = "";
             }
+            var oldTable = (DataTable)(ugDanhSach.DataSource);
             _tableNhanSu = GetTable();
             _lstHsD02Ts959DTSaoChep = _hsD02Ts959DTSrv.GetAll_hs_d02ts959dt_ByIDRef(idrefSaoChep, D02TSLoai.CAPBHYT);
             if (_lstHsD02Ts959DTSaoChep != null && _lstHsD02Ts959DTSaoChep.Count > 0)
@@ -434,7 +435,7 @@ namespace vBHXH
             }
             else
             {
-                var dt = (DataTable)(ugDanhSach.DataSource);
+                var dt = oldTable;
                 foreach (DataRow r in dt.Rows)
                 {
                     // Every saved row in the old grid is queued for deletion, because the copied
