@@ -96,7 +96,7 @@ namespace vBHXH
                         DateTime ngayHetHanBHYT = Convert.ToDateTime(row[_mapName.NameProperty(u => u.PhanIII_NgayHetHanBHYT)].ToString());
                         if (ngayHetHanBHYT <= ngayCapSoBHXH)
                         {
-                            row.SetColumnError(row.Table.Columns[_mapName.NameProperty(u => u.NgayHetHanBHYT)], AlertResource.NgayHetHanKhongBeHoacBangNgayCapSo);
+                            row.SetColumnError(row.Table.Columns[_mapName.NameProperty(u => u.PhanIII_NgayHetHanBHYT)], AlertResource.NgayHetHanKhongBeHoacBangNgayCapSo);
                             isValid = false;
                         }
                     }
