@@ -255,7 +255,7 @@ namespace vBHXH
                                         dtsLinkData[_mapName.NameProperty(p => p.DIACHITINH)] = ns.DiaChiTinhThanh;
                                     if (!string.IsNullOrEmpty(ns.DiaChiTinhThanh) && !string.IsNullOrEmpty(ns.DiaChiQuanHuyen))
                                         dtsLinkData[_mapName.NameProperty(p => p.DIACHIQUANHUYEN)] = ns.DiaChiQuanHuyen;
-                                    if (!string.IsNullOrEmpty(ns.DiaChiTinhThanh))
+                                    if (!string.IsNullOrEmpty(ns.DiaChiTinhThanh) && !string.IsNullOrEmpty(ns.DiaChiQuanHuyen) && !string.IsNullOrEmpty(ns.DiaChiPhuongXa))
                                         dtsLinkData[_mapName.NameProperty(p => p.DIACHIPHUONGXA)] = ns.DiaChiPhuongXa;
                                     // 8. Nơi khám chữa bệnh ban đầu _MA_TINH, _MA_BV
                                     if (!string.IsNullOrEmpty(ns.TinhThanhNoiKCB))
