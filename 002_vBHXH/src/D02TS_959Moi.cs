@@ -143,9 +143,9 @@ namespace vBHXH
             {               
                 sw.Start();
 
-                // Rows are checked only when the table has at least ten. With fewer rows the
-                // method returns false without checking anything.
-                if (dt.Rows.Count >= 10)
+                // Every row of the table is checked. An empty table returns false without
+                // checking anything.
+                if (dt.Rows.Count > 0)
                 {
                     foreach (DataRow row in dt.Rows)
                     {
@@ -265,7 +265,8 @@ namespace vBHXH
                             // The rows are read again after the commit so the grid is built only
                             // from rows that survived the deletion.
                             _lstHsD02Ts959DTSaoChep = _hsD02Ts959DTSrv.GetAll_hs_d02ts959dt_ByIDRef_ByDot(
-                                int.Parse(IdRef), txtDot.Text, D02TSLoai.D02TSKCB_959_SUA);
+                                int.Parse(IdRef), txtDot.Text,
+                                _ModuleInfo.ModuleName.ToLower() == "d02-ts-bsung" ? D02TSLoai.D02TSDungCuGia : _loai);
                         }
                     }
                     catch (Exception)
