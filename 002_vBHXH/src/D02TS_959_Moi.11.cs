@@ -217,7 +217,7 @@ namespace vBHXH
 									{
 										dataRow[_mapName.NameProperty((hs_D02TS_959_dt x) => x.DIACHIQUANHUYEN)] = ns.DiaChiQuanHuyen;
 									}
-									if (!string.IsNullOrEmpty(ns.DiaChiTinhThanh))
+									if (!string.IsNullOrEmpty(ns.DiaChiTinhThanh) && !string.IsNullOrEmpty(ns.DiaChiQuanHuyen) && !string.IsNullOrEmpty(ns.DiaChiPhuongXa))
 									{
 										dataRow[_mapName.NameProperty((hs_D02TS_959_dt x) => x.DIACHIPHUONGXA)] = ns.DiaChiPhuongXa;
 									}
