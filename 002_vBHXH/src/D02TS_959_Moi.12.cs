@@ -67,14 +67,15 @@ namespace vBHXH
 
                         int BanguId = pb.ID;
                         // Children of the top department are cached by name so that each CT53 name
-                        // is created at most once per run. Dictionary.Add throws if two children
-                        // share a name.
+                        // is created at most once per run. When two children share a name the first
+                        // is kept, and one without a name is skipped.
                         List<ns_phongban> phongban_canbos = this._nsPhongBanSrv.Get_ByDVTrucThuoc(BanguId);
                         if (phongban_canbos != null && phongban_canbos.Count > 0)
                         {
                             foreach (ns_phongban pb2 in phongban_canbos)
                             {
-                                dicBM.Add(pb2.Ten, pb2);
+                                if (pb2.Ten != null && !dicBM.ContainsKey(pb2.Ten))
+                                    dicBM.Add(pb2.Ten, pb2);
                             }
                         }
                         int SoThem = 0;
@@ -322,7 +323,7 @@ namespace vBHXH
                                 sPB = rp.CT53;
                                 // An empty CT53, or one equal to the top department's name,
                                 // assigns the top department. An employee who already has
-                                // MaPhongBan keeps it, but the salary record gets the top
+                                // MaPhongBan keeps it, and the salary record gets that
                                 // department's ID.
                                 if (sPB != null && sPB.Length > 0 && !sPB.Equals(pb.Ten)) { //Insert phòng ban mới
                                     if (!dicBM.ContainsKey(sPB))
@@ -350,7 +351,7 @@ namespace vBHXH
                                     lg.PhongBan = BanguId.ToString();
                                 }
                             } else
-                                lg.PhongBan = pb.ID.ToString();
+                                lg.PhongBan = hsns.PhongBanId.ToString();
                             // HSL_CB is parsed with the current thread culture. A non-numeric
                             // value throws here, and the catch block ends the whole transfer,
                             // skipping the rows after it.
