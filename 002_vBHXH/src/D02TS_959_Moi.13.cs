@@ -35,9 +35,9 @@ namespace vBHXH
                 // Null or empty titles return false.
                 if (!string.IsNullOrEmpty(tenCV))
                 {
-                    // Substring match on trimmed text: a new title contained in any existing title
+                    // Exact match on trimmed text: a new title equal to any existing title
                     // counts as already present, so it is not stored.
-                    if (lstChucVu.Exists(x => x.Ten.Trim().Contains(tenCV.Trim())) == false)
+                    if (lstChucVu.Exists(x => x.Ten.Trim() == tenCV.Trim()) == false)
                     {
                         org.Ten = tenCV.Trim();
                         // The title stays in the list even when Add_chucvu returns false or
