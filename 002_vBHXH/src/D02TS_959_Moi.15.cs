@@ -99,7 +99,8 @@ namespace vBHXH
                                     if (phongBans != null)
                                     {
                                         // Stops at the first department code match. With no match,
-                                        // _PhongBan keeps its earlier value.
+                                        // _PhongBan is left null.
+                                        _PhongBan = null;
                                         foreach (var pb in phongBans)
                                             if (pb.Ma == nhanSu.MaPhongBan)
                                             {
@@ -116,7 +117,7 @@ namespace vBHXH
                                     else
                                         _Luong = new ns_hosonhansu_Luong();
                                     ((UltraGridBase)ugDanhSach).Rows[ugDanhSach.ActiveCell.Row.Index].Fill_DataFollowOption(_Luong, MapTableName);
-                                    if (phongBans != null)
+                                    if (phongBans != null && _PhongBan != null)
                                         ugDanhSach.ActiveCell.Row.Cells[_mapName.NameProperty(x => x.CT53)].Value = _PhongBan.Ten;
                                     ((UltraGridBase)ugDanhSach).Rows[ugDanhSach.ActiveCell.Row.Index].Fill_Data_D02(nhanSu, MapTableName);
                                     this.loadlist(ugDanhSach.ActiveCell.Row);
@@ -129,7 +130,7 @@ namespace vBHXH
                         }
                         break;
                     case "STT_CT01":
-                        if (!string.IsNullOrEmpty(value.ToString()))
+                        if (value != null && !string.IsNullOrEmpty(value.ToString()))
                         {
                             //Lấy ngày nhập trình tự này
                             string sNgayThangNhap = CaseClass.CheckNhapThangNam(value.ToString());
