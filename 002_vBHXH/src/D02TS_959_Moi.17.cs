@@ -37,9 +37,9 @@ namespace vBHXH
                 int countSTT = 0;
                 string STT = string.Empty;
 
-                // Stops one row short so that row.Index + 1 below always exists. Rows.Count is
+                // Visits every row; row.Index + 1 below is checked before use. Rows.Count is
                 // re-read on each pass, so rows inserted here are still covered.
-                for (int i = 0; i < ugDanhSach.Rows.Count - 1; i++)
+                for (int i = 0; i < ugDanhSach.Rows.Count; i++)
                 {
 
                     UltraGridRow row = ugDanhSach.Rows[i];
@@ -59,7 +59,7 @@ namespace vBHXH
                                 (D02TS959Enum)ugDanhSach.Rows[i].Cells[FHoSo_959_DT.LOAI_CT50].Value != D02TS959Enum.GiamTieuDe && (D02TS959Enum)ugDanhSach.Rows[i].Cells[FHoSo_959_DT.LOAI_CT50].Value != D02TS959Enum.CongTang &&
                                 (D02TS959Enum)ugDanhSach.Rows[i].Cells[FHoSo_959_DT.LOAI_CT50].Value != D02TS959Enum.CongGiam)
                             {
-                                if (!CheckEnumD02TS959.IsColumnEdit(this.ugDanhSach.Rows[row.Index + 1]))
+                                if (row.Index + 1 < ugDanhSach.Rows.Count && !CheckEnumD02TS959.IsColumnEdit(this.ugDanhSach.Rows[row.Index + 1]))
                                 {
                                     UltraGridRow newRow = this.ugDanhSach.DisplayLayout.Bands[0].AddNew();
                                     // The blank row's type is the heading's enum value plus one,
