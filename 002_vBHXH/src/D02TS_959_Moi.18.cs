@@ -124,9 +124,10 @@ namespace vBHXH
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ugDanhSach_AfterRowUpdate(object sender, RowEventArgs e)
         {
-            // Scans all rows, not only e.Row. It appends one trathebhyt to _trathe for each row
+            // Scans all rows, not only e.Row. It rebuilds _trathe with one trathebhyt for each row
             // whose GT value is "1". GT, Guil, PHUONGAN_TRATHE and TRATHE must hold non-null
             // values, since Value.ToString() is called on each.
+            _trathe.Clear();
             foreach (UltraGridRow ugr in this.ugDanhSach.Rows)
             {
                 if (ugr.Cells["GT"].Value.ToString().Equals("1"))
@@ -193,10 +194,16 @@ namespace vBHXH
                 FrmLinkDataHSNS_ToKhai frmLinkDataHSNS = new FrmLinkDataHSNS_ToKhai();
                 // The dialog is modal, so the loading form below appears only after the user
                 // closes it.
-                frmLinkDataHSNS.ShowDialog();
-                ZThreadLoadingFrm.ShowForm("Xin đợi trong giây lát !",this.ParentForm.Handle);
-                LayDuLieu_HSNS(frmLinkDataHSNS);                
-                frmLinkDataHSNS.Dispose();
+                try
+                {
+                    frmLinkDataHSNS.ShowDialog();
+                    ZThreadLoadingFrm.ShowForm("Xin đợi trong giây lát !",this.ParentForm.Handle);
+                    LayDuLieu_HSNS(frmLinkDataHSNS);                
+                }
+                finally
+                {
+                    frmLinkDataHSNS.Dispose();
+                }
             }
             catch (Exception ex)
             {
