@@ -73,6 +73,7 @@ namespace vBHXH
             catch (Exception ex)
             {
                 FormatProcess.ShowException(ex, false);
+                return false;
             }
             return true;
         }
@@ -180,6 +181,7 @@ namespace vBHXH
             catch (Exception ex)
             {
                 FormatProcess.ShowException(ex, false);
+                return false;
             }
             return true;
 
