@@ -114,7 +114,7 @@ namespace vBHXH
                             else
                             {
                                 // Discarded rows that have a stored record are queued for removal.
-                                foreach (DataRow itemAdd in tbBanDau.AsEnumerable().Where(row => row.Field<int>("STT").Equals((int)dsTsEnum)).CopyToDataTable().Rows)
+                                foreach (DataRow itemAdd in tbBanDau.AsEnumerable().Where(row => row.Field<int>("STT").Equals((int)dsTsEnum)))
                                 {
                                     if ((int)itemAdd["CT50"] > 0)
                                         IdDelete.Add((int)itemAdd["CT50"]);
