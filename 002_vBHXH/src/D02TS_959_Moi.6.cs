@@ -25,6 +25,8 @@ namespace vBHXH
             row.SetColumnError(row.Table.Columns["CBDAKHAITHAC"], "");
             row.SetColumnError(row.Table.Columns[_mapName.NameProperty(x => x.SoDinhDanh)], "");
             row.SetColumnError(row.Table.Columns[_mapName.NameProperty(x => x.PA)], "");
+            row.SetColumnError(row.Table.Columns[_mapName.NameProperty(x => x.NGAYSINH)], "");
+            row.SetColumnError(row.Table.Columns[_mapName.NameProperty(x => x.NGAYCMND)], "");
             // Rows that are not editable skip all checks and return true once their errors are
             // cleared.
             if (CheckEnumD02TS959.IsColumnEdit(row))
