@@ -33,6 +33,7 @@ namespace vBHXH
                                };
                     //Biến cờ xác định là danh sách mới thêm hay danh sách cũ, là true thì danh sach cũ, false mới nhập
                     bool third = f.AddNew;
+                    bool daChepDsCu = false;
 
                     DataTable dtExcel = f.Table;
                     if(f.Table.Rows.Count > 0)
@@ -76,10 +77,9 @@ namespace vBHXH
                                                     {
                                                         // This copies the rows after the matching heading
                                                         // row, stopping at the next row whose Matt is a dic
-                                                        // key. The last row of the sheet is not reached by
-                                                        // this loop.
+                                                        // key or at the end of the sheet.
                                                         int k = j + 1;
-                                                        for(; k < dtExcel.Rows.Count - 1; k++)
+                                                        for(; k < dtExcel.Rows.Count; k++)
                                                         {
                                                             if(dic.Any(e => dtExcel.Rows[k]["Matt"].ToString() == ((int)e.Key).ToString()))
                                                             {
@@ -184,12 +184,13 @@ namespace vBHXH
                                             }
                                         }
                                         // When keeping the old list, the named rows already in the
-                                        // grid are copied in just before the last row of the new
-                                        // table. Heading and total rows have no name and are not
+                                        // grid are copied in after the rows of the new table.
+                                        // Heading and total rows have no name and are not
                                         // copied.
-                                        if(third)
+                                        if(third && !daChepDsCu)
                                         {
-                                            if(dtugGrdDanhmuc.AsEnumerable().Any(r => string.IsNullOrEmpty(r.Field<string>("Hoten"))))
+                                            daChepDsCu = true;
+                                            if(dtugGrdDanhmuc.AsEnumerable().Any(r => !string.IsNullOrEmpty(r.Field<string>("Hoten"))))
                                             {
                                                 if(!(dtugGrdDanhmuc.Rows.Count < 1))
                                                 {
@@ -201,7 +202,7 @@ namespace vBHXH
                                                             dr[col.ColumnName] = y[col.ColumnName];
                                                         }
                                                         if(!string.IsNullOrEmpty(dr["Hoten"].ToString()))
-                                                            _tableNhanSu.Rows.InsertAt(dr, _tableNhanSu.Rows.Count - 1);
+                                                            _tableNhanSu.Rows.InsertAt(dr, _tableNhanSu.Rows.Count);
                                                     }
                                                 }
                                             }
