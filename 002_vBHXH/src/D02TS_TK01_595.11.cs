@@ -36,7 +36,7 @@ namespace vBHXH
 
             for (var i = 0; i < table.Rows.Count; i++)
             {
-                if (CheckEnumD02TS595.IsColumnEdit(table.Rows[i]))
+                if (CheckEnumD02TS595.IsColumnEdit(table.Rows[i]) && !string.IsNullOrEmpty(table.Rows[i]["mTang"].ToString()))
                 {
                     // Unboxing to the enum needs the cell to hold its underlying integer type. A
                     // DBNull here throws InvalidCastException.
