@@ -39,7 +39,7 @@ namespace vBHXH
                     case "NgheNghiep":
                         // An ID is assigned only to a named row that has no ID_D02 yet, so
                         // existing people keep theirs.
-                        if (activeRow.Cells[_mapName.NameProperty(x => x.HoTen)].Value != null &&
+                        if (!ConvertProcess.IsNullOrEmpty(activeRow.Cells[_mapName.NameProperty(x => x.HoTen)].Value) &&
                             string.IsNullOrEmpty(activeRow.Cells[_mapName.NameProperty(x => x.ID_D02)].Value.ToString()))
                         {
                             if (ConvertProcess.IsNullOrEmpty(activeRow.Cells[_mapName.NameProperty(x => x.CheckChuHo)].Value))
@@ -99,10 +99,12 @@ namespace vBHXH
 
                         if (CheckEnumD02TS595.IsColumnEdit(activeRow) && e.Cell.Value != DBNull.Value)
                         {
-                            // Trailing zeros and then a trailing comma are trimmed, so "12,50"
-                            // becomes "12,5" and keeps its comma, while "100,00" becomes "100"
-                            // with no comma.
-                            var strval = e.Cell.Value.ToString().TrimEnd('0').TrimEnd(',');
+                            // When a comma is present, trailing zeros and then a trailing comma are
+                            // trimmed, so "12,50" becomes "12,5" and keeps its comma, while "100,00"
+                            // becomes "100" with no comma.
+                            var strval = e.Cell.Value.ToString();
+                            if (strval.Contains(','))
+                                strval = strval.TrimEnd('0').TrimEnd(',');
                             if (strval.Contains(',') && decimal.Parse(strval) >= 100)
                             {
                                 ZMessageNotify.OkError("Số đóng không được lớn hơn 100", "Đề nghị");
