@@ -186,6 +186,13 @@ namespace vBHXH
         case nameof(hs_D02TS_595_dt.MaSoBHXH):
           if (ConvertProcess.IsNotNullOrEmpty(ma))
           {
+            // A book number over 21 characters is rejected and the cell is cleared.
+            if (ma.ToString().Length > 21)
+            {
+              MessageBox.Show("Số sổ BHXH bạn nhập quá 21 kí tự, bạn vui lòng nhập số sổ BHXH chuẩn", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
+              ugDanhSach.ActiveCell.Value = "";
+              break;
+            }
             var s = CaseClass.CheckNhapThangNam(ma.ToString());
             ugDanhSach.ActiveCell.Value = s;
 
