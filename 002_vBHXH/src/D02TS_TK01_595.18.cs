@@ -196,7 +196,7 @@ namespace vBHXH
                                     dr_NhanSu[_mapName.NameProperty(x => x.MaHuyen)] = ns.MaHuyen_ChuHo ?? "";
                                     dr_NhanSu[_mapName.NameProperty(x => x.MaXa)] = ns.MaXa_ChuHo ?? "";
                                     dr_NhanSu[_mapName.NameProperty(x => x.MaThon)] = ns.MaThon_ChuHo ?? "";
-                                    dr_NhanSu[_mapName.NameProperty(x => x.MaSo_HoGiaDinh)] = ns.MaThon_ChuHo ?? "";
+                                    dr_NhanSu[_mapName.NameProperty(x => x.MaSo_HoGiaDinh)] = ns.MaSoHoGiaDinh ?? "";
                                     dr_NhanSu[_mapName.NameProperty(x => x.DiaChi_HK)] = ns.HoKhau ?? "";
                                     dr_NhanSu[_mapName.NameProperty(x => x.LoaiGiayTo)] = ns.LoaiGiayTo ?? "";
                                     List<ns_hosonhansu_GiaDinh> giadinh = _nsgiadinhsrv.Get_ByMaNhanVien(ns.Ma.ToString());
