@@ -21,14 +21,15 @@ namespace vBHXH
         {
             try
             {
-                FrmLinkDataHSNS_D02595 f = new FrmLinkDataHSNS_D02595(ThuTuc600);
-                f.ShowDialog();
-                // The loading form appears only after the dialog closes, because ShowDialog blocks
-                // until then.
-                ZThreadLoadingFrm.ShowForm("Đang cập nhật dữ liệu nhân sự",0);
-                // This reads its input from the dialog, so the dialog is disposed only afterwards.
-                LayDuLieu_HSNS(f);
-                f.Dispose();
+                using (FrmLinkDataHSNS_D02595 f = new FrmLinkDataHSNS_D02595(ThuTuc600))
+                {
+                    f.ShowDialog();
+                    // The loading form appears only after the dialog closes, because ShowDialog blocks
+                    // until then.
+                    ZThreadLoadingFrm.ShowForm("Đang cập nhật dữ liệu nhân sự",0);
+                    // This reads its input from the dialog, so the dialog is disposed only afterwards.
+                    LayDuLieu_HSNS(f);
+                }
             }
             catch (Exception ex)
             {
