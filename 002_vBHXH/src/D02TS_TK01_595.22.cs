@@ -22,12 +22,15 @@ namespace vBHXH
             compareKeys.Add(_mapHSNS_Luong.NameProperty(h => h.PC_TNVK), _mapName.NameProperty(h => h.PhuCapTNVK));
             compareKeys.Add(_mapHSNS_Luong.NameProperty(h => h.PC_TNN), _mapName.NameProperty(h => h.PhuCapTNNghe));
             compareKeys.Add(_mapHSNS_Luong.NameProperty(h => h.PC_Luong), _mapName.NameProperty(h => h.PhuCapLuong));
+            bool heSoLuong = false;
+            double giaTriLuong;
             if (d02.TienLuong != null)
             {
                 compareKeys.Add(_mapHSNS_Luong.NameProperty(h => h.CacKhoanBoSung), _mapName.NameProperty(h => h.PhuCapBoSung));
-                // The comma test runs first, so Double.Parse only sees comma-free text: "2,34"
+                // The comma test runs first, so Double.TryParse only sees comma-free text: "2,34"
                 // maps to HSL_CB, "4500000" to MucLuong.
-                if (d02.TienLuong.Contains(',') || Double.Parse(d02.TienLuong.ToString()) < 100)
+                heSoLuong = d02.TienLuong.Contains(',') || (Double.TryParse(d02.TienLuong, out giaTriLuong) && giaTriLuong < 100);
+                if (heSoLuong)
                     compareKeys.Add(_mapHSNS_Luong.NameProperty(h => h.HSL_CB), _mapName.NameProperty(h => h.TienLuong));
                 else
                     compareKeys.Add(_mapHSNS_Luong.NameProperty(h => h.MucLuong), _mapName.NameProperty(h => h.TienLuong));
@@ -52,13 +55,13 @@ namespace vBHXH
             {
                 // Clears whichever of MucLuong and HSL_CB the salary text does not fill, so at
                 // most one keeps a value.
-                if (d02.TienLuong.Contains(',') || d02.TienLuong.ToString().Length < 3)
+                if (heSoLuong)
                     newRec.MucLuong = null;
                 else
                     newRec.HSL_CB = null;
             }
-            // True when MucLuong is empty or not above zero.
-            newRec.TuyChonMucDong = (!ConvertProcess.IsNotNullOrEmpty(newRec.MucLuong) || !(Convert.ToDouble(newRec.MucLuong) > 0));
+            // True when MucLuong is empty, not a number or not above zero.
+            newRec.TuyChonMucDong = (!ConvertProcess.IsNotNullOrEmpty(newRec.MucLuong) || !(Double.TryParse(newRec.MucLuong, out giaTriLuong) && giaTriLuong > 0));
             // The caller's instance is replaced only when the rebuilt record differs.
             ns = !ns.Equals(newRec) ? newRec : ns;
         }
