@@ -78,10 +78,10 @@ namespace vBHXH
                             ugDanhSach.UpdateData();
                             ugDanhSach.Update();
 
-                            // The else branch runs when the box is empty or the row already has a
-                            // MaSoBHXH. In both cases the head fields are cleared and the
-                            // auto-created record is removed.
-                            if (e.Cell.Row.Cells[_mapName.NameProperty(c => c.CheckChuHo)].Value.IsNotNullOrEmpty() && e.Cell.Row.Cells[_mapName.NameProperty(c => c.MaSoBHXH)].Value.IsNullOrEmpty())
+                            // The else branch runs when the box is empty or unticked, or the row
+                            // already has a MaSoBHXH. In each case the head fields are cleared and
+                            // the auto-created record is removed.
+                            if (e.Cell.Row.Cells[_mapName.NameProperty(c => c.CheckChuHo)].Value.IsNotNullOrEmpty() && e.Cell.Row.Cells[_mapName.NameProperty(c => c.CheckChuHo)].Value.ToBool() == true && e.Cell.Row.Cells[_mapName.NameProperty(c => c.MaSoBHXH)].Value.IsNullOrEmpty())
                             {
                                 if (e.Cell.Row.Cells[_mapName.NameProperty(c => c.CheckChuHo)].Value.ToBool()==true)
                                 {
