@@ -78,12 +78,15 @@ namespace vBHXH
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SaveTemporary()
         {
-            // SaveDetail runs before SaveMaster. LoadDetail runs last so the grid shows what was
-            // just stored.
+            // SaveDetail runs before SaveMaster. LoadDetail runs last, only when both succeeded,
+            // so the grid shows what was just stored.
             check = false;
-            SaveDetail();
-            SaveMaster();
-            LoadDetail();
+            bool detailSaved = SaveDetail();
+            bool masterSaved = SaveMaster();
+            if (detailSaved && masterSaved)
+                LoadDetail();
+            else if (!detailSaved)
+                ZMessageNotify.OkError("Lưu dữ liệu không thành công", MainResource.textCaption);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -200,7 +203,8 @@ namespace vBHXH
             hs.NgaySinh = vBHXH.Utils.ConvertProcess.ToStringByCCNS(hs.NgaySinh, vBHXH.Utils.ConvertProcess.ToInt(hs.CCNS));
             // An empty contribution rate defaults to 100.
             hs.TyleDong = hs.TyleDong.StrIsNullOrEmpty() ? "100" : hs.TyleDong;
-            hs.Loai = string.Format("{0}", vBHXH.Base.CaseClass.lstLoai.FirstOrDefault(item => item.ID == Utils.ConvertProcess.ToInt(hs.LoaiShow)).ID);
+            var loai = vBHXH.Base.CaseClass.lstLoai.FirstOrDefault(item => item.ID == Utils.ConvertProcess.ToInt(hs.LoaiShow));
+            hs.Loai = loai != null ? string.Format("{0}", loai.ID) : "";
             if (hs.ChucVu != null)
             {
                 // A short numeric ChucVu is treated as a position ID and replaced by that
@@ -214,7 +218,8 @@ namespace vBHXH
                         if (chucvu != null)
                         {
                             var cv = chucvu.FirstOrDefault();
-                            hs.ChucVu = cv.Ten;
+                            if (cv != null)
+                                hs.ChucVu = cv.Ten;
                         }
                     }
                 }
@@ -249,9 +254,10 @@ namespace vBHXH
                     }
                 }
             }
-            // Members are deleted outside the transaction. This also runs when the transaction was
-            // rolled back.
-            _thanhvienSrv.DeleteAll(int.Parse(IdRef));
+            // Members are deleted outside the transaction, only when the transaction was
+            // committed.
+            if (res)
+                _thanhvienSrv.DeleteAll(int.Parse(IdRef));
             return res;
         }
     }
