@@ -72,6 +72,7 @@ namespace vBHXH
             // closes, so a later subscription would miss the Closed event.
             frm.Closed += frm_Closed;
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -182,7 +183,7 @@ namespace vBHXH
                                 // In replace mode the current rows for this STT are dropped. Those
                                 // with a saved ID are queued in IdDelete, and one row built from r
                                 // takes their place.
-                                foreach (DataRow hs in tableNangcao.AsEnumerable().Where(hs => hs.Field<int>("STT") == (int)r.STT).CopyToDataTable().Rows)
+                                foreach (DataRow hs in tableNangcao.AsEnumerable().Where(hs => hs.Field<int>("STT") == (int)r.STT).ToList())
                                 {
                                     if ((int)hs["Editable"] > 0)
                                         IdDelete.Add((int)hs["Editable"]);
