@@ -123,7 +123,7 @@ namespace vBHXH
       bool flag = false;
       try
       {
-        if (dataSource.Rows.Count >= 10)
+        if (dataSource.Rows.Count > 0)
         {
           foreach (DataRow row in (InternalDataCollectionBase) ((DataTable) this.ugDanhSach.DataSource).Rows)
           {
