@@ -426,8 +426,8 @@ namespace vBHXH.Frm
 
         /// <summary>
         /// Builds, signs and sends the stop declaration. The registration is updated and the
-        /// transaction logged only after a response comes back. Any exception is shown and
-        /// swallowed.
+        /// transaction logged only after a response comes back. A refusal or an exception is
+        /// shown and gives false.
         /// </summary>
         protected override bool Save()
         {
@@ -608,17 +608,22 @@ namespace vBHXH.Frm
                         btXemTruoc.Enabled = true;
                     }
                     else
+                    {
                         ZMessageNotify.OkStop("Gửi tờ khai đăng ký ngừng dịch vụ Không thành công", "");
+                        return false;
+                    }
                 }
                 else
                 {
                     ZMessageNotify.OkStop("Bạn phải kiểm tra thông tin nhập và lấy lại chữ ký số", "");
+                    return false;
                 }
 
             }
             catch (Exception ex)
             {
                 FormatProcess.ShowException(ex);
+                return false;
             }
             return true;
         }
@@ -659,6 +664,7 @@ namespace vBHXH.Frm
                 {
                     previewForm.WindowState = FormWindowState.Maximized;
 
+                    rptNgung.GetReportParameter -= rptHoSo_101_01DKBB_GetReportParameter;
                     rptNgung.GetReportParameter += rptHoSo_101_01DKBB_GetReportParameter;
                     rptNgung.Prepare();
 
