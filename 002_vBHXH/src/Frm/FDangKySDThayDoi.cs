@@ -320,6 +320,7 @@ namespace vBHXH.Frm
                 using (var prv = new PreviewForm(rptDangKy))
                 {
                     prv.WindowState = FormWindowState.Maximized;
+                    rptDangKy.GetReportParameter -= rptHoSo_101_01DKBB_GetReportParameter;
                     rptDangKy.GetReportParameter += rptHoSo_101_01DKBB_GetReportParameter;
                     rptDangKy.Prepare();
 
@@ -761,7 +762,10 @@ namespace vBHXH.Frm
                         btXemTruoc.Enabled = true;
                     }
                     else
+                    {
                         ZMessageNotify.OkError(@"Thực hiện lỗi!", AlertResource.Error_UpdateIVAN);
+                        return false;
+                    }
                 }
                 #endregion
 
@@ -769,6 +773,7 @@ namespace vBHXH.Frm
             catch (Exception ex)
             {
                 FormatProcess.ShowException(ex);
+                return false;
             }
 
             return true;
