@@ -448,7 +448,7 @@ namespace vBHXH.Frm
         #region Validate Data
 
         /// <summary>
-        /// True only when every listed control passes the NotEmpty check. The fields ending in
+        /// True when a listed control fails the NotEmpty check (an error). The fields ending in
         /// "Load" are filled only by an accepted certificate, so validation fails until
         /// LoadChungThu succeeds.
         /// </summary>
@@ -681,19 +681,25 @@ namespace vBHXH.Frm
                         ZMessageNotify.Ok("Đã gửi đăng ký dịch vụ \n Vui lòng chờ để nhận kết quả", Const.IE185);
                         btXemTruoc.Enabled = true;
                     }
-                    else ZMessageNotify.OkStop("Gửi đăng ký ngưng dịch vụ không thành công. \n Vui lòng chờ ít phút để tiếp tục.", Const.IE185);
+                    else
+                    {
+                        ZMessageNotify.OkStop("Gửi đăng ký ngưng dịch vụ không thành công. \n Vui lòng chờ ít phút để tiếp tục.", Const.IE185);
+                        return false;
+                    }
                 }
                 else
                 {
                     ZMessageNotify.OkStop("Chữ ký chọn không trùng với thông tin hiện tại", "Thông báo");
+                    return false;
                 }
             }
             catch (Exception exception)
             {
                 exception.ShowException();
+                return false;
             }
-            // Reaching this line returns true whether the request was sent, refused by the
-            // comparison above, or ended in an exception. Only the early returns inside the
+            // Reaching this line returns true only when the request was sent. A refused reply, the
+            // comparison above, an exception, and the early returns inside the
             // signing block give false.
             return true;
         }
@@ -735,6 +741,7 @@ namespace vBHXH.Frm
                 using (var previewForm = new PreviewForm(rptNgung))
                 {
                     previewForm.WindowState = FormWindowState.Maximized;
+                    rptNgung.GetReportParameter -= rptHoSo_101_01DKBB_GetReportParameter;
                     rptNgung.GetReportParameter += rptHoSo_101_01DKBB_GetReportParameter;
                     rptNgung.Prepare();
                     if (ketXuat)
@@ -861,7 +868,7 @@ namespace vBHXH.Frm
                 e.Parameters["Email"].Value = _dangkyDichvu.Email ?? "";
                 e.Parameters["DienThoaiDiDong"].Value = _dangkyDichvu.SoDienThoai ?? "";
                 e.Parameters["DienThoaiTrangCty"].Value = "";
-                e.Parameters["HoTenNguoiChungThuSo"].Value = _dangkyDichvu.TenToChucCKS ?? "";
+                e.Parameters["HoTenNguoiChungThuSo"].Value = _dangkyDichvu.TenChuTheCTS ?? "";
             }
             catch (Exception exception)
             {
