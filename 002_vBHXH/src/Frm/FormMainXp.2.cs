@@ -80,6 +80,7 @@ namespace vBHXH.Frm
                                 }));
                                 Active = true;
                             }
+                            tsFrmChonKyKeKhai.Dispose();
                         }
                         break;
                     case "020":
@@ -103,6 +104,7 @@ namespace vBHXH.Frm
                             }));
                             Active = true;
                         }
+                        dsFrmChonKyKeKhai.Dispose();
                         break;
                     case "021":
                         if (MessageBox.Show("Kê khai TK1-TS", MainResource.textCaption, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
@@ -126,6 +128,7 @@ namespace vBHXH.Frm
                                 }));
                                 Active = true;
                             }
+                            FrmChonKyKeKhai.Dispose();
                         }
                         break;
                     case "022":
@@ -150,6 +153,7 @@ namespace vBHXH.Frm
                                 }));
                                 Active = true;
                             }
+                            FrmChonKyKeKhai.Dispose();
                         }
                         break;
                     case "023":
@@ -172,6 +176,7 @@ namespace vBHXH.Frm
                             }));
                             Active = true;
                         }
+                        rsFrmChonKyKeKhai.Dispose();
                         break;
                     case "030":
                         if (MessageBox.Show("Kê khai TK1-TS", MainResource.textCaption, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
@@ -195,6 +200,7 @@ namespace vBHXH.Frm
                                 }));
                                 Active = true;
                             }
+                            fsFrmChonKyKeKhai.Dispose();
                         }
                         break;
                     case "031":
@@ -217,6 +223,7 @@ namespace vBHXH.Frm
                             }));
                             Active = true;
                         }
+                        csFrmChonKyKeKhai.Dispose();
                         break;
                     case "040":
                         TraCuuDMHT frmTraCuuDMHT = new TraCuuDMHT();
@@ -238,6 +245,7 @@ namespace vBHXH.Frm
                             _ThuBHXH.LoadKyKeKhai(fghFrmChonKyKeKhai.LstKyKeKhai);
                             Active = true;
                         }
+                        fghFrmChonKyKeKhai.Dispose();
                         break;
                     case "081":
                         MessageBox.Show("Lưu ý: Biểu mẫu 03-BHXH, Tờ khai 06A-TS, 06B-TS chỉ dùng cho thu bảo hiểm hộ gia đình. Vui lòng chọn chức năng thu đúng.");
@@ -254,6 +262,7 @@ namespace vBHXH.Frm
                             _ThuBHXH.LoadKyKeKhai(hjFrmChonKyKeKhai.LstKyKeKhai);
                             Active = true;
                         }
+                        hjFrmChonKyKeKhai.Dispose();
                         break;
                     case "082":
                         FrmChonKyKeKhai jkFrmChonKyKeKhai = new FrmChonKyKeKhai(strChucNang);
@@ -269,6 +278,7 @@ namespace vBHXH.Frm
                             _ThuBHXH.LoadKyKeKhai(jkFrmChonKyKeKhai.LstKyKeKhai);
                             Active = true;
                         }
+                        jkFrmChonKyKeKhai.Dispose();
                         break;
                     case "100":
                         FrmChonKyKeKhai klFrmChonKyKeKhai = new FrmChonKyKeKhai(strChucNang);
@@ -284,6 +294,7 @@ namespace vBHXH.Frm
                             _CapTheBHYT.LoadKyKeKhai(klFrmChonKyKeKhai.LstKyKeKhai);
                             Active = true;
                         }
+                        klFrmChonKyKeKhai.Dispose();
                         break;
                     case "200":
                         FrmChonKyKeKhai mnFrmChonKyKeKhai = new FrmChonKyKeKhai(strChucNang);
@@ -299,6 +310,7 @@ namespace vBHXH.Frm
                             _ThuBHXHTuNguyen.LoadKyKeKhai(mnFrmChonKyKeKhai.LstKyKeKhai);
                             Active = true;
                         }
+                        mnFrmChonKyKeKhai.Dispose();
                         break;
                     case "110":
                         FrmChonKyKeKhai qlFrmChonKyKeKhai = new FrmChonKyKeKhai(strChucNang);
@@ -314,6 +326,7 @@ namespace vBHXH.Frm
                             _CapLaiSoBHXH.LoadKyKeKhai(qlFrmChonKyKeKhai.LstKyKeKhai);
                             Active = true;
                         }
+                        qlFrmChonKyKeKhai.Dispose();
                         break;
                     case "130":
                         FrmChonKyKeKhai tqFrmChonKyKeKhai = new FrmChonKyKeKhai(strChucNang);
@@ -334,6 +347,7 @@ namespace vBHXH.Frm
                             _CapLaiTheBHYT.LoadKyKeKhai(tqFrmChonKyKeKhai.LstKyKeKhai);
                             Active = true;
                         }
+                        tqFrmChonKyKeKhai.Dispose();
                         break;
                     case "141":
                         FrmChonKyKeKhai cdFrmChonKyKeKhai = new FrmChonKyKeKhai(strChucNang);
@@ -349,6 +363,7 @@ namespace vBHXH.Frm
                             _ThaiSanOmDau.LoadKyKeKhai(cdFrmChonKyKeKhai.LstKyKeKhai);
                             Active = true;
                         }
+                        cdFrmChonKyKeKhai.Dispose();
                         break;
                     case "142":
                         ZMessageNotify.Ok("Hướng dẫn: Khi in tờ khai 06A-TS, 06B-TS. Chọn đúng đơn vị thu\r\nƠ đơn vị trúng chọn phải có mã số BHXH là mã số của xã, phường", "THÔNG BÁO");
@@ -365,6 +380,7 @@ namespace vBHXH.Frm
                             _HoSoChotBHXH.LoadKyKeKhai(vFrmChonKyKeKhai.LstKyKeKhai);
                             Active = true;
                         }
+                        vFrmChonKyKeKhai.Dispose();
                         break;
                     case "150":
                         FrmChonKyKeKhai wxFrmChonKyKeKhai = new FrmChonKyKeKhai(strChucNang);
@@ -380,6 +396,7 @@ namespace vBHXH.Frm
                             _CheDoHuuTri.LoadKyKeKhai(wxFrmChonKyKeKhai.LstKyKeKhai);
                             Active = true;
                         }
+                        wxFrmChonKyKeKhai.Dispose();
                         break;
                     case "160":
                         FrmChonKyKeKhai yFrmChonKyKeKhai = new FrmChonKyKeKhai(strChucNang);
@@ -401,6 +418,7 @@ namespace vBHXH.Frm
                             }));
                             Active = true;
                         }
+                        yFrmChonKyKeKhai.Dispose();
                         break;
                     case "ECS_ThongTinChungTu":
 
@@ -758,7 +776,7 @@ namespace vBHXH.Frm
 
                         break;
                     case "QTHT_Backup_UpdalCloud":
-                        if (!backupWorker.IsBusy)
+                        if (!backupToCloudWorker.IsBusy)
                         {
                             var config = GetBackupConfig();
                             BackupFileDB();
