@@ -140,9 +140,9 @@ namespace vBHXH.Frm
             this.btnChotHoSo.PressedAppearance = appearance298;
             this.btnChotHoSo.Size = new System.Drawing.Size(172, 114);
             this.btnChotHoSo.TabIndex = 18;
-            this.btnChotHoSo.Text = "Loc danh sách đối tượng";
+            this.btnChotHoSo.Text = "Chốt hồ sơ";
             this.btnChotHoSo.TextRenderingMode = Infragistics.Win.TextRenderingMode.GDI;
-            this.btnChotHoSo.ToolTipText = "Loc danh sách đối tượng";
+            this.btnChotHoSo.ToolTipText = "Chốt hồ sơ";
             this.btnChotHoSo.UseAppStyling = false;
             this.btnChotHoSo.UseFlatMode = Infragistics.Win.DefaultableBoolean.True;
             this.btnChotHoSo.Click += new System.EventHandler(this.button_Click);
