@@ -591,7 +591,7 @@ namespace vBHXH.Frm
                         var key = BaseClass.ExcuteFunction(ctl, "GetGroupChanges", new Type[0], new object[0]).ToString();
                         var isSave = ConvertProcess.ToBool(BaseClass.ExcuteFunction(ctl, "HasChanges", new Type[0], new object[0]));
 
-                        if (!isSave)
+                        if (isSave)
                         {
                             var message = "Thông tin trên màn hình có biến biến của NHÓM [" + key + "] có thay đổi. Bạn có muốn lưu lại ?";
                             var result = ZMessageNotify.YesNoInQuestion(message, "Thông báo");
