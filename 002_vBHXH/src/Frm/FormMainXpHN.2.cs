@@ -76,13 +76,14 @@ namespace vBHXH.Frm
                             // An empty list means the user closed or cancelled the picker. In that
                             // case no screen is opened, and whatever panel1 already shows stays as
                             // it is.
-                            if (chon102DongBhyt.LstKyKeKhai.Count <= 0) break;
+                            if (chon102DongBhyt.LstKyKeKhai.Count <= 0) { chon102DongBhyt.Dispose(); break; }
                             // This screen gets the first chosen period in its constructor and the
                             // whole list afterwards through LoadKyKeKhai. Both calls rely on the
                             // list holding at least one entry, which the line above guarantees.
                             var f102 = new _102_DongBHYT(chon102DongBhyt.LstKyKeKhai[0]);
                             ControlsProcess.AddControlToPanel(panel1, f102);
                             f102.LoadKyKeKhai(chon102DongBhyt.LstKyKeKhai);
+                            chon102DongBhyt.Dispose();
                             break;
                         case "103_ThuBHXH":
                         // Both collection commands share one screen. The exact command is still
