@@ -385,8 +385,8 @@ namespace vBHXH.Frm
                     {
                         try
                         {
-                            // A malformed row ends parsing silently; the rows read before it are
-                            // still inserted.
+                            // A malformed row aborts the whole import through the outer catch,
+                            // and the file is kept for the next launch.
                             foreach (var item in doc.Elements("HASH"))
                             {
                                 dm_cqqlmap _m_source = new dm_cqqlmap();
@@ -397,6 +397,7 @@ namespace vBHXH.Frm
                         }
                         catch (Exception)
                         {
+                            throw;
                         }
                         bool kq = idmcqqlmap.InsertDB(lstdm_Cqqlmap);
                         if (!kq)
