@@ -41,14 +41,16 @@ namespace vBHXH.Frm
 		{
 			DataTable dataTable = (DataTable)this.ugDanhSach1.DataSource;
 			bool flag = false;
-			// Validation runs only when the table has two or more rows; a single row is never
-			// checked for start before end, and an empty table returns false.
-			if (dataTable.Rows.Count > 1)
+			// Validation runs when the table has at least one row; an empty table returns false.
+			if (dataTable.Rows.Count > 0)
 			{
 				for (int i = 0; i < dataTable.Rows.Count; i++)
 				{
 					ValidateHighlight.HighlightColumnInColumnClear(dataTable.Rows[i], dataTable.Rows[i].Table.Columns["01_01"]);
 					ValidateHighlight.HighlightColumnInColumnClear(dataTable.Rows[i], dataTable.Rows[i].Table.Columns["01_02"]);
+					// A row with a month left empty is not compared, as accept stores it empty.
+					if (!(dataTable.Rows[i]["01_01"] is DateTime) || !(dataTable.Rows[i]["01_02"] is DateTime))
+						continue;
 					DateTime tuThang = ConvertProcess.CastDateTime(dataTable.Rows[i]["01_01"]);
 					DateTime denThang = ConvertProcess.CastDateTime(dataTable.Rows[i]["01_02"]);
 					// The check compares only year and month, so days are ignored: 15/03/2020 to
@@ -265,7 +267,7 @@ namespace vBHXH.Frm
 		}
 
 		/// <summary>
-		/// After confirmation, the IDs of selected rows in ugDanhSach1 and of every row in
+		/// After confirmation, the IDs of every row in ugDanhSach1 and of every row in
 		/// ugDanhSach2 that were already saved (ID &gt; 0) are queued for deletion, then both grids
 		/// are reset to empty tables.
 		/// </summary>
@@ -275,7 +277,7 @@ namespace vBHXH.Frm
 			{
 				if (MessageBox.Show("Bạn muốn xoá dữ liệu?", AlertResource.Error_Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.OK)
 				{
-					foreach (UltraGridRow ultraGridRow in this.ugDanhSach1.Selected.Rows)
+					foreach (UltraGridRow ultraGridRow in this.ugDanhSach1.Rows)
 					{
 						int num = int.Parse(ultraGridRow.Cells[0].Value.ToString());
 						// An ID of 0 marks a row added in this dialog that has no stored record,
@@ -534,9 +536,12 @@ namespace vBHXH.Frm
 						}
 						this.ChangeData(this, dataChangeEventArgs);
 					}
-					// CloseForm(false) is reached even when ValidateData found an error, so the
-					// highlighted rows are never passed back.
-					this.CloseForm(false);
+					// The form stays open while ValidateData reports an error, so the
+					// highlighted rows can be corrected.
+					if (this.ChangeData == null || !this.ValidateData())
+					{
+						this.CloseForm(false);
+					}
 				}
 			}
 			catch (Exception ex)
