@@ -260,7 +260,7 @@ namespace vBHXH.Frm
                 check = false;
                 epm.SetError(ucChuyen, "Cần chọn trường");
             }
-            if (ucNhan.Value == null)
+            if (ucNhan.Value == null || ucNhan.Value.ToString() == "")
             {
                 check = false;
                 epm.SetError(ucNhan, "Cần chọn trường");
