@@ -58,6 +58,10 @@ namespace vBHXH.Frm
                     _obj.CheckHeThong = (root.Element("CheckHeThong").Value) != null ? Convert.ToBoolean(root.Element("CheckHeThong").Value) : true;
                 }
                 rdbConfig.Checked = _obj.CheckHeThong;
+                if (!rdbConfig.Checked && root != null && root.Element("system") != null)
+                {
+                    rdbHeThong.Checked = Convert.ToBoolean(root.Element("system").Value);
+                }
             }
             #endregion
 
@@ -210,9 +214,9 @@ namespace vBHXH.Frm
                 }
                 #endregion
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                ZMessageNotify.OkStop("Không thể kết nối đến trang web BHXH Việt Nam", "Đóng");
+                FormatProcess.ShowException(ex);
             }
         }
         #endregion
