@@ -167,19 +167,21 @@ namespace vBHXH.Frm
                        thang = cbbThang.SelectedItem.ToString(),
                        dot = cbbDot.SelectedItem.ToString();
                 var vLanPhatSinh = _kykekhaiSrv.GetAll().Where(c => c.Thang == ConvertProcess.ConvertToInt(thang) && c.Nam == ConvertProcess.ConvertToInt(nam) && c.Dot == ConvertProcess.ConvertToInt(dot) && c.Loai == this.Kykekhai.Loai && c.CongTyId == Kykekhai.CongTyId);
-                // Picking the period that holds the record being edited (IdRef) is refused. The
-                // list keeps whatever it showed before.
-                if (vLanPhatSinh.Any(c => c.ID == IdRef))
+                // Picking a period whose only batch is the record being edited (IdRef) is refused.
+                // The selection is cleared so nothing from another period can be accepted.
+                if (vLanPhatSinh.Any(c => c.ID == IdRef) && vLanPhatSinh.All(c => c.ID == IdRef))
                 {
                     MessageBox.Show("Ghi tăng, giảm không được vượt quá số lượng thực tế phát sinh. Vui lòng cập nhật lại số liệu");
+                    ucbLanPhatSinh.SelectedRow = null;
                     return;
                 }
                 var lstLanPhatSinh = _kykekhaiSrv.GetAll().Where(c => c.Thang == ConvertProcess.ConvertToInt(thang) && c.Nam == ConvertProcess.ConvertToInt(nam) && c.Dot == ConvertProcess.ConvertToInt(dot) && c.Loai == this.Kykekhai.Loai && c.CongTyId == Kykekhai.CongTyId && c.ID != IdRef)
                                                        .ToList();
-                // An empty result shows a message and also leaves the previous list in place.
+                // An empty result shows a message and clears the selection.
                 if (lstLanPhatSinh == null || lstLanPhatSinh.Count == 0)
                 {
                     MessageBox.Show("Hiện tại chưa có dữ liệu lần phát sinh");
+                    ucbLanPhatSinh.SelectedRow = null;
                     return;
                 }
                 ucbLanPhatSinh.DataSource = lstLanPhatSinh;
