@@ -197,7 +197,7 @@ namespace vBHXH.Frm
                 else
                 {
                     foreach (UltraGridRow ultraGridRow in ugDanhSach.Rows)
-                        if (ultraGridRow.Cells["Chon"].Value.ToString().Equals("x"))
+                        if (true.Equals(ultraGridRow.Cells["Chon"].Value))
                         {
                             codulieu = true;
                             break;
@@ -231,7 +231,7 @@ namespace vBHXH.Frm
             if (item.Count() > 0)
             {
                 foreach (var row in item)
-                    if (row["Chon"].ToString().Equals("x"))
+                    if (!true.Equals(row["Chon"]))
                     {
                         if (listsearch.FirstOrDefault(c => c.Ma_QuanHe == row["MaDinhDanh"].ToString()) == null)
                         {
@@ -324,7 +324,7 @@ namespace vBHXH.Frm
                 KeySearchTen = "";
                 KeySearchPB = "";
                 KeySearch = 0;
-                if (ugDanhSach.Rows.Any(c => c.Cells["Chon"].Value.ToString() == "x"))
+                if (ugDanhSach.Rows.Any(c => !true.Equals(c.Cells["Chon"].Value)))
                 {
                     KhongChay = true;
                     chball.Checked = false;
@@ -426,7 +426,7 @@ namespace vBHXH.Frm
                         // The inner loop stops at the first row with the same MaDinhDanh.
                         foreach (var mu in listsearch)
                         {
-                            if (!dic.Values.Contains(mu.Ma_QuanHe))
+                            if (!dic.ContainsKey(mu.Ma_QuanHe))
                             {
                                 dic.Add(mu.Ma_QuanHe, mu.Ten_QuanHe);
                             }
@@ -455,7 +455,7 @@ namespace vBHXH.Frm
                         if (item.Count() > 0)
                         {
                             foreach (var row in item)
-                                if (row["Chon"].ToString().Equals("x"))
+                                if (true.Equals(row["Chon"]))
                                 {
                                     listsearch.Add(new MoiQuanHe()
                                     {
