@@ -174,12 +174,12 @@ namespace vBHXH.Frm
                 {
                     return;
                 }
-                // FileName keeps only the name part, without the folder. Import passes this value
+                // FileName keeps the full path of the chosen file. Import passes this value
                 // to ExcelProcess.
-                this.FileName = Path.GetFileName(dialogFile.FileName);
-                // The extension check is an ordinal, case-sensitive comparison, so a file ending
-                // in ".XLS" is rejected as an invalid template.
-                if (!File.Exists(dialogFile.FileName) || !".xls".Equals(Path.GetExtension(dialogFile.FileName)))
+                this.FileName = dialogFile.FileName;
+                // The extension check is an ordinal, case-insensitive comparison, so a file ending
+                // in ".XLS" is accepted.
+                if (!File.Exists(dialogFile.FileName) || !".xls".Equals(Path.GetExtension(dialogFile.FileName), StringComparison.OrdinalIgnoreCase))
                 {
                     new FMessage(new Error(), MainResource.textCaption, AlertResource.Error_InvalidFileTemplate).Ok();
                     return;
@@ -223,8 +223,7 @@ namespace vBHXH.Frm
                 {
                     var row = dataSource.Rows[0];
                     // Only the first row's department code is looked up and compared with
-                    // MaPhongBan. The other rows' codes are read in the loop but not compared
-                    // here.
+                    // MaPhongBan. The other rows' codes are compared with it in the loop.
                     var _maphongban = row[map.NameProperty(m => m.MaPhongBan)].ToString();
                     var phongban_list = _ns_phongbanSrv.Get_ByMaPhongBan(_maphongban);
                     if (phongban_list != null && phongban_list.Count > 0)
@@ -262,6 +261,11 @@ namespace vBHXH.Frm
                                         var _detail_HDLD = new ns_hosonhansu_HDLD();
                                         _detail_Luong.Ma_Luong = item[map.NameProperty(m => m.Ma)].ToString();
                                         _maphongban = item[map.NameProperty(m => m.MaPhongBan)].ToString();
+                                        if (_maphongban != row[map.NameProperty(m => m.MaPhongBan)].ToString())
+                                        {
+                                            ZMessageNotify.OkError(AlertResource.Error_IncorrectRoomData, "Lỗi");
+                                            return;
+                                        }
                                         // Columns from index 8 onward follow GetTable's order:
                                         // MaPhongBan, TenPhongBan, MucLuong and the salary fields.
                                         // Each is copied by column name, and names with no
