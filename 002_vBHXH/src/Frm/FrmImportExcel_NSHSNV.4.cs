@@ -32,9 +32,9 @@ namespace vBHXH.Frm
         {
             try
             {
-                // The comparison is case-sensitive and exact, so only a lowercase ".xls" extension
-                // passes; ".XLS" and ".xlsx" are rejected as an invalid template.
-                if (!".xls".Equals(System.IO.Path.GetExtension(FileName)))
+                // The comparison ignores case, so ".xls" and ".XLS" pass; ".xlsx" is rejected as an
+                // invalid template.
+                if (!".xls".Equals(System.IO.Path.GetExtension(FileName), System.StringComparison.OrdinalIgnoreCase))
                 {
                     new vBHXH.FrmHeThong.FMessage(new Error(), MainResource.textCaption, AlertResource.Error_InvalidFileTemplate).Ok();
                     return System.Windows.Forms.DialogResult.Cancel;
@@ -190,8 +190,9 @@ namespace vBHXH.Frm
                         // Duplicate checking runs on the freshly bound table before trimming, so
                         // it compares the untrimmed values.
                         this.KiemTraTrungLapDuLieu(dataSet.Tables[0]);
-                        // This subscribes the handler on every successful import; importing twice
-                        // in the same form attaches it twice.
+                        // The handler is removed before it is added, so importing twice in the same
+                        // form leaves it attached once.
+                        this.ugDanhSach.AfterExitEditMode -= new System.EventHandler(this.ugDanhSach_AfterExitEditMode);
                         this.ugDanhSach.AfterExitEditMode += new System.EventHandler(this.ugDanhSach_AfterExitEditMode);
                         foreach (Infragistics.Win.UltraWinGrid.UltraGridRow dr in ((Infragistics.Win.UltraWinGrid.UltraGridBase)this.ugDanhSach).Rows)
                         {
@@ -229,10 +230,9 @@ namespace vBHXH.Frm
                             if (!num.HasValue)
                             {
                                 System.Windows.Forms.ZMessageNotify.OkStop("Mã phòng ban không tồn tại vui lòng nhập mã khác", "Thông báo ");
-                                // Stops the loop at the first row without a department; rows
-                                // before it keep their PhongBanId, later rows are not trimmed or
-                                // assigned, and the method still returns OK.
-                                break;
+                                // Stops the import at the first row without a department and
+                                // returns Cancel.
+                                return System.Windows.Forms.DialogResult.Cancel;
                             }
                             dr.Cells[map.NameProperty(x => x.PhongBanId)].Value = num;
                         }
