@@ -239,6 +239,11 @@ namespace vBHXH.Frm
                     // Cập nhật lại đồng bộ dữ liệu nhân sự
                     if (_ns_hosonhansuSrv.SaveOrUpdate(rs))
                         Properties.Settings.Default.isSyncHSNS = false;
+                    else
+                    {
+                        ZMessageNotify.OkError("Lưu dữ liệu không thành công", MainResource.textCaption);
+                        return;
+                    }
                     var a_1 = rs;
                     int index = 0;
                     List<nhibernateCor.Domain.ns_hosonhansu_GiaDinh> all_ns_GiaDinh = _ns_hosonhansu_GDSrv.Get_All();
@@ -301,7 +306,7 @@ namespace vBHXH.Frm
                                             // updated in place with the sheet's data.
                                             if (!string.IsNullOrEmpty(ns_gd.CMND))
                                             {
-                                                match_item_cmt = match_item.Where(t => t.CMND.Equals(ns_gd.CMND.ToString())).ToList();
+                                                match_item_cmt = match_item.Where(t => string.Equals(t.CMND, ns_gd.CMND.ToString())).ToList();
                                                 if (match_item_cmt == null || match_item_cmt.Count == 0)
                                                 {
                                                    ls_gd_add.Add(ns_gd);
@@ -332,7 +337,7 @@ namespace vBHXH.Frm
                                             // matches on the social-insurance number instead.
                                             if (string.IsNullOrEmpty(ns_gd.CMND) && !string.IsNullOrEmpty(ns_gd.MaSoBHXH))
                                             {
-                                                match_item_cmt = match_item.Where(t => t.MaSoBHXH.Equals(ns_gd.MaSoBHXH.ToString())).ToList();
+                                                match_item_cmt = match_item.Where(t => string.Equals(t.MaSoBHXH, ns_gd.MaSoBHXH.ToString())).ToList();
                                                 if (match_item_cmt == null || match_item_cmt.Count == 0)
                                                 {
                                                    ls_gd_add.Add(ns_gd);
