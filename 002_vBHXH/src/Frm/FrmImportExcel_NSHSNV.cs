@@ -164,9 +164,9 @@ namespace vBHXH.Frm
             dataTable.Columns.Add("GioiTinh", typeof(string)).Caption = "Giới tính *";
             // Typed as DateTime, so the cell holds a date value, not text.
             dataTable.Columns.Add("NamSinh", typeof(DateTime)).Caption = "Ngày tháng năm sinh *";
+            // Typed as decimal, so a fractional coefficient can be stored.
+            dataTable.Columns.Add("HSLuong", typeof(decimal)).Caption = "Hệ số lương gốc";
             // Typed as int, so a fractional value in this column cannot be stored.
-            dataTable.Columns.Add("HSLuong", typeof(int)).Caption = "Hệ số lương gốc";
-            // Also int, with the same limit on fractional values.
             dataTable.Columns.Add("PhuCap", typeof(int)).Caption = "PC lương";
             dataTable.Columns.Add("ChucVu", typeof(string)).Caption = "Chức vụ";
             dataTable.Columns.Add("ChuyenMon", typeof(string)).Caption = "Trình độ chuyên môn";
