@@ -454,6 +454,7 @@ namespace vBHXH.Frm
                         }
 
                         //Tỉnh thành
+                        betweenValue = row.Cells[map.NameProperty(x => x.TinhThanhNoiKCB)].Value.ToString();
                         if (!string.IsNullOrEmpty(betweenValue) && vBHXH.Base.CaseClass.LstTinhs.FirstOrDefault(c => c.ma_tinh == betweenValue) != null)
                         {
                             row.Cells[map.NameProperty(x => x.TinhThanhNoiKCB)].Value = vBHXH.Base.CaseClass.LstTinhs.FirstOrDefault(c => c.ma_tinh == betweenValue).ma_tinh;
@@ -486,9 +487,9 @@ namespace vBHXH.Frm
                         }
                         LoadValueListToRow(row);
                     }
-                    // The edit check is attached only after a file loads with rows. Each
-                    // successful load attaches it again, so the handler can run more than once per
-                    // edit.
+                    // The edit check is attached only after a file loads with rows. Any earlier
+                    // attachment is removed first, so the handler runs once per edit.
+                    ugDanhSach.AfterExitEditMode -= new EventHandler(ugDanhSach_AfterExitEditMode);
                     ugDanhSach.AfterExitEditMode += new EventHandler(ugDanhSach_AfterExitEditMode);
                 }
                 return DialogResult.OK;
@@ -629,21 +630,19 @@ namespace vBHXH.Frm
                         try
                         {
                             ShowThreadLoading(null);
-                            // One position object is shared by the whole loop, so every row with
-                            // an unknown name reuses and renames this same instance before it is
-                            // added.
+                            // Every row with an unknown name gets its own new position instance
+                            // before it is added.
                             nhibernateCor.Domain.ns_chucvu newChucvu = new nhibernateCor.Domain.ns_chucvu();
                             foreach (DataRow row in dt.Rows)
                             {
                                 bool hasCv = false;
                                 foreach (var a in chucVus)
                                 {
-                                    // Reads the position name from column position 18 of the grid
-                                    // table, not by column name, so the column order produced by
-                                    // the readers must keep that position stable. An empty value
+                                    // Reads the position name from the position column by its
+                                    // name. An empty value
                                     // counts as a match, so rows without a position never create a
                                     // new one.
-                                    if (row[18].ToString().Equals(a.Ten) || row[18].ToString().Equals(""))
+                                    if (row[map.NameProperty(x => x.ChucVuNew)].ToString().Equals(a.Ten) || row[map.NameProperty(x => x.ChucVuNew)].ToString().Equals(""))
                                     {
                                         hasCv = true;
                                         break;
@@ -651,7 +650,8 @@ namespace vBHXH.Frm
                                 }
                                 if (hasCv == false)
                                 {
-                                    newChucvu.Ten = row[18].ToString();
+                                    newChucvu = new nhibernateCor.Domain.ns_chucvu();
+                                    newChucvu.Ten = row[map.NameProperty(x => x.ChucVuNew)].ToString();
                                     chucVus.Add(newChucvu);
                                     _ns_chucvuService.Add_chucvu(newChucvu);
                                 }
@@ -733,12 +733,12 @@ namespace vBHXH.Frm
                                     }
                                 } 
                                 ns.CongTyId = companyId;
-                                if (!string.IsNullOrEmpty(row[18].ToString()))
+                                if (!string.IsNullOrEmpty(row[map.NameProperty(x => x.ChucVuNew)].ToString()))
                                 {
                                     // Takes the stored name of the first position whose name
                                     // matches the row. The position is guaranteed to exist here
                                     // only because the loop above adds any missing name.
-                                    ns.ChucVuNew = _ns_chucvuService.Get_ByTen(row[18].ToString()).FirstOrDefault().Ten;
+                                    ns.ChucVuNew = _ns_chucvuService.Get_ByTen(row[map.NameProperty(x => x.ChucVuNew)].ToString()).FirstOrDefault().Ten;
                                 }
                                 ns_luong.PhongBan = row[map.NameProperty(x => x.PhongBanId)].ToString();
                                 // Reloads the position list, so a position added while handling
@@ -768,10 +768,11 @@ namespace vBHXH.Frm
                                 ns_luong.MaNhanVien = ns.ID;
                                 ns_luong.Ma_Luong = ns.Ma;
                             }
-                            // Writes the same contract object once per saved profile. Only its
-                            // department, employee and contract code change between calls.
+                            // Writes a new contract object for each saved profile, with its
+                            // department, employee and contract code.
                             foreach (var ns in  lstInsert)
                             {
+                                _nsHosonhansuHdld = new nhibernateCor.Domain.ns_hosonhansu_HDLD();
                                 _nsHosonhansuHdld.PhongBan = ns.PhongBanId.ToString();
                                 _nsHosonhansuHdld.MaNhanVien = ns.ID;
                                 _nsHosonhansuHdld.Ma_HDLD = ns.Ma;
@@ -796,7 +797,7 @@ namespace vBHXH.Frm
             }
             else
             {
-                new vBHXH.FrmHeThong.FMessage(new vBHXH.FrmHeThong.Error("", "", ""), MainResource.textCaption, MainResource.msgDataError);
+                new vBHXH.FrmHeThong.FMessage(new vBHXH.FrmHeThong.Error("", "", ""), MainResource.textCaption, MainResource.msgDataError).Ok();
             }
         }
 
