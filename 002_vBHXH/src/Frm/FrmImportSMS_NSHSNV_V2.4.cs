@@ -110,15 +110,15 @@ namespace vBHXH.Frm
 					else
 					{
 						// A full name goes into Ten when Ho is still empty. The first word becomes
-						// Ho and at most the next two become Ten. For example, "A B C D" gives Ho
-						// "A" and Ten "B C", and "D" is dropped. Because the split is on a single
+						// Ho and all the remaining words become Ten. For example, "A B C D" gives Ho
+						// "A" and Ten "B C D". Because the split is on a single
 						// space, a double space yields an empty word.
 						Regex regex = new Regex(" ");
 						string[] array = regex.Split(value.ToString().Trim());
 						ns.Ho = array[0].Trim();
 						if (array.Length > 2)
 						{
-							ns.Ten = array[1].Trim() + " " + array[2].Trim();
+							ns.Ten = string.Join(" ", array, 1, array.Length - 1).Trim();
 						}
 						else if (array.Length > 1)
 						{
