@@ -48,9 +48,9 @@ namespace vBHXH.Frm
             DataTableProcess.AddValidate(dt.Columns.Add(map.NameProperty(x => x.GioiTinh), typeof(int)),
                 AddValidate, InputType.TextList).Caption = "Giới tính";
             dt.Columns.Add(map.NameProperty(x => x.SoTheBHYT), typeof(string)).Caption = "Số thẻ BHYT";
-            // Both this column and the next carry the caption "Đến tháng". They stay distinct only
-            // because their column names differ, so any lookup has to go by name, not by caption.
-            dt.Columns.Add(map.NameProperty(x => x.tuThang), typeof(string)).Caption = "Đến tháng";
+            // This column carries the caption "Từ tháng" and the next one "Đến tháng". Their column
+            // names differ as well, so any lookup should go by name, not by caption.
+            dt.Columns.Add(map.NameProperty(x => x.tuThang), typeof(string)).Caption = "Từ tháng";
             dt.Columns.Add(map.NameProperty(x => x.denThang), typeof(string)).Caption = "Đến tháng";
             dt.Columns.Add(map.NameProperty(x => x.CMT), typeof(string)).Caption = "Số CMND/CCCD";
             dt.Columns.Add(map.NameProperty(x => x.NgayCap), typeof(DateTime)).Caption = "Ngày cấp";
