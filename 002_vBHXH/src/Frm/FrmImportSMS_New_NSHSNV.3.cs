@@ -171,6 +171,7 @@ namespace vBHXH.Frm
             {
                 column.CellActivation = Activation.AllowEdit;
             }
+            band.Columns["Status"].CellActivation = Activation.NoEdit;
             // With CellClickAction set to Edit on the band, a single click enters edit mode on
             // that band. The layout-level CellSelect setting applies only where this override is
             // absent.
