@@ -65,13 +65,13 @@ namespace vBHXH.Frm
                         // when the province was found.
                         HSNS_NgayNhanViec = result.Rows[i][FieldValue.NgayNhanViec].ToString();
                         /// Khi tỉnh thành khác null
-                        if (vBHXH.Base.CaseClass.LstTinhs.FirstOrDefault(x => x.ma_tinh.Contains(HSNS_NgayNhanViec)) != null)
+                        if (vBHXH.Base.CaseClass.LstTinhs.FirstOrDefault(x => x.ma_tinh == HSNS_NgayNhanViec) != null)
                         {
                             dt.Rows[i][map.NameProperty(t => t.KhaiSinhTinhThanh)] = HSNS_NgayNhanViec;
 
                             HSNS_NgayHetHanThuViec_1 = result.Rows[i][FieldValue.NgayHetHanThuViec].ToString();
                             /// Khi Quận huyện khác null
-                            if (vBHXH.Base.CaseClass.Lstdm_huyens.FirstOrDefault(x => x.ma_huyen.Contains(HSNS_NgayHetHanThuViec_1)) != null)
+                            if (vBHXH.Base.CaseClass.Lstdm_huyens.FirstOrDefault(x => x.ma_huyen == HSNS_NgayHetHanThuViec_1) != null)
                             {
                                 // The district is stored as "district - province", for example
                                 // "001 - 01".
@@ -223,19 +223,19 @@ namespace vBHXH.Frm
                         // ward. Each level is read only when the level above matched, and its code
                         // is combined with the codes above it.
                         HSNS_DuLieuKhoa = result.Rows[i][FieldValue.DiaChiHien_Tinh].ToString();
-                        if (vBHXH.Base.CaseClass.LstTinhs.FirstOrDefault(x => x.ma_tinh.Contains(HSNS_DuLieuKhoa)) != null)
+                        if (vBHXH.Base.CaseClass.LstTinhs.FirstOrDefault(x => x.ma_tinh == HSNS_DuLieuKhoa) != null)
                         {
                             dt.Rows[i][map.NameProperty(t => t.DiaChiTinhThanh)] = HSNS_DuLieuKhoa;
 
                             HSNS_HoSoTienElbevoBHTN = result.Rows[i][FieldValue.DiaChiHien_Huyen].ToString();
 
-                            if (vBHXH.Base.CaseClass.Lstdm_huyens.FirstOrDefault(x => x.ma_huyen.Contains(HSNS_HoSoTienElbevoBHTN)) != null)
+                            if (vBHXH.Base.CaseClass.Lstdm_huyens.FirstOrDefault(x => x.ma_huyen == HSNS_HoSoTienElbevoBHTN) != null)
                             {
                                 dt.Rows[i][map.NameProperty(t => t.DiaChiQuanHuyen)] = HSNS_HoSoTienElbevoBHTN + " - " + HSNS_DuLieuKhoa;
 
                                 HSNS_NoiCapBHXH = result.Rows[i][FieldValue.DiaChiHien_Xa].ToString();
 
-                                if (vBHXH.Base.CaseClass.Lstdm_xas.FirstOrDefault(x => x.ma_xa.Contains(HSNS_NoiCapBHXH)) != null)
+                                if (vBHXH.Base.CaseClass.Lstdm_xas.FirstOrDefault(x => x.ma_xa == HSNS_NoiCapBHXH) != null)
                                 {
                                     // The ward is stored as "ward - district - province", for
                                     // example "00001 - 001 - 01".
@@ -250,19 +250,19 @@ namespace vBHXH.Frm
                         // as the current address, written into the HoKhau columns.
                         HSNS_DuLieuKhoa = result.Rows[i][FieldValue.DiaChiElbevoTru_Tinh].ToString();
 
-                        if (vBHXH.Base.CaseClass.LstTinhs.FirstOrDefault(x => x.ma_tinh.Contains(HSNS_DuLieuKhoa)) != null)
+                        if (vBHXH.Base.CaseClass.LstTinhs.FirstOrDefault(x => x.ma_tinh == HSNS_DuLieuKhoa) != null)
                         {
                             dt.Rows[i][map.NameProperty(t => t.HoKhauTinhThanh)] = HSNS_DuLieuKhoa;
 
                             HSNS_HoSoTienElbevoBHTN = result.Rows[i][FieldValue.DiaChiElbevoTru_Huyen].ToString();
 
-                            if (vBHXH.Base.CaseClass.Lstdm_huyens.FirstOrDefault(x => x.ma_huyen.Contains(HSNS_HoSoTienElbevoBHTN)) != null)
+                            if (vBHXH.Base.CaseClass.Lstdm_huyens.FirstOrDefault(x => x.ma_huyen == HSNS_HoSoTienElbevoBHTN) != null)
                             {
                                 dt.Rows[i][map.NameProperty(t => t.HoKhauQuanHuyen)] = HSNS_HoSoTienElbevoBHTN + " - " + HSNS_DuLieuKhoa;
 
                                 HSNS_NoiCapBHXH = result.Rows[i][FieldValue.DiaChiElbevoTru_Xa].ToString();
 
-                                if (vBHXH.Base.CaseClass.Lstdm_xas.FirstOrDefault(x => x.ma_xa.Contains(HSNS_NoiCapBHXH)) != null)
+                                if (vBHXH.Base.CaseClass.Lstdm_xas.FirstOrDefault(x => x.ma_xa == HSNS_NoiCapBHXH) != null)
                                 {
                                     dt.Rows[i][map.NameProperty(t => t.HoKhauPhuongXa)] = HSNS_NoiCapBHXH
                                         + " - " + HSNS_HoSoTienElbevoBHTN
@@ -301,13 +301,13 @@ namespace vBHXH.Frm
                         dt.Rows[i][map.NameProperty(t => t.PhongBanId)] = PhongBanID;
 
                         HSNS_NgayNhanViec = result.Rows[i][FieldValue.NgayNhanViec].ToString();
-                        if (vBHXH.Base.CaseClass.LstTinhs.FirstOrDefault(x => x.ma_tinh.Contains(HSNS_NgayNhanViec)) != null)
+                        if (vBHXH.Base.CaseClass.LstTinhs.FirstOrDefault(x => x.ma_tinh == HSNS_NgayNhanViec) != null)
                         {
                             dt.Rows[i][map.NameProperty(t => t.KhaiSinhTinhThanh)] = HSNS_NgayNhanViec;
 
                             HSNS_NgayHetHanThuViec_1 = result.Rows[i][FieldValue.NgayHetHanThuViec].ToString();
 
-                            if (vBHXH.Base.CaseClass.Lstdm_huyens.FirstOrDefault(x => x.ma_huyen.Contains(HSNS_NgayHetHanThuViec_1)) != null)
+                            if (vBHXH.Base.CaseClass.Lstdm_huyens.FirstOrDefault(x => x.ma_huyen == HSNS_NgayHetHanThuViec_1) != null)
                             {
                                 dt.Rows[i][map.NameProperty(t => t.KhaiSinhQuanHuyen)] = HSNS_NgayHetHanThuViec_1 + " - " + HSNS_NgayNhanViec;
                             }
@@ -450,18 +450,18 @@ namespace vBHXH.Frm
                         // The current address uses the same three-level chain as the first layout.
                         HSNS_DuLieuKhoa = result.Rows[i][FieldValue.DiaChiHien_Tinh].ToString();
 
-                        if (vBHXH.Base.CaseClass.LstTinhs.FirstOrDefault(x => x.ma_tinh.Contains(HSNS_DuLieuKhoa)) != null)
+                        if (vBHXH.Base.CaseClass.LstTinhs.FirstOrDefault(x => x.ma_tinh == HSNS_DuLieuKhoa) != null)
                         {
                             dt.Rows[i][map.NameProperty(t => t.DiaChiTinhThanh)] = HSNS_DuLieuKhoa;
                             HSNS_HoSoTienElbevoBHTN = result.Rows[i][FieldValue.DiaChiHien_Huyen].ToString();
 
-                            if (vBHXH.Base.CaseClass.Lstdm_huyens.FirstOrDefault(x => x.ma_huyen.Contains(HSNS_HoSoTienElbevoBHTN)) != null)
+                            if (vBHXH.Base.CaseClass.Lstdm_huyens.FirstOrDefault(x => x.ma_huyen == HSNS_HoSoTienElbevoBHTN) != null)
                             {
                                 dt.Rows[i][map.NameProperty(t => t.DiaChiQuanHuyen)] = HSNS_HoSoTienElbevoBHTN + " - " + HSNS_DuLieuKhoa;
 
                                 HSNS_NoiCapBHXH = result.Rows[i][FieldValue.DiaChiHien_Xa].ToString();
 
-                                if (vBHXH.Base.CaseClass.Lstdm_xas.FirstOrDefault(x => x.ma_xa.Contains(HSNS_NoiCapBHXH)) != null)
+                                if (vBHXH.Base.CaseClass.Lstdm_xas.FirstOrDefault(x => x.ma_xa == HSNS_NoiCapBHXH) != null)
                                 {
                                     dt.Rows[i][map.NameProperty(t => t.DiaChiPhuongXa)] = HSNS_NoiCapBHXH
                                         + " - " + HSNS_HoSoTienElbevoBHTN
@@ -472,19 +472,19 @@ namespace vBHXH.Frm
 
                         // The permanent address also follows the same chain.
                         HSNS_DuLieuKhoa = result.Rows[i][FieldValue.DiaChiElbevoTru_Tinh].ToString();
-                        if (vBHXH.Base.CaseClass.LstTinhs.FirstOrDefault(x => x.ma_tinh.Contains(HSNS_DuLieuKhoa)) != null)
+                        if (vBHXH.Base.CaseClass.LstTinhs.FirstOrDefault(x => x.ma_tinh == HSNS_DuLieuKhoa) != null)
                         {
                             dt.Rows[i][map.NameProperty(t => t.HoKhauTinhThanh)] = HSNS_DuLieuKhoa;
 
                             HSNS_HoSoTienElbevoBHTN = result.Rows[i][FieldValue.DiaChiElbevoTru_Huyen].ToString();
 
-                            if (vBHXH.Base.CaseClass.Lstdm_huyens.FirstOrDefault(x => x.ma_huyen.Contains(HSNS_HoSoTienElbevoBHTN)) != null)
+                            if (vBHXH.Base.CaseClass.Lstdm_huyens.FirstOrDefault(x => x.ma_huyen == HSNS_HoSoTienElbevoBHTN) != null)
                             {
                                 dt.Rows[i][map.NameProperty(t => t.HoKhauQuanHuyen)] = HSNS_HoSoTienElbevoBHTN + " - " + HSNS_DuLieuKhoa;
 
                                 HSNS_NoiCapBHXH = result.Rows[i][FieldValue.DiaChiElbevoTru_Xa].ToString();
 
-                                if (vBHXH.Base.CaseClass.Lstdm_xas.FirstOrDefault(x => x.ma_xa.Contains(HSNS_NoiCapBHXH)) != null)
+                                if (vBHXH.Base.CaseClass.Lstdm_xas.FirstOrDefault(x => x.ma_xa == HSNS_NoiCapBHXH) != null)
                                 {
                                     dt.Rows[i][map.NameProperty(t => t.HoKhauPhuongXa)] = HSNS_NoiCapBHXH
                                         + " - " + HSNS_HoSoTienElbevoBHTN
