@@ -35,7 +35,7 @@ namespace vBHXH.Frm
             // Input-format errors in the grid stop the save before any data checks run.
             if (_validateHighlight.UltraGridError(ugDanhSach, InputValidate))
             {
-                new vBHXH.FrmHeThong.FMessage(new vBHXH.FrmHeThong.Error("", "", ""), MainResource.textCaption, MainResource.msgDataError);
+                new vBHXH.FrmHeThong.FMessage(new vBHXH.FrmHeThong.Error("", "", ""), MainResource.textCaption, MainResource.msgDataError).Ok();
                 return;
             }
 
@@ -115,8 +115,9 @@ namespace vBHXH.Frm
                         }
 
                         //nếu chưa có thì thêm mới chức vụ và lấy ra danh danh mới cho vòng lập sau dùng
-                        if (!isEmpty)
+                        if (!isEmpty && !string.IsNullOrEmpty(row["ChucVu"].ToString()))
                         {
+                            cv = new NhibernateCor.ns_chucvu();
                             cv.Ten = row["ChucVu"].ToString();
                             iListChucVu.Add(cv);
                             _ns_chucvuService.Add_chucvu(cv);
@@ -242,6 +243,11 @@ namespace vBHXH.Frm
                         // The sync flag is reset only when saving the employees succeeds.
                         Properties.Settings.Default.isSyncHSNS = false;
                     }
+                    else
+                    {
+                        ZMessageNotify.OkError("Lưu dữ liệu không thành công", MainResource.textCaption);
+                        return;
+                    }
 
                     listResult = new List<NhibernateCor.ns_hosonhansu>();
                     listResult.AddRange(listNhanVien);
@@ -258,6 +264,7 @@ namespace vBHXH.Frm
                     }
                     foreach (var item in listNhanVien)
                     {
+                        _nsHosonhansuHdld = new NhibernateCor.ns_hosonhansu_HDLD();
                         _nsHosonhansuHdld.PhongBan = item.PhongBanId.ToString();
                         _nsHosonhansuHdld.MaNhanVien = item.ID;
                         _nsHosonhansuHdld.Ma_HDLD = item.Ma;
