@@ -64,8 +64,8 @@ namespace vBHXH.Frm
                     {
                         // Districts are matched on the two characters at positions 3 and 4 of the
                         // cell text, so the text needs at least five characters; for "X0102 ..."
-                        // the filter uses "02", and only maquan is compared, not the province.
-                        dmXa = vBHXH.Base.CaseClass.Lstdm_xas.Where(h => h.maquan == ugDanhSach.ActiveCell.Row.Cells[map.NameProperty(c => c.HoKhauQuanHuyen)].Text.ToString().Substring(3, 2)).ToList();
+                        // the filter uses "02" for maquan and "01" for the province.
+                        dmXa = vBHXH.Base.CaseClass.Lstdm_xas.Where(h => h.MaTinh == ugDanhSach.ActiveCell.Row.Cells[map.NameProperty(c => c.HoKhauQuanHuyen)].Text.ToString().Substring(1, 2) && h.maquan == ugDanhSach.ActiveCell.Row.Cells[map.NameProperty(c => c.HoKhauQuanHuyen)].Text.ToString().Substring(3, 2)).ToList();
                         ugDanhSach.ActiveCell.Row.Cells[map.NameProperty(c => c.HoKhauPhuongXa)].ValueList = vBHXH.Base.CaseClass.LoadValueListForCellXaCelect(dmXa);
                     }
                     break;
@@ -74,7 +74,7 @@ namespace vBHXH.Frm
                         ugDanhSach.ActiveCell.Row.Cells[map.NameProperty(c => c.DiaChiPhuongXa)].ValueList = vList;
                     else
                     {
-                        dmXa = vBHXH.Base.CaseClass.Lstdm_xas.Where(h => h.maquan == ugDanhSach.ActiveCell.Row.Cells[map.NameProperty(c => c.DiaChiQuanHuyen)].Text.ToString().Substring(3, 2)).ToList();
+                        dmXa = vBHXH.Base.CaseClass.Lstdm_xas.Where(h => h.MaTinh == ugDanhSach.ActiveCell.Row.Cells[map.NameProperty(c => c.DiaChiQuanHuyen)].Text.ToString().Substring(1, 2) && h.maquan == ugDanhSach.ActiveCell.Row.Cells[map.NameProperty(c => c.DiaChiQuanHuyen)].Text.ToString().Substring(3, 2)).ToList();
                         ugDanhSach.ActiveCell.Row.Cells[map.NameProperty(c => c.DiaChiPhuongXa)].ValueList = vBHXH.Base.CaseClass.LoadValueListForCellXaCelect(dmXa);
                     }
                     break;
