@@ -25,38 +25,38 @@ namespace vBHXH.Frm
             #region Xử lý riêng cho mỗi tỉnh thành/quận huyện/ xã/
             switch (strColum)
             {
-                case "ns_ms_tinh_kskst":
+                case "KhaiSinhTinhThanh":
                     {
                         this.ugDanhSach.ActiveCell.Row.Cells[map.NameProperty(l => l.KhaiSinhQuanHuyen)].Value = "";
                         break;
                     }
                 // A new household province invalidates both the district and the ward, so both are
                 // cleared; a new district clears only the ward.
-                case "ns_ms_tinh_hskhd":
+                case "HoKhauTinhThanh":
                     {
                         this.ugDanhSach.ActiveCell.Row.Cells[map.NameProperty(l => l.HoKhauQuanHuyen)].Value = "";
                         this.ugDanhSach.ActiveCell.Row.Cells[map.NameProperty(l => l.HoKhauPhuongXa)].Value = "";
                         break;
                     }
-                case "ns_tinh_hiendien":
+                case "DiaChiTinhThanh":
                     {
                         this.ugDanhSach.ActiveCell.Row.Cells[map.NameProperty(l => l.DiaChiQuanHuyen)].Value = "";
                         this.ugDanhSach.ActiveCell.Row.Cells[map.NameProperty(l => l.DiaChiPhuongXa)].Value = "";
                         break;
                     }
-                case "ms_quan_hskhd":
+                case "HoKhauQuanHuyen":
                     {
                         this.ugDanhSach.ActiveCell.Row.Cells[map.NameProperty(l => l.HoKhauPhuongXa)].Value = "";
                         break;
                     }
-                case "ms_quan_hiendien":
+                case "DiaChiQuanHuyen":
                     {
                         this.ugDanhSach.ActiveCell.Row.Cells[map.NameProperty(l => l.DiaChiPhuongXa)].Value = "";
                         break;
                     }
                 // Changing the initial treatment place clears the treatment facility cell that
                 // depends on it.
-                case "ns_noi_kham_ban_dau":
+                case "TinhThanhNoiKCB":
                     {
                         this.ugDanhSach.ActiveCell.Row.Cells[map.NameProperty(l => l.NoiKhamChuaBenh)].Value = "";
                         break;
