@@ -181,39 +181,39 @@ namespace vBHXH.Frm
                 {
                     // Changing a parent cell clears its child cell before the lists are reloaded,
                     // so a district from the old province is not kept.
-                    if (e.Cell.Column.Key == map.NameProperty(p => p.HoKhauTinhThanh))
+                    if (e.Cell.Column.Key == _map_hsld.NameProperty(p => p.Tinh_HK))
                     {
-                        e.Cell.Row.Cells[map.NameProperty(p => p.HoKhauQuanHuyen)].Value = DBNull.Value;
+                        e.Cell.Row.Cells[_map_hsld.NameProperty(p => p.Huyen_HK)].Value = DBNull.Value;
 
                         // The cell stores the value taken from the chosen list item, not the
                         // displayed text.
                         e.Cell.Value = ConvertProcess.GetValueColumnList(e.Cell);
                         LoadValueListToRow(e.Cell.Row);
                     }
-                    else if (e.Cell.Column.Key == map.NameProperty(p => p.HoKhauQuanHuyen))
+                    else if (e.Cell.Column.Key == _map_hsld.NameProperty(p => p.Huyen_HK))
                     {
-                        e.Cell.Row.Cells[map.NameProperty(p => p.HoKhauPhuongXa)].Value = DBNull.Value;
+                        e.Cell.Row.Cells[_map_hsld.NameProperty(p => p.Xa_HK)].Value = DBNull.Value;
 
                         e.Cell.Value = ConvertProcess.GetValueColumnList(e.Cell);
                         LoadValueListToRow(e.Cell.Row);
                     }
-                    else if (e.Cell.Column.Key == map.NameProperty(p => p.DiaChiTinhThanh))
+                    else if (e.Cell.Column.Key == _map_hsld.NameProperty(p => p.Tinh_LH))
                     {
-                        e.Cell.Row.Cells[map.NameProperty(p => p.DiaChiQuanHuyen)].Value = DBNull.Value;
+                        e.Cell.Row.Cells[_map_hsld.NameProperty(p => p.Huyen_LH)].Value = DBNull.Value;
 
                         e.Cell.Value = ConvertProcess.GetValueColumnList(e.Cell);
                         LoadValueListToRow(e.Cell.Row);
                     }
-                    else if (e.Cell.Column.Key == map.NameProperty(p => p.DiaChiQuanHuyen))
+                    else if (e.Cell.Column.Key == _map_hsld.NameProperty(p => p.Huyen_LH))
                     {
-                        e.Cell.Row.Cells[map.NameProperty(p => p.DiaChiPhuongXa)].Value = DBNull.Value;
+                        e.Cell.Row.Cells[_map_hsld.NameProperty(p => p.Xa_LH)].Value = DBNull.Value;
 
                         e.Cell.Value = ConvertProcess.GetValueColumnList(e.Cell);
                         LoadValueListToRow(e.Cell.Row);
                     }
-                    else if (e.Cell.Column.Key == map.NameProperty(p => p.TinhThanhNoiKCB))
+                    else if (e.Cell.Column.Key == _map_hsld.NameProperty(p => p.MaTinhKCB))
                     {
-                        e.Cell.Row.Cells[map.NameProperty(p => p.NoiKhamChuaBenh)].Value = DBNull.Value;
+                        e.Cell.Row.Cells[_map_hsld.NameProperty(p => p.MaBVKCB)].Value = DBNull.Value;
 
                         e.Cell.Value = ConvertProcess.GetValueColumnList(e.Cell);
                         LoadValueListToRow(e.Cell.Row);
@@ -610,10 +610,10 @@ namespace vBHXH.Frm
                         hsns.HovaTen = hsns.Ho + @" " + hsns.Ten;
                         if (dr[6] != null)
                             hsns.NgaySinh = dr[6].ToString().ConvertDateToStringFix2();
-                        if (dr[7] != null)
+                        if (dr[7] != null && !String.IsNullOrEmpty(dr[7].ToString()))
                         {
-                            // Convert.ToInt32 throws on DBNull or on non-numeric text, and that
-                            // aborts the save for every row.
+                            // An empty cell leaves GioiTinh unset. Convert.ToInt32 still throws on
+                            // non-numeric text, and that aborts the save for every row.
                             hsns.GioiTinh = Convert.ToInt32(dr[7]);
                         }
                         if (dr[8] != null)
@@ -633,7 +633,7 @@ namespace vBHXH.Frm
                             if (hsns.DiaChi.Contains(@"Phòng Ban: "))
                             {
                                 int locate = hsns.DiaChi.IndexOf(@"Phòng Ban: ");
-                                StrReturn = hsns.DiaChi.Substring(locate + 1);
+                                StrReturn = hsns.DiaChi.Substring(locate + @"Phòng Ban: ".Length);
                             }
                             hsns.TenPhongBan = StrReturn.Trim();
                         }
@@ -642,7 +642,7 @@ namespace vBHXH.Frm
                             hsns.DoiTuong = dr[11].ToString();
                         }
 
-                        if (dr[12] != null)
+                        if (dr[12] != null && !String.IsNullOrEmpty(dr[12].ToString()))
                         {
                             hsns.TinhThanhNoiKCB = dr[12].ToString();
                         }
@@ -815,12 +815,12 @@ namespace vBHXH.Frm
                     List<ns_phongban> pba = new List<ns_phongban>();
 
                     // This check runs only after employees, contracts and salaries are already
-                    // saved. Returning here skips the sub-department step and leaves the form
-                    // open.
+                    // saved. Returning here skips the sub-department step and closes the form.
                     var pbchaInfo = _Ins_phongbanService.Get_ByID(PhongBanId);
                     if (pbchaInfo == null || pbchaInfo.Count == 0)
                     {
                         ZMessageNotify.OkError("Vui lòng chọn phòng ban cha để chuyển phòng ban", "Lỗi");
+                        Close();
                         return;
                     }
 
@@ -829,6 +829,7 @@ namespace vBHXH.Frm
                     if (pbcha == null)
                     {
                         ZMessageNotify.OkError("Vui lòng chọn phòng ban cha để chuyển phòng ban", "Lỗi");
+                        Close();
                         return;
                     }
                     var pbList = _Ins_phongbanService.Get_ByDVTrucThuoc(PhongBanId);
@@ -840,6 +841,7 @@ namespace vBHXH.Frm
                     if (hsnsInPhongBanCha == null || hsnsInPhongBanCha.Count == 0)
                     {
                         ZMessageNotify.OkError("Phòng ban cha không có thông tin nhân viên", "Lỗi");
+                        Close();
                         return;
                     }
 
@@ -914,13 +916,14 @@ namespace vBHXH.Frm
                             // This is reached only when names were found but no child department
                             // exists after the insert. The staff stay under the parent.
                             ZMessageNotify.OkError("Chưa tạo phòng ban con. Vui lòng thử lại", "Lỗi");
+                            Close();
                             return;
                         }
                     }
 
 
-                    // The form closes only after every step above succeeds. An exception goes to
-                    // the catch and leaves the form open.
+                    // The staff are saved by now, so the form closes here as after each error
+                    // above. An exception goes to the catch and leaves the form open.
                     Close();
                 }
                 catch (Exception ex)
