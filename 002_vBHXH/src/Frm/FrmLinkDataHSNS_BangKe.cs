@@ -140,10 +140,11 @@ namespace vBHXH.Frm
                     row["Giới Tính"] = ts.GetGioiTinhStr();
                     row["Số sổ BHXH"] = ts.SoSoBHXH;
                     row["Mã số BHXH"] = ts.MaSoBHXH;
-                    // An empty birth date is left as DBNull. A non-empty string is assigned to a
-                    // DateTime column and has to be convertible, or adding the row throws.
-                    if (!string.IsNullOrEmpty(ts.NgaySinh))
-                        row["Ngày/Tháng/Năm"] = ts.NgaySinh;
+                    // An empty birth date is left as DBNull, and so is text that cannot be parsed
+                    // as a date.
+                    DateTime ngaySinh;
+                    if (!string.IsNullOrEmpty(ts.NgaySinh) && DateTime.TryParse(ts.NgaySinh, out ngaySinh))
+                        row["Ngày/Tháng/Năm"] = ngaySinh;
                     row["Chức vụ"] = ts.ChucVuNew;
                     row["Bộ phận"] = vBHXH.Base.CaseClass.GetTenPhongBanbyMa(ts.MaPhongBan);
                     
@@ -196,7 +197,7 @@ namespace vBHXH.Frm
         #endregion
         /// <summary>
         /// This filters the grid on name and department and returns whether any row matches. Rows
-        /// that match and are ticked are recorded in listsearch without duplicates, matched by
+        /// that match and are not ticked are recorded in listsearch without duplicates, matched by
         /// employee code. Returns false when nothing matches.
         /// </summary>
         private bool LocPBall()
@@ -217,7 +218,7 @@ namespace vBHXH.Frm
             {
                 foreach (var item in lst)
                 {
-                    if (item["Nhập mới"].ToString().Equals("True"))
+                    if (!item["Nhập mới"].ToString().Equals("True"))
                     {
                         if (listsearch.FirstOrDefault(c => c.Ma_QuanHe == item["MNS"].ToString()) == null)
                         {
@@ -326,7 +327,7 @@ namespace vBHXH.Frm
                 // KeySearch = 0 marks "no filter", and chball_CheckedChanged uses it to choose
                 // between acting on the whole table and acting on the filtered rows only.
                 KeySearch = 0;
-                if (ugDanhSach.Rows.Any(c => c.Cells["Nhập mới"].Value.ToString() == "True"))
+                if (ugDanhSach.Rows.Any(c => c.Cells["Nhập mới"].Value.ToString() != "True"))
                 {
                     KhongChay = true;
                     chball.Checked = false;
@@ -348,7 +349,7 @@ namespace vBHXH.Frm
                 KeySearchTen = !ConvertProcess.StrIsNullOrEmpty(txtTimKiem.Text) ? txtTimKiem.Text.Trim().ToLower() : "";
                 KeySearchPB = !ConvertProcess.StrIsNullOrEmpty(txtphongban.Text) ? txtphongban.Text.Trim().ToLower() : "";
                 var check = LocPBall();
-                // No match and no ticked match leaves the box unchecked. Otherwise an empty
+                // No match and no unticked match leaves the box unchecked. Otherwise an empty
                 // listsearch shows it checked and a non-empty one shows it unchecked.
                 if (listsearch.Count <= 0 && !check)
                 {
