@@ -375,13 +375,13 @@ namespace vBHXH.Frm
                                        
                                        
                                     select t1;
+                            listNS.Clear();
                             if (q.Count() > 0)
                             {
                                 foreach (System.Data.DataRow rowsNS in q)
                                 {
-                                    // listNS accumulates across calls and is cleared only when the
-                                    // box is unticked with both guards false, or on confirm. Rows
-                                    // are matched by Ma, so every row sharing a code gets ticked.
+                                    // listNS holds only the codes matched by the current filter.
+                                    // Rows are matched by Ma, so every row sharing a code gets ticked.
                                     listNS.Add(rowsNS["Ma"].ToString());
                                 }
                             }
@@ -543,6 +543,7 @@ namespace vBHXH.Frm
                 {
                     chball.Checked = false;
                 }
+                check = false;
 
 
             }
