@@ -208,11 +208,11 @@ namespace vBHXH.Frm
                     row["GioiTinh"] = obj.GetGioiTinhStr();
                     row["SoBHXH"] = obj.SoSoBHXH;
                     row["MaBHXH"] = obj.MaSoBHXH;
-                    // An empty birth date leaves DBNull in the cell. Any other text is converted
-                    // by the DataTable into the DateTime column, which throws if the text is not a
-                    // date.
-                    if (!string.IsNullOrEmpty(obj.NgaySinh))
-                        row["NgaySinh"] = obj.NgaySinh;
+                    // An empty birth date leaves DBNull in the cell. Any other text is parsed as a
+                    // date, and text that cannot be parsed also leaves DBNull.
+                    DateTime ngaySinh;
+                    if (!string.IsNullOrEmpty(obj.NgaySinh) && DateTime.TryParse(obj.NgaySinh, out ngaySinh))
+                        row["NgaySinh"] = ngaySinh;
                     row["ChucDanh"] = obj.ChucVuNew;
                     row["PhongBan"] = CaseClass.GetTenPhongBanbyMa(obj.MaPhongBan);
                     dt.Rows.Add(row);
