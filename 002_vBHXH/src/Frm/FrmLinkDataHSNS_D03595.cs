@@ -24,7 +24,7 @@ namespace vBHXH.Frm
         private readonly DataTable _tableNhanSu;
         /// <summary>
         /// Rows taken as (code in Ma_QuanHe, department in Ten_QuanHe). Search clears it on every
-        /// keystroke and LocPBall refills it with ticked rows matching the filter. Unticking a row
+        /// keystroke and LocPBall refills it with unticked rows matching the filter. Unticking a row
         /// in filtered mode also appends that row.
         /// </summary>
         public List<MoiQuanHe> listsearch;
@@ -233,9 +233,10 @@ namespace vBHXH.Frm
                     row["GioiTinh"] = item.GetGioiTinhStr();
                     row["SoBHXH"] = item.SoSoBHXH;
                     row["MaBHXH"] = item.MaSoBHXH;
-                    // NgaySinh is text stored into a DateTime column, and the DataTable converts
-                    // it. An empty value leaves the cell as DBNull.
-                    if (!string.IsNullOrEmpty(item.NgaySinh)) row["NgaySinh"] = item.NgaySinh;
+                    // NgaySinh is text parsed into a DateTime column. An empty value or text that
+                    // cannot be parsed leaves the cell as DBNull.
+                    DateTime ngaySinh;
+                    if (!string.IsNullOrEmpty(item.NgaySinh) && DateTime.TryParse(item.NgaySinh, out ngaySinh)) row["NgaySinh"] = ngaySinh;
                     row["ChucVu"] = item.ChucVuNew;
                     // The department name is stored rather than its code; filtering and the
                     // PhongBan list work on this name.
@@ -413,14 +414,14 @@ namespace vBHXH.Frm
         {
             listsearch.Clear();
             // Both boxes empty: the filter is dropped and select-all is set by the guard flag. It
-            // is unticked when any row is ticked and ticked when none is, without changing any
+            // is ticked when every row is ticked and unticked otherwise, without changing any
             // row.
             if (ConvertProcess.StrIsNullOrEmpty(txtTimKiem.Text) && ConvertProcess.StrIsNullOrEmpty(txtphongban.Text))
             {
                 KeySearchTen = "";
                 KeySearchPB = "";
                 KeySearch = 0;
-                if (ugDanhSach.Rows.Any(c => c.Cells["LinkData"].Value.ToString() == "True"))
+                if (!ugDanhSach.Rows.All(c => c.Cells["LinkData"].Value.ToString() == "True"))
                 {
                     KhongChay = true;
                     chball.Checked = false;
@@ -444,8 +445,8 @@ namespace vBHXH.Frm
                     ? txtphongban.Text.Trim().ToLower()
                     : "";
                 var all = LocPBall();
-                // A filter that matches nothing unticks select-all. A match with ticked rows in
-                // listsearch also unticks it. A match with no ticked rows ticks it.
+                // A filter that matches nothing unticks select-all. A match with unticked rows in
+                // listsearch also unticks it. A match with no unticked rows ticks it.
                 if (listsearch.Count <= 0 && !all)
                 {
                     KhongChay = true;
@@ -467,7 +468,7 @@ namespace vBHXH.Frm
         /// <summary>
         /// Applies the name and department keys as grid column filters and also runs the same test
         /// on the bound table. It returns true when at least one row matches, and collects the
-        /// matching ticked rows into listsearch once per code. The table test lowercases both sides
+        /// matching unticked rows into listsearch once per code. The table test lowercases both sides
         /// and uses Contains, so an empty key matches every row.
         /// </summary>
         private bool LocPBall()
@@ -487,7 +488,7 @@ namespace vBHXH.Frm
             {
                 foreach (var item in dr)
                 {
-                    if (item["LinkData"].ToString().Equals("True"))
+                    if (!item["LinkData"].ToString().Equals("True"))
                     {
                         if (
                             listsearch.FirstOrDefault(c => c.Ma_QuanHe == item["Ma"].ToString()) ==
