@@ -124,7 +124,7 @@ namespace vBHXH.Frm
 
             var tb = new DataTable();
 
-            tb.Columns.Add("MaNS", typeof(int)).Caption = "MaNS";
+            tb.Columns.Add("MaNS", typeof(string)).Caption = "MaNS";
             tb.Columns.Add("Chon", typeof(bool)).Caption = "Chọn";
             tb.Columns.Add("Ma", typeof(string));
             tb.Columns.Add("HovaTen", typeof(string)).Caption = "Họ và tên";
@@ -256,6 +256,7 @@ namespace vBHXH.Frm
                 foreach (var row in lst)
                 {
                     DataRow myrow = dt.NewRow();
+                    myrow["MaNS"] = row.Ma;
                     myrow["Ma"] = row.Ma;
                     myrow["HovaTen"] = row.HovaTen;
                     myrow["GioiTinh"] = row.GetGioiTinhStr();
@@ -444,7 +445,7 @@ namespace vBHXH.Frm
                 KeySearchTen = !ConvertProcess.StrIsNullOrEmpty(txtTimKiem.Text) ? txtTimKiem.Text.Trim().ToLower() : "";
                 KeySearchPB = !ConvertProcess.StrIsNullOrEmpty(txtphongban.Text) ? txtphongban.Text.Trim().ToLower() : "";
                 // The result is true when at least one row matches, and listsearch then holds the
-                // matching rows that are already ticked. The three branches below set chball from
+                // matching rows that are not yet ticked. The three branches below set chball from
                 // those two facts.
                 var t = LocPBall();
                 if (!(listsearch.Count > 0) && !t)
@@ -487,7 +488,7 @@ namespace vBHXH.Frm
             {
                 foreach (var row in list)
                 {
-                    if (row["Chon"].ToString().Equals("True"))
+                    if (!row["Chon"].ToString().Equals("True"))
                     {
                         var item = listsearch.FirstOrDefault(c => c.Ma_QuanHe == row["MaNS"].ToString());
                         if ((item == null))
