@@ -348,10 +348,9 @@ namespace vBHXH.Frm
                     if (dtpNgay.Value != null)
                     {
 
-                        // Takes the first ten characters of the editor's value as a dd/MM/yyyy
-                        // date, e.g. "05/03/2024 00:00:00" gives "05/03/2024". A different string
-                        // layout would give a wrong cut.
-                        string ngay = dtpNgay.Value.ToString().Substring(0, 10);
+                        // Formats the editor's value as a dd/MM/yyyy date, e.g. 5 March 2024
+                        // gives "05/03/2024", whatever the current culture.
+                        string ngay = ((DateTime)dtpNgay.Value).ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
                         DateTime dtpvalue = ConvertProcess.ConvertStringToDateTimeFix(ngay);
                         foreach (ns_hosonhansu it in lst)
                         {
@@ -422,12 +421,12 @@ namespace vBHXH.Frm
                                                                           && row.Field<string>("DoiTuong").ToLower().Contains(doituong)
                                                                  select row;
 
+                        listNS.Clear();
                         if (query.Count() > 0)
                         {
                             foreach (DataRow item in query)
                             {
-                                // listNS is not cleared here, so codes from earlier filtered
-                                // selections stay and stay ticked.
+                                // listNS holds only the codes matched by the current filter.
                                 listNS.Add(item["Ma"].ToString());
                             }
                         }
@@ -527,7 +526,7 @@ namespace vBHXH.Frm
                     // ticks are cleared before the rebind.
                     chball.Checked = false;
                     lbltongso.Text = "0";
-                    string ngay = dtpNgay.Value.ToString().Substring(0, 10);
+                    string ngay = ((DateTime)dtpNgay.Value).ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
                     DateTime dtpvalue = ConvertProcess.ConvertStringToDateTimeFix(ngay);
                     IList<ns_hosonhansu> lst = new List<ns_hosonhansu>();
                     lst = _ns_hosonhansuSrv.Get_Alls(DangNhap.ThongTinCongTy.ID);
@@ -541,7 +540,7 @@ namespace vBHXH.Frm
                             {
                                 DataRow _dr = _dtTable.NewRow();
                                 _dr["Ma"] = it.Ma;
-                                _dr["HovaTen"] = it.Ten;
+                                _dr["HovaTen"] = it.HovaTen;
                                 _dr["GioiTinh"] = it.GetGioiTinhStr();
                                 _dr["SoSoBHXH"] = it.SoSoBHXH;
                                 if (!string.IsNullOrEmpty(it.NgaySinh))
@@ -568,7 +567,7 @@ namespace vBHXH.Frm
                         {
                             DataRow _dr = _dtTable.NewRow();
                             _dr["Ma"] = it.Ma;
-                            _dr["HovaTen"] = it.Ten;
+                            _dr["HovaTen"] = it.HovaTen;
                             _dr["GioiTinh"] = it.GetGioiTinhStr();
                             _dr["SoSoBHXH"] = it.SoSoBHXH;
                             if (!string.IsNullOrEmpty(it.NgaySinh))
@@ -649,6 +648,7 @@ namespace vBHXH.Frm
                 {
                     chball.Checked = false;
                 }
+                check = false;
             }
             else
             {
