@@ -450,12 +450,12 @@ namespace vBHXH.Frm
                             dt.AsEnumerable()
                                 .Where(row => row.Field<string>("Tên phòng ban").ToLower().Contains(PhongBan) && row.Field<string>("HovaTen").ToLower().Contains(TimKiem));
 
+                        listNS.Clear();
                         if (rows.Count() > 0)
                         {
                             foreach (DataRow dr in rows)
                             {
-                                // Matching codes accumulate in listNS across calls until it is
-                                // cleared.
+                                // listNS holds only the codes matched by the current filter.
                                 listNS.Add(dr["Ma"].ToString());
                             }
                         }
@@ -594,6 +594,7 @@ namespace vBHXH.Frm
                 {
                     chball.Checked = false;
                 }
+                check = false;
 
             }
             else
