@@ -316,6 +316,12 @@ namespace vBHXH.Frm
 
                 start2 = new DateTime(DateTime.Now.Year, start2.Month, start2.Day);
                 end2 = new DateTime(DateTime.Now.Year, end2.Month, end2.Day);
+                if (end1 < start1) end1 = end1.AddYears(1);
+                if (end2 < start2) end2 = end2.AddYears(1);
+                if ((start1 <= end2.AddYears(1) && end1 >= start2.AddYears(1)) || (start1.AddYears(1) <= end2 && end1.AddYears(1) >= start2))
+                {
+                    return true;
+                }
             }
 
             // Two inclusive ranges overlap when each starts no later than the other ends, so
