@@ -177,7 +177,7 @@ namespace vBHXH.Frm
                         {
                             foreach (CellError cellError in listErrorCell)
                             {
-                                mess.Append(string.Format("\r\nLỗi tại sheet: {0} - dòng {1} - cột {2}", cellError.row + 1, (CellExcel)cellError.coll, cellError.sheet));
+                                mess.Append(string.Format("\r\nLỗi tại sheet: {0} - dòng {1} - cột {2}", cellError.sheet, cellError.row + 1, (CellExcel)cellError.coll));
                             }
                         }
                         else
