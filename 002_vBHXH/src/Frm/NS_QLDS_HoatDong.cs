@@ -116,7 +116,7 @@ namespace vBHXH.Frm
                             // Lấy ra tên phòng ban theo mã;
                             List<ns_phongban> resultPB = string.IsNullOrEmpty(MaPhongBan) ? null : _ns_phongbanSrv.Get_ByMaPhongBan(this.MaPhongBan);
                             // Lấy ra tên phòng ban theo mã từ bảng hsnv;
-                            List<ns_phongban> phongban = string.IsNullOrEmpty(obj.PhongBanId.ToString()) ? null : _ns_phongbanSrv.Get_ByMaPhongBan(obj.PhongBanId.ToString());
+                            List<ns_phongban> phongban = string.IsNullOrEmpty(obj.MaPhongBan) ? null : _ns_phongbanSrv.Get_ByMaPhongBan(obj.MaPhongBan);
 
                             // Lấy ra tên trình độ theo mã;
                             List<ns_trinhdo> trinhdo = string.IsNullOrEmpty(obj.TrinhDo.ToString()) ? null : _ns_trinhdoSrv.Get_ByID(int.Parse(obj.TrinhDo.ToString()));
@@ -150,10 +150,11 @@ namespace vBHXH.Frm
                             }
                             aRow["so_so_bhxh"] = obj.SoSoBHXH;
                             {
-                                // An empty birth date leaves the DateTime cell DBNull. A non-empty
-                                // string is assigned as-is and must convert to DateTime.
-                                if (!string.IsNullOrEmpty(obj.NgaySinh))
-                                    aRow["ngay_sinh"] = obj.NgaySinh;
+                                // An empty birth date, or text that cannot be parsed as a date,
+                                // leaves the DateTime cell DBNull.
+                                DateTime ngaySinh;
+                                if (!string.IsNullOrEmpty(obj.NgaySinh) && DateTime.TryParse(obj.NgaySinh, out ngaySinh))
+                                    aRow["ngay_sinh"] = ngaySinh;
                             }
                             aRow["noi_sinh"] = obj.NoiSinh;
                             aRow["dia_chi"] = obj.DiaChi;
@@ -204,8 +205,8 @@ namespace vBHXH.Frm
                                 aRow["ngay_vao_cty"] = ConvertProcess.ConvertCultureVN(obj.NgayVaoCty.ToString());
                             if (!string.IsNullOrEmpty(obj.NgayThoiViec))
                                 aRow["ngay_thoi_viec"] = ConvertProcess.ConvertCultureVN(obj.NgayThoiViec.ToString());
-                            if (resultPB != null && resultPB.Count > 0)
-                                aRow["phong_ban"] = resultPB == null ? "" : resultPB[0].Ten;
+                            if (phongban != null && phongban.Count > 0)
+                                aRow["phong_ban"] = phongban == null ? "" : phongban[0].Ten;
                             aRow["chuc_vu"] = obj.ChucVu;
                             if (trinhdo != null && trinhdo.Count > 0)
                                 aRow["trinh_do_chuyen_mon"] = trinhdo == null ? "" : trinhdo[0].Ten;
