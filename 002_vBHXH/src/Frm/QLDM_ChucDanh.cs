@@ -197,6 +197,10 @@ namespace vBHXH.Frm
             Bitmap titleBmp = null;
             if (manifestResourceStream != null)
                 titleBmp = new Bitmap(manifestResourceStream);
+            if (titleBmp != null)
+                titleBmp.Dispose();
+            if (manifestResourceStream != null)
+                manifestResourceStream.Dispose();
             bool result = true;
             if (_usercontrolChucDanh.saveObj())
             {
