@@ -192,6 +192,8 @@ namespace vBHXH.Frm
 			if (manifestResourceStream != null)
 			{
 				image = new Bitmap(manifestResourceStream);
+				image.Dispose();
+				manifestResourceStream.Dispose();
 			}
 			// A success message shows only when the editor reports a successful save; on failure
 			// nothing is shown here.
