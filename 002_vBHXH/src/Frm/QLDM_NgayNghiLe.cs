@@ -182,8 +182,8 @@ namespace vBHXH.Frm
                                 dr["NgayNghi"] = string.Format("{0} - {1}", dtStartDate.Value.ToString("dd.MM.yyyy"), dtEndDate.Value.ToString("dd.MM.yyyy"));
                             }
                         }
-                        dr["FromDate"] = item.Note;
-                        dr["EndDate"] = item.Note;
+                        dr["FromDate"] = item.StartDate;
+                        dr["EndDate"] = item.EndDate;
                         dr["Duration"] = item.Duration;
                         // A null or empty IsYearly is stored as "false" so the bool column always
                         // gets a value.
@@ -212,7 +212,7 @@ namespace vBHXH.Frm
         {
             // The grid is reloaded only when the dialog closes with OK. Cancel leaves it
             // unchanged.
-            var frm = new FrmNgayNghiLeDetail(new danhmuc_ngaynghile(), _lst_ngaynghile);
+            using (var frm = new FrmNgayNghiLeDetail(new danhmuc_ngaynghile(), _lst_ngaynghile))
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 LoadDataNNL();
@@ -225,7 +225,7 @@ namespace vBHXH.Frm
                 var dmnnl = _danhmuc_ngaynghile;
                 if (ConvertProcess.IsNotNullOrEmpty(dmnnl))
                 {
-                    var frm = new FrmNgayNghiLeDetail(dmnnl, _lst_ngaynghile);
+                    using (var frm = new FrmNgayNghiLeDetail(dmnnl, _lst_ngaynghile))
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
                         LoadDataNNL();
@@ -251,6 +251,9 @@ namespace vBHXH.Frm
                         if (result)
                         {
                             ZMessageNotify.OkInformation("Xoá ngày nghỉ lễ thành công", "Xoá ngày nghỉ lễ");
+                            _danhmuc_ngaynghile = new danhmuc_ngaynghile();
+                            btnSua.Enabled = false;
+                            btnXoa.Enabled = false;
                             LoadDataNNL();
                         }
                         else
