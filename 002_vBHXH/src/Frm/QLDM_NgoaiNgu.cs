@@ -191,7 +191,11 @@ namespace vBHXH.Frm
 
             if (stream != null)
             {
-                bmp = new Bitmap(stream);
+                using (stream)
+                {
+                    bmp = new Bitmap(stream);
+                    bmp.Dispose();
+                }
             }
 
 
