@@ -102,6 +102,7 @@ namespace vBHXH.Frm
             // placed under the selection. The selection may be empty.
             FrmThemMoiPhongBan form = new FrmThemMoiPhongBan(_usercontrolPB.GetUtPhongBan(), _usercontrolPB.Ma_Selected);
             form.ShowDialog();
+            form.Dispose();
             // ShowDialog blocks until the dialog closes. The tree is then cleared and rebuilt
             // whatever the dialog result, so a cancelled add still reloads.
             _usercontrolPB.Clear_TreePB();
@@ -130,6 +131,7 @@ namespace vBHXH.Frm
                     form.Load_FormUpdate();
                     form.Text = "Cập nhật phòng ban";
                     form.ShowDialog();
+                    form.Dispose();
                     _usercontrolPB.Clear_TreePB();
                     _usercontrolPB.LoadForm();
                 }
