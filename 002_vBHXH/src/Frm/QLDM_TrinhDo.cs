@@ -141,6 +141,8 @@ namespace vBHXH.Frm {
             Bitmap iconHinhHoa = null;
             if (stmIconHinhHoa != null) {
                 iconHinhHoa = new Bitmap(stmIconHinhHoa);
+                iconHinhHoa.Dispose();
+                stmIconHinhHoa.Dispose();
             }
             // The success message shows only when saveObj returns true; a failed save returns
             // false with no message here.
