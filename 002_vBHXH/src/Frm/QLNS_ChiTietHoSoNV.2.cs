@@ -535,8 +535,13 @@ namespace vBHXH.Frm
                         ckTinhTNN.Checked = _nhanvien.TinhTNN == 1;
                         ckTinhTNVK.Checked = _nhanvien.TinhTNVK == 1;
                         // The photo is loaded only when the stored path exists on disk.
-                        // Image.FromFile keeps the file locked while the image is in use.
-                        if (File.Exists(_nhanvien.AnhCaNhan)) pbAnhDaiDien.Image = string.IsNullOrEmpty(_nhanvien.AnhCaNhan) ? null : Image.FromFile(_nhanvien.AnhCaNhan);
+                        // The image is copied into memory so the file is not kept locked.
+                        if (File.Exists(_nhanvien.AnhCaNhan))
+                        {
+                            Image anhCu = pbAnhDaiDien.Image;
+                            using (Image anhTam = Image.FromFile(_nhanvien.AnhCaNhan)) pbAnhDaiDien.Image = new Bitmap(anhTam);
+                            if (anhCu != null) anhCu.Dispose();
+                        }
                         #endregion
 
                         #region Load
