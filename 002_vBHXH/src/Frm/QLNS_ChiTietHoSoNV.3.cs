@@ -162,7 +162,9 @@ namespace vBHXH.Frm
                 // show no icon; validation still fails.
                 Bitmap img = null;
                 if (getImage != null)
-                    img = new Bitmap(getImage);
+                    using (getImage)
+                    using (var tmpImg = new Bitmap(getImage))
+                        img = new Bitmap(tmpImg);
                 // Moving focus to the save button makes a control still being edited commit its
                 // value before it is read below.
                 btnLuu.Select();
@@ -234,6 +236,8 @@ namespace vBHXH.Frm
 
                 //kiểm tra khởi lỗi còn sót
                 vBan = _validate;
+                if (vBan && img != null)
+                    img.Dispose();
 
                 //nếu vẫn còn cảnh báo, không lưu, thoát
                 if (!vBan)
@@ -436,7 +440,14 @@ namespace vBHXH.Frm
                         System.IO.File.Copy(tFullFile, cPath + tSafeFile);
                     // The preview is built from the chosen file, while the stored path points at
                     // the copy in the application folder.
-                    pbAnhDaiDien.Image = new Bitmap(openFD.OpenFile());
+                    using (var tStream = openFD.OpenFile())
+                    using (var tBmp = new Bitmap(tStream))
+                    {
+                        var oldImg = pbAnhDaiDien.Image;
+                        pbAnhDaiDien.Image = new Bitmap(tBmp);
+                        if (oldImg != null)
+                            oldImg.Dispose();
+                    }
                     // The path is only kept on the form; it reaches the record when Save runs.
                     AnhDaiDien = "";
                     AnhDaiDien += cPath + tSafeFile;
