@@ -1,5 +1,6 @@
 using System;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Web.UI;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
@@ -77,17 +78,21 @@ namespace vBHXH.Frm
                             if (DialogResult.Yes == MessageBox.Show("Bạn có muốn xóa chi tiết này?", MainResource.textCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
 							{
 								// Family rows are deleted from the database at once, unlike wage
-								// rows. The row leaves the list whether or not the service delete
-								// succeeds, so a failed delete still disappears from the screen.
+								// rows. A saved row leaves the list only when the service delete
+								// succeeds; a failed delete is reported and the row stays.
 								if (id != 0 && _ns_hosonhansu_GiaDinhSrv.Delete(id))
+								{
+									_lstnsHosonhansuGiaDinhs.RemoveAt(ugDanhSachGiaDinh.ActiveRow.Index);
+									LuongLoadDetail(EnumLoaiChiTiet.GiaDinh, false);
+								}
+								else if (id == 0)
 								{
 									_lstnsHosonhansuGiaDinhs.RemoveAt(ugDanhSachGiaDinh.ActiveRow.Index);
 									LuongLoadDetail(EnumLoaiChiTiet.GiaDinh, false);
 								}
 								else
 								{
-									_lstnsHosonhansuGiaDinhs.RemoveAt(ugDanhSachGiaDinh.ActiveRow.Index);
-									LuongLoadDetail(EnumLoaiChiTiet.GiaDinh, false);
+									MessageBox.Show("Xóa không thành công.", MainResource.textCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 								}
 							}
 						}
@@ -196,10 +201,9 @@ namespace vBHXH.Frm
                     switch (txt.Name)
                     {
                         case "txt_MaSoBHXH":
-							// decimal.TryParse accepts signs, a decimal point and surrounding
-							// spaces. A value such as "-123456789" therefore passes the numeric
-							// check, and the length check counts those characters too.
-							check = decimal.TryParse(value, out temp);
+							// NumberStyles.None accepts digits only, with no sign, decimal point
+							// or surrounding spaces, so the length check counts digits only.
+							check = decimal.TryParse(value, NumberStyles.None, CultureInfo.InvariantCulture, out temp);
 							if (!check)
 							{
 								_validateHigh.HighlightSet(status, "Chỉ nhập số");
