@@ -47,7 +47,7 @@ namespace vBHXH.Frm
                     band.Columns["Xa"].Header.Caption = "Xã";
                     band.Columns["KyHieuWeb"].Header.Caption = "Ký hiệu website";
                     band.Columns["KyHieuWeb"].Width = 200;
-                    FormatProcess.FormatTienThapPhan(band.Columns["KyHieuWeb"]);
+                    FormatProcess.FormatTienThapPhan(band.Columns["MucLuongKhoan"]);
                     band.Columns["HeSoPhuCap"].Header.Caption = "HS";
                     band.Columns["HeSoPhuCap"].CellAppearance.TextHAlign = HAlign.Right;
                     // The coefficient column uses its own number format with the arguments 2 and
@@ -130,7 +130,7 @@ namespace vBHXH.Frm
                     band.Columns["CMT"].Header.Caption = ("Cột " + ++i + ": Số chứng minh thư");
                     band.Columns["HoKhau"].Header.Caption = ("Cột " + ++i + ": Địa chỉ hộ khẩu");
                     // The value list is attached to MS_TNLD_BNN, and the gender combo below to
-                    // MS_BHXH, so these cells show list text rather than raw values.
+                    // GioiTinh, so these cells show list text rather than raw values.
                     FormatProcess.GetValueListCCNS(band.Columns["MS_TNLD_BNN"], true);
 
                     band.Override.HeaderAppearance.TextHAlign = HAlign.Center;
@@ -155,7 +155,7 @@ namespace vBHXH.Frm
                     // The relationship column shows text from a value list instead of the stored
                     // value.
                     band.Columns["MoiQuanHe"].ValueList = CaseClass.VlstMoiQuanHe();
-                    FormatProcess.CreateComboGioiTinh(band.Columns["MS_BHXH"], 1);
+                    FormatProcess.CreateComboGioiTinh(band.Columns["GioiTinh"], 1);
                     // The family grid is read-only for the same reason; edits go through the
                     // editor opened on double-click.
                     foreach (var col in band.Columns)
