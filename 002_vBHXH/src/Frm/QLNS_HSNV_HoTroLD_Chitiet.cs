@@ -119,6 +119,7 @@ namespace vBHXH.Frm
                 _ns_hosonhansu_HoTroLDSrv.Update(lstUpdate);
                 _ns_hosonhansu_HoTroLDSrv.Add(lstInsert);
                 this._ns_hosonhansu_HoTroLDSrv.Delete(this.IdDelete);
+                LoadData();
             }
             catch (Exception ex)
             {FormatProcess.ShowException(ex);}                  
