@@ -205,6 +205,7 @@ namespace vBHXH.Frm
             catch (Exception ex)
             {
                 FormatProcess.ShowException(ex);
+                return false;
             }
             return true;
         }
