@@ -355,11 +355,10 @@ namespace vBHXH.Frm
                 }
                 _nsHosonhansuHdld.NgayKy = dtpNgayKy.Value != null ? dtpNgayKy.Value.ToString() : null;
                 _nsHosonhansuHdld.LoaiHopDong = ucLoaiHopDong.Value == null ? "" : ucLoaiHopDong.Value.ToString();
-                // Keeps the first ten characters of the culture-formatted DateTime, which is the
-                // date part only when the short date pattern is ten characters long. NgayKy, by
-                // contrast, is stored with its time part.
-                _nsHosonhansuHdld.HieuLucTu = dtpHieuLucTu.Value == null ? "" : dtpHieuLucTu.Value.ToString().Substring(0, 10);
-                _nsHosonhansuHdld.HieuLucDen = dtpHieuLucDen.Value == null ? "" : dtpHieuLucDen.Value.ToString().Substring(0, 10);
+                // Keeps only the date part, as dd/MM/yyyy. NgayKy, by contrast, is stored with its
+                // time part.
+                _nsHosonhansuHdld.HieuLucTu = dtpHieuLucTu.Value == null ? "" : Convert.ToDateTime(dtpHieuLucTu.Value).ConvertDateToString();
+                _nsHosonhansuHdld.HieuLucDen = dtpHieuLucDen.Value == null ? "" : Convert.ToDateTime(dtpHieuLucDen.Value).ConvertDateToString();
                 _nsHosonhansuHdld.DiaDiem = ucDiaDiem.Value == null ? "" : ucDiaDiem.Value.ToString();
                 _nsHosonhansuHdld.GhiChu = txtGhiChu.Text;
 
@@ -465,9 +464,9 @@ namespace vBHXH.Frm
                 var b = dtpHieuLucTu.Value != null ? dtpHieuLucTu.Value.ToString() : null;
                 int time = 0;
                 // A ThoiGian that is blank, non-numeric or 0 leaves time at 0, and the end date is
-                // then cleared. The selected ID must be present in lstHopdongs, which LoadComboBox
-                // fills.
-                bool parse = int.TryParse(lstHopdongs.FirstOrDefault(c => c.ID == value).ThoiGian, out time);
+                // then cleared. An ID missing from lstHopdongs, which LoadComboBox fills, does the
+                // same.
+                bool parse = int.TryParse(lstHopdongs?.FirstOrDefault(c => c.ID == value)?.ThoiGian, out time);
                 if (time != 0 && !b.StrIsNullOrEmpty())
                 {
                     dtpHieuLucDen.Value = DateTime.Parse(dtpHieuLucTu.Value.ToString()).AddMonths(time);
