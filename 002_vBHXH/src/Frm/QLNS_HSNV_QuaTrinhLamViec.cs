@@ -276,9 +276,8 @@ namespace vBHXH.Frm
                         foreach (var item in NghiOm)
                         {
                             // The disease list is read again for every sick-leave item.
-                            // SingleOrDefault throws if two entries share an ID, and a missing ID
-                            // leaves null before ".Ten". Either case ends the load in the catch
-                            // below.
+                            // SingleOrDefault throws if two entries share an ID, which ends the
+                            // load in the catch below. A missing ID leaves the disease name empty.
                             var dsBenh = _ns_benhnghenghiepSrv.GetAll();
                             DataRow dr = tbl.NewRow();
                             dr["ID"] = item.IDNhanVien;
@@ -286,7 +285,7 @@ namespace vBHXH.Frm
                             if (!string.IsNullOrEmpty(item.NgayNhapVien))
                             {
                                 dr["ngay_qt"] = vBHXH.Utils.ConvertProcess.ConvertCultureVN(item.NgayNhapVien);
-                                dr["noidung"] = " tại: " + item.NoiKCB + " - " + dsBenh.SingleOrDefault(c => c.ID == item.TenBenh).Ten + " - từ " + item.NgayNhapVien + " đến " + item.NgayRaVien;
+                                dr["noidung"] = " tại: " + item.NoiKCB + " - " + dsBenh.Where(c => c.ID == item.TenBenh).Select(c => c.Ten).SingleOrDefault() + " - từ " + item.NgayNhapVien + " đến " + item.NgayRaVien;
                                 dr["id_ct"] = item.IDNhanVien;
                                 dr["Noi"] = "QUÁ TRÌNH - NGHỈ ỐM";
                                 tbl.Rows.Add(dr);
@@ -305,7 +304,7 @@ namespace vBHXH.Frm
                             if (!string.IsNullOrEmpty(item.NgayNhapVien))
                             {
                                 dr["ngay_qt"] = vBHXH.Utils.ConvertProcess.ConvertCultureVN(item.NgayNhapVien);
-                                dr["noidung"] = " tại: " + item.NoiKCB + " - " + dsLoaiTaiNan.SingleOrDefault(c => c.Ma == item.LoaiChanElbevo).Ten + " - từ " + item.NgayNhapVien + " đến " + item.NgayRaVien;
+                                dr["noidung"] = " tại: " + item.NoiKCB + " - " + dsLoaiTaiNan.Where(c => c.Ma == item.LoaiChanElbevo).Select(c => c.Ten).SingleOrDefault() + " - từ " + item.NgayNhapVien + " đến " + item.NgayRaVien;
                                 dr["id_ct"] = item.IDNhanVien;
                                 dr["Noi"] = "QUÁ TRÌNH - TAI NẠN LAO ĐỘNG";
                                 tbl.Rows.Add(dr);
@@ -403,19 +402,21 @@ namespace vBHXH.Frm
         {
             try
             {
-                SaveFileDialog _exlsaveDlg = new SaveFileDialog();
-                // A rooted path with no drive letter, so it resolves against the current drive.
-                _exlsaveDlg.InitialDirectory = @"\Excel";
-                _exlsaveDlg.Title = "Lưu file excel";
-                _exlsaveDlg.FileName = "";
-                _exlsaveDlg.Filter = "Excel Files (*.xls)| *.xls;";
-                // Any result other than Cancel goes on to export.
-                if (_exlsaveDlg.ShowDialog() != DialogResult.Cancel)
+                using (SaveFileDialog _exlsaveDlg = new SaveFileDialog())
                 {
-                    var _filepath = _exlsaveDlg.FileName;
-                    UltraGridExcelExporter exporter = new UltraGridExcelExporter();
-                    exporter.Export(ugDanhSach, _filepath);
-                    MessageBox.Show("Xuất tệp thành công!");
+                    // A rooted path with no drive letter, so it resolves against the current drive.
+                    _exlsaveDlg.InitialDirectory = @"\Excel";
+                    _exlsaveDlg.Title = "Lưu file excel";
+                    _exlsaveDlg.FileName = "";
+                    _exlsaveDlg.Filter = "Excel Files (*.xls)| *.xls;";
+                    // Any result other than Cancel goes on to export.
+                    if (_exlsaveDlg.ShowDialog() != DialogResult.Cancel)
+                    {
+                        var _filepath = _exlsaveDlg.FileName;
+                        UltraGridExcelExporter exporter = new UltraGridExcelExporter();
+                        exporter.Export(ugDanhSach, _filepath);
+                        MessageBox.Show("Xuất tệp thành công!");
+                    }
                 }
             }
             catch (Exception ex)
