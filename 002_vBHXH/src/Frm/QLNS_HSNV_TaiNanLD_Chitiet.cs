@@ -156,11 +156,12 @@ namespace vBHXH.Frm
                 var ns_HSNV = _ns_hosonhansuSrv.Get_Empl_Accident(DangNhap.ThongTinCongTy.ID);
                 if (ns_HSNV != null && ns_HSNV.Count > 0)
                 {
-                    // Only Ten is the display column. The text joins Ho and Ten of the first row
-                    // with no separator. The combo is disabled in the designer, so it only
+                    // Only Ten is the display column. The text joins Ho and Ten of the row for
+                    // MaNhanVien with a space. The combo is disabled in the designer, so it only
                     // displays.
                     CreateUltraCombo(ucNhanVien, ns_HSNV, "Ten", "ID");
-                    ucNhanVien.Text = ns_HSNV[0].Ho + ns_HSNV[0].Ten;
+                    var nv = ns_HSNV.FirstOrDefault(t => t.ID == MaNhanVien);
+                    if (nv != null) ucNhanVien.Text = nv.Ho + " " + nv.Ten;
                     // CreateUltraCombo hides every column but the display one, so Ho has to be
                     // shown again here.
                     ucNhanVien.DisplayLayout.Bands[0].Columns["Ho"].Hidden = false;
@@ -255,11 +256,11 @@ namespace vBHXH.Frm
                 }
                 // The hospital is saved by name only. txtMaBV is read-only and is not stored.
                 _ns_hosonhansu_TaiNanLD.NoiKCB = ucNoiKCB.Text;
-                // Null values are saved as empty strings. Dates go through DateTime.ToString in
-                // the current culture, and LoadForm reads that string back via Text.
+                // Null values are saved as empty strings. Dates are written as dd/MM/yyyy, and
+                // LoadForm reads that string back via Text.
                 _ns_hosonhansu_TaiNanLD.LoaiChanElbevo = ucLoaiChanElbevo.Value == null ? "" : ucLoaiChanElbevo.Value.ToString();
-                _ns_hosonhansu_TaiNanLD.NgayNhapVien = dtpNgayVao.Value == null ? "" : dtpNgayVao.Value.ToString();
-                _ns_hosonhansu_TaiNanLD.NgayRaVien = dtpNgayRa.Value == null ? "" : dtpNgayRa.Value.ToString();
+                _ns_hosonhansu_TaiNanLD.NgayNhapVien = dtpNgayVao.Value == null ? "" : ((DateTime)dtpNgayVao.Value).ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                _ns_hosonhansu_TaiNanLD.NgayRaVien = dtpNgayRa.Value == null ? "" : ((DateTime)dtpNgayRa.Value).ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                 _ns_hosonhansu_TaiNanLD.GhiChu = txtGhiChu.Text;
                 _ns_hosonhansu_TaiNanLDSrv.AddOrUpdate(_ns_hosonhansu_TaiNanLD);
 
@@ -267,8 +268,9 @@ namespace vBHXH.Frm
             catch (Exception exception)
             {
                 exception.ShowException();
+                return false;
             }
-            // False comes only from failed validation.
+            // False comes from failed validation or a failed write.
             return true;
         }
 
