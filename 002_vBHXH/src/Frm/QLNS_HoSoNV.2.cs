@@ -430,6 +430,7 @@ namespace vBHXH.Frm
                         // any saved changes. The cache is cleared first so the edited page is
                         // fetched again.
                         chiTietHoSoNhanVien.ShowDialog();
+                        chiTietHoSoNhanVien.Dispose();
                         LoadForm();
                         ds_cache_DataTable.Clear();
                         LoadGrid(MaPhongBan);
@@ -454,9 +455,9 @@ namespace vBHXH.Frm
             {
                 // Root nodes keep their own icon. Only child nodes switch between image 2 when
                 // expanded and image 1 when collapsed.
-                if (ut_DMPB.ActiveNode != null && !ut_DMPB.ActiveNode.IsRootLevelNode)
+                if (e.TreeNode != null && !e.TreeNode.IsRootLevelNode)
                 {
-                    ut_DMPB.ActiveNode.Override.ExpandedNodeAppearance.Image = 2;
+                    e.TreeNode.Override.ExpandedNodeAppearance.Image = 2;
                 }
             }
             catch (Exception ex) { FormatProcess.ShowException(ex); }
@@ -466,9 +467,9 @@ namespace vBHXH.Frm
             try
             {
                 // Mirrors AfterExpand: child nodes return to image 1 on collapse.
-                if (ut_DMPB.ActiveNode != null && !ut_DMPB.ActiveNode.IsRootLevelNode)
+                if (e.TreeNode != null && !e.TreeNode.IsRootLevelNode)
                 {
-                    ut_DMPB.ActiveNode.Override.ExpandedNodeAppearance.Image = 1;
+                    e.TreeNode.Override.ExpandedNodeAppearance.Image = 1;
                 }
             }
             catch (Exception ex) { FormatProcess.ShowException(ex); }
