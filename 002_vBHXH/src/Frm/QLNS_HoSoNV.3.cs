@@ -195,7 +195,7 @@ namespace vBHXH.Frm
             band.Columns["NgayChinhThuc"].Header.Caption = colNgayChinhThucNS;
             // CachTinhId receives a caption here even though it was hidden earlier, so the caption
             // appears only if the column is later unhidden, for example through a column chooser.
-            band.Columns["CachTinhId"].Header.Caption = colNgayTuyenDungNS;
+            band.Columns["CachTinhId"].Header.Caption = colCachTinhNS;
 
             // Hiding comes after captions so that a column's caption is still set when a user
             // chooses to show it again.
@@ -259,7 +259,7 @@ namespace vBHXH.Frm
             band.Columns["NoiCapCMND"].ValueList = CaseClass.VlstDantocAlls();
             band.Columns["CMND"].ValueList = CaseClass.VlstTongiaoAlls();
             band.Columns["DiaChiBaoChi"].ValueList = CaseClass.VlstTinhsAll();
-            FormatProcess.CreateComboGioiTinh(band.Columns["PhongQuanLyId"], 1);
+            FormatProcess.CreateComboGioiTinh(band.Columns[colGioiTinh], 1);
             band.Columns["NgayCapCMND"].ValueList = CaseClass.VlstDanhmucTinhtrangHnAlls();
             // The position list is fetched from the service again every time the layout runs, so a
             // reload picks up positions added since the previous one.
@@ -267,8 +267,8 @@ namespace vBHXH.Frm
             band.Columns["IDOutCodeRate"].ValueList = CaseClass.CreateValueIList<ns_chucvu>(_lstNsChucvu);
             band.Columns["NgayChinhThuc"].ValueList = CaseClass.VlstDoiTuongAlls();
             // This applies to the entire layout override, so every column's filter operator
-            // dropdown offers only the DoesNotContain choice.
-            e.Layout.Override.FilterOperatorDropDownItems = FilterOperatorDropDownItems.DoesNotContain;
+            // dropdown offers all choices.
+            e.Layout.Override.FilterOperatorDropDownItems = FilterOperatorDropDownItems.All;
         }
     }
 }

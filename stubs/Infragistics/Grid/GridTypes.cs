@@ -35,7 +35,7 @@ namespace Infragistics.Win.UltraWinGrid
     public enum FilterEvaluationTrigger { Default, OnCellValueChange }
     public enum FilterOperandStyle { Default, Combo, Edit }
     public enum FilterOperatorDefaultValue { Default, Contains }
-    [Flags] public enum FilterOperatorDropDownItems { None = 0, Contains = 1, DoesNotContain = 2 }
+    [Flags] public enum FilterOperatorDropDownItems { None = 0, Contains = 1, DoesNotContain = 2, All = Contains | DoesNotContain }
     public enum FilterUIType { Default, FilterRow }
     public enum FixedHeaderIndicator { Default, Button, None }
     public enum FixedRowIndicator { Default, Button }
