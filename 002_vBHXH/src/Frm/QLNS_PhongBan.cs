@@ -191,9 +191,9 @@ namespace vBHXH.Frm
             {
                 // Root nodes keep their own image; only deeper nodes switch their expanded image
                 // index, 2 after expanding here and 1 after collapsing.
-                if (this.ut_DMPB.ActiveNode != null && !this.ut_DMPB.ActiveNode.IsRootLevelNode)
+                if (e.TreeNode != null && !e.TreeNode.IsRootLevelNode)
                 {
-                    this.ut_DMPB.ActiveNode.Override.ExpandedNodeAppearance.Image = 2;
+                    e.TreeNode.Override.ExpandedNodeAppearance.Image = 2;
                 }
             }
             catch (Exception ex)
@@ -206,9 +206,9 @@ namespace vBHXH.Frm
         {
             try
             {
-                if (this.ut_DMPB.ActiveNode != null && !this.ut_DMPB.ActiveNode.IsRootLevelNode)
+                if (e.TreeNode != null && !e.TreeNode.IsRootLevelNode)
                 {
-                    this.ut_DMPB.ActiveNode.Override.ExpandedNodeAppearance.Image = 1;
+                    e.TreeNode.Override.ExpandedNodeAppearance.Image = 1;
                 }
             }
             catch (Exception ex)
