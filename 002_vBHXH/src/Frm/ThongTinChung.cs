@@ -597,7 +597,10 @@ namespace vBHXH.Frm
                 btnHien.Text = "Ẩn thông báo trên";
                 ultraGroupBox2.Visible = true;
                 richTextBox1.Find("");
-                richTextBox1.SelectionFont = new System.Drawing.Font("Arial", 10, System.Drawing.FontStyle.Bold);
+                using (var boldFont = new System.Drawing.Font("Arial", 10, System.Drawing.FontStyle.Bold))
+                {
+                    richTextBox1.SelectionFont = boldFont;
+                }
             }
             else
             {
