@@ -88,7 +88,7 @@ namespace vBHXH.Frm
 	            lblTenDangNhap.Text = TenDangNhap;
 	            lblTenChuTaiKhoan.Text = hoten;
 	            lblTenGoiSanPham.Text = "";
-	            lbl22.Text = "";
+	            lblThoiHanSuDung.Text = "";
             }
             catch (Exception ex)
             {
@@ -126,9 +126,13 @@ namespace vBHXH.Frm
 	            // Reads the company record without a null check, unlike GetDonvi. If no company is
 	            // loaded, the exception is caught and shown, and the dialog does not open.
 	            var thaydoittkhoan = new ThayDoiThongTinTK(DangNhap.TenTaiKhoan, DangNhap.MatKhau, DangNhap.ThongTinCongTy.Email, DangNhap.ThongTinCongTy.ID, DangNhap.TaiKhoanId.ToString());
-	            if (thaydoittkhoan.ShowDialog() == DialogResult.OK)
+	            try
 	            {
-	                // The dialog is disposed here only when it returns OK.
+	                thaydoittkhoan.ShowDialog();
+	            }
+	            finally
+	            {
+	                // The dialog is disposed however it is closed.
 	                thaydoittkhoan.Dispose();
 	            }
             }
