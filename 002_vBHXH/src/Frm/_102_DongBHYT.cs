@@ -28,6 +28,7 @@ namespace vBHXH.Frm
         private readonly object _lockTotal = new object();
         private int _totalThread = 0;
         private int _totalThreadCount = 0;
+        private Image _imageError;
         public event CustomHandler ShowDialog;
 
         public event CustomHandler1 CloseDialog = null;
@@ -369,12 +370,11 @@ namespace vBHXH.Frm
         public void SendData_Dinhkem()
         {
             {
-                this.DinhKem_TabPage.Tab.Visible = true;
                 // The attachment control is loaded through Invoke so that LoadForm runs on the UI
-                // thread. The D01-TS and D03-TS loaders call LoadForm directly on their worker
-                // thread.
+                // thread, as the D01-TS and D03-TS loaders do.
                 this.Invoke(new Action(() =>
                 {
+                    this.DinhKem_TabPage.Tab.Visible = true;
                     this._usercontrolDinhKem.LoaiDinhKem = 0;
                     this._usercontrolDinhKem.IdRef = this._idref;
                     this._usercontrolDinhKem.LoadForm();
@@ -498,9 +498,19 @@ namespace vBHXH.Frm
         {
             {
                 
-                ultraTabPage_D01TS.Tab.Visible = true;
-                _usercontrolD01Ts.IdRef = _idref;
-                _usercontrolD01Ts.LoadForm();
+                this.Invoke(new Action(() =>
+                {
+                    try
+                    {
+                        ultraTabPage_D01TS.Tab.Visible = true;
+                        _usercontrolD01Ts.IdRef = _idref;
+                        _usercontrolD01Ts.LoadForm();
+                    }
+                    catch (Exception ex)
+                    {
+                        FormatProcess.ShowException(ex);
+                    }
+                }));
 
 
                 lock (_lockTotal)
@@ -522,9 +532,19 @@ namespace vBHXH.Frm
         {
             {
                 
-                this.ultraTabPageControl1.Tab.Visible = true;
-                this._usercontrolD03Ts.IdRef = this._idref;
-                this._usercontrolD03Ts.LoadForm();
+                this.Invoke(new Action(() =>
+                {
+                    try
+                    {
+                        this.ultraTabPageControl1.Tab.Visible = true;
+                        this._usercontrolD03Ts.IdRef = this._idref;
+                        this._usercontrolD03Ts.LoadForm();
+                    }
+                    catch (Exception ex)
+                    {
+                        FormatProcess.ShowException(ex);
+                    }
+                }));
                 lock (this._lockTotal)
                 {
                     this._totalThreadCount++;
@@ -852,13 +872,14 @@ namespace vBHXH.Frm
             {
                 ZThreadLoadingFrm.ShowForm(AlertResource.Checking_Input, 0);
                 Assembly assembly = Assembly.GetExecutingAssembly();
-                // If the error image resource is missing, image stays null and failing tabs are
-                // left without a mark.
-                Stream myStream = assembly.GetManifestResourceStream(MainResource.txtImageError);
-                Image image = null;
-                if (myStream != null)
+                // The error image is read once and kept. If the resource is missing, image stays
+                // null and failing tabs are left without a mark.
+                Image image = _imageError;
+                if (image == null)
                 {
-                    image = new Bitmap(myStream);
+                    Stream myStream = assembly.GetManifestResourceStream(MainResource.txtImageError);
+                    if (myStream != null)
+                        image = _imageError = new Bitmap(myStream);
                 }
                 // The list tab is checked first. If it fails, nothing is saved, the other tabs are
                 // not checked, and only the list tab is marked.
@@ -966,6 +987,8 @@ namespace vBHXH.Frm
             }
             catch (Exception ex)
             {
+                flag = false;
+                ZThreadLoadingFrm.CloseForm();
                 FormatProcess.ShowException(ex);
             }
             return flag;
