@@ -55,6 +55,7 @@ namespace vBHXH.Frm
         /// _totalThread before each batch.
         /// </summary>
         private int _totalThreadCount;
+        private Bitmap _imageError;
 
         public delegate void CustomHandler(object sender);
         public event CustomHandler ShowDialog;
@@ -587,7 +588,7 @@ namespace vBHXH.Frm
         {
             // Runs on a worker thread. Control work on the user control is sent to the UI thread
             // through Invoke.
-            DinhKem_TabPage.Tab.Visible = true;
+            Invoke(new Action(() => DinhKem_TabPage.Tab.Visible = true));
             //chi goi ham set loại không qua thread
             Invoke(new Action(() => _usercontrolDinhKem.LoaiDinhKem = 0));
             Invoke(new Action(() => _usercontrolDinhKem.IdRef = _idref));
@@ -699,7 +700,7 @@ namespace vBHXH.Frm
                             index = index + 1;
                         }
                         else
-                            D01BTsTabPage.Tab.Visible = false;
+                            _ultraTabPageD01BTs_2.Tab.Visible = false;
                     }
                     if (item.TenHoSo.Equals(MainResource.txtD01bTS1034))
                     {
@@ -760,11 +761,11 @@ namespace vBHXH.Frm
         public void SendData_D02TS()
         {
 
-            ultraTabPage_D02TS.Tab.Visible = true;
-            _usercontrolD02Ts.IdRef = _idref;
-            _usercontrolD02Ts.LoadForm();
-            _usercontrolTk01Ts.IdRef = _idref;
-            _usercontrolTk01Ts.LoadForm();
+            Invoke(new Action(() => ultraTabPage_D02TS.Tab.Visible = true));
+            Invoke(new Action(() => _usercontrolD02Ts.IdRef = _idref));
+            Invoke(new Action(() => _usercontrolD02Ts.LoadForm()));
+            Invoke(new Action(() => _usercontrolTk01Ts.IdRef = _idref));
+            Invoke(new Action(() => _usercontrolTk01Ts.LoadForm()));
 
             lock (_lockTotal)
             {
@@ -784,7 +785,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_TK01TS()
         {
-            TK01TSTabPage.Tab.Visible = true;
+            Invoke(new Action(() => TK01TSTabPage.Tab.Visible = true));
 
 
             Invoke(new Action(() => _usercontrolTk01Ts.IdRef = _idref));
@@ -806,7 +807,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_TK02TS1()
         {
-            ultraTabPageTK02TS1.Tab.Visible = true;
+            Invoke(new Action(() => ultraTabPageTK02TS1.Tab.Visible = true));
 
             Invoke(new Action(() => _usercontrolTk02Ts1.IdRef = _idref));
             Invoke(new Action(() => _usercontrolTk02Ts1.LoadForm()));
@@ -828,7 +829,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_TK02TS2()
         {
-            ultraTabPageTK02TS2.Tab.Visible = true;
+            Invoke(new Action(() => ultraTabPageTK02TS2.Tab.Visible = true));
 
             Invoke(new Action(() => _usercontrolTk02Ts2.IdRef = _idref));
             Invoke(new Action(() => _usercontrolTk02Ts2.LoadForm()));
@@ -850,7 +851,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_TK02TS3()
         {
-            ultraTabPageTK02TS3.Tab.Visible = true;
+            Invoke(new Action(() => ultraTabPageTK02TS3.Tab.Visible = true));
 
             Invoke(new Action(() => _usercontrolTk02Ts3.IdRef = _idref));
             Invoke(new Action(() => _usercontrolTk02Ts3.LoadForm()));
@@ -873,7 +874,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_D01BTs_1()
         {
-            _ultraTabPageD01BTS_1.Tab.Visible = true;
+            Invoke(new Action(() => _ultraTabPageD01BTS_1.Tab.Visible = true));
 
             Invoke(new Action(() => _usercontrolD01BTs1.IdRef = _idref));
             Invoke(new Action(() => _usercontrolD01BTs1.LoadForm()));
@@ -895,7 +896,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_D01BTs_2()
         {
-            _ultraTabPageD01BTs_2.Tab.Visible = true;
+            Invoke(new Action(() => _ultraTabPageD01BTs_2.Tab.Visible = true));
 
             Invoke(new Action(() => _usercontrolD01BTs2.IdRef = _idref));
             Invoke(new Action(() => _usercontrolD01BTs2.LoadForm()));
@@ -918,7 +919,7 @@ namespace vBHXH.Frm
         public void SendData_D01BTs4()
         {
             // This loader only shows the tab and takes part in the count; it loads no data.
-            D01BTsTabPage.Tab.Visible = true;
+            Invoke(new Action(() => D01BTsTabPage.Tab.Visible = true));
             lock (_lockTotal)
             {
                 _totalThreadCount = _totalThreadCount + 1;
@@ -1317,13 +1318,14 @@ namespace vBHXH.Frm
             {
                 ZThreadLoadingFrm.ShowForm(@"Đang cập nhật dữ liệu", 0);
                 var assem = Assembly.GetExecutingAssembly();
-                // If the error image resource is missing, failing tabs get a null image and so
-                // show no icon.
-                var stream = assem.GetManifestResourceStream(MainResource.txtImageError);
-                Bitmap iSimageError = null;
-                if (stream != null)
+                // The error image is read once and kept. If the resource is missing, failing tabs
+                // get a null image and so show no icon.
+                Bitmap iSimageError = _imageError;
+                if (iSimageError == null)
                 {
-                    iSimageError = new Bitmap(stream);
+                    var stream = assem.GetManifestResourceStream(MainResource.txtImageError);
+                    if (stream != null)
+                        iSimageError = _imageError = new Bitmap(stream);
                 }
                 //check form
                 var okDs = _usercontrolDs.ValidateData();
@@ -1508,8 +1510,10 @@ namespace vBHXH.Frm
             }
             catch (Exception ex)
             {
-                // If an exception occurs, it is shown and okAll is returned as it stood when the
-                // exception was thrown.
+                // If an exception occurs, the loading form is closed, it is shown and false is
+                // returned.
+                okAll = false;
+                ZThreadLoadingFrm.CloseForm();
                 FormatProcess.ShowException(ex, false);
             }
             return okAll;
