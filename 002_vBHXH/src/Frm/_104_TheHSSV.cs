@@ -216,9 +216,9 @@ namespace vBHXH.Frm
                 {
                     this.bmp = new Bitmap(manifestResourceStream);
                 }
-                // The SendData_* workers set Tab.Visible directly from their own thread. Turning
-                // this check off stops WinForms from throwing on those cross-thread assignments.
-                // Anything else they touch goes through Invoke.
+                // ClickF5, run by bgwInsert, touches controls directly from its worker thread.
+                // Turning this check off stops WinForms from throwing on those cross-thread calls.
+                // The SendData_* workers go through Invoke.
                 Control.CheckForIllegalCrossThreadCalls = false;
                 this.bgwInsert = new BackgroundWorker();
                 this.bgwInsert.DoWork += new DoWorkEventHandler(this.bgwInsert_DoWork);
@@ -698,10 +698,17 @@ namespace vBHXH.Frm
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SendData_Dinhkem()
         {
-            this.DinhKem_TabPage.Tab.Visible = true;
-            this.Invoke(new Action(this.SetLoaiDinhKem));
-            this.Invoke(new Action(this.SetIdRefDinhKem));
-            this.Invoke(new Action(this.LoadFormDinhKem));
+            try
+            {
+                this.Invoke(new Action(() => this.DinhKem_TabPage.Tab.Visible = true));
+                this.Invoke(new Action(this.SetLoaiDinhKem));
+                this.Invoke(new Action(this.SetIdRefDinhKem));
+                this.Invoke(new Action(this.LoadFormDinhKem));
+            }
+            catch (Exception ex)
+            {
+                FormatProcess.ShowException(ex, false, "");
+            }
             // The count and compare are done under one lock, so only one worker sees the count
             // equal the total and runs the close-up steps.
             object obj2 = this._lockTotal;
@@ -724,9 +731,16 @@ namespace vBHXH.Frm
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SendData_C66HD()
         {
-            this.C66HDTabPage.Tab.Visible = true;
-            this.Invoke(new Action(this.SetIdRefC66HD));
-            this.Invoke(new Action(this.LoadFormC66HD));
+            try
+            {
+                this.Invoke(new Action(() => this.C66HDTabPage.Tab.Visible = true));
+                this.Invoke(new Action(this.SetIdRefC66HD));
+                this.Invoke(new Action(this.LoadFormC66HD));
+            }
+            catch (Exception ex)
+            {
+                FormatProcess.ShowException(ex, false, "");
+            }
             object obj2 = this._lockTotal;
             lock (obj2)
             {
@@ -746,9 +760,16 @@ namespace vBHXH.Frm
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SendData_D03TSDKT()
         {
-            this.D03TSDKT_TabPage.Tab.Visible = true;
-            this.Invoke(new Action(this.SetIdRefD03TSDTK));
-            this.Invoke(new Action(this.LoadFormD03TSDTK));
+            try
+            {
+                this.Invoke(new Action(() => this.D03TSDKT_TabPage.Tab.Visible = true));
+                this.Invoke(new Action(this.SetIdRefD03TSDTK));
+                this.Invoke(new Action(this.LoadFormD03TSDTK));
+            }
+            catch (Exception ex)
+            {
+                FormatProcess.ShowException(ex, false, "");
+            }
             object obj2 = this._lockTotal;
             lock (obj2)
             {
@@ -768,9 +789,16 @@ namespace vBHXH.Frm
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SendData_BTH_BHYT_HSSV()
         {
-            this.BangThongKe_TabPage.Tab.Visible = true;
-            this.Invoke(new Action(this.SetIdRefBangThongKe));
-            this.Invoke(new Action(this.LoadFormBangThongKe));
+            try
+            {
+                this.Invoke(new Action(() => this.BangThongKe_TabPage.Tab.Visible = true));
+                this.Invoke(new Action(this.SetIdRefBangThongKe));
+                this.Invoke(new Action(this.LoadFormBangThongKe));
+            }
+            catch (Exception ex)
+            {
+                FormatProcess.ShowException(ex, false, "");
+            }
             object obj2 = this._lockTotal;
             lock (obj2)
             {
@@ -790,9 +818,16 @@ namespace vBHXH.Frm
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SendData_D03TSHS()
         {
-            this.D03TSHS_TabPage.Tab.Visible = true;
-            this.Invoke(new Action(this.SetIdRefD03TSHS));
-            this.Invoke(new Action(this.LoadFormD03TSHS));
+            try
+            {
+                this.Invoke(new Action(() => this.D03TSHS_TabPage.Tab.Visible = true));
+                this.Invoke(new Action(this.SetIdRefD03TSHS));
+                this.Invoke(new Action(this.LoadFormD03TSHS));
+            }
+            catch (Exception ex)
+            {
+                FormatProcess.ShowException(ex, false, "");
+            }
             object obj2 = this._lockTotal;
             lock (obj2)
             {
@@ -812,9 +847,16 @@ namespace vBHXH.Frm
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SendData_C04TS()
         {
-            this.C04TS_TabPage.Tab.Visible = true;
-            this.Invoke(new Action(this.SetIdRefC04TS));
-            this.Invoke(new Action(this.LoadFormC04TS));
+            try
+            {
+                this.Invoke(new Action(() => this.C04TS_TabPage.Tab.Visible = true));
+                this.Invoke(new Action(this.SetIdRefC04TS));
+                this.Invoke(new Action(this.LoadFormC04TS));
+            }
+            catch (Exception ex)
+            {
+                FormatProcess.ShowException(ex, false, "");
+            }
             object obj2 = this._lockTotal;
             lock (obj2)
             {
@@ -1391,14 +1433,18 @@ namespace vBHXH.Frm
         {
             this.ShowThreadLoading?.Invoke(null);
             this.btnGhi.Focus();
-            // The error image is read from the resource on every save. If the resource is missing,
-            // bitmap stays null and failing tabs show no image.
-            Assembly executingAssembly = Assembly.GetExecutingAssembly();
-            Stream manifestResourceStream = executingAssembly.GetManifestResourceStream(MainResource.txtImageError);
-            Bitmap bitmap = null;
-            if (manifestResourceStream != null)
+            // The error image is read from the resource once and kept in bmp. If the resource is
+            // missing, bitmap stays null and failing tabs show no image.
+            Bitmap bitmap = this.bmp;
+            if (bitmap == null)
             {
-                bitmap = new Bitmap(manifestResourceStream);
+                Assembly executingAssembly = Assembly.GetExecutingAssembly();
+                Stream manifestResourceStream = executingAssembly.GetManifestResourceStream(MainResource.txtImageError);
+                if (manifestResourceStream != null)
+                {
+                    bitmap = new Bitmap(manifestResourceStream);
+                    this.bmp = bitmap;
+                }
             }
             bool flag = true;
             // For the list, true means valid. For the child tabs below, the test is reversed: a
