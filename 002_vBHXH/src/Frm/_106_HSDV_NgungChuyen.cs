@@ -55,6 +55,7 @@ namespace vBHXH.Frm
         /// </summary>
         private int _totalThread;
         private int _totalThreadCount;
+        private Bitmap _iconErrorImage;
 
         public UltraTabPageControl DinhKemTabPage
         {
@@ -141,9 +142,8 @@ namespace vBHXH.Frm
                     panel_DinhKem,
                     _usercontrolDinhKem, "", "");
 
-                // The loader threads in SetDataFormChildTest set Tab.Visible directly, off the UI
-                // thread. Turning the check off stops those calls from throwing
-                // InvalidOperationException.
+                // The loader threads in SetDataFormChildTest update controls through Invoke. This
+                // line turns off the cross-thread check for the whole process.
                 Control.CheckForIllegalCrossThreadCalls = false;
 
                 bgwInsert = new BackgroundWorker();
@@ -443,7 +443,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_Dinhkem()
         {
-            ultraTabPage_DinhKem.Tab.Visible = true;
+            Invoke(new Action(() => { ultraTabPage_DinhKem.Tab.Visible = true; }));
 
             Invoke(new Action(() => { _usercontrolDinhKem.LoaiDinhKem = 0; }));
             Invoke(new Action(() => { _usercontrolDinhKem.IdRef = _idref; }));
@@ -469,7 +469,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_D02TS()
         {
-            ultraTabPage_D02TS.Tab.Visible = true;
+            Invoke(new Action(() => { ultraTabPage_D02TS.Tab.Visible = true; }));
 
             Invoke(new Action(() => { _usercontrolD02Ts.IdRef = _idref; }));
             Invoke(new Action(() => { _usercontrolD02Ts.LoadForm(); }));
@@ -839,11 +839,20 @@ namespace vBHXH.Frm
             Assembly _assem = Assembly.GetExecutingAssembly();
             // If the error image resource is missing, _iconError stays null and the failing tabs
             // just show no icon.
-            Stream imgStream = _assem.GetManifestResourceStream(MainResource.txtImageError);
-            Bitmap _iconError = null;
-            if (imgStream != null)
+            Bitmap _iconError = _iconErrorImage;
+            if (_iconError == null)
             {
-                _iconError = new Bitmap(imgStream);
+                using (Stream imgStream = _assem.GetManifestResourceStream(MainResource.txtImageError))
+                {
+                    if (imgStream != null)
+                    {
+                        using (var img = new Bitmap(imgStream))
+                        {
+                            _iconError = new Bitmap(img);
+                        }
+                        _iconErrorImage = _iconError;
+                    }
+                }
             }
 
             bool checkAll = true;
@@ -1020,6 +1029,11 @@ namespace vBHXH.Frm
             if (disposing && components != null)
             {
                 components.Dispose();
+            }
+            if (disposing && _iconErrorImage != null)
+            {
+                _iconErrorImage.Dispose();
+                _iconErrorImage = null;
             }
             base.Dispose(disposing);
         }
