@@ -101,6 +101,7 @@ namespace vBHXH.Frm
         readonly object _lockTotal;
         private int _totalThread;
         private int _totalThreadCount;
+        private Bitmap _imageError;
         private kykekhai Kykekhai { get; set; }
 
          public _201_DKBHXH_TuNguyen()
@@ -153,9 +154,9 @@ namespace vBHXH.Frm
 
                 _usercontrolDinhKem = new Dinh_Kem(0);
                 ControlsProcess.AddControlToPanel(panel_Dinhkem, _usercontrolDinhKem, "", "");
-                // This is turned off process-wide. The SendData_* loaders and bgwInsert touch
-                // controls from worker threads, and without this setting they would throw
-                // InvalidOperationException in a debug run.
+                // This is turned off process-wide. bgwInsert touches controls from its worker
+                // thread, and without this setting it would throw InvalidOperationException in a
+                // debug run; the SendData_* loaders go through Invoke.
                 Control.CheckForIllegalCrossThreadCalls = false;
                 bgwInsert = new BackgroundWorker();
                 bgwInsert.DoWork += bgwInsert_DoWork;
@@ -515,10 +516,9 @@ namespace vBHXH.Frm
 
         public void SendData_Dinhkem()
         {
-            // Tab.Visible is set directly from the worker thread. The constructor turns off
-            // CheckForIllegalCrossThreadCalls, so this call is not stopped by the Windows Forms
-            // cross-thread check.
-            DinhKemTabPage.Tab.Visible = true;
+            // Tab.Visible is set on the UI thread through Invoke, so the tab control is only
+            // changed from the thread that owns it.
+            this.Invoke(new Action(() => DinhKemTabPage.Tab.Visible = true));
             // Each property set and LoadForm call is marshalled to the UI thread with Invoke. The
             // loaded form's controls are created there, so the background thread mostly waits for
             // the UI thread.
@@ -542,7 +542,7 @@ namespace vBHXH.Frm
 
         public void SendData_TK01Ts()
         {
-            ultraTabPage_TK01TS.Tab.Visible = true;
+            this.Invoke(new Action(() => ultraTabPage_TK01TS.Tab.Visible = true));
             this.Invoke(new Action(() => _usercontrolTK01TS.IdRef = _idref));
             this.Invoke(new Action(() => _usercontrolTK01TS.LoadForm()));
             lock (_lockTotal)
@@ -559,7 +559,7 @@ namespace vBHXH.Frm
 
         public void SendData_TK02TS()
         {
-            ultraTabPage_TK02TS.Tab.Visible = true;
+            this.Invoke(new Action(() => ultraTabPage_TK02TS.Tab.Visible = true));
             this.Invoke(new Action(() => _usercontrolTK02TS.IdRef = _idref));
             this.Invoke(new Action(() => _usercontrolTK02TS.LoadForm()));
             lock (_lockTotal)
@@ -576,7 +576,7 @@ namespace vBHXH.Frm
 
         public void SendData_d01ts()
         {
-            ultraTabPage_d01ts.Tab.Visible = true;
+            this.Invoke(new Action(() => ultraTabPage_d01ts.Tab.Visible = true));
             this.Invoke(new Action(() => _usercontrolD01TS.IdRef = _idref));
             this.Invoke(new Action(() => _usercontrolD01TS.LoadForm()));
             lock (_lockTotal)
@@ -593,7 +593,7 @@ namespace vBHXH.Frm
 
         public void SendData_C15ATS()
         {
-            ultraTabPage_C15aTS.Tab.Visible = true;
+            this.Invoke(new Action(() => ultraTabPage_C15aTS.Tab.Visible = true));
             this.Invoke(new Action(() => _usercontrolC15aTS.IdRef = _idref));
             this.Invoke(new Action(() => _usercontrolC15aTS.LoadForm()));
             lock (_lockTotal)
@@ -610,7 +610,7 @@ namespace vBHXH.Frm
 
         public void SendData_D05TS()
         {
-            ultraTabPage_D05TS.Tab.Visible = true;
+            this.Invoke(new Action(() => ultraTabPage_D05TS.Tab.Visible = true));
             this.Invoke(new Action(() => _usercontrolD05TS.IdRef = _idref));
             this.Invoke(new Action(() => _usercontrolD05TS.LoadForm()));
             lock (_lockTotal)
@@ -1011,13 +1011,15 @@ namespace vBHXH.Frm
         {
             ZThreadLoadingFrm.ShowForm("Đang tải dữ liệu...", 0);
             Assembly a = Assembly.GetExecutingAssembly();
-            // The error image is read from an embedded manifest resource. If the resource name is
-            // not found, stream is null and failing tabs get no image, but they still fail.
-            Stream stream = a.GetManifestResourceStream(MainResource.txtImageError);
-            Bitmap imgErr = null;
-            if (stream != null)
+            // The error image is read once from an embedded manifest resource and kept. If the
+            // resource name is not found, stream is null and failing tabs get no image, but they
+            // still fail.
+            Bitmap imgErr = _imageError;
+            if (imgErr == null)
             {
-                imgErr = new Bitmap(stream);
+                Stream stream = a.GetManifestResourceStream(MainResource.txtImageError);
+                if (stream != null)
+                    imgErr = _imageError = new Bitmap(stream);
             }
             bool kq = true;
             bool kqData0 = _usercontrolDs.ValidateData();
