@@ -167,7 +167,7 @@ namespace vBHXH.Frm
             #endregion
 
             // Disables the WinForms cross-thread check for the whole process. The loader threads
-            // set Tab.Visible directly, outside Invoke.
+            // set Tab.Visible through Invoke.
             Control.CheckForIllegalCrossThreadCalls = false;
 
             bgwInsert = new BackgroundWorker();
@@ -443,7 +443,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_Dinhkem()
         {
-            DinhKemTabPage.Tab.Visible = true;
+            this.Invoke(new Action(() => DinhKemTabPage.Tab.Visible = true));
             //
             this.Invoke(new Action(() => this._usercontrolDinhKem.LoaiDinhKem = 0));
             this.Invoke(new Action(() => this._usercontrolDinhKem.IdRef = this._idref));
@@ -470,7 +470,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_TK01Ts()
         {
-            ultraTabPage_TK01TS.Tab.Visible = true;
+            this.Invoke(new Action(() => ultraTabPage_TK01TS.Tab.Visible = true));
             //
             this.Invoke(new Action(() => this._usercontrolTk01Ts.IdRef = this._idref));
             this.Invoke(new Action(() => this._usercontrolTk01Ts.LoadForm()));
@@ -491,7 +491,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_D03TST()
         {
-            ultraTabPageD03TSTang.Tab.Visible = true;
+            this.Invoke(new Action(() => ultraTabPageD03TSTang.Tab.Visible = true));
             //
             this.Invoke(new Action(() => this._ucD03Ts_Tang.IdRef = this._idref));
             this.Invoke(new Action(() => this._ucD03Ts_Tang.LoadForm()));
@@ -512,7 +512,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_D03TSG()
         {
-            ultraTabPageD03TSGiam.Tab.Visible = true;
+            this.Invoke(new Action(() => ultraTabPageD03TSGiam.Tab.Visible = true));
             //
             this.Invoke(new Action(() => this._ucD03Ts_Giam.IdRef = this._idref));
             this.Invoke(new Action(() => this._ucD03Ts_Giam.LoadForm()));
@@ -534,7 +534,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_D03TSDC()
         {
-            ultraTabPageD03DC.Tab.Visible = true;
+            this.Invoke(new Action(() => ultraTabPageD03DC.Tab.Visible = true));
             //
             this.Invoke(new Action(() => this._ucD03Ts_DieuChinh.IdRef = this._idref));
             this.Invoke(new Action(() => this._ucD03Ts_DieuChinh.LoadForm()));
@@ -938,11 +938,19 @@ namespace vBHXH.Frm
             // Loads the error marker image from an embedded resource. If the resource is missing,
             // bmp stays null and tabs are marked with no image.
             var object1 = Assembly.GetExecutingAssembly();
-            Stream ctx = object1.GetManifestResourceStream(MainResource.txtImageError);
-            Bitmap bmp = null;
-            if (ctx != null)
+            Bitmap bmp = this.bmp;
+            if (bmp == null)
             {
-                bmp = new Bitmap(ctx);
+                using (Stream ctx = object1.GetManifestResourceStream(MainResource.txtImageError))
+                {
+                    if (ctx != null)
+                    {
+                        using (var src = new Bitmap(ctx))
+                        {
+                            bmp = this.bmp = new Bitmap(src);
+                        }
+                    }
+                }
             }
             bool Issucess = true;
             bool IsValiDanhSach = _usercontrolDs.ValidateData();
