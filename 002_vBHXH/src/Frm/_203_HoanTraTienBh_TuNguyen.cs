@@ -121,8 +121,8 @@ namespace vBHXH.Frm
                 {
                     Load_DanhSach(sender, false);
                     Hide_All_TabControl(sender, false);
-                    // An id of 0 sets _checkkeys, which disables F2, F3, F5, F7, F8, F11 and Esc.
-                    HideButton(sender, int.Parse(e.IdRef), int.Parse(e.IdRef) == 0);
+                    // An empty id or an id of 0 sets _checkkeys, which disables F2, F3, F5, F7, F8, F11 and Esc.
+                    HideButton(sender, String.IsNullOrEmpty(e.IdRef) ? 0 : int.Parse(e.IdRef), String.IsNullOrEmpty(e.IdRef) || int.Parse(e.IdRef) == 0);
                 }
             }
             catch (Exception ex)
@@ -340,6 +340,7 @@ namespace vBHXH.Frm
         private int _totalThread = 0;
         private readonly object _lockTotal = new object();
         private int _totalThreadCount = 0;
+        private Bitmap _imageError;
         public void SetDataFormChildTest(List<TrangThaiHoSo> items)
         {
             try
@@ -424,13 +425,12 @@ namespace vBHXH.Frm
         }
 
         /// <summary>
-        /// Runs on a worker thread. Control properties and LoadForm are pushed to the UI thread
-        /// with Invoke, which blocks until the UI thread has run them. The tab's Visible flag is
-        /// set directly without Invoke.
+        /// Runs on a worker thread. Control properties, the tab's Visible flag and LoadForm are
+        /// pushed to the UI thread with Invoke, which blocks until the UI thread has run them.
         /// </summary>
         public void SendData_Dinhkem()
         {
-            DinhKemTabPage.Tab.Visible = true;
+            Invoke(new Action(() => { DinhKemTabPage.Tab.Visible = true; }));
             // The attachment control is given type 0 before IdRef and LoadForm, so it loads with
             // that type already set.
             Invoke(new Action<Int32>((LoaiDinhKemf) =>
@@ -467,7 +467,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_D01TS()
         {
-            ultraTabPage_D01Ts.Tab.Visible = true;
+            Invoke(new Action(() => { ultraTabPage_D01Ts.Tab.Visible = true; }));
             Invoke(new Action<string>((IdRef) =>
             {
                 _usercontrolD01Ts.IdRef = IdRef;
@@ -494,7 +494,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_D01bTS()
         {
-            ultraTabPage_D01bTs.Tab.Visible = true;
+            Invoke(new Action(() => { ultraTabPage_D01bTs.Tab.Visible = true; }));
             Invoke(new Action<string>((IdRef) =>
             {
                 _usercontrolD01BTs.IdRef = IdRef;
@@ -837,13 +837,14 @@ namespace vBHXH.Frm
         {
 			ZThreadLoadingFrm.ShowForm(MainResource.msgLoading, 0);
             System.Reflection.Assembly asm = System.Reflection.Assembly.GetExecutingAssembly();
-            // If the error image resource is missing, img stays null and failing tabs are marked
-            // with no icon.
-            System.IO.Stream str = asm.GetManifestResourceStream(MainResource.txtImageError);
-            Bitmap img = null;
-            if (str != null)
+            // The error image is read once and kept. If the resource is missing, img stays null
+            // and failing tabs are marked with no icon.
+            Bitmap img = _imageError;
+            if (img == null)
             {
-                img = new Bitmap(str);
+                System.IO.Stream str = asm.GetManifestResourceStream(MainResource.txtImageError);
+                if (str != null)
+                    img = _imageError = new Bitmap(str);
             }
             bool flag = true;
             bool nCheck = _usercontrolDanhSachHoSo.ValidateData();
