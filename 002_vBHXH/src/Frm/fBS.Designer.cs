@@ -351,12 +351,14 @@ namespace vBHXH.Frm
         {
             //-IService
             var threads = new System.Collections.Generic.List<System.Threading.Thread>();
+            Exception error = null;
             foreach (var item in iDatas)
             {
                 System.Threading.Thread thread = new System.Threading.Thread(
                 delegate ()
                 {
-                    SaveDataToXml(item.Key, item.Value, pathTempFolder);
+                    try { SaveDataToXml(item.Key, item.Value, pathTempFolder); }
+                    catch (Exception ex) { error = ex; }
                 });
                 thread.IsBackground = true;
                 thread.Start();
@@ -385,6 +387,7 @@ namespace vBHXH.Frm
             }
 
             foreach (var item in threads) { item.Join(); }
+            if (error != null) throw error;
             ProcessData.ZipFolder(pathTempFolder, pathSaveFolder);
         }
 
