@@ -178,5 +178,23 @@ namespace vBHXH.Tests.Declarations
             answer.Dispose();
             DeclarationScreenTests.Pump(() => true);
         }
+
+        [Fact]
+        public void A_month_and_year_typed_into_a_rows_Tu_thang_is_kept_with_no_error_box()
+        {
+            var screen = Open(DeclarationScreenTests.Period(6001, DeclarationScreenTests.Res("tokhai_tk01ts595")));
+            var row = Grid(screen).Rows.First(r => (int)r.Cells["STT"].Value == 111);
+            var view = (DataGridView)Grid(screen);
+
+            view.CurrentCell = view.Rows[row.Index].Cells["Tuthang"];
+            view.BeginEdit(false);
+            DeclarationScreenTests.Pump(() => view.IsCurrentCellInEditMode);
+            view.EditingControl.Text = "3/2027";
+            view.CurrentCell = view.Rows[row.Index].Cells["Sothang"];
+            DeclarationScreenTests.Pump(() => true);
+
+            Assert.Equal("03/2027", row.Cells["Tuthang"].Value);
+            Assert.Empty(screens.Dialogs.Texts);
+        }
     }
 }
