@@ -351,6 +351,7 @@ namespace vBHXH.FrmUserControl {
                 else _hsC70BHdPCMsSrv.Update(_m);
             } catch (Exception ex) {
                 ex.ShowException();
+                return false;
             }
             return true;
         }
