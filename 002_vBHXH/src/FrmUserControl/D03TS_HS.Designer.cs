@@ -249,6 +249,7 @@ namespace vBHXH.FrmUserControl
 			catch (Exception ex)
 			{
 				ex.ShowException(false, "");
+				return false;
 			}
 			return true;
 		}
