@@ -218,8 +218,8 @@ namespace vBHXH.FrmUserControl
             catch (Exception ex)
             {
                 FormatProcess.ShowException(ex);
+                return false;
             }
-            // Returns true even when saving threw. The error is only shown to the user.
             return true;
         }
 
