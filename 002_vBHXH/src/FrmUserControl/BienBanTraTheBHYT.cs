@@ -197,12 +197,13 @@ namespace vBHXH.FrmUserControl
             var result = false;
             if (dt.Rows.Count > 1)
             {
+                //xóa highlight column sv
+                for (var k = 1; k < dt.Rows.Count; k++)
+                    ValidateHighlight.HighlightColumnInColumnClear(dt.Rows[k], dt.Rows[k].Table.Columns[value]);
                 for (var i = 0; i < dt.Rows.Count - 1; i++)
                 {
                     for (int j = i + 1; j < dt.Rows.Count; j++)
                     {
-                        //xóa highlight column sv
-                        ValidateHighlight.HighlightColumnInColumnClear(dt.Rows[j], dt.Rows[j].Table.Columns[value]);
                         if (dt.Rows[i][value].ToString() == dt.Rows[j][value].ToString() && dt.Rows[i][value].ToString().StrNotNullOrEmpty())
                         {
                             result = true;
