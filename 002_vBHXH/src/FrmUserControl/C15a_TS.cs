@@ -257,8 +257,8 @@ namespace vBHXH.FrmUserControl
 
         /// <summary>
         /// Pairwise check of every row against each later row, compared as text; empty values never
-        /// count as duplicates. For 4 rows this makes 6 comparisons. Row j's highlight on this
-        /// column is cleared before it is compared, and the inner loop stops at the first match for
+        /// count as duplicates. For 4 rows this makes 6 comparisons. The highlights on this column
+        /// are cleared before any comparison, and the inner loop stops at the first match for
         /// row i. Returns true if any duplicate was found.
         /// </summary>
         public bool KiemTraTrungNhau(DataTable dt, String value)
@@ -266,11 +266,12 @@ namespace vBHXH.FrmUserControl
             bool isError = false;
             if (dt.Rows.Count > 1)
             {
+                for (Int32 k = 1; k < dt.Rows.Count; k++)
+                    ValidateHighlight.HighlightColumnInColumnClear(dt.Rows[k], dt.Rows[k].Table.Columns[value]);
                 for (Int32 i = 0; i < dt.Rows.Count - 1; i++)
                 {
                     for (Int32 j = i + 1; j < dt.Rows.Count; j++)
                     {
-                        ValidateHighlight.HighlightColumnInColumnClear(dt.Rows[j], dt.Rows[j].Table.Columns[value]);
                         if (dt.Rows[i][value].ToString() == dt.Rows[j][value].ToString() && ConvertProcess.StrNotNullOrEmpty(dt.Rows[i][value].ToString()))
                         {
                             isError = true;
