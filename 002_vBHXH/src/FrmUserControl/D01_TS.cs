@@ -335,13 +335,12 @@ namespace vBHXH.FrmUserControl
             bool check = false;
             if (dt.Rows.Count > 1)
             {
+                for (int k = 1; k < dt.Rows.Count; k++)
+                    dt.Rows[k].HighlightColumnInColumnClear(dt.Rows[k].Table.Columns[value]);
                 for (int i = 0; i < dt.Rows.Count - 1; i++)
                 {
                     for (int j = i + 1; j < dt.Rows.Count; j++)
                     {
-                        // Row j's highlight is cleared before each comparison. This means a mark
-                        // set by an earlier outer pass can be removed again.
-                        dt.Rows[j].HighlightColumnInColumnClear(dt.Rows[j].Table.Columns[value]);
                         if (dt.Rows[i][value].ToString() == dt.Rows[j][value].ToString() && dt.Rows[i][value].ToString().StrNotNullOrEmpty() )
                         {
                             check = true;
