@@ -226,6 +226,8 @@ namespace vBHXH.FrmUserControl
             var trungnhau = false;
             if (dt.Rows.Count > 1)
             {
+                for (int k = 1; k < dt.Rows.Count; k++)
+                    ValidateHighlight.HighlightColumnInColumnClear(dt.Rows[k], dt.Rows[k].Table.Columns[value]);
                 // Each row i is compared with every later row j. On the first match both rows are
                 // highlighted and the inner loop stops, so a row matching several others is
                 // flagged only against the first of them. Empty values never count as duplicates.
@@ -233,9 +235,6 @@ namespace vBHXH.FrmUserControl
                 {
                     for (int j = i + 1; j < dt.Rows.Count; j++)
                     {
-                        // The highlight on row j is cleared before each comparison, so a flag set
-                        // during an earlier i can be removed when a later i reaches the same j.
-                        ValidateHighlight.HighlightColumnInColumnClear(dt.Rows[j], dt.Rows[j].Table.Columns[value]);
                         if (dt.Rows[i][value].ToString() == dt.Rows[j][value].ToString() &&
                             ConvertProcess.StrNotNullOrEmpty(dt.Rows[i][value].ToString()))
                         {
