@@ -175,11 +175,12 @@ namespace vBHXH.FrmUserControl
         public bool KiemTraTrungNhau(DataTable dt, string value)
         {
             bool check = false;
+            for (int k = 1; k < dt.Rows.Count; k++)
+                ValidateHighlight.HighlightColumnInColumnClear(dt.Rows[k], dt.Rows[k].Table.Columns[value]);
             if (dt.Rows.Count > 1)
                 for (int j = 0; j < dt.Rows.Count - 1; j++)
                     for (int i = j + 1; i < dt.Rows.Count; i++)
                     {
-                        ValidateHighlight.HighlightColumnInColumnClear(dt.Rows[i], dt.Rows[i].Table.Columns[value]);
                         if (dt.Rows[j][value].ToString() == dt.Rows[i][value].ToString() && dt.Rows[j][value].ToString().StrNotNullOrEmpty())
                         {
 
