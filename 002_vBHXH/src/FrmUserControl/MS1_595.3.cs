@@ -51,11 +51,12 @@ namespace vBHXH.FrmUserControl
             // With fewer than two rows, nothing is compared and false is returned.
             if (dt.Rows.Count > 1)
             {
+                for (var k = 1; k < dt.Rows.Count; k++)
+                    ValidateHighlight.HighlightColumnInColumnClear(dt.Rows[k], dt.Rows[k].Table.Columns[value]);
                 for (var i = 0; i < dt.Rows.Count - 1; i++)
                 {
                     for (var j = i + 1; j < dt.Rows.Count; j++)
                     {
-                        ValidateHighlight.HighlightColumnInColumnClear(dt.Rows[j], dt.Rows[j].Table.Columns[value]);
                         // Values are compared as text, and empty values never count as duplicates.
                         if (dt.Rows[i][value].ToString() == dt.Rows[j][value].ToString() && ConvertProcess.StrNotNullOrEmpty(dt.Rows[i][value].ToString()))
                         {
