@@ -25,14 +25,12 @@ namespace vBHXH.FrmUserControl
             // Fewer than two rows cannot hold a duplicate, so this returns false.
             if (dt.Rows.Count > 1)
             {
+                for (int k = 1; k < dt.Rows.Count; k++)
+                    dt.Rows[k].HighlightColumnInColumnClear(dt.Rows[k].Table.Columns[value]);
                 for (int i = 0; i < dt.Rows.Count - 1; i++)
                 {
                     for (int j = i + 1; j < dt.Rows.Count; j++)
                     {
-                        // Clearing happens inside the inner loop, so row j's mark is wiped each
-                        // time it is visited; a flag set on row j by an earlier i can be cleared
-                        // by a later i before any new match is found.
-                        dt.Rows[j].HighlightColumnInColumnClear(dt.Rows[j].Table.Columns[value]);
                         // Two empty values never count as duplicates; values are compared as
                         // strings, so a stored number and the same digits as text still match.
                         if (dt.Rows[i][value].ToString() == dt.Rows[j][value].ToString() && dt.Rows[i][value].ToString().StrNotNullOrEmpty())
