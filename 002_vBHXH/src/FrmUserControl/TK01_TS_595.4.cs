@@ -46,11 +46,12 @@ namespace vBHXH.FrmUserControl
             // Fewer than two rows cannot clash, so this returns false.
             if (dt.Rows.Count > 1)
             {
+                for (int k = 1; k < dt.Rows.Count; k++)
+                    ValidateHighlight.HighlightColumnInColumnClear(dt.Rows[k], dt.Rows[k].Table.Columns[value]);
                 for (int i = 0; i < dt.Rows.Count - 1; i++)
                 {
                     for (int j = i + 1; j < dt.Rows.Count; j++)
                     {
-                        ValidateHighlight.HighlightColumnInColumnClear(dt.Rows[j], dt.Rows[j].Table.Columns[value]);
                         // Values compare as strings, so an empty or null number never counts as a
                         // duplicate.
                         if (dt.Rows[i][value].ToString() == dt.Rows[j][value].ToString() && dt.Rows[i][value].ToString().StrNotNullOrEmpty())
