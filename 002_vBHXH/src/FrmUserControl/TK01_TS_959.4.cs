@@ -63,14 +63,12 @@ namespace vBHXH.FrmUserControl
             bool bError = false;
             if (dt.Rows.Count > 1)
             {
+                for (int k = 1; k < dt.Rows.Count; k++)
+                    dt.Rows[k].HighlightColumnInColumnClear(dt.Rows[k].Table.Columns[value]);
                 for (int i = 0; i < dt.Rows.Count - 1; i++)
                 {
                     for (int j = i + 1; j < dt.Rows.Count; j++)
                     {
-                        // Clears the highlight on row j before it is compared. A row is cleared
-                        // again each time an earlier i rechecks it, so only marks set during the
-                        // last i that reached it stay visible.
-                        dt.Rows[j].HighlightColumnInColumnClear(dt.Rows[j].Table.Columns[value]);
                         if (dt.Rows[i][value].ToString() == dt.Rows[j][value].ToString() && dt.Rows[i][value].ToString().StrNotNullOrEmpty())
                         {
                             bError = true;
