@@ -132,13 +132,12 @@ namespace vBHXH.FrmUserControl
             bool flag = false;
             if (dt.Rows.Count > 1)
             {
+                for (Int32 k = 1; k < dt.Rows.Count; k++)
+                    ValidateHighlight.HighlightColumnInColumnClear(dt.Rows[k], dt.Rows[k].Table.Columns[value]);
                 for (Int32 i = 0; i < dt.Rows.Count - 1; i++)
                 {
                     for (Int32 j = i + 1; j < dt.Rows.Count; j++)
                     {
-                        // Clears row j before comparing, which can remove a mark set on j by an
-                        // earlier outer pass.
-                        ValidateHighlight.HighlightColumnInColumnClear(dt.Rows[j], dt.Rows[j].Table.Columns[value]);
                         if (dt.Rows[i][value].ToString() == dt.Rows[j][value].ToString() && dt.Rows[i][value].ToString().StrNotNullOrEmpty())
                         {
                             flag = true;
