@@ -275,6 +275,8 @@ namespace vBHXH.FrmUserControl
 
             if (dt.Rows.Count > 1)
             {
+                for (int k = 1; k < dt.Rows.Count; k++)
+                    dt.Rows[k].HighlightColumnInColumnClear(dt.Rows[k].Table.Columns[value]);
                 // Pairwise comparison of every row against each later row. The cost is O(n²) in
                 // the row count. Values are compared as strings, and empty values never count as
                 // duplicates.
@@ -282,10 +284,6 @@ namespace vBHXH.FrmUserControl
                 {
                     for (int j = i + 1; j < dt.Rows.Count; j++)
                     {
-                        // The highlight on row j is cleared before each comparison. A mark set
-                        // while checking an earlier i can therefore be removed while a later i is
-                        // checked.
-                        dt.Rows[j].HighlightColumnInColumnClear(dt.Rows[j].Table.Columns[value]);
                         if (dt.Rows[i][value].ToString() == dt.Rows[j][value].ToString() && dt.Rows[i][value].ToString().StrNotNullOrEmpty())
                         {
                             check = true;
