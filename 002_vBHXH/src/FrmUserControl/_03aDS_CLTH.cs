@@ -346,14 +346,13 @@ namespace vBHXH.FrmUserControl
             bool HasError = false;
             if (dt.Rows.Count > 1)
             {
+                for (int k = 1; k < dt.Rows.Count; k++)
+                    ValidateHighlight.HighlightColumnInColumnClear(dt.Rows[k], dt.Rows[k].Table.Columns[value]);
                 //so sánh giá trị hiện tại với giá trị tiếp theo trong tập dữ liệu
                 for (int i = 0; i < dt.Rows.Count - 1; i++)
                 {
                     for (int j = i + 1; j < dt.Rows.Count; j++)
                     {
-                        // Highlights are cleared only on the later row of each pair, and row 0 is
-                        // never cleared here.
-                        ValidateHighlight.HighlightColumnInColumnClear(dt.Rows[j], dt.Rows[j].Table.Columns[value]);
                         // Only non-empty insurance book numbers count, and text comparison is
                         // exact. After the first match for row i the inner loop stops, so a third
                         // copy is flagged only when a later i reaches it.
