@@ -506,8 +506,8 @@ namespace vBHXH.FrmUserControl
             }
             if (index + 1 < ugDanhSach.Rows.Count && CheckEnumD02TS.IsColumnEdit(ugDanhSach.Rows[index + 1]))
             {
-                grid.ActiveCell = ugDanhSach.Rows[index - 1].Cells["Ma"];
-                ugDanhSach.Rows[index - 1].Cells["Ma"].Activate();
+                grid.ActiveCell = ugDanhSach.Rows[index + 1].Cells["Ma"];
+                ugDanhSach.Rows[index + 1].Cells["Ma"].Activate();
                 grid.PerformAction(UltraGridAction.EnterEditMode);
             }
 
