@@ -880,8 +880,8 @@ namespace vBHXH.FrmUserControl
                 }
                 if (lastindex + 1 < grid.Rows.Count && CheckEnumDSK_HSSV.IsColumnEdit(grid.Rows[lastindex + 1]))
                 {
-                    grid.ActiveCell = ugDanhSach.Rows[lastindex - 1].Cells[CaseClass._nDSK_HSSV_HoTen];
-                    grid.Rows[lastindex - 1].Cells[CaseClass._nDSK_HSSV_HoTen].Activate();
+                    grid.ActiveCell = ugDanhSach.Rows[lastindex + 1].Cells[CaseClass._nDSK_HSSV_HoTen];
+                    grid.Rows[lastindex + 1].Cells[CaseClass._nDSK_HSSV_HoTen].Activate();
                     grid.PerformAction(UltraGridAction.EnterEditMode);
                 }
             }
