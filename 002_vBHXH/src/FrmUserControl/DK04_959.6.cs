@@ -32,6 +32,7 @@ namespace vBHXH.FrmUserControl
                         uG_DK04_959.Rows[uG_DK04_959.ActiveCell.Row.Index].Fill_Data(info, MapTableName);
 
                         var phongbans = _nsPhongBanSrv.Get_All(info.CongTyId);
+                        _PhongBan = null;
                         if (phongbans != null)
                         {
                             foreach (var item in phongbans)
@@ -44,7 +45,7 @@ namespace vBHXH.FrmUserControl
                             }
                         }
 
-                        if (phongbans != null)
+                        if (phongbans != null && _PhongBan != null)
                         {
                             // The department name goes into all three columns, taken from
                             // _PhongBan as set by the search above.
