@@ -202,5 +202,28 @@ namespace vBHXH.Tests.Declarations
                             yield return cell.ToString();
             }
         }
+
+        [Fact]
+        public void A_D01_TS_book_number_repeated_two_rows_apart_stays_marked_on_both_rows()
+        {
+            DangNhap.IDCongTy = "DV1412";
+            DangNhap.ThongTinCongTy = new thongtincongty { ID = "DV1412", MaDonVi = "TA1412", TenCongTy = "Công ty thử nghiệm", GoiSanPham = 50, ThanhPhoId = "01", MaCoQuan = "01001" };
+            var period = Period("141", 3);
+            var screen = Open(new _959_ThaiSanOmDau(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
+            Tick(screen, "txtd01ts959");
+            screen.CheckHoSo(null, true, "txtd01ts959", "", "");
+            var d01 = Find<D01_TS>(screen);
+            var grid = Find<UltraGrid>(d01);
+            foreach (var number in new[] { "0101234511", "0101234512", "0101234511" })
+            {
+                d01.Keys_Insert();
+                grid.Rows[grid.Rows.Count - 1].Cells["HoTen"].Value = "Phạm Thị Dung";
+                grid.Rows[grid.Rows.Count - 1].Cells["MaSoQuanLy"].Value = number;
+            }
+            d01.ValidateData();
+            var rows = ((System.Data.DataTable)grid.DataSource).Rows;
+            Assert.NotEqual("", rows[rows.Count - 3].GetColumnError("MaSoQuanLy"));
+            Assert.NotEqual("", rows[rows.Count - 1].GetColumnError("MaSoQuanLy"));
+        }
     }
 }
