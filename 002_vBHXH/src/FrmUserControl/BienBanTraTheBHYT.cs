@@ -399,6 +399,7 @@ namespace vBHXH.FrmUserControl
             catch (Exception exception)
             {
                 FormatProcess.ShowException(exception);
+                return false;
             }
 
             return true;
