@@ -189,9 +189,8 @@ namespace vBHXH.FrmUserControl
             catch (Exception ex)
             {
                 FormatProcess.ShowException(ex);
+                return false;
             }
-            // Returns true even when the service calls throw; the exception is only shown to the
-            // user.
             return true;
         }
 
