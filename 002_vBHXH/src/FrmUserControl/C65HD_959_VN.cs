@@ -279,9 +279,8 @@ namespace vBHXH.FrmUserControl
             catch (Exception ex)
             {
                 FormatProcess.ShowException(ex, false, "");
+                return false;
             }
-            // The result is true even when an exception was caught, so a caller cannot tell from
-            // it that saving failed.
             return true;
         }
         protected override bool Delete()
