@@ -298,8 +298,8 @@ namespace vBHXH.FrmUserControl
             catch (Exception ex)
             {
                 FormatProcess.ShowException(ex, false, "");
+                return false;
             }
-            // Any exception is shown to the user, but true is still returned.
             return true;
         }
 
