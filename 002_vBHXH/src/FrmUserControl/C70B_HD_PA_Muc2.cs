@@ -458,14 +458,14 @@ namespace vBHXH.FrmUserControl
             if (entiy.ID > 0 && (bool)dataRow["Selected"]) lstEdit.Add(entiy);
         else if (entiy.ID <=0) lstAdd.Add(entiy);
                 }
-                // New and edited rows go to the service together along with IdDelete; the method
-                // returns true even when the save throws.
+                // New and edited rows go to the service together along with IdDelete.
                 lstAdd.AddRange(lstEdit);
                 _hsC70BHDPaMuc2959DTSrv.AddUpdateDelete(lstAdd, IdDelete);
             }
             catch (Exception ex)
             {
                 ex.ShowException();
+                return false;
 
             }
             return true;
