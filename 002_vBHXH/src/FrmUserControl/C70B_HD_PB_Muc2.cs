@@ -482,8 +482,8 @@ namespace vBHXH.FrmUserControl
             catch (Exception ex)
             {
                 FormatProcess.ShowException(ex);
+                return false;
             }
-            // Returns true even after an exception, once the message has been shown.
             return true;
         }
 
