@@ -257,7 +257,7 @@ namespace vBHXH.FrmUserControl.CV_3968_2021
             try
             {
                 // IdRef must parse as an integer. If it does not, the exception is caught below
-                // and the method still returns true.
+                // and the method returns false.
                 hs_DNHDKCB ds = _ihs_DNHDKCBService.GetAll_ByIDRef(int.Parse(IdRef)).FirstOrDefault();
                 if (ds == null) ds = new hs_DNHDKCB();
 
@@ -288,9 +288,8 @@ namespace vBHXH.FrmUserControl.CV_3968_2021
             catch (Exception e)
             {
                 FormatProcess.ShowException(e, false);
+                return false;
             }
-            // This returns true even when saving threw an exception, because the error is only
-            // shown to the user.
             return true;
         }
         protected override bool Delete()
