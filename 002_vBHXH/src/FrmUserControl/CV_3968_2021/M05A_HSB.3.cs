@@ -15,9 +15,8 @@ namespace vBHXH.FrmUserControl.CV_3968_2021
     public partial class M05A_HSB : Base.FunctionControlHasGrid
     {
         /// <summary>
-        /// Saves the three selected-row lists and marks the declaration as saved. Always returns
-        /// true, also after an exception has been shown, so callers cannot tell a failed save from
-        /// a good one by the result.
+        /// Saves the three selected-row lists and marks the declaration as saved. An exception is
+        /// shown and gives false.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override bool SaveDetail()
@@ -77,6 +76,7 @@ namespace vBHXH.FrmUserControl.CV_3968_2021
             catch (Exception ex)
             {
                 ex.ShowException();
+                return false;
             }
             return true;
         }
