@@ -396,9 +396,8 @@ namespace vBHXH.FrmUserControl
             catch (Exception e)
             {
                 FormatProcess.ShowException(e);
+                return false;
             }
-            // Returns true even when an exception was caught and shown, so callers cannot detect a
-            // failed save from the result.
             return true;
         }
 
