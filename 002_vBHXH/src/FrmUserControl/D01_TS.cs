@@ -484,8 +484,8 @@ namespace vBHXH.FrmUserControl
             catch (Exception ex)
             {
                 ex.ShowException();
+                return false;
             }
-            // Returns true even when saving threw, once the error has been shown.
             return true;
         }
 
