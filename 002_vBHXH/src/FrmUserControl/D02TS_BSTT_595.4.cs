@@ -122,6 +122,7 @@ namespace vBHXH.FrmUserControl
             catch (Exception ex)
             {
                 ex.ShowException();
+                return false;
             }
             return true;
 
