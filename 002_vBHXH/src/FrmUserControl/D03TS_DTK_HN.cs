@@ -232,9 +232,8 @@ namespace vBHXH.FrmUserControl
             catch (Exception ex)
             {
                 FormatProcess.ShowException(ex);
+                return false;
             }
-            // This returns true even when an exception was caught and shown, so the caller cannot
-            // tell a failed save from a successful one.
             return true;
         }
         protected override bool DeleteRow()
