@@ -221,6 +221,7 @@ namespace vBHXH.FrmUserControl
 			catch (Exception ex)
 			{
 				ex.ShowException(false, "");
+				return false;
 			}
 			return true;
 		}
