@@ -345,9 +345,8 @@ namespace vBHXH.FrmUserControl
             catch (Exception ex)
             {
                 FormatProcess.ShowException(ex);
+                return false;
             }
-            // This returns true even when the try block caught and showed an exception, so callers
-            // cannot tell from the result whether the save succeeded.
             return true;
         }
 
