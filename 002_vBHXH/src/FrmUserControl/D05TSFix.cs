@@ -258,6 +258,7 @@ namespace vBHXH.FrmUserControl
             catch (Exception ex)
             {
                 FormatProcess.ShowException(ex);
+                return false;
             }
 
             return true;
