@@ -299,8 +299,8 @@ namespace vBHXH.FrmUserControl
         /// <summary>
         /// Saves the grid row by row. A row with ID 0 or less is inserted. A row with a positive ID
         /// is updated only when its IsAdd flag is set. A saved row that was never edited is
-        /// skipped. Pending deletions in IdDelete run after the inserts and updates. This returns
-        /// true even when an exception was caught and shown.
+        /// skipped. Pending deletions in IdDelete run after the inserts and updates. An exception
+        /// is shown and gives false.
         /// </summary>
         protected override bool SaveDetail()
         {
@@ -359,6 +359,7 @@ namespace vBHXH.FrmUserControl
             {
 
                 FormatProcess.ShowException(ex);
+                return false;
             }
 
 
