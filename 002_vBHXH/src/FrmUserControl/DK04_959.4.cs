@@ -133,6 +133,7 @@ namespace vBHXH.FrmUserControl
             {
                 // The exception is shown to the user and not rethrown.
                 FormatProcess.ShowException(ex, false, "");
+                return false;
             }
 
             return true;
