@@ -16,8 +16,7 @@ namespace vBHXH.FrmUserControl
     {
         /// <summary>
         /// Turns each filled grid row into a record, inserts new rows, updates changed ones, then
-        /// deletes those listed in IdDelete; always returns true, even when an exception was caught
-        /// and shown.
+        /// deletes those listed in IdDelete; an exception is shown and gives false.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override bool SaveDetail()
@@ -97,6 +96,7 @@ namespace vBHXH.FrmUserControl
                 // Any failure while building rows or saving is shown to the user instead of being
                 // passed up to the caller.
                 FormatProcess.ShowException(ex, false, "");
+                return false;
             }
             return true;
 
