@@ -95,9 +95,8 @@ namespace vBHXH.FrmUserControl
                 // An error in any step stops the later service calls. Calls already made are not
                 // undone by this method.
                 FormatProcess.ShowException(ex, false, "");
+                return false;
             }
-            // This returns true even after an exception. A failure is reported only through
-            // ShowException.
             return true;
         }
         #endregion           
