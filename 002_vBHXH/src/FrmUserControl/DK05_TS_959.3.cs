@@ -83,9 +83,9 @@ namespace vBHXH.FrmUserControl
             catch (Exception ex)
             {
                 FormatProcess.ShowException(ex);
+                return false;
             }
 
-            // Returns true even when saving throws; the exception is only shown to the user.
             return true;
         }
 
