@@ -407,6 +407,7 @@ namespace vBHXH.FrmUserControl
             catch (Exception exception)
             {
                 exception.ShowException();
+                return false;
             }
             return true;
         }
