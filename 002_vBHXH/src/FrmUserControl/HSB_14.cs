@@ -663,10 +663,9 @@ namespace vBHXH.FrmUserControl
             catch (Exception ex)
             {
                 FormatProcess.ShowException(ex);
+                return false;
             }
 
-            // The method returns true even when saving threw. The error reaches the user only
-            // through ShowException.
             return true;
         }
 
