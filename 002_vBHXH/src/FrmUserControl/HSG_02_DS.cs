@@ -280,9 +280,8 @@ namespace vBHXH.FrmUserControl
             catch (Exception ex)
             {
                 FormatProcess.ShowException(ex);
+                return false;
             }
-            // Returns true even when the save threw, because the exception is only shown to the
-            // user.
             return true;
         }
 
