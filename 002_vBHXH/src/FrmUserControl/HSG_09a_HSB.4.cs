@@ -61,6 +61,7 @@ namespace vBHXH.FrmUserControl
             catch (Exception ex)
             {
                 FormatProcess.ShowException(ex, false);
+                return false;
             }
             return true;
         }
