@@ -231,8 +231,8 @@ namespace vBHXH.FrmUserControl
             catch (Exception ex)
             {
                 FormatProcess.ShowException(ex, false);
+                return false;
             }
-            // Always returns true, even after an exception has been shown to the user.
             return true;
         }
         protected override bool Delete()
