@@ -328,8 +328,8 @@ namespace vBHXH.FrmUserControl.QD_636
             catch (Exception ex)
             {
                 ex.ShowException();
+                return false;
             }
-            // Always returns true. Failures are only shown through ShowException.
             return true;
         }
         #endregion
