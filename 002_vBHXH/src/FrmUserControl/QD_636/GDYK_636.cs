@@ -336,9 +336,8 @@ namespace vBHXH.FrmUserControl.QD_636
             catch (Exception ex)
             {
                 FormatProcess.ShowException(ex);
+                return false;
             }
-            // Errors are only shown to the user; the method reports success even when the save
-            // threw.
             return true;
         }
         public override DataTable GetTable()
