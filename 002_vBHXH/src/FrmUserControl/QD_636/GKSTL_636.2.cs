@@ -240,8 +240,8 @@ namespace vBHXH.FrmUserControl.QD_636
 			catch (Exception ex)
 			{
 				FormatProcess.ShowException(ex, false, "");
+				return false;
 			}
-			// Returns true even when saving failed; the error is shown only.
 			return true;
 		}
 		#endregion
