@@ -356,6 +356,7 @@ namespace vBHXH.FrmUserControl.QD_636
             catch (Exception ex)
             {
                 FormatProcess.ShowException(ex);
+                return false;
             }
             return true;
         }
