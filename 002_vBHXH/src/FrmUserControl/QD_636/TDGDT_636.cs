@@ -365,6 +365,7 @@ namespace vBHXH.FrmUserControl.QD_636
             catch (Exception ex)
             {
                 ex.ShowException();
+                return false;
             }
             return true;
         }
@@ -574,8 +575,8 @@ namespace vBHXH.FrmUserControl.QD_636
                 }
             }
 
-
             return false;
+
         }
     
         #region event
