@@ -404,10 +404,9 @@ namespace vBHXH.FrmUserControl.QD_636
             catch (Exception e)
             {
                 FormatProcess.ShowException(e);
+                return false;
             }
 
-            // true is returned even when the save threw and the exception was shown, so callers
-            // cannot detect a failed save from the result.
             return true;
         }
 
@@ -649,8 +648,8 @@ namespace vBHXH.FrmUserControl.QD_636
                 default:
                     break;
             }
-
             return false;
+
         }
 
         private void ugDanhSach_InitializeLayout(Object sender, InitializeLayoutEventArgs e)
