@@ -347,10 +347,9 @@ namespace vBHXH.FrmUserControl.QD_636
             catch (Exception ex)
             {
                 FormatProcess.ShowException(ex, false, "");
+                return false;
             }
 
-            // This returns true even when the save threw an exception; the failure is only shown
-            // to the user.
             return true;
         }
         public override DataTable GetTable()
@@ -580,8 +579,8 @@ namespace vBHXH.FrmUserControl.QD_636
                     }
                     break;
             }
-
             return false;
+
         }
 
         #region grdData GridControl
