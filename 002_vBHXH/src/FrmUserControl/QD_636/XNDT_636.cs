@@ -370,6 +370,7 @@ namespace vBHXH.FrmUserControl.QD_636
             catch (Exception ex)
             {
                 ex.ShowException();
+                return false;
             }
 
             return true;
