@@ -158,6 +158,7 @@ namespace vBHXH.FrmUserControl
                 // Errors raised outside the inner transaction block, such as opening the session,
                 // are reported to the user here.
                 FormatProcess.ShowException(ex, false, "");
+                return false;
             }
             return true;
         }
