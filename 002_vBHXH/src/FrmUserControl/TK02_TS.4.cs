@@ -182,8 +182,8 @@ namespace vBHXH.FrmUserControl
             catch (System.Exception ex)
             {
                 FormatProcess.ShowException(ex, false, "");
+                return false;
             }
-            // True is returned even when the save threw, since the exception is only shown.
             return true;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
