@@ -490,10 +490,9 @@ namespace vBHXH.FrmUserControl
             catch (Exception ex)
             {
                 FormatProcess.ShowException(ex, false, "");
+                return false;
 
             }
-            // The caller gets true whether or not a step above threw. An error is only reported
-            // through ShowException.
             return true;
         }
 
