@@ -216,7 +216,6 @@ namespace vBHXH.FrmUserControl
                 }
 
                 // Updates run first, then inserts, then the deletions gathered by the base class.
-                // An exception is shown but the method still returns true.
                 _hs_03a_DSCLTH_dtSrv.Update(update);
                 _hs_03a_DSCLTH_dtSrv.Add(insert);
                 _hs_03a_DSCLTH_dtSrv.Delete(IdDelete);
@@ -224,6 +223,7 @@ namespace vBHXH.FrmUserControl
             catch (Exception ex)
             {
                 FormatProcess.ShowException(ex);
+                return false;
             }
             return true;
         }
