@@ -389,6 +389,7 @@ namespace vBHXH.FrmUserControl
             catch (Exception ex)
             {
                 ex.ShowException();
+                return false;
             }
             return true;
         }
