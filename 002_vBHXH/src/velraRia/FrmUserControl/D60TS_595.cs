@@ -389,9 +389,8 @@ namespace vBHXH.FrmUserControl
             catch (Exception ex)
             {
                 FormatProcess.ShowException(ex);
+                return false;
             }
-            // Returns true even when the catch ran, so callers cannot tell a failed save from a
-            // good one by the result.
             return true;
         }
 
