@@ -55,8 +55,8 @@ namespace vBHXH.FrmUserControl
         #region Base Method
 
         /// <summary>
-        /// Returns true as soon as one row fails BatLoiDongCotSai, and false when every row passes
-        /// or the check throws. The "Ma" column is passed so the salary check in BatLoiDongCotSai
+        /// Returns true as soon as one row fails BatLoiDongCotSai or the check throws, and false
+        /// when every row passes. The "Ma" column is passed so the salary check in BatLoiDongCotSai
         /// is not skipped.
         /// </summary>
         public override bool ValidateData()
@@ -73,7 +73,7 @@ namespace vBHXH.FrmUserControl
             catch (Exception ex)
             {
                 FormatProcess.ShowException(ex, false, "");
-                return false;
+                return true;
             }
         }
 
