@@ -788,7 +788,7 @@ namespace vBHXH.FrmUserControl
                     // Skips non-editable rows and rows whose checkAdd starts with "⸙". It also
                     // skips rows whose TraTheBool cell holds anything other than the grid's
                     // placeholder text.
-                    if (!CheckEnumD02TS.IsColumnEdit(row) || string.IsNullOrEmpty(row.Cells[cls_D02.NameProperty(x => x.STT)].ToString()) || row.Cells["checkAdd"].Value.ToString().StartsWith("⸙") || row.Cells[cls_D02.NameProperty(x => x.TraTheBool)].Value.ToString() != "Drag row here...")
+                    if (!CheckEnumD02TS.IsColumnEdit(row) || string.IsNullOrEmpty(Convert.ToString(row.Cells[cls_D02.NameProperty(x => x.STT)].Value)) || row.Cells["checkAdd"].Value.ToString().StartsWith("⸙") || row.Cells[cls_D02.NameProperty(x => x.TraTheBool)].Value.ToString() != "Drag row here...")
                         continue;
                     if (row.Cells[cls_D02.NameProperty(x => x.CT50)].Value != null && !(row.Cells[cls_D02.NameProperty(x => x.CT50)].Value is DBNull) && row.Cells[cls_D02.NameProperty(x => x.CT50)].Value.ToString().StrNotNullOrEmpty() && row.Cells[cls_D02.NameProperty(x => x.STT)].Value.ToString() == "1" && row.Cells[cls_D02.NameProperty(x => x.CT02)].Value.ToString().StrNotNullOrEmpty())
                     {
@@ -804,7 +804,7 @@ namespace vBHXH.FrmUserControl
                     {
                         foreach (UltraGridRow row in ultraGridD02.Rows)
                         {
-                            if (CheckEnumD02TS.IsColumnEdit(row) && !string.IsNullOrEmpty(row.Cells[cls_D02.NameProperty(x => x.STT)].ToString()) && row.Cells[53].Value.ToString().Equals("1") && row.Cells[cls_D02.NameProperty(x => x.TraTheBool)].Value.ToString() == "Drag row here...")
+                            if (CheckEnumD02TS.IsColumnEdit(row) && !string.IsNullOrEmpty(Convert.ToString(row.Cells[cls_D02.NameProperty(x => x.STT)].Value)) && row.Cells[53].Value.ToString().Equals("1") && row.Cells[cls_D02.NameProperty(x => x.TraTheBool)].Value.ToString() == "Drag row here...")
                             {
                                 if (row.Cells[cls_D02.NameProperty(x => x.CT50)].Value != null && !(row.Cells[cls_D02.NameProperty(x => x.CT50)].Value is DBNull) && row.Cells[cls_D02.NameProperty(x => x.CT50)].Value.ToString().StrNotNullOrEmpty() &&
                                     ulgrBBTraThe.Cells[_mapNameBHYT.NameProperty(x => x.IDD02)].Value.CastGuid() ==
