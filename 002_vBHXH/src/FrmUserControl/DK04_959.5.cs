@@ -291,7 +291,7 @@ namespace vBHXH.FrmUserControl
                             }
                             // Every imported row must carry a MapTK01 key, so an empty one gets a
                             // new Guid.
-                            if(item.Cells["MapTK01"].Value == null || ConvertProcess.StrIsNullOrEmpty(item.Cells["MapTK01"].ToString()))
+                            if(item.Cells["MapTK01"].Value == null || ConvertProcess.StrIsNullOrEmpty(Convert.ToString(item.Cells["MapTK01"].Value)))
                             {
                                 item.Cells["MapTK01"].Value = Guid.NewGuid();
                             }
@@ -336,7 +336,7 @@ namespace vBHXH.FrmUserControl
                             {
                                 item.Cells["ChuHo"].Value = item.Cells["ChuHo"].Text.Substring(0, 255);
                             }
-                            if (item.Cells["MapTK01"].Value == null || ConvertProcess.StrIsNullOrEmpty(item.Cells["MapTK01"].ToString()))
+                            if (item.Cells["MapTK01"].Value == null || ConvertProcess.StrIsNullOrEmpty(Convert.ToString(item.Cells["MapTK01"].Value)))
                             {
                                 item.Cells["MapTK01"].Value = Guid.NewGuid();
                             }
