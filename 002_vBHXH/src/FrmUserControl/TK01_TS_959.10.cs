@@ -34,7 +34,7 @@ namespace vBHXH.FrmUserControl
                 {
                     // Rows with empty STT_MA cell text are ignored in every pass over the DK05
                     // grid.
-                    if (string.IsNullOrEmpty(row.Cells[CommonData.STT_MA].ToString()))
+                    if (string.IsNullOrEmpty(Convert.ToString(row.Cells[CommonData.STT_MA].Value)))
                     {
                         continue;
                     }
@@ -119,7 +119,7 @@ namespace vBHXH.FrmUserControl
                         {
                             // Only DK05 rows passing CheckEnumD02TS.IsColumnEdit can supply values
                             // here.
-                            if (!CheckEnumD02TS.IsColumnEdit(tk01) || string.IsNullOrEmpty(tk01.Cells[CommonData.STT_MA].ToString()))
+                            if (!CheckEnumD02TS.IsColumnEdit(tk01) || string.IsNullOrEmpty(Convert.ToString(tk01.Cells[CommonData.STT_MA].Value)))
                             {
                                 continue;
                             }
