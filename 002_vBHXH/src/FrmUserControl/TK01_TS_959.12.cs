@@ -43,7 +43,7 @@ namespace vBHXH.FrmUserControl
                     {
                         continue;
                     }
-                    if (string.IsNullOrEmpty(row.Cells[HS_TK.TT].ToString()))
+                    if (string.IsNullOrEmpty(Convert.ToString(row.Cells[HS_TK.TT].Value)))
                     {
                         continue;
                     }
@@ -120,7 +120,7 @@ namespace vBHXH.FrmUserControl
                     {
                         foreach (UltraGridRow rowD02 in ultraGridD02.Rows)
                         {
-                            if (CheckEnumD02TS.IsColumnEdit(rowD02) && !string.IsNullOrEmpty(rowD02.Cells[HS_TK.TT].ToString()) && rowD02.Cells[property.NameProperty((hs_D02TS_959_dt x) => x.CT50)].Value != null && !(rowD02.Cells[property.NameProperty((hs_D02TS_959_dt x) => x.CT50)].Value is DBNull) && ConvertProcess.StrNotNullOrEmpty(rowD02.Cells[property.NameProperty((hs_D02TS_959_dt x) => x.CT50)].Value.ToString()) && rowD02.Cells[property.NameProperty((hs_D02TS_959_dt x) => x.CT50)].Value.ToString() == row2.Cells[mapName.NameProperty((hs_TK01TS_959_dt x) => x.IDD02)].Value.ToString())
+                            if (CheckEnumD02TS.IsColumnEdit(rowD02) && !string.IsNullOrEmpty(Convert.ToString(rowD02.Cells[HS_TK.TT].Value)) && rowD02.Cells[property.NameProperty((hs_D02TS_959_dt x) => x.CT50)].Value != null && !(rowD02.Cells[property.NameProperty((hs_D02TS_959_dt x) => x.CT50)].Value is DBNull) && ConvertProcess.StrNotNullOrEmpty(rowD02.Cells[property.NameProperty((hs_D02TS_959_dt x) => x.CT50)].Value.ToString()) && rowD02.Cells[property.NameProperty((hs_D02TS_959_dt x) => x.CT50)].Value.ToString() == row2.Cells[mapName.NameProperty((hs_TK01TS_959_dt x) => x.IDD02)].Value.ToString())
                             {
                                 foreach (KeyValuePair<string, string> item2 in dicMap_TK01_D02)
                                 {
