@@ -766,7 +766,7 @@ namespace vBHXH.FrmUserControl
                                                 newrow[column.ColumnName] = rows[column.ColumnName];
                                             }
                                             if (!string.IsNullOrEmpty(newrow["SoKCBBanDau"].ToString()))
-                                                _tableNhanSu.Rows.InsertAt(newrow, _tableNhanSu.Rows.Count - 1);
+                                                _tableNhanSu.Rows.InsertAt(newrow, _tableNhanSu.Rows.Count);
                                         }
 
                                     }
