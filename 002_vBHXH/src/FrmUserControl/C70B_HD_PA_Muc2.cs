@@ -976,7 +976,7 @@ namespace vBHXH.FrmUserControl
                                                         Dr[col.ColumnName] = row[col.ColumnName];
                                                     }
                                                     if (!string.IsNullOrEmpty(Dr["HoTen"].ToString()))
-                                                        _tableNhanSu.Rows.InsertAt(Dr, _tableNhanSu.Rows.Count - 1);
+                                                        _tableNhanSu.Rows.InsertAt(Dr, _tableNhanSu.Rows.Count);
                                                 }
                                             }
 
