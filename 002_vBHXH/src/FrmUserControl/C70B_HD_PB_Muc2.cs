@@ -948,7 +948,7 @@ namespace vBHXH.FrmUserControl
                                                 row[column.ColumnName] = sapXepDaTa[column.ColumnName];
                                             }
                                             if (!string.IsNullOrEmpty(row[ColumnName._bdcMaSoHoSo].ToString()))
-                                                _tableNhanSu.Rows.InsertAt(row, _tableNhanSu.Rows.Count - 1);
+                                                _tableNhanSu.Rows.InsertAt(row, _tableNhanSu.Rows.Count);
                                         }
                                     }
                                 }
