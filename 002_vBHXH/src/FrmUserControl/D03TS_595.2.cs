@@ -355,7 +355,7 @@ namespace vBHXH.FrmUserControl
                                             }
 
                                             if (!string.IsNullOrEmpty(newRow[_mapName.NameProperty(a => a.HoTen)].ToString()))
-                                                _tableNhanSu.Rows.InsertAt(newRow, _tableNhanSu.Rows.Count - 1);
+                                                _tableNhanSu.Rows.InsertAt(newRow, _tableNhanSu.Rows.Count);
                                         }
                                     }
                                 }
