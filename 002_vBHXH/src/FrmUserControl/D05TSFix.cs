@@ -882,8 +882,7 @@ namespace vBHXH.FrmUserControl
                                     }
 
                                     // In add-new mode, the existing rows of this section are kept
-                                    // and inserted before the last row added so far, which is the
-                                    // previous template row.
+                                    // and added after the rows added so far.
                                     if (d05TsAddNew && dt.AsEnumerable().Any(c => !string.IsNullOrEmpty(c.Field<D02TSEnum>("STT").ToString()) && c.Field<D02TSEnum>("STT") == dsTsEnum) && dt.Rows.Count >= 1)
                                     {
 
@@ -896,7 +895,7 @@ namespace vBHXH.FrmUserControl
                                             {
                                                 newRow[col.ColumnName] = row[col.ColumnName];
                                             }
-                                            if (!string.IsNullOrEmpty(newRow["Ma"].ToString())) _tableNhanSu.Rows.InsertAt(newRow, _tableNhanSu.Rows.Count - 1);
+                                            if (!string.IsNullOrEmpty(newRow["Ma"].ToString())) _tableNhanSu.Rows.InsertAt(newRow, _tableNhanSu.Rows.Count);
                                         }
                                     }
                                 }
