@@ -297,7 +297,7 @@ namespace vBHXH.FrmUserControl
                                                 }
                                         
                                                 if (!string.IsNullOrEmpty(loaiNb[_mapName.NameProperty(t => t.HoTen)].ToString()))
-                                                    _tableNhanSu.Rows.InsertAt(loaiNb, _tableNhanSu.Rows.Count - 1);
+                                                    _tableNhanSu.Rows.InsertAt(loaiNb, _tableNhanSu.Rows.Count);
                                             }
                                         }
                                         
