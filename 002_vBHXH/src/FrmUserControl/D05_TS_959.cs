@@ -1644,7 +1644,7 @@ namespace vBHXH.FrmUserControl
                                                 r[col.ColumnName] = rowNew[col.ColumnName];
                                             }
                                             if (!string.IsNullOrEmpty(r["CT02"].ToString()))
-                                                _tableNhanSu.Rows.InsertAt(r, _tableNhanSu.Rows.Count - 1);
+                                                _tableNhanSu.Rows.InsertAt(r, _tableNhanSu.Rows.Count);
 
                                         }
 
