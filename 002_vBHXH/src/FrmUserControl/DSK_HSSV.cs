@@ -1081,8 +1081,7 @@ namespace vBHXH.FrmUserControl
                                             }
                                         }
                                         // With AddNew, existing grid rows of the same type are
-                                        // copied back in. InsertAt at Count - 1 puts each one
-                                        // before the last row added so far.
+                                        // copied back in after the rows added so far.
                                         if (isAddnew && dataSource.AsEnumerable().Any(c => !string.IsNullOrEmpty(c.Field<DSK_HSSV.DSK_HSSVEnum>(CaseClass._nDSK_HSSV_HIEN_LOAI).ToString()) && c.Field<DSK_HSSV.DSK_HSSVEnum>(CaseClass._nDSK_HSSV_HIEN_LOAI) == dsTsEnum))
                                         {
                                             if (dataSource.Rows.Count < 1)
@@ -1095,7 +1094,7 @@ namespace vBHXH.FrmUserControl
                                                     dtrowEx[col.ColumnName] = row[col.ColumnName];
                                                 }
                                                 if (!string.IsNullOrEmpty(dtrowEx[CaseClass._nDSK_HSSV_HoTen].ToString()))
-                                                    _tableHSSV.Rows.InsertAt(dtrowEx, _tableHSSV.Rows.Count - 1);
+                                                    _tableHSSV.Rows.InsertAt(dtrowEx, _tableHSSV.Rows.Count);
                                             }
                                         }
                                     }
