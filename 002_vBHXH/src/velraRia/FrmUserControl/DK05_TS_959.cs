@@ -399,7 +399,7 @@ namespace vBHXH.FrmUserControl
                                                     rowTable[DK05TS_959_dt.COL_TEN] = rowTable[DK05TS_959_dt.COL_TEN].ToString().Substring(0, 255);
                                                 }
 
-                                                _tableNhanSu.Rows.InsertAt(rowTable, _tableNhanSu.Rows.Count - 1);
+                                                _tableNhanSu.Rows.InsertAt(rowTable, _tableNhanSu.Rows.Count);
                                             }
                                         }
                                     }
