@@ -303,7 +303,7 @@ namespace vBHXH
                             }
                             else
                             {
-                                luong.PhongBan = _phongban.ID.ToString();
+                                luong.PhongBan = tn.PhongBanId.ToString();
                             }
                             #endregion
 
