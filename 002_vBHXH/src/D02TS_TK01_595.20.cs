@@ -278,7 +278,7 @@ namespace vBHXH
                             }
                             else
                             {
-                                luongMoi.PhongBan = pbCha.ID.ToString();
+                                luongMoi.PhongBan = nv.PhongBanId.ToString();
                             }
 
 
