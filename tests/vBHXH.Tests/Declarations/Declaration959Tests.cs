@@ -704,5 +704,37 @@ namespace vBHXH.Tests.Declarations
         {
             screens.Dispose();
         }
+
+        [Fact]
+        public void The_D02_TS_transfer_of_082_gives_an_employee_in_a_department_a_salary_record_of_that_department()
+        {
+            string company = "S" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            DangNhap.ThongTinCongTy.ID = company;
+            DangNhap.IDCongTy = company;
+            var departments = IoC.Resolve<Ins_phongbanService>();
+            var top = new ns_phongban { Ma = company + "T", Ten = "Văn phòng", CongTyId = company, viTri = "1" };
+            departments.AddOrUpdate(top);
+            var own = new ns_phongban { Ma = company + "K", Ten = "Phòng kế toán", CongTyId = company, ChaId = top.ID, viTri = "2" };
+            departments.AddOrUpdate(own);
+            IoC.Resolve<Ins_hosonhansuService>().AddOrUpdate(new ns_hosonhansu
+            {
+                Ma = company + "0", HovaTen = "Trần Thị Lan", CongTyId = company, MaPhongBan = own.Ma, PhongBanId = own.ID
+            });
+            var period = Period("082", 5);
+            var screen = Open(new _500_ThuBHXH(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
+            var form = DeclarationScreenTests.Field<D02TS_959_Moi>(screen, "_usercontrol_D02TS_959_Moi");
+            form.IdRef = period.ID.ToString();
+            DeclarationScreenTests.Field<Control>(form, "txtDot").Text = "1";
+            IoC.Resolve<Ihs_D02TS_959_dtService>().AddUpdateDelete_20160321(new[]
+            {
+                new hs_D02TS_959_dt { IdRef = period.ID, DotTrongThang = "1", STT = 111, MANN = company + "0", PA = "TC", CT02 = "Trần Thị Lan", MucDong = "5000000" }
+            }, new int[0]);
+
+            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(DeclarationScreenTests.Field<Control>(form, "btnLuuDuLieuHSNS"), new object[] { EventArgs.Empty });
+
+            Assert.Contains(messages, m => m.Contains("Cập nhật vào Nhân Sự thành công!"));
+            Assert.Equal(own.ID.ToString(), IoC.Resolve<Ins_hosonhansu_LuongService>().Get_ByMaNhanVien(company + "0").Last().PhongBan);
+        }
     }
 }
