@@ -103,9 +103,9 @@ namespace vBHXH
                         var lstPBFull = lstPhong.Where(x => x.Ma != MaPBCha).ToList();          // Danh sach Phongban
                         if (lstPBFull != null && lstPBFull.Count > 0)
                         {
-                            // Keyed by department name, so two departments sharing a name make Add
-                            // throw, and the catch below ends the transfer.
-                            lstPBFull.ForEach(x => d_dsPhongBan.Add(x.Ten, x));      // Gom phongban thanh dict
+                            // Keyed by department name: of two departments sharing a name the first
+                            // is kept, and one without a name is skipped.
+                            lstPBFull.ForEach(x => { if (x.Ten != null && !d_dsPhongBan.ContainsKey(x.Ten)) d_dsPhongBan.Add(x.Ten, x); });      // Gom phongban thanh dict
                         }
 
                         // Chuyển mới
