@@ -726,8 +726,7 @@ namespace vBHXH
                 using (var prev = new PreviewForm(rtpdksd))
                 {
                     prev.WindowState = FormWindowState.Maximized;
-                    // The parameter handler is added every time this runs, so each call adds one
-                    // more subscription to the same report slot.
+                    rtpdksd.GetReportParameter -= rptHoSo_101_01DKBB_GetReportParameter;
                     rtpdksd.GetReportParameter += rptHoSo_101_01DKBB_GetReportParameter;
                     rtpdksd.Prepare();
                     if (ketXuat)
