@@ -411,22 +411,26 @@ namespace vBHXH
                         {
                             ZMessageNotify.OkError(AlertResource.Sign_NotExistID_Account,
                                 AlertResource.Sign_Error);
+                            return false;
                         }
                         else
                         {
                             ZMessageNotify.OkWarning(AlertResource.Sign_Error,
                                 AlertResource.Notice);
+                            return false;
                         }
                     }
                     catch (Exception ex)
                     {
                         FormatProcess.ShowException(ex);
+                        return false;
                     }
                 }
             }
             catch (Exception e)  
             {
                 FormatProcess.ShowException(e);
+                return false;
             }
             return true;
         }
