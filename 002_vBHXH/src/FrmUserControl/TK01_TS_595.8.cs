@@ -19,9 +19,11 @@ namespace vBHXH.FrmUserControl
             // Clearing check makes SaveDetail send status 2 to UpdateByID instead of 1; SaveDetail
             // sets it back to true once it succeeds.
             check = false;
-            SaveDetail();
-            // The reload runs even when SaveDetail returns false.
-            LoadDetail();
+            // The reload runs only when SaveDetail succeeded, so unsaved grid edits stay.
+            if (SaveDetail())
+                LoadDetail();
+            else
+                ZMessageNotify.OkError("Lưu dữ liệu không thành công", MainResource.textCaption);
         }
 
         /// <summary>
