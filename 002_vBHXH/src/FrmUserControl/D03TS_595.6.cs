@@ -76,11 +76,12 @@ namespace vBHXH.FrmUserControl
 			// Must be cleared before SaveDetail, which reads it to choose the draft status and
 			// then resets it.
 			this.check = false;
-			this.SaveDetail();
-			this.SaveMaster();
-			// Reloading after both saves refreshes the grid from what was stored, including
-			// generated ID_TK01 values.
-			this.LoadDetail();
+			bool detailSaved = this.SaveDetail();
+			bool masterSaved = this.SaveMaster();
+			// Reloading after both saves succeeded refreshes the grid from what was stored,
+			// including generated ID_TK01 values; after a failure the unsaved edits stay.
+			if (detailSaved && masterSaved)
+				this.LoadDetail();
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
