@@ -51,10 +51,11 @@ namespace vBHXH.FrmUserControl
 			// Clearing check makes SaveDetail mark the filing period with status 2 instead of 1.
 			check = false;
 			// Detail rows are saved before the header so that the header's count is taken after
-			// row changes; the grid is then reloaded.
-			SaveDetail();
-			SaveMaster();
-			LoadDetail();
+			// row changes; the grid is then reloaded when both succeeded.
+			bool detailSaved = SaveDetail();
+			bool masterSaved = SaveMaster();
+			if (detailSaved && masterSaved)
+				LoadDetail();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
