@@ -176,5 +176,39 @@ namespace vBHXH.Tests.Declarations
 
         private static string[] Names(Ihs_D05TS_595_dtService srv, kykekhai kk) =>
             srv.GetAllByIDRef(kk.ID).Where(r => r.STT == 111 && !string.IsNullOrEmpty(r.HoTen)).Select(r => r.HoTen).OrderBy(n => n, StringComparer.Ordinal).ToArray();
+
+        [Fact]
+        public void F7_with_Dot_1_picked_then_the_open_Dot_2_copies_nothing_of_Dot_1()
+        {
+            var kk = Periods("DVCPNO");
+            var srv = IoC.Resolve<Ihs_TK01TS_595_dtService>();
+            var tk01 = Open<vBHXH.FrmUserControl.TK01_TS_595>(kk[0], "tokhai_tk01ts595", "tab_TK01TS_595", out var screen);
+            Person(S.Table(tk01, "ugDanhSach"), S.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(tk01, "ugDanhSach"), "Nguyễn Văn An", "0101234567", "Nam");
+            Assert.True(screen.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
+            tk01 = Open<vBHXH.FrmUserControl.TK01_TS_595>(kk[1], "tokhai_tk01ts595", "tab_TK01TS_595", out screen);
+            Person(S.Table(tk01, "ugDanhSach"), S.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(tk01, "ugDanhSach"), "Lê Văn Cường", "0101234569", "Nam");
+            Assert.True(screen.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
+
+            // Đợt 1 of 12 picked, then Đợt 2, the period open (refused), and "Chấp nhận" pressed.
+            var answer = new Timer { Interval = 100 };
+            FrmCopyData answered = null;
+            answer.Tick += (s, e) =>
+            {
+                var f = Application.OpenForms.OfType<FrmCopyData>().FirstOrDefault(x => x.Visible);
+                if (f == null) return;
+                if (f == answered) { f.Close(); return; }
+                answered = f;
+                S.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(f, "cbbThang").Value = 12;
+                S.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(f, "cbbDot").Value = 1;
+                S.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(f, "cbbDot").Value = 2;
+                S.Field<Infragistics.Win.UltraWinEditors.UltraOptionSet>(f, "ultraOptionSet1").CheckedIndex = Append;
+                Click(S.Field<Control>(f, "btnChapNhan"));
+            };
+            answer.Start();
+            Click(S.Field<Control>(tk01, "btnSaoChep"));
+            answer.Dispose();
+            Assert.True(screen.ClickF5(), string.Join(" | ", screens.Dialogs.Texts));
+            Assert.Equal(new[] { "Lê Văn Cường" }, srv.GetAll_hs_TK01TS_595_dt_ByIDRef(kk[1].ID).Select(r => r.HoTen));
+        }
     }
 }
