@@ -66,7 +66,8 @@ namespace vBHXH.Frm
                     ugDanhSach.DataSource = dtDanhSach;
                     // The duplicate check runs on the bound table before edits are tracked.
                     KiemTraTrungLapDuLieu(dtDanhSach);
-                    // The edit handler is attached only when rows were loaded.
+                    // The edit handler is attached only when rows were loaded, and only once.
+                    ugDanhSach.AfterExitEditMode -= new System.EventHandler(ugDanhSach_AfterExitEditMode);
                     ugDanhSach.AfterExitEditMode += new System.EventHandler(ugDanhSach_AfterExitEditMode);
                 }
 
