@@ -307,9 +307,9 @@ namespace vBHXH.Frm
             };
             if (dialog.ShowDialog() == DialogResult.OK)
             {
-                // The extension comparison is exact and case-sensitive, so a file ending in
-                // ".XLS" is rejected. Import reads the binary .xls format only.
-                if (!File.Exists(dialog.FileName) || !".xls".Equals(Path.GetExtension(dialog.FileName)))
+                // The extension comparison ignores case, so a file ending in ".XLS" is accepted.
+                // Import reads the binary .xls format only.
+                if (!File.Exists(dialog.FileName) || !".xls".Equals(Path.GetExtension(dialog.FileName), StringComparison.OrdinalIgnoreCase))
                 {
                     new FMessage(new Error(), MainResource.textCaption, AlertResource.Error_InvalidFileTemplate).Ok();
                 }
