@@ -70,10 +70,9 @@ namespace vBHXH.Frm
             if (choosenFile.ShowDialog() == DialogResult.OK)
             {
                 // Both checks must pass: the file must still exist, and its extension must equal
-                // ExcelExtension exactly, compared case-sensitively, so ".XLSX" fails if the
-                // expected value is ".xlsx".
+                // ExcelExtension, compared ignoring case, so ".XLS" passes as ".xls" does.
                 if (!(File.Exists(choosenFile.FileName) &&
-                      vBHXH.Static.ExcelExtension.Equals(Path.GetExtension(choosenFile.FileName))))
+                      vBHXH.Static.ExcelExtension.Equals(Path.GetExtension(choosenFile.FileName), StringComparison.OrdinalIgnoreCase)))
                 {
                     var messageBox = new FMessage(new Error(), MainResource.textCaption,AlertResource.Error_InvalidFileTemplate);
                     messageBox.Ok();
