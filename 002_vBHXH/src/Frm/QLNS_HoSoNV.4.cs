@@ -265,9 +265,8 @@ namespace vBHXH.Frm
                 };
                 if (fDialog.ShowDialog() != DialogResult.Cancel)
                 {
-                    // The extension check is an exact, case-sensitive string comparison, so a file
-                    // that passes the dialog filter can still be rejected here.
-                    if (!File.Exists(fDialog.FileName) || !Static.ExcelExtension.Equals(Path.GetExtension(fDialog.FileName)))
+                    // The extension check ignores case, so a file ending in ".XLS" passes as ".xls".
+                    if (!File.Exists(fDialog.FileName) || !Static.ExcelExtension.Equals(Path.GetExtension(fDialog.FileName), StringComparison.OrdinalIgnoreCase))
                     {
                         new FMessage(new Error(), MainResource.textCaption, AlertResource.Error_InvalidFileTemplate).Ok();
                         return;
