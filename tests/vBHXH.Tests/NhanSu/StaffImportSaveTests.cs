@@ -109,5 +109,46 @@ namespace vBHXH.Tests.NhanSu
                     Assert.Equal(1, DeclarationScreenTests.Field<UltraGrid>(detail, "ugDanhSachGiaDinh").Rows.Count);
                 }
         }
+
+        [Fact]
+        public void Importing_a_family_member_of_an_employee_whose_stored_member_has_no_id_card_stores_the_new_member()
+        {
+            IoC.Resolve<Ins_tongiaoService>().Update(new[] { new ns_tongiao { ID = 0, Ten = "Không" } });
+            IoC.Resolve<Idanhmuc_tinhtrangHNService>().CreateNew(new danhmuc_tinhtrangHN { Ten = "Độc thân" });
+            CaseClass.LstNsTongiaos.Clear();
+            CaseClass.LstDanhmucTinhtrangHns.Clear();
+            string department = StaffRecordsTests.AddDepartment("Phòng gia đình", null);
+            var employee = new ns_hosonhansu { HovaTen = "Nguyễn Văn An", MaSoBHXH = "0101234567", MaPhongBan = department, CongTyId = company,
+                PhongBanId = IoC.Resolve<Ins_phongbanService>().Get_ByMaPhongBan(department)[0].ID, NgaySinh = "01/02/1990", GioiTinh = 1 };
+            IoC.Resolve<Ins_hosonhansuService>().AddOrUpdate(employee);
+            var family = IoC.Resolve<Ins_hosonhansu_GiaDinhService>();
+            family.Add(new[] { new ns_hosonhansu_GiaDinh { Ma_GiaDinh = employee.Ma, HoTen = "Nguyễn Văn Bình", MaSoBHXH = "0107654321" } }); // entered without an ID card
+            string file = Path.Combine(Path.GetTempPath(), "vbhxh-import-" + Guid.NewGuid().ToString("N") + ".xls");
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("vi-VN");
+            try
+            {
+                using (new ScreenHost())
+                using (var form = new FrmImportExcel_NSHSNV { FileName = file, MaPhongBan = department })
+                {
+                    StaffImportTests.WriteFile(form, file, new[]
+                        {
+                            new Dictionary<string, string> { { "stt", "1" }, { "HoTen", "Lê Thị Hoa" }, { "GioiTinh", "0" }, { "NamSinh", "05/06/1992" }, { "QuanHe", "Vợ" }, { "CMND", "012345678" } }
+                        },
+                        new Dictionary<string, string> { { "BoSung1", "1" }, { "HovaTen", "Nguyễn Văn An" }, { "NgaySinh", "01/02/1990" }, { "GioiTinh", "1" }, { "DanToc", "1" }, { "QuocTich", "1" },
+                            { "HoKhauTinhThanh", "01" }, { "HoKhauQuanHuyen", "001" }, { "DiaChiTinhThanh", "01" }, { "DiaChiQuanHuyen", "001" }, { "MaSoBHXH", "0101234567" }, { "MucLuong", "5000000" } });
+                    Assert.Equal(DialogResult.OK, form.Import());
+                    form.Show();
+                    typeof(FrmImportExcel_NSHSNV).GetMethod("btnLuu_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+                File.Delete(file);
+            }
+
+            Assert.Equal(new[] { "Lê Thị Hoa", "Nguyễn Văn Bình" }, family.Get_ByMaNhanVien(employee.Ma).Select(x => x.HoTen).OrderBy(x => x));
+        }
     }
 }
