@@ -116,5 +116,18 @@ namespace vBHXH.Tests.NhanSu
             try { return call(); }
             finally { timer.Stop(); timer.Dispose(); }
         }
+
+        [Fact]
+        public void The_import_reads_an_xls_file_whose_extension_is_written_in_capitals()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "vbhxh-import-" + Guid.NewGuid().ToString("N") + ".XLS");
+            using (new Declarations.ScreenHost())
+            using (var form = new FrmImportExcel_NSHSNV { FileName = file, MaPhongBan = StaffRecordsTests.AddDepartment("Phòng chữ hoa", null) })
+            {
+                WriteFile(form, file, new Dictionary<string, string>[0], new Dictionary<string, string> { { "HovaTen", "Nguyễn Văn An" }, { "NgaySinh", "01/02/1990" } });
+                Assert.Equal(DialogResult.OK, Answering(form.Import));
+            }
+            File.Delete(file);
+        }
     }
 }
