@@ -58,6 +58,7 @@ namespace vBHXH.Frm
                 // Id 0 opens the detail form for a new file in the current department.
                 var fChiTietHoSoNV = new QLNS_ChiTietHoSoNV(0, MaPhongBan, "");
                 fChiTietHoSoNV.ShowDialog();
+                fChiTietHoSoNV.Dispose();
 
                 // LoadForm runs after the modal detail form closes, whether the user saved or
                 // cancelled.
