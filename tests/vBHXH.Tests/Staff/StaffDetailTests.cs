@@ -365,5 +365,37 @@ namespace vBHXH.Tests.Staff
 
             public void Dispose() => timer.Dispose();
         }
+
+        [Fact]
+        public void Support_entries_saved_twice_in_their_dialog_are_stored_once()
+        {
+            var id = AddEmployee("Nguyễn Văn An", NhanSu.StaffRecordsTests.AddDepartment("Phòng Kế toán", null), 0);
+            using (var f = new QLNS_HSNV_HoTroLD_Chitiet { MaNhanVien = id, Type = "Tn" })
+            {
+                f.LoadForm();
+                Show(f);
+                var row = ((System.Data.DataTable)DeclarationScreenTests.Field<UltraGrid>(f, "ugDanhSach").DataSource).Rows[0];
+                row[ns_hosonhansu_HoTroLD.Properties.TenHoTro] = "Trợ cấp tai nạn";
+                var save = typeof(QLNS_HSNV_HoTroLD_Chitiet).GetMethod("SaveDetail", Flags);
+                save.Invoke(f, null); // F5
+                save.Invoke(f, null); // F5 again
+            }
+            Assert.Equal("Trợ cấp tai nạn", Assert.Single(IoC.Resolve<Ins_hosonhansu_HoTroLDService>().Get_ByIDNhanVien(id, "Tn")).TenHoTro);
+        }
+
+        [Fact]
+        public void A_contract_saved_under_a_month_first_culture_keeps_its_effective_dates_day_first()
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US"); // as an Excel export leaves the thread
+            var contract = new ns_hosonhansu_HDLD();
+            using (var d = Show(new QLNS_HSNV_Luong_Chitiet(new ns_hosonhansu_Luong(), new List<ns_hosonhansu_Luong>(), contract, new List<ns_hosonhansu_HDLD>(), 0, "NV-01", 0)))
+            {
+                DeclarationScreenTests.Field<UltraDateTimeEditor>(d, "dtpHieuLucTu").Value = new DateTime(2026, 7, 5);
+                DeclarationScreenTests.Field<UltraDateTimeEditor>(d, "dtpHieuLucDen").Value = new DateTime(2027, 7, 4);
+                Assert.True((bool)typeof(QLNS_HSNV_Luong_Chitiet).GetMethod("Save", Flags).Invoke(d, null));
+            }
+            Assert.Equal("05/07/2026", contract.HieuLucTu);
+            Assert.Equal("04/07/2027", contract.HieuLucDen);
+        }
     }
 }
