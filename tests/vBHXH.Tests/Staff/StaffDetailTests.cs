@@ -397,5 +397,19 @@ namespace vBHXH.Tests.Staff
             Assert.Equal("05/07/2026", contract.HieuLucTu);
             Assert.Equal("04/07/2027", contract.HieuLucDen);
         }
+
+        [Fact]
+        public void The_work_history_lists_a_sick_leave_whose_disease_is_not_in_the_catalogue()
+        {
+            var id = AddEmployee("Nguyễn Văn An", NhanSu.StaffRecordsTests.AddDepartment("Phòng Kế toán", null), 0);
+            IoC.Resolve<Ins_hosonhansu_NghiOmService>().Save(new ns_hosonhansu_NghiOm
+                { IDNhanVien = id.ToString(), NgayNhapVien = "05/07/2026", NgayRaVien = "10/07/2026", NoiKCB = "Bệnh viện Bạch Mai", TenBenh = "999" });
+            using (var f = Show(new QLNS_HSNV_QuaTrinhLamViec { MaNhanVien = id }))
+            {
+                f.LoadForm();
+                var rows = ((System.Data.DataTable)DeclarationScreenTests.Field<UltraGrid>(f, "ugDanhSach").DataSource).Rows.Cast<System.Data.DataRow>();
+                Assert.Contains("Bệnh viện Bạch Mai", (string)Assert.Single(rows, r => (string)r["Noi"] == "QUÁ TRÌNH - NGHỈ ỐM")["noidung"]);
+            }
+        }
     }
 }
