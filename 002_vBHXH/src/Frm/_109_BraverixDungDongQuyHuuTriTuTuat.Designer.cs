@@ -349,7 +349,7 @@ namespace vBHXH.Frm
 
         public void SendData_Dinhkem()
         {
-            DinhKem_TabPage.Tab.Visible = true;
+            this.Invoke(new Action(() => DinhKem_TabPage.Tab.Visible = true));
             this.Invoke(new Action(() => _usercontrolDinhKem.LoaiDinhKem = Int32.Parse(MainResource.txtLoaiDinhKem109)));
             this.Invoke(new Action(() => _usercontrolDinhKem.IdRef = _idref));
             this.Invoke(new Action(() => _usercontrolDinhKem.LoadForm()));
@@ -368,7 +368,7 @@ namespace vBHXH.Frm
 
         public void SendData_D02TS()
         {
-            _D02TSTabPage.Tab.Visible = true;
+            this.Invoke(new Action(() => _D02TSTabPage.Tab.Visible = true));
            
             this.Invoke(new Action(() => _usercontrolD02Ts.IdRef = _idref));
             this.Invoke(new Action(() => _usercontrolD02Ts.LoadForm()));
