@@ -103,8 +103,8 @@ namespace vBHXH.Frm
 
                 CheckFormSaochep();
 
-                // Disabling the cross-thread check lets the loader threads set tab visibility
-                // directly, without Invoke.
+                // This turns off the cross-thread check for the whole process; the loader threads
+                // set tab visibility through Invoke.
                 Control.CheckForIllegalCrossThreadCalls = false;
 
                 bgwInsert = new BackgroundWorker();
@@ -487,7 +487,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_D01TS()
         {
-            ultraTabPage_D01Ts.Tab.Visible = true;
+            this.Invoke(new Action(() => ultraTabPage_D01Ts.Tab.Visible = true));
             this.Invoke(new Action(() => _usercontrolD01Ts.IdRef = _idref));
             this.Invoke(new Action(() => _usercontrolD01Ts.LoadForm()));
             // The increment and the comparison must happen under the same lock. Otherwise two
@@ -507,7 +507,7 @@ namespace vBHXH.Frm
 
         public void SendData_02gcdsbh()
         {
-            ultraTabPage_02gcdsbh.Tab.Visible = true;
+            this.Invoke(new Action(() => ultraTabPage_02gcdsbh.Tab.Visible = true));
             this.Invoke(new Action(() => _usercontrol02GcdSbh.IdRef = _idref));
             this.Invoke(new Action(() => _usercontrol02GcdSbh.LoadForm()));
             lock (_lockTotal)
@@ -525,7 +525,7 @@ namespace vBHXH.Frm
 
         public void SendData_TK01Ts()
         {
-            ultraTabPage_TK02TS.Tab.Visible = true;
+            this.Invoke(new Action(() => ultraTabPage_TK02TS.Tab.Visible = true));
             this.Invoke(new Action(() => _usercontrolTK02TS.IdRef = _idref));
             this.Invoke(new Action(() => _usercontrolTK02TS.LoadForm()));
             lock (_lockTotal)
@@ -547,7 +547,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_Dinhkem()
         {
-            DinhKem_TabPage.Tab.Visible = true;
+            this.Invoke(new Action(() => DinhKem_TabPage.Tab.Visible = true));
             this.Invoke(new Action(() => _usercontrolDinhKem.LoaiDinhKem = 0));
             this.Invoke(new Action(() => _usercontrolDinhKem.IdRef = _idref));
             this.Invoke(new Action(() => _usercontrolDinhKem.LoadForm()));
