@@ -151,8 +151,8 @@ namespace vBHXH.Frm
                 _totalThread = 0;
                 _totalThreadCount = 0;
 
-                // The background loader threads touch tab controls directly, so the cross-thread
-                // check is turned off for the whole process.
+                // The cross-thread check is turned off for the whole process; the background
+                // loader threads set tab visibility through Invoke.
                 Control.CheckForIllegalCrossThreadCalls = false;
                 // DoWork runs ClickF5 away from the UI thread, and the completion handler shows
                 // the success message. Only the constructor wires this worker here.
@@ -344,10 +344,9 @@ namespace vBHXH.Frm
 
         public void SendData_Dinhkem()
         {
-            // Tab visibility is set directly on this worker thread. The constructor turns off the
-            // cross-thread check, so no exception is raised here. The loader's properties are set
-            // through Invoke instead.
-            DinhKem_TabPage.Tab.Visible = true;
+            // Tab visibility and the loader's properties are set through Invoke from this worker
+            // thread.
+            Invoke(new Action(() => { DinhKem_TabPage.Tab.Visible = true; }));
             Invoke(new Action(() => { _usercontrolDinhKem.LoaiDinhKem = 0; }));
             Invoke(new Action(() => { _usercontrolDinhKem.IdRef = _idref; }));
             Invoke(new Action(() => { _usercontrolDinhKem.LoadForm(); }));
@@ -569,7 +568,7 @@ namespace vBHXH.Frm
 
         public void SendData_D01bTS1()
         {
-            D01bTS1TabPage.Tab.Visible = true;
+            Invoke(new Action(() => { D01bTS1TabPage.Tab.Visible = true; }));
             Invoke(new Action(() => { _usercontrolD01bTS1.IdRef = _idref; }));
             Invoke(new Action(() => { _usercontrolD01bTS1.LoadForm(); }));
 
@@ -589,7 +588,7 @@ namespace vBHXH.Frm
 
         public void SendData_D01TS1()
         {
-            D01TS1TabPage.Tab.Visible = true;
+            Invoke(new Action(() => { D01TS1TabPage.Tab.Visible = true; }));
             Invoke(new Action(() => { _usercontrolD01TS1.IdRef = _idref; }));
             Invoke(new Action(() => { _usercontrolD01TS1.Loai = MainResource.txtd01ts3051; }));
             Invoke(new Action(() => { _usercontrolD01TS1.LoadForm(); }));
@@ -610,7 +609,7 @@ namespace vBHXH.Frm
 
         public void SendData_D01TS2()
         {
-            D01TS2TabPage.Tab.Visible = true;
+            Invoke(new Action(() => { D01TS2TabPage.Tab.Visible = true; }));
             Invoke(new Action(() => { _usercontrolD01TS2.IdRef = _idref; }));
             Invoke(new Action(() => { _usercontrolD01TS2.Loai = MainResource.txtd01ts3052; }));
             Invoke(new Action(() => { _usercontrolD01TS2.LoadForm(); }));
@@ -631,7 +630,7 @@ namespace vBHXH.Frm
 
         public void SendData_03aDSCLS()
         {
-            ultraTabPage_03aDSCLS.Tab.Visible = true;
+            Invoke(new Action(() => { ultraTabPage_03aDSCLS.Tab.Visible = true; }));
             Invoke(new Action(() => { _usercontrol03aDS_CLTH.IdRef = _idref; }));
             Invoke(new Action(() => { _usercontrol03aDS_CLTH.LoadForm(); }));
 
