@@ -165,8 +165,8 @@ namespace vBHXH.Frm
                 _usercontrolDinhKem = new Dinh_Kem(0);
                 ControlsProcess.AddControlToPanel(panel_DinhKem, _usercontrolDinhKem, "", "");
                 // This is a static switch, so it turns off the cross-thread check for every
-                // control in the process, not only this screen. The SendData_* workers depend on
-                // it when they set Tab.Visible off the UI thread.
+                // control in the process, not only this screen. The SendData_* workers set
+                // Tab.Visible through Invoke.
                 Control.CheckForIllegalCrossThreadCalls = false;
                 bgwInsert = new BackgroundWorker();
                 bgwInsert.DoWork += bgwInsert_DoWork;
@@ -338,15 +338,14 @@ namespace vBHXH.Frm
         }
         /// <summary>
         /// Worker-thread body for the attachment tab. Every SendData_* method follows the same
-        /// pattern: the tab is shown directly from this thread, which works only because the
-        /// constructor turns off cross-thread checks. Control properties and LoadForm are
-        /// marshalled through Invoke, which blocks until the UI thread has run them. The order
+        /// pattern: the tab's visibility, control properties and LoadForm are marshalled through
+        /// Invoke, which blocks until the UI thread has run them. The order
         /// IdRef, then LoaiDinhKem, then LoadForm matters, because LoadForm reads the values set
         /// before it.
         /// </summary>
         public void SendData_Dinhkem()
         {
-            DinhKem_TabPage.Tab.Visible = true;
+            this.Invoke(new Action(() => DinhKem_TabPage.Tab.Visible = true));
             this.Invoke(new Action(() => _usercontrolDinhKem.LoaiDinhKem = 0));
             this.Invoke(new Action(() => _usercontrolDinhKem.IdRef = _idref));
             this.Invoke(new Action(() => _usercontrolDinhKem.LoadForm()));
@@ -581,7 +580,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_03aDSCLS2()
         {
-            ultraTabPage_03aDSCLS2.Tab.Visible = true;
+            this.Invoke(new Action(() => ultraTabPage_03aDSCLS2.Tab.Visible = true));
             this.Invoke(new Action(() => _usercontrol03aDS_CLTH2.IdRef = _idref));
             this.Invoke(new Action(() => _usercontrol03aDS_CLTH2.BHXHType = MainResource.txt03adscls2));
             this.Invoke(new Action(() => _usercontrol03aDS_CLTH2.LoadForm()));
@@ -603,7 +602,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_D01TS2()
         {
-            ultraTabPage_D01TS2.Tab.Visible = true;
+            this.Invoke(new Action(() => ultraTabPage_D01TS2.Tab.Visible = true));
             this.Invoke(new Action(() => _usercontrolD01TS2.IdRef = _idref));
             this.Invoke(new Action(() => _usercontrolD01TS2.Loai = "D01-TS(03/HSKT-TNLD)"));
             this.Invoke(new Action(() => _usercontrolD01TS2.LoadForm()));
@@ -625,7 +624,7 @@ namespace vBHXH.Frm
         public void SendData_03aDSCLS1()
         {
 
-            _03aDSCLS1TabPage.Tab.Visible = true;
+            this.Invoke(new Action(() => _03aDSCLS1TabPage.Tab.Visible = true));
             this.Invoke(new Action(() => _usercontrol03aDS_CLTH1.IdRef = _idref));
             this.Invoke(new Action(() => _usercontrol03aDS_CLTH1.BHXHType = MainResource.txt03adscls1));
             this.Invoke(new Action(() => _usercontrol03aDS_CLTH1.LoadForm()));
@@ -648,7 +647,7 @@ namespace vBHXH.Frm
         public void SendData_D01TS1()
         {
 
-            D01TS1TabPage.Tab.Visible = true;
+            this.Invoke(new Action(() => D01TS1TabPage.Tab.Visible = true));
             this.Invoke(new Action(() => _usercontrolD01TS1.IdRef = _idref));
             this.Invoke(new Action(() => _usercontrolD01TS1.Loai = "D01-TS(HSD2)"));
             this.Invoke(new Action(() => _usercontrolD01TS1.LoadForm()));
@@ -670,7 +669,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_TK01TS()
         {
-            TK01TSTabPage.Tab.Visible = true;
+            this.Invoke(new Action(() => TK01TSTabPage.Tab.Visible = true));
             this.Invoke(new Action(() => _usercontrolTK01TS.IdRef = _idref));
             this.Invoke(new Action(() => _usercontrolTK01TS.LoadForm()));
             lock (_lockTotal)
