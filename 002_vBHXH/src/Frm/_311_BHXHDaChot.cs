@@ -110,8 +110,8 @@ namespace vBHXH.Frm
                 _usercontrolDinhKem = new FrmUserControl.Dinh_Kem(0);
                 ControlsProcess.AddControlToPanel(panel_DinhKem, _usercontrolDinhKem);
 
-                // Worker threads in SendData_* set tab visibility and call CloseDialog directly,
-                // so cross-thread control access is allowed for this control.
+                // Worker threads in SendData_* call CloseDialog directly, so cross-thread control
+                // access is allowed for this control.
                 CheckForIllegalCrossThreadCalls = false;
                 bgwInsert = new BackgroundWorker();
                 bgwInsert.DoWork += bgwInsert_DoWork;
@@ -313,10 +313,9 @@ namespace vBHXH.Frm
         public void
             SendData_Dinhkem()
         {
-            // This runs on a worker thread. Setting Tab.Visible directly here relies on the
-            // cross-thread check being turned off in the constructor. The control properties and
+            // This runs on a worker thread. The tab's Visible flag, the control properties and
             // LoadForm are marshalled to the UI thread through Invoke.
-            DinhKem_TabPage.Tab.Visible = true;
+            Invoke(new Action(() => DinhKem_TabPage.Tab.Visible = true));
             Invoke(new Action(() => _usercontrolDinhKem.LoaiDinhKem = 0));
             Invoke(new Action(() => _usercontrolDinhKem.IdRef = _idref));
             Invoke(new Action(() => _usercontrolDinhKem.LoadForm()));
@@ -486,9 +485,9 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_TK02TS()
         {
-            // Same pattern as SendData_Dinhkem. The tab is shown from the worker thread, the
-            // control is loaded on the UI thread, and then the shared counter is checked.
-            TK02TSTabPage.Tab.Visible = true;
+            // Same pattern as SendData_Dinhkem. The tab is shown and the control is loaded on the
+            // UI thread, and then the shared counter is checked.
+            Invoke(new Action(() => TK02TSTabPage.Tab.Visible = true));
             Invoke(new Action(() => _usercontrolTk02Ts.IdRef = _idref));
             Invoke(new Action(() => _usercontrolTk02Ts.LoadForm()));
 
@@ -511,7 +510,7 @@ namespace vBHXH.Frm
         public void SendData_D02TS()
         {
             // Same pattern as SendData_Dinhkem, for the D02TS form.
-            D02TSTabPage.Tab.Visible = true;
+            Invoke(new Action(() => D02TSTabPage.Tab.Visible = true));
             Invoke(new Action(() => _usercontrolD02TS.IdRef = _idref));
             Invoke(new Action(() => _usercontrolD02TS.LoadForm()));
             lock (_lockTotal)
