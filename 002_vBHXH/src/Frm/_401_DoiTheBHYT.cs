@@ -123,8 +123,8 @@ namespace vBHXH.Frm
                 _usercontrolDinhKem = new FrmUserControl.Dinh_Kem(0);
                 ControlsProcess.AddControlToPanel(panel_DinhKem, _usercontrolDinhKem);
 
-                // Cross-thread checks are switched off because the loader threads set tab
-                // visibility and Enabled directly, outside Invoke.
+                // Cross-thread checks are switched off for the whole process; the loader threads
+                // set tab visibility through Invoke.
                 Control.CheckForIllegalCrossThreadCalls = false;
 
                 bgwInsert = new BackgroundWorker();
@@ -438,13 +438,12 @@ namespace vBHXH.Frm
         #region set du lieu tren tab
 
         /// <summary>
-        /// Runs on a worker thread. Control members are reached through Invoke so they execute on
-        /// the UI thread; the tab visibility line runs directly and relies on
-        /// CheckForIllegalCrossThreadCalls being off.
+        /// Runs on a worker thread. The tab's visibility and control members are reached through
+        /// Invoke so they execute on the UI thread.
         /// </summary>
         public void SendData_Dinhkem()
         {
-            DinhKem_TabPage.Tab.Visible = true;
+            this.Invoke(new Action(() => DinhKem_TabPage.Tab.Visible = true));
             this.Invoke(new Action(() => _usercontrolDinhKem.LoaiDinhKem = 0));
             this.Invoke(new Action(() => _usercontrolDinhKem.IdRef = _idref));
             this.Invoke(new Action(() => _usercontrolDinhKem.LoadForm()));
@@ -473,12 +472,12 @@ namespace vBHXH.Frm
         }
 
         /// <summary>
-        /// Same pattern as SendData_Dinhkem: direct tab visibility change, Invoke for the user
-        /// control, then the shared completion count.
+        /// Same pattern as SendData_Dinhkem: Invoke for the tab visibility and the user control,
+        /// then the shared completion count.
         /// </summary>
         public void SendData_D01TS()
         {
-            ultraTabPage_D01TS.Tab.Visible = true;
+            this.Invoke(new Action(() => ultraTabPage_D01TS.Tab.Visible = true));
             this.Invoke(new Action(() => _usercontrolD01TS.IdRef = _idref));
             this.Invoke(new Action(() => _usercontrolD01TS.LoadForm()));
             #region load threads
@@ -500,7 +499,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_TK02TS()
         {
-            ultraTabPage_TK02TS.Tab.Visible = true;
+            this.Invoke(new Action(() => ultraTabPage_TK02TS.Tab.Visible = true));
             this.Invoke(new Action(() => _usercontrolTk02Ts.IdRef = _idref));
             this.Invoke(new Action(() => _usercontrolTk02Ts.LoadForm()));
             #region load threads
