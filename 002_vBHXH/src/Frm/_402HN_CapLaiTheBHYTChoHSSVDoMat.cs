@@ -119,7 +119,7 @@ namespace vBHXH.Frm
                 ControlsProcess.AddControlToPanel(panel_DinhKem, _usercontrolDinhKem);
 
                 // Turns off the cross-thread check for the whole process. The loader threads set
-                // Tab.Visible directly, outside Invoke.
+                // Tab.Visible through Invoke.
                 Control.CheckForIllegalCrossThreadCalls = false;
                 //thread insert
                 bgwInsert = new BackgroundWorker();
@@ -418,7 +418,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_Dinhkem()
         {
-            DinhKem_TabPage.Tab.Visible = true;
+            Invoke(new Action(() => DinhKem_TabPage.Tab.Visible = true));
             Invoke(new Action(() =>
             {
                 _usercontrolDinhKem.LoaiDinhKem = 0;
@@ -460,7 +460,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_D01TS()
         {
-            D01TSTabPage.Tab.Visible = true;
+            Invoke(new Action(() => D01TSTabPage.Tab.Visible = true));
             Invoke(new Action(() =>
             {
                 _usercontrolD01TS.IdRef = _idref;
@@ -492,7 +492,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_D01BTS()
         {
-            D01BTSTabPage.Tab.Visible = true;
+            Invoke(new Action(() => D01BTSTabPage.Tab.Visible = true));
             Invoke(new Action(() =>
             {
                 _usercontrolD01BTS.IdRef = _idref;
