@@ -108,8 +108,8 @@ namespace vBHXH.Frm
                 _usercontrolDinhKem = new Dinh_Kem(0);
                 ControlsProcess.AddControlToPanel(panel_DinhKem, _usercontrolDinhKem);
 
-                // This is set for the whole process before the background worker is created. It is
-                // what lets the loading threads touch tab visibility without Invoke.
+                // This is set for the whole process before the background worker is created. The
+                // loading threads set tab visibility through Invoke.
                 Control.CheckForIllegalCrossThreadCalls = false;
                 bgwInsert = new BackgroundWorker();
                 bgwInsert.DoWork += bgwInsert_DoWork;
@@ -443,14 +443,13 @@ namespace vBHXH.Frm
         }
 
         /// <summary>
-        /// Runs on a worker thread. The control properties and LoadForm calls are marshalled to the
-        /// UI thread with Invoke, while the tab's Visible property is set directly. That direct
-        /// call relies on CheckForIllegalCrossThreadCalls being false.
+        /// Runs on a worker thread. The tab's Visible property, the control properties and LoadForm
+        /// calls are marshalled to the UI thread with Invoke.
         /// </summary>
         public void SendData_Dinhkem()
         {
             //usercontrolDinhKem
-            DinhKem_TabPage.Tab.Visible = true;
+            this.Invoke(new Action(() => DinhKem_TabPage.Tab.Visible = true));
             this.Invoke(new Action(() => _usercontrolDinhKem.LoaiDinhKem = 0));
             this.Invoke(new Action(() => _usercontrolDinhKem.IdRef = _idref));
             this.Invoke(new Action(() => _usercontrolDinhKem.LoadForm()));
@@ -483,7 +482,7 @@ namespace vBHXH.Frm
         public void SendData_D01TS()
         {
             //usercontrolD01_TS
-            D01TSTabPage.Tab.Visible = true;
+            this.Invoke(new Action(() => D01TSTabPage.Tab.Visible = true));
             this.Invoke(new Action(() => _usercontrolD01TS.IdRef = _idref));
             this.Invoke(new Action(() => _usercontrolD01TS.Loai = MainResource.txtd01ts));
             this.Invoke(new Action(() => _usercontrolD01TS.LoadForm()));
@@ -503,7 +502,7 @@ namespace vBHXH.Frm
         public void SendData_D01BTS()
         {
             //usercontrolD01b_TS
-            D01BTSTabPage.Tab.Visible = true;
+            this.Invoke(new Action(() => D01BTSTabPage.Tab.Visible = true));
             this.Invoke(new Action(() => _usercontrolD01BTS.IdRef = _idref));
             this.Invoke(new Action(() => _usercontrolD01BTS.LoadForm()));
             lock (_lockTotal)
