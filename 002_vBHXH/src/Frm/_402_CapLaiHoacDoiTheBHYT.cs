@@ -146,8 +146,8 @@ namespace vBHXH.Frm
                 vBHXH.Utils.ControlsProcess.AddControlToPanel(panel_DinhKem, _usercontrolDinhKem, "", "");
                 #endregion
                 bgwInsert = new BackgroundWorker();
-                // The loader threads set Tab.Visible directly from worker threads. With this check
-                // off, WinForms does not throw on those calls.
+                // Turns off the cross-thread check for the whole process; the loader threads set
+                // Tab.Visible through Invoke.
                 Control.CheckForIllegalCrossThreadCalls = false;
                 bgwInsert.DoWork += new DoWorkEventHandler(bgwInsert_DoWork);
                 bgwInsert.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bgwInsert_RunWorkerCompleted);
@@ -501,7 +501,7 @@ namespace vBHXH.Frm
         public void SendData_Dinhkem()
         {
             //Thao tác my files
-            DinhKem_TabPage.Tab.Visible = true;
+            this.Invoke((MethodInvoker)delegate { DinhKem_TabPage.Tab.Visible = true; });
             // Each Invoke blocks until the UI thread runs it. That keeps LoaiDinhKem and IdRef set
             // before LoadForm reads them.
             this.Invoke((MethodInvoker)delegate
@@ -559,7 +559,7 @@ namespace vBHXH.Frm
         {
             //Hồ sơ điều chỉnh thông tin đóng bảo hiểm
             //4021
-            D01TS4021TabPage.Tab.Visible = true;
+            this.Invoke((MethodInvoker)delegate { D01TS4021TabPage.Tab.Visible = true; });
             // IdRef and Loai must be set before LoadForm, which loads rows for that reference and
             // type.
             this.Invoke((MethodInvoker)delegate
@@ -605,7 +605,7 @@ namespace vBHXH.Frm
         {
             //Hồ sơ điều chỉnh thông tin đóng bảo hiểm
             //4022
-            D01TS4022TabPage.Tab.Visible = true;
+            this.Invoke((MethodInvoker)delegate { D01TS4022TabPage.Tab.Visible = true; });
             this.Invoke((MethodInvoker)delegate
             {
                 //Gán ID_REF
@@ -645,7 +645,7 @@ namespace vBHXH.Frm
         public void SendData_03BDS_CLTH()
         {
             //03BDS-CLTH
-            this.ultraTabPage_03BDS_CLTH.Tab.Visible = true;
+            this.Invoke((MethodInvoker)delegate { this.ultraTabPage_03BDS_CLTH.Tab.Visible = true; });
             // IdRef must be set before LoadForm loads the 03BDS rows.
             this.Invoke((MethodInvoker)delegate
             {
