@@ -128,8 +128,8 @@ namespace vBHXH.Frm
                 _usercontrolDinhKem = new Dinh_Kem(0);
                 ControlsProcess.AddControlToPanel(panel_DinhKem, _usercontrolDinhKem, "", "");
 
-                // The loader threads started in SetDataFormChildTest set tab visibility directly
-                // from worker threads. This flag lets those calls run.
+                // Turns off the cross-thread check for the whole process; the loader threads
+                // started in SetDataFormChildTest set tab visibility through Invoke.
                 Control.CheckForIllegalCrossThreadCalls = false;
                 // Set up for background saving. Its Result carries the bool returned by ClickF5.
                 bgwInsert = new BackgroundWorker();
@@ -444,13 +444,12 @@ namespace vBHXH.Frm
             }
         }
         /// <summary>
-        /// Runs on a worker thread. Setting Tab.Visible here relies on
-        /// CheckForIllegalCrossThreadCalls being false. The control calls are marshalled to the UI
+        /// Runs on a worker thread. Tab.Visible and the control calls are marshalled to the UI
         /// thread with Invoke.
         /// </summary>
         public void SendData_Dinhkem()
         {
-            DinhKem_TabPage.Tab.Visible = true;
+            Invoke((Action)(() => DinhKem_TabPage.Tab.Visible = true));
             Invoke((Action)(() => _usercontrolDinhKem.LoaiDinhKem = 0));
             Invoke((Action)(() => _usercontrolDinhKem.IdRef = _idref));
             Invoke((Action)(() => _usercontrolDinhKem.LoadForm()));
@@ -479,7 +478,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_D03TS()
         {
-            D03TSTabPage.Tab.Visible = true;
+            Invoke((Action)(() => D03TSTabPage.Tab.Visible = true));
             Invoke((Action)(() => _usercontrolD03TS.IdRef = _idref));
             Invoke((Action)(() => _usercontrolD03TS.LoadForm()));
             lock (_lockTotal)
@@ -500,7 +499,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_D03TSDTK()
         {
-            D03TSDTKTabPage.Tab.Visible = true;
+            Invoke((Action)(() => D03TSDTKTabPage.Tab.Visible = true));
             Invoke((Action)(() => _usercontrolD03TSDTK.IdRef = _idref));
             Invoke((Action)(() => _usercontrolD03TSDTK.LoadForm()));
 
