@@ -604,7 +604,7 @@ namespace vBHXH.Frm
 
         public void SendData_Dinhkem()
         {
-            DinhKem_TabPage.Tab.Visible = true;
+            this.Invoke(new Action(() => DinhKem_TabPage.Tab.Visible = true));
             // Child control members are set and loaded through Invoke, so this work runs on the UI
             // thread while the worker thread blocks until each call finishes.
             this.Invoke(new Action(() => _usercontrolDinhKem.LoaiDinhKem = 0));
@@ -793,7 +793,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_D02TS959()
         {
-            D02TS_959_TabPage.Tab.Visible = true;
+            this.Invoke(new Action(() => D02TS_959_TabPage.Tab.Visible = true));
             this.Invoke(new Action(() => _usercontrol_D02TS_959.IdRef = _idref));
             this.Invoke(new Action(() => _usercontrol_D02TS_959.LoadForm()));
             lock (_lockTotal)
@@ -811,7 +811,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_D02TS959Moi()
         {
-            D02TS_959_TabPageMoi.Tab.Visible = true;
+            this.Invoke(new Action(() => D02TS_959_TabPageMoi.Tab.Visible = true));
             this.Invoke(new Action(() => _usercontrol_D02TS_959_Moi.IdRef = _idref));
             this.Invoke(new Action(() => _usercontrol_D02TS_959_Moi.LoadForm()));
             lock (_lockTotal)
@@ -830,7 +830,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_TK1TS959()
         {
-            TK01TS_959_TabPage.Tab.Visible = true;
+            this.Invoke(new Action(() => TK01TS_959_TabPage.Tab.Visible = true));
             this.Invoke(new Action(() => _usercontrol_TK01TS_959.IdRef = _idref));
             this.Invoke(new Action(() => _usercontrol_TK01TS_959.LoadForm()));
             lock (_lockTotal)
@@ -848,7 +848,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_D01bTS959()
         {
-            D01bTS_959_TabPage.Tab.Visible = true;
+            this.Invoke(new Action(() => D01bTS_959_TabPage.Tab.Visible = true));
             this.Invoke(new Action(() => _usercontrol_D01bTS_959.IdRef = _idref));
             this.Invoke(new Action(() => _usercontrol_D01bTS_959.LoadForm()));
             lock (_lockTotal)
@@ -867,7 +867,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_BangKe959()
         {
-            BangKe_959_TabPage.Tab.Visible = true;
+            this.Invoke(new Action(() => BangKe_959_TabPage.Tab.Visible = true));
             this.Invoke(new Action(() => _usercontrol_BangKe_959.IdRef = _idref));
             this.Invoke(new Action(() => _usercontrol_BangKe_959.LoadForm()));
             lock (_lockTotal)
@@ -885,7 +885,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_TK03TS959()
         {
-            TK03TS_959_TabPage.Tab.Visible = true;
+            this.Invoke(new Action(() => TK03TS_959_TabPage.Tab.Visible = true));
             this.Invoke(new Action(() => _usercontrol_TK03TS_959.Loai = MainResource.txttk03ts959));
             this.Invoke(new Action(() => _usercontrol_TK03TS_959.LoadForm()));
             lock (_lockTotal)
@@ -904,7 +904,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_TraTheBHYT()
         {
-            TraTheBHYT_TabPage.Tab.Visible = true;
+            this.Invoke(new Action(() => TraTheBHYT_TabPage.Tab.Visible = true));
             this.Invoke(new Action(() => _usercontrol_TraTheBHYT.Loai = MainResource.txttrathebhyt));
             this.Invoke(new Action(() => _usercontrol_TraTheBHYT.LoadForm()));
             lock (_lockTotal)
@@ -923,7 +923,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_D05TS959()
         {
-            D05TS_959_TabPage.Tab.Visible = true;
+            this.Invoke(new Action(() => D05TS_959_TabPage.Tab.Visible = true));
             this.Invoke(new Action(() => _usercontrol_D05TS_959.IdRef = _idref));
             this.Invoke(new Action(() => _usercontrol_D05TS_959.LoadForm()));
 
