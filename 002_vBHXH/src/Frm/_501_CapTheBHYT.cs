@@ -1409,7 +1409,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_Dinhkem()
         {
-            this.DinhKem_TabPage.Tab.Visible = true;
+            this.Invoke(new Action(() => this.DinhKem_TabPage.Tab.Visible = true));
                 this.Invoke(new Action(() => this._usercontrolDinhKem.LoaiDinhKem = 0));
                 this.Invoke(new Action(() => this._usercontrolDinhKem.IdRef = this._idref));
                 this.Invoke(new Action(() => this._usercontrolDinhKem.LoadForm()));
@@ -1525,7 +1525,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_TK1TS959()
         {
-            this.TK01TS_959_TabPage.Tab.Visible = true;
+            this.Invoke(new Action(() => this.TK01TS_959_TabPage.Tab.Visible = true));
             this.Invoke(new Action(() => this._usercontrol_TK01TS_959.IdRef = _idref));
             this.Invoke(new Action(() => this._usercontrol_TK01TS_959.LoadForm()));
             lock (_lockTotal)
@@ -1544,7 +1544,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_DK04959()
         {
-            this.DK04_959_TabPage.Tab.Visible = true;
+            this.Invoke(new Action(() => this.DK04_959_TabPage.Tab.Visible = true));
             this.Invoke(new Action(() => this._usercontrol_DK04_959.IdRef = _idref));
             this.Invoke(new Action(() => this._usercontrol_DK04_959.LoadForm()));
             lock (_lockTotal)
@@ -1564,7 +1564,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_DK05959()
         {
-            this.DK05_959_TabPage.Tab.Visible = true;
+            this.Invoke(new Action(() => this.DK05_959_TabPage.Tab.Visible = true));
             this.Invoke(new Action(() => this._usercontrol_DK05_959.IdRef = _idref));
             this.Invoke(new Action(() => this._usercontrol_DK05_959.LoadForm()));
             lock (_lockTotal)
