@@ -331,7 +331,7 @@ namespace vBHXH.Frm
         }
         public void SendData_Dinhkem()
         {
-            DinhKem_TabPage.Tab.Visible = true;
+            this.Invoke(new Action(() => DinhKem_TabPage.Tab.Visible = true));
             // This runs on a worker thread, so every call that touches the child control is
             // marshalled to the UI thread with Invoke. The type must be set before IdRef and
             // LoadForm.
@@ -454,7 +454,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_TK1TS959()
         {
-            TK01TS_959_TabPage.Tab.Visible = true;
+            this.Invoke(new Action(() => TK01TS_959_TabPage.Tab.Visible = true));
             this.Invoke(new Action(() => _usercontrol_TK01TS_959.IdRef = _idref));
             this.Invoke(new Action(() => _usercontrol_TK01TS_959.LoadForm()));
             lock (_lockTotal)
@@ -474,7 +474,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_D01bTS()
         {
-            D01b_TS_TabPage.Tab.Visible = true;
+            this.Invoke(new Action(() => D01b_TS_TabPage.Tab.Visible = true));
 
             this.Invoke(new Action(() => _usercontrol_D01b_TS.IdRef = _idref));
             this.Invoke(new Action(() => _usercontrol_D01b_TS.LoadForm()));
@@ -495,7 +495,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_D05TS959()
         {
-            D05TS_959_TabPage.Tab.Visible = true;
+            this.Invoke(new Action(() => D05TS_959_TabPage.Tab.Visible = true));
             this.Invoke(new Action(() => _usercontrol_D05TS_959.IdRef = _idref));
             this.Invoke(new Action(() => _usercontrol_D05TS_959.LoadForm()));
             lock (_lockTotal)
