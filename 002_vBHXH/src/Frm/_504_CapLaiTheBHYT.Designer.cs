@@ -341,7 +341,7 @@ namespace vBHXH.Frm
 
         public void SendData_Dinhkem()
         {
-            DinhKem_TabPage.Tab.Visible = true;
+            Invoke((Action) (() => { DinhKem_TabPage.Tab.Visible = true; }));
             Invoke((Action) (() => { _usercontrolDinhKem.LoaiDinhKem = 0; }));
             Invoke((Action) (() => { _usercontrolDinhKem.IdRef = _idref; }));
             Invoke((Action) (() => { _usercontrolDinhKem.LoadForm(); }));
@@ -440,7 +440,7 @@ namespace vBHXH.Frm
 
         public void SendData_TK1TS959()
         {
-            TK01TS_959_TabPage.Tab.Visible = true;
+            Invoke((Action) (() => { TK01TS_959_TabPage.Tab.Visible = true; }));
             Invoke((Action) (() => { _usercontrol_TK01TS_959.IdRef = _idref; }));
             Invoke((Action) (() => { _usercontrol_TK01TS_959.LoadForm(); }));
             lock (_lockTotal)
@@ -456,7 +456,7 @@ namespace vBHXH.Frm
 
         public void SendData_D01bTS()
         {
-            D01bTS_TabPage.Tab.Visible = true;
+            Invoke((Action) (() => { D01bTS_TabPage.Tab.Visible = true; }));
             Invoke((Action) (() => { _usercontrol_D01bTS.IdRef = _idref; }));
             Invoke((Action) (() => { _usercontrol_D01bTS.LoadForm(); }));
             lock (_lockTotal)
@@ -472,7 +472,7 @@ namespace vBHXH.Frm
 
         public void SendData_BangKe959()
         {
-            BangKe_959_TabPage.Tab.Visible = true;
+            Invoke((Action) (() => { BangKe_959_TabPage.Tab.Visible = true; }));
             Invoke((Action) (() => { _usercontrol_BangKe_959.IdRef = _idref; }));
             Invoke((Action) (() => { _usercontrol_BangKe_959.LoadForm(); }));
             lock (_lockTotal)
