@@ -514,7 +514,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_12HSB959()
         {
-            HSB_12_TabPage.Tab.Visible = true;
+            this.Invoke(new System.Action(() => HSB_12_TabPage.Tab.Visible = true));
 
             this.Invoke(new System.Action(() => _usercontrol_12_HSB.IdRef = _idref));
             this.Invoke(new System.Action(() => _usercontrol_12_HSB.LoadForm()));
@@ -544,7 +544,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_PGN606()
         {
-            PGN_606_TabPage.Tab.Visible = true;
+            this.Invoke(new System.Action(() => PGN_606_TabPage.Tab.Visible = true));
 
             this.Invoke(new System.Action(() => _usercontrol_PGN_606.IdRef = _idref));
             this.Invoke(new System.Action(() => _usercontrol_PGN_606.LoadForm()));
@@ -572,7 +572,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_13HSB959()
         {
-            HSB_13_TabPage.Tab.Visible = true;
+            this.Invoke(new System.Action(() => HSB_13_TabPage.Tab.Visible = true));
 
             this.Invoke(new System.Action(() => _usercontrol_13_HSB.IdRef = _idref));
             this.Invoke(new System.Action(() => _usercontrol_13_HSB.LoadForm()));
@@ -599,7 +599,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_14HSB959()
         {
-            HSB_14_TabPage.Tab.Visible = true;
+            this.Invoke(new System.Action(() => HSB_14_TabPage.Tab.Visible = true));
 
             this.Invoke(new System.Action(() => _usercontrol_14_HSB.IdRef = _idref));
             this.Invoke(new System.Action(() => _usercontrol_14_HSB.LoadForm()));
