@@ -535,7 +535,7 @@ namespace vBHXH.Frm
         {
             // This method runs on a worker thread. Control members are changed through Invoke so
             // that LoadForm and the property setters run on the UI thread.
-            DinhKem_TabPage.Tab.Visible = true;
+            Invoke(new Action(() => DinhKem_TabPage.Tab.Visible = true));
             Invoke(new Action(()=> _usercontrolDinhKem.LoaiDinhKem = 0));
             Invoke(new Action(()=> _usercontrolDinhKem.IdRef = _idref));
             Invoke(new Action(()=> _usercontrolDinhKem.LoadForm()));
@@ -691,9 +691,7 @@ namespace vBHXH.Frm
 
         public void SendData_D01bTS959()
         {
-            // Unlike the D02 loaders, this tab is made visible directly from the worker thread and
-            // not through Invoke.
-            D01bTS_959_TabPage.Tab.Visible = true;
+            Invoke(new Action(() => D01bTS_959_TabPage.Tab.Visible = true));
             Invoke(new Action(()=> _usercontrol_D01bTS_959.IdRef = _idref));
             Invoke(new Action(()=> _usercontrol_D01bTS_959.LoadForm()));
             lock (_lockTotal)
@@ -709,7 +707,7 @@ namespace vBHXH.Frm
 
         public void SendData_TK1TS959()
         {
-            TK01TS_959_TabPage.Tab.Visible = true;
+            Invoke(new Action(() => TK01TS_959_TabPage.Tab.Visible = true));
             Invoke(new Action(()=> _usercontrol_TK01TS_959.IdRef = _idref));
             Invoke(new Action(()=> _usercontrol_TK01TS_959.LoadForm()));
             lock (_lockTotal)
@@ -725,7 +723,7 @@ namespace vBHXH.Frm
 
         public void SendData_BangKe959()
         {
-            BangKe_959_TabPage.Tab.Visible = true;
+            Invoke(new Action(() => BangKe_959_TabPage.Tab.Visible = true));
             Invoke(new Action(()=> _usercontrol_BangKe_959.IdRef = _idref));
             Invoke(new Action(()=> _usercontrol_BangKe_959.LoadForm()));
             lock (_lockTotal)
