@@ -383,7 +383,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_Dinhkem()
         {
-            DinhKem_TabPage.Tab.Visible = true;
+            this.Invoke(new Action(() => DinhKem_TabPage.Tab.Visible = true));
             this.Invoke(new Action(() => _usercontrolDinhKem.LoaiDinhKem = 0));
             this.Invoke(new Action(() => _usercontrolDinhKem.IdRef = _idref));
             this.Invoke(new Action(() => _usercontrolDinhKem.LoadForm()));
@@ -504,7 +504,7 @@ namespace vBHXH.Frm
         /*Tờ khai 959 khóa sổ*/
         public void SendData_TB3950321_959()
         {
-            TB3950321_959_TabPage.Tab.Visible = true;
+            this.Invoke(new Action(() => TB3950321_959_TabPage.Tab.Visible = true));
             this.Invoke(new Action(() => _usercontrol_TB3950321_959.IdRef = _idref));
             this.Invoke(new Action(() => _usercontrol_TB3950321_959.LoadForm()));
 
@@ -521,7 +521,7 @@ namespace vBHXH.Frm
         /*Phiếu giao nhận TK nộp 959_301 (All)*/
         public void SendData_PhieuGiaoNhan_959_301()
         {
-            PhieuGiaoNhan_959_301_TabPage.Tab.Visible = true;
+            this.Invoke(new Action(() => PhieuGiaoNhan_959_301_TabPage.Tab.Visible = true));
             this.Invoke(new Action(() => _usercontrol_PhieuGiaoNhan959_301.IdRef = _idref));
             this.Invoke(new Action(() => _usercontrol_PhieuGiaoNhan959_301.LoadForm()));
 
@@ -540,7 +540,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_PhieuGiaoNhan_959_301_22022016()
         {
-            PhieuGiaoNhan_959_301_22022016_TabPage.Tab.Visible = true;
+            this.Invoke(new Action(() => PhieuGiaoNhan_959_301_22022016_TabPage.Tab.Visible = true));
             this.Invoke(new Action(() => _usercontrol_PhieuGiaoNhan959_301_22022016.IdRef = _idref));
             this.Invoke(new Action(() => _usercontrol_PhieuGiaoNhan959_301_22022016.LoadForm()));
 
@@ -557,7 +557,7 @@ namespace vBHXH.Frm
         /*Bảng kê chi tiết số lao động tham gia BHXH, BHYT, BHTN*/
         public void SendData_D01TS959()
         {
-            D01TS_959_TabPage.Tab.Visible = true;
+            this.Invoke(new Action(() => D01TS_959_TabPage.Tab.Visible = true));
             this.Invoke(new Action(() => _usercontrol_D01TS_959.IdRef = _idref));
             this.Invoke(new Action(() => _usercontrol_D01TS_959.LoadForm()));
 
