@@ -781,7 +781,7 @@ namespace vBHXH.Frm
         //C65 HD
         public void SendData_C65HD959()
         {
-            C65HD_959_TabPage.Tab.Visible = true;
+            this.Invoke(new Action(() => C65HD_959_TabPage.Tab.Visible = true));
             this.Invoke(new Action(() => _usercontrol_C65HD_959.IdRef = _idref));
             this.Invoke(new Action(() => _usercontrol_C65HD_959.LoadForm()));
             // Only the thread that brings the count up to _totalThread re-enables the screen and
@@ -800,7 +800,7 @@ namespace vBHXH.Frm
         //TB03950321
         public void SendData_TB3950321_959()
         {
-            TB3950321_959_TabPage.Tab.Visible = true;
+            this.Invoke(new Action(() => TB3950321_959_TabPage.Tab.Visible = true));
             this.Invoke(new Action(() => _usercontrol_TB3950321_959.IdRef = _idref));
             this.Invoke(new Action(() => _usercontrol_TB3950321_959.LoadForm()));
             lock (_lockTotal)
@@ -816,7 +816,7 @@ namespace vBHXH.Frm
         //phieu giao nhận 601
         public void SendData_PGN601()
         {
-            PGN_601_TabPage.Tab.Visible = true;
+            this.Invoke(new Action(() => PGN_601_TabPage.Tab.Visible = true));
             this.Invoke(new Action(() => _usercontrol_PGN_601.IdRef = _idref));
             this.Invoke(new Action(() => _usercontrol_PGN_601.LoadForm()));
             lock (_lockTotal)
@@ -835,7 +835,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_D01TS959()
         {
-            D01TS_959_TabPage.Tab.Visible = true;
+            this.Invoke(new Action(() => D01TS_959_TabPage.Tab.Visible = true));
             this.Invoke(new Action(() => _usercontrol_D01TS_959.IdRef = _idref));
             this.Invoke(new Action(() => _usercontrol_D01TS_959.LoadForm()));
             lock (_lockTotal)
@@ -854,7 +854,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_C70AHD_Phan1()
         {
-            C70AHD_Phan1_TabPage.Tab.Visible = true;
+            this.Invoke(new Action(() => C70AHD_Phan1_TabPage.Tab.Visible = true));
             this.Invoke(new Action(() => _usercontrol_C70AHD_Phan1.IdRef = _idref));
             this.Invoke(new Action(() => _usercontrol_C70AHD_Phan1.LoadForm()));
             lock (_lockTotal)
@@ -873,7 +873,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_C70AHD_Phan2()
         {
-            C70AHD_Phan2_TabPage.Tab.Visible = true;
+            this.Invoke(new Action(() => C70AHD_Phan2_TabPage.Tab.Visible = true));
             this.Invoke(new Action(() => _usercontrol_C70AHD_Phan2.IdRef = _idref));
             this.Invoke(new Action(() => _usercontrol_C70AHD_Phan2.LoadForm()));
             lock (_lockTotal)
@@ -892,7 +892,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_C70BHD_PA1()
         {
-            C70BHD_PA_Muc1_TabPage.Tab.Visible = true;
+            this.Invoke(new Action(() => C70BHD_PA_Muc1_TabPage.Tab.Visible = true));
             this.Invoke(new Action(() => _usercontrol_C70BHD_PA_Muc1.IdRef = _idref));
             this.Invoke(new Action(() => _usercontrol_C70BHD_PA_Muc1.LoadForm()));
             lock (_lockTotal)
@@ -911,7 +911,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_C70BHD_PA2()
         {
-            C70BHD_PA_Muc2_TabPage.Tab.Visible = true;
+            this.Invoke(new Action(() => C70BHD_PA_Muc2_TabPage.Tab.Visible = true));
             this.Invoke(new Action(() => _usercontrol_C70BHD_PA_Muc2.IdRef = _idref));
             this.Invoke(new Action(() => _usercontrol_C70BHD_PA_Muc2.LoadForm()));
             lock (_lockTotal)
@@ -930,7 +930,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_C70BHD_PB1()
         {
-            C70BHD_PB_Muc1_TabPage.Tab.Visible = true;
+            this.Invoke(new Action(() => C70BHD_PB_Muc1_TabPage.Tab.Visible = true));
             this.Invoke(new Action(() => _usercontrol_C70BHD_PB_Muc1.IdRef = _idref));
             this.Invoke(new Action(() => _usercontrol_C70BHD_PB_Muc1.LoadForm()));
             lock (_lockTotal)
@@ -949,7 +949,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_C70BHD_PB2()
         {
-            C70BHD_PB_Muc2_TabPage.Tab.Visible = true;
+            this.Invoke(new Action(() => C70BHD_PB_Muc2_TabPage.Tab.Visible = true));
             this.Invoke(new Action(() => _usercontrol_C70BHD_PB_Muc2.IdRef = _idref));
             this.Invoke(new Action(() => _usercontrol_C70BHD_PB_Muc2.LoadForm()));
             lock (_lockTotal)
@@ -968,7 +968,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_C70BHD_PC()
         {
-            C70BHD_PC_TabPage.Tab.Visible = true;
+            this.Invoke(new Action(() => C70BHD_PC_TabPage.Tab.Visible = true));
             this.Invoke(new Action(() => _usercontrol_C70BHD_PC.IdRef = _idref));
             this.Invoke(new Action(() => _usercontrol_C70BHD_PC.LoadForm()));
             lock (_lockTotal)
@@ -988,7 +988,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_C70BHD_PE()
         {
-            C70BHD_PE_TabPage.Tab.Visible = true;
+            this.Invoke(new Action(() => C70BHD_PE_TabPage.Tab.Visible = true));
             this.Invoke(new Action(() => _usercontrol_C70BHD_PE.IdRef = _idref));
             this.Invoke(new Action(() => _usercontrol_C70BHD_PE.LoadForm()));
             lock (_lockTotal)
