@@ -400,7 +400,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_Dinhkem()
         {
-            DinhKem_TabPage.Tab.Visible = true;
+            Invoke(new Action(() => DinhKem_TabPage.Tab.Visible = true));
 
             Invoke(new Action(() => _usercontrolDinhKem.LoaiDinhKem = 0));
 
@@ -526,7 +526,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_TK1TS959()
         {
-            TK01TS_959_TabPage.Tab.Visible = true;
+            Invoke(new Action(() => TK01TS_959_TabPage.Tab.Visible = true));
 
             Invoke(new Action(() => _usercontrol_TK01TS_959.IdRef = _idref));
             Invoke(new Action(() => _usercontrol_TK01TS_959.LoadForm()));
@@ -548,7 +548,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_D01bTS()
         {
-            D01bTS_TabPage.Tab.Visible = true;
+            Invoke(new Action(() => D01bTS_TabPage.Tab.Visible = true));
 
             Invoke(new Action(() => _usercontrol_D01bTS.IdRef = _idref));
 
@@ -571,7 +571,7 @@ namespace vBHXH.Frm
         /// </summary>
         public void SendData_BangKe959()
         {
-            BangKe_959_TabPage.Tab.Visible = true;
+            Invoke(new Action(() => BangKe_959_TabPage.Tab.Visible = true));
 
             Invoke(new Action(() => _usercontrol_BangKe_959.IdRef = _idref));
 
