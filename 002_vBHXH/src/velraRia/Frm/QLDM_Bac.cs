@@ -160,6 +160,8 @@ namespace vBHXH.Frm
             if (rs != null)
             {
                 bmpError = new Bitmap(rs);
+                bmpError.Dispose();
+                rs.Dispose();
             }
             bool flag = true;
 
