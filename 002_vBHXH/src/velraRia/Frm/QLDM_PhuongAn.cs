@@ -198,7 +198,7 @@ namespace vBHXH.Frm
             Assembly a = Assembly.GetExecutingAssembly();
             Stream stream = a.GetManifestResourceStream(MainResource.txtImageError);
             Image img = null;
-            if (stream != null) img = new Bitmap(stream);
+            if (stream != null) { img = new Bitmap(stream); img.Dispose(); stream.Dispose(); }
 
             bool uc = true;
 
