@@ -411,5 +411,28 @@ namespace vBHXH.Tests.Staff
                 Assert.Contains("Bệnh viện Bạch Mai", (string)Assert.Single(rows, r => (string)r["Noi"] == "QUÁ TRÌNH - NGHỈ ỐM")["noidung"]);
             }
         }
+
+        [Fact]
+        public void The_active_staff_list_shows_each_employee_under_the_department_of_his_record()
+        {
+            var top = NhanSu.StaffRecordsTests.AddDepartment("Công ty", null);
+            var departments = IoC.Resolve<Ins_phongbanService>();
+            foreach (var p in new[] { "Nguyễn Văn An|Phòng Kế toán", "Trần Thị Bình|Phòng Kinh doanh" }.Select(x => x.Split('|')))
+            {
+                var pb = departments.Get_ByMaPhongBan(NhanSu.StaffRecordsTests.AddDepartment(p[1], top))[0];
+                IoC.Resolve<Ins_hosonhansuService>().AddOrUpdate(new ns_hosonhansu
+                    { HovaTen = p[0], Ten = p[0], MaPhongBan = pb.Ma, PhongBanId = pb.ID, CongTyId = company, NgaySinh = "01/02/1990", GioiTinh = 1 });
+            }
+            var list = new NS_QLDS_HoatDong();
+            using (var host = new Form())
+            using (var screen = new QLNS_DSNS(list, list.GetType().Name))
+            {
+                host.Controls.Add(screen);
+                host.Show();
+                screen.Load_PhongBan(); // the company's top department, with those under it
+                Assert.Equal(new[] { "Nguyễn Văn An|Phòng Kế toán", "Trần Thị Bình|Phòng Kinh doanh" }, DeclarationScreenTests.Table(list, "ugDanhSach").Rows
+                    .Cast<System.Data.DataRow>().Select(r => Convert.ToString(r["ho_ten"]).Trim() + "|" + r["phong_ban"]).OrderBy(x => x).ToArray());
+            }
+        }
     }
 }
