@@ -72,5 +72,36 @@ namespace vBHXH.Tests.Declarations
             Assert.Equal("0101234599", row["MaSoBHXH"]);
             Assert.Equal("01", row["MaTinh_KS"]);
         }
+
+        [Fact]
+        public void The_D02_TS_staff_picker_lists_an_employee_whose_record_holds_only_the_birth_year()
+        {
+            foreach (var p in new[] { "1|Phạm Văn Dũng|1985", "2|Trần Thị Bình|01/02/1990" }.Select(x => x.Split('|')))
+                IoC.Resolve<Ins_hosonhansuService>().AddOrUpdate(new ns_hosonhansu { Ma = company + p[0], HovaTen = p[1], CongTyId = company, NgaySinh = p[2], GioiTinh = 1 });
+            var kk = DeclarationScreenTests.Period(6001, DeclarationScreenTests.Res("tokhai_tk01ts595"));
+            var screen = new _600_BaoTang(kk) { Dock = DockStyle.Fill };
+            screens.Window.Controls.Add(screen);
+            screen.LoadKyKeKhai(new System.Collections.Generic.List<kykekhai> { kk });
+            DeclarationScreenTests.Pump(() => screen.Enabled);
+            DeclarationScreenTests.Field<vBHXH.FrmUserControl._600_DanhSachHoSo>(screen, "_usercontrolDs").ChangCheckHoSo(true, DeclarationScreenTests.Res("tokhai_d02ts_tk01595"));
+            DeclarationScreenTests.Pump(() => screen.Enabled);
+
+            // The picker as it opens: the names it lists; then the user closes it.
+            string[] listed = null;
+            var picker = new Timer { Interval = 100 };
+            picker.Tick += (s, e) =>
+            {
+                var f = Application.OpenForms.OfType<FrmLinkDataHSNS_D02595>().FirstOrDefault(x => x.Visible);
+                if (f == null) return;
+                picker.Stop();
+                listed = DeclarationScreenTests.Table(f, "ugDanhSach").Rows.Cast<DataRow>().Select(r => (string)r["HoVaTen"]).OrderBy(n => n, StringComparer.Ordinal).ToArray();
+                f.Close();
+            };
+            picker.Start();
+            DeclarationScreenTests.Field<D02TS_TK01_595>(screen, "_usercontrol_D02TS_TK01_595").GetDataFromPersonnelProfile();
+            picker.Dispose();
+
+            Assert.Equal(new[] { "Phạm Văn Dũng", "Trần Thị Bình" }, listed);
+        }
     }
 }
