@@ -87,9 +87,8 @@ namespace vBHXH.FrmUserControl
                             // into "".
                             DiaChi_HK.Value = ((!e.Cell.Row.Cells[_mapName.NameProperty((hs_TK01TS_595_dt o) => o.DiaChi_HK)].Value.IsNotNullOrEmpty()) ? "" : e.Cell.Row.Cells[_mapName.NameProperty((hs_TK01TS_595_dt o) => o.DiaChi_HK)].Value);
                             TV_595.HoTen = ((!e.Cell.Row.Cells[_mapName.NameProperty((hs_TK01TS_595_dt o) => o.HoTen)].Value.IsNotNullOrEmpty()) ? "" : e.Cell.Row.Cells[_mapName.NameProperty((hs_TK01TS_595_dt o) => o.HoTen)].Value.ToString());
-                            // Keeps the first 10 characters of the date text; a shorter string
-                            // throws ArgumentOutOfRangeException.
-                            TV_595.NgaySinh = ((!e.Cell.Row.Cells[_mapName.NameProperty((hs_TK01TS_595_dt o) => o.NgaySinh)].Value.IsNotNullOrEmpty()) ? "" : e.Cell.Row.Cells[_mapName.NameProperty((hs_TK01TS_595_dt o) => o.NgaySinh)].Value.ToString().Substring(0, 10));
+                            // The date is written as dd/MM/yyyy whatever the current culture.
+                            TV_595.NgaySinh = ((!e.Cell.Row.Cells[_mapName.NameProperty((hs_TK01TS_595_dt o) => o.NgaySinh)].Value.IsNotNullOrEmpty()) ? "" : ((DateTime)e.Cell.Row.Cells[_mapName.NameProperty((hs_TK01TS_595_dt o) => o.NgaySinh)].Value).ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture));
                             TV_595.CCNS = ((!e.Cell.Row.Cells[_mapName.NameProperty((hs_TK01TS_595_dt o) => o.CCNS)].Value.IsNotNullOrEmpty()) ? "" : e.Cell.Row.Cells[_mapName.NameProperty((hs_TK01TS_595_dt o) => o.CCNS)].Value.ToString());
                             TV_595.GioiTinh = ((!e.Cell.Row.Cells[_mapName.NameProperty((hs_TK01TS_595_dt o) => o.GioiTinh)].Value.IsNotNullOrEmpty()) ? "" : e.Cell.Row.Cells[_mapName.NameProperty((hs_TK01TS_595_dt o) => o.GioiTinh)].Value.ToString());
                             TV_595.MaTinh_KS = ((!e.Cell.Row.Cells[_mapName.NameProperty((hs_TK01TS_595_dt o) => o.MaTinh_KS)].Value.IsNotNullOrEmpty()) ? "" : e.Cell.Row.Cells[_mapName.NameProperty((hs_TK01TS_595_dt o) => o.MaTinh_KS)].Value.ToString());
