@@ -67,7 +67,7 @@ namespace vBHXH.FrmUserControl
                                 ThanhVien_595 tvMoi = new ThanhVien_595
                                 {
                                     HoTen = !ConvertProcess.IsNotNullOrEmpty(e.Cell.Row.Cells[_mapName.NameProperty(m => m.HoTen)].Value) ? "" : e.Cell.Row.Cells[_mapName.NameProperty(m => m.HoTen)].Value.ToString(),
-                                    NgaySinh = !ConvertProcess.IsNotNullOrEmpty(e.Cell.Row.Cells[_mapName.NameProperty(m => m.NgaySinh)].Value) ? "" : e.Cell.Row.Cells[_mapName.NameProperty(m => m.NgaySinh)].Value.ToString().Substring(0, 10),
+                                    NgaySinh = !ConvertProcess.IsNotNullOrEmpty(e.Cell.Row.Cells[_mapName.NameProperty(m => m.NgaySinh)].Value) ? "" : ((DateTime)e.Cell.Row.Cells[_mapName.NameProperty(m => m.NgaySinh)].Value).ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture),
                                     CCNS = !ConvertProcess.IsNotNullOrEmpty(e.Cell.Row.Cells[_mapName.NameProperty(m => m.CCNS)].Value) ? "" : e.Cell.Row.Cells[_mapName.NameProperty(m => m.CCNS)].Value.ToString(),
                                     GioiTinh = !ConvertProcess.IsNotNullOrEmpty(e.Cell.Row.Cells[_mapName.NameProperty(m => m.GioiTinh)].Value) ? "" : e.Cell.Row.Cells[_mapName.NameProperty(m => m.GioiTinh)].Value.ToString(),
                                     MaTinh_KS = !ConvertProcess.IsNotNullOrEmpty(e.Cell.Row.Cells[_mapName.NameProperty(m => m.MaTinh_KS)].Value) ? "" : e.Cell.Row.Cells[_mapName.NameProperty(m => m.MaTinh_KS)].Value.ToString(),
