@@ -92,9 +92,9 @@ namespace vBHXH.FrmUserControl
                             xatr.Value = !ConvertProcess.IsNotNullOrEmpty(e.Cell.Row.Cells[_mapName.NameProperty(t => t.MaXa_KS)].Value) ? "" : e.Cell.Row.Cells[_mapName.NameProperty(t => t.MaXa_KS)].Value.ToString().Split('_')[0];
 
                             ThanhVien.HoTen = !ConvertProcess.IsNotNullOrEmpty(e.Cell.Row.Cells[_mapName.NameProperty(t => t.HoTen)].Value) ? "" : e.Cell.Row.Cells[_mapName.NameProperty(t => t.HoTen)].Value.ToString();
-                            // The date text must be at least ten characters long. Only its first
-                            // ten are kept, so any time part after them is dropped.
-                            ThanhVien.NgaySinh = !ConvertProcess.IsNotNullOrEmpty(e.Cell.Row.Cells[_mapName.NameProperty(t => t.NgaySinh)].Value) ? "" : e.Cell.Row.Cells[_mapName.NameProperty(t => t.NgaySinh)].Value.ToString().Substring(0, 10);
+                            // The date is written as dd/MM/yyyy whatever the current culture, so
+                            // any time part is dropped.
+                            ThanhVien.NgaySinh = !ConvertProcess.IsNotNullOrEmpty(e.Cell.Row.Cells[_mapName.NameProperty(t => t.NgaySinh)].Value) ? "" : ((DateTime)e.Cell.Row.Cells[_mapName.NameProperty(t => t.NgaySinh)].Value).ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                             ThanhVien.CCNS = !ConvertProcess.IsNotNullOrEmpty(e.Cell.Row.Cells[_mapName.NameProperty(t => t.CCNS)].Value) ? "" : e.Cell.Row.Cells[_mapName.NameProperty(t => t.CCNS)].Value.ToString();
                             ThanhVien.GioiTinh = !ConvertProcess.IsNotNullOrEmpty(e.Cell.Row.Cells[_mapName.NameProperty(t => t.GioiTinh)].Value) ? "" : e.Cell.Row.Cells[_mapName.NameProperty(t => t.GioiTinh)].Value.ToString();
                             ThanhVien.MaTinh_KS = !ConvertProcess.IsNotNullOrEmpty(e.Cell.Row.Cells[_mapName.NameProperty(t => t.MaTinh_KS)].Value) ? "" : e.Cell.Row.Cells[_mapName.NameProperty(t => t.MaTinh_KS)].Value.ToString();
