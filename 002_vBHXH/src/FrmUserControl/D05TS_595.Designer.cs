@@ -25,7 +25,7 @@ namespace vBHXH.FrmUserControl
 
                         var checkTV = listThanhVien.Where(x => x.HoTen == cells[_mapName.NameProperty(p => p.HoTen)].Value.ToString().Trim()
                                              && x.GioiTinh == cells[_mapName.NameProperty(p => p.GioiTinh)].Value.ToString().Trim()
-                                             && x.NgaySinh == cells[_mapName.NameProperty(p => p.NgaySinh)].Value.ToString().Substring(0, 10)
+                                             && x.NgaySinh == ((System.DateTime)cells[_mapName.NameProperty(p => p.NgaySinh)].Value).ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture)
                                         ).ToList();
                         if (checkTV.Count > 0)
                         {
@@ -58,7 +58,7 @@ namespace vBHXH.FrmUserControl
                             uGridXa.Value = cells[_mapName.NameProperty(p => p.MaXa_KS)].Value.IsNullOrEmpty() ? "" : cells[_mapName.NameProperty(p => p.MaXa_KS)].Value.ToString().Split('_')[0];
                             // Chuyển qua Master
                             tv.HoTen = cells[_mapName.NameProperty(p => p.HoTen)].Value.IsNullOrEmpty() ? "" : cells[_mapName.NameProperty(p => p.HoTen)].Value.ToString();
-                            tv.NgaySinh = cells[_mapName.NameProperty(p => p.NgaySinh)].Value.IsNullOrEmpty() ? "" : cells[_mapName.NameProperty(p => p.NgaySinh)].Value.ToString().Substring(0, 10);
+                            tv.NgaySinh = cells[_mapName.NameProperty(p => p.NgaySinh)].Value.IsNullOrEmpty() ? "" : ((System.DateTime)cells[_mapName.NameProperty(p => p.NgaySinh)].Value).ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                             tv.CCNS = cells[_mapName.NameProperty(p => p.CCNS)].Value.IsNullOrEmpty() ? "" : cells[_mapName.NameProperty(p => p.CCNS)].Value.ToString();
                             tv.GioiTinh = cells[_mapName.NameProperty(p => p.GioiTinh)].Value.IsNullOrEmpty() ? "" : cells[_mapName.NameProperty(p => p.GioiTinh)].Value.ToString();
                             tv.MaTinh_KS = cells[_mapName.NameProperty(p => p.MaTinh_KS)].Value.IsNullOrEmpty() ? "" : cells[_mapName.NameProperty(p => p.MaTinh_KS)].Value.ToString();
