@@ -346,9 +346,8 @@ namespace vBHXH.FrmUserControl
                     item.ID = string.IsNullOrEmpty(row.Cells[_mapName.NameProperty(c => c.ID)].Value.ToString()) ? 0 : (int)row.Cells[_mapName.NameProperty(c => c.ID)].Value;
                     item.IdRef = int.Parse(IdRef);
                     item.HoTen = row.Cells[_mapName.NameProperty(c => c.HoTen)].Text.Trim();
-                    // Keeps only the first 10 characters of the value's string form. The value's
-                    // text must be at least 10 characters long, or Substring throws.
-                    item.NgaySinh = row.Cells[_mapName.NameProperty(c => c.NgaySinh)].Value.IsNullOrEmpty() ? null : row.Cells[_mapName.NameProperty(c => c.NgaySinh)].Value.ToString().Substring(0, 10);
+                    // The date is written as dd/MM/yyyy whatever the current culture.
+                    item.NgaySinh = row.Cells[_mapName.NameProperty(c => c.NgaySinh)].Value.IsNullOrEmpty() ? null : ((DateTime)row.Cells[_mapName.NameProperty(c => c.NgaySinh)].Value).ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                     item.GioiTinh = row.Cells[_mapName.NameProperty(c => c.GioiTinh)].Value.IsNullOrEmpty() ? null : row.Cells[_mapName.NameProperty(c => c.GioiTinh)].Value.ToString();
                     item.MaSoBHXH = row.Cells[_mapName.NameProperty(c => c.MaSoBHXH)].Value.ToString();
                     item.TuThang = row.Cells[_mapName.NameProperty(c => c.TuThang)].Value.IsNullOrEmpty() ? null : row.Cells[_mapName.NameProperty(c => c.TuThang)].Value.ToString();
