@@ -499,7 +499,8 @@ namespace vBHXH.Frm
 				{
 					// When no ChangeData handler is attached, validation is skipped and the form
 					// still closes without passing anything back.
-					if (this.ChangeData != null && !this.ValidateData())
+					bool coLoi = this.ChangeData != null && this.ValidateData();
+					if (this.ChangeData != null && !coLoi)
 					{
 						FrmChiTietTK01_TS_PhuLuc.DataChangeEventArgs dataChangeEventArgs = new FrmChiTietTK01_TS_PhuLuc.DataChangeEventArgs
 						{
@@ -538,7 +539,7 @@ namespace vBHXH.Frm
 					}
 					// The form stays open while ValidateData reports an error, so the
 					// highlighted rows can be corrected.
-					if (this.ChangeData == null || !this.ValidateData())
+					if (!coLoi)
 					{
 						this.CloseForm(false);
 					}
