@@ -823,9 +823,9 @@ namespace vBHXH.Frm
                         new InputParamExcel(){Ten = "MoiQuanHe",ThuocTinh = InputTypeExcel.String},
                         new InputParamExcel(){Ten = "DieuHoaCucBo",ThuocTinh = InputTypeExcel.Integer}, 
                         new InputParamExcel(){Ten = "SoHieu",ThuocTinh = InputTypeExcel.String}, 
-                        new InputParamExcel(){Ten = "CoQuanCap",ThuocTinh = InputTypeExcel.DateTime},
-                        new InputParamExcel(){Ten = "NgayCap",ThuocTinh = InputTypeExcel.String},
-                        new InputParamExcel(){Ten = "NguoiYeuCauGiamDinh",ThuocTinh = InputTypeExcel.DateTime}, 
+                        new InputParamExcel(){Ten = "CoQuanCap",ThuocTinh = InputTypeExcel.String},
+                        new InputParamExcel(){Ten = "NgayCap",ThuocTinh = InputTypeExcel.DateTime},
+                        new InputParamExcel(){Ten = "NguoiYeuCauGiamDinh",ThuocTinh = InputTypeExcel.String}, 
                         new InputParamExcel(){Ten = "NguoiBiTaiNan",ThuocTinh = InputTypeExcel.String}, 
                         new InputParamExcel(){Ten = "GiayUyQuyen",ThuocTinh = InputTypeExcel.String}, 
 
@@ -899,6 +899,8 @@ namespace vBHXH.Frm
         public bool ClickF5()
         {
             ZThreadLoadingFrm.ShowForm();
+            try
+            {
             var assembly = System.Reflection.Assembly.GetExecutingAssembly();
             // The error image is loaded from an embedded resource. If the stream is missing,
             // myBitmap stays null and failed tabs show no image, but they are still counted as
@@ -907,8 +909,9 @@ namespace vBHXH.Frm
             Bitmap myBitmap = null;
             if (imageStream != null)
             {
-                myBitmap = new Bitmap(imageStream);
-
+                using (imageStream)
+                using (Bitmap loaded = new Bitmap(imageStream))
+                    myBitmap = new Bitmap(loaded);
             }
             bool checkimage = true;
             // Only the list control's result can stop the whole save. The form tabs' results only
@@ -1031,7 +1034,14 @@ namespace vBHXH.Frm
                 MessageBox.Show(msgalert, MainResource.textCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             ZThreadLoadingFrm.CloseForm();
+            if (checkimage && myBitmap != null)
+                myBitmap.Dispose();
             return checkimage;
+            }
+            finally
+            {
+                ZThreadLoadingFrm.CloseForm();
+            }
         }
 
         private void ClickF11()
