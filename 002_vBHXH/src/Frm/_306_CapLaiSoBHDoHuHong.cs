@@ -1089,13 +1089,20 @@ namespace vBHXH.Frm
         {
             ShowThreadLoading(null);
             Assembly assembly = System.Reflection.Assembly.GetExecutingAssembly();
-            // The error image comes from an embedded resource. If the resource is missing, bmp
-            // stays null and failed tabs simply get no image.
-            Stream img = assembly.GetManifestResourceStream(MainResource.txtImageError);
-            Bitmap bmp = null;
-            if (img != null)
+            // The error image comes from an embedded resource and is loaded once. If the resource
+            // is missing, bmp stays null and failed tabs simply get no image.
+            if (bmp == null)
             {
-                bmp = new Bitmap(img);
+                using (Stream img = assembly.GetManifestResourceStream(MainResource.txtImageError))
+                {
+                    if (img != null)
+                    {
+                        using (Bitmap loaded = new Bitmap(img))
+                        {
+                            bmp = new Bitmap(loaded);
+                        }
+                    }
+                }
             }
 
             bool ktdanhsach = true;
@@ -1401,6 +1408,11 @@ namespace vBHXH.Frm
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && bmp != null)
+            {
+                bmp.Dispose();
+                bmp = null;
             }
             base.Dispose(disposing);
         }
