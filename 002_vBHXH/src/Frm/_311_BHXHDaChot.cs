@@ -930,6 +930,8 @@ namespace vBHXH.Frm
         {
             // The wait form is shown first and is closed on every return path below.
             ZThreadLoadingFrm.ShowForm(MainResource.textLoadingMess, 0);
+            try
+            {
             Assembly myAssembly = Assembly.GetExecutingAssembly();
             // If the error image resource is missing, img stays null and failing tabs simply show
             // no image.
@@ -1058,6 +1060,12 @@ namespace vBHXH.Frm
             }
 
             #endregion Kiểm tra tab đã được kiểm tra validate trước
+            }
+            catch
+            {
+                ZThreadLoadingFrm.CloseForm();
+                throw;
+            }
         }
 
 
