@@ -432,7 +432,7 @@ namespace vBHXH.Frm
 
 		public void LoadData_Dinhkem()
 		{
-			tab_DinhKem.Tab.Visible = true;
+			this.Invoke(new Action(() => tab_DinhKem.Tab.Visible = true));
 
 			// This runs on a worker thread, so each access to the control is marshalled to the UI
 			// thread through Invoke.
@@ -1022,6 +1022,7 @@ namespace vBHXH.Frm
             }
             finally
             {
+                if (stream != null) stream.Dispose();
                 ZThreadLoadingFrm.CloseForm();
             }
             // Saving starts only if every visible tab passed, so no tab is written when any one of
@@ -1059,9 +1060,10 @@ namespace vBHXH.Frm
             catch (Exception ex)
             {
 
-                // An error during saving is shown, but check is still true, so the caller is told
-                // the save succeeded.
+                // An error during saving is shown, and check is set to false, so the caller is told
+                // the save failed.
                 FormatProcess.ShowException(ex, false);
+                check = false;
             }
             finally { ZThreadLoadingFrm.CloseForm(); }
 
