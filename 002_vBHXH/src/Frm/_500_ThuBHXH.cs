@@ -1512,6 +1512,7 @@ namespace vBHXH.Frm
             }
             catch (Exception ex)
             {
+                saved = false;
                 FormatProcess.ShowException(ex);
             }
             finally
