@@ -689,7 +689,7 @@ namespace vBHXH.Frm
         public void LoadData_Dinhkem()
         {
             #region  Usercontrol _Dmtk
-            tab_DinhKem.Tab.Visible = true;
+            this.Invoke((Action)(() => tab_DinhKem.Tab.Visible = true));
 
             this.Invoke((Action)(() => _usercontrolDinhKem.LoaiDinhKem = 0));
             this.Invoke((Action)(() => _usercontrolDinhKem.IdRef = _idref));
@@ -1444,7 +1444,7 @@ namespace vBHXH.Frm
                     // D03, D05, TK01, D01, TK03 and attachment controls below use the opposite
                     // sense: true means errors were found. The list control follows the same sense
                     // as this one.
-                    if (!_usercontrol_D02TS_TK01_595.ValidateData())
+                    if (_usercontrol_D02TS_TK01_595.ValidateData())
                     {
                         // This compares the exact tab title set in SetDataFormChild. Changing that
                         // title text turns this TK01 presence check off.
@@ -1584,6 +1584,7 @@ namespace vBHXH.Frm
             finally
             {
                 ZThreadLoadingFrm.CloseForm();
+                if (check_image != null) check_image.Dispose();
             }
 
 
@@ -1669,6 +1670,7 @@ namespace vBHXH.Frm
             catch (Exception ex)
             {
                 FormatProcess.ShowException(ex);
+                check = false;
             }
             finally
             {
