@@ -979,6 +979,7 @@ namespace vBHXH.Frm
             }
             catch (Exception ex)
             {
+                status = false;
                 ex.ShowException();
             }
             finally
