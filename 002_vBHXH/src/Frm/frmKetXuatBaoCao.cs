@@ -43,7 +43,7 @@ namespace vBHXH.Frm
             // The column order matters: LoadGridview_BaoCao hides columns 0, 1 and 5 by index,
             // makes column 3 the tick column with a header checkbox and locks columns 2 and 4.
             DataTable table = new DataTable();
-            table.Columns.Add("chon", typeof(bool));
+            table.Columns.Add("LaCha", typeof(bool));
             table.Columns.Add("TenCha", typeof(string));
             table.Columns.Add("STT", typeof(string));
             table.Columns.Add("Chon", typeof(bool));
