@@ -59,7 +59,7 @@ namespace vBHXH.Frm
             table.Columns.Add(_map_hsld.NameProperty(hl => hl.PC1), typeof(float)).Caption = "Phụ cấp chức vụ";
             table.Columns.Add(_map_hsld.NameProperty(hl => hl.PC2), typeof(float)).Caption = "PC2 (ưu đãi)"; // phu cap uu dai theo nghe
             table.Columns.Add(_map_hsld.NameProperty(hl => hl.PC3), typeof(float)).Caption = "PC3 (phụ cấp TN VK)";
-            table.Columns.Add(_map_hsld.NameProperty(hl => hl.PC4), typeof(float)).Caption = "Phụ cấp chức vụ";
+            table.Columns.Add(_map_hsld.NameProperty(hl => hl.PC4), typeof(float)).Caption = "PC4";
             table.Columns.Add(_map_hsld.NameProperty(hl => hl.PC5), typeof(float)).Caption = "Phụ cấp khác";
             table.Columns.Add(_map_hsld.NameProperty(hl => hl.ML), typeof(float)).Caption = "ML";
             table.Columns.Add(_map_hsld.NameProperty(hl => hl.PCBoSung), typeof(float)).Caption = "PC bổ sung";
