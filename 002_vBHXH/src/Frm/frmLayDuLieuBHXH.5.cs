@@ -82,6 +82,7 @@ namespace vBHXH.Frm
                     LoadValueListToRow(row);
                 }
 
+                ugDanhSach.AfterExitEditMode -= ugDanhSach_AfterExitEditMode;
                 ugDanhSach.AfterExitEditMode += ugDanhSach_AfterExitEditMode;
             }
             catch (Exception ex)
@@ -133,7 +134,7 @@ namespace vBHXH.Frm
                         String[] subs = myReg.Split(value.ToString().Trim());
 
                         ns.Ho = subs[0].Trim();
-                        ns.Ten = subs[1].Trim() + " " + subs[2].Trim();
+                        ns.Ten = subs[1].Trim();
                     }
                 }
                 return;
