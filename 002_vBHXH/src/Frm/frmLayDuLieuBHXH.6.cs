@@ -118,6 +118,7 @@ namespace vBHXH.Frm
                             }
                             if (!_exist)
                             {
+                                cv = new ns_chucvu();
                                 cv.Ten = dr[5].ToString();
                                 _lstChucVu.Add(cv);
                                 _ns_chucvuService.Add_chucvu(cv);
@@ -202,7 +203,7 @@ namespace vBHXH.Frm
                                 hsnsNew.DoiTuong = dr[10].ToString();
                             }
 
-                            if (dr[12] != null)
+                            if (dr[12] != null && !string.IsNullOrEmpty(dr[12].ToString()))
                             {
                                 hsnsNew.TinhThanhNoiKCB = dr[12].ToString();
                             }
@@ -405,9 +406,13 @@ namespace vBHXH.Frm
                         // Profiles are saved before the salary and contract records because those
                         // records take the profile's ID and Ma. The sync flag is reset only when
                         // this save reports success.
-                        if (_ns_hosonhansuSrv.SaveOrUpdate(hsns))
-                            // Mở khóa lại để hệ thống tự động đồng bộ
-                            Properties.Settings.Default.isSyncHSNS = false;
+                        if (!_ns_hosonhansuSrv.SaveOrUpdate(hsns))
+                        {
+                            ZMessageNotify.OkError("Lưu hồ sơ nhân sự không thành công.", "Thông báo");
+                            return;
+                        }
+                        // Mở khóa lại để hệ thống tự động đồng bộ
+                        Properties.Settings.Default.isSyncHSNS = false;
 
                         // The three lists were filled once per row in the same order, so index err
                         // pairs each profile with its salary and contract record. ID and Ma are
