@@ -68,9 +68,8 @@ namespace vBHXH.Frm
                         }
                         catch (Exception ex)
                         {
-                            // Only two failures stop here: no internet, or a refused connection.
-                            // Any other exception falls through with result still null, which
-                            // shows the not-connected warning.
+                            // No internet and a refused connection get their own messages.
+                            // Any other exception is logged and shown with its own cause.
                             if (!InternetConnection.IsConnectedToInternet())
                             {
                                 ZMessageNotify.OkError(AlertResource.Error_NoConnectInternet, AlertResource.Error_Title);
@@ -83,6 +82,8 @@ namespace vBHXH.Frm
                                 log2File.LogExceptionToFile(ex);
                                 return;
                             }
+                            FormatProcess.ShowException(ex, false, "");
+                            return;
                         }
 
                         if (result != null)
@@ -130,7 +131,7 @@ namespace vBHXH.Frm
                                                         }
                                                         else
                                                         {
-                                                            ZMessageNotify.Ok("Lỗi phát sinh - Nguyên nhân: \n", Properties.Resources.msg_title);
+                                                            ZMessageNotify.Ok("Lỗi phát sinh - Nguyên nhân: \n" + CheckError2[1], Properties.Resources.msg_title);
                                                         }
                                                         // Closes after the first reply item containing ';',
                                                         // on success or on error.
