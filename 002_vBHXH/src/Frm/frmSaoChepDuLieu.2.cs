@@ -2001,14 +2001,14 @@ namespace vBHXH.Frm {
             } catch(Exception ex) {
                 // Every Parse, Split and column conversion above can throw, and one bad field in
                 // one row ends the whole copy. Rows already added stay in the table. The exception
-                // is shown to the user and never rethrown, so a caller cannot tell a failed copy
-                // from a short one.
+                // is shown to the user and never rethrown, and resultValue is set to null, so a
+                // caller can tell a failed copy from a short one.
                 vBHXH.Utils.FormatProcess.ShowException(ex, false, "");
+                resultValue = null;
+                return;
             }
-            // This line runs after the catch as well, so resultValue always gets the current
-            // table. It holds the earlier table when nothing matched or when the read failed
-            // before the new table was created. It holds the partly filled new table when a row
-            // failed to convert. In the txtc70ahd branch table is never assigned, so resultValue
+            // This line runs only when no exception was thrown. It holds the earlier table when
+            // nothing matched. In the txtc70ahd branch table is never assigned, so resultValue
             // holds the earlier table and the copied rows are only in dts.
             resultValue = table;
         }
