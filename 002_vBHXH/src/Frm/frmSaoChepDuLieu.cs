@@ -340,6 +340,7 @@ namespace vBHXH.Frm
                     {
                         System.Windows.Forms.MessageBox.Show("ChuaChonKyKeKhai!!!");
                         ucbLanPhatSinh.Focus();
+                        return;
                     }
                 }
                 // Index 1 of the option set sets radio_xoavathem, and any other index clears it.
