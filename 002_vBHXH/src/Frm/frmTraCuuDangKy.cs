@@ -118,24 +118,22 @@ namespace vBHXH.Frm
             // ID is added so the layout can hide it. LoadGrid never sets it, so it stays DBNull.
             _col = _Table.Columns.Add(_mapName.NameProperty(c => c.ID), typeof(int)).Ordinal;
             _col = _Table.Columns.Add(_mapName.NameProperty(c => c.ToKhai), typeof(string)).Ordinal;
-            // Each caption gets the column's ordinal appended. ID is ordinal 0, so this one reads
-            // "Tờ khai1", then "Thời gian tra cứu2", then "Mail3", and so on up to "Số kết quả hồ
-            // sơ8".
-            _Table.Columns[_col].Caption = "Tờ khai" + _col;
+            // Each caption is the plain column title shown in the grid header.
+            _Table.Columns[_col].Caption = "Tờ khai";
             _col = _Table.Columns.Add(_mapName.NameProperty(c => c.ThoiGianGui), typeof(string)).Ordinal;
-            _Table.Columns[_col].Caption = "Thời gian tra cứu" + _col;
+            _Table.Columns[_col].Caption = "Thời gian tra cứu";
             _col = _Table.Columns.Add("Mail", typeof(string)).Ordinal;
-            _Table.Columns[_col].Caption = "Mail" + _col;
+            _Table.Columns[_col].Caption = "Mail";
             _col = _Table.Columns.Add(_mapName.NameProperty(c => c.TiepNhan), typeof(string)).Ordinal;
-            _Table.Columns[_col].Caption = "Trạng Thai Phản hồi" + _col;
+            _Table.Columns[_col].Caption = "Trạng Thai Phản hồi";
             _col = _Table.Columns.Add(_mapName.NameProperty(c => c.KQBuoc1), typeof(string)).Ordinal;
-            _Table.Columns[_col].Caption = "Kết Quả bước 1" + _col;
+            _Table.Columns[_col].Caption = "Kết Quả bước 1";
             _col = _Table.Columns.Add(_mapName.NameProperty(c => c.KQBuoc2), typeof(string)).Ordinal;
-            _Table.Columns[_col].Caption = "Kết Quả bước 2" + _col;
+            _Table.Columns[_col].Caption = "Kết Quả bước 2";
             _col = _Table.Columns.Add(_mapName.NameProperty(c => c.KQBuoc3), typeof(string)).Ordinal;
-            _Table.Columns[_col].Caption = "Kết Quả bước 3" + _col;
+            _Table.Columns[_col].Caption = "Kết Quả bước 3";
             _col = _Table.Columns.Add(_mapName.NameProperty(c => c.SoHoSo), typeof(string)).Ordinal;
-            _Table.Columns[_col].Caption = "Số kết quả hồ sơ" + _col;
+            _Table.Columns[_col].Caption = "Số kết quả hồ sơ";
             // TrangThai has no caption because the layout hides it. It stays in the table because
             // ugLSGD_ClickCell reads it.
             _col = _Table.Columns.Add(_mapName.NameProperty(c => c.TrangThai), typeof(string)).Ordinal;
@@ -163,7 +161,7 @@ namespace vBHXH.Frm
                 vRow.Cells[_mapName.NameProperty(c => c.KQBuoc1)].Activation = Activation.ActivateOnly;
                 vRow.Cells[_mapName.NameProperty(c => c.KQBuoc2)].Activation = Activation.ActivateOnly;
                 vRow.Cells[_mapName.NameProperty(c => c.KQBuoc3)].Activation = Activation.ActivateOnly;
-                vRow.Cells["Mail"].Activation = Activation.Disabled;
+                vRow.Cells["Mail"].Activation = Activation.ActivateOnly;
 
             }
             ugLSGD.DisplayLayout.Bands[0].Columns[_mapName.NameProperty(c => c.TrangThai)].Hidden = true;
