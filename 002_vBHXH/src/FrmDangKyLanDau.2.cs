@@ -66,9 +66,8 @@ namespace vBHXH
                 GenerateXML.CreatePO(to_Khai_V2, strXMLPath);
 
                 string txt = File.ReadAllText(strXMLPath);
-                // The serializer escapes angle brackets inside text values. This turns them back
-                // into markup across the whole file, including anything typed into the fields.
-                txt = txt.Replace("&lt;", "<").Replace("&gt;", ">");
+                // The serializer escapes angle brackets inside text values, and they stay escaped
+                // so that anything typed into the fields remains text.
                 File.WriteAllText(strXMLPath, txt);
 
                 lstXML.Add(strXMLPath);
@@ -193,9 +192,6 @@ namespace vBHXH
                     return false;
                 }
                 string xml = File.ReadAllText(dkIvan.FilePath);
-                // Only &lt; is turned back here. &gt; stays escaped, and the parser reads it as
-                // text either way.
-                xml = xml.Replace("&lt;", "<");
                 if (string.IsNullOrEmpty(xml.Trim()))
                 {
                     ZMessageNotify.OkStop("Lỗi đọc file đăng ký kê khai, xin vui lòng thử lại", "Xảy ra lỗi");
@@ -293,7 +289,7 @@ namespace vBHXH
                         entity_lsgd.MessID = FileName.ToString();
                         entity_lsgd.CongTyId = "";
                         entity_lsgd.ToKhai = "2590";
-                        entity_lsgd.ThoiGianGui = System.DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                        entity_lsgd.ThoiGianGui = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                         entity_lsgd.TrangThai = 0;
                         lst_lsgd.Add(entity_lsgd);
                         // History is written only on success, keyed by the message GUID.
