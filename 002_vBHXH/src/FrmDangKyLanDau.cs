@@ -247,15 +247,14 @@ namespace vBHXH
                                         txtSoSerialCTSLoad.Text = Cert.SerialNumber; 
                                         txtTenToChucCKSLoad.Text = Cert.FriendlyName;
 
-                                        // Any entry containing the letters "CN" in any case
-                                        // matches, and the first such entry in subject order is
-                                        // taken.
-                                        string CN = lstString.FirstOrDefault(x => x.ToUpper().Contains("CN"));
+                                        // The first entry in subject order whose key is "CN", in
+                                        // any case, is taken.
+                                        string CN = lstString.FirstOrDefault(x => x.Trim().ToUpper().StartsWith("CN="));
 
                                         if (!string.IsNullOrEmpty(CN))
                                         {
                                             List<string> listTempA = CN.Split('=').ToList();
-                                            if (listTempA.Count >= 1)
+                                            if (listTempA.Count > 1)
                                             {
                                                 // The holder name is the text after the first '='.
                                                 txtTenChuTheCTSLoad.Text = listTempA[1];
@@ -341,7 +340,7 @@ namespace vBHXH
                             if (!string.IsNullOrEmpty(TenVNPT))
                             {
                                 List<string> listTupA = TenVNPT.Split('=').ToList();
-                                if (listTupA.Count >= 1)
+                                if (listTupA.Count > 1)
                                 {
                                     txtTenToChucCKSLoad.Text = listTupA[1];
                                 }
