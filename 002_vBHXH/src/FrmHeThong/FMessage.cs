@@ -145,7 +145,10 @@ namespace vBHXH.FrmHeThong
 		{
 			if (error != null)
 			{
-				new DetailError(error).ShowDialog(this);
+				using (DetailError detailError = new DetailError(error))
+				{
+					detailError.ShowDialog(this);
+				}
 			}
 		}
 
