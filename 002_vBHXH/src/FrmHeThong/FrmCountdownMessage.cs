@@ -24,7 +24,7 @@ namespace vBHXH.FrmHeThong
             InitializeComponent();
             _remainingSeconds = second;
             _messageError = message;
-            timer1 = new Timer();
+            timer1 = new Timer(components);
         }
 
         private void FrmCountdownMessage_Load(object sender, EventArgs e)
@@ -34,6 +34,7 @@ namespace vBHXH.FrmHeThong
             timer1.Interval = 1000; 
             timer1.Tick += timer1_Tick;
             timer1.Start();
+            FormClosed += (s, a) => timer1.Stop();
         }
 
         private void timer1_Tick(object sender, EventArgs e)
