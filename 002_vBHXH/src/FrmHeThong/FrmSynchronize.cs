@@ -243,7 +243,7 @@ namespace vBHXH.FrmHeThong
 
 		/// <summary>
 		/// Shows whether the company was already synced. The sync button stays enabled in every
-		/// case except a confirmed synchronized state. It also loads the declaration periods that
+		/// case except a confirmed synchronized state or a failed lookup. It also loads the declaration periods that
 		/// btnDongBo_Click later uploads.
 		/// </summary>
 		private void GetInfomation()
@@ -299,13 +299,14 @@ namespace vBHXH.FrmHeThong
 					btnDongBo.Enabled = true;
 				}
 				// The declarations are fetched with the fixed arguments 3 and 2022. lstKyKeKhai
-				// stays null if this throws, and the sync then skips all declaration data.
+				// stays null if this throws, and the sync button is then disabled.
 				lstKyKeKhai = _ikykekhaiService.GetDataBySynchronize(3, 2022, DangNhap.IDCongTy);
 				lblThongTin.Text = string.Format(Resources.FrmSynchronize_GetInfomation_Dữ_liệu_này_hiện_đang_có__0__kỳ_kê_khai_, lstKyKeKhai.IsNotNullOrEmpty() ? lstKyKeKhai.Count() : 0);
 			}
 			catch (Exception ex)
 			{
 				ex.ShowException();
+				btnDongBo.Enabled = false;
 			}
 		}
 
@@ -640,6 +641,10 @@ namespace vBHXH.FrmHeThong
 				},
 				delegate
 				{
+					SaveDataToXml(typeof(Hsg01ADsnsDtData), hsg01ADsnsDtDatas, pathTempFolder);
+				},
+				delegate
+				{
 					SaveDataToXml(typeof(Hsg01ADsnsMsData), hsg01ADsnsMsDatas, pathTempFolder);
 				},
 				delegate
@@ -838,16 +843,16 @@ namespace vBHXH.FrmHeThong
 					string text4 = RestSharpAPI.ApiCallWithRestSharp(uri, Resources.CheckUserAndCompany, JsonConvert.SerializeObject(users_BHXH), null, null, Method.POST);
 					text4 = (text4 ?? string.Empty);
 					resultAPI resultAPI = JsonConvert.DeserializeObject<resultAPI>(text4);
-					// On this API, code "400" is treated as the rate limit. In GetInfomation and
-					// in the confirm response below, "400" is treated as success.
-					if (resultAPI != null && resultAPI.code == "400")
+					// On this API, as in GetInfomation and in the confirm response below, code
+					// "400" is treated as success.
+					if (resultAPI == null || resultAPI.code != "400")
 					{
-						ZMessageNotify.OkError(string.Format(_rateLimitMessage, webUrl), Resources.Messone);
+						ZMessageNotify.OkError(string.Format(Resources.FrmSynchronize_btnDongBo_Click_Máy_chủ_trên_đám_mây__0__đang_bảo_trì__Vui_lòng_thử_lại_sau_, uri), Resources.Messone);
 					}
 					else
 					{
 						// The result of the user check is passed as the auth token for the confirm
-						// call. It can be null when the check returned nothing.
+						// call.
 						string text5 = RestSharpAPI.ApiCallWithRestSharp(uri, Resources.ApiSynchronizeconfirm, JsonConvert.SerializeObject(synchronize), null, null, Method.POST, resultAPI?.result);
 						resultTraCuu resultTraCuu = JsonConvert.DeserializeObject<resultTraCuu>(text5);
 						if (resultTraCuu.IsNotNullOrEmpty() && resultTraCuu.code == "400")
