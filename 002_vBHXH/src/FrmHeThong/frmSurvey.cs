@@ -41,7 +41,7 @@ namespace vBHXH.FrmHeThong
             check = true;
             ScriptManager scriptManager = new ScriptManager();
             scriptManager.JSCalled = new Action(OuterJsCall);
-            webBrowser1.ObjectForScripting = scriptManager;
+            webBrowserSurvey.ObjectForScripting = scriptManager;
         }
         protected override void Dispose(bool disposing)
         {
