@@ -164,7 +164,7 @@ namespace vBHXH.FrmNhanSu.NhanSu
                 this.ugDanhSach.DisplayLayout.Bands[0].SortedColumns.Clear();
                 // Sorting on the same field keeps the members of each duplicate group next to each
                 // other in the grid, so the alternating colours read as blocks.
-                this.ugDanhSach.DisplayLayout.Bands[0].SortedColumns.Add(field, false, true);
+                this.ugDanhSach.DisplayLayout.Bands[0].SortedColumns.Add(field, false, false);
 
                 foreach (var row in this.ugDanhSach.Rows)
                 {
