@@ -331,9 +331,9 @@ namespace vBHXH.FrmNhanSu.NhanSu
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                vBHXH.Utils.FormatProcess.ShowException(ex);
             }
         }
 
