@@ -133,10 +133,9 @@ namespace vBHXH.FrmUserControl
                     txtTongSoThuLao.Text = _hsC66HD.TongSoThuLao;
 
                     // The words come from the editor's parsed Value, not the stored string.
-                    // Convert.ToInt32 on a string accepts only whole numbers: "1500" converts, but
-                    // "1500.5" throws. The exception is caught below, and the remaining fields are
-                    // already filled by then.
-                    txtBangChu.Text = ConvertMoney.DocSo(Convert.ToInt32(txtTongSoThuLao.Value.ToString()));
+                    // A fractional amount is rounded to a whole number; an empty amount, or one
+                    // beyond the int range, leaves the words blank.
+                    UpdateBangChu();
                 }
             }
             catch (Exception exception)
@@ -187,8 +186,10 @@ namespace vBHXH.FrmUserControl
             catch (Exception exception)
             {
                 FormatProcess.ShowException(exception, false, "");
+                return false;
             }
-            // Returns true on every path; a failure is reported only through the exception dialog.
+            // Returns true only when the record was written; a failure shows the exception dialog
+            // and returns false.
             return true;
         }
         protected override bool Delete()
@@ -202,24 +203,36 @@ namespace vBHXH.FrmUserControl
             catch (Exception exception)
             {
                 FormatProcess.ShowException(exception, false, "");
+                return false;
             }
             return true;
         }
 
         /// <summary>
-        /// Keeps the spelled-out commission in step while the amount is edited. Input that is not a
-        /// whole number raises the exception dialog, and the previous words stay.
+        /// Keeps the spelled-out commission in step while the amount is edited. A fractional amount
+        /// is rounded; an empty amount, or one beyond the int range, leaves the words blank.
         /// </summary>
         private void txtTongSoThuLao_ValueChanged(object sender, EventArgs e)
         {
             try
             {
-                txtBangChu.Text = ConvertMoney.DocSo(Convert.ToInt32(txtTongSoThuLao.Value.ToString()));
+                UpdateBangChu();
             }
             catch (Exception exception)
             {
                 FormatProcess.ShowException(exception, false, "");
             }
+        }
+        private void UpdateBangChu()
+        {
+            double amount;
+            object value = txtTongSoThuLao.Value;
+            if (value == null || !double.TryParse(value.ToString(), out amount) || amount > int.MaxValue)
+            {
+                txtBangChu.Text = "";
+                return;
+            }
+            txtBangChu.Text = ConvertMoney.DocSo((int)Math.Round(amount));
         }
         protected override void Dispose(bool disposing)
         {
