@@ -238,8 +238,8 @@ namespace vBHXH.FrmUserControl {
                 // Quarter from month: month 5 -> 5 / 3.00 = 1.67 -> ceiling 2; month 12 -> 4.
                 txtQuy.Text = (Math.Ceiling(_kykekhai.Thang / 3.00)).ToString();
                 var model = _hsC70BHdPCMsSrv.Get(IdRef.ToString(CultureInfo.InvariantCulture));
-                if (!string.IsNullOrEmpty(model.SoHieuTK)) txtSoHieuTK.Text = model.SoHieuTK.ToString();
-                if (!string.IsNullOrEmpty(model.MoTai)) txtMoTai.Text = model.MoTai.ToString();
+                if (model != null && !string.IsNullOrEmpty(model.SoHieuTK)) txtSoHieuTK.Text = model.SoHieuTK.ToString();
+                if (model != null && !string.IsNullOrEmpty(model.MoTai)) txtMoTai.Text = model.MoTai.ToString();
             } catch (Exception ex) {
                 ex.ShowException();
             }
@@ -317,7 +317,7 @@ namespace vBHXH.FrmUserControl {
             DataTableProcess.Map_Property(column, Map_Column, m => m.SoSoBHXH);
             column = tableNhanSu.Columns.Add("TuNgay", typeof(string));
             column.Caption = "Từ ngày";
-            column = tableNhanSu.Columns.Add("DenNgay", typeof(double));
+            column = tableNhanSu.Columns.Add("DenNgay", typeof(string));
             column.Caption = "Đến ngày";
             column = tableNhanSu.Columns.Add("SoTien", typeof(string));
             column.Caption = "Số tiền";
@@ -583,8 +583,8 @@ namespace vBHXH.FrmUserControl {
                 grid.Selected.Rows.AddRange(rows.ToArray());
                 grid.DeleteSelectedRows(false);
             }
-            // Afterwards the cursor moves to the MaNS cell of the row above the deleted position,
-            // when that row is an entry row.
+            // Afterwards the cursor moves to the MaNS cell of an entry row beside the deleted
+            // position.
             if (rowIndex < grid.Rows.Count) {
                 if (rowIndex - 1 > 0 && CheckEnumC70.IsColumnEdit(grid.Rows[rowIndex - 1])) {
                     grid.ActiveCell = ugDanhSach.Rows[rowIndex - 1].Cells["MaNS"];
@@ -592,8 +592,8 @@ namespace vBHXH.FrmUserControl {
                     grid.PerformAction(UltraGridAction.EnterEditMode);
                 }
                 if (rowIndex + 1 < grid.Rows.Count && CheckEnumC70.IsColumnEdit(grid.Rows[rowIndex + 1])) {
-                    grid.ActiveCell = ugDanhSach.Rows[rowIndex - 1].Cells["MaNS"];
-                    grid.Rows[rowIndex - 1].Cells["MaNS"].Activate();
+                    grid.ActiveCell = ugDanhSach.Rows[rowIndex + 1].Cells["MaNS"];
+                    grid.Rows[rowIndex + 1].Cells["MaNS"].Activate();
                     grid.PerformAction(UltraGridAction.EnterEditMode);
                 }
             }
@@ -869,7 +869,7 @@ namespace vBHXH.FrmUserControl {
         private void frm_Closed(object sender,EventArgs e) {
             try {
                 var frm = (FrmCopyData) sender;
-                if (!string.IsNullOrEmpty(frm.IdrefSaoChep.ToString())
+                if (frm.IdrefSaoChep > 0
                     && !string.IsNullOrEmpty(frm.khongXoa.ToString()))
                     SaoChep(frm.IdrefSaoChep, frm.khongXoa);
             } catch (Exception ex) {
@@ -879,10 +879,10 @@ namespace vBHXH.FrmUserControl {
 
         private void ugDanhSach_Error(object sender, ErrorEventArgs e) {
             try {
-                if(e.DataErrorInfo != null && e.DataErrorInfo.Cell.Column.Index == 10) { 
+                if(e.DataErrorInfo != null && e.DataErrorInfo.Cell.Column.Key == "TuNgay") { 
                     e.ErrorText = "Từ ngày phải là dạng ngày/tháng/năm (ví dụ:27/6/2015)!";
                 }
-                if (e.DataErrorInfo != null && e.DataErrorInfo.Cell.Column.Index == 3) {
+                if (e.DataErrorInfo != null && e.DataErrorInfo.Cell.Column.Key == "DenNgay") {
                     e.ErrorText = "Đến ngày phải là dạng ngày/tháng/năm (ví dụ:27/6/2015)!";
                 }
                 // Replaces the grid's generic type-mismatch text with a localized message.
