@@ -83,13 +83,14 @@ namespace vBHXH.FrmUserControl
                 _hs_C70B_HD_PE_959.SoNguoiThongQuaNguoiSD = txtSoNguoiQuaSDLD.Text;
                 _hs_C70B_HD_PE_959.SoTienThongQuaNguoiSD = txtSoTienQuaSDLD.Text;
                 // Errors from the service are shown to the user rather than thrown to the caller.
-                // The method still returns true afterwards.
+                // The method then returns false.
                 _C70B_HD_PE_959_dtSrv.Update_hs_C70B_HD_PE_959_dt(_hs_C70B_HD_PE_959);
 
             }
             catch (Exception ex)
             {
                 FormatProcess.ShowException(ex, false, "");
+                return false;
             }
             return true;
 
@@ -210,7 +211,7 @@ namespace vBHXH.FrmUserControl
 
         /// <summary>
         /// Same normalisation as the cash amount box, e.g. "0120" becomes "120". Here the zero
-        /// branch runs only when the text is exactly "0". An exception from empty text is swallowed
+        /// branch runs whenever the value is zero. An exception from empty text is swallowed
         /// and leaves the box as typed.
         /// </summary>
         private void txtSoTienQuaTK_Leave(object sender, EventArgs e)
@@ -218,7 +219,7 @@ namespace vBHXH.FrmUserControl
             try
             {
                 double a = Convert.ToDouble(txtSoTienQuaTK.Text);
-                if(txtSoTienQuaTK.Text.Equals("0"))
+                if (a == 0)
                 {
                     txtSoTienQuaTK.Text = "0";
                 }
@@ -231,7 +232,7 @@ namespace vBHXH.FrmUserControl
 
         /// <summary>
         /// Same normalisation for the amount paid through the employer, e.g. "0050" becomes "50".
-        /// The zero branch runs only when the text is exactly "0". A conversion exception is
+        /// The zero branch runs whenever the value is zero. A conversion exception is
         /// swallowed.
         /// </summary>
         private void txtSoTienQuaSDLD_Leave(object sender, EventArgs e)
@@ -239,7 +240,7 @@ namespace vBHXH.FrmUserControl
             try
             {
                 double a = Convert.ToDouble(txtSoTienQuaSDLD.Text);
-                if (txtSoTienQuaSDLD.Text.Equals("0"))
+                if (a == 0)
                 {
                     txtSoTienQuaSDLD.Text = "0";
                 }
