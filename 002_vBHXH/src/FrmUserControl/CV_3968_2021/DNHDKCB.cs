@@ -234,6 +234,7 @@ namespace vBHXH.FrmUserControl.CV_3968_2021
                 // Setting values above fires the ValueChanged handlers, which clear issaved. It is
                 // set back here so a freshly loaded record does not count as an unsaved edit.
                 issaved = true;
+                StatusValueChanged = false;
             }
             catch (Exception e)
             {
@@ -250,6 +251,7 @@ namespace vBHXH.FrmUserControl.CV_3968_2021
             // and then restores it to true.
             check = false;
             this.SaveDetail();
+            check = true;
             LoadDetail();
         }
         protected override bool SaveDetail()
@@ -348,9 +350,11 @@ namespace vBHXH.FrmUserControl.CV_3968_2021
 
         public void ShowDialogSaoChep(string loai, int idref, kykekhai kyKeKhai)
         {
-            FrmCopyData frm = new FrmCopyData(loai, idref, kyKeKhai);
-            frm.Closed += frm_Closed;
-            frm.ShowDialog();
+            using (FrmCopyData frm = new FrmCopyData(loai, idref, kyKeKhai))
+            {
+                frm.Closed += frm_Closed;
+                frm.ShowDialog();
+            }
         }
 
         /// <summary>
