@@ -38,10 +38,14 @@ namespace vBHXH.FrmUserControl.CV_3968_2021
         }
         public override bool XoaDong()
         {
-            // Each call runs only if the one before returned true, so a failure in an earlier grid
-            // leaves the later grids untouched. On success, all three grids are processed and each
-            // may delete its own active or selected rows.
-            return DeleteUltraGridRow(ugDanhSach1) && DeleteUltraGridRow(ugDanhSach2) && DeleteUltraGridRow(ugDanhSach3);
+            // Only the grid the user last clicked is processed; the other grids keep their rows.
+            if ("ugDanhSach1".Equals(NameGridActive))
+                return DeleteUltraGridRow(ugDanhSach1);
+            else if ("ugDanhSach2".Equals(NameGridActive))
+                return DeleteUltraGridRow(ugDanhSach2);
+            else if ("ugDanhSach3".Equals(NameGridActive))
+                return DeleteUltraGridRow(ugDanhSach3);
+            return true;
         }
         private bool DeleteUltraGridRow(UltraGrid grid)
         {
@@ -75,6 +79,7 @@ namespace vBHXH.FrmUserControl.CV_3968_2021
                     // Passing false deletes without the grid's confirmation prompt.
                     grid.Rows[grid.ActiveCell.Row.Index].Delete(false);
                     issaved = false;
+                    CapNhatStt(grid);
                 }
                 else if (grid.Selected.Rows.Count > 0)
                 {
@@ -105,8 +110,8 @@ namespace vBHXH.FrmUserControl.CV_3968_2021
                     grid.Selected.Rows.AddRange(drs.ToArray());
                     grid.DeleteSelectedRows(false);
                     issaved = false;
-                    // Row numbers are renumbered after a multi-row delete. The single active-cell
-                    // delete above does not renumber.
+                    // Row numbers are renumbered after a multi-row delete, as after the single
+                    // active-cell delete above.
                     CapNhatStt(grid);
 
                 }
@@ -115,8 +120,7 @@ namespace vBHXH.FrmUserControl.CV_3968_2021
             }
             catch (Exception)
             {
-                // Any exception is swallowed and reported only as false, which stops XoaDong from
-                // processing the remaining grids.
+                // Any exception is swallowed and reported only as false.
                 return false;
             }
         }
