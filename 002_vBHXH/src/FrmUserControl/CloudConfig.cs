@@ -291,12 +291,28 @@ namespace vBHXH.FrmUserControl
         /// </summary>
         private void SavePathCloud(object obj)
         {
-            // This trim assigns the control's Text from the worker thread, outside Invoke.
-            this.txtPathCloud.Text = this.txtPathCloud.Text.Trim();
-            this.UpdateLoading("Loading...");
-            this._cloudProcess.Login();
-            this.UpdateLoading("Thiết lập Cloud...");
-            if (!this._cloudProcess.ExistFolder(this.txtPathCloud.Text))
+            // The trim and the read of the control's Text run on the UI thread through Invoke.
+            string path = (string)base.Invoke(new Func<string>(delegate {
+                this.txtPathCloud.Text = this.txtPathCloud.Text.Trim();
+                return this.txtPathCloud.Text;
+            }));
+            bool exists;
+            try
+            {
+                this.UpdateLoading("Loading...");
+                this._cloudProcess.Login();
+                this.UpdateLoading("Thiết lập Cloud...");
+                exists = this._cloudProcess.ExistFolder(path);
+            }
+            catch (Exception exception)
+            {
+                base.Invoke(new Action(delegate {
+                    MessageBox.Show(exception.Message, AlertResource.Error_Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                }));
+                this.KillLoading();
+                return;
+            }
+            if (!exists)
             {
                 // On an invalid path the editor stays editable with Save and Cancel shown, so the
                 // user can correct the path and try again.
@@ -314,7 +330,7 @@ namespace vBHXH.FrmUserControl
                     this.txtPathCloud.ButtonsRight["Save"].Visible = false;
                     this.txtPathCloud.ButtonsRight["Cancel"].Visible = false;
                 }));
-                this._fileConfigProcess.WriteValue("CloudAccount", "PathCloud", this.txtPathCloud.Text);
+                this._fileConfigProcess.WriteValue("CloudAccount", "PathCloud", path);
                 this._fileConfigProcess.WriteValue("CloudAccount", "IsPathDefault", "FALSE");
                 this.KillLoading();
             }
@@ -324,8 +340,8 @@ namespace vBHXH.FrmUserControl
         {
             this._loading = new FrmLoading();
             // ShowDialog blocks this handler until the worker closes the form through KillLoading;
-            // the worker is started first, so its early UpdateLoading calls can run before
-            // _loading is assigned and are then skipped.
+            // the worker is started once the form is shown, so it can always reach the form.
+            this._loading.Shown += delegate { this._threadCloud.Start(); };
             this._loading.ShowDialog();
         }
 
@@ -337,7 +353,6 @@ namespace vBHXH.FrmUserControl
                 {
                     IsBackground = true
                 };
-                this._threadCloud.Start();
                 this.ShowLoading();
             }
             else if (e.Button.Key == "Edit")
@@ -375,7 +390,6 @@ namespace vBHXH.FrmUserControl
                 {
                     IsBackground = true
                 };
-                this._threadCloud.Start();
                 this.ShowLoading();
             }
             else if (this.txtPathCloud.ButtonsRight["Cancel"].Visible && (e.KeyCode == Keys.Escape))
