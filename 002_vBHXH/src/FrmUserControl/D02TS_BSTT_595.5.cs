@@ -25,7 +25,7 @@ namespace vBHXH.FrmUserControl
             var dictChucVus = chucVus.ToDictionary(x => x.Ten);
             //update chuc vu
             var dt = (DataTable)ugDanhSach.DataSource;
-            var lstChucVu = dt.AsEnumerable().Where(x => x[_mapName.NameProperty(x1 => x1.ChucVu)] != null).Select(x => x[_mapName.NameProperty(x1 => x1.ChucVu)].ToString()).ToList();
+            var lstChucVu = dt.AsEnumerable().Where(x => x[_mapName.NameProperty(x1 => x1.ChucVu)] != null && x[_mapName.NameProperty(x1 => x1.ChucVu)] != DBNull.Value).Select(x => x[_mapName.NameProperty(x1 => x1.ChucVu)].ToString()).ToList();
             // ToList takes a snapshot of the new titles before the loop adds to dictChucVus;
             // enumerating Except lazily over Keys while adding would throw. Except also removes
             // duplicates, so a title typed on several rows is added only once.
