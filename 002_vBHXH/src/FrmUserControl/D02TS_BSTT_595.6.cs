@@ -26,8 +26,14 @@ namespace vBHXH.FrmUserControl
                 f.ShowDialog();
                 ZThreadLoadingFrm.ShowForm(ResourceLangHelper.GetLang("Đang xem dữ liệu..."), base.ParentForm.Handle);
                 // Reads the selection from the dialog, so disposal must come after this call.
-                LayDuLieu_HSNS(f);
-                f.Dispose();
+                try
+                {
+                    LayDuLieu_HSNS(f);
+                }
+                finally
+                {
+                    f.Dispose();
+                }
             }
             catch (Exception ex)
             {
