@@ -102,7 +102,10 @@ namespace vBHXH.FrmUserControl
                         result = ExcelExporter.D02_BSTT_ExportExcel(saveFileDialog1.FileName, lst);
                         // The area code catalogue goes into the same folder as the exported file.
                         BaseClass.SaveFileDanhMucHanhChinh(Path.GetDirectoryName(saveFileDialog1.FileName));
-                        ZMessageNotify.Ok("Xuất file excel thành công", "ĐÓNG THÔNG BÁO");
+                        if (result)
+                            ZMessageNotify.Ok("Xuất file excel thành công", "ĐÓNG THÔNG BÁO");
+                        else
+                            ZMessageNotify.OkError("Xuất file excel không thành công!", "ĐÓNG THÔNG BÁO");
                     }
                 }
                 else
