@@ -105,7 +105,7 @@ namespace vBHXH.FrmUserControl
             // 
             // ugDanhSach
             // 
-            this.ugDanhSach.DisplayLayout.Appearance = appearance1;
+            this.ugDanhSach.DisplayLayout.Appearance = new Infragistics.Win.Appearance();
             ultraGridColumn13.CellAppearance = appearance2;
             ultraGridColumn13.CellMultiLine = Infragistics.Win.DefaultableBoolean.True;
             ultraGridColumn13.Header.Caption = "STT";
