@@ -62,7 +62,7 @@ namespace vBHXH.FrmUserControl
             // both neighbours qualify, the row after num is activated last and keeps focus.
             if (num < ((UltraGridBase)grid).Rows.Count)
             {
-                if (num - 1 > 0 && CheckEnumD02TS595.IsColumnEdit((object)((UltraGridBase)grid).Rows[num - 1]))
+                if (num - 1 >= 0 && CheckEnumD02TS595.IsColumnEdit((object)((UltraGridBase)grid).Rows[num - 1]))
                 {
                     grid.ActiveCell = ugDanhSach.Rows[num - 1].Cells[_mapName.NameProperty(x => x.HoTen)];
                     ((UltraGridBase)grid).Rows[num - 1].Cells[_mapName.NameProperty(x => x.HoTen)].Activate();
@@ -94,10 +94,10 @@ namespace vBHXH.FrmUserControl
                 // holds the current rows for the keep or replace step below.
                 DataTable dataTable = ((DataTable)((UltraGridBase)this.ugDanhSach).DataSource).Copy();
                 _tableNhanSu = (DataTable)((UltraGridBase)this.ugDanhSach).DataSource;
-                _tableNhanSu.Clear();
                 IList<hs_D03TS_595_dt> allByIdRef = this._dtService.GetAllByIDRef(IdRefSaoChep);
                 if (allByIdRef != null)
                 {
+                    _tableNhanSu.Clear();
                     if (khongXoa)
                     {
                         // In keep mode, the source members are adjusted one by one and appended,
@@ -229,9 +229,6 @@ namespace vBHXH.FrmUserControl
                     }
                     // Mark the form unsaved so the copied data is not lost without a prompt.
                     this.issaved = false;
-                    ((UltraNumericEditorBase)this.ultraNSNN).ValueChanged += new EventHandler(this.ultraNSNN_ValueChanged);
-                    this.ugDanhSach.AfterCellUpdate += new CellEventHandler(this.uG_D03TS_595_AfterCellUpdate);
-                    this.ultraCBNhomDoiTuong.SelectionChanged += new EventHandler(this.ultraCBNhomDoiTuong_SelectionChanged);
                     return;
                 }
                 return;
@@ -240,6 +237,12 @@ namespace vBHXH.FrmUserControl
             {
                 // Any failure is shown to the user and not rethrown.
                 FormatProcess.ShowException(ee, false, "");
+            }
+            finally
+            {
+                ((UltraNumericEditorBase)this.ultraNSNN).ValueChanged += new EventHandler(this.ultraNSNN_ValueChanged);
+                this.ugDanhSach.AfterCellUpdate += new CellEventHandler(this.uG_D03TS_595_AfterCellUpdate);
+                this.ultraCBNhomDoiTuong.SelectionChanged += new EventHandler(this.ultraCBNhomDoiTuong_SelectionChanged);
             }
         }
     }
