@@ -19,6 +19,7 @@ namespace vBHXH.FrmUserControl
             FrmCopyData frm = new FrmCopyData(loai, idref, kyKeKhai);
             frm.Closed += new EventHandler(frm_Closed);
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void uG_D03TS_595_BeforeRowsDeleted(object sender, BeforeRowsDeletedEventArgs e)
