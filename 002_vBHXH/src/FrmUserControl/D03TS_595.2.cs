@@ -101,10 +101,9 @@ namespace vBHXH.FrmUserControl
                                             if (dicChecDick.ContainsKey(d03TsEnumExcel) && (int)d03TsEnumExcel == list_D03TS_595_dt[i - 1].STT)
                                             {
                                                 int j = n + 1;
-                                                // The last Excel row is never read here because the
-                                                // loop stops at Count - 1, so a person on the final
-                                                // sheet row is not imported.
-                                                while (j < tableExcel.Rows.Count - 1)
+                                                // The loop reads through to the last Excel row, so a
+                                                // person on the final sheet row is imported.
+                                                while (j < tableExcel.Rows.Count)
                                                 {
                                                     // Reaching the next title row ends this block; n is
                                                     // set to j - 1 so the outer loop, after its n++,
@@ -336,15 +335,14 @@ namespace vBHXH.FrmUserControl
                                         }
                                     }
                                     // When adding, unsaved rows (ID 0) from the old grid are put
-                                    // back. When the old grid has no row with ID 0,
-                                    // CopyToDataTable throws on the empty sequence and the error
-                                    // handler catches it.
+                                    // back. When the old grid has no row with ID 0, nothing is
+                                    // put back.
                                     if (isAddnew && tableOld.AsEnumerable().Any(item => !string.IsNullOrEmpty(item.Field<string>(_mapName.NameProperty(a => a.HoTen)))) && tableOld.Rows.Count >= 1)//clone so cu ra table moi
                                     {
-                                        // This runs once for each editable template row, so the
-                                        // old unsaved rows are re-inserted under every such
-                                        // section.
-                                        foreach (DataRow dataRow in tableOld.AsEnumerable().Where(item => item.Field<int?>("ID") == 0).CopyToDataTable().Rows)
+                                        // This runs once for each editable template row, so only
+                                        // the old unsaved rows of this section are re-inserted
+                                        // under it.
+                                        foreach (DataRow dataRow in tableOld.AsEnumerable().Where(item => item.Field<int?>("ID") == 0 && ConvertProcess.ToInt(item["STT"]) == (int)dsTsEnum).ToList())
                                         {
 
                                             var newRow = _tableNhanSu.NewRow();
