@@ -60,14 +60,14 @@ namespace vBHXH.FrmUserControl
                                         row.SetValue(_mapName.Name(x => x.MaSoBHXH), lstLuong.SoSoBHXH);
                                     if (_Luong.MucLuong.ToDecimal() > 0)
                                         row.SetValue(_mapName.NameProperty(x => x.TienDong), _Luong.MucLuong.ToDecimal());
-                                    else if(ultraCBNhomDoiTuong.Value.ToInt()== 2 && ultraCBNhomDoiTuong.Value.ToInt() == 3)
+                                    else if(ultraCBNhomDoiTuong.Value.ToInt()== 2 || ultraCBNhomDoiTuong.Value.ToInt() == 3)
                                         row.SetValue(_mapName.NameProperty(x => x.TienDong), MucluongCS);
                                     row.SetValue(_mapName.NameProperty(x => x.MaPhongBan), CaseClass.GetTenPhongBanbyMa(lstLuong.MaPhongBan));
                                     LoadList(ugDanhSach.Rows[ugDanhSach.ActiveCell.Row.Index]);
                                     var key_TK01 = ugDanhSach.ActiveCell.Row.Cells[_mapName.NameProperty(x => x.ID_TK01)].Value;
                                     //=========Thanh vien===========//
                                     var lisgD = _nsgiadinhsrv.Get_ByMaNhanVien(ma.ToString());
-                                    var list = listThanhVien.Where(x => x.IdThanhVien_595 == key_TK01.ToString()).ToList();
+                                    var list = listThanhVien.Where(x => x.Id_TK01 == key_TK01.ToString()).ToList();
                                     if (list.Count > 0)
                                     {
                                         foreach (ThanhVien_595 _ThanhVien in list)
