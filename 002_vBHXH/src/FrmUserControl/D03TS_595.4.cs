@@ -61,17 +61,20 @@ namespace vBHXH.FrmUserControl
                 ultraNSNN.ValueChanged -= ultraNSNN_ValueChanged;
                 ugDanhSach.AfterCellUpdate -= uG_D03TS_595_AfterCellUpdate;
                 ultraCBNhomDoiTuong.SelectionChanged -= ultraCBNhomDoiTuong_SelectionChanged;
-                // The detail is loaded before the master, and the handlers are attached again only
-                // after both have run.
+                // The detail is loaded before the master, and the handlers are attached again
+                // once both have run or one has failed.
                 LoadDetail();
                 LoadMaster();
-                ultraNSNN.ValueChanged += ultraNSNN_ValueChanged;
-                ugDanhSach.AfterCellUpdate += uG_D03TS_595_AfterCellUpdate;
-                ultraCBNhomDoiTuong.SelectionChanged += ultraCBNhomDoiTuong_SelectionChanged;
             }
             catch (Exception ex)
             {
                 FormatProcess.ShowException(ex);
+            }
+            finally
+            {
+                ultraNSNN.ValueChanged += ultraNSNN_ValueChanged;
+                ugDanhSach.AfterCellUpdate += uG_D03TS_595_AfterCellUpdate;
+                ultraCBNhomDoiTuong.SelectionChanged += ultraCBNhomDoiTuong_SelectionChanged;
             }
         }
 
