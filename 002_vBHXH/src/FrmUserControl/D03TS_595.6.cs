@@ -35,15 +35,15 @@ namespace vBHXH.FrmUserControl
 				}
                 hs_D03TS_595_ms.SoTheBHYT = new int?(Convert.ToInt32(this.txtSoTheBHYT.Value));
                 // The expected base salary is the first comma-separated part of the unit's
-                // configured salary, falling back to CaseClass.MucLuongCS when none is set.
-                string text = (vBHXH.Frm.DangNhap.ThongTinCongTy.MucLuongDonVi.IsNullOrEmpty()) ? CaseClass.MucLuongCS : vBHXH.Frm.DangNhap.ThongTinCongTy.MucLuongDonVi.ToString().Split(new char[]
+                // configured salary, or the default 1490000 LoadMaster shows when it is empty or 0.
+                string text = !(vBHXH.Frm.DangNhap.ThongTinCongTy.MucLuongDonVi > 0) ? "1490000" : vBHXH.Frm.DangNhap.ThongTinCongTy.MucLuongDonVi.ToString().Split(new char[]
 				{
 					','
 				})[0];
-				// The check is a substring match, so a field value that merely contains the
-				// expected text passes. Choosing Cancel keeps the typed value and the save still
+				// The check is an exact match, so only a field value equal to the expected text
+				// passes. Choosing Cancel keeps the typed value and the save still
 				// proceeds.
-				if (!this.txtLuongCoSo.Value.ToString().Contains(text) && MessageBox.Show(tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(1125906), tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(955402), MessageBoxButtons.OKCancel) == DialogResult.OK)
+				if (!this.txtLuongCoSo.Value.ToString().Trim().Equals(text.Trim()) && MessageBox.Show(tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(1125906), tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(955402), MessageBoxButtons.OKCancel) == DialogResult.OK)
 				{
 					txtLuongCoSo.Value = text;
 				}
