@@ -77,7 +77,10 @@ namespace vBHXH.FrmUserControl
                         ZThreadLoadingFrm.ShowForm("Đang xuất báo cáo...", 0);
                         succ = ExcelExporter.D05_ExportExcel(strFilePath, lstDetail, lstThanhVien);
                         BaseClass.SaveFileDanhMucHanhChinh(Path.GetDirectoryName(saveFileDialog.FileName));
-                        ZMessageNotify.Ok("Xuất báo cáo thành công", "Thoát");
+                        if (succ)
+                            ZMessageNotify.Ok("Xuất báo cáo thành công", "Thoát");
+                        else
+                            ZMessageNotify.OkError("Xuất báo cáo không thành công", "Thoát");
                     }
                 }
                 else
