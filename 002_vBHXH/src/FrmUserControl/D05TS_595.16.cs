@@ -153,10 +153,11 @@ namespace vBHXH.FrmUserControl
 							double tltm = double.Parse(e.Cell.Value.ToString());
 							double tll = double.Parse(txtMucChuanNgheo.Value.ToString());
 							double tyle = double.Parse(e.Cell.Row.Cells[_mapName.Name(n => n.TyLeNSDP)].Value.ToString());
+							double mold = ConvertProcess.IsNullOrEmpty(e.Cell.Row.Cells[_mapName.Name(n => n.Sothang)].Value) ? 1 : double.Parse(e.Cell.Row.Cells[_mapName.Name(n => n.Sothang)].Value.ToString());
 							// The entered local amount is checked against the base times the rate
-							// times tyletinh, with no months factor. Any inexact match clears the
-							// rate, because the doubles are compared exactly.
-							if (tltm != (tyle / 100) * tll * tyletinh)
+							// times tyletinh times the months, both rounded to whole units. A
+							// mismatch clears the rate.
+							if (Math.Round(tltm) != Math.Round(tll * (tyle / 100) * tyletinh * mold))
 							{
 								e.Cell.Row.Cells[_mapName.Name(n => n.TyLeNSDP)].Value = "";
 							}
