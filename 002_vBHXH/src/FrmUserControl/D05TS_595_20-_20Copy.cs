@@ -92,7 +92,7 @@ namespace vBHXH.FrmUserControl
                             dr[_mapName.NameProperty(m => m.ID)] = 0;
 
                             key = RanDomGuid(listkey);
-                            listkey.Add(keyThanhVien);
+                            listkey.Add(key);
 
                             dr[_mapName.NameProperty(m => m.ID_TK01)] = key;
                             // If no staff record is found, the row is still inserted with only
