@@ -180,7 +180,7 @@ namespace vBHXH.FrmUserControl
                     uG_D07TS.DataSource = dataSource;
                 }
                 else
-                    return;
+                    uG_D07TS.DataSource = dataSource;
             }
             catch (Exception ex)
             {
@@ -218,7 +218,7 @@ namespace vBHXH.FrmUserControl
                 try
                 {
                     // Unless the user chose to add, existing rows are replaced.
-                    NapDuLieuTK01(frm.Table, !frm.AddNew, uG_D07TS, "Select");
+                    NapDuLieuTK01(frm.Table, !frm.AddNew, uG_D07TS, _mapName.NameProperty((hs_D07TS_595 _) => _.ID));
                     CapNhatStt(uG_D07TS);
                     issaved = false;
                 }
@@ -283,17 +283,17 @@ namespace vBHXH.FrmUserControl
                     // the same key.
                     if (i + 1 < dtExcel.Rows.Count && string.IsNullOrEmpty(dtExcel.Rows[i + 1][_mapName.NameProperty(_ => _.HoTen)].ToString()))
                     {
-                        // j stops one row before the last so that j + 1 stays in range. When a
-                        // named row follows, i moves to the last member row and the outer loop
-                        // resumes at that named row.
-                        for (int j = i + 1; j < dtExcel.Rows.Count - 1; j++)
+                        // j + 1 is read only while it stays in range. When a named row follows or
+                        // the sheet ends, i moves to the last member row and the outer loop
+                        // resumes after it.
+                        for (int j = i + 1; j < dtExcel.Rows.Count; j++)
                         {
                             item = new ThanhVien_595();
                             if (GetThanhVien_595(dtExcel.Rows[j], item, listkey, key))
                             {
                                 listTV.Add(item);
                             }
-                            if (!string.IsNullOrEmpty(dtExcel.Rows[j + 1][_mapName.NameProperty(_ => _.HoTen)].ToString()))
+                            if (j + 1 >= dtExcel.Rows.Count || !string.IsNullOrEmpty(dtExcel.Rows[j + 1][_mapName.NameProperty(_ => _.HoTen)].ToString()))
                             {
                                 i = j;
                                 break;
