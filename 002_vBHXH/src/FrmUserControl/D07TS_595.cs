@@ -173,7 +173,7 @@ namespace vBHXH.FrmUserControl
                                 // These are the members missing any of MaHuyen, Ten_ChaMe_GiamHo
                                 // or HoTen_ChuHo.
                                 var checkTV = listThanhVien.Where(p => string.IsNullOrEmpty(Convert.ToString(p.MaHuyen)) || string.IsNullOrEmpty(Convert.ToString(p.Ten_ChaMe_GiamHo)) || string.IsNullOrEmpty(Convert.ToString(p.HoTen_ChuHo))).ToList();
-                                if (checkTV.Count() == 0)
+                                if (checkTV.Count() > 0 && !checkTV.Exists(p => p.MaThanhVien == "00"))
                                 {
                                     row.SetColumnError(row.Table.Columns["HoTen_ChuHo"], AlertResource.Waring_InfoChuHo_NotEnough);
                                     flag2 = true;
@@ -241,7 +241,10 @@ namespace vBHXH.FrmUserControl
                         ZThreadLoadingFrm.ShowForm("Xuất dữ liệu ra Excel", 0);
                         rs = ExcelExporter.D07_ExportExcel(saveFileDialog1.FileName, _listD07TS);
 						BaseClass.SaveFileDanhMucHanhChinh(System.IO.Path.GetDirectoryName(saveFileDialog1.FileName));
-                        ZMessageNotify.Ok("Lưu dữ liệu thành công. Bạn có thể mở file: " + saveFileDialog1.FileName, "Thông Báo");
+                        if (rs)
+                            ZMessageNotify.Ok("Lưu dữ liệu thành công. Bạn có thể mở file: " + saveFileDialog1.FileName, "Thông Báo");
+                        else
+                            ZMessageNotify.OkError("Xuất dữ liệu ra Excel không thành công.", AlertResource.MessageBox_Heading_Warning);
                     }
                 }
                 else
