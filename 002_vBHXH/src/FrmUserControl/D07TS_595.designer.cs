@@ -51,7 +51,7 @@ namespace vBHXH.FrmUserControl
                         break;
                     // Huyện
                     case "HangHuyenKS":
-                        if (uG_D07TS.ActiveCell.Row.Cells[_mapName.NameProperty(_ => _.MaHuyen_KS)].Value.ToString() == "")
+                        if (Convert.ToString(uG_D07TS.ActiveCell.Row.Cells[_mapName.NameProperty(_ => _.MaHuyen_KS)].Value) == "")
                         {
                             uG_D07TS.ActiveCell.Row.Cells[_mapName.NameProperty(_ => _.MaXa_KS)].ValueList = vlst;
                         }
