@@ -173,7 +173,7 @@ namespace vBHXH.FrmUserControl
                 }
 
 
-                if (data.Count > 0)
+                if (data != null && data.Count > 0)
                 {
                     // ToList copies the references, not the entities. The truncation below
                     // therefore also shows up in listBackUp.
