@@ -107,12 +107,12 @@ namespace vBHXH.FrmUserControl
             String Mucluong = ThongTinCongTy.MucLuongDonVi.ToString();
             if(!String.IsNullOrEmpty(Mucluong))
             {
-                if(Mucluong.Length > 7)
+                int viTriThapPhan = Mucluong.IndexOf(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator, StringComparison.Ordinal);
+                if(viTriThapPhan >= 0)
                 {
-                    // Text longer than 7 characters loses its last 4, so a 12-character
-                    // "1490000.0000" becomes "1490000". Text of 7 characters or fewer is kept as
-                    // is.
-                    Mucluong = Mucluong.Substring(0, Mucluong.Length-4);
+                    // The decimal separator and everything after it are dropped, so
+                    // "1490000.0000" becomes "1490000". Text without one is kept as is.
+                    Mucluong = Mucluong.Substring(0, viTriThapPhan);
                 }
             }
             else
