@@ -215,7 +215,7 @@ namespace vBHXH.FrmUserControl
                 {
                     foreach (DataRow dataRow in uGConTent.Rows)
                     {
-                        if (((int)dataRow["ID"]) > 0)
+                        if (dataRow["ID"] != DBNull.Value && ((int)dataRow["ID"]) > 0)
                             IdDelete.Add((int)dataRow["ID"]);
                     }
                 }
@@ -240,6 +240,8 @@ namespace vBHXH.FrmUserControl
             if (frm.ShowDialog() == DialogResult.OK)
             {
             }
+            frm.Closed -= frm_Closed;
+            frm.Dispose();
         }
 
         /// <summary>
@@ -272,7 +274,6 @@ namespace vBHXH.FrmUserControl
                             catch (Exception)
                             {
                                 item.Cells["SoTienDong"].Value = "";
-                                return;
                             }
                         }
 
