@@ -61,11 +61,10 @@ namespace vBHXH.FrmUserControl
                 // DBNull or a value, never null.
                 if (e.Cell.Column.Key == "hssv_muc_luong_id" && !string.IsNullOrEmpty(e.Cell.Value.ToString()))
                 {
-                    // Contribution is salary level × base wage × 0.045, with no support-rate
-                    // reduction; linkdata applies (100 − support rate) on top, so the same level
-                    // gives different amounts depending on the path. E.g. level 2, base 1,490,000
+                    // Contribution is salary level × base wage × 0.045 × (100 − support rate) ×
+                    // 0.01, the same as linkdata. E.g. level 2, base 1,490,000, support rate 0
                     // → 134,100 here.
-                    uG_DK04_959.ActiveCell.Row.Cells["hssv_so_tien_dong_bhxh"].Value = (Int32.Parse(uG_DK04_959.ActiveCell.Row.Cells["hssv_muc_luong_id"].Value.ToString()) * luongcb * 0.045);
+                    uG_DK04_959.ActiveCell.Row.Cells["hssv_so_tien_dong_bhxh"].Value = (Int32.Parse(uG_DK04_959.ActiveCell.Row.Cells["hssv_muc_luong_id"].Value.ToString()) * luongcb * 0.045 * (100 - tylekduochotro) * 0.01);
                 }
                 else if (e.Cell.Column.Key == "hssv_muc_luong_id" && string.IsNullOrEmpty(e.Cell.Value.ToString()))
                 {
