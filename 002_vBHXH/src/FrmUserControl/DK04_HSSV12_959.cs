@@ -83,13 +83,12 @@ namespace vBHXH.FrmUserControl
             if (!string.IsNullOrEmpty(tlcb))
             {
                 #region cắt 1000000.00
-                if (tlcb.Length > 7)
+                int viTriThapPhan = tlcb.IndexOf(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator, StringComparison.Ordinal);
+                if (viTriThapPhan >= 0)
                 {
-                    // Assumes a value longer than 7 characters carries a 4-character tail such as
-                    // ".00" plus one more digit and drops it so int.Parse gets an integer string;
-                    // "1000000.00" becomes "100000". A shorter decimal string is left as is and
-                    // int.Parse would then throw.
-                    tlcb = tlcb.Substring(0, tlcb.Length - 4);
+                    // Drops the decimal separator and everything after it so int.Parse gets an
+                    // integer string; "1000000.00" becomes "1000000".
+                    tlcb = tlcb.Substring(0, viTriThapPhan);
                 }
                 #endregion
             }
