@@ -205,7 +205,7 @@ namespace vBHXH.FrmUserControl
                         }
                     }
                 }
-                if (dsThamGia.Count > 0)
+                if (dsThamGia != null && dsThamGia.Count > 0)
                 {
                     // The snapshot is taken after the pruning, so it holds exactly the rows loaded
                     // into the grid.
