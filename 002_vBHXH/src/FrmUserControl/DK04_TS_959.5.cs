@@ -267,6 +267,7 @@ private void SaoChep(int IdRef, int IdRefSaoChep, bool khongXoa)
             if (frm.ShowDialog() == DialogResult.OK)
             {
             }
+            frm.Dispose();
 
 
         }
@@ -309,11 +310,10 @@ private void SaoChep(int IdRef, int IdRefSaoChep, bool khongXoa)
                             }
                             catch (Exception ex)
                             {
-                                // On a parse failure this row's amount is blanked and the whole
-                                // loop stops, so later rows get no contribution and no value list,
-                                // and CapNhatStt is not reached.
+                                // On a parse failure this row's amount is blanked, the error is
+                                // reported and the loop goes on with the remaining rows.
                                 uG_DK04_959.Rows[row.Index].Cells["SoTienDong"].Value = "";
-                                return;
+                                FormatProcess.ShowException(ex, false, "");
 
                             }
                         }
@@ -332,6 +332,7 @@ private void SaoChep(int IdRef, int IdRefSaoChep, bool khongXoa)
                     FormatProcess.ShowException(ex);
                 }
             }
+            frmR.Dispose();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
  public override void FocusElement()
