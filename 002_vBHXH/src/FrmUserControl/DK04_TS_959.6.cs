@@ -70,7 +70,7 @@ namespace vBHXH.FrmUserControl
                 band.Columns[_mapName.NameProperty(expr => expr.MaBenhVienKCB)].AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;
                 band.Columns[_mapName.NameProperty(expr => expr.PhuongAn)].Style = ColumnStyle.DropDownList;
                 band.Columns[_mapName.NameProperty(expr => expr.PhuongAn)].AutoCompleteMode = AutoCompleteMode.SuggestAppend;
-                band.Columns[_mapName.NameProperty(expr => expr.SoTienDong)].AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;
+                band.Columns[_mapName.NameProperty(expr => expr.PhuongAn)].AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;
 
                 vBHXH.Utils.FormatProcess.FormatTien(band.Columns[_mapName.NameProperty(expr => expr.SoTienDong)]);
 
