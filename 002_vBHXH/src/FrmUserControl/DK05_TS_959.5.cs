@@ -127,7 +127,8 @@ namespace vBHXH.FrmUserControl
             TinhTongSoTienDong();
             TinhCongTang(true);
             TinhCongGiam(true);
-            LoadValueListToCell(uG_DK05TS_959.ActiveCell.Column.Key, uG_DK05TS_959.ActiveCell.Row);
+            if (uG_DK05TS_959.ActiveCell != null)
+                LoadValueListToCell(uG_DK05TS_959.ActiveCell.Column.Key, uG_DK05TS_959.ActiveCell.Row);
         }
         private void uG_DK05_959_AfterRowsDeleted(object sender, EventArgs e)
         {
@@ -138,9 +139,9 @@ namespace vBHXH.FrmUserControl
                 {
                     int row = 0;
                     string itemThamGiaDong = string.Empty;
-                    // The last row is never visited, which also keeps Rows[hsql.Index + 1] below
+                    // Every row is visited; the bounds check below keeps Rows[hsql.Index + 1]
                     // within range.
-                    for (int i = 0; i < uG_DK05TS_959.Rows.Count - 1; i++)
+                    for (int i = 0; i < uG_DK05TS_959.Rows.Count; i++)
                     {
                         var hsql = uG_DK05TS_959.Rows[i];
                         var stt = hsql.Cells["CT01"].Value.ToString();
@@ -170,7 +171,7 @@ namespace vBHXH.FrmUserControl
                             if (!string.IsNullOrEmpty(hsql.Cells["STT"].Value.ToString()) &&
                                 (DK05TSEnum)hsql.Cells["STT"].Value != DK05TSEnum.TangTieuDe
                                 && (DK05TSEnum)hsql.Cells["STT"].Value != DK05TSEnum.GiamTieuDe
-                                &&
+                                && hsql.Index + 1 < uG_DK05TS_959.Rows.Count &&
                                 !CheckEnumDK05TS.IsColumnEdit(uG_DK05TS_959.Rows[hsql.Index + 1]))
                             {
                                 // AddNew appends at the end of the band, so the new row is then
