@@ -180,7 +180,11 @@ namespace vBHXH.FrmUserControl
                         index = Convert.ToInt32(uRow.Cells[Resource.INDEX].Text);
 
                         if (nsID != 0)
+                        {
                             deleteList.Add(nsID);
+                            foreach (ns_bac p in addOrUpdateList.Where(x => x.ID == nsID).ToList())
+                                addOrUpdateList.Remove(p);
+                        }
                         else
                         {
                             // Removing inside an index-based loop shifts later items down, so an
@@ -208,6 +212,8 @@ namespace vBHXH.FrmUserControl
                     if (nsID != 0)
                     {
                         deleteList.Add(nsID);
+                        foreach (ns_bac p in addOrUpdateList.Where(x => x.ID == nsID).ToList())
+                            addOrUpdateList.Remove(p);
                     }
                     else
                     {
