@@ -185,7 +185,10 @@ namespace vBHXH.FrmUserControl
                         // there. Otherwise the row only lives in the pending list and is removed
                         // from it by its stamp.
                         if (id != 0)
+                        {
                             deleteList.Add(id);
+                            RemovePending(index);
+                        }
                         else
                         {
                             for (int i = 0; i < addOrUpdateList.Count; i++)
@@ -211,6 +214,7 @@ namespace vBHXH.FrmUserControl
                         if (id != 0)
                         {
                             deleteList.Add(id);
+                            RemovePending(Convert.ToInt32(row.Cells["Index"].Text));
                         }
                         else
                         {
@@ -321,6 +325,11 @@ namespace vBHXH.FrmUserControl
             addOrUpdateList = new List<ns_bophan>();
             deleteList = new List<int>();
             LoadDetail();
+        }
+        private void RemovePending(int stamp)
+        {
+            for (int i = addOrUpdateList.Count - 1; i >= 0; i--)
+                if (addOrUpdateList[i].Index == stamp) addOrUpdateList.RemoveAt(i);
         }
         private void ugDanhSach_AfterRowUpdate(object sender, RowEventArgs e)
         {
