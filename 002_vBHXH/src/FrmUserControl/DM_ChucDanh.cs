@@ -166,7 +166,6 @@ namespace vBHXH.FrmUserControl
                         index_index = Convert.ToInt32(row.Cells["ROW_INDEX"].Text);
                         if (customer_id != 0)
                             deleteList.Add(customer_id);
-                        else
                         {
                             for (int k = 0; k < addOrUpdateList.Count; k++)
                             {
@@ -194,7 +193,6 @@ namespace vBHXH.FrmUserControl
                             customer_id = Convert.ToInt32(Id);
                         if (customer_id != 0)
                             deleteList.Add(customer_id);
-                        else
                         {
                             index_index = Convert.ToInt32(row.Cells["ROW_INDEX"].Text);
                             for (int k = 0; k < addOrUpdateList.Count; k++)
