@@ -233,7 +233,7 @@ namespace vBHXH.FrmUserControl
                 {
                     foreach (UltraGridRow dr in ugDanhSach.Selected.Rows)
                     {
-                        if (ConvertProcess.IsNotNullOrEmpty(dr.Cells["ID"].Value))
+                        if (ConvertProcess.IsNotNullOrEmpty(dr.Cells["ID"].Value) && !"0".Equals(dr.Cells["ID"].Value.ToString()))
                         {
                             ZMessageNotify.OkWarning("Hợp đồng đã được lưu, không thể xóa.", "Thông báo");
                             return false;
@@ -261,7 +261,7 @@ namespace vBHXH.FrmUserControl
                 else if (ugDanhSach.ActiveRow != null)
                 {
                     UltraGridRow dr = ugDanhSach.ActiveRow;
-                    if (ConvertProcess.IsNotNullOrEmpty(dr.Cells["ID"].Value))
+                    if (ConvertProcess.IsNotNullOrEmpty(dr.Cells["ID"].Value) && !"0".Equals(dr.Cells["ID"].Value.ToString()))
                     {
                         ZMessageNotify.OkWarning("Hợp đồng đã được lưu, không thể xóa.", "Thông báo");
                         return false;
