@@ -141,7 +141,6 @@ namespace vBHXH.FrmUserControl
                         Index = Convert.ToInt32(row.Cells["Index"].Text);
 
                         if (id != 0) deleteList.Add(id);
-                        else
                         {
                             for (int i = 0; i < addOrUpdateList.Count; i++)
                             {
@@ -164,7 +163,6 @@ namespace vBHXH.FrmUserControl
                     {
                         deleteList.Add(id);
                     }
-                    else
                     {
                         Index = Convert.ToInt32(rowDelele.Cells["Index"].Text);
                         for (int i = 0; i < addOrUpdateList.Count; i++)
