@@ -172,12 +172,11 @@ namespace vBHXH.FrmUserControl
                 {
                     foreach (UltraGridRow row in ugDanhSach.Selected.Rows)
                     {
-                        // A stored row (non-empty ID) is queued for deletion by ID. A new row only
-                        // has its pending entity dequeued, matched by the hidden Index.
+                        // A stored row (non-empty ID) is queued for deletion by ID. Any pending
+                        // entity of the row is dequeued too, matched by the hidden Index.
                         string lID = row.Cells["ID"].Value.ToString();
                         tIndex = Convert.ToInt32(row.Cells["Index"].Text);
                         if (lID != "" && lID != null) deleteList.Add(lID);
-                        else
                         {
                             for (int i = 0; i < addOrUpdateList.Count; i++)
                             {
@@ -198,7 +197,6 @@ namespace vBHXH.FrmUserControl
                     string lID = ugDanhSach.Rows[ugDanhSach.ActiveRow.Index].Cells["ID"].Value.ToString();
                     tIndex = Convert.ToInt32(row.Cells["Index"].Text);
                     if (lID != "" && lID != null) deleteList.Add(lID);
-                    else
                     {
                         for (int i = 0; i < addOrUpdateList.Count; i++)
                         {
@@ -223,8 +221,9 @@ namespace vBHXH.FrmUserControl
                 {
                     //Insert Thêm 1 row 
                     InsertRowGrid(ugDanhSach);
-                    ugDanhSach.Rows[0].Cells[0].Value = 0;
+                    ugDanhSach.Rows[0].Cells[0].Value = "";
                     ugDanhSach.Rows[0].Cells[1].Value = 1;
+                    ugDanhSach.Rows[0].Cells["Index"].Value = 0;
                 }
                 // The focus moves to the last row's name cell in edit mode, ready for typing.
                 ugDanhSach.Rows[ugDanhSach.Rows.Count - 1].Cells["Ten"].Activate();
