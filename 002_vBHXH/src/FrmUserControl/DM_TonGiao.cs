@@ -180,7 +180,14 @@ namespace vBHXH.FrmUserControl
                             id = Convert.ToInt32(_id);
                         index = Convert.ToInt32(uRow.Cells["Index"].Text);
                         if (id != 0)
+                        {
                             deleteList.Add(id);
+                            for (int i = addOrUpdateList.Count - 1; i >= 0; i--)
+                            {
+                                if (addOrUpdateList[i].ID == id)
+                                    addOrUpdateList.RemoveAt(i);
+                            }
+                        }
                         else
                         {
                             for (int i = 0; i < addOrUpdateList.Count; i++)
@@ -204,6 +211,11 @@ namespace vBHXH.FrmUserControl
                     if (id != 0)
                     {
                         deleteList.Add(id);
+                        for (int i = addOrUpdateList.Count - 1; i >= 0; i--)
+                        {
+                            if (addOrUpdateList[i].ID == id)
+                                addOrUpdateList.RemoveAt(i);
+                        }
                     }
                     else
                     {
