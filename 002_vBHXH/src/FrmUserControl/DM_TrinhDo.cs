@@ -185,7 +185,11 @@ namespace vBHXH.FrmUserControl
                         var idObj = item.Cells["ID"].Value.ToString();
                         if (idObj != null && !"".Equals(idObj)) idDel = Convert.ToInt32(idObj);
                         sttDel = Convert.ToInt32(item.Cells["Index"].Text);
-                        if (idDel != 0) deleteList.Add(idDel);
+                        if (idDel != 0)
+                        {
+                            deleteList.Add(idDel);
+                            foreach (var ns in addOrUpdateList.Where(x => x.ID == idDel).ToList()) addOrUpdateList.Remove(ns);
+                        }
                         else
                         {
                             for (int j = 0; j < addOrUpdateList.Count; j++)
@@ -210,6 +214,7 @@ namespace vBHXH.FrmUserControl
                     if (idDel != 0)
                     {
                         deleteList.Add(idDel);
+                        foreach (var ns in addOrUpdateList.Where(x => x.ID == idDel).ToList()) addOrUpdateList.Remove(ns);
                     }
                     else
                     {
