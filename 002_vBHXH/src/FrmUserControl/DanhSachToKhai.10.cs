@@ -178,7 +178,7 @@ namespace vBHXH.FrmUserControl
 
                 // Only a company whose ThanhPhoId is "01" gets the composite value: province code,
                 // hospital code and hospital name joined by "_". Any other company gets the name
-                // alone, and MaTinhKCB.ToString() is called there with no null check.
+                // alone, or an empty value when MaTinhKCB is missing.
                 if(vBHXH.Frm.DangNhap.ThongTinCongTy.ThanhPhoId.Equals("01"))
                 {
                     if (itemKeKhai.MaBenhVienKCB != null && itemKeKhai.MaTinhKCB != null && !string.IsNullOrEmpty(itemKeKhai.MaBenhVienKCB) && !string.IsNullOrEmpty(itemKeKhai.MaTinhKCB))
@@ -188,7 +188,7 @@ namespace vBHXH.FrmUserControl
                 }
                 else
                 {
-                    itemKeKhai.MaBenhVienKCB = CaseClass.GetTendm_BenhVien2(itemKeKhai.MaBenhVienKCB, itemKeKhai.MaTinhKCB.ToString());
+                    itemKeKhai.MaBenhVienKCB = itemKeKhai.MaTinhKCB == null ? "" : CaseClass.GetTendm_BenhVien2(itemKeKhai.MaBenhVienKCB, itemKeKhai.MaTinhKCB.ToString());
                 }
 
                 itemKeKhai.MaXa = itemKeKhai.TenXa;
