@@ -107,8 +107,8 @@ namespace vBHXH.FrmUserControl
             List<hs_C70A_HD_P2_959_dt> wlistC70aP2 = new List<hs_C70A_HD_P2_959_dt>();
             _CommonDvi.KyKeKhaiThang = kykekhai.Thang.ToString();
             _CommonDvi.KyKeKhaiNam = kykekhai.Nam.ToString();
-          // Only a null first-part list skips the export. A null listC70aP2 is not checked, so the
-          // loop below would throw a NullReferenceException when the first part is present.
+          // Only a null first-part list skips the export. A null listC70aP2 leaves the second
+          // part empty.
           if (listC70aP1 != null)
             {
                 foreach (var item in listC70aP1)
@@ -116,6 +116,7 @@ namespace vBHXH.FrmUserControl
                     item.HoTen = GetHoTen(item.HoTen);
                     wlistC70aP1.Add(item);
                 }
+                if (listC70aP2 != null)
                 foreach (var item in listC70aP2)
                 {
                     item.HoTen = GetHoTen(item.HoTen);
