@@ -51,8 +51,8 @@ namespace vBHXH.FrmUserControl
                             else item.NgaySinh = NgaySinh.Value.ToString("dd/MM/yyyy");
                         }
 
-                        // Member gender code "1" means male. This differs from the main record
-                        // below, which treats 0 as male at line 73 and "1" as male at line 99.
+                        // Member gender code "1" means male, the same code the main record below
+                        // uses in both of its branches.
                         item.GioiTinh = item.GioiTinh != null ? item.GioiTinh.Equals("1") ? "Nam" : "Nữ" : "";
                         item.MoiQuanHe = CaseClass.GetTenQuanHe(item.MoiQuanHe);
                         item.NoiCapGiayKhaiSinh = CaseClass.GetNoiDangKiKhaiSinh(item.MaTinh_KS, item.MaHuyen_KS, item.MaXa_KS);
@@ -79,9 +79,9 @@ namespace vBHXH.FrmUserControl
                         {
                             data.HoTen = hs_D03TS.HoTen.ToUpper();
                             data.NgaySinh = hs_D03TS.NgaySinhFormatShortDate;
-                            // In this branch, gender 0 prints as male and any other value as
+                            // In this branch, gender 1 prints as male and any other value as
                             // female.
-                            data.GioiTinh = ConvertProcess.IsNotNullOrEmpty(hs_D03TS.GioiTinh) ? "x " + (hs_D03TS.GioiTinh.Value == 0
+                            data.GioiTinh = ConvertProcess.IsNotNullOrEmpty(hs_D03TS.GioiTinh) ? "x " + (hs_D03TS.GioiTinh.Value == 1
                                                     ? "Nam" : "Nữ")
                                                     : string.Empty;
                             data.QuocTich = "x " + _dmQuocgiaService.Getbykey(hs_D03TS.QuocTich.ToInt())?.ten_quoc_gia;
