@@ -125,7 +125,7 @@ namespace vBHXH.FrmUserControl
                                 tK01_Word.MucDong = "";
                             }
                             tK01_Word.KCBBanDau = CaseClass.GetNoiDangKiKCBBanDau(dt.MaTinh_BV, dt.Ma_BV);
-                            tK01_Word.NguoiKy = "Họ tên người kê khai: " + tK01_Word.HoTen1;
+                            tK01_Word.NguoiKy = "Họ tên người kê khai: " + dt.HoTen.ToUpper();
                         }
                         // PhuongThucTK1, when present, overwrites Phuongthuc on the record itself
                         // before the payment method is chosen.
