@@ -496,16 +496,15 @@ namespace vBHXH.FrmUserControl
 				DataRow[] row = null;
 				if (dtb != null)
 				{
-					// Setting RowFilter changes the shared DefaultView of the grid's table, so the
-					// grid bound to it keeps showing only this id and code after the call returns.
-					dtb.DefaultView.RowFilter = string.Format("ID = {0} and magiaodich='{1}'", idDS, strCode);
+					// The filter is applied through Select, so the shared DefaultView of the grid's
+					// table is left as it was.
+					string filter = string.Format("ID = {0} and magiaodich='{1}'", idDS, strCode);
 					// AcceptChanges commits every pending edit in the whole table, not only the
 					// filtered rows, so row states used elsewhere to find changes are cleared.
 					dtb.AcceptChanges();
-					// ToTable copies the filtered rows into a new table, so the row returned is a
-					// copy; values written to it, as CheckInClient does with cTC, do not reach the
-					// grid's table.
-					row = dtb.DefaultView.ToTable().Select();
+					// Select returns rows of the grid's own table, so values written to them, as
+					// CheckInClient does with cTC, reach the grid data.
+					row = dtb.Select(filter);
 				}
 				// Null stands both for no grid source and for no matching row; callers must check
 				// before indexing.
