@@ -89,7 +89,7 @@ namespace vBHXH.FrmUserControl
                     CongTyId = DangNhap.ThongTinCongTy.ID,
                     TrangThaiKy = bool.Parse(string.IsNullOrEmpty(row.Cells["IsSigned"].Value.ToString()) ? "false" : row.Cells["IsSigned"].Value.ToString()),
                     TrangThaiGui = bool.Parse(string.IsNullOrEmpty(row.Cells["IsSent"].Value.ToString()) ? "false" : row.Cells["IsSent"].Value.ToString()),
-                    DuongDan = string.IsNullOrEmpty(Application.StartupPath + "/" + row.Cells["link"].Value.ToString()) ? Application.StartupPath + "/" + row.Cells["link"].Value.ToString() : row.Cells["path"].Value.ToString(),
+                    DuongDan = string.IsNullOrEmpty(row.Cells["path"].Value.ToString()) ? Application.StartupPath + "/" + row.Cells["link"].Value.ToString() : row.Cells["path"].Value.ToString(),
                     MaTraVe = Const.guilstring,
                 };
                 lstLICHSUGiaoDich.Add(obj);
@@ -176,9 +176,9 @@ namespace vBHXH.FrmUserControl
                 // Groups are expanded before the group-by rows are enumerated, so every group is
                 // open when the grid is first shown.
                 ugDSToKhai.Rows.ExpandAll(true);
-                // This only visits group-by rows. The NoEdit settings apply to cells reached
-                // through these rows, not through the data rows beneath them.
-                System.Collections.IEnumerable _rows = ugDSToKhai.Rows.GetRowEnumerator(GridRowType.GroupByRow, null, null);
+                // This visits the data rows, including those beneath the group-by rows, and the
+                // NoEdit settings apply to their cells.
+                System.Collections.IEnumerable _rows = ugDSToKhai.Rows.GetRowEnumerator(GridRowType.DataRow, null, null);
                 foreach (UltraGridRow row in _rows)
                 {
                     row.Cells["tenTK"].Activation = Activation.NoEdit;
