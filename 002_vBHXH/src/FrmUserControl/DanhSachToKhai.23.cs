@@ -70,6 +70,7 @@ namespace vBHXH.FrmUserControl
                     frmReportPre.WindowState = FormWindowState.Maximized;
                     // The parameter handler is attached before Prepare, because Prepare is where
                     // the template asks for its parameter values.
+                    rpt01XNTHS.GetReportParameter -= rptHoSo_01XNTHS_GetReportParameter;
                     rpt01XNTHS.GetReportParameter += rptHoSo_01XNTHS_GetReportParameter;
                     rpt01XNTHS.Prepare();
                     if (_export) rpt01XNTHS.ExportTo(GetNameExport("01SDK-TS", idref));
@@ -138,6 +139,7 @@ namespace vBHXH.FrmUserControl
                 using(PreviewForm frmReportPre = new PreviewForm(rpt01DSXNS))
                 {
                     frmReportPre.WindowState = FormWindowState.Maximized;
+                    rpt01DSXNS.GetReportParameter -= rptHoSo_01DSXNS_GetReportParameter;
                     rpt01DSXNS.GetReportParameter += rptHoSo_01DSXNS_GetReportParameter;
                     rpt01DSXNS.Prepare();
                     if (_export) rpt01DSXNS.ExportTo(GetNameExport("01DSXNS", idref));
@@ -217,6 +219,7 @@ namespace vBHXH.FrmUserControl
                 using(PreviewForm frmReportPre = new PreviewForm(rpt07SBH))
                 {
                     frmReportPre.WindowState = FormWindowState.Maximized;
+                    rpt07SBH.GetReportParameter -= rptHoSo_07SBH_GetReportParameter;
                     rpt07SBH.GetReportParameter += rptHoSo_07SBH_GetReportParameter;
                     rpt07SBH.Prepare();
 
@@ -282,6 +285,7 @@ namespace vBHXH.FrmUserControl
                 using (PreviewForm frmReportPre = new PreviewForm(rptPhieuGiaoNhan))
                 {
                     frmReportPre.WindowState = FormWindowState.Maximized;
+                    rptPhieuGiaoNhan.GetReportParameter -= rptPhieuGiaoNhan_GetReportParameter;
                     rptPhieuGiaoNhan.GetReportParameter += rptPhieuGiaoNhan_GetReportParameter;
                     rptPhieuGiaoNhan.Prepare();
                     if (_export) rptPhieuGiaoNhan.ExportTo(GetNameExport("PhieuGiaoNhan", idRef));
