@@ -82,7 +82,7 @@ namespace vBHXH.FrmUserControl
 
                     }
                 }
-                else table.Rows.Add(new object[25]);
+                else table.Rows.Add(new object[table.Columns.Count]);
                 // Sources from a previously built form are cleared first, so the template binds
                 // only to "ExportData" from this call.
                 reportManager1.DataSources.Clear();
