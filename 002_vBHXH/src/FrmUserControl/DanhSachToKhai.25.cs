@@ -128,8 +128,9 @@ namespace vBHXH.FrmUserControl
             {
                 List<hs_C04TS> listC04 = _hopdongBaohiemXhSrv.GetList(idRef.ToString());
 
-                // There is no Clear here. If "DSLD" is still registered from an earlier report,
-                // for example the worker list, this Add runs against a name already in use.
+                // Sources from an earlier report, for example the worker list's "DSLD", are
+                // cleared first so this Add does not run against a name already in use.
+                reportManager1.DataSources.Clear();
                 reportManager1.DataSources.Add("DSLD", listC04);
                 rptC04_TS.FilePath = Application.StartupPath + @"\biendong\toahs\C04-TS.rpt";
 
