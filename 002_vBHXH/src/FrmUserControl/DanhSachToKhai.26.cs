@@ -85,9 +85,9 @@ namespace vBHXH.FrmUserControl
                 using (PreviewForm previewForm = new PreviewForm(rptD03TS_DTK))
                 {
                     previewForm.WindowState = FormWindowState.Maximized;
-                    // The handler is added on every call and never removed, so after several calls
-                    // it runs once per earlier call; each run writes the same values, so the last
-                    // one wins.
+                    // The handler is removed before it is added, so it stays attached once and
+                    // runs once per prepare.
+                    rptD03TS_DTK.GetReportParameter -= (rptD03TS_DTK_GetReportParameter);
                     rptD03TS_DTK.GetReportParameter += (rptD03TS_DTK_GetReportParameter);
                     rptD03TS_DTK.Prepare();
                     // When _export is set the prepared report is written to a file and the preview
@@ -185,9 +185,10 @@ namespace vBHXH.FrmUserControl
                 using (PreviewForm previewForm = new PreviewForm(rptD03TS_TN))
                 {
                     previewForm.WindowState = FormWindowState.Maximized;
-                    // This handler is added to the shared rptD03TS_TN and never removed, so
-                    // opening the individual form and then the household form leaves both handlers
-                    // attached and both run in turn.
+                    // Both form handlers are removed from the shared rptD03TS_TN before this one
+                    // is added, so only this form's handler runs on prepare.
+                    rptD03TS_TN.GetReportParameter -= (rptD03TS_TNM_GetReportParameter);
+                    rptD03TS_TN.GetReportParameter -= (rptD03TS_TNGH_GetReportParameter);
                     rptD03TS_TN.GetReportParameter += (rptD03TS_TNM_GetReportParameter);
                     rptD03TS_TN.Prepare();
                     if (_export)
@@ -278,6 +279,8 @@ namespace vBHXH.FrmUserControl
                 using (PreviewForm previewForm = new PreviewForm(rptD03TS_TN))
                 {
                     previewForm.WindowState = FormWindowState.Maximized;
+                    rptD03TS_TN.GetReportParameter -= (rptD03TS_TNM_GetReportParameter);
+                    rptD03TS_TN.GetReportParameter -= (rptD03TS_TNGH_GetReportParameter);
                     rptD03TS_TN.GetReportParameter += (rptD03TS_TNGH_GetReportParameter);
                     rptD03TS_TN.Prepare();
                     if (_export)
@@ -355,6 +358,7 @@ namespace vBHXH.FrmUserControl
                 using (PreviewForm previewForm = new PreviewForm(rpt02DKTN))
                 {
                     previewForm.WindowState = FormWindowState.Maximized;
+                    rpt02DKTN.GetReportParameter -= (rptD02_DKTN_GetReportParameter);
                     rpt02DKTN.GetReportParameter += (rptD02_DKTN_GetReportParameter);
                     rpt02DKTN.Prepare();
                     if (_export)
