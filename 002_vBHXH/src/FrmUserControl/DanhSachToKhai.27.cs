@@ -168,9 +168,10 @@ namespace vBHXH.FrmUserControl
                 {
                     frm.WindowState = FormWindowState.Maximized;
 
-                    // A handler is added on every call and is never removed. The same report
-                    // object therefore collects one more subscription each time this method runs
-                    // before Prepare.
+                    // Any earlier subscription is removed before the handler is added, so the
+                    // report object holds a single subscription when Prepare runs.
+                    rptD05TS.GetReportParameter -=
+                        rptD05TS_GetReportParameter;
                     rptD05TS.GetReportParameter +=
                         rptD05TS_GetReportParameter;
                     rptD05TS.Prepare();
@@ -261,6 +262,7 @@ namespace vBHXH.FrmUserControl
                 {
                     frmGCDSBH.WindowState = FormWindowState.Maximized;
 
+                    rpt02GCDSBH.GetReportParameter -= rpt02GCDSBH_GetReportParameter;
                     rpt02GCDSBH.GetReportParameter += rpt02GCDSBH_GetReportParameter;
                     rpt02GCDSBH.Prepare();
 
@@ -335,6 +337,7 @@ namespace vBHXH.FrmUserControl
                 {
                     frm.WindowState = FormWindowState.Maximized;
 
+                    rpt06bSBH.GetReportParameter -= rptHoSo_06bSBH_GetReportParameter;
                     rpt06bSBH.GetReportParameter += rptHoSo_06bSBH_GetReportParameter;
                     rpt06bSBH.Prepare();
 
@@ -381,6 +384,7 @@ namespace vBHXH.FrmUserControl
                 {
                     frmGCDSBH.WindowState = FormWindowState.Maximized;
 
+                    rpt02bXNTHE.GetReportParameter -= rptHoSo_02bXNTHE_GetReportParameter;
                     rpt02bXNTHE.GetReportParameter += rptHoSo_02bXNTHE_GetReportParameter;
                     rpt02bXNTHE.Prepare();
 
@@ -430,6 +434,7 @@ namespace vBHXH.FrmUserControl
                 {
                     frmGCDSBH.WindowState = FormWindowState.Maximized;
 
+                    rpt308.GetReportParameter -= rptHoSo_308_GetReportParameter;
                     rpt308.GetReportParameter += rptHoSo_308_GetReportParameter;
                     rpt308.Prepare();
 
