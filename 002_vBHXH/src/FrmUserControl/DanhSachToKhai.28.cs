@@ -62,7 +62,7 @@ namespace vBHXH.FrmUserControl
                             ? null
                             : _dmQuocgiaService.GetTenTheoMa(mItem.QuocTich.ToString());
                         if (dmQuocGia != null)
-                            mItem.QuocTich = dmQuocGia == null ? "" : mItem.QuocTich;
+                            mItem.QuocTich = dmQuocGia.Count == 0 ? mItem.QuocTich : dmQuocGia[0].ten_quoc_gia;
 
                         var mID = 0;
                         // The position code becomes its name only when the list is loaded, the
@@ -196,6 +196,7 @@ namespace vBHXH.FrmUserControl
                     // Report parameters are supplied through this event, which fires while the
                     // report is prepared. The handler has to be attached before Prepare() runs, or
                     // the parameters stay unset.
+                    rptTK01TS.GetReportParameter -= rptHoSo_TK01TS_GetReportParameter;
                     rptTK01TS.GetReportParameter += rptHoSo_TK01TS_GetReportParameter;
                     // Prepare() reads FilePath and the data sources set above, so it must come
                     // after both.
