@@ -64,6 +64,7 @@ namespace vBHXH.FrmUserControl
 					preview.WindowState = FormWindowState.Maximized;
 					// The handler has to be attached before Prepare, because Prepare is what asks
 					// for the parameter values.
+					rpt19CBH.GetReportParameter -= rptHoSo_19CBH_GetReportParameter;
 					rpt19CBH.GetReportParameter += rptHoSo_19CBH_GetReportParameter;
 					rpt19CBH.Prepare();
 					// In export mode the preview form is still created and disposed, but it is
@@ -147,6 +148,7 @@ namespace vBHXH.FrmUserControl
 				using (var preview = new PreviewForm(rptC66HD))
 				{
 					preview.WindowState = FormWindowState.Maximized;
+					rptC66HD.GetReportParameter -= rptHoSo_C66HD_GetReportParameter;
 					rptC66HD.GetReportParameter += rptHoSo_C66HD_GetReportParameter;
 					rptC66HD.Prepare();
 					if (_export)
@@ -192,10 +194,10 @@ namespace vBHXH.FrmUserControl
 				e.Parameters["TongSoDaNop"].Value = _hsc66hd.TongSoDaNop ?? "---------------";
 				e.Parameters["TongSoThuLao"].Value = _hsc66hd.TongSoThuLao ?? "---------------";
 				// Thousands separators are removed before parsing, so "1,250,000" becomes 1250000,
-				// which DocSo then writes out in words. If TongSoThuLao is null, Replace throws
-				// and the catch shows the error. Any parameters after this line are then left
-				// unset.
-				e.Parameters["TongSoThuLaoVietCapChu"].Value = ConvertMoney.DocSo(Convert.ToInt32(_hsc66hd.TongSoThuLao.Replace(",", string.Empty))) ?? "---------------";
+				// which DocSo then writes out in words. If TongSoThuLao is null or cannot be
+				// parsed, the dashed blank is printed instead.
+				int thuLao;
+				e.Parameters["TongSoThuLaoVietCapChu"].Value = _hsc66hd.TongSoThuLao != null && int.TryParse(_hsc66hd.TongSoThuLao.Replace(",", string.Empty), out thuLao) ? ConvertMoney.DocSo(thuLao) ?? "---------------" : "---------------";
 				// Date parts come from the receipt settings, with fixed fallbacks when a part is
 				// missing.
 				e.Parameters["Ngay"].Value = _thamSoPhieuGiaoNhan.Ngay ?? "15";
@@ -225,6 +227,7 @@ namespace vBHXH.FrmUserControl
 				using (var preview = new PreviewForm(rptC65bHD))
 				{
 					preview.WindowState = FormWindowState.Maximized;
+					rptC65bHD.GetReportParameter -= rptHoSo_C65bHD_GetReportParameter;
 					rptC65bHD.GetReportParameter += rptHoSo_C65bHD_GetReportParameter;
 					rptC65bHD.Prepare();
 					if (_export)
@@ -283,11 +286,12 @@ namespace vBHXH.FrmUserControl
 				using (var preview = new PreviewForm(rpt07GDYT))
 				{
 					preview.WindowState = FormWindowState.Maximized;
+					rpt07GDYT.GetReportParameter -= rptHoSo_07GDYT_GetReportParameter;
 					rpt07GDYT.GetReportParameter += rptHoSo_07GDYT_GetReportParameter;
 					rpt07GDYT.Prepare();
 					if (_export)
 					{
-						ExportExtensions.ExportTo(rpt07GDYT, GetNameExport("hs_C65BHD", idRef));
+						ExportExtensions.ExportTo(rpt07GDYT, GetNameExport("hs_07GDYT", idRef));
 					}
 					else preview.ShowDialog();
 				}
