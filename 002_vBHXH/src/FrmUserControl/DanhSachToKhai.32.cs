@@ -99,6 +99,7 @@ namespace vBHXH.FrmUserControl
                     preview.WindowState = FormWindowState.Maximized;
                     // The parameter handler is attached before Prepare, because Prepare is what
                     // raises GetReportParameter and fills the header fields.
+                    rptSDLD.GetReportParameter -= new GetReportParameterEventHandler(rptSDLD_GetReportParameter);
                     rptSDLD.GetReportParameter += new GetReportParameterEventHandler(rptSDLD_GetReportParameter);
                     // Prepare must run before either export or preview so both use the filled
                     // data. Which one happens is decided only by _export.
@@ -171,6 +172,7 @@ namespace vBHXH.FrmUserControl
                 {
                     preview.WindowState = FormWindowState.Maximized;
                     // The handler is attached here, before Prepare raises the parameter event.
+                    rptBCGLD.GetReportParameter -= rptBCGLD_GetReportParameter;
                     rptBCGLD.GetReportParameter += rptBCGLD_GetReportParameter;
                     rptBCGLD.Prepare();
                     if (_export)
@@ -232,6 +234,7 @@ namespace vBHXH.FrmUserControl
                 using (PreviewForm preview = new PreviewForm(rptBCDCDV))
                 {
                     preview.WindowState = FormWindowState.Maximized;
+                    rptBCDCDV.GetReportParameter -= rptDCDV_GetReportParameter;
                     rptBCDCDV.GetReportParameter += rptDCDV_GetReportParameter;
                     // The document is prepared before it is exported or shown, so either path gets
                     // the copied values.
@@ -318,10 +321,10 @@ namespace vBHXH.FrmUserControl
                         }
                         // Blank province codes skip the lookup and keep their stored value.
                         var hksotinhthanh = string.IsNullOrEmpty(item.HoKhauTinhThanh) ? null : _tinhSrv.layTinh_TheoMa(item.HoKhauTinhThanh.ToString());
-                        if (hksotinhthanh != null)
+                        if (hksotinhthanh != null && hksotinhthanh.Any())
                             item.HoKhauTinhThanh = hksotinhthanh == null ? "" : hksotinhthanh.ToList().FirstOrDefault().ten_tinh.Substring(3, hksotinhthanh.ToList().FirstOrDefault().ten_tinh.Length - 3);
                         var diachitinhthanh = string.IsNullOrEmpty(item.DiaChiTinhThanh) ? null : _tinhSrv.layTinh_TheoMa(item.DiaChiTinhThanh.ToString());
-                        if (diachitinhthanh != null)
+                        if (diachitinhthanh != null && diachitinhthanh.Any())
                             item.DiaChiTinhThanh = diachitinhthanh == null ? "" : diachitinhthanh.ToList().FirstOrDefault().ten_tinh.Substring(3, diachitinhthanh.ToList().FirstOrDefault().ten_tinh.Length - 3);
                         var hksoquanhuyen = string.IsNullOrEmpty(item.HoKhauQuanHuyen) ? null : _dmhuyenSrv.layhuyen_TheoMa(item.HoKhauQuanHuyen.ToString());
                         if (hksoquanhuyen != null)
@@ -345,6 +348,7 @@ namespace vBHXH.FrmUserControl
                 using (PreviewForm preview = new PreviewForm(rpttk02ts))
                 {
                     preview.WindowState = FormWindowState.Maximized;
+                    rpttk02ts.GetReportParameter -= rptHoSo_tk02ts_GetReportParameter;
                     rpttk02ts.GetReportParameter += rptHoSo_tk02ts_GetReportParameter;
                     rpttk02ts.Prepare();
                     if (_export)
