@@ -97,9 +97,9 @@ namespace vBHXH.FrmUserControl
                 using (PreviewForm _preForm = new PreviewForm(rpttk02ts))
                 {
                     _preForm.WindowState = FormWindowState.Maximized;
-                    // The parameter handler is attached on every call and never detached, so
-                    // repeated previews on the same report add the handler again and it runs once
-                    // per attachment.
+                    // The parameter handler is detached before it is attached, so repeated
+                    // previews on the same report run it only once.
+                    rpttk02ts.GetReportParameter -= rptHoSo_tk02ts_GetReportParameter;
                     rpttk02ts.GetReportParameter += rptHoSo_tk02ts_GetReportParameter;
                     // Prepare must come after the data sources and the parameter handler are set,
                     // because it fills the report from them.
@@ -202,15 +202,16 @@ namespace vBHXH.FrmUserControl
                 using (PreviewForm _preForm = new PreviewForm(rptD03TS_New))
                 {
                     _preForm.WindowState = FormWindowState.Maximized;
+                    rptD03TS_New.GetReportParameter -= rptD03TS_GetReportParameter;
                     rptD03TS_New.GetReportParameter += rptD03TS_GetReportParameter;
                     rptD03TS_New.Prepare();
                     if (_export) rptD03TS_New.ExportTo(GetNameExport("\\D03TS", idRef));
                     else _preForm.ShowDialog();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                ex.ShowException();
             }
         }
 
@@ -273,9 +274,9 @@ namespace vBHXH.FrmUserControl
                     else _preForm.ShowDialog();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                ex.ShowException();
             }
         }
 
