@@ -22,14 +22,14 @@ namespace vBHXH.FrmUserControl
         {
             // Creates or truncates the file as empty UTF-8, then the XML save below overwrites it
             // with a single error node.
-            using (FileStream fs = File.Create(Sendtimeout))
+            using (FileStream fs = File.Create(duongdan))
             {
                 Byte[] info = new UTF8Encoding(true).GetBytes("");
                 fs.Write(info, 0, info.Length);
             }
             // The caller's xel is replaced, so its incoming content is never used.
             xel = new XElement("Data", (new XElement("Node", "Lỗi!")));
-            xel.Save(Sendtimeout);
+            xel.Save(duongdan);
             return xel;
         }
 
@@ -115,8 +115,8 @@ namespace vBHXH.FrmUserControl
                     // main list into the extra list instead of restarting. Rows with STT above 200
                     // go to the extra list.
                     item.CT01 = stt.ToString(); if (item.STT > 200) { listOther.Add(item); }
-                    // Rows with STT below 200 go to the main list.
-                    if (item.STT < 200) { list_INPutToEmpty.Add(item); }
+                    // Rows with STT of 200 or below go to the main list.
+                    if (item.STT <= 200) { list_INPutToEmpty.Add(item); }
                     stt++;
                 }
                 // Maps template cells to the CellExcel columns that Write_XLSX_ListToGrid fills
