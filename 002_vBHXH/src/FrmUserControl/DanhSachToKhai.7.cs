@@ -142,7 +142,7 @@ namespace vBHXH.FrmUserControl
                             {
                                 item.MucDong = myInt.ToString() + "-";
                             }
-                            else if (item.MucDong.Equals("Hộ gia đình") || item.Equals("1"))
+                            else if (item.MucDong.Equals("Hộ gia đình") || item.MucDong.Equals("1"))
                             {
                                 item.MucDong = "1";
                             }
@@ -264,13 +264,15 @@ namespace vBHXH.FrmUserControl
                             {
                                 // The barcode image is placed at column 6, row 2 with a fixed size
                                 // of 180x100.
-                                System.Drawing.Image img = System.Drawing.Image.FromFile(pathBarcode);
-                                var pic = ws.Drawings.AddPicture("", img);
-                                pic.From.Column = picCol;
-                                pic.From.Row = picRow;
-                                pic.SetSize(180,100);
-                                pic.From.ColumnOff = 2;
-                                pic.From.RowOff = 3;
+                                using (System.Drawing.Image img = System.Drawing.Image.FromFile(pathBarcode))
+                                {
+                                    var pic = ws.Drawings.AddPicture("", img);
+                                    pic.From.Column = picCol;
+                                    pic.From.Row = picRow;
+                                    pic.SetSize(180,100);
+                                    pic.From.ColumnOff = 2;
+                                    pic.From.RowOff = 3;
+                                }
                             }
                             // Parts hold 300 rows each, e.g. 650 rows give parts 1–300, 301–600
                             // and 601–650.
@@ -317,11 +319,11 @@ namespace vBHXH.FrmUserControl
                             // Saves the edited index back over the template copy at the same path.
                             System.IO.File.WriteAllBytes(newFile.FullName, package.GetAsByteArray());
                         }
-                        // The loading form is only closed here when the template copy exists.
-                        if (!Kyso)
-                        {
-                            ZThreadLoadingFrm.CloseForm();
-                        }
+                    }
+                    // The loading form is closed whether or not the template copy exists.
+                    if (!Kyso)
+                    {
+                        ZThreadLoadingFrm.CloseForm();
                     }
                     return pa;
                 }
