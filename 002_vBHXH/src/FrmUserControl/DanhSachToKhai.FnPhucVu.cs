@@ -283,6 +283,7 @@ namespace vBHXH.FrmUserControl
                                 pic.SetSize(180, 100);
                                 pic.From.ColumnOff = 2;
                                 pic.From.RowOff = 3;
+                                img.Dispose();
                             }
 
                             // Each pass writes one file of at most 300 forms and one index row for
@@ -330,9 +331,9 @@ namespace vBHXH.FrmUserControl
                             // batch rows and the barcode end up in that same file.
                             File.WriteAllBytes(exportFile.FullName, excelPackage.GetAsByteArray());
                         }
-                        if (!Kyso)
-                            ZThreadLoadingFrm.CloseForm();
                     }
+                    if (!Kyso)
+                        ZThreadLoadingFrm.CloseForm();
                     // The batch path returns the index workbook's path, not the path of any one
                     // batch file.
                     return PathFull;
