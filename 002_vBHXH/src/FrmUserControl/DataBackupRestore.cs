@@ -168,9 +168,9 @@ namespace vBHXH.FrmUserControl
                     {
                         //download from local
                         List<string> list = GetListFile(); // list file name sao lưu cục bộ
-                        // Names begin with the date, so descending string order puts newer dates
-                        // first within the same month and year only, because the day comes first.
-                        list = list.OrderByDescending(file => file).ToList();
+                        // Names begin with the day, so they do not sort by date as strings; the
+                        // files' last write time is used instead, newest first.
+                        list = list.OrderByDescending(file => File.GetLastWriteTime(Path.Combine(txtPathBackup.Text, file))).ToList();
                         _frmChooseFileRestore = FrmChooseFile.GetInstance(list, "File sao lưu", false);
                         if (_frmChooseFileRestore.ShowDialog() == DialogResult.OK)
                         {
@@ -235,13 +235,13 @@ namespace vBHXH.FrmUserControl
                 _fileNameBackup = string.Empty;
                 if (Backup)
                 {
-                    // The name starts with the local time, so each run writes a new file and the
-                    // restore list, sorted descending as strings, groups by day first; "hh" is the
-                    // 12-hour clock, so a morning and an evening run on the same day can sort out
-                    // of time order.
+                    // The name starts with the local time, so each run writes a new file; the
+                    // restore list sorts the files by their write time, which the copy would
+                    // otherwise take from the database file.
                     var fileName = _fileNameBackup = string.Format("{0}_{1}.BKP", DateTime.Now.ToString("dd-MM-yyyy_hh-mm-ss"), txtNameFile.Text);
                     //Backup
                     _databaseProcess.BackupDatabase(string.Format(@"{0}\{1}", txtPathBackup.Text, fileName));
+                    File.SetLastWriteTime(string.Format(@"{0}\{1}", txtPathBackup.Text, fileName), DateTime.Now);
                     // This upload runs on the worker thread before e.Result is set, so a cloud
                     // failure is caught below and reported as a failed backup even though the
                     // local file was written.
@@ -277,24 +277,18 @@ namespace vBHXH.FrmUserControl
         }
         private void _databaseProcess_Complete(object sender, ServerMessageEventArgs e)
         {
-            // After a local backup with cloud chosen, this starts a second upload thread alongside
-            // the one already called from DoWork.
+            // After a local backup with cloud chosen, the upload is run by DoWork once the local
+            // backup returns.
             if (Backup && _cloud) //Lưu backup cục bộ xong và upload lên cloud
             {
-                if (!string.IsNullOrEmpty(_fileNameBackup))
-                {
-                    _threadCloud = new Thread(UploadCloud) { IsBackground = true };
-                    _threadCloud.Start();
-                }
+                UpdateLoading("Processing upload file...");
             }
             else
             {
                 var kind = "backup database";
                 if (!Backup) kind = "restore database";
-                KillLoading();
-                // The text reports failure, but this branch runs whenever the operation ends
-                // without a cloud upload.
-                this.Invoke(new Action(() => MessageBox.Show(string.Format("{0} failure! Vui lòng thử lại.", kind), AlertResource.Error_Title, MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1))); //completed backup or restore database
+                // The result is reported once the worker finishes.
+                UpdateLoading(string.Format("Database {0} completed", kind)); //completed backup or restore database
             }
         }
         /// <summary>
