@@ -396,11 +396,11 @@ namespace vBHXH.FrmUserControl
                     bool isDelete = false;
                     foreach (UltraGridRow row in grid.Selected.Rows)
                     {
-                        if (row.Cells["MaUS"].Text == nameId && row.Cells["MaLienKet"].Text != "0")
+                        if (row.Cells["MaLienKet"].Text == nameId)
                         {
-                            if (string.IsNullOrEmpty(row.Cells["MaLienKet"].Text) == false)
+                            if (string.IsNullOrEmpty(row.Cells["ID"].Text) == false)
                             {
-                                string ID = row.Cells["MaLienKet"].Text; 
+                                string ID = row.Cells["ID"].Text; 
                                 int idF = int.Parse(string.IsNullOrEmpty(ID) ? "0" : ID);
 
                                 if (idF > 0)
@@ -567,7 +567,7 @@ namespace vBHXH.FrmUserControl
 
                 foreach (UltraGridRow row in uG_DinhKem.Rows)
                 {
-                    if (row.Cells["MaLienKet"].ToString().Equals("0"))
+                    if (row.Cells["MaLienKet"].Text.Equals("0"))
                     {
                         row.Cells["TEN_CT"].Activation = Activation.AllowEdit;
                         row.Cells["TEN_CT"].Activate();
@@ -669,10 +669,11 @@ namespace vBHXH.FrmUserControl
                             ToTalSizeFileDinhKem += fileSize;
                             if (ToTalSizeFileDinhKem <= Convert.ToInt64(MainResource.txtTotalFileSize))
                             {
-                                // This relative folder depends on the current directory, while the
-                                // copy target below uses the executable's folder.
-                                if (!Directory.Exists("DinhKem"))
-                                    Directory.CreateDirectory("DinhKem");
+                                // The folder is made under the executable's folder, the same
+                                // place the copy target below uses.
+                                string dinhKemDir = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "DinhKem");
+                                if (!Directory.Exists(dinhKemDir))
+                                    Directory.CreateDirectory(dinhKemDir);
                                 // The new name is the current time to the second plus the lowered
                                 // extension, e.g. "25122024143005.pdf"; two picks within the same
                                 // second map to the same name and the copy overwrites.
@@ -691,9 +692,9 @@ namespace vBHXH.FrmUserControl
                                     e.Cell.Row.Cells["FilePath"].Value = (("../DinhKem/" + ResultName));
                                     e.Cell.ButtonAppearance.Image = Resources.da_chon_dinh_kem;
                                 }
-                                else if (ResultName.Contains(".jpeg") || ResultName.Contains(".JPEG") || ResultName.Contains(".bmp"))
+                                else if (ResultName.Contains(".jpeg") || ResultName.Contains(".JPEG") || ResultName.Contains(".jpg") || ResultName.Contains(".bmp"))
                                 {
-                                    ResultName = ResultName.Replace(".JPEG", ".PDF").Replace(".jpeg", ".PDF").Replace(".bmp", ".PDF");
+                                    ResultName = ResultName.Replace(".JPEG", ".PDF").Replace(".jpeg", ".PDF").Replace(".jpg", ".PDF").Replace(".bmp", ".PDF");
                                     string targetPath =
                                   Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "DinhKem\\" + ResultName);
                                     var doc2 = new Document(PageSize.A4);
