@@ -13,13 +13,12 @@ namespace vBHXH.FrmUserControl
 		{
 			PerpetuumSoft.Reporting.Export.ExportFilter exportFilter;
 			string extension = System.IO.Path.GetExtension(file);
-			// The extension comparison is case-sensitive, so ".PDF" or ".XLSX" falls through to
-			// the exception.
-			if (extension == ".pdf")
+			// The extension comparison ignores case, so ".PDF" or ".XLSX" is accepted as well.
+			if (string.Equals(extension, ".pdf", StringComparison.OrdinalIgnoreCase))
 			{
 				exportFilter = new PerpetuumSoft.Reporting.Export.Pdf.PdfExportFilter();
 			}
-			else if (extension == ".xls" || extension == ".xlsx")
+			else if (string.Equals(extension, ".xls", StringComparison.OrdinalIgnoreCase) || string.Equals(extension, ".xlsx", StringComparison.OrdinalIgnoreCase))
 			{
 				// Both ".xls" and ".xlsx" use the OpenXML filter, so the written content is always
 				// OpenXML whatever the extension.
