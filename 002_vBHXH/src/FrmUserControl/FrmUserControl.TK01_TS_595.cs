@@ -55,9 +55,9 @@ namespace vBHXH.FrmUserControl
                             }
                             else
                             {
-                                // On Cancel the tick is still written as "1", and the early return
-                                // skips setting issaved to false.
-                                e.Cell.Row.Cells[_mapName.NameProperty((hs_TK01TS_595_dt o) => o.CheckChuHo)].Value = "1";
+                                // On Cancel the tick is reverted, and the early return skips
+                                // setting issaved to false.
+                                e.Cell.Row.Cells[_mapName.NameProperty((hs_TK01TS_595_dt o) => o.CheckChuHo)].Value = false;
                                 return;
                             }
                         }
