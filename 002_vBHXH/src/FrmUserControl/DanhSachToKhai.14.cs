@@ -237,7 +237,7 @@ namespace vBHXH.FrmUserControl
                             //Nơi đăng kí KCB ban đầu
                             esdata.KCBBanDau = CaseClass.GetNoiDangKiKCBBanDau(d.MaTinh_BV, d.Ma_BV);
                             //Người ký
-                            esdata.NguoiKy = "Người kê khai: " + esdata.HoTen1;
+                            esdata.NguoiKy = "Người kê khai: " + d.HoTen.ToUpper();
                         }
 
                         //e.Đơn vị ký tên                
