@@ -176,7 +176,7 @@ namespace vBHXH.FrmUserControl
                                 data.PhuongThucDong = "";
                             }
                             data.KCBBanDau = CaseClass.GetNoiDangKiKCBBanDau(hs_D03TS.MaTinh_BV, hs_D03TS.Ma_BV);
-                            data.NguoiKy = "x " + data.HoTen1;
+                            data.NguoiKy = "x " + hs_D03TS.HoTen.ToUpper();
                         }
 
 
