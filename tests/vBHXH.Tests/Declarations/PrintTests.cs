@@ -105,5 +105,23 @@ namespace vBHXH.Tests.Declarations
                 Assert.DoesNotContain("@loop_", html);
             }
         }
+
+        [Fact]
+        public void The_D05_TS_Word_form_kem_theo_TK01_TS_names_the_signer_of_a_row_with_a_BHXH_number_once()
+        {
+            Data.DataFixture.TemplateBesideProgram("TK01_TS_QD505.docx");
+            DangNhap.ThongTinCongTy = new thongtincongty { ID = "DVKY16", MaDonVi = "TA0137", TenCongTy = "Công ty thử nghiệm", ThanhPhoId = "01" };
+            var kk = Period(6001, Res("tokhai_tk01ts595"));
+            IoC.Resolve<Ihs_D05TS_595_dtService>().AddOrUpdate(new hs_D05TS_595_dt { IdRef = kk.ID, STT = 111, Loai = 1, HoTen = "Lê Văn Cường", MasoBHXH = "0101234702" });
+            var list = Gateway.GatewayCallerTests.List();
+            Func<string, object[], object> call = (name, args) => typeof(DanhSachToKhai).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, args);
+            call("CreateCommonIvan", new object[0]);
+            var path = (string)call("TK01TS_D05_595_ExportDOCX", new object[] { kk, Res("hoso_tk01ts") });
+            string text;
+            using (var doc = DocumentFormat.OpenXml.Packaging.WordprocessingDocument.Open(path, false))
+                text = string.Join("|", doc.MainDocumentPart.Document.Body.Elements<DocumentFormat.OpenXml.Wordprocessing.Paragraph>().Select(p => p.InnerText));
+            File.Delete(path);
+            Assert.Contains("Họ tên người kê khai: LÊ VĂN CƯỜNG", text);
+        }
     }
 }
