@@ -175,7 +175,7 @@ namespace vBHXH.FrmUserControl
         public bool KiemTraTrungNhau(DataTable dt, string value)
         {
             bool check = false;
-            for (int k = 1; k < dt.Rows.Count; k++)
+            for (int k = 0; k < dt.Rows.Count; k++)
                 ValidateHighlight.HighlightColumnInColumnClear(dt.Rows[k], dt.Rows[k].Table.Columns[value]);
             if (dt.Rows.Count > 1)
                 for (int j = 0; j < dt.Rows.Count - 1; j++)
@@ -557,9 +557,10 @@ namespace vBHXH.FrmUserControl
                 if (uG_D07TS.ActiveCell.Column.Key == "Nhansu")
                 {
                     var code = uG_D07TS.ActiveCell.Value;
-                    if (code != null && _nhansu != null)
+                    ns_hosonhansu nvChon = (code != null && _nhansu != null) ? _nhansu.FirstOrDefault(bv => bv.Ma == (code.ToString())) : null;
+                    if (nvChon != null)
                     {
-                        ns_hosonhansu nv = _nhansu.FirstOrDefault(bv => bv.Ma == (code.ToString()));
+                        ns_hosonhansu nv = nvChon;
                         if (!flagFirstLoad && nv != null)
                         {
                             uG_D07TS.Rows[uG_D07TS.ActiveCell.Row.Index].Fill_Data(nv, MapTableName);
@@ -573,9 +574,9 @@ namespace vBHXH.FrmUserControl
                     else
                     {
 
-                        if (flagHoSoNS.ContainsKey(uG_D07TS.ActiveCell.Row.Index))
+                        if (flagHoSoNS.ContainsKey(uG_D07TS.ActiveCell.Row.Index) && _nhansu != null)
                         {
-                            if (!code.ToString().Equals(flagHoSoNS[uG_D07TS.ActiveCell.Row.Index]))
+                            if (!Convert.ToString(code).Equals(flagHoSoNS[uG_D07TS.ActiveCell.Row.Index]))
                             {
                                 ns_hosonhansu nv = _nhansu.FirstOrDefault(nv1 => nv1.Ma == flagHoSoNS[uG_D07TS.ActiveCell.Row.Index]);
                                 if (nv != null)
@@ -599,7 +600,7 @@ namespace vBHXH.FrmUserControl
                     }
                     // This is stored after the comparison above, so the next edit compares against
                     // this value.
-                    flagHoSoNS[uG_D07TS.ActiveCell.Row.Index] = code.ToString();
+                    flagHoSoNS[uG_D07TS.ActiveCell.Row.Index] = Convert.ToString(code);
                 }
             }
             catch (Exception ex)
@@ -686,15 +687,15 @@ namespace vBHXH.FrmUserControl
         }
 
         /// <summary>
-        /// This runs when the copy dialog closes, whatever its DialogResult is. The empty checks
-        /// test the text of these values.
+        /// This runs when the copy dialog closes, and copies only when it closed with OK. The
+        /// empty checks test the text of these values.
         /// </summary>
         private void frm_Closed(object sender, EventArgs e)
         {
             try
             {
                 FrmCopyData frm = (FrmCopyData)sender;
-                if (!string.IsNullOrEmpty(frm.IdrefSaoChep.ToString()) && !string.IsNullOrEmpty(frm.khongXoa.ToString()))
+                if (!string.IsNullOrEmpty(frm.IdrefSaoChep.ToString()) && !string.IsNullOrEmpty(frm.khongXoa.ToString()) && frm.isSaoChep)
                     SaoChep(frm.IdRef, frm.IdrefSaoChep, frm.khongXoa);
             }
             catch (Exception ex)
