@@ -62,7 +62,7 @@ namespace vBHXH.FrmUserControl
                         }
                         break;
                     case "HangHuyenNN":
-                        if (uG_D07TS.ActiveCell.Row.Cells[_mapName.NameProperty(_ => _.MaHuyen_NN)].Value.ToString() == "")
+                        if (Convert.ToString(uG_D07TS.ActiveCell.Row.Cells[_mapName.NameProperty(_ => _.MaHuyen_NN)].Value) == "")
                         {
                             uG_D07TS.ActiveCell.Row.Cells[_mapName.NameProperty(_ => _.MaXa_NN)].ValueList = vlst;
                         }
@@ -73,7 +73,7 @@ namespace vBHXH.FrmUserControl
                         }
                         break;
                     case "HangHuyenHK":
-                        if (uG_D07TS.ActiveCell.Row.Cells[_mapName.NameProperty(_ => _.MaHuyen_HK)].Value.ToString() == "")
+                        if (Convert.ToString(uG_D07TS.ActiveCell.Row.Cells[_mapName.NameProperty(_ => _.MaHuyen_HK)].Value) == "")
                         {
                             uG_D07TS.ActiveCell.Row.Cells[_mapName.NameProperty(_ => _.MaXa_HK)].ValueList = vlst;
                         }
@@ -86,7 +86,7 @@ namespace vBHXH.FrmUserControl
                     // Bệnh viện
                     case "HangTinh_BV":
 
-                        if (uG_D07TS.ActiveCell.Row.Cells[_mapName.NameProperty(_ => _.MaTinh_BV)].Value.ToString() == "")
+                        if (Convert.ToString(uG_D07TS.ActiveCell.Row.Cells[_mapName.NameProperty(_ => _.MaTinh_BV)].Value) == "")
                         {
                             uG_D07TS.ActiveCell.Row.Cells[_mapName.NameProperty(_ => _.Ma_BV)].ValueList = vlst;
                         }
