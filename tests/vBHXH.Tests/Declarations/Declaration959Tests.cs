@@ -736,5 +736,14 @@ namespace vBHXH.Tests.Declarations
             Assert.Contains(messages, m => m.Contains("Cập nhật vào Nhân Sự thành công!"));
             Assert.Equal(own.ID.ToString(), IoC.Resolve<Ins_hosonhansu_LuongService>().Get_ByMaNhanVien(company + "0").Last().PhongBan);
         }
+
+        [Fact]
+        public void DK04_of_100_takes_the_unit_wage_level_whole()
+        {
+            DangNhap.ThongTinCongTy.ThanhPhoId = "01";
+            DangNhap.ThongTinCongTy.MucLuongDonVi = 10000000m;
+            using (var form = new DK04_959())
+                Assert.Equal("10000000 đồng", DeclarationScreenTests.Field<Control>(form, "txtMucLuongCB").Text);
+        }
     }
 }
