@@ -91,9 +91,10 @@ namespace vBHXH.FrmUserControl
 			string muccb = Frm.DangNhap.ThongTinCongTy.MucLuongDonVi.ToString();
 			if (!string.IsNullOrEmpty(muccb))
 			{
-				// When the unit's salary level has more than seven digits, the last four
-				// characters are cut off; for "13900000000" that leaves "1390000".
-				if (muccb.Length > 7) muccb = muccb.Substring(0, muccb.Length - 4);
+				// The decimal separator and everything after it are cut off; "1390000.00" leaves
+				// "1390000".
+				int viTriThapPhan = muccb.IndexOf(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator, StringComparison.Ordinal);
+				if (viTriThapPhan >= 0) muccb = muccb.Substring(0, viTriThapPhan);
 			}
 			else muccb = "";
 			// With no unit salary level the base defaults to 1390000; a non-numeric or
