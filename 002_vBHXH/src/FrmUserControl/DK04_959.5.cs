@@ -215,6 +215,7 @@ namespace vBHXH.FrmUserControl
             FrmCopyData frm = new FrmCopyData(loai, idref, kyKeKhai);
             frm.Closed += frm_Closed;
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         public void loadlist(UltraGridRow rows)
@@ -270,14 +271,13 @@ namespace vBHXH.FrmUserControl
                                     // Support amount = SoTienDong × luongcb × 0.045 × (100 −
                                     // tylekduochotro) / 100. For example, 3 × 1000 × 0.045 × 70 ×
                                     // 0.01 = 94.5 when tylekduochotro is 30. A parse failure
-                                    // clears this cell and returns from the whole method, so later
-                                    // rows, renumbering and rebinding are skipped.
+                                    // clears this cell, and the rest of the row and later rows
+                                    // are still processed.
                                     item.Cells["SoTienHoTro"].Value = int.Parse(item.Cells["SoTienDong"].Value.ToString()) * luongcb * 0.045 * (100 - tylekduochotro) * 0.01;
                                 }
                                 catch (Exception)
                                 {
                                     item.Cells["SoTienHoTro"].Value = "";
-                                    return;
                                 }
                             }
                             
