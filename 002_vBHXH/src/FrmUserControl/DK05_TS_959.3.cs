@@ -234,6 +234,7 @@ namespace vBHXH.FrmUserControl
             // closes.
             frm.Closed += frm_Closed;
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void SaoChep(int idrefSaoChep, bool khongXoa)
@@ -309,7 +310,7 @@ namespace vBHXH.FrmUserControl
                             }
                             else
                             {
-                                foreach (DataRow row in dataSource.AsEnumerable().Where(x => x["STT"].Equals((int) dsTsEnum)).CopyToDataTable().Rows)
+                                foreach (DataRow row in dataSource.AsEnumerable().Where(x => x["STT"].Equals((int) dsTsEnum)))
                                 {
                                     if (((int)row["ID"]) > 0)
                                         IdDelete.Add((int)row["ID"]);
@@ -387,12 +388,12 @@ namespace vBHXH.FrmUserControl
                     }
                 }
 
-                if ((selectIndex + 1) < grid.Rows.Count)
+                if (selectIndex < grid.Rows.Count)
                 {
-                    if (CheckEnumDK05TS.IsColumnEdit(grid.Rows[selectIndex + 1]))
+                    if (CheckEnumDK05TS.IsColumnEdit(grid.Rows[selectIndex]))
                     {
-                        grid.ActiveCell = uG_DK05TS_959.Rows[selectIndex + 1].Cells["CT02"];
-                        grid.Rows[selectIndex + 1].Cells["CT02"].Activate();
+                        grid.ActiveCell = uG_DK05TS_959.Rows[selectIndex].Cells["CT02"];
+                        grid.Rows[selectIndex].Cells["CT02"].Activate();
                         grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.EnterEditMode);
                     }
                 }
