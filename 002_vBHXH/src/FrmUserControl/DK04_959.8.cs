@@ -63,9 +63,9 @@ namespace vBHXH.FrmUserControl
             try
             {
                 FrmCopyData f = (FrmCopyData)sender;
-                // The copy runs only when both the source reference and the khongXoa value are
-                // non-empty.
-                if (!string.IsNullOrEmpty(f.IdrefSaoChep.ToString()) && !string.IsNullOrEmpty(f.khongXoa.ToString()))
+                // The copy runs only when the dialog closed with OK and both the source reference
+                // and the khongXoa value are non-empty.
+                if (!string.IsNullOrEmpty(f.IdrefSaoChep.ToString()) && !string.IsNullOrEmpty(f.khongXoa.ToString()) && f.isSaoChep)
                     SaoChep(f.IdRef, f.IdrefSaoChep, f.khongXoa);
             }
             catch (Exception ex)
