@@ -27,9 +27,9 @@ namespace vBHXH.FrmUserControl
             {
 
                 FrmCopyData frm = (FrmCopyData)sender;
-                // Copying runs only when both values from the closed dialog produce non-empty
-                // text.
-                if (!string.IsNullOrEmpty(frm.IdrefSaoChep.ToString()) && !string.IsNullOrEmpty(frm.khongXoa.ToString()))
+                // Copying runs only when the dialog closed with OK and both of its values produce
+                // non-empty text.
+                if (!string.IsNullOrEmpty(frm.IdrefSaoChep.ToString()) && !string.IsNullOrEmpty(frm.khongXoa.ToString()) && frm.isSaoChep)
                     SaoChep(frm.IdrefSaoChep, frm.khongXoa);
             }
             catch (Exception ex)
