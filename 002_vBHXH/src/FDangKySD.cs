@@ -395,7 +395,7 @@ namespace vBHXH
                             lichsuGD.MessID = date.ToString();
                             lichsuGD.CongTyId = DangNhap.ThongTinCongTy.ID;
                             lichsuGD.ToKhai = "002.002.04/DKY-008";
-                            lichsuGD.ThoiGianGui = DateTime.Now.ToString("yyyy-MM-dd:hh:mm");
+                            lichsuGD.ThoiGianGui = DateTime.Now.ToString("yyyy-MM-dd:HH:mm");
                             // A new history row starts with state -1. It is keyed by the same GUID
                             // as the file names.
                             lichsuGD.TrangThai = -1;
