@@ -753,7 +753,7 @@ namespace vBHXH.Frm
                         lsgd.MessID = id.ToString();
                         lsgd.CongTyId = DangNhap.ThongTinCongTy.ID;
                         lsgd.ToKhai = @"TT_DK_BH";
-                        lsgd.ThoiGianGui = DateTime.Now.ToString("dd/MM/yyyy hh:mm:ss");
+                        lsgd.ThoiGianGui = DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss");
                         lsgd.TrangThai = 0;
                         listlsgd.Add(lsgd);
                         _iLSGDService.AddOrUpdate(listlsgd);
