@@ -159,5 +159,22 @@ namespace vBHXH.Tests.Start
                 Assert.Equal(counts, new[] { label("lbDaXuLyThanhCong"), label("lbDangXuLy"), label("lbLoi") });
             }
         }
+
+        [Fact]
+        public void The_registration_look_up_heads_its_columns_with_their_titles()
+        {
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("vi-VN"); // as Program sets it
+            DangNhap.ThongTinCongTy = new thongtincongty { ID = "DV8501" };
+            // A finished registration (TrangThai 1), so the screen asks the gateway nothing at its open.
+            IoC.Resolve<Ilichsugiaodich_dkyService>().AddOrUpdate(new List<lichsugiaodich_dky> { new lichsugiaodich_dky { CongTyId = "DV8501", MessID = "M8501", ToKhai = "2590", ThoiGianGui = "2026-12-17 15:20:00", TrangThai = 1, SoHoSo = "HS8501" } });
+            using (var host = new Declarations.ScreenHost())
+            {
+                var screen = new frmTraCuuDangKy();
+                ControlsProcess.AddControlToPanel(host.Window, screen);
+                var band = ((UltraGrid)typeof(frmTraCuuDangKy).GetField("ugLSGD", Private).GetValue(screen)).DisplayLayout.Bands[0];
+                Assert.Equal(new[] { "Tờ khai", "Thời gian tra cứu", "Mail", "Trạng Thai Phản hồi", "Kết Quả bước 1", "Kết Quả bước 2", "Kết Quả bước 3", "Số kết quả hồ sơ" },
+                    new[] { "ToKhai", "ThoiGianGui", "Mail", "TiepNhan", "KQBuoc1", "KQBuoc2", "KQBuoc3", "SoHoSo" }.Select(k => band.Columns[k].Header.Caption).ToArray());
+            }
+        }
     }
 }
