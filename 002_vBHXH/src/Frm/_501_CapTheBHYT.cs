@@ -679,6 +679,8 @@ namespace vBHXH.Frm
                 this.ultraTabPage_DanhSach.Tab.Appearance.Image = null;
                 this.ultraTabPage_DK04_959.Tab.Appearance.Image = null;
                 this.ultraTabPage_TK01TS_959.Tab.Appearance.Image = null;
+                this.ultraTabPage_DK05_959.Tab.Appearance.Image = null;
+                this.ultraTabPage_DinhKem.Tab.Appearance.Image = null;
             }
             catch (Exception ex)
             {
@@ -841,6 +843,8 @@ namespace vBHXH.Frm
             }
             catch (Exception ex)
             {
+                ZThreadLoadingFrm.CloseForm();
+                valid = false;
                 FormatProcess.ShowException(ex);
             }
             return valid;
@@ -919,7 +923,7 @@ namespace vBHXH.Frm
             try
             {
                 bool valid = BaseClass.Xoa(this.uTab, this.ultraTabPage_DanhSach.Tab.Active);
-                if (this.ultraTabPage_DanhSach.Tab.Active)
+                if (valid && this.ultraTabPage_DanhSach.Tab.Active)
                 {
                     this.uTab.SelectedTab = this.ultraTabPage_DanhSach.Tab;
                     LoadTabByCheckState();
@@ -1128,7 +1132,7 @@ namespace vBHXH.Frm
             ultraTab4.TabPage = this.ultraTabPage_TK01TS_959;
             ultraTab4.Text = "TK Tham Gia";
             ultraTab5.TabPage = this.ultraTabPage_DinhKem;
-            ultraTab5.Text = "TK Tham gia";
+            ultraTab5.Text = "Đính kèm";
             this.uTab.Tabs.AddRange(new Infragistics.Win.UltraWinTabControl.UltraTab[] {
             ultraTab1,
             ultraTab2,
