@@ -946,7 +946,9 @@ namespace vBHXH.Frm
             }
             catch (Exception ex)
             {
+                ZThreadLoadingFrm.CloseForm();
                 ex.ShowException();
+                kt = false;
             }
             return kt;
         }
