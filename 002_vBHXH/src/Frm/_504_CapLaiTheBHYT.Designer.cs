@@ -920,8 +920,9 @@ namespace vBHXH.Frm
                 }
                 catch (Exception ex)
                 {
+                    ZThreadLoadingFrm.CloseForm();
                     vBHXH.Utils.FormatProcess.ShowException(ex);
-                    return check;
+                    return false;
                 }
             }
         }
