@@ -962,8 +962,9 @@ namespace vBHXH.Frm
             }
             catch (Exception ex)
             {
+                ZThreadLoadingFrm.CloseForm();
                 ex.ShowException();
-                return valued;
+                return false;
             }
         }
         /// <summary>
