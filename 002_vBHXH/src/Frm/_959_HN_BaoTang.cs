@@ -1200,13 +1200,14 @@ namespace vBHXH.Frm
                 }
 
                 // On success the progress window is closed here, so every return path closes the
-                // progress window exactly once. After an exception, flag keeps the value it had
-                // reached.
+                // progress window exactly once. After an exception, flag is set to false.
                 ZThreadLoadingFrm.CloseForm();
                 return flag;
             }
             catch (Exception ex)
             {
+                flag = false;
+                ZThreadLoadingFrm.CloseForm();
                 ex.ShowException();
             }
             return flag;
