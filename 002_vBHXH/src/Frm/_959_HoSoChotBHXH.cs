@@ -996,14 +996,15 @@ namespace vBHXH.Frm
                     return false;
                 }
 
-                // Every path out of this method closes the loading window it opened, except when
-                // an exception is thrown.
+                // Every path out of this method closes the loading window it opened.
                 ZThreadLoadingFrm.CloseForm();
                 return b;
             }
             catch (Exception ex)
             {
+                ZThreadLoadingFrm.CloseForm();
                 ex.ShowException();
+                b = false;
             }
             return b;
         }
