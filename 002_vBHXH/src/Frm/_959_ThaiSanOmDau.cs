@@ -370,6 +370,7 @@ namespace vBHXH.Frm
                 ultraTabPage_C70BHD_PB2.Tab.Visible = b;
                 ultraTabPage_C70BHD_PC.Tab.Visible = b;
                 ultraTabPage_C70BHD_PE.Tab.Visible = b;
+                ultraTabPage_PGN601.Tab.Visible = b;
             }
             catch (Exception e)
             {
@@ -1089,6 +1090,7 @@ namespace vBHXH.Frm
                 {
                     lbInsert.Visible = true;
                     lbXoadong.Visible = true;
+                    btnNapDuLieu.Enabled = true;
                 }
 
                 if (ultraTabPage_C70AHD_959.Tab.Active)
