@@ -609,6 +609,18 @@ namespace vBHXH.Tests.Declarations
             screen.GetType().GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { new Message(), Keys.F3 });
             Assert.Empty(IoC.Resolve<Ihs_TK03TS_595_dtService>().GetAllByIdRef(kk.ID));
         }
+
+        [Fact]
+        public void D02_TS_ticked_in_the_600_list_is_saved_by_F5()
+        {
+            DangNhap.ThongTinCongTy = new thongtincongty { ID = "DVD02", MaDonVi = "TA0105", GoiSanPham = 0 };
+            var kk = Period(6001, Res("tokhai_tk01ts595"));
+            var screen = Open(new _600_BaoTang(kk), kk);
+            Field<vBHXH.FrmUserControl._600_DanhSachHoSo>(screen, "_usercontrolDs").ChangCheckHoSo(true, Res("tokhai_d02ts_tk01595"));
+            Pump(() => screen.Enabled);
+            Assert.True(screen.ClickF5(), string.Join(" | ", dialogs.Texts));
+            Assert.NotNull(IoC.Resolve<Ihs_D02TS_595_msService>().Get(kk.ID.ToString()));
+        }
     }
 
     /// <summary>
