@@ -986,9 +986,9 @@ namespace vBHXH.Frm
         {
             try
             {
-                BaseClass.Xoa(uTab, ultraTabPage_DanhSach.Tab.Active);
+                bool valid = BaseClass.Xoa(uTab, ultraTabPage_DanhSach.Tab.Active);
 
-                if (ultraTabPage_DanhSach.Tab.Active == true)
+                if (valid && ultraTabPage_DanhSach.Tab.Active == true)
                 {
                     uTab.SelectedTab = ultraTabPage_DanhSach.Tab;
                     LoadTabByCheckState();
