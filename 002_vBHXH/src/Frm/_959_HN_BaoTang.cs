@@ -1288,8 +1288,8 @@ namespace vBHXH.Frm
             {
                  // When the dossier tab is active, BaseClass.Xoa acts on it, and the ticked tabs
                  // are then reloaded and its error image cleared.
-                 BaseClass.Xoa(uTab, ultraTabPage_DanhSach.Tab.Active);
-                 if (ultraTabPage_DanhSach.Tab.Active)
+                 bool valid = BaseClass.Xoa(uTab, ultraTabPage_DanhSach.Tab.Active);
+                 if (valid && ultraTabPage_DanhSach.Tab.Active)
                  {
                      uTab.SelectedTab = ultraTabPage_DanhSach.Tab;
                      LoadTabByCheckState();
