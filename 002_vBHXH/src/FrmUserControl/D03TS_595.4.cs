@@ -332,7 +332,10 @@ namespace vBHXH.FrmUserControl
                         isExistData = ExcelExporter.D03_ExportExcel(path, tsList, tvienlist);
                         // The administrative list file is saved next to the exported workbook.
                         BaseClass.SaveFileDanhMucHanhChinh(Path.GetDirectoryName(saveFileDialog.FileName));
-                        ZMessageNotify.Ok("Xuất file thành công.", "Bảo hiểm Xã hội Việt Nam");
+                        if (isExistData)
+                            ZMessageNotify.Ok("Xuất file thành công.", "Bảo hiểm Xã hội Việt Nam");
+                        else
+                            ZMessageNotify.OkError("Xuất file không thành công.", "Bảo hiểm Xã hội Việt Nam");
                     }
                 }
                 else
