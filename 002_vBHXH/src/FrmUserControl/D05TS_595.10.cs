@@ -101,11 +101,9 @@ namespace vBHXH.FrmUserControl
                                             {
                                                 var j = index + 1;
                                                 
-                                                // The scan stops one row before the end of the
-                                                // sheet, so the sheet's last row is never read as a
-                                                // household head here. It can only be picked up as a
-                                                // member row in the inner loop further down.
-                                                while (j < dtExcel.Rows.Count - 1)
+                                                // The scan reads through to the sheet's last row, so
+                                                // a person on the final row is imported.
+                                                while (j < dtExcel.Rows.Count)
                                                 {
                                                     // A row whose STT equals any key of menuChain is a
                                                     // section title, which ends this section's block.
