@@ -239,6 +239,7 @@ namespace vBHXH.FrmUserControl
             vBHXH.Frm.FrmCopyData frm = new vBHXH.Frm.FrmCopyData(loai, idref, kyKeKhai);
             frm.Closed += new EventHandler(frm_Closed);
             frm.ShowDialog();
+            frm.Dispose();
         }
 
 
