@@ -257,10 +257,10 @@ namespace vBHXH.FrmUserControl
                        row.Cells["Tinh"].Value.ToString().Equals("9") ||
                        row.Cells["Tinh"].Value.ToString().Equals(""))
                     { return false; }
-                    // The rows directly above and below are read without a bounds check. This
-                    // relies on a data row always having a neighbour on each side.
+                    // The row above always exists, because a data row follows a header. When no
+                    // row follows, the row is treated as if a header came next.
                     UltraGridRow rowPrv = uG_D03TS.Rows[rowIndex - 1];
-                    UltraGridRow rowNext = uG_D03TS.Rows[rowIndex + 1];
+                    UltraGridRow rowNext = rowIndex + 1 < uG_D03TS.Rows.Count ? uG_D03TS.Rows[rowIndex + 1] : null;
                     bool kt1 = false; bool kt2 = false;
                     if (!(!rowPrv.Cells["Tinh"].Value.ToString().Equals("3") &&
                      !rowPrv.Cells["Tinh"].Value.ToString().Equals("4") &&
@@ -272,7 +272,7 @@ namespace vBHXH.FrmUserControl
                      rowPrv.Cells["Tinh"].Value.ToString().Equals(""))
                     { kt1 = true; }
 
-                    if (!(!rowNext.Cells["Tinh"].Value.ToString().Equals("3") &&
+                    if (rowNext == null || !(!rowNext.Cells["Tinh"].Value.ToString().Equals("3") &&
                      !rowNext.Cells["Tinh"].Value.ToString().Equals("4") &&
                      !rowNext.Cells["Tinh"].Value.ToString().Equals("5") &&
                      !rowNext.Cells["Tinh"].Value.ToString().Equals("6") &&
@@ -344,6 +344,7 @@ namespace vBHXH.FrmUserControl
                         uG_D03TS.UpdateData();
                         uG_D03TS.Update();
                         Stt();
+                        if (rowIndex >= uG_D03TS.Rows.Count) rowIndex = uG_D03TS.Rows.Count - 1;
                         uG_D03TS.ActiveCell = uG_D03TS.Rows[rowIndex].Cells[2];
                         uG_D03TS.Rows[rowIndex].Cells[2].Activate();
                         uG_D03TS.PerformAction(UltraGridAction.EnterEditMode);
@@ -604,7 +605,7 @@ namespace vBHXH.FrmUserControl
                                     }
                                     _tableD03TSDTK.Rows.Add(item1.ID, item1.CT01, item1.HoTen, item1.MaTheBHYT,
                                                     vBHXH.Utils.ConvertProcess.ConvertCultureVN(item1.NgaySinh),
-                                                        item1.GioiTinh.ToString().Equals("1") ? "Nữ" : "Nam",
+                                                    string.IsNullOrEmpty(item1.GioiTinh) ? DBNull.Value : (object)int.Parse(item1.GioiTinh),
                                                     item1.Lop,
                                                     vBHXH.Utils.ConvertProcess.ConvertCultureVN(item1.SuDungTuThang),
                                                     vBHXH.Utils.ConvertProcess.ConvertCultureVN(item1.SuDungDenThang),
@@ -651,15 +652,16 @@ namespace vBHXH.FrmUserControl
                 if (khongXoa)
                 {
                     _lstHsD03TsDTKDTSaoChep = _hs_D03TSDTK_dtService.GetAll_hs_d03dtktsdt_ByIDRef(IdRefSaoChep);
+                    _lstHsD03TsDTKDTSaoChep?.ForEach(x => x.ID = 0);
                     DataTable tb = (DataTable)uG_D03TS.DataSource;
                     hs_D03TSDTK_dt d03tksDTKDT;
                     foreach (DataRow dataRow in tb.Rows)
                     {
                         // Header rows and blank rows on screen are left out. Rows that are kept
-                        // get ID 0 and are saved as new rows.
+                        // retain their stored ID, so saving updates them instead of adding them again.
                         if (IsRowEmpty(dataRow)) continue;
                         d03tksDTKDT = new hs_D03TSDTK_dt();
-                        d03tksDTKDT.ID = 0;
+                        d03tksDTKDT.ID = Convert.ToInt32(dataRow.ItemArray[0].ToString());
                         d03tksDTKDT.CT01 = dataRow.ItemArray[1].ToString();
                         d03tksDTKDT.HoTen = dataRow.ItemArray[2].ToString();
                         d03tksDTKDT.MaTheBHYT = dataRow.ItemArray[3].ToString();
@@ -677,6 +679,7 @@ namespace vBHXH.FrmUserControl
                 else
                 {
                     _lstHsD03TsDTKDTSaoChep = _hs_D03TSDTK_dtService.GetAll_hs_d03dtktsdt_ByIDRef(IdRefSaoChep);
+                    _lstHsD03TsDTKDTSaoChep?.ForEach(x => x.ID = 0);
                 }
 
                 // lst is read but not used. The rebuild uses lddblst.
@@ -750,9 +753,8 @@ namespace vBHXH.FrmUserControl
             try
             {
                 FrmCopyData frm = (FrmCopyData)sender;
-                // Both checks test the text form of non-string values, which is never empty, so
-                // the copy runs whenever the dialog closes, including when it is cancelled.
-                if (!string.IsNullOrEmpty(frm.IdrefSaoChep.ToString()) && !string.IsNullOrEmpty(frm.khongXoa.ToString()))
+                // The copy runs only when the dialog was confirmed with OK.
+                if (frm.DialogResult == DialogResult.OK && !string.IsNullOrEmpty(frm.IdrefSaoChep.ToString()) && !string.IsNullOrEmpty(frm.khongXoa.ToString()))
                     SaoChep(frm.IdrefSaoChep, frm.khongXoa);
             }
             catch (Exception ex)
