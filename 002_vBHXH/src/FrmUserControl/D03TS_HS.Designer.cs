@@ -96,7 +96,7 @@ namespace vBHXH.FrmUserControl
 			dataTable.Columns.Add("Ma", typeof(string)).Caption = "Mã";
 			dataColumn = dataTable.Columns.Add("HoTen", typeof(string));
 			dataColumn.Caption = "Họ Tên";
-			DataTableProcess.Map_Property<string>(dataColumn, new Action<string, string>(Map_Column), (ns_hosonhansu x) => x.SoTheBHYT);
+			DataTableProcess.Map_Property<string>(dataColumn, new Action<string, string>(Map_Column), (ns_hosonhansu x) => x.HovaTen);
 			dataColumn = dataTable.Columns.Add("NgayHieuLuc", typeof(DateTime));
 			dataColumn.Caption = "Ngày hiệu lực";
 			DataTableProcess.Map_Property<string>(dataColumn, new Action<string, string>(Map_Column), (ns_hosonhansu x) => x.NgaySinh);
@@ -330,7 +330,7 @@ namespace vBHXH.FrmUserControl
 				{
 					{
 						this.txtDoiTuongThamGia,
-						InputType.IsDate
+						InputType.IsString
 					}
 				}));
 				if (this.ValidData)
