@@ -25,7 +25,7 @@ namespace vBHXH.FrmUserControl
 
                         var checkTV = listThanhVien.Where(x => x.HoTen == cells[_mapName.NameProperty(p => p.HoTen)].Value.ToString().Trim()
                                              && x.GioiTinh == cells[_mapName.NameProperty(p => p.GioiTinh)].Value.ToString().Trim()
-                                             && x.NgaySinh == ((System.DateTime)cells[_mapName.NameProperty(p => p.NgaySinh)].Value).ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture)
+                                             && x.NgaySinh == (cells[_mapName.NameProperty(p => p.NgaySinh)].Value.IsNullOrEmpty() ? "" : ((System.DateTime)cells[_mapName.NameProperty(p => p.NgaySinh)].Value).ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture))
                                         ).ToList();
                         if (checkTV.Count > 0)
                         {
@@ -89,7 +89,7 @@ namespace vBHXH.FrmUserControl
                         cells[_mapName.NameProperty(p => p.MaTinh)].Value = "";
                         cells[_mapName.NameProperty(p => p.MaHuyen)].Value = "";
                         cells[_mapName.NameProperty(p => p.MaXa)].Value = "";
-                        List<ThanhVien_595> list = listThanhVien.Where(p => p.MoiQuanHe == "Chủ hộ").ToList();
+                        List<ThanhVien_595> list = listThanhVien.Where(p => p.MoiQuanHe == "Chủ hộ" && p.Id_TK01 == cells[_mapName.NameProperty(c => c.ID_TK01)].Value.ToString()).ToList();
                         if(list.Count > 0)
                         {
                             foreach(ThanhVien_595 tv in list)
