@@ -935,8 +935,8 @@ namespace vBHXH.FrmUserControl
                 }
                 if (indexDelete + 1 < grid.Rows.Count && CheckEnumD05TS.IsColumnEdit(grid.Rows[indexDelete + 1]))
                 {
-                    grid.ActiveCell = ugDanhSach.Rows[indexDelete - 1].Cells["CT02"];
-                    grid.Rows[indexDelete - 1].Cells["CT02"].Activate();
+                    grid.ActiveCell = ugDanhSach.Rows[indexDelete + 1].Cells["CT02"];
+                    grid.Rows[indexDelete + 1].Cells["CT02"].Activate();
                     grid.PerformAction(UltraGridAction.EnterEditMode);
                 }
             }
@@ -985,7 +985,7 @@ namespace vBHXH.FrmUserControl
                             row.SetColumnError(row.Table.Columns["CT02"], "Mã số nhân viên đã tồn tại ở Mã số giảm mới");
                             flag = false;
                         }
-                        else if (tbl.AsEnumerable().Any(bv => bv.Field<string>("CT03") == row["CT03"].ToString() && CheckEnumD05TS.IsColumnEdit(bv.Field<int>("STT")) && CheckEnumD05TS.IsColumnEdit((int)row["STT"])))
+                        else if (row["CT03"].ToString().Trim() != "" && tbl.AsEnumerable().Any(bv => bv != row && bv.Field<string>("CT03") == row["CT03"].ToString() && CheckEnumD05TS.IsColumnEdit((D05TSEnum)bv.Field<int>("STT")) && CheckEnumD05TS.IsColumnEdit((D05TSEnum)(int)row["STT"])))
                         {
                             row.SetColumnError(row.Table.Columns["CT02"], "Số BHXH đã tồn tại");
                             flag = false;
