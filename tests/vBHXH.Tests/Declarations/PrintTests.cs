@@ -123,5 +123,24 @@ namespace vBHXH.Tests.Declarations
             File.Delete(path);
             Assert.Contains("Họ tên người kê khai: LÊ VĂN CƯỜNG", text);
         }
+
+        [Fact]
+        public void D03_TS_of_600_asks_before_saving_a_base_salary_typed_with_a_digit_more_than_the_units()
+        {
+            DangNhap.ThongTinCongTy = new thongtincongty { ID = "DVLC03", MaDonVi = "TA0137", GoiSanPham = 0, MucLuongDonVi = 1490000 };
+            var kk = Period(6001, Res("tokhai_tk01ts595"));
+            var screen = new _600_BaoTang(kk);
+            var grid = OpenForm(screen, kk, "tokhai_d03ts595", "_usercontrol_D03TS_595");
+            var d03 = Field<D03TS_595>(screen, "_usercontrol_D03TS_595");
+            Set(d03, "ultraCBNhomDoiTuong", "4"); Set(d03, "ultraCBDoiTuong", "TN"); Set(d03, "ultraNguonDong", "Đơn vị đóng");
+            var row = grid.Rows.First(r => (int)r.Cells["STT"].Value == 111);
+            row.Cells["HoTen"].Value = "Trần Thị Bình"; row.Cells["MaSoBHXH"].Value = "0101234698"; row.Cells["NgaySinh"].Value = new DateTime(1991, 3, 4);
+            row.Cells["GioiTinh"].Value = 0; row.Cells["MaTinh_BV"].Value = "01"; row.Cells["Ma_BV"].Value = "01929_Bệnh viện Bạch Mai";
+            row.Cells["TuNgay"].Value = "01/12/2026"; row.Cells["SoThang"].Value = 12; row.Cells["PA"].Value = "TM"; row.Cells["TienDong"].Value = 1490000;
+            Set(d03, "txtLuongCoSo", "14900000");
+            Assert.True(screen.ClickF5(), string.Join(" | ", dialogs.Texts) + Errors(Table(d03, "ugDanhSach")));
+            // The save's question (its texts are hidden strings) is answered OK: the unit's base salary is stored.
+            Assert.Equal("1490000", IoC.Resolve<Ihs_D03TS_595_msService>().Get(kk.ID.ToString()).LuongCoSo);
+        }
     }
 }
