@@ -196,5 +196,42 @@ namespace vBHXH.Tests.Declarations
             Assert.Equal("03/2027", row.Cells["Tuthang"].Value);
             Assert.Empty(screens.Dialogs.Texts);
         }
+
+        [Fact]
+        public void A_person_on_the_last_row_of_the_sheet_is_loaded_by_F8()
+        {
+            var screen = Open(DeclarationScreenTests.Period(6001, DeclarationScreenTests.Res("tokhai_tk01ts595")));
+            // "File mẫu"'s template, its last section row (Giảm mức đóng, 220) followed by one person, the sheet's last row.
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "d05-" + Guid.NewGuid().ToString("N") + ".xlsm");
+            using (var stream = typeof(DangNhap).Assembly.GetManifestResourceStream("vBHXH.Template.D05TS_595.xlsx"))
+            using (var book = new OfficeOpenXml.ExcelPackage(stream))
+            {
+                var sheet = book.Workbook.Worksheets[1];
+                var at = Enumerable.Range(1, sheet.Dimension.End.Column).ToDictionary(c => sheet.Cells[6, c].Text);
+                int last = sheet.Dimension.End.Row;
+                Assert.Equal("Giảm mức đóng", sheet.Cells[last, at["Họ và tên (2)"]].Text);
+                foreach (var p in new[] { "Họ và tên (2)|Phạm Văn Cuối", "Mã số BHXH (3)|0101234803", "Ngày sinh (27)|01/02/1980", "Số tháng (4)|12",
+                    "Tháng (5)|12/2026", "PA (18)|TM", "PT đóng (19)|1", "Mức tiền (13)|1500000" }.Select(x => x.Split('|')))
+                    sheet.Cells[last + 1, at[p[0]]].Value = p[1];
+                book.SaveAs(new System.IO.FileInfo(file));
+            }
+
+            Load(screen, file, 0);
+            System.IO.File.Delete(file);
+            Assert.Equal(new[] { "Phạm Văn Cuối" }, Grid(screen).Rows.Where(r => (int)r.Cells["STT"].Value == 221 && r.Cells["HoTen"].Text != "").Select(r => r.Cells["HoTen"].Text));
+        }
+
+        [Fact]
+        public void A_local_support_rate_typed_on_a_row_of_12_months_stays_beside_the_amount_it_fills_in()
+        {
+            var screen = Open(DeclarationScreenTests.Period(6001, DeclarationScreenTests.Res("tokhai_tk01ts595")));
+            DeclarationScreenTests.Field<UltraNumericEditor>(DeclarationScreenTests.Field<D05TS_595>(screen, "_usercontrol_D05TS_595"), "txtMucChuanNgheo").Value = 1500000;
+            var row = Grid(screen).Rows.First(r => (int)r.Cells["STT"].Value == 111);
+            row.Cells["Sothang"].Value = 12;
+            row.Cells["TyLeNSDP"].Value = "30";
+
+            // 1,500,000 × 30% × 0.22 × 12 months.
+            Assert.Equal(new object[] { "30", 1188000m }, new object[] { row.Cells["TyLeNSDP"].Value, decimal.Round(Convert.ToDecimal(row.Cells["TienNSDP"].Value)) });
+        }
     }
 }
