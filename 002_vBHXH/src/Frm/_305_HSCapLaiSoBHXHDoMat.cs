@@ -1007,11 +1007,11 @@ namespace vBHXH.Frm
         {
             ZThreadLoadingFrm.ShowForm("Đang xử lý...", 0);
             Assembly asm = Assembly.GetExecutingAssembly();
-            Stream imgError = asm.GetManifestResourceStream(MainResource.txtImageError);
-            Bitmap bmp = null;
+            Stream imgError = this.bmp == null ? asm.GetManifestResourceStream(MainResource.txtImageError) : null;
+            Bitmap bmp = this.bmp;
             if (imgError != null)
             {
-                bmp = new Bitmap(imgError);
+                bmp = this.bmp = new Bitmap(imgError);
             }
             var ok = true;
             // For the list, a false result from ValidateData means failure. For the tabs below,
@@ -1238,8 +1238,8 @@ namespace vBHXH.Frm
             {
                 var list = new Dictionary<string, string>()
                 {
-                    {"attachfile", "C:\\Users\\user01\\Desktop\\1.jpg"},
-                    {"lienkettailieuid", "195852"}
+                    {"attachfile", ""},
+                    {"lienkettailieuid", "0"}
                 };
                 _usercontrolDinhKem.Keys_Insert(list);
             }
