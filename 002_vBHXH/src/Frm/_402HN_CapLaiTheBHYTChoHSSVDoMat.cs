@@ -1011,7 +1011,7 @@ namespace vBHXH.Frm
             if (!ktrFullError)
             {
                 ZThreadLoadingFrm.CloseForm();
-                MessageBox.Show(string.Format(MainResource.msgErrorGhi, ghiTabLoi), MainResource.textCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ghiTabLoi, MainResource.textCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
             else
