@@ -914,8 +914,7 @@ namespace vBHXH.Frm
             Assembly assembly = Assembly.GetExecutingAssembly();
             // The error image comes from an embedded resource. If the stream is null, bmp stays
             // null, and "marking" a tab then just clears its image.
-            Stream fileStreamGetType = assembly.GetManifestResourceStream(MainResource.txtImageError);
-            Bitmap bmp = null;
+            Stream fileStreamGetType = bmp == null ? assembly.GetManifestResourceStream(MainResource.txtImageError) : null;
             if (fileStreamGetType != null)
             {
                 bmp = new Bitmap(fileStreamGetType);
