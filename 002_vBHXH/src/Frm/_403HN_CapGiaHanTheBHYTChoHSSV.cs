@@ -887,8 +887,7 @@ namespace vBHXH.Frm
             ZThreadLoadingFrm.ShowForm(MainResource.threadwaiting);
             Assembly _assembly = Assembly.GetExecutingAssembly();
             Stream _imageStream;
-            _imageStream = _assembly.GetManifestResourceStream(MainResource.txtImageError);
-            Bitmap bmp = null;
+            _imageStream = bmp == null ? _assembly.GetManifestResourceStream(MainResource.txtImageError) : null;
             if (_imageStream != null)
             {
                 bmp = new Bitmap(_imageStream);
