@@ -163,10 +163,8 @@ namespace vBHXH.FrmUserControl
                         if (temp != null && !"".Equals(temp)) id = Convert.ToInt32(temp);
                         index = Convert.ToInt32(row.Cells["Index"].Text);
                         // A row that already exists in the database is queued for deletion by ID.
-                        // A row with ID 0 was never saved, so it is only dropped from the pending
-                        // list using its Index.
+                        // Any pending entry of the row is dropped from the list using its Index.
                         if (id != 0) deleteList.Add(id);
-                        else
                         {
                             for (int i = 0; i < addOrUpdateList.Count; i++)
                             {
@@ -186,7 +184,6 @@ namespace vBHXH.FrmUserControl
                     string temp = row.Cells["ID"].Value.ToString();
                     if (temp != null && !"".Equals(temp)) id = Convert.ToInt32(temp);
                     if (id != 0) deleteList.Add(id);
-                    else
                     {
                         index = Convert.ToInt32(row.Cells["Index"].Text);
                         for (int i = 0; i < addOrUpdateList.Count; i++)
