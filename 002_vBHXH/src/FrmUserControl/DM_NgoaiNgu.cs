@@ -179,11 +179,10 @@ namespace vBHXH.FrmUserControl
                             if(giatri!=null && !"".Equals(giatri))
                                 idDB = Convert.ToInt32(giatri);
                             indexId = Convert.ToInt32(row.Cells[tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(1142846)].Text);
-                            // A row with a database ID is queued for deletion. A row with no ID
-                            // was never stored, so only its pending add is dropped.
+                            // A row with a database ID is queued for deletion. Any pending add or
+                            // update of the row is dropped.
                             if (idDB != 0)
                                 deleteList.Add(idDB);
-                            else
                             {
                                 for (int i = 0; i < addOrUpdateList.Count; i++)
                                 {
@@ -210,7 +209,6 @@ namespace vBHXH.FrmUserControl
                         {
                             deleteList.Add(idDB);
                         }
-                        else
                         {
                             indexId = Convert.ToInt32(row.Cells[tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(1142846)].Text);
                             for (int i = 0; i < addOrUpdateList.Count; i++)
