@@ -184,11 +184,9 @@ namespace vBHXH.FrmUserControl
 
                         index = Convert.ToInt32(rowTmp.Cells["Index"].Text);
 
-                        // Rows that exist in the database are queued by ID. Rows never saved have
-                        // ID 0 and only need their pending add removed, which is found by the
-                        // hidden Index.
+                        // Rows that exist in the database are queued by ID. Any pending add or
+                        // update of the row is removed too, found by the hidden Index.
                         if (id != 0) deleteList.Add(id);
-                        else
                         {
                             for (int i = 0; i < addOrUpdateList.Count; i++)
                             {
@@ -212,7 +210,6 @@ namespace vBHXH.FrmUserControl
                     {
                         deleteList.Add(id);
                     }
-                    else
                     {
                         index = Convert.ToInt32(currentRow.Cells["Index"].Text);
                         for (int i = 0; i < addOrUpdateList.Count; i++)
