@@ -162,7 +162,7 @@ namespace vBHXH.Frm
                         string ID = item.Cells["ID"].Value.ToString();
                         if (ID != null && !"".Equals(ID)) RowId = Convert.ToInt32(ID);
                         if (RowId != 0) deleteList.Add(RowId);
-                        else RemovePending(item);
+                        RemovePending(item);
                     }
                     ugDanhSach.DeleteSelectedRows(false);
                 }//if one is select
@@ -174,7 +174,7 @@ namespace vBHXH.Frm
                     if (ID != null && !"".Equals(ID)) RowId = Convert.ToInt32(ID);
                     if (RowId != 0)
                     { deleteList.Add(RowId); }// check xem id có phấi là null hoặc là tạm hay không
-                    else RemovePending(row);
+                    RemovePending(row);
 
                     row.Delete();// xóa data trên bộ nhớ
 
