@@ -236,5 +236,58 @@ namespace vBHXH.Tests.NhanSu
                 .Invoke(screen, args);
             Application.DoEvents();
         }
+
+        // A saved entry renamed and then deleted before the save is deleted, with the save's own message.
+        [Theory]
+        [InlineData(typeof(QLDM_TonGiao))]
+        [InlineData(typeof(QLDM_TinhTrangHonNhan))]
+        [InlineData(typeof(QLDM_BoPhan))]
+        [InlineData(typeof(QLDM_Bac))]
+        [InlineData(typeof(QLDM_NgoaiNgu))]
+        [InlineData(typeof(QLDM_TrinhDo))]
+        [InlineData(typeof(QLDM_PhuongAn))]
+        [InlineData(typeof(QLDM_QuocGia))]
+        [InlineData(typeof(QLDM_ChucDanh))]
+        [InlineData(typeof(QLDM_DoiTuong))]
+        [InlineData(typeof(QLDM_DanToc))]
+        public void An_entry_edited_then_deleted_before_the_save_is_deleted(Type screenType)
+        {
+            string saved;
+            using (var dialogs = new Dialogs())
+            {
+                using (var screen = Open(screenType, out var grid))
+                {
+                    Type(grid, grid.Rows.Count == 1 && Convert.ToString(grid.Rows[0].Cells[2].Value) == "" ? grid.Rows[0] : Insert(screen, grid), 2, "Mục E");
+                    Key(screen, Keys.F5);
+                    saved = dialogs.Texts.Last();
+                }
+                using (var screen = Open(screenType, out var grid))
+                {
+                    Type(grid, grid.Rows.First(r => Convert.ToString(r.Cells[2].Value) == "Mục E"), 2, "Mục F");
+                    Key(screen, Keys.F11);
+                    Key(screen, Keys.F5);
+                    Assert.Equal(saved, dialogs.Texts.Last());
+                }
+                using (var screen = Open(screenType, out var grid))
+                    Assert.DoesNotContain(Names(grid, 2), n => n == "Mục E" || n == "Mục F");
+            }
+        }
+
+        // A contract row added by mistake is taken out before the save (only a saved one stays).
+        [Fact]
+        public void An_unsaved_contract_row_is_deleted()
+        {
+            using (var dialogs = new Dialogs())
+            {
+                using (var screen = Open(typeof(QLDM_HopDongLD), out var grid))
+                {
+                    Type(grid, grid.Rows.Count == 1 && Convert.ToString(grid.Rows[0].Cells[4].Value) == "" ? grid.Rows[0] : Insert(screen, grid), 4, "HĐ C");
+                    Key(screen, Keys.F11);
+                    Key(screen, Keys.F5);
+                }
+                using (var screen = Open(typeof(QLDM_HopDongLD), out var grid))
+                    Assert.DoesNotContain(Names(grid, 4), n => n == "HĐ C");
+            }
+        }
     }
 }
