@@ -1235,7 +1235,7 @@ namespace vBHXH.FrmUserControl
         private void SaoChep(int IdRef, int IdRefSaoChep, bool khongXoa)
         {
             var lstsaochep = _hs_DSK_HSSV_959_msSrv.GetAllByIDRef(IdRefSaoChep);
-            if (lstsaochep != null)
+            if (lstsaochep != null && lstsaochep.Count > 0)
             {
                 txtHocKy.Text = lstsaochep.ToList().LastOrDefault().HocKy;
                 txtNamHoc.Text = lstsaochep.ToList().LastOrDefault().NamHoc;
@@ -1284,7 +1284,7 @@ namespace vBHXH.FrmUserControl
                             }
                             else
                             {
-                                foreach (DataRow row in dataSource.AsEnumerable().Where(c => c.Field<DSK_HSSV.DSK_HSSVEnum>(CaseClass._nDSK_HSSV_HIEN_LOAI) == dsTsEnum).CopyToDataTable().Rows)
+                                foreach (DataRow row in dataSource.AsEnumerable().Where(c => c.Field<DSK_HSSV.DSK_HSSVEnum>(CaseClass._nDSK_HSSV_HIEN_LOAI) == dsTsEnum).ToList())
                                 {
                                     if ((int)row[CaseClass._nDSK_HSSV_ISGHICT] > 0)
                                         IdDelete.Add((int)row[CaseClass._nDSK_HSSV_ISGHICT]);
