@@ -277,7 +277,7 @@ namespace vBHXH
                             }
                             else
                             {
-                                foreach (DataRow dr in dataSourceTable.AsEnumerable().Where(p => p.Field<int>("STT") == ((int)dsTsEnum)).CopyToDataTable().Rows)
+                                foreach (DataRow dr in dataSourceTable.AsEnumerable().Where(p => p.Field<int>("STT") == ((int)dsTsEnum)).ToList())
                                 {
                                     // When replacing, saved lines of this section are queued in
                                     // IdDelete, and one template line takes their place.
