@@ -510,7 +510,7 @@ namespace vBHXH.FrmUserControl
                             }
                             else
                             {
-                                foreach (DataRow rows in table.AsEnumerable().Where(c => c.Field<C70AHDP2Enum>("STT") == dsTsEnum).CopyToDataTable().Rows)
+                                foreach (DataRow rows in table.AsEnumerable().Where(c => c.Field<C70AHDP2Enum>("STT") == dsTsEnum).ToList())
                                 {
                                     if ((int)rows["xoa"] > 0)
                                         IdDelete.Add((int)rows["xoa"]);
