@@ -643,8 +643,7 @@ namespace vBHXH.FrmUserControl
                                         {
 
                                             // CopyToDataTable throws when no rows match. The Any
-                                            // check guards this branch, but the else branch below
-                                            // has no such guard.
+                                            // check guards this branch.
                                             foreach (DataRow row in dt.AsEnumerable().Where(c => c.Field<C70Enum>("STTExcel") == dsTsEnum).CopyToDataTable().Rows)
                                             {
                                                 DataRow Dr = _tableNhanSu.NewRow();
@@ -658,7 +657,7 @@ namespace vBHXH.FrmUserControl
                                         //Nếu chọn Xóa dữ liệu cũ
                                         else
                                         {
-                                            foreach (DataRow row in dt.AsEnumerable().Where(c => c.Field<C70Enum>("STTExcel") == dsTsEnum).CopyToDataTable().Rows)
+                                            foreach (DataRow row in dt.AsEnumerable().Where(c => c.Field<C70Enum>("STTExcel") == dsTsEnum).ToList())
                                             {
                                                 // Replacing old data queues the saved IDs of the
                                                 // category for deletion and adds a fresh template
