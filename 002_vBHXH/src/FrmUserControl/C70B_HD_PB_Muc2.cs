@@ -677,9 +677,7 @@ namespace vBHXH.FrmUserControl
                             }
                             else
                             {
-                                // When no current row has this code, CopyToDataTable throws and
-                                // the exception is not caught inside this method.
-                                foreach (DataRow copyRow in r.AsEnumerable().Where(c => c.Field<C70Enum>(ColumnName._uiEnum) == dsTsEnum).CopyToDataTable().Rows)
+                                foreach (DataRow copyRow in r.AsEnumerable().Where(c => c.Field<C70Enum>(ColumnName._uiEnum) == dsTsEnum).ToList())
                                 {
                                     if ((int)copyRow[ColumnName._ID] > 0)
                                         IdDelete.Add((int)copyRow[ColumnName._ID]);
