@@ -535,7 +535,7 @@ namespace vBHXH.FrmUserControl {
                             else {
                                 foreach (DataRow m in
                                  tableOld.AsEnumerable().Where(c => c.Field<C70Enum>("STT") == dsTsEnum)
-                                     .CopyToDataTable().Rows) {
+                                     .ToList()) {
                                     // Only already saved rows (ID > 0) need a delete; unsaved rows
                                     // simply disappear with the old table.
                                     if ((int) m["ID"] > 0) IdDelete.Add((int) m["ID"]);
