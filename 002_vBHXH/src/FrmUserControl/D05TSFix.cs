@@ -439,7 +439,7 @@ namespace vBHXH.FrmUserControl
                             {
                                 // Without khongXoa, the saved rows currently on screen are queued
                                 // for deletion, and the template row for the section is added.
-                                foreach (DataRow row in dt.AsEnumerable().Where(c => c.Field<D02TSEnum>("STT") == dsTsEnum).CopyToDataTable().Rows)
+                                foreach (DataRow row in dt.AsEnumerable().Where(c => c.Field<D02TSEnum>("STT") == dsTsEnum).ToList())
                                 {
                                     if ((int)row["IdRef"] > 0) IdDelete.Add((int)row["IdRef"]);
                                 }
