@@ -167,7 +167,7 @@ namespace vBHXH.FrmUserControl
                                     // Replace mode queues every saved old row of this section (ID
                                     // > 0) for deletion. It then adds the row from the -1 list in
                                     // place of those rows.
-                                    foreach (DataRow dr in dttemp.AsEnumerable().Where(p => p.Field<int?>(_mapName.NameProperty(x => x.STT)) == (int)dsTsEnum).CopyToDataTable().Rows)
+                                    foreach (DataRow dr in dttemp.AsEnumerable().Where(p => p.Field<int?>(_mapName.NameProperty(x => x.STT)) == (int)dsTsEnum).ToList())
                                     {
                                         if ((int)dr[_mapName.NameProperty(x => x.ID)] > 0) IdDelete.Add((int)dr[_mapName.NameProperty(x => x.ID)]);
                                     }
