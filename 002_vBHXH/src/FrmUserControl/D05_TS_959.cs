@@ -861,7 +861,7 @@ namespace vBHXH.FrmUserControl
                             else
                             {
                                 foreach (DataRow t in tbl.AsEnumerable()
-                                    .Where(c => c.Field<D05TSEnum>("STT") == dsTsEnum).CopyToDataTable().Rows)
+                                    .Where(c => c.Field<D05TSEnum>("STT") == dsTsEnum).ToList())
                                 {
                                     if ((int)t["ID"] > 0)
                                         IdDelete.Add((int)t["ID"]);
