@@ -206,7 +206,7 @@ namespace vBHXH
                                 }
                                 else
                                 {
-                                    foreach (DataRow dataRow in dt.AsEnumerable().Where(o => (int)o["STT"] == (int)dsTsEnum).CopyToDataTable().Rows)
+                                    foreach (DataRow dataRow in dt.AsEnumerable().Where(o => (int)o["STT"] == (int)dsTsEnum).ToList())
                                     {
                                         if ((int)dataRow["ID"] > 0) IdDelete.Add((int)dataRow["ID"]);
                                     }
