@@ -485,7 +485,7 @@ namespace vBHXH.FrmUserControl
                 {
                     foreach (var item in bBTraThe_dt)
                     {
-                        dt.Rows.Add(0, 0, item.HoTen, item.SoSoBHXH, item.MaTheBHYT, item.GhiChu, false);
+                        dt.Rows.Add(0, 0, item.HoTen, item.SoSoBHXH, item.MaTheBHYT, item.GhiChu, null, null, false);
                     }
                 }
                 else
@@ -520,6 +520,7 @@ namespace vBHXH.FrmUserControl
             if (frmsaochep.ShowDialog() == DialogResult.OK)
             {
             }
+            frmsaochep.Dispose();
         }
         /// <summary>
         /// Opens the spreadsheet import. The ID column is passed to the dialog alongside the grid
@@ -742,7 +743,8 @@ namespace vBHXH.FrmUserControl
             try
             {
                 FrmCopyData frmsaochep = (FrmCopyData)sender;
-                if (!string.IsNullOrEmpty(frmsaochep.IdrefSaoChep.ToString()) &&
+                if (frmsaochep.DialogResult == DialogResult.OK &&
+                    !string.IsNullOrEmpty(frmsaochep.IdrefSaoChep.ToString()) &&
                     !string.IsNullOrEmpty(frmsaochep.khongXoa.ToString()))
                     SaoChep(frmsaochep.IdRef, frmsaochep.IdrefSaoChep, frmsaochep.khongXoa);
             }
