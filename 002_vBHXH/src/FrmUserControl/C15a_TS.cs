@@ -350,6 +350,7 @@ namespace vBHXH.FrmUserControl
             {
 
             }
+            frm.Dispose();
         }
 
         private void frm_Closed(object sender, EventArgs e)
