@@ -341,6 +341,7 @@ namespace vBHXH.FrmUserControl
             catch (Exception ex)
             {
                 FormatProcess.ShowException(ex, false, "");
+                return false;
             }
 
             return true;
