@@ -264,6 +264,7 @@ namespace vBHXH.FrmUserControl.CV_3968_2021
             // frm_Closed runs once the modal dialog has closed, after ShowDialog returns.
             frm.Closed += new EventHandler(frm_Closed);
             frm.ShowDialog();
+            frm.Dispose();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void FocusElement()
