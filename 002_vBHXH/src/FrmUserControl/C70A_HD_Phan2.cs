@@ -587,8 +587,8 @@ namespace vBHXH.FrmUserControl
                 }
                 if (rowActiveIndex + 1 < grid.Rows.Count && CheckEnumC70AHDPhan2.IsColumnEdit(grid.Rows[rowActiveIndex + 1]))
                 {
-                    grid.ActiveCell = ugDanhSach.Rows[rowActiveIndex - 1].Cells["HoTen"];
-                    grid.Rows[rowActiveIndex - 1].Cells["HoTen"].Activate();
+                    grid.ActiveCell = ugDanhSach.Rows[rowActiveIndex + 1].Cells["HoTen"];
+                    grid.Rows[rowActiveIndex + 1].Cells["HoTen"].Activate();
                     grid.PerformAction(UltraGridAction.EnterEditMode);
                 }
             }
@@ -765,7 +765,7 @@ namespace vBHXH.FrmUserControl
                                             {
                                                 newrow[column.ColumnName] = rows[column.ColumnName];
                                             }
-                                            if (!string.IsNullOrEmpty(newrow["SoKCBBanDau"].ToString()))
+                                            if (!string.IsNullOrEmpty(newrow["HoTen"].ToString()))
                                                 _tableNhanSu.Rows.InsertAt(newrow, _tableNhanSu.Rows.Count);
                                         }
 
@@ -970,13 +970,12 @@ namespace vBHXH.FrmUserControl
 
                     if (CheckEnumC70AHDPhan2.IsColumnEdit(row))
                     {
-                        // Only sttCha is put into the "{0}" format; the counter goes to an
-                        // argument that is not used.
-                        row.Cells["STTCaption"].Value = String.Format("{0}", sttCha, ++stt);
+                        // Employee rows get the running counter of their group.
+                        row.Cells["STTCaption"].Value = String.Format("{0}", (++stt).ToString());
                     }
                     else
                     {
-                        stt = 1;
+                        stt = 0;
                         if (CheckEnumC70AHDPhan2.IsColumnEdit(row))
                         {
                             row.Cells["STTCaption"].Value = String.Format("{0}", sttCha, ++stt);
@@ -1020,9 +1019,8 @@ namespace vBHXH.FrmUserControl
             try
             {
                 var frm = (FrmCopyData)sender;
-                // SaoChep runs whenever the copy dialog closes, because both values are value-type
-                // fields and their ToString is never empty.
-                if (!string.IsNullOrEmpty(frm.IdrefSaoChep.ToString()) && !string.IsNullOrEmpty(frm.khongXoa.ToString()))
+                // SaoChep runs only when a source declaration was chosen in the copy dialog.
+                if (frm.IdrefSaoChep > 0 && !string.IsNullOrEmpty(frm.khongXoa.ToString()))
                     SaoChep(frm.IdrefSaoChep, frm.khongXoa);
             }
             catch (Exception ex)
