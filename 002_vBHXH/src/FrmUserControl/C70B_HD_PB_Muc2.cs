@@ -756,8 +756,8 @@ namespace vBHXH.FrmUserControl
                 }
                 if (beforeDelRowIndex + 1 < grid.Rows.Count && CheckEnumC70.IsColumnEdit(grid.Rows[beforeDelRowIndex + 1]))
                 {
-                    grid.ActiveCell = ugDanhSach.Rows[beforeDelRowIndex - 1].Cells[ColumnName._hoTenNguoiNhan];
-                    grid.Rows[beforeDelRowIndex - 1].Cells[ColumnName._hoTenNguoiNhan].Activate();
+                    grid.ActiveCell = ugDanhSach.Rows[beforeDelRowIndex + 1].Cells[ColumnName._hoTenNguoiNhan];
+                    grid.Rows[beforeDelRowIndex + 1].Cells[ColumnName._hoTenNguoiNhan].Activate();
                     grid.PerformAction(UltraGridAction.EnterEditMode);
                 }
                
@@ -1230,9 +1230,8 @@ namespace vBHXH.FrmUserControl
             {
                 FrmCopyData frm = (FrmCopyData)sender;
 
-                // A missing selection in the copy dialog is caught by the try block. A closed
-                // dialog with no error always copies.
-                if (!string.IsNullOrEmpty(frm.IdrefSaoChep.ToString()) && !string.IsNullOrEmpty(frm.khongXoa.ToString()))
+                // Copies only when a source declaration was chosen in the copy dialog.
+                if (frm.IdrefSaoChep > 0 && !string.IsNullOrEmpty(frm.khongXoa.ToString()))
                     this.SaoChep(frm.IdrefSaoChep, frm.khongXoa);
             }
             catch (Exception ex)
