@@ -733,8 +733,8 @@ namespace vBHXH.FrmUserControl
             if (row < grid.Rows.Count)
             {
 
-                // The check row - 1 > 0 leaves row 0 out of refocusing. Both blocks activate the
-                // row above; the second is tested against the row below.
+                // The check row - 1 > 0 leaves row 0 out of refocusing. Each block activates the
+                // row it tests.
                 if (row - 1 > 0 && CheckEnumC70.IsColumnEdit(grid.Rows[row - 1]))
                 {
                     grid.ActiveCell = ugDanhSach.Rows[row - 1].Cells["HoTen"];
@@ -744,8 +744,8 @@ namespace vBHXH.FrmUserControl
 
                 if (row + 1 < grid.Rows.Count && CheckEnumC70.IsColumnEdit(grid.Rows[row + 1]))
                 {
-                    grid.ActiveCell = ugDanhSach.Rows[row - 1].Cells["HoTen"];
-                    grid.Rows[row - 1].Cells["HoTen"].Activate();
+                    grid.ActiveCell = ugDanhSach.Rows[row + 1].Cells["HoTen"];
+                    grid.Rows[row + 1].Cells["HoTen"].Activate();
                     grid.PerformAction(UltraGridAction.EnterEditMode);
                 }
 
@@ -1262,9 +1262,8 @@ namespace vBHXH.FrmUserControl
             try
             {
                 Frm.FrmCopyData frm = (Frm.FrmCopyData)sender;
-                // The int and bool values never give an empty string, so this test always passes
-                // and the copy runs whenever the dialog closes.
-                if (!string.IsNullOrEmpty(frm.IdrefSaoChep.ToString()) && !string.IsNullOrEmpty(frm.khongXoa.ToString()))
+                // The copy runs only when a source declaration was chosen in the copy dialog.
+                if (frm.IdrefSaoChep > 0 && !string.IsNullOrEmpty(frm.khongXoa.ToString()))
                     SaoChep(frm.IdrefSaoChep, frm.khongXoa);
             }
             catch (Exception ex)
