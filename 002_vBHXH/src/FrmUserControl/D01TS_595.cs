@@ -395,6 +395,7 @@ namespace vBHXH.FrmUserControl
             }
             catch (Exception e)
             {
+                check = true;
                 FormatProcess.ShowException(e);
                 return false;
             }
@@ -781,8 +782,9 @@ namespace vBHXH.FrmUserControl
                         ZThreadLoadingFrm.ShowForm("Đang kết xuất dữ liệu...", 0);
                         resul = ExcelExporter.D01_ExportExcel(saveFileDialog.FileName, _hocViens);
                         BaseClass.SaveFileDanhMucHanhChinh(Path.GetDirectoryName(saveFileDialog.FileName));
-                        // The success message is shown whatever the exporter returns.
-                        ZMessageNotify.Ok("Kết xuất thành công !!!", AlertResource.Warning_Tile);
+                        // The success message is shown only when the exporter reports success.
+                        if (resul) ZMessageNotify.Ok("Kết xuất thành công !!!", AlertResource.Warning_Tile);
+                        else ZMessageNotify.OkError("Kết xuất không thành công !!!", "Thông báo");
                     }
                 }
                 else
@@ -887,8 +889,8 @@ namespace vBHXH.FrmUserControl
                 if (frmLinkDataHSNS_BangKe.codulieu)
                 {
                     LayDuLieu_HSNS(frmLinkDataHSNS_BangKe);
-                    frmLinkDataHSNS_BangKe.Dispose();
                 }
+                frmLinkDataHSNS_BangKe.Dispose();
             }
             catch (Exception ex)
             {
@@ -1049,8 +1051,8 @@ namespace vBHXH.FrmUserControl
                     if (frmLinkDataHSNS_BangKe.codulieu)
                     {
                         LayDuLieu_ToKhai(frmLinkDataHSNS_BangKe);
-                        frmLinkDataHSNS_BangKe.Dispose();
                     }
+                    frmLinkDataHSNS_BangKe.Dispose();
                 }
                 else
                     ZMessageNotify.OkWarning("Chưa có dữ liệu để lấy !!!", AlertResource.Warning_Tile);
