@@ -745,5 +745,39 @@ namespace vBHXH.Tests.Declarations
             using (var form = new DK04_959())
                 Assert.Equal("10000000 đồng", DeclarationScreenTests.Field<Control>(form, "txtMucLuongCB").Text);
         }
+
+        [Fact]
+        public void The_card_return_rows_of_082_period_1_are_copied_by_F7_into_period_2()
+        {
+            string company = "S" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            DangNhap.ThongTinCongTy.ID = company;
+            DangNhap.IDCongTy = company;
+            var first = Period("082", 1);
+            IoC.Resolve<Ihs_BienBanTraTheBHYT_dtService>().Add_hs_BienBanTraTheBHYT(new hs_BienBanTraTheBHYT_dt { IdRef = first.ID, HoTen = "Nguyễn Văn An", SoSoBHXH = "0101234567", MaTheBHYT = "HN4010101234567" });
+            var second = Period("082", 2);
+            var screen = Open(new _500_ThuBHXH(second), s => s.LoadKyKeKhai(new List<kykekhai> { second }));
+            Find<_500_DanhSachHoSo>(screen).ChangCheckHoSo(true, "txttrathebhyt");
+            DeclarationScreenTests.Field<Infragistics.Win.UltraWinTabControl.UltraTabPageControl>(screen, "ultraTabPage_TraTheBHYT").Tab.Selected = true;
+            // F7; in FrmCopyData the user picks Đợt 1 of 12/2026 and presses "Chấp nhận" (a dialog still open after it is closed).
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var f = Application.OpenForms.OfType<FrmCopyData>().FirstOrDefault(x => x.Visible);
+                if (f == null) return;
+                if (f.Tag != null) { f.Close(); return; }
+                f.Tag = timer;
+                DeclarationScreenTests.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(f, "cbbNam").Value = 2026;
+                DeclarationScreenTests.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(f, "cbbThang").Value = 12;
+                DeclarationScreenTests.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(f, "cbbDot").Value = 1;
+                DeclarationScreenTests.Field<UltraCombo>(f, "ucbLanPhatSinh").Value = first.ID;
+                DeclarationScreenTests.Field<Infragistics.Win.Misc.UltraButton>(f, "btnChapNhan").PerformClick();
+            };
+            timer.Start();
+            var args = new object[] { Message.Create(screen.Handle, 0x100, (IntPtr)Keys.F7, IntPtr.Zero), Keys.F7 };
+            screen.GetType().GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(screen, args);
+            timer.Dispose();
+
+            Assert.Equal(new[] { "Nguyễn Văn An" }, Find<UltraGrid>(Find<BienBanTraTheBHYT>(screen)).Rows.Select(r => r.Cells["HoTen"].Value as string));
+        }
     }
 }
