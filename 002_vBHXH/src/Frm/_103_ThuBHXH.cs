@@ -1595,11 +1595,11 @@ namespace vBHXH.Frm
         {
             try
             {
-                // On the list tab, after BaseClass.Xoa runs, the tab states are reloaded and the
+                // On the list tab, once BaseClass.Xoa has closed the forms, the tab states are reloaded and the
                 // error icons cleared.
-                BaseClass.Xoa(uTab, ultraTabPage_DanhSach.Tab.Active);
+                bool valid = BaseClass.Xoa(uTab, ultraTabPage_DanhSach.Tab.Active);
 
-                if (ultraTabPage_DanhSach.Tab.Active)
+                if (valid && ultraTabPage_DanhSach.Tab.Active)
                 {
                     uTab.SelectedTab = ultraTabPage_DanhSach.Tab;
                     LoadTabByCheckState();
