@@ -855,8 +855,8 @@ namespace vBHXH.Frm
         /// </summary>
         private void ClickF3()
         {
-            BaseClass.Xoa(uTab, ultraTabPage_DanhSach.Tab.Active);
-            if (ultraTabPage_DanhSach.Tab.Active)
+            bool valid = BaseClass.Xoa(uTab, ultraTabPage_DanhSach.Tab.Active);
+            if (valid && ultraTabPage_DanhSach.Tab.Active)
             {
                 LoadTabByCheckState();
                 uTab.SelectedTab = ultraTabPage_DanhSach.Tab;
