@@ -830,8 +830,8 @@ namespace vBHXH.Frm
         /// </summary>
         public void ClickF3()
         {
-            BaseClass.Xoa(uTab, ultraTabPage_DanhSach.Tab.Active);
-            if (ultraTabPage_DanhSach.Tab.Active)
+            bool valid = BaseClass.Xoa(uTab, ultraTabPage_DanhSach.Tab.Active);
+            if (valid && ultraTabPage_DanhSach.Tab.Active)
             {
                 uTab.SelectedTab = ultraTabPage_DanhSach.Tab;
                 LoadTabByCheckState();
