@@ -1629,12 +1629,12 @@ namespace vBHXH.Frm
         /// </summary>
         public void ClickF3()
         {
-            // Xoa is told whether the list tab is active. When it is, the tabs are reloaded from
+            // Xoa is told whether the list tab is active. When it is and the forms were closed, the tabs are reloaded from
             // the check states and the error icons are cleared.
             try
             {
-                BaseClass.Xoa(uTab, ultraTabPage_DanhSach.Tab.Active);
-                if (ultraTabPage_DanhSach.Tab.Active)
+                bool valid = BaseClass.Xoa(uTab, ultraTabPage_DanhSach.Tab.Active);
+                if (valid && ultraTabPage_DanhSach.Tab.Active)
                 {
                     uTab.SelectedTab = ultraTabPage_DanhSach.Tab;
                     LoadTabByCheckState();
