@@ -1080,8 +1080,8 @@ namespace vBHXH.Frm
         {
             try
             {
-                BaseClass.Xoa(uTab, ultraTabPage_DanhSach.Tab.Active);
-                if (ultraTabPage_DanhSach.Tab.Active)
+                bool valid = BaseClass.Xoa(uTab, ultraTabPage_DanhSach.Tab.Active);
+                if (valid && ultraTabPage_DanhSach.Tab.Active)
                 {
                     uTab.SelectedTab = ultraTabPage_DanhSach.Tab;
                     LoadTabByCheckState();
