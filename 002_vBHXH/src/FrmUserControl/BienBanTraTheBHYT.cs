@@ -743,9 +743,8 @@ namespace vBHXH.FrmUserControl
             try
             {
                 FrmCopyData frmsaochep = (FrmCopyData)sender;
-                if (frmsaochep.DialogResult == DialogResult.OK &&
-                    !string.IsNullOrEmpty(frmsaochep.IdrefSaoChep.ToString()) &&
-                    !string.IsNullOrEmpty(frmsaochep.khongXoa.ToString()))
+                if (!string.IsNullOrEmpty(frmsaochep.IdrefSaoChep.ToString()) &&
+                    !string.IsNullOrEmpty(frmsaochep.khongXoa.ToString()) && frmsaochep.isSaoChep)
                     SaoChep(frmsaochep.IdRef, frmsaochep.IdrefSaoChep, frmsaochep.khongXoa);
             }
             catch (Exception exception)

@@ -1019,8 +1019,8 @@ namespace vBHXH.FrmUserControl
             try
             {
                 var frm = (FrmCopyData)sender;
-                // SaoChep runs only when a source declaration was chosen in the copy dialog.
-                if (frm.IdrefSaoChep > 0 && !string.IsNullOrEmpty(frm.khongXoa.ToString()))
+                // SaoChep runs only when the copy dialog was accepted.
+                if (!string.IsNullOrEmpty(frm.IdrefSaoChep.ToString()) && !string.IsNullOrEmpty(frm.khongXoa.ToString()) && frm.isSaoChep)
                     SaoChep(frm.IdrefSaoChep, frm.khongXoa);
             }
             catch (Exception ex)

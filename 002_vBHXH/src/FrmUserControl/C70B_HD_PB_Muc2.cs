@@ -1230,8 +1230,8 @@ namespace vBHXH.FrmUserControl
             {
                 FrmCopyData frm = (FrmCopyData)sender;
 
-                // Copies only when a source declaration was chosen in the copy dialog.
-                if (frm.IdrefSaoChep > 0 && !string.IsNullOrEmpty(frm.khongXoa.ToString()))
+                // Copies only when the copy dialog was accepted.
+                if (!string.IsNullOrEmpty(frm.IdrefSaoChep.ToString()) && !string.IsNullOrEmpty(frm.khongXoa.ToString()) && frm.isSaoChep)
                     this.SaoChep(frm.IdrefSaoChep, frm.khongXoa);
             }
             catch (Exception ex)

@@ -869,8 +869,8 @@ namespace vBHXH.FrmUserControl {
         private void frm_Closed(object sender,EventArgs e) {
             try {
                 var frm = (FrmCopyData) sender;
-                if (frm.IdrefSaoChep > 0
-                    && !string.IsNullOrEmpty(frm.khongXoa.ToString()))
+                if (!string.IsNullOrEmpty(frm.IdrefSaoChep.ToString())
+                    && !string.IsNullOrEmpty(frm.khongXoa.ToString()) && frm.isSaoChep)
                     SaoChep(frm.IdrefSaoChep, frm.khongXoa);
             } catch (Exception ex) {
                 ex.ShowException();

@@ -754,7 +754,7 @@ namespace vBHXH.FrmUserControl
             {
                 FrmCopyData frm = (FrmCopyData)sender;
                 // The copy runs only when the dialog was confirmed with OK.
-                if (frm.DialogResult == DialogResult.OK && !string.IsNullOrEmpty(frm.IdrefSaoChep.ToString()) && !string.IsNullOrEmpty(frm.khongXoa.ToString()))
+                if (!string.IsNullOrEmpty(frm.IdrefSaoChep.ToString()) && !string.IsNullOrEmpty(frm.khongXoa.ToString()) && frm.isSaoChep)
                     SaoChep(frm.IdrefSaoChep, frm.khongXoa);
             }
             catch (Exception ex)
