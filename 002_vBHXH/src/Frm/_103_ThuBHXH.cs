@@ -1595,8 +1595,8 @@ namespace vBHXH.Frm
         {
             try
             {
-                // On the list tab, once BaseClass.Xoa has closed the forms, the tab states are reloaded and the
-                // error icons cleared.
+                // On the list tab, once BaseClass.Xoa has closed the forms, the tab states are
+                // reloaded and the error icons cleared.
                 bool valid = BaseClass.Xoa(uTab, ultraTabPage_DanhSach.Tab.Active);
 
                 if (valid && ultraTabPage_DanhSach.Tab.Active)

@@ -1007,11 +1007,10 @@ namespace vBHXH.Frm
         {
             ZThreadLoadingFrm.ShowForm("Đang xử lý...", 0);
             Assembly asm = Assembly.GetExecutingAssembly();
-            Stream imgError = this.bmp == null ? asm.GetManifestResourceStream(MainResource.txtImageError) : null;
-            Bitmap bmp = this.bmp;
+            Stream imgError = bmp == null ? asm.GetManifestResourceStream(MainResource.txtImageError) : null;
             if (imgError != null)
             {
-                bmp = this.bmp = new Bitmap(imgError);
+                bmp = new Bitmap(imgError);
             }
             var ok = true;
             // For the list, a false result from ValidateData means failure. For the tabs below,

@@ -1629,8 +1629,8 @@ namespace vBHXH.Frm
         /// </summary>
         public void ClickF3()
         {
-            // Xoa is told whether the list tab is active. When it is and the forms were closed, the tabs are reloaded from
-            // the check states and the error icons are cleared.
+            // Xoa is told whether the list tab is active. When it is and the forms were closed,
+            // the tabs are reloaded from the check states and the error icons are cleared.
             try
             {
                 bool valid = BaseClass.Xoa(uTab, ultraTabPage_DanhSach.Tab.Active);
