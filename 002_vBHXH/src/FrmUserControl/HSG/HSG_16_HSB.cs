@@ -256,8 +256,9 @@ namespace vBHXH.FrmUserControl.HSG
                 if (lstNew != null) ihsg_16HSB_dtservice.AddUpdateDelete(lstNew, IdDelete);
                 return true;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ex.ShowException();
                 return false;
             }
         }
@@ -381,22 +382,22 @@ namespace vBHXH.FrmUserControl.HSG
             try
             {
                 run = false;
-                hsg_16hsb_ms = ihsg_16HSB_msservice.GetByIdRef(idrefSaoChep);
-                if (hsg_16hsb_ms.IsNotNullOrEmpty())
+                var msSaoChep = ihsg_16HSB_msservice.GetByIdRef(idrefSaoChep);
+                if (msSaoChep.IsNotNullOrEmpty())
                 {
-                    // Id 0 and the current IdRef make the next SaveMaster insert a new master for
-                    // this claim rather than overwrite the source claim's master.
-                    hsg_16hsb_ms.Id = 0;
-                    txtGio.Value = hsg_16hsb_ms.Gio;
-                    txtPhut.Value = hsg_16hsb_ms.Phut;
-                    txtNgayLap.Value = hsg_16hsb_ms.NgayLap;
-                    txtNgayChet.Value = hsg_16hsb_ms.NgayChet;
-                    txtDiaChi.Text = hsg_16hsb_ms.DiaChi;
-                    cbbHovaTenNguoiChet.Value = hsg_16hsb_ms.HoTen_NC;
-                    txtSoSo_NC.Text = hsg_16hsb_ms.SoSoBHXH_NC;
-                    txtHovaTen_UQ.Text = hsg_16hsb_ms.HovaTen_UQ;
-                    txtCMT.Text = hsg_16hsb_ms.CMT_UQ;
-                    hsg_16hsb_ms.IdRef = ConvertProcess.ToInt(IdRef);
+                    // The source master only fills the controls. The next SaveMaster writes them
+                    // into this claim's own master, so the source claim's master is not touched.
+                    msSaoChep.Id = 0;
+                    txtGio.Value = msSaoChep.Gio;
+                    txtPhut.Value = msSaoChep.Phut;
+                    txtNgayLap.Value = msSaoChep.NgayLap;
+                    txtNgayChet.Value = msSaoChep.NgayChet;
+                    txtDiaChi.Text = msSaoChep.DiaChi;
+                    cbbHovaTenNguoiChet.Value = msSaoChep.HoTen_NC;
+                    txtSoSo_NC.Text = msSaoChep.SoSoBHXH_NC;
+                    txtHovaTen_UQ.Text = msSaoChep.HovaTen_UQ;
+                    txtCMT.Text = msSaoChep.CMT_UQ;
+                    msSaoChep.IdRef = ConvertProcess.ToInt(IdRef);
                 }
                 List<nhibernateCor.Domain.hsg_16HSB_dt> lstCheck = ihsg_16HSB_dtservice.GetByIdRef(idrefSaoChep);
 
@@ -435,8 +436,10 @@ namespace vBHXH.FrmUserControl.HSG
                 }
                 else
                 {
-                    // With no detail rows in the source, the grid is not rebound and only the
-                    // master fields change. run must still be restored before leaving.
+                    // With no detail rows in the source, only the master fields change, except
+                    // that the grid is rebound to the emptied table when deletion is allowed.
+                    // run must still be restored before leaving.
+                    if (!khongXoa) ugDanhSach.DataSource = table;
                     run = true;
                     return;
                 }
@@ -513,6 +516,7 @@ namespace vBHXH.FrmUserControl.HSG
             // which also clears IdDelete.
             checkTB = false;
             Save();
+            checkTB = true;
             LoadData();
         }
 
@@ -666,7 +670,7 @@ namespace vBHXH.FrmUserControl.HSG
                         {
                             foreach (var item in data)
                             {
-                                if (!ugDanhSach.Rows.Any(c => c.Cells["MaGiaDinh"].Value.ToInt().Equals(item.ID)))
+                                if (!dt.AsEnumerable().Any(c => c["MaGiaDinh"].ToInt().Equals(item.ID)))
                                 {
                                     var datacreate = dt.NewRow();
                                     datacreate["HovaTen_NT"] = item.HoTen;
