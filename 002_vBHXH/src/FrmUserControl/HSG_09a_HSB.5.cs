@@ -183,19 +183,18 @@ namespace vBHXH.FrmUserControl
                                 txtSoBHXH.Text = ns.MaSoBHXH;
                                 // Family members are looked up by the deceased person's combo
                                 // value, not by the record picked in this combo.
-                                List<ns_hosonhansu_GiaDinh> _lstGiaDinh = _Ins_hosonhansu_GiaDinhService.Get_ByMaNhanVien(cbbHovaTenNguoiChet.Value.ToString());
+                                List<ns_hosonhansu_GiaDinh> _lstGiaDinh = cbbHovaTenNguoiChet.Value.IsNotNullOrEmpty() ? _Ins_hosonhansu_GiaDinhService.Get_ByMaNhanVien(cbbHovaTenNguoiChet.Value.ToString()) : null;
                                 DataTable dttemp = GetTable("hsg_09A_HSB_dt2");
                                 if (_lstGiaDinh != null && _lstGiaDinh.Count > 0)
                                 {
-                                    // Pending cell edits are committed first so the duplicate
-                                    // check below sees what the user typed.
+                                    // Pending cell edits are committed first.
                                     ugDanhSach.UpdateData();
                                     foreach (var item in _lstGiaDinh)
                                     {
                                         // A family member is skipped when both name and
-                                        // relationship match a row already in the grid; a null
-                                        // cell and an empty string compare as equal.
-                                        if (!ugDanhSach.Rows.Any(row1 => (row1.Cells["HovaTen_NTC"].Value ?? "").ToString() == (string.IsNullOrEmpty(item.HoTen) ? "" : item.HoTen) && (row1.Cells["MoiQuanHe"].Value ?? "").ToString() == (string.IsNullOrEmpty(item.QuanHe) ? "" : item.QuanHe)))
+                                        // relationship match a row already added to the new
+                                        // table; a null cell and an empty string compare as equal.
+                                        if (!dttemp.Rows.Cast<DataRow>().Any(r => (r[_mapName.NameProperty(p => p.HovaTen)] ?? "").ToString() == (string.IsNullOrEmpty(item.HoTen) ? "" : item.HoTen) && (r[_mapName.NameProperty(p => p.MoiQuanHe)] ?? "").ToString() == (string.IsNullOrEmpty(item.QuanHe) ? "" : item.QuanHe)))
                                         {
                                             var row = dttemp.NewRow();
                                             row[_mapName.NameProperty(p => p.HovaTen)] = item.HoTen;
