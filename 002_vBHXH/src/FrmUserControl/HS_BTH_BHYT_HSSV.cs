@@ -134,7 +134,7 @@ namespace vBHXH.FrmUserControl
                 mskSoHSSVThamGiaDotNay.Value = string.IsNullOrEmpty(Hs_Bth_Bhyt_Hssv.SoHSSVThamGiaDotNay) ? 0 : int.Parse(Hs_Bth_Bhyt_Hssv.SoHSSVThamGiaDotNay);
                 mskSoHSSVThamGia.Value = string.IsNullOrEmpty(Hs_Bth_Bhyt_Hssv.SoTienHSSVThamGia_PhaiNop) ? 0 : int.Parse(Hs_Bth_Bhyt_Hssv.SoTienHSSVThamGia_PhaiNop);
                 mskSoHSSVDienCanNgheo.Value = string.IsNullOrEmpty(Hs_Bth_Bhyt_Hssv.SoTienHSSVDienCanNgheo_PhaiNop) ? 0 : int.Parse(Hs_Bth_Bhyt_Hssv.SoTienHSSVDienCanNgheo_PhaiNop);
-                mskSoTienHSSVThamGia.Value = string.IsNullOrEmpty(Hs_Bth_Bhyt_Hssv.SoTienHSSVThamGia_PhaiNop_Sum) ? 0 : int.Parse(Hs_Bth_Bhyt_Hssv.SoTienHSSVThamGia_PhaiNop_Sum);
+                mskSoTienHSSVThamGia.Value = string.IsNullOrEmpty(Hs_Bth_Bhyt_Hssv.SoTienHSSVThamGia_PhaiNop_Sum) ? 0 : long.Parse(Hs_Bth_Bhyt_Hssv.SoTienHSSVThamGia_PhaiNop_Sum);
                 mskSoTienHSSVDienCanNgheo.Value = string.IsNullOrEmpty(Hs_Bth_Bhyt_Hssv.SoTienHSSVDienCanNgheo_PhaiNop_Sum) ? 0 : int.Parse(Hs_Bth_Bhyt_Hssv.SoTienHSSVDienCanNgheo_PhaiNop_Sum);
             }
             catch (Exception ex)
@@ -201,10 +201,9 @@ namespace vBHXH.FrmUserControl
                 Hs_Bth_Bhyt_Hssv.SoTienHSSVThamGia_PhaiNop = ((int)mskSoHSSVThamGia.Value).ToString();
                 Hs_Bth_Bhyt_Hssv.SoTienHSSVDienCanNgheo_PhaiNop = ((int)mskSoHSSVDienCanNgheo.Value).ToString();
                 // The amounts are recomputed from the counts rather than read from the display
-                // boxes. For example, 10 participants × 289800 = 2898000. This is int arithmetic:
-                // 7411 or more participants exceed int.MaxValue and wrap in the default unchecked
-                // context.
-                Hs_Bth_Bhyt_Hssv.SoTienHSSVThamGia_PhaiNop_Sum = (int.Parse(Hs_Bth_Bhyt_Hssv.SoTienHSSVThamGia_PhaiNop) * 289800).ToString();
+                // boxes. For example, 10 participants × 289800 = 2898000. This is long arithmetic,
+                // so counts of 7411 or more do not wrap past int.MaxValue.
+                Hs_Bth_Bhyt_Hssv.SoTienHSSVThamGia_PhaiNop_Sum = ((long)int.Parse(Hs_Bth_Bhyt_Hssv.SoTienHSSVThamGia_PhaiNop) * 289800L).ToString();
                 // For example, 3 × 207800 = 623400. Counts of 10335 or more exceed int range.
                 Hs_Bth_Bhyt_Hssv.SoTienHSSVDienCanNgheo_PhaiNop_Sum = (int.Parse(Hs_Bth_Bhyt_Hssv.SoTienHSSVDienCanNgheo_PhaiNop) * 207800).ToString();
                 Hs_Bth_Bhyt_Hssv.NguoiKy = NguoiNop;
@@ -218,6 +217,7 @@ namespace vBHXH.FrmUserControl
             catch (Exception ex)
             {
                 FormatProcess.ShowException(ex);
+                throw;
             }
         }
         /// <summary>
@@ -486,7 +486,7 @@ namespace vBHXH.FrmUserControl
             try
             {
                 int iValue = GetValueMasked(mskSoHSSVDienCanNgheo);
-                mskSoTienHSSVDienCanNgheo.Value = iValue * 207000;
+                mskSoTienHSSVDienCanNgheo.Value = iValue * 207800;
             }
             catch (Exception ex)
             {
@@ -505,7 +505,8 @@ namespace vBHXH.FrmUserControl
             int LuyKeHssvThamGiaNhomBhytKhac = GetValueMasked(mskLuyKeHSSVThamGiaNhomBHYTKhac);
             if (LuyKeHssvThamGiaNhomBhytKhac < SoHssvThamGiaNhomBhytKhac)
             {
-                errorProviderLuyKeHSSVThamGiaNhomBHYTKhac = new ErrorProvider();
+                if (errorProviderLuyKeHSSVThamGiaNhomBHYTKhac == null)
+                    errorProviderLuyKeHSSVThamGiaNhomBHYTKhac = new ErrorProvider();
                 errorProviderLuyKeHSSVThamGiaNhomBHYTKhac.SetError(mskLuyKeHSSVThamGiaNhomBHYTKhac, "Lũy kế HSSV tham gia nhóm BHYT khác phải lớn hơn hoặc bằng số HSSV tham gia nhóm BHYT khác");
             }
             else
@@ -514,6 +515,7 @@ namespace vBHXH.FrmUserControl
                 {
                     errorProviderLuyKeHSSVThamGiaNhomBHYTKhac.SetError(mskLuyKeHSSVThamGiaNhomBHYTKhac, "");
                     errorProviderLuyKeHSSVThamGiaNhomBHYTKhac.Dispose();
+                    errorProviderLuyKeHSSVThamGiaNhomBHYTKhac = null;
                 }
             }
             return LuyKeHssvThamGiaNhomBhytKhac >= SoHssvThamGiaNhomBhytKhac;
@@ -529,7 +531,8 @@ namespace vBHXH.FrmUserControl
             int LuyKeSoThamGia = GetValueMasked(mskLuyKeSoThamGia);
             if (LuyKeSoThamGia < SoHssvThamGiaDotNay)
             {
-                errorProviderLuyKeSoThamGia = new ErrorProvider();
+                if (errorProviderLuyKeSoThamGia == null)
+                    errorProviderLuyKeSoThamGia = new ErrorProvider();
                 errorProviderLuyKeSoThamGia.SetError(mskLuyKeSoThamGia, "Lũy kế số HSSV tham gia BHYT phải lớn hơn hoặc bằng số HSSV tham gia BHYT");
             }
             else
@@ -538,6 +541,7 @@ namespace vBHXH.FrmUserControl
                 {
                     errorProviderLuyKeSoThamGia.SetError(mskLuyKeSoThamGia, "");
                     errorProviderLuyKeSoThamGia.Dispose();
+                    errorProviderLuyKeSoThamGia = null;
                 }
             }
             return LuyKeSoThamGia >= SoHssvThamGiaDotNay;
