@@ -111,10 +111,10 @@ namespace vBHXH.FrmUserControl
                 {
                     2, "Hợp đồng sử dụng chữ ký số", new ParsedFormattedTextValue("<a href='" + VBHXHConstant.LINK_HOP_DONG_SD_CHU_KY_SO + "'>> Click vào đây</a>")
                 });
-                // Only two values are given, so NoiDung stays DBNull and this row shows no link.
+                // Same link as the row-17 entry.
                 tbl.Rows.Add(new object[]
                 {
-                    3, "Hướng dẫn cấp hồ sơ thuế"
+                    3, "Hướng dẫn cấp hồ sơ thuế", new ParsedFormattedTextValue("<a href='" + VBHXHConstant.LINK_CAP_HS_THUE + "'>> Click vào đây</a>")
                 });
                 tbl.Rows.Add(new object[]
                 {
@@ -150,7 +150,7 @@ namespace vBHXH.FrmUserControl
                 });
                 tbl.Rows.Add(new object[]
                 {
-                    12, "Độ tuổi hưu trí:<br>Xem chi tiết: <a href='https://baohiemxahoi.gov.vn/tintuc/Pages/phap-luat.aspx?ItemID=46'>tin tức</a> hoặc <a href='https://baohiemxahoi.gov.vn/tintuc/Pages/phap-luat.aspx?ItemID=58'>tin tức</a>"
+                    12, "Độ tuổi hưu trí:<br>Xem chi tiết:", new ParsedFormattedTextValue(" <a href='https://baohiemxahoi.gov.vn/tintuc/Pages/phap-luat.aspx?ItemID=46'>tin tức</a> hoặc <a href='https://baohiemxahoi.gov.vn/tintuc/Pages/phap-luat.aspx?ItemID=58'>tin tức</a>")
                 });
                 // The "\r\n" between the two anchors puts each link on its own line. CellMultiLine
                 // and RowSizing.AutoFree in InitializeLayout let the row grow to show both.
@@ -206,7 +206,7 @@ namespace vBHXH.FrmUserControl
                 {
                     25, "Mẫu giấy nộp tiền:<br>Mẫu số 01/MGNT (2011/TT-HĐĐT) - Dùng cho doanh nghiệp", new ParsedFormattedTextValue("<a href='" + VBHXHConstant.LINK_MAU_GIAY_NOP_TIEN_DN + "'>> Click vào đây</a>")
                 });
-                // Unlike the row-12 entry, the links here sit in NoiDung, which the formatted link
+                // As in the row-12 entry, the links here sit in NoiDung, which the formatted link
                 // editor renders.
                 tbl.Rows.Add(new object[]
                 {
