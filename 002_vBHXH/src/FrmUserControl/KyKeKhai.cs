@@ -184,7 +184,7 @@ namespace vBHXH.FrmUserControl
                                 ID =_idRef,
                                 Loai = _loai,
                                 TaiKhoanId = vBHXH.Frm.DangNhap.TaiKhoanId,
-                                Ten = txtTreeName.Text,
+                                Ten = txtTreeName.Text.Trim(),
                                 CongTyId = vBHXH.Frm.DangNhap.ThongTinCongTy.ID
                             };
                             _kykekhaiSrv.Update_KyKeKhai(kekhai);
@@ -290,7 +290,7 @@ namespace vBHXH.FrmUserControl
                     Nam = _kekhai.Nam,
                     TaiKhoanID = vBHXH.Frm.DangNhap.TaiKhoanId
                 };
-                if (LoadNgayThang != null) LoadDotThangNam(sender, _kekhai.Dot, _kekhai.Thang, _kekhai.Nam);
+                if (LoadDotThangNam != null) LoadDotThangNam(sender, _kekhai.Dot, _kekhai.Thang, _kekhai.Nam);
                 if (HideAllForm != null) HideAllForm(sender,false);
 
                 // When the month has no declarations, the only action is to tell the host to hide
@@ -324,7 +324,7 @@ namespace vBHXH.FrmUserControl
                         txtTreeName.Text = e.TreeNode.Text;
                         // This branch expects a declaration node, whose key holds the numeric ID
                         // assigned when the tree was built.
-                        _idRef = int.Parse(e.TreeNode.Key);
+                        int.TryParse(e.TreeNode.Key, out _idRef);
                         // An ID of 0 skips loading the host's lists and forms, but the panel still
                         // enters rename mode.
                         if (_idRef!=0)
