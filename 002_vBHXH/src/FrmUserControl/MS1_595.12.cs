@@ -158,13 +158,15 @@ namespace vBHXH.FrmUserControl
         {
             try
             {
-                var frmLinkDataHSNS_TK01 = new FrmLinkDataHSNS_TK01();
-                // ShowDialog blocks, so the waiting form appears only after the link dialog
-                // closes. linkdata then runs whatever the dialog returned.
-                frmLinkDataHSNS_TK01.ShowDialog();
-                ZThreadLoadingFrm.ShowForm("Chờ xíu", 0);
-                linkdata(frmLinkDataHSNS_TK01);
-                frmLinkDataHSNS_TK01.Dispose();
+                using (var frmLinkDataHSNS_TK01 = new FrmLinkDataHSNS_TK01())
+                {
+                    // ShowDialog blocks, so the waiting form appears only after the link dialog
+                    // closes. linkdata then runs whatever the dialog returned.
+                    frmLinkDataHSNS_TK01.ShowDialog();
+                    ZThreadLoadingFrm.ShowForm("Chờ xíu", 0);
+                    linkdata(frmLinkDataHSNS_TK01);
+                    frmLinkDataHSNS_TK01.Dispose();
+                }
             }
             catch (Exception exception)
             {
