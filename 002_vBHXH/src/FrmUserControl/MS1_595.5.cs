@@ -58,8 +58,8 @@ namespace vBHXH.FrmUserControl
             check = false;
             // The reload after saving rebinds the grid to the stored rows and rebuilds both delete
             // queues.
-            SaveDetail();
-            LoadDetail();
+            if (SaveDetail())
+                LoadDetail();
         }
         protected override bool SaveDetail()
         {
@@ -229,6 +229,7 @@ namespace vBHXH.FrmUserControl
                 }  
                 else
                 {
+                    if (listNhanSu == null || listNhanSu.Count == 0) return;
                     IdDelete.AddRange(ugDanhSach.Rows.Where(x => x.Cells[IdName].Value != null).Select(x =>
                         int.Parse(x.Cells[IdName].Value.ToString())));
                     foreach (ThanhVien_595 tv in listThanhVien)
@@ -280,10 +281,13 @@ namespace vBHXH.FrmUserControl
         }
         public void ShowDialogSaoChep(string loai, int idref, kykekhai kyKeKhai)
         {
-            FrmCopyData frm = new FrmCopyData(loai, idref, kyKeKhai);
-            // The copy itself is handled when the dialog closes, in frm_Closed.
-            frm.Closed += new EventHandler(frm_Closed);
-            frm.ShowDialog();
+            using (FrmCopyData frm = new FrmCopyData(loai, idref, kyKeKhai))
+            {
+                // The copy itself is handled when the dialog closes, in frm_Closed.
+                frm.Closed += new EventHandler(frm_Closed);
+                frm.ShowDialog();
+                frm.Closed -= new EventHandler(frm_Closed);
+            }
         }
 
         /// <summary>
@@ -307,6 +311,7 @@ namespace vBHXH.FrmUserControl
             _table1.Columns.Add("ghi_chu", typeof(string));
             _table1.Columns.Add("loai", typeof(int));
             _table1.Columns.Add("doi_tuong", typeof(int));
+            using (fnapdulieu)
             if (fnapdulieu.ShowDialog(_table1.Columns, 5, new string[] { IdName }) == DialogResult.OK)
             {
                 try
