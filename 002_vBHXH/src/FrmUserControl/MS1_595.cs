@@ -126,7 +126,8 @@ namespace vBHXH.FrmUserControl
                         // Write the administrative-area catalogue file into the same folder as the
                         // exported workbook.
                         BaseClass.SaveFileDanhMucHanhChinh(System.IO.Path.GetDirectoryName(save.FileName));
-                        ZMessageNotify.Ok(@"File đã được lưu ở thư mục: ", "Thông báo");
+                        if (export) ZMessageNotify.Ok(@"File đã được lưu ở thư mục: ", "Thông báo");
+                        else ZMessageNotify.OkError(@"Xuất file excel không thành công", "Thông báo");
                     }
                 }
                 else ZMessageNotify.OkError(@"Chưa thực hiện lưu thông tin xuất excel, vui lòng nhấn lưu", "Thông báo");
