@@ -122,6 +122,7 @@ public bool SaveObj(int idNhanVien)
 {
 try
 {
+this._addOrUpdateList.Clear();
 // Deletions are sent before inserts and updates, using the IDs gathered while removing rows.
 if (this.IdDelete.Count > 0)
 this._iNsHosonhansuDanhGiaService.Delete((IEnumerable<int>) this.IdDelete);
@@ -277,15 +278,13 @@ FormatProcess.ShowException(ex, false, "");
 }
 private void btnThem_Click(object sender, EventArgs e)
 {
-// The grid is reloaded from the service right after the row is added.
+// The row is added to the grid and stays unsaved until SaveObj runs.
 this.InsertRow();
-this.LoadDetail();
 }
 private void btnXoa_Click(object sender, EventArgs e)
 {
-// The grid is reloaded from the service right after the row is removed.
-this.DeleteRow();
-this.LoadDetail();
+// The row is removed from the grid; the deletion is sent when SaveObj runs.
+this.XoaDong();
 }
 private void UgDanhSach_AfterCellUpdate(object sender, CellEventArgs e)
 {
