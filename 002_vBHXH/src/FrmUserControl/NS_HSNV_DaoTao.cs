@@ -144,11 +144,13 @@ namespace vBHXH.FrmUserControl
         {
             try
             {
+                _addOrUpdateList = new List<ns_hosonhansu_DaoTao>();
                 // Deletes run before inserts and updates. IdDelete is filled by DeleteRowGrid in
-                // the base class and is cleared only by ResetAttr after a successful pass.
+                // the base class and is cleared once the service has deleted those records.
                 if (IdDelete.Count > 0)
                 {
                    _iNsHosonhansuDaoTaoService.Delete(IdDelete);
+                   IdDelete = new List<int>();
                 }
 
                 var table = (DataTable) ugDanhSach.DataSource;
@@ -330,9 +332,8 @@ namespace vBHXH.FrmUserControl
         /// <param name="e"></param>
         private void btnThem_Click(object sender, EventArgs e)
         {
-            // LoadDetail runs right after the insert and rebinds the grid to the stored records.
+            // The new row stays in the grid until SaveObj stores it.
             InsertRow();
-            LoadDetail();
         }
         /// <summary>
         /// sự kiện click nút xóa
@@ -341,10 +342,8 @@ namespace vBHXH.FrmUserControl
         /// <param name="e"></param>
         private void btnXoa_Click(object sender, EventArgs e)
         {
-            // The grid is reloaded from the service after the deletion. IdDelete still holds the
-            // removed IDs until SaveObj runs.
+            // IdDelete holds the removed IDs until SaveObj runs.
             DeleteRowGrid(ugDanhSach);
-            LoadDetail();
         }
         #region Designer
 
