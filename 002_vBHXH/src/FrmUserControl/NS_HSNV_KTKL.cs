@@ -111,6 +111,7 @@ namespace vBHXH.FrmUserControl
                 // Rows are read back from the grid's bound table, so any edit made in the grid is
                 // already in it at this point.
                 var table = (DataTable)ugDanhSach.DataSource;
+                _addOrUpdateList.Clear();
                 // Existing rows (ID > 0) are sent only when flagged as edited. New rows (ID <= 0)
                 // are always sent. Unflagged existing rows are skipped.
                 foreach (DataRow row in table.Rows)
@@ -269,7 +270,6 @@ namespace vBHXH.FrmUserControl
         private void btnThem_Click(object sender, EventArgs e)
         {
             InsertRow();
-            LoadDetail();
         }
 
         private void btnXoa_Click(object sender, EventArgs e)
