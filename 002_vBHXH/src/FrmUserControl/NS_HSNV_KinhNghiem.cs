@@ -141,8 +141,10 @@ namespace vBHXH.FrmUserControl
                 // including the ids and flags of rows just saved.
                 resetAttr(); // Reset lại trạng thái
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                _addOrUpdateList = new List<ns_hosonhansu_KinhNghiem>();
+                FormatProcess.ShowException(ex, false, "");
                 return false;
             }
             return true;
@@ -217,18 +219,15 @@ namespace vBHXH.FrmUserControl
 
         private void btnThem_Click(object sender, EventArgs e)
         {
-            // LoadDetail rebuilds the DataTable from the service right after the new row is added.
-            // Unsaved grid rows, including the one just inserted, are not kept across this reload.
+            // The new row is added to the current DataTable, so unsaved grid rows are kept.
             InsertRow();
-            LoadDetail();
         }
 
         private void btnXoa_Click(object sender, EventArgs e)
         {
-            // The same reload happens after a delete. Only the ids already queued for deletion
-            // survive it, because they are held outside the grid.
+            // The grid is not reloaded after a delete. The ids queued for deletion are held
+            // outside the grid.
             DeleteRowGrid(ugDanhSach);
-            LoadDetail();
         }
         #endregion
 
