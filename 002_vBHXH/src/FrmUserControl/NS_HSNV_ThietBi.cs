@@ -113,6 +113,7 @@ namespace vBHXH.FrmUserControl
 					_iNsHosonhansuThietBiService.Delete(IdDelete);
 				}
 				DataTable dataTable = (DataTable)ugDanhSach.DataSource;
+				_addOrUpdateList = new List<ns_hosonhansu_ThietBi>();
 				foreach (DataRow row in dataTable.Rows)
 				{
 					ns_hosonhansu_ThietBi nsHosonhansuThietBi = DataTableProcess.CreateEntity(row, _mapName);
@@ -216,15 +217,11 @@ namespace vBHXH.FrmUserControl
 		private void btnThem_Click(object sender, EventArgs e)
 		{
 			InsertRow();
-			// The list is reloaded from the service right after the row is added.
-			LoadDetail();
 		}
 
 		private void btnXoa_Click(object sender, EventArgs e)
 		{
 			XoaDong();
-			// The list is reloaded from the service right after the delete.
-			LoadDetail();
 		}
 
 		private void UgDanhSach_AfterCellUpdate(object sender, CellEventArgs e)
