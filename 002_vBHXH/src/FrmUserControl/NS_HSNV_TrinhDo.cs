@@ -101,6 +101,7 @@ namespace vBHXH.FrmUserControl
         {
             try
             {
+                _addOrUpdateList = new List<ns_hosonhansu_TrinhDo>();
                 // Deletes go first, so ids the user removed are gone before the remaining rows are
                 // written.
                 if (IdDelete.Count > 0)
@@ -189,13 +190,11 @@ namespace vBHXH.FrmUserControl
         private void btnThem_Click(object sender, EventArgs e)
         {
             InsertRow();
-            LoadDetail();
         }
 
         private void btnXoa_Click(object sender, EventArgs e)
         {
             XoaDong();
-            LoadDetail();
         }
 
         private void ugDanhSach_InitializeLayout(object sender, InitializeLayoutEventArgs e)
