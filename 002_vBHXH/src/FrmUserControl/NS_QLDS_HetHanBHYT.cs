@@ -107,7 +107,8 @@ namespace vBHXH.FrmUserControl
                                     // The clinic name is looked up by province code and clinic
                                     // code together, and the first result is shown.
                                     var list = _benhvien.GetNameByID(v.TinhThanhNoiKCB, v.NoiKhamChuaBenh);
-                                    dr["NoiKcb"] = list[0].ToString();
+                                    if (list != null && list.Count > 0)
+                                        dr["NoiKcb"] = list[0].ToString();
                                     // A blank issue date leaves the cell DBNull instead of failing
                                     // the date conversion.
                                     if (v.NgayCapTheBHYT !=null && v.NgayCapTheBHYT != "")
