@@ -228,13 +228,15 @@ namespace vBHXH.FrmUserControl
                 if (_idNhanVien == 0) MessageBox.Show("Vui lòng chọn nhân viên");
                 else
                 {
-                    var f = new QLNS_HSNV_KTKL_Chitiet(_idNhanVien, IDChiTiet);
+                    using (var f = new QLNS_HSNV_KTKL_Chitiet(_idNhanVien, IDChiTiet))
+                    {
                     DialogResult dResult = f.ShowDialog();
                     // Reloads only when the dialog reports OK, so cancelling keeps the current
                     // grid and selection.
                     if (dResult == DialogResult.OK)
                     {
                         LoadDetail();
+                    }
                     }
                 }
             }
@@ -262,8 +264,10 @@ namespace vBHXH.FrmUserControl
                 if (_idNhanVien == 0) MessageBox.Show("Vui lòng chọn nhân viên");
                 else
                 {
-                    var f = new QLNS_HSNV_KTKL_Chitiet(_idNhanVien, IDChiTiet);
-                    f.ShowDialog();
+                    using (var f = new QLNS_HSNV_KTKL_Chitiet(_idNhanVien, IDChiTiet))
+                    {
+                        f.ShowDialog();
+                    }
                     // Unlike double-click, the edit button reloads whatever result the dialog
                     // returns.
                     this.LoadDetail();
@@ -279,10 +283,11 @@ namespace vBHXH.FrmUserControl
         {
             try
             {
+                IDChiTiet = 0;
                 if (ugDanhSach.ActiveRow != null)
                     if (ugDanhSach.ActiveRow.Cells["IDChiTiet"].Value != null && (!(ugDanhSach.ActiveRow.Cells["IDChiTiet"].Value is DBNull)))
                         IDChiTiet = int.Parse(ugDanhSach.ActiveRow.Cells["IDChiTiet"].Value.ToString());
-                // IDChiTiet also keeps its last value when there is no active row or the cell is
+                // IDChiTiet stays 0 when there is no active row or the cell is
                 // empty. 0 means no record has been chosen, so nothing is deleted.
                 if (IDChiTiet != 0)
                     if (DialogResult.Yes == MessageBox.Show("Bạn có chắc chắn muốn xóa khỏi hệ thống không?", MainResource.textCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
