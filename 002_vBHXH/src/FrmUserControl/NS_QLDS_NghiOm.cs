@@ -175,7 +175,7 @@ namespace vBHXH.FrmUserControl
                             if (!flag)
                             {
                                 DataRow dataRow2 = table.NewRow();
-                                dataRow2[ID] = item.ID;
+                                dataRow2[ID] = 0;
                                 dataRow2[STT] = ++stt;
                                 dataRow2[_mapName.NameProperty(p => p.IDNhanVien)] = item.Ma;
                                 dataRow2[_mapName.NameProperty(p => p.HoTenNV)] = item.Ten;
@@ -185,7 +185,7 @@ namespace vBHXH.FrmUserControl
                         else
                         {
                             DataRow dataRow3 = table.NewRow();
-                            dataRow3[ID] = item.ID;
+                            dataRow3[ID] = 0;
                             dataRow3[STT] = ++stt;
                             dataRow3[_mapName.NameProperty(p => p.IDNhanVien)] = item.Ma;
                             dataRow3[_mapName.NameProperty(p => p.HoTenNV)] = item.Ten;
@@ -234,8 +234,8 @@ namespace vBHXH.FrmUserControl
         }
 
         /// <summary>
-        /// Pending deletes run before inserts and updates. A row counts for saving when its ID is
-        /// above 0 and CHECK was set by an edit, or when its ID is 0 or less, meaning a new row. On
+        /// Pending deletes run before inserts and updates. A row counts for saving when CHECK was
+        /// set by an edit: an ID above 0 is an update, 0 or less (a new or placeholder row) an insert. On
         /// success ResetAttr reloads the grid, which clears every CHECK flag. On an exception, the
         /// error is shown and false is returned without reloading.
         /// </summary>
@@ -243,6 +243,7 @@ namespace vBHXH.FrmUserControl
         {
             try
             {
+                _addOrUpdateList.Clear();
                 if (IdDelete.Count > 0)
                 {
                     _ns_hosonhansu_NghiOmSrv.Delete(IdDelete);
@@ -257,7 +258,7 @@ namespace vBHXH.FrmUserControl
                     {
                         _addOrUpdateList.Add(entityKhamBenh);
                     }
-                    else if (!(ConvertProcess.CastInt(row[_mapName.NameProperty(p => p.ID)]) > 0))
+                    else if (!(ConvertProcess.CastInt(row[_mapName.NameProperty(p => p.ID)]) > 0) && ConvertProcess.CastBool(row[CHECK]))
                     {
                         _addOrUpdateList.Add(entityKhamBenh);
                     }
@@ -484,7 +485,6 @@ namespace vBHXH.FrmUserControl
         {
             try
             {
-                Ghi();
                 if (Ghi())
                 {
                     // The success notice is shown only when the call inside the condition returns
