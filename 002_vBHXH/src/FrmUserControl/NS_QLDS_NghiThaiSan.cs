@@ -117,11 +117,11 @@ namespace vBHXH.FrmUserControl
                 var int_stt = 0;
                 if (DsMaPhongBan != null)
                 {
-                    // The department list is fetched only when DsMaPhongBan is set, but the call
-                    // passes MaPhongBan. When DsMaPhongBan is null, _danhsachhs keeps whatever
+                    // The department list is fetched only when DsMaPhongBan is set, and the call
+                    // passes DsMaPhongBan. When DsMaPhongBan is null, _danhsachhs keeps whatever
                     // list it held before, possibly the empty one it starts with, which leaves the
                     // grid empty.
-                    _danhsachhs = _ns_hosonhansuSrv.Get_ByMaPhongBanTS(MaPhongBan);
+                    _danhsachhs = _ns_hosonhansuSrv.Get_ByMaPhongBanTS(DsMaPhongBan) ?? new List<ns_hosonhansu>();
                 }
                 var sod = new HashSet<string>(_danhsachhs.Select(c => c.Ma));
                 var lst_hsns = _ns_hosonhansuSrv.GetAll();
@@ -318,10 +318,10 @@ namespace vBHXH.FrmUserControl
                                 if (DsMaPhongBan != null)
                                 {
                                     _danhsachhs = _ns_hosonhansuSrv.Get_ByMaPhongBanTS(DsMaPhongBan);
-                                    // The key is read from the hidden MaNhanVien column, while the
-                                    // department list is matched on Ma. ActiveRow being null
+                                    // The key is read from the hidden MaNV column, which holds the
+                                    // staff Ma. ActiveRow being null
                                     // throws here, and the outer catch reports it.
-                                    var key = ugDanhSach.Rows[ugDanhSach.ActiveRow.Index].Cells["MaNhanVien"].Value
+                                    var key = ugDanhSach.Rows[ugDanhSach.ActiveRow.Index].Cells[_mapName.NameProperty(c => c.MaNV)].Value
                                         .ToString();
                                     foreach (var x in _danhsachhs)
                                         if (x.Ma == key)
@@ -368,7 +368,7 @@ namespace vBHXH.FrmUserControl
                         // This is the same delete path as F11. The button itself starts disabled
                         // and hidden in InitializeComponent.
                         _danhsachhs = _ns_hosonhansuSrv.Get_ByMaPhongBanTS(DsMaPhongBan);
-                        var key = ugDanhSach.Rows[ugDanhSach.ActiveRow.Index].Cells["MaNhanVien"].Value
+                        var key = ugDanhSach.Rows[ugDanhSach.ActiveRow.Index].Cells[_mapName.NameProperty(c => c.MaNV)].Value
                             .ToString();
                         foreach (var x in _danhsachhs)
                             if (x.Ma == key)
