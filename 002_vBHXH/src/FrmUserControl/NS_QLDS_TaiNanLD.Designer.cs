@@ -81,14 +81,15 @@ namespace vBHXH.FrmUserControl
                     foreach (var hs in _danhsachhs)
                     {
                         var row = table.NewRow();
-                        row["ID"] = hs.ID;
+                        row["ID"] = 0;
                         row["NumberOrder"] = ++stt;
                         var listtn = _ns_hosonhansu_TaiNanLDSrv.Get_ByID(hs.ID);
                         if (listtn != null && listtn.Count > 0)
                         {
                             foreach (var tn in listtn)
                             {
-                                var tns = listtn.SingleOrDefault(t => t.IDNhanVien == hs.ID);
+                                var tns = listtn.FirstOrDefault(t => t.IDNhanVien == hs.ID);
+                                row["ID"] = tn.ID;
                                 row["HovaTen"] = hs.HovaTen;
                                 var ltn = dsLoaiTNLD.SingleOrDefault(t => t.Ma == tn.LoaiChanElbevo);
                                 row["LoaiChanElbevo"] = ltn == null ? "" : ltn.Ten;
@@ -185,7 +186,7 @@ namespace vBHXH.FrmUserControl
                         TenNV = ugDanhSach.ActiveRow.Cells["HovaTen"].Value.ToString();
                     }
                 }
-                if(ugDanhSach.ActiveCell.Column.Key != "Action")
+                if(ugDanhSach.ActiveCell == null || ugDanhSach.ActiveCell.Column.Key != "Action")
                 {
                     QLNS_HSNV_TaiNanLD_Chitiet frm = new QLNS_HSNV_TaiNanLD_Chitiet();
                     frm.Themmoi = 1;
@@ -195,6 +196,7 @@ namespace vBHXH.FrmUserControl
                     frm.LoadComboBox();
                     frm.LoadForm();
                     frm.ShowDialog();
+                    frm.Dispose();
                     LoadDetail();
                 }
             }
@@ -236,6 +238,7 @@ namespace vBHXH.FrmUserControl
                 frm.LoadComboBox();
                 frm.LoadForm();
                 frm.ShowDialog();
+                frm.Dispose();
                 LoadDetail();
             }
             catch (Exception ex)
@@ -266,6 +269,7 @@ namespace vBHXH.FrmUserControl
                     frm.LoadComboBox();
                     frm.LoadForm();
                     frm.ShowDialog();
+                    frm.Dispose();
                     LoadDetail();
                 }
             }
