@@ -240,6 +240,7 @@ namespace vBHXH.FrmUserControl
                         dr["COL36"] = item.ChucDanh;
 
                         // Salary details are looked up by employee code, not by ID.
+                        lstHSL = null;
                         if (!string.IsNullOrEmpty(item.Ma))
                         {
                             lstHSL = _ns_hosonhansuLuongSrv.Get_ByMaNhanVien(item.Ma);
@@ -511,8 +512,8 @@ namespace vBHXH.FrmUserControl
                 if (ugDanhSach.DataSource is DataTable dt && dt.Rows.Count > 0)
                 {
                     // Rows come from the bound DataTable, not from the grid, so every loaded
-                    // employee is included even when the filter row hides some of them.
-                    var seq = dt.AsEnumerable().Select(row => row.Field<string>("COL38").ToString());
+                    // employee with a code is included even when the filter row hides some of them.
+                    var seq = dt.AsEnumerable().Select(row => row.Field<string>("COL38")).Where(ma => !string.IsNullOrEmpty(ma));
                     List<string> lstMaNVDelete = new List<string>();
                     if (seq == null || seq.Count() == 0)
                     {
