@@ -266,8 +266,7 @@ namespace vBHXH.FrmUserControl
 
 		/// <summary>
 		/// This fills the panel from the saved record, or from login defaults when no record exists
-		/// for IdRef. Every exception is swallowed, so a failed load leaves the panel partly filled
-		/// with no message.
+		/// for IdRef. A failed load shows the error, since the panel may be partly filled.
 		/// </summary>
 		protected override void LoadMaster()
 		{
@@ -478,8 +477,9 @@ namespace vBHXH.FrmUserControl
 					txtGTKSL.Value = DBNull.Value;
 				}
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				System.Windows.Forms.MessageBox.Show(ex.Message);
 				return;
 			}
 		}
