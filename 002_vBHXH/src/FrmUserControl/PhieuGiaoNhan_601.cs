@@ -260,6 +260,7 @@ namespace vBHXH.FrmUserControl
            catch (Exception ex)
            {
                ex.ShowException(false);
+               return false;
            }
            return true;
        }
@@ -315,6 +316,7 @@ namespace vBHXH.FrmUserControl
            catch (Exception ex)
            {
                ex.ShowException(false);
+               return false;
            }
            return true;
        }
