@@ -97,9 +97,10 @@ namespace vBHXH.FrmUserControl
             catch (Exception ex)
             {
                 FormatProcess.ShowException(ex, false);
+                return false;
             }
-            // True is returned even when the save threw; the only sign of failure is the exception
-            // shown above.
+            // True is returned only when the save completed; a failure shows the exception above
+            // and returns false.
             return true;
 
         }
@@ -121,8 +122,9 @@ namespace vBHXH.FrmUserControl
             catch (Exception ex)
             {
                 FormatProcess.ShowException(ex, false);
+                return false;
             }
-            // As with Save, true is returned whether or not the delete succeeded.
+            // As with Save, true is returned only when the delete succeeded.
             return true;
         }
 
