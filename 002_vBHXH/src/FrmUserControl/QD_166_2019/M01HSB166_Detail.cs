@@ -38,11 +38,11 @@ namespace vBHXH.FrmUserControl.QD_166_2019
         public object[] SavedData { get; internal set; }
         private UltraGrid ActiveGrid
         {
-            // Every key is a grid name and none is empty, so this returns the first child grid
-            // added (the sick leave list), not the one made visible by HideGrid.
-            get { return _childGrid.FirstOrDefault(p => p.Key != "").Value; }
+            // Returns the child grid last made visible by HideGrid.
+            get { return _childGrid.FirstOrDefault(p => p.Key == _activeGridName).Value; }
         }
 
+        private string _activeGridName;
         private bool issave;
         public M01HSB166_Detail()
         {
@@ -117,6 +117,7 @@ namespace vBHXH.FrmUserControl.QD_166_2019
         /// </summary>
         private void HideGrid(string name)
         {
+            _activeGridName = name;
             foreach (var item in _childGrid)
             {
                 if (item.Key == name)
