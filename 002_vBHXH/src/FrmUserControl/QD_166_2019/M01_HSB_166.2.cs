@@ -316,6 +316,7 @@ namespace vBHXH.FrmUserControl.QD_166_2019
             }
             catch (Exception ex)
             {
+                FormatProcess.ShowException(ex, false, "");
                 return false;
             }
         }
