@@ -193,8 +193,8 @@ namespace vBHXH.FrmUserControl.QD_166_2019
                         if (grid.Rows.Count > 0)
                         {
                             // The ID cell is cast straight to int, so the ID column must hold an
-                            // int or null for every row.
-                            IdDelete.AddRange(grid.Rows.Where(k => k.Cells[nameColumnId].Value != null)
+                            // int, null or a database null for every row.
+                            IdDelete.AddRange(grid.Rows.Where(k => k.Cells[nameColumnId].Value != null && k.Cells[nameColumnId].Value != DBNull.Value)
                                 .Select(k => (int)k.Cells[nameColumnId].Value));
                             cleardt.Invoke();
                         }
