@@ -119,7 +119,7 @@ namespace vBHXH.FrmUserControl.QD_166_2019
                 ugDanhSachDuongSuc.DataSource = _tableDuongSuc;
 
             }
-            else
+            else if (khongXoa)
                 return;
             ugDanhSachOmDau.DataSource = _tableOmDau;
             ugDanhSachThaiSan.DataSource = _tableThaiSan;
