@@ -41,7 +41,7 @@ namespace vBHXH.FrmUserControl.QD_166_2019
         private void ugDanhSach_AfterExitEditMode(object sender, EventArgs e)
         {
             var ug = (UltraGrid) sender;
-            UltraGridRow _row = ug.ActiveCell.Row;
+            UltraGridRow _row = ug.ActiveCell != null ? ug.ActiveCell.Row : null;
             if (ug.ActiveCell != null)
             {
                 // Editing the IsUpdate cell itself must not re-flag the row. Any other edit marks
@@ -252,13 +252,16 @@ namespace vBHXH.FrmUserControl.QD_166_2019
                     issaved = false;
                     break;
                 case "SoSoBHXH":
-                    if (ConvertProcess.IsNotNullOrEmpty(e.Cell.Value))
+                    if (ConvertProcess.IsNotNullOrEmpty(e.Cell.Value) && _nhansu != null)
                     {
                         ns_hosonhansu _hs = _nhansu.FirstOrDefault(x => x.MaSoBHXH == e.Cell.Value.ToString());
+                        // editname tells later handling that the row's person was set from the
+                        // insurance number.
+                        if (_hs != null)
+                        {
+                            editname = true;
+                        }
                     }
-                    // editname tells later handling that the row's person was set from the
-                    // insurance number.
-                    editname = true;
                     SetMaForCell(e.Cell.Row);
                     issaved = false;
                     break;
