@@ -43,9 +43,8 @@ namespace vBHXH.FrmUserControl.QD_166_2019
                     }
                     break;
                 case "MaNhomHuong":
-                    // Value, not Text, is read here, so a null cell throws on ToString instead of
-                    // yielding an empty string.
-                    strNhomhuongC2 = dataGridView.ActiveCell.Row.Cells[_mapName.NameProperty(x => x.MaNhomHuong)].Value.ToString();
+                    // Value, not Text, is read here; a null cell yields an empty string.
+                    strNhomhuongC2 = Convert.ToString(dataGridView.ActiveCell.Row.Cells[_mapName.NameProperty(x => x.MaNhomHuong)].Value);
 
                     if (dataGridView.Name.Contains("dghoso166dk"))
                     {
