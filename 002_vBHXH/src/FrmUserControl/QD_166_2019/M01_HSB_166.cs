@@ -168,8 +168,11 @@ namespace vBHXH.FrmUserControl.QD_166_2019
                         }
                         ZThreadLoadingFrm.ShowForm("TK1_TS", 0);
                         bResult = ExcelExporter.M01HSB_166_ExportExcel(saveFileDialog.FileName, dt, _kykekhai.Loai, Utils.ConvertProcess.ToInt(IdRef));
-                        // The success message is shown whatever bResult the exporter returned.
-                        ZMessageNotify.Ok("Thông báo", "Xuất Excel tờ khai/danh sách thành công !");
+                        // The success message is shown only when the exporter returned true.
+                        if (bResult)
+                            ZMessageNotify.Ok("Thông báo", "Xuất Excel tờ khai/danh sách thành công !");
+                        else
+                            ZMessageNotify.OkError("Thông báo", "Xuất Excel tờ khai/danh sách không thành công !");
                     }
                 }
                 else
