@@ -104,7 +104,7 @@ namespace vBHXH.FrmUserControl.QD_595_9999
                 
                 using (RegistryKey registryKey = Microsoft.Win32.Registry.LocalMachine)
                 {
-                    RegistryKey registryKey2 = registryKey.OpenSubKey(tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(1308092));
+                    using (RegistryKey registryKey2 = registryKey.OpenSubKey(tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(1308092)))
                     if (registryKey2 != null)
                     {
                         string[] subKeyNames = registryKey2.GetSubKeyNames();
@@ -112,9 +112,13 @@ namespace vBHXH.FrmUserControl.QD_595_9999
                         {
                             // Each nested level must exist before it is read; an entry missing any
                             // level is skipped instead of throwing.
-                            if (registryKey2.OpenSubKey(name) != null && registryKey2.OpenSubKey(name).OpenSubKey(tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(1308164)) != null && registryKey2.OpenSubKey(name).OpenSubKey(tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(1308164)).OpenSubKey(tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(1308178)) != null && registryKey2.OpenSubKey(name).OpenSubKey(tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(1308164)).OpenSubKey(tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(1308178)).OpenSubKey(tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(1308190)) != null)
+                            using (RegistryKey appKey = registryKey2.OpenSubKey(name))
+                            using (RegistryKey appKeyA = appKey == null ? null : appKey.OpenSubKey(tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(1308164)))
+                            using (RegistryKey appKeyB = appKeyA == null ? null : appKeyA.OpenSubKey(tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(1308178)))
+                            using (RegistryKey appKeyC = appKeyB == null ? null : appKeyB.OpenSubKey(tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(1308190)))
+                            if (appKeyC != null)
                             {
-                                string text = (string)registryKey2.OpenSubKey(name).OpenSubKey(tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(1308164)).OpenSubKey(tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(1308178)).OpenSubKey(tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(1308190))
+                                string text = (string)appKeyC
                                     .GetValue((string)null);
                                 if (string.IsNullOrEmpty(text))
                                 {
@@ -123,7 +127,7 @@ namespace vBHXH.FrmUserControl.QD_595_9999
                                 text = text.Trim(tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(955474).ToCharArray());
                                 ViewerApplication viewerApplication = new ViewerApplication();
                                 viewerApplication.Executable = text;
-                                viewerApplication.Name = (string)registryKey2.OpenSubKey(name).GetValue((string)null);
+                                viewerApplication.Name = (string)appKey.GetValue((string)null);
                                 list.Add(viewerApplication);
                             }
                         }
@@ -134,15 +138,19 @@ namespace vBHXH.FrmUserControl.QD_595_9999
                 // registered in both places yields two entries and two buttons.
                 using (RegistryKey registryKey2 = Microsoft.Win32.Registry.CurrentUser)
                 {
-                    RegistryKey registryKey3 = registryKey2.OpenSubKey(tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(1308092));
+                    using (RegistryKey registryKey3 = registryKey2.OpenSubKey(tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(1308092)))
                     if (registryKey3 != null)
                     {
                         string[] subKeyNames = registryKey3.GetSubKeyNames();
                         foreach (string name2 in subKeyNames)
                         {
-                            if (registryKey3.OpenSubKey(name2) != null && registryKey3.OpenSubKey(name2).OpenSubKey(tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(1308164)) != null && registryKey3.OpenSubKey(name2).OpenSubKey(tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(1308164)).OpenSubKey(tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(1308178)) != null && registryKey3.OpenSubKey(name2).OpenSubKey(tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(1308164)).OpenSubKey(tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(1308178)).OpenSubKey(tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(1308190)) != null)
+                            using (RegistryKey userKey = registryKey3.OpenSubKey(name2))
+                            using (RegistryKey userKeyA = userKey == null ? null : userKey.OpenSubKey(tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(1308164)))
+                            using (RegistryKey userKeyB = userKeyA == null ? null : userKeyA.OpenSubKey(tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(1308178)))
+                            using (RegistryKey userKeyC = userKeyB == null ? null : userKeyB.OpenSubKey(tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(1308190)))
+                            if (userKeyC != null)
                             {
-                                string text2 = (string)registryKey3.OpenSubKey(name2).OpenSubKey(tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(1308164)).OpenSubKey(tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(1308178)).OpenSubKey(tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(1308190))
+                                string text2 = (string)userKeyC
                                     .GetValue((string)null);
                                 if (string.IsNullOrEmpty(text2))
                                 {
@@ -151,7 +159,7 @@ namespace vBHXH.FrmUserControl.QD_595_9999
                                 text2 = text2.Trim(tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(955474).ToCharArray());
                                 ViewerApplication viewerApplication2 = new ViewerApplication();
                                 viewerApplication2.Executable = text2;
-                                viewerApplication2.Name = (string)registryKey3.OpenSubKey(name2).GetValue((string)null);
+                                viewerApplication2.Name = (string)userKey.GetValue((string)null);
                                 list.Add(viewerApplication2);
                             }
                         }
@@ -169,7 +177,8 @@ namespace vBHXH.FrmUserControl.QD_595_9999
                         // buttons are still added.
                         try
                         {
-                            imageList.Images.Add(ViewerApplication1.Icon);
+                            using (System.Drawing.Icon icon = ViewerApplication1.Icon)
+                                imageList.Images.Add(icon);
                             Infragistics.Win.Misc.UltraButton btn = new Infragistics.Win.Misc.UltraButton();
                             btn.Width = 100;
                             btn.Height = 31;
