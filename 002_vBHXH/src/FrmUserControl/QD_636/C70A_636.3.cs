@@ -225,8 +225,9 @@ namespace vBHXH.FrmUserControl.QD_636
                 LoadMaster();
                 return true;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ex.ShowException();
                 return false;
             }
 
