@@ -176,6 +176,7 @@ namespace vBHXH.FrmUserControl.QD_636
             {
                 // Any failure, including a missing isDirty column or an unreadable start date,
                 // ends the save with false and no message.
+                check = true;
                 return false;
             }
         }
