@@ -199,8 +199,9 @@ namespace vBHXH.FrmUserControl.QD_636
             foreach (var item in UserControlList)
             {
                 BaseClass.ExcuteFunction(item.Value, "SetVisibleTabKey", new[] { typeof(bool) }, new object[] { true });
-                // A handler is attached on every call, so ResetControls adds another subscription
-                // each time it runs.
+                // Any earlier handler is detached first, so each control keeps a single
+                // subscription however often ResetControls runs.
+                item.Value.TabError -= TabErrorHandler;
                 item.Value.TabError += TabErrorHandler;
             }
             // ListDTCheck must hold exactly the same keys as UserControlList, all starting
