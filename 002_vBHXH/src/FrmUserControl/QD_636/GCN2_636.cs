@@ -194,10 +194,10 @@ namespace vBHXH.FrmUserControl.QD_636
             {
                 if (r[_mapName.Name(t => t.MaTinh_BV)].IsNotNullOrEmpty() && r[_mapName.Name(t => t.Ma_BV)].IsNotNullOrEmpty())
                 {
-                    // Rows merged in from outside have the province appended straight to Ma_BV
-                    // with no separator. This differs from the underscore form that
+                    // Rows merged in from outside have the province appended to Ma_BV
+                    // with an underscore separator. This matches the underscore form that
                     // SetDataFromHSNS writes.
-                    r[_mapName.Name(t => t.Ma_BV)] = string.Format("{0}{1}", r[_mapName.Name(t => t.Ma_BV)], r[_mapName.Name(t => t.MaTinh_BV)]);
+                    r[_mapName.Name(t => t.Ma_BV)] = string.Format("{0}_{1}", r[_mapName.Name(t => t.Ma_BV)], r[_mapName.Name(t => t.MaTinh_BV)]);
                 }
             }
             _table.BeginLoadData();
@@ -419,7 +419,7 @@ namespace vBHXH.FrmUserControl.QD_636
             // NgaySinh, TuNgay and DenNgay are DateTime columns, while SoNgayNghi is text. The day
             // counts written into it are stored as strings.
             col = dt.Columns.Add(_mapName.NameProperty(p => p.NgaySinh), typeof(System.DateTime)); col.Caption = "NV" + (++idx).ToString() + "_1";
-            DataTableProcess.Map_Property<string>(col, Map_Column, ns => ns.MaSoBHXH);
+            DataTableProcess.Map_Property<string>(col, Map_Column, ns => ns.NgaySinh);
             col = dt.Columns.Add(_mapName.NameProperty(p => p.GioiTinh), typeof(string)); col.Caption = "NV" + (++idx).ToString() + "_1";
             col = dt.Columns.Add(_mapName.NameProperty(p => p.HoTenCha), typeof(string)); col.Caption = "CM" + (++idx).ToString() + "_1";
             col = dt.Columns.Add(_mapName.NameProperty(p => p.HoTenMe), typeof(string)); col.Caption = "CM" + (++idx).ToString() + "_1";
