@@ -36,11 +36,11 @@ namespace vBHXH.FrmUserControl.QD_636
             Domain.ns_hosonhansu p = new Domain.ns_hosonhansu();
             Service.Ins_hosonhansuService service = IoC.Resolve<Service.Ins_hosonhansuService>();
             // p stays a fresh empty record unless HoSo_ID is set. If GetThaiSan returns nothing,
-            // FirstOrDefault leaves p null, and the mother-detail blocks below read p on the same
+            // p keeps the fresh empty record, and the mother-detail blocks below read p on the same
             // HoSo_ID condition.
             if (!drow["HoSo_ID"].IsNullOrEmpty())
             {
-                p = service.GetThaiSan(drow["HoSo_ID"].ToString()).FirstOrDefault();
+                p = service.GetThaiSan(drow["HoSo_ID"].ToString()).FirstOrDefault() ?? p;
             }
 
             if (type == 0)
@@ -74,11 +74,12 @@ namespace vBHXH.FrmUserControl.QD_636
                     }
                     else
                     {
+                        added = count;
                         if (delPVS.IsNotNullOrEmpty())
                         {
                             foreach (var item in delPVS)
                             {
-                                // Restores at most soCon parked rows. Any surplus stays in delPVS
+                                // Restores parked rows until the entry has soCon. Any surplus stays in delPVS
                                 // and is still removed from ListPVSDelete just below.
                                 if (added < soCon)
                                 {
@@ -116,9 +117,9 @@ namespace vBHXH.FrmUserControl.QD_636
                                 ListPVSDelete.Remove(item);
                             }
                         }                        
-                        // Whatever soCon is not covered by restored rows is filled with new rows.
-                        // This branch runs only when count was below soCon, but added starts from
-                        // 0, so rows already present are not counted here.
+                        // Whatever soCon is not covered by existing and restored rows is filled with new rows.
+                        // This branch runs only when count was below soCon, and added starts from
+                        // count, so rows already present are counted here.
                         if (added < soCon)
                         {                           
                             for (int i = added; i < soCon; i++)
