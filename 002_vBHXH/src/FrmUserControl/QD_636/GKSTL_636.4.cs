@@ -70,6 +70,7 @@ namespace vBHXH.FrmUserControl.QD_636
                     }
                     else
                     {
+                        index = countrow;
                         //add từ list xóa nếu nhập lại
                         if (oldItemVSDelete.IsNotNullOrEmpty())
                         {
@@ -113,9 +114,9 @@ namespace vBHXH.FrmUserControl.QD_636
                                     break;
                                 }
                             }
-                            // Every row picked for restoring is taken off the delete list,
-                            // including any the break above left unrestored.
-                            foreach (hs_GKSTL_636 detail in oldItemVSDelete)
+                            // Only the rows restored above are taken off the delete list;
+                            // any the break above left unrestored stay parked.
+                            foreach (hs_GKSTL_636 detail in oldItemVSDelete.Take(index - countrow))
                             {
                                 ListPVSDelete.Remove(detail);
                             }
