@@ -26,7 +26,7 @@ namespace vBHXH.FrmUserControl.QD_636
                 if ((tinhtranghonnhan.Equals("Kết hôn")) || ((tinhtranghonnhan.Equals("Ly thân"))) || (tinhtranghonnhan.Equals("Ly hôn"))
                     || (tinhtranghonnhan.Equals("Góa")))
                 {
-                    if (ConvertProcess.IsNotNullOrEmpty(drow["MaSoThe"]))
+                    if (ConvertProcess.IsNotNullOrEmpty(drow["MaSoThe"]) && tepoo != null)
                     {
 
                         // Each field is written only when the staff record has a value, so an
@@ -87,7 +87,7 @@ namespace vBHXH.FrmUserControl.QD_636
                         // The sort key puts the row in a band chosen by Ma, then orders it by STT
                         // within that band. With STT 12 and a Ma containing no "I", IdSort is
                         // 70000012.
-                        item.IdSort = saoChep.Ma.Contains("I") ? 10000000 + STT : saoChep.Ma.Contains("II") ? 40000000 + STT : 70000000 + STT;
+                        item.IdSort = saoChep.Ma.Contains("II") ? 40000000 + STT : saoChep.Ma.Contains("I") ? 10000000 + STT : 70000000 + STT;
                         DataRow dr = vBHXH.Utils.DataTableProcess.CreateRow(_table, item);
                         // Copied rows start unmarked for deletion.
                         dr["XoaDuLieu"] = false;
