@@ -96,9 +96,9 @@ namespace vBHXH.FrmUserControl
             catch (Exception ex)
             {
                 FormatProcess.ShowException(ex, false, "");
+                return false;
             }
-            // True is returned even when the update threw, so callers cannot tell a failed save
-            // from a successful one.
+            // True is returned only when the update completed without throwing.
             return true;
         }
         protected override bool Delete()
@@ -116,6 +116,7 @@ namespace vBHXH.FrmUserControl
             catch (Exception ex)
             {
                 FormatProcess.ShowException(ex, false, "");
+                return false;
             }
             return true;
         }
