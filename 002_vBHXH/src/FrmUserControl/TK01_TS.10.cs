@@ -61,6 +61,7 @@ namespace vBHXH.FrmUserControl
                 if (e.Cell.Column.Key == _mapName.NameProperty(t => t.NOIKHAITINHTHANH))
                 {
                     e.Cell.Row.Cells[_mapName.NameProperty(t => t.NOIKHAIQUANHUYEN)].Value = System.DBNull.Value;
+                    e.Cell.Row.Cells[_mapName.NameProperty(t => t.NOIKHAIPHUONGXA)].Value = System.DBNull.Value;
                     // The selected list value is written back before the lists are rebuilt. This
                     // lets LoadValueListToRow filter by the new parent.
                     e.Cell.Value = ConvertProcess.GetValueColumnList(e.Cell);
@@ -69,12 +70,14 @@ namespace vBHXH.FrmUserControl
                 else if (e.Cell.Column.Key == _mapName.NameProperty(t => t.HoKhauTinhThanh))
                 {
                     e.Cell.Row.Cells[_mapName.NameProperty(t => t.HoKhauQuanHuyen)].Value = System.DBNull.Value;
+                    e.Cell.Row.Cells[_mapName.NameProperty(t => t.HoKhauPhuongXa)].Value = System.DBNull.Value;
                     e.Cell.Value = ConvertProcess.GetValueColumnList(e.Cell);
                     LoadValueListToRow(e.Cell.Row);
                 }
                 else if (e.Cell.Column.Key == _mapName.NameProperty(t => t.DiaChiTinhThanh))
                 {
                     e.Cell.Row.Cells[_mapName.NameProperty(t => t.DiaChiQuanHuyen)].Value = System.DBNull.Value;
+                    e.Cell.Row.Cells[_mapName.NameProperty(t => t.DiaChiXaPhuong)].Value = System.DBNull.Value;
                     e.Cell.Value = ConvertProcess.GetValueColumnList(e.Cell);
                     LoadValueListToRow(e.Cell.Row);
                 }
