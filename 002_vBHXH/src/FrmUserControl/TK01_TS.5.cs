@@ -120,6 +120,7 @@ namespace vBHXH.FrmUserControl
             if (frmCopyDulieu.ShowDialog() == DialogResult.OK)
             {
             }
+            frmCopyDulieu.Dispose();
         }
     }
 }
