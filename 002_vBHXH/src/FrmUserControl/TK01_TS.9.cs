@@ -54,7 +54,7 @@ namespace vBHXH.FrmUserControl
                         else
                         {
                             if (!_dictionaryhsChiTiet.ContainsKey(e.Cell.Row.Index + 1))
-                                _dictionaryhsChiTiet[idRowParent] = new List<hs_TK01TS_po>();
+                                _dictionaryhsChiTiet[e.Cell.Row.Index + 1] = new List<hs_TK01TS_po>();
                             data = new List<hs_TK01TS_po>();
                         }
                         // Every unsaved row opens in the state where neither parent nor children
@@ -165,7 +165,7 @@ namespace vBHXH.FrmUserControl
                                 {
                                     if (!Col01.ToString().Equals(flagHoSoNS[ugDanhSach.ActiveCell.Row.Index]))
                                     {
-                                        ns_hosonhansu arrayList = _nhansu.FirstOrDefault(x => x.MaTheBHXH == Col01.ToString()); if (arrayList != null)
+                                        ns_hosonhansu arrayList = _nhansu.FirstOrDefault(x => x.MaTheBHXH == Col01.ToString()); if (arrayList == null)
                                         {
                                             ugDanhSach.Rows[ugDanhSach.ActiveCell.Row.Index].Fill_Data(new ns_hosonhansu(), MapTableName);
                                             foreach (var arr in ugDanhSach.Rows[ugDanhSach.ActiveCell.Row.Index].Cells)
