@@ -171,9 +171,10 @@ namespace vBHXH.FrmUserControl
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void GetDataFromPersonnelProfile()
         {
+            FrmLinkDataHSNS_TK01 frm = null;
             try
             {
-                FrmLinkDataHSNS_TK01 frm = new FrmLinkDataHSNS_TK01();
+                frm = new FrmLinkDataHSNS_TK01();
                 frm.ShowDialog();
                 // Shown after the dialog closes so it doesn't cover it. The finally block closes
                 // it even when loading throws.
@@ -181,7 +182,6 @@ namespace vBHXH.FrmUserControl
                 LayDuLieu_HSNS(frm);
                 // Imported rows count as unsaved changes.
                 issaved = false;
-                frm.Dispose();
             }
             catch (Exception ex)
             {
@@ -190,6 +190,8 @@ namespace vBHXH.FrmUserControl
             finally
             {
                 ZThreadLoadingFrm.CloseForm();
+                if (frm != null)
+                    frm.Dispose();
             }
 
         }
