@@ -158,7 +158,10 @@ namespace vBHXH.FrmUserControl
                         Kiemtra = ExcelExporter.TK01_ExportExcel(saveDia.FileName, lst_TK01Ts595Dt, lst_Tv);
                         // The area list is written to the same folder as the exported file.
                         BaseClass.SaveFileDanhMucHanhChinh(Path.GetDirectoryName(saveDia.FileName));
-                        ZMessageNotify.Ok("Xuất dữ liệu thành công.", "Thông báo");
+                        if (Kiemtra)
+                            ZMessageNotify.Ok("Xuất dữ liệu thành công.", "Thông báo");
+                        else
+                            ZMessageNotify.OkError("Xuất dữ liệu không thành công.", "Thông báo");
                     }
                     // Leaves whether or not the user chose a file, so the message below shows only
                     // when the declaration has no saved rows.
