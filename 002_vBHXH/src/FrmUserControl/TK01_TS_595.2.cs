@@ -211,7 +211,7 @@ namespace vBHXH.FrmUserControl
                 }
                 else label2.Text = "Danh sách tham gia BHXH thu sổ";
 
-                txtDotKeKhai.Text = "Hoạt động tháng " + Nam.ToString() + " điều chỉnh phát sinh tại tháng " + Thang.ToString() + " ĐỢT " + Dot.ToString();
+                txtDotKeKhai.Text = "Hoạt động tháng " + Thang.ToString() + "/" + Nam.ToString() + " điều chỉnh phát sinh tại tháng " + Thang.ToString() + " ĐỢT " + Dot.ToString();
                 // Start with empty add and delete lists before LoadDetail runs.
                 DanhSachTVAdd = new List<ThanhVien_595>();
                 DanhSachTVDelete = new List<int>();
