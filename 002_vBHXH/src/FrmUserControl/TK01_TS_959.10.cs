@@ -126,7 +126,7 @@ namespace vBHXH.FrmUserControl
                             if (tk01.Cells[properties.NameProperty(c => c.MapTK01)].Value != null
                                 && !(tk01.Cells[properties.NameProperty(c => c.MapTK01)].Value is DBNull)
                                 && ConvertProcess.StrNotNullOrEmpty(tk01.Cells[properties.NameProperty(c => c.MapTK01)].Value.ToString())
-                                && rowTk.Cells[this.mapName.NameProperty(m => m.MapDK05)].Value == tk01.Cells[properties.NameProperty(c => c.MapTK01)].Value)
+                                && rowTk.Cells[this.mapName.NameProperty(m => m.MapDK05)].Value.ToString() == tk01.Cells[properties.NameProperty(c => c.MapTK01)].Value.ToString())
                             {
                                 foreach (var item in dicMap_TK01_DK05)
                                 {
@@ -169,6 +169,7 @@ namespace vBHXH.FrmUserControl
                                         && _dictionaryhsChiTiet.ContainsKey((int)row.Cells[CommonData.IDCHA_MA].Value))
                                     {
                                         isDK01Exist = true;
+                                        this._dictionaryhsChiTiet.Remove((int)row.Cells[CommonData.IDCHA_MA].Value);
                                         break;
                                     }
                                     else if (!string.IsNullOrEmpty(row.Cells[CommonData.STT_MA].Value.ToString()) && (int)row.Cells[CommonData.STT_MA].Value > 0)
@@ -176,6 +177,7 @@ namespace vBHXH.FrmUserControl
                                         if(_dictionaryhsChiTiet.ContainsKey((int)row.Cells[CommonData.STT_MA].Value))
                                         {
                                             isDK01Exist = true;
+                                            this._dictionaryhsChiTiet.Remove((int)row.Cells[CommonData.STT_MA].Value);
                                             break;
                                         }
                                         dicHsChiTietAdd[(int)row.Cells[CommonData.STT_MA].Value] = new List<hs_TK01TS_po>();
@@ -198,7 +200,7 @@ namespace vBHXH.FrmUserControl
                                     i--;
                                 }
                             }
-                            foreach (var item in this._dictionaryhsChiTiet.Keys.Where(c => !string.IsNullOrEmpty(c.ToString())))
+                            foreach (var item in dicHsChiTietAdd.Keys.Where(c => !this._dictionaryhsChiTiet.ContainsKey(c)))
                             {
                                 this._dictionaryhsChiTiet.Add(item, new List<hs_TK01TS_po>());
                             }
