@@ -153,6 +153,7 @@ namespace vBHXH.FrmUserControl
                             for (int j = 0; j < _dictionaryhsChiTiet.Keys.Count; j++)
                             {
                                 bool isRemove = false;
+                                int removeKey = 0;
                                 // Casting the cell value to int assumes ID_Dto and STT hold boxed
                                 // ints. Any other type throws an InvalidCastException here.
                                 if (uG_TK01_959.Rows.Count > 0 && !string.IsNullOrEmpty(row2.Cells["ID_Dto"].Value.ToString()) && (int)row2.Cells["ID_Dto"].Value > 0)
@@ -160,7 +161,7 @@ namespace vBHXH.FrmUserControl
                                     if (_dictionaryhsChiTiet.ContainsKey((int)row2.Cells["ID_Dto"].Value))
                                     {
                                         isRemove = true;
-                                        break;
+                                        removeKey = (int)row2.Cells["ID_Dto"].Value;
                                     }
                                 }
                                 if (!string.IsNullOrEmpty(row2.Cells["STT"].Value.ToString()) && (int)row2.Cells["STT"].Value > 0)
@@ -168,7 +169,7 @@ namespace vBHXH.FrmUserControl
                                     if (_dictionaryhsChiTiet.ContainsKey((int)row2.Cells["STT"].Value))
                                     {
                                         isRemove = true;
-                                        break;
+                                        removeKey = (int)row2.Cells["STT"].Value;
                                     }
                                     dictionaryEmply[(int)row2.Cells["STT"].Value] = new List<hs_TK01TS_po>();
                                 }
@@ -184,13 +185,13 @@ namespace vBHXH.FrmUserControl
                                 }
                                 if (isRemove)
                                 {
-                                    _dictionaryhsChiTiet.Remove(_dictionaryhsChiTiet.Keys.ElementAt(j));
+                                    _dictionaryhsChiTiet.Remove(removeKey);
                                     j--;
                                 }
                             }
-                            // The Where keeps only keys that the dictionary does not already
-                            // contain, so this loop never adds anything.
-                            foreach (int item3 in _dictionaryhsChiTiet.Keys.Where((int c) => !_dictionaryhsChiTiet.ContainsKey(c)))
+                            // The Where keeps only collected keys that the detail dictionary does
+                            // not already contain, so each is added once.
+                            foreach (int item3 in dictionaryEmply.Keys.Where((int c) => !_dictionaryhsChiTiet.ContainsKey(c)))
                             {
                                 _dictionaryhsChiTiet.Add(item3, new List<hs_TK01TS_po>());
                             }
