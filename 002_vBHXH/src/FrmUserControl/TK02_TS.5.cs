@@ -25,9 +25,8 @@ namespace vBHXH.FrmUserControl
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void NapDuLIeu()
         {
-            // The table is taken before the import runs. Highlights are written to
-            // dt.Rows[item.Index], so this assumes the grid is still bound to this same table
-            // after NapDuLieu.
+            // The table is taken again after the import, which binds a new table when it
+            // replaces the rows. Highlights are written to the table row bound to each grid row.
             DataTable dt = (DataTable)ugDanhSach.DataSource;
             bool isEdited = true;
             FrmReadExcel frm = new FrmReadExcel("Nạp dữ liệu từ Excel", "");
@@ -44,11 +43,12 @@ namespace vBHXH.FrmUserControl
                     // inverted AddNew flag. Every check below runs over all grid rows afterwards,
                     // not just the newly read ones.
                     NapDuLieu(frm.Table, !frm.AddNew, ugDanhSach, GetTable().Columns[0].ColumnName);
-                    // Grid row Index is used as the DataTable row index. This only lines up while
-                    // the grid shows the table rows in their stored order, without sorting,
-                    // filtering or grouping.
+                    dt = (DataTable)ugDanhSach.DataSource;
+                    // Each grid row is mapped to its DataTable row through its bound list object,
+                    // so sorting or filtering the grid does not move the highlights.
                     foreach (UltraGridRow item in ugDanhSach.Rows)
                     {
+                        DataRow dtRow = ((DataRowView)item.ListObject).Row;
                         DateTime temp;
                         // A null cell Value throws here and ends the whole pass through the catch.
                         // A DBNull value turns into an empty string and is skipped.
@@ -61,7 +61,7 @@ namespace vBHXH.FrmUserControl
                         {
                             if (!b)
                             {
-                                dt.Rows[item.Index].HighlightColumnInRowGet(dt.Columns[mapName.NameProperty(p => p.NgaySinh)], "Ngày sinh không hợp lệ");
+                                dtRow.HighlightColumnInRowGet(dt.Columns[mapName.NameProperty(p => p.NgaySinh)], "Ngày sinh không hợp lệ");
                                 isEdited = true;
                             }
                         }
@@ -72,7 +72,7 @@ namespace vBHXH.FrmUserControl
                         {
                             if (!(item.Cells[mapName.NameProperty(p => p.GioiTinh)].Value.ToString().Trim() == "0" || item.Cells[mapName.NameProperty(p => p.GioiTinh)].Value.ToString().Trim() == "1"))
                             {
-                                dt.Rows[item.Index].HighlightColumnInRowGet(dt.Columns[mapName.NameProperty(p => p.GioiTinh)], "Giới tính không hợp lệ");
+                                dtRow.HighlightColumnInRowGet(dt.Columns[mapName.NameProperty(p => p.GioiTinh)], "Giới tính không hợp lệ");
                                 isEdited = true;
                             }
                         }
@@ -83,7 +83,7 @@ namespace vBHXH.FrmUserControl
                             // and highlights the cell when that call returns false.
                             if (!CaseClass.Dantoc_ConvertMaToInt(item.Cells[mapName.NameProperty(p => p.DanToc)]))
                             {
-                                dt.Rows[item.Index].HighlightColumnInRowGet(dt.Columns[mapName.NameProperty(p => p.DanToc)], "Dân tộc không hợp lệ");
+                                dtRow.HighlightColumnInRowGet(dt.Columns[mapName.NameProperty(p => p.DanToc)], "Dân tộc không hợp lệ");
                                 isEdited = true;
                             }
                         }
@@ -92,7 +92,7 @@ namespace vBHXH.FrmUserControl
                         {
                             if (!CaseClass.QuocGia_ConvertMaToInt(item.Cells[mapName.NameProperty(p => p.QuocTich)]))
                             {
-                                dt.Rows[item.Index].HighlightColumnInRowGet(dt.Columns[mapName.NameProperty(p => p.QuocTich)], "Quốc tịch không hợp lệ");
+                                dtRow.HighlightColumnInRowGet(dt.Columns[mapName.NameProperty(p => p.QuocTich)], "Quốc tịch không hợp lệ");
                                 isEdited = true;
                             }
                         }
@@ -103,7 +103,7 @@ namespace vBHXH.FrmUserControl
                         {
                             if (!CaseClass.Tinh_ConvertMaToInt(item.Cells[mapName.NameProperty(p => p.NoiCap)]))
                             {
-                                dt.Rows[item.Index].HighlightColumnInRowGet(dt.Columns[mapName.NameProperty(p => p.NoiCap)], "Nơi cấp không hợp lệ");
+                                dtRow.HighlightColumnInRowGet(dt.Columns[mapName.NameProperty(p => p.NoiCap)], "Nơi cấp không hợp lệ");
                                 isEdited = true;
                             }
                         }
@@ -112,7 +112,7 @@ namespace vBHXH.FrmUserControl
                         {
                             if (!CaseClass.Tinh_ConvertMaToInt(item.Cells[mapName.NameProperty(p => p.HoKhauTinhThanh)]))
                             {
-                                dt.Rows[item.Index].HighlightColumnInRowGet(dt.Columns[mapName.NameProperty(p => p.HoKhauTinhThanh)], "Tỉnh/thành hộ khẩu không hợp lệ");
+                                dtRow.HighlightColumnInRowGet(dt.Columns[mapName.NameProperty(p => p.HoKhauTinhThanh)], "Tỉnh/thành hộ khẩu không hợp lệ");
                                 isEdited = true;
                             }
                         }
@@ -123,7 +123,7 @@ namespace vBHXH.FrmUserControl
                             // province cell in the same row.
                             if (!CaseClass.QuanHuyen_ConvertMaNew(item.Cells[mapName.NameProperty(p => p.HoKhauQuanHuyen)]))
                             {
-                                dt.Rows[item.Index].HighlightColumnInRowGet(dt.Columns[mapName.NameProperty(p => p.HoKhauQuanHuyen)], "Quận/huyện hộ khẩu không hợp lệ");
+                                dtRow.HighlightColumnInRowGet(dt.Columns[mapName.NameProperty(p => p.HoKhauQuanHuyen)], "Quận/huyện hộ khẩu không hợp lệ");
                                 isEdited = true;
                             }
                         }
@@ -134,7 +134,7 @@ namespace vBHXH.FrmUserControl
                             // cell in the same row.
                             if (!CaseClass.PhuongXa_ConvertMaNew(item.Cells[mapName.NameProperty(p => p.HoKhauThonXom)]))
                             {
-                                dt.Rows[item.Index].HighlightColumnInRowGet(dt.Columns[mapName.NameProperty(p => p.HoKhauThonXom)], "Phường/xã hộ khẩu không hợp lệ");
+                                dtRow.HighlightColumnInRowGet(dt.Columns[mapName.NameProperty(p => p.HoKhauThonXom)], "Phường/xã hộ khẩu không hợp lệ");
                                 isEdited = true;
                             }
                         }
@@ -143,7 +143,7 @@ namespace vBHXH.FrmUserControl
                         {
                             if (!CaseClass.Tinh_ConvertMaToInt(item.Cells[mapName.NameProperty(p => p.DiaChiTinhThanh)]))
                             {
-                                dt.Rows[item.Index].HighlightColumnInRowGet(dt.Columns[mapName.NameProperty(p => p.DiaChiTinhThanh)], "Tỉnh/thành địa chỉ không hợp lệ");
+                                dtRow.HighlightColumnInRowGet(dt.Columns[mapName.NameProperty(p => p.DiaChiTinhThanh)], "Tỉnh/thành địa chỉ không hợp lệ");
                                 isEdited = true;
                             }
                         }
@@ -152,7 +152,7 @@ namespace vBHXH.FrmUserControl
                         {
                             if (!CaseClass.QuanHuyen_ConvertMaNew(item.Cells[mapName.NameProperty(p => p.DiaChiQuanHuyen)]))
                             {
-                                dt.Rows[item.Index].HighlightColumnInRowGet(dt.Columns[mapName.NameProperty(p => p.DiaChiQuanHuyen)], "Quận/huyện địa chỉ không hợp lệ");
+                                dtRow.HighlightColumnInRowGet(dt.Columns[mapName.NameProperty(p => p.DiaChiQuanHuyen)], "Quận/huyện địa chỉ không hợp lệ");
                                 isEdited = true;
                             }
                         }
@@ -161,7 +161,7 @@ namespace vBHXH.FrmUserControl
                         {
                             if (!CaseClass.PhuongXa_ConvertMaNew(item.Cells[mapName.NameProperty(p => p.DiaChiThonXom)]))
                             {
-                                dt.Rows[item.Index].HighlightColumnInRowGet(dt.Columns[mapName.NameProperty(p => p.DiaChiThonXom)], "Phường/xã địa chỉ không hợp lệ");
+                                dtRow.HighlightColumnInRowGet(dt.Columns[mapName.NameProperty(p => p.DiaChiThonXom)], "Phường/xã địa chỉ không hợp lệ");
                                 isEdited = true;
                             }
                         }
@@ -172,7 +172,7 @@ namespace vBHXH.FrmUserControl
                         {
                             if (!CaseClass.Tinh_ConvertMaToInt(item.Cells[mapName.NameProperty(p => p.DangKyKCBTinhThanh)]))
                             {
-                                dt.Rows[item.Index].HighlightColumnInRowGet(dt.Columns[mapName.NameProperty(p => p.DangKyKCBTinhThanh)], "Tỉnh/thành đăng ký KCB không hợp lệ");
+                                dtRow.HighlightColumnInRowGet(dt.Columns[mapName.NameProperty(p => p.DangKyKCBTinhThanh)], "Tỉnh/thành đăng ký KCB không hợp lệ");
                                 isEdited = true;
                             }
                         }
@@ -181,7 +181,7 @@ namespace vBHXH.FrmUserControl
                         {
                             if (!CaseClass.BenVien_TheoTinh(item.Cells[mapName.NameProperty(p => p.DangKyKCB)], item.Cells[mapName.NameProperty(p => p.DangKyKCBTinhThanh)]))
                             {
-                                dt.Rows[item.Index].HighlightColumnInRowGet(dt.Columns[mapName.NameProperty(p => p.DangKyKCB)], "Nơi đăng ký KCB không hợp lệ");
+                                dtRow.HighlightColumnInRowGet(dt.Columns[mapName.NameProperty(p => p.DangKyKCB)], "Nơi đăng ký KCB không hợp lệ");
                                 isEdited = true;
                             }
                         }
