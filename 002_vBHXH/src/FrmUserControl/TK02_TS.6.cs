@@ -61,11 +61,11 @@ namespace vBHXH.FrmUserControl
                                     {
                                         ns_hosonhansu pobj2 = _nhansu.FirstOrDefault(
                                             dv =>
-                                                null != dv.CMND && dv.CMND.Trim().Replace(" ", "").Equals(item.ToString().Trim().Replace(" ", "")));
+                                                null != dv.CMND && dv.CMND.Trim().Replace(" ", "").Equals(flagHoSoNS[ugDanhSach.ActiveCell.Row.Index].ToString().Trim().Replace(" ", "")));
                                         if (null != pobj2)
                                         {
-                                            // The number changed to one that matches a different
-                                            // stored record, so the identifying fields from the
+                                            // The number changed from one that matched a stored
+                                            // record to one that matches none, so the identifying fields from the
                                             // earlier fill are cleared by filling from an empty
                                             // record and the cells are unlocked for editing.
                                             DataTableProcess.Fill_Data<ns_hosonhansu>(ugDanhSach.Rows[ugDanhSach.ActiveCell.Row.Index], new ns_hosonhansu(), MapTableName);
