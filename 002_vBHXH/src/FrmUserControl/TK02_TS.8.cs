@@ -122,8 +122,8 @@ namespace vBHXH.FrmUserControl
                         ugDanhSach.ActiveCell.Row.Cells[mapName.NameProperty(m => m.DangKyKCB)].ValueList = CaseClass.Vlstdm_benhvienByma_tinh(value.ToString());
                     }
                 }
-                // The district and commune lookups below run once per grid row, but every result
-                // is written to the active row only.
+                // The district and commune lookups below run once per grid row, and each reads
+                // and writes the active row only.
                 foreach (UltraGridRow gridrow in ugDanhSach.Rows)
                 {
 
@@ -131,10 +131,10 @@ namespace vBHXH.FrmUserControl
                     {
                         // Value.ToString() throws when a cell is null, and the catch below then
                         // shows the exception.
-                        string huyen = gridrow.Cells[mapName.NameProperty(m => m.DiaChiQuanHuyen)].Value.ToString();
-                        string tinh = gridrow.Cells[mapName.NameProperty(m => m.DiaChiTinhThanh)].Value.ToString();
-                        // The commune is cleared on each pass, so the active row ends with the
-                        // commune list built from the last row's district and province.
+                        string huyen = ugDanhSach.ActiveCell.Row.Cells[mapName.NameProperty(m => m.DiaChiQuanHuyen)].Value.ToString();
+                        string tinh = ugDanhSach.ActiveCell.Row.Cells[mapName.NameProperty(m => m.DiaChiTinhThanh)].Value.ToString();
+                        // The commune is cleared on each pass, and the active row's commune list
+                        // is built from its own district and province.
                         ugDanhSach.ActiveCell.Row.Cells[mapName.NameProperty(m => m.DiaChiThonXom)].Value = DBNull.Value;
 
                         if (huyen != null && !string.IsNullOrEmpty(huyen.ToString()))
@@ -144,8 +144,8 @@ namespace vBHXH.FrmUserControl
                     }
                     if (ugDanhSach.ActiveCell != null && ugDanhSach.ActiveCell.Column.Key == mapName.NameProperty(m => m.HoKhauQuanHuyen))
                     {
-                        string huyen = gridrow.Cells[mapName.NameProperty(m => m.HoKhauQuanHuyen)].Value.ToString();
-                        string tinh = gridrow.Cells[mapName.NameProperty(m => m.HoKhauTinhThanh)].Value.ToString();
+                        string huyen = ugDanhSach.ActiveCell.Row.Cells[mapName.NameProperty(m => m.HoKhauQuanHuyen)].Value.ToString();
+                        string tinh = ugDanhSach.ActiveCell.Row.Cells[mapName.NameProperty(m => m.HoKhauTinhThanh)].Value.ToString();
                         ugDanhSach.ActiveCell.Row.Cells[mapName.NameProperty(m => m.HoKhauThonXom)].Value = DBNull.Value;
                         if (huyen != null && !string.IsNullOrEmpty(huyen.ToString()))
                         {
