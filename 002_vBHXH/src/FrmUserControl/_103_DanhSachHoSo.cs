@@ -292,9 +292,10 @@ namespace vBHXH.FrmUserControl
 
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                ex.ShowException(false);
+                // Shown by Ghi_DanhSachHoSo, which then reports the save as failed.
+                throw;
             }
 
         }
@@ -401,9 +402,8 @@ namespace vBHXH.FrmUserControl
                 uG_DanhMucHS.DisplayLayout.Bands[0].Columns["TenTaiLieu"].Width = 200;
                 uG_DanhMucHS.DisplayLayout.Bands[0].Columns["TrangThaiThu"].Width = 50;
                 uG_DanhMucHS.DisplayLayout.Bands[0].Columns["SoLuong"].Width = 50;
-                // This needs at least one row. With an empty grid the exception is caught and the
-                // remaining layout steps are skipped.
-                uG_DanhMucHS.Rows[0].Cells[2].Activation = Activation.NoEdit;
+                // This needs at least one row, so it is skipped for an empty grid.
+                if (uG_DanhMucHS.Rows.Count > 0) uG_DanhMucHS.Rows[0].Cells[2].Activation = Activation.NoEdit;
                 uG_DanhMucHS.DisplayLayout.Bands[0].Columns["ID"].Hidden = true;
                 uG_DanhMucHS.DisplayLayout.Bands[0].Columns["BangDuLieu"].Hidden = true;
                 uG_DanhMucHS.DisplayLayout.Bands[0].Columns["LoaiHienThi"].Hidden = true;
