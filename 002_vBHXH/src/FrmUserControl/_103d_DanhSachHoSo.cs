@@ -247,7 +247,7 @@ namespace vBHXH.FrmUserControl
                     a.SoLuong = !string.IsNullOrEmpty(row.Cells["SoLuong"].Value.ToString()) ? int.Parse(row.Cells["SoLuong"].Value.ToString()) : 0;
                     a.BangDuLieu = row.Cells["BangDuLieu"].Value.ToString();
                     a.LoaiVanBan = "ts";
-                    a.LoaiHienThi = int.Parse(row.Cells["LoaiHienThi"].Value.ToString());
+                    a.LoaiHienThi = string.IsNullOrEmpty(row.Cells["LoaiHienThi"].Value.ToString()) ? 0 : int.Parse(row.Cells["LoaiHienThi"].Value.ToString());
                     a.Ten2 = row.Cells["Ten2"].Value.ToString();
                     a.BoSung1 = row.Cells["BoSung1"].Value.ToString();
                     // An empty ID means the row came from the default template and has not been
@@ -268,9 +268,9 @@ namespace vBHXH.FrmUserControl
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                ex.ShowException();
+                throw;
             }
         }
 
@@ -335,9 +335,9 @@ namespace vBHXH.FrmUserControl
         {
             try
             {
-                // The whole SoLuong column starts hidden. Each row's quantity cell is then shown
+                // The SoLuong column stays visible. Each row's quantity cell is then shown
                 // or hidden further down, according to its tick.
-                if (((UltraGrid)sender).DisplayLayout.Bands[0].Columns.Exists("SoLuong")) ((UltraGrid)sender).DisplayLayout.Bands[0].Columns["SoLuong"].Hidden = true;
+                if (((UltraGrid)sender).DisplayLayout.Bands[0].Columns.Exists("SoLuong")) ((UltraGrid)sender).DisplayLayout.Bands[0].Columns["SoLuong"].Hidden = false;
                 if (((UltraGrid)sender).DisplayLayout.Bands[0].Columns.Exists("TrangThaiChon"))
                 {
                     ((UltraGrid)sender).DisplayLayout.Bands[0].Columns["TrangThaiChon"].MinWidth = 100;
