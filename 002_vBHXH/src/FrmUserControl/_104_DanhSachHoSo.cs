@@ -358,7 +358,7 @@ namespace vBHXH.FrmUserControl
                     CT5 = txtNguoiNop.Text,
                     CT6 = dtpNgayKy.Value == null ? null : ConvertProcess.ConvertDateToString(dtpNgayKy.Value),
                     Loai = int.Parse(MainResource.txt104),
-                    CT3 = cbbSoHoSoBoSung.Visible ? cbbSoHoSoBoSung.SelectedValue.ToString() : "",
+                    CT3 = cbbSoHoSoBoSung.Visible ? Convert.ToString(cbbSoHoSoBoSung.SelectedValue) : "",
                     CT2 = ckChinhThuc.Checked ? MainResource.txtct : MainResource.txtbs,
                     CT7 = DangNhap.TaiKhoanId.ToString()
                 };
@@ -407,9 +407,9 @@ namespace vBHXH.FrmUserControl
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                FormatProcess.ShowException(ex);
+                throw;
             }
         }
         //xóa thông tin dh
