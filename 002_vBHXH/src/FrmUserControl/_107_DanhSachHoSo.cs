@@ -318,7 +318,7 @@ namespace vBHXH.FrmUserControl
             }
             catch (Exception ex)
             {
-                ex.ShowException();
+                throw;
             }
         }
 
