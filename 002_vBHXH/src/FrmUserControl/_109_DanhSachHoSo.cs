@@ -284,9 +284,9 @@ namespace vBHXH.FrmUserControl
 
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                FormatProcess.ShowException(ex, false, "");
+                throw;
             }
         }
 
