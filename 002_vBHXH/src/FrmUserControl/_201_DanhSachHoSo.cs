@@ -275,7 +275,7 @@ namespace vBHXH.FrmUserControl
                     hoso.TrangThaiChon = bool.Parse(row.Cells[3].Value.ToString());
                     hoso.SoLuong = !string.IsNullOrEmpty(row.Cells[4].Value.ToString()) ? int.Parse(row.Cells[4].Value.ToString()) : 0;
                     hoso.BangDuLieu = row.Cells["BangDuLieu"].Value.ToString();
-                    hoso.LoaiHienThi = int.Parse(row.Cells["LoaiHienThi"].Value.ToString());
+                    hoso.LoaiHienThi = string.IsNullOrEmpty(row.Cells["LoaiHienThi"].Value.ToString()) ? 0 : int.Parse(row.Cells["LoaiHienThi"].Value.ToString());
                     hoso.LoaiVanBan = MainResource.txt201;
                     hoso.HoSoId = int.Parse(idPhieuGiaoNhan);
                     hoso.Ten2 = row.Cells["Ten2"].Value.ToString();
