@@ -15,6 +15,7 @@ namespace vBHXH.FrmUserControl
     public class _202_DanhSachHoSo : UserControl
     {
         private string idPhieuGiaoNhan;
+        private bool _luuLoi;
         private readonly IhosoService _hosoSrv;
         private readonly IdanhsachhosoService _danhsachhosoSrv;
         private readonly Ihs_phieugiaonhanService _hsPhieugiaonhanSrv;
@@ -189,7 +190,7 @@ namespace vBHXH.FrmUserControl
             try
             {
                 Ghi_danhsachhoso(int.Parse(IdRef));
-                return true;
+                return !_luuLoi;
             }
             catch (Exception ex)
             {
@@ -202,6 +203,7 @@ namespace vBHXH.FrmUserControl
         {
             try
             {
+                _luuLoi = false;
                 var phieuGiaoNhan = new hs_phieugiaonhan();
                 // A single model object is reused for every row. Each row overwrites the fields
                 // before it is written.
@@ -271,6 +273,7 @@ namespace vBHXH.FrmUserControl
             }
             catch (Exception ex)
             {
+                _luuLoi = true;
                 FormatProcess.ShowException(ex);
             }
         }
@@ -318,9 +321,9 @@ namespace vBHXH.FrmUserControl
                 layoutOverride.CellMultiLine = Infragistics.Win.DefaultableBoolean.True;
                 BaseClass.FixGrid(sender as UltraGrid, false, false);
                 
-                // SoLuong is hidden as a whole column when the layout is first built. Count cells
+                // SoLuong is shown as a whole column when the layout is first built. Count cells
                 // are still hidden per row in LoadDataGridview and CellChange.
-                if (((UltraGrid)sender).DisplayLayout.Bands[0].Columns.Exists("SoLuong")) ((UltraGrid)sender).DisplayLayout.Bands[0].Columns["SoLuong"].Hidden = true;
+                if (((UltraGrid)sender).DisplayLayout.Bands[0].Columns.Exists("SoLuong")) ((UltraGrid)sender).DisplayLayout.Bands[0].Columns["SoLuong"].Hidden = false;
                 if (((UltraGrid)sender).DisplayLayout.Bands[0].Columns.Exists("IsCheckState"))
                 {
                     ((UltraGrid)sender).DisplayLayout.Bands[0].Columns["IsCheckState"].MinWidth = 100;
