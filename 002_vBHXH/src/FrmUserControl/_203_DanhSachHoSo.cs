@@ -56,7 +56,7 @@ public partial class _203_DanhSachHoSo : UserControl
                     // receipt.
                     _idPhieuGiaoNhan = item.ID.ToString(CultureInfo.InvariantCulture);
                     var para = item.CT6 == null
-                        ? DateTime.Now.ToString(@"dd/MM/yyyy").Split('/')
+                        ? DateTime.Now.ToString(@"dd/MM/yyyy", CultureInfo.InvariantCulture).Split('/')
                         : item.CT6.Split('/');
                     var date = new DateTime(int.Parse(para[2]), int.Parse(para[1]), int.Parse(para[0]));
                 }
@@ -295,9 +295,9 @@ public partial class _203_DanhSachHoSo : UserControl
                 }
             }
         }
-        catch (Exception ex)
+        catch (Exception)
         {
-            ex.ShowException();
+            throw;
         }
     }
 
