@@ -293,9 +293,9 @@ namespace vBHXH.FrmUserControl
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                ex.ShowException(false);
+                throw;
             }
         }
 
@@ -382,9 +382,9 @@ namespace vBHXH.FrmUserControl
                 setting.CellMultiLine = DefaultableBoolean.True;
                 BaseClass.FixGrid((UltraGrid)sender);
                 
-                // Because soluong is hidden, the quantity is shown only through column 4's
-                // position; LoadDataGridview and the handlers refer to it by index.
-                if (((UltraGrid)sender).DisplayLayout.Bands[0].Columns.Exists("soluong")) ((UltraGrid)sender).DisplayLayout.Bands[0].Columns["soluong"].Hidden = true;
+                // soluong stays visible as column 4, the quantity column;
+                // LoadDataGridview and the handlers refer to it by index.
+                if (((UltraGrid)sender).DisplayLayout.Bands[0].Columns.Exists("soluong")) ((UltraGrid)sender).DisplayLayout.Bands[0].Columns["soluong"].Hidden = false;
                 if (((UltraGrid)sender).DisplayLayout.Bands[0].Columns.Exists("TrangThaiChon"))
                 {
                     ((UltraGrid)sender).DisplayLayout.Bands[0].Columns["TrangThaiChon"].MinWidth = 100;
