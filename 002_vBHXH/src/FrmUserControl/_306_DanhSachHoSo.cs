@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win;
@@ -104,7 +105,8 @@ namespace vBHXH.FrmUserControl
                         var nn = hsPhieugiaonhan.CT6 == null
                             ? DateTime.Now.ToString("dd/MM/yyyy").Split('/')
                             : hsPhieugiaonhan.CT6.Split('/');
-                        var ngaynhan = new DateTime(int.Parse(nn[2]), int.Parse(nn[1]), int.Parse(nn[0]));
+                        DateTime ngaynhan;
+                        DateTime.TryParseExact(string.Join("/", nn), "d/M/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out ngaynhan);
                     }
                 }
                 else
@@ -177,8 +179,8 @@ namespace vBHXH.FrmUserControl
         public bool Ghi_DanhSachHoSo()
         {
             try {
-                // Inner failures are shown and swallowed inside Ghi_danhsachhoso, so true here
-                // only means that IdRef parsed.
+                // Failures inside Ghi_danhsachhoso propagate here, so true means the whole
+                // save completed.
                 Ghi_danhsachhoso(int.Parse(IdRef));
                 return true;
             } catch (Exception ex) {
@@ -260,9 +262,9 @@ namespace vBHXH.FrmUserControl
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                ex.ShowException();
+                throw;
             }
         }
 
