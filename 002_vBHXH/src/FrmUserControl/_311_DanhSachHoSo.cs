@@ -196,10 +196,11 @@ namespace vBHXH.FrmUserControl
         {
             try
             {
-                // Returns false only when _idRef does not parse. Errors inside Ghi_danhsachhoso
-                // are shown there and are not reported back to this method.
+                // Returns false when _idRef does not parse or when Ghi_danhsachhoso hits an error.
+                // Errors inside Ghi_danhsachhoso are shown there and flagged through _ghiLoi.
+                _ghiLoi = false;
                 Ghi_danhsachhoso(int.Parse(_idRef));
-                return true;
+                return !_ghiLoi;
             }
             catch (Exception e)
             {
@@ -208,6 +209,7 @@ namespace vBHXH.FrmUserControl
             }
 
         }
+        private bool _ghiLoi;
         public void Ghi_danhsachhoso(int idref)
         {
             try
@@ -281,6 +283,7 @@ namespace vBHXH.FrmUserControl
             }
             catch (Exception ex)
             {
+                _ghiLoi = true;
                 FormatProcess.ShowException(ex);
             }
 
@@ -334,7 +337,7 @@ namespace vBHXH.FrmUserControl
                 over.RowSizing = Infragistics.Win.UltraWinGrid.RowSizing.AutoFree;
                 over.CellMultiLine = Infragistics.Win.DefaultableBoolean.True;
                 BaseClass.FixGrid((UltraGrid)sender);
-                if (((UltraGrid)sender).DisplayLayout.Bands[0].Columns.Exists("col9")) ((UltraGrid)sender).DisplayLayout.Bands[0].Columns["col9"].Hidden = true;
+                if (((UltraGrid)sender).DisplayLayout.Bands[0].Columns.Exists("col9")) ((UltraGrid)sender).DisplayLayout.Bands[0].Columns["col9"].Hidden = false;
                 if (((UltraGrid)sender).DisplayLayout.Bands[0].Columns.Exists("ch"))
                 {
                     ((UltraGrid)sender).DisplayLayout.Bands[0].Columns["ch"].MinWidth = 100;
