@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using vBHXH.Frm;
@@ -58,6 +59,7 @@ namespace vBHXH.FrmUserControl
         private readonly Utils.ValidateHighlight _validateHighlight;
         private ErrorProvider _errorProviderDate;
         private string HoSoId;
+        private bool _ghiLoi;
 
         private System.ComponentModel.IContainer components = null;
         private UltraLabel label4;
@@ -176,9 +178,9 @@ namespace vBHXH.FrmUserControl
                         HoSoId = hs_phieugiaonhan.ID.ToString();
                         // CT6 is expected as dd/MM/yyyy. When it is null, today's date in the same
                         // format is used instead.
-                        var date = (hs_phieugiaonhan.CT6==null)?(DateTime.Now.ToString("dd/MM/yyyy")).Split('/')
-                                  : hs_phieugiaonhan.CT6.Split('/');
-                        var createTime = new DateTime(int.Parse(date[2]), int.Parse(date[1]), int.Parse(date[0]));
+                        DateTime createTime;
+                        DateTime.TryParseExact(hs_phieugiaonhan.CT6 ?? DateTime.Now.ToString("dd/MM/yyyy"), "d/M/yyyy",
+                                  CultureInfo.InvariantCulture, DateTimeStyles.None, out createTime);
                     }
                 }
                 else
@@ -278,7 +280,9 @@ namespace vBHXH.FrmUserControl
             {
                 if (!string.IsNullOrEmpty(IdRef) )
                 {
+                    _ghiLoi = false;
                     Ghi_danhsachhoso(int.Parse(IdRef));
+                    if (_ghiLoi) return false;
                     // Reloading after the save refreshes the grid from the stored rows, including
                     // the IDs just assigned.
                     LoadDataGridview(int.Parse(IdRef));
@@ -370,6 +374,7 @@ namespace vBHXH.FrmUserControl
             }
             catch (Exception ex)
             {
+                _ghiLoi = true;
                 ex.ShowException();
             }
         }
@@ -425,9 +430,9 @@ namespace vBHXH.FrmUserControl
                 override1.CellMultiLine = DefaultableBoolean.True;
 
                 ((UltraGrid)sender).FixGrid(false);
-                // The quantity column is hidden at layout time. Per-row cell visibility is then
+                // The quantity column is shown at layout time. Per-row cell visibility is then
                 // set in LoadDataGridview.
-                if (((UltraGrid)sender).DisplayLayout.Bands[0].Columns.Exists(FixedString.SoLuong)) ((UltraGrid)sender).DisplayLayout.Bands[0].Columns[FixedString.SoLuong].Hidden = true;
+                if (((UltraGrid)sender).DisplayLayout.Bands[0].Columns.Exists(FixedString.SoLuong)) ((UltraGrid)sender).DisplayLayout.Bands[0].Columns[FixedString.SoLuong].Hidden = false;
                 if (((UltraGrid)sender).DisplayLayout.Bands[0].Columns.Exists(FixedString.TrangTheiHoSo))
                 {
                     ((UltraGrid)sender).DisplayLayout.Bands[0].Columns[FixedString.TrangTheiHoSo].MinWidth = 100;
