@@ -11,6 +11,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using vBHXH.Frm;
@@ -153,16 +154,15 @@ namespace vBHXH.FrmUserControl
                 if (lstId.Count > 0)
                 {
                     // With several receipts for one IdRef, only the last one's ID is kept. The
-                    // parsed date is discarded, but a CT6 that is not "dd/MM/yyyy" still throws
-                    // here and yields an empty table.
+                    // parsed date is discarded, and a CT6 that is not "dd/MM/yyyy" is ignored.
                     foreach (var phieugiaonhan in lstId)
                     {
                         lbIDPhieuGiaoNhan = phieugiaonhan.ID.ToString();
-                        // Without CT6, today's date is used, formatted as dd/MM/yyyy. Note that
-                        // under a culture whose date separator is not '/', "/" is replaced by that
-                        // separator and the Split may leave fewer than three parts.
-                        var pattern = phieugiaonhan.CT6 == null ? DateTime.Now.ToString("dd/MM/yyyy").Split('/') : phieugiaonhan.CT6.Split('/');
-                        var datetime = new DateTime(int.Parse(pattern[2]), int.Parse(pattern[1]), int.Parse(pattern[0]));
+                        // Without CT6, today's date is used, formatted as dd/MM/yyyy with the
+                        // invariant culture so the separator is always '/'.
+                        var pattern = phieugiaonhan.CT6 ?? DateTime.Now.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
+                        DateTime datetime;
+                        DateTime.TryParseExact(pattern, "dd/MM/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out datetime);
                     }
                 }
                 else
@@ -238,11 +238,12 @@ namespace vBHXH.FrmUserControl
             try
             {
                 // With no IdRef, nothing is written and the method still returns true. Exceptions
-                // thrown inside Ghi_danhsachhoso are shown there and never reach this catch, so
-                // only a bad IdRef parse returns false.
+                // thrown inside Ghi_danhsachhoso are shown there and never reach this catch, but
+                // a failed write there is recorded and returns false here.
                 if (!string.IsNullOrEmpty(IdRef))
                 {
                     Ghi_danhsachhoso(int.Parse(IdRef));
+                    if (_ghiLoi) return false;
                 }
                 return true;
             }
@@ -254,6 +255,7 @@ namespace vBHXH.FrmUserControl
         }
 
         private string lbIDPhieuGiaoNhan = "";
+        private bool _ghiLoi;
         private string txtloai4023 = MainResource.txt_LoaiVbHoSo4023;
         /// <summary>
         /// Ghi Hồ Sơ và danh sách đi kèm
@@ -261,6 +263,7 @@ namespace vBHXH.FrmUserControl
         /// <param name="idref"></param>
         public void Ghi_danhsachhoso(int idref)
         {
+            _ghiLoi = false;
             try
             {
                 var phieugiaonhan = new hs_phieugiaonhan();
@@ -338,6 +341,7 @@ namespace vBHXH.FrmUserControl
             }
             catch (Exception ex)
             {
+                _ghiLoi = true;
                 FormatProcess.ShowException(ex);
             }
         }
