@@ -268,9 +268,8 @@ namespace vBHXH.FrmUserControl
                     objdanhsachhoso.TrangThaiChon = Boolean.Parse(row2.Cells[3].Value.ToString());
                     objdanhsachhoso.SoLuong = Int32.Parse(row2.Cells[4].Value.ToString());
                     objdanhsachhoso.BangDuLieu = row2.Cells["BangDuLieu"].Value.ToString();
-                    // Heading rows have an empty LoaiHienThi. Int32.Parse throws on them, and the
-                    // catch then stops the save at that row.
-                    objdanhsachhoso.LoaiHienThi = Int32.Parse(row2.Cells["LoaiHienThi"].Value.ToString());
+                    // Heading rows have an empty LoaiHienThi and are saved with 0.
+                    objdanhsachhoso.LoaiHienThi = row2.Cells["LoaiHienThi"].Value.ToString() == "" ? 0 : Int32.Parse(row2.Cells["LoaiHienThi"].Value.ToString());
                     objdanhsachhoso.LoaiVanBan = txtloai4023;
                     objdanhsachhoso.Ten2 = row2.Cells["Ten2"].Value.ToString();
                     objdanhsachhoso.BoSung1 = row2.Cells["BoSung1"].Value.ToString();
