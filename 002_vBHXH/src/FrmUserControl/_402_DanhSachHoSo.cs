@@ -40,6 +40,7 @@ namespace vBHXH.FrmUserControl
         private readonly ValidateHighlight _validateHighlight;
         private ErrorProvider _errorProviderDate;
         string lbIDPhieuGiaoNhan = "";
+        bool _ghiLoi;
         #endregion
 
         public _402_DanhSachHoSo()
@@ -200,11 +201,12 @@ namespace vBHXH.FrmUserControl
                 // With no IdRef nothing is written, but the method still returns true. Errors
                 // inside Ghi_danhsachhoso are caught and shown there, so they never reach this
                 // method's catch.
+                _ghiLoi = false;
                 if (!string.IsNullOrEmpty(IdRef))
                 {
                     Ghi_danhsachhoso(int.Parse(IdRef));
                 }
-                return true;
+                return !_ghiLoi;
             }
             catch (Exception ex)
             {
@@ -286,6 +288,7 @@ namespace vBHXH.FrmUserControl
             }
             catch (Exception ex)
             {
+                _ghiLoi = true;
                 FormatProcess.ShowException(ex);
             }
         }
@@ -327,9 +330,9 @@ namespace vBHXH.FrmUserControl
                 e.Layout.Override.RowSizing = RowSizing.AutoFree;
                 e.Layout.Override.CellMultiLine = DefaultableBoolean.True;
                 BaseClass.FixGrid((UltraGrid)sender, false);
-                // SoLuong is hidden for the whole column here, and LoadDataGridview then hides or
+                // SoLuong is kept visible as a column here, and LoadDataGridview then hides or
                 // shows it per cell.
-                if (((UltraGrid)sender).DisplayLayout.Bands[0].Columns.Exists("SoLuong")) ((UltraGrid)sender).DisplayLayout.Bands[0].Columns["SoLuong"].Hidden = true;
+                if (((UltraGrid)sender).DisplayLayout.Bands[0].Columns.Exists("SoLuong")) ((UltraGrid)sender).DisplayLayout.Bands[0].Columns["SoLuong"].Hidden = false;
                 if (((UltraGrid)sender).DisplayLayout.Bands[0].Columns.Exists("TrangThaiChon"))
                 {
                     ((UltraGrid)sender).DisplayLayout.Bands[0].Columns["TrangThaiChon"].MinWidth = 100;
