@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Documents.Excel;
@@ -27,6 +28,7 @@ namespace vBHXH.FrmUserControl
         private ErrorProvider _errorProviderDate;
         private string lbIDPhieuGiaoNhan;
         private string txtloai4031;
+        private bool _ghiLoi;
         private System.ComponentModel.IContainer components = null;
         private Panel panel2;
         private Infragistics.Win.Misc.UltraLabel label4;
@@ -143,10 +145,11 @@ namespace vBHXH.FrmUserControl
                     {
                         lbIDPhieuGiaoNhan = data.ID.ToString();
                         // CT6 is expected as "dd/MM/yyyy". For example, "05/03/2024" splits to day
-                        // 5, month 3, year 2024. A different shape throws, and the catch then
-                        // returns the table with no columns.
-                        string[] str = (data.CT6 == null ? (DateTime.Now.ToString("dd/MM/yyyy")).Split('/') : data.CT6.Split('/'));
-                        DateTime _ngaylap = new DateTime(Int32.Parse(str[2]), Int32.Parse(str[1]), Int32.Parse(str[0]));
+                        // 5, month 3, year 2024. A different shape leaves _ngaylap at
+                        // DateTime.MinValue.
+                        string[] str = (data.CT6 == null ? (DateTime.Now.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture)).Split('/') : data.CT6.Split('/'));
+                        DateTime _ngaylap;
+                        DateTime.TryParseExact(string.Join("/", str), "d/M/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out _ngaylap);
                     }
                 }
                 else
@@ -222,8 +225,8 @@ namespace vBHXH.FrmUserControl
         }
 
         /// <summary>
-        /// Returns true even when IdRef is empty and nothing is saved. Ghi_danhsachhoso handles its
-        /// own errors, so a failed save inside it still returns true here.
+        /// Returns true even when IdRef is empty and nothing is saved. Ghi_danhsachhoso shows its
+        /// own errors, and a failed save inside it returns false here.
         /// </summary>
         public bool Ghi_DanhSachHoSo()
         {
@@ -232,6 +235,7 @@ namespace vBHXH.FrmUserControl
                 if (!string.IsNullOrEmpty(IdRef))
                 {
                     Ghi_danhsachhoso(Int32.Parse(IdRef));
+                    if (_ghiLoi) return false;
                 }
                 return true;
             }
@@ -249,6 +253,7 @@ namespace vBHXH.FrmUserControl
         /// </summary>
         public void Ghi_danhsachhoso(int idref)
         {
+            _ghiLoi = false;
             try
             {
                 hs_phieugiaonhan dsPhieuGiaoNhan = new hs_phieugiaonhan();
@@ -314,6 +319,7 @@ namespace vBHXH.FrmUserControl
             }
             catch (Exception ex)
             {
+                _ghiLoi = true;
                 FormatProcess.ShowException(ex,false, "");
             }
         }
@@ -447,10 +453,9 @@ namespace vBHXH.FrmUserControl
                         uG_DanhMucHS.PerformAction(UltraGridAction.AboveCell, false, false);
                         // Cancel keystrokes so handler doesn't get them
                         e.Handled = true;
-                        // After each arrow move, TopCellInBand is also performed, so the final
-                        // position depends on that action rather than on the arrow direction
-                        // alone.
-                        uG_DanhMucHS.PerformAction(UltraGridAction.TopCellInBand, false, false);
+                        // After each arrow move, the new cell is put back into edit mode, so the
+                        // final position follows the arrow direction.
+                        uG_DanhMucHS.PerformAction(UltraGridAction.EnterEditMode, false, false);
                         break;
 
                     case System.Windows.Forms.Keys.Down:
@@ -460,7 +465,7 @@ namespace vBHXH.FrmUserControl
                         uG_DanhMucHS.PerformAction(UltraGridAction.BelowCell, false, false);
                         // Cancel keystrokes so handler doesn't get them
                         e.Handled = true;
-                        uG_DanhMucHS.PerformAction(UltraGridAction.TopCellInBand, false, false);
+                        uG_DanhMucHS.PerformAction(UltraGridAction.EnterEditMode, false, false);
                         break;
 
                     case System.Windows.Forms.Keys.Right:
@@ -470,7 +475,7 @@ namespace vBHXH.FrmUserControl
                         uG_DanhMucHS.PerformAction(UltraGridAction.NextCellByTab, false, false);
                         // Cancel keystrokes so handler doesn't get them
                         e.Handled = true;
-                        uG_DanhMucHS.PerformAction(UltraGridAction.TopCellInBand, false, false);
+                        uG_DanhMucHS.PerformAction(UltraGridAction.EnterEditMode, false, false);
                         break;
 
                     case System.Windows.Forms.Keys.Left:
@@ -480,7 +485,7 @@ namespace vBHXH.FrmUserControl
                         uG_DanhMucHS.PerformAction(UltraGridAction.PrevCellByTab, false, false);
                         // Cancel keystrokes so handler doesn't get them
                         e.Handled = true;
-                        uG_DanhMucHS.PerformAction(UltraGridAction.TopCellInBand, false, false);
+                        uG_DanhMucHS.PerformAction(UltraGridAction.EnterEditMode, false, false);
                         break;
                 }
             }
