@@ -287,9 +287,9 @@ namespace vBHXH.FrmUserControl
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                FormatProcess.ShowException(ex);
+                throw;
             }
         }
 
