@@ -145,9 +145,9 @@ namespace vBHXH.FrmUserControl
                     lstHoso = lstHoso.OrderBy(c => c.ThuTu).ToList();
                     if (loaiChuyenGiai == 10310)
                     {
-                        // RemoveAt inside a forward loop skips the element that slides into index
-                        // i, so two adjacent matches would leave the second one.
-                        for (int i = 0; i < lstHoso.Count; i++)
+                        // The loop runs backwards so RemoveAt never shifts an element that is
+                        // still to be checked, and adjacent matches are all removed.
+                        for (int i = lstHoso.Count - 1; i >= 0; i--)
                         {
                             if (lstHoso[i].ID == 1692 )
                             {
@@ -279,9 +279,9 @@ namespace vBHXH.FrmUserControl
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                ex.ShowException();
+                throw;
             }
         }
 
