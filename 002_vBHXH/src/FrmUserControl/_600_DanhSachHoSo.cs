@@ -132,10 +132,8 @@ namespace vBHXH.FrmUserControl
                                     row.Cells[("LinkGen1")].Value.ToString());
                             }
 
-                        // This is reached even when khaibaotbh is null; the null check above
-                        // guards only the CheckHoSo call.
-                        if (khaibaotbh.Loai == (int)SystemConfigTypeKeys.ID_Group_MauKetNoi_ListTSCam
-                            || khaibaotbh.Loai == (int)SystemConfigTypeKeys.ID_Group_MauKetNoi_ListTSKhongKetNoi)
+                        if (khaibaotbh != null && (khaibaotbh.Loai == (int)SystemConfigTypeKeys.ID_Group_MauKetNoi_ListTSCam
+                            || khaibaotbh.Loai == (int)SystemConfigTypeKeys.ID_Group_MauKetNoi_ListTSKhongKetNoi))
                             lbdDinhKem.Visible = true;
                         else
                             lbdDinhKem.Visible = false;
@@ -302,17 +300,18 @@ namespace vBHXH.FrmUserControl
                 kykekhai t;
                 foreach (UltraGridRow row in uG_DanhMucHS.Rows)
                 {
+                    hoso = new danhsachhoso();
                     string id = row.Cells[0].Value.ToString();
                     hoso.IdRef = idref;
                     hoso.STT = row.Cells[1].Value.ToString();
                     hoso.Ten = row.Cells[2].Value.ToString();
                     hoso.TrangThaiChon = bool.Parse(row.Cells[3].Value.ToString());
                     // An empty quantity is stored as 0. A non-numeric value throws, and the whole
-                    // save then returns true after showing the exception.
+                    // save then returns false after showing the exception.
                     hoso.SoLuong = (!string.IsNullOrEmpty(row.Cells[4].Value.ToString())) ? int.Parse(row.Cells[4].Value.ToString()) : 0;
                     hoso.BangDuLieu = row.Cells[5].Value.ToString();
                     hoso.LoaiVanBan = MainResource.txt103;
-                    hoso.LoaiHienThi = int.Parse(row.Cells[6].Value.ToString());
+                    hoso.LoaiHienThi = string.IsNullOrEmpty(row.Cells[6].Value.ToString()) ? hoso.LoaiHienThi : int.Parse(row.Cells[6].Value.ToString());
                     hoso.Ten2 = row.Cells[("Column1")].Value.ToString();
                     hoso.BoSung1 = row.Cells[("LinkGen1")].Value.ToString();
 
@@ -358,6 +357,7 @@ namespace vBHXH.FrmUserControl
             catch (Exception ex)
             {
                 ex.ShowException();
+                res = false;
             }
             return res;
         }
