@@ -287,9 +287,9 @@ namespace vBHXH.FrmUserControl
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                FormatProcess.ShowException(ex);
+                throw;
             }
         }
 
@@ -321,9 +321,8 @@ namespace vBHXH.FrmUserControl
                 var i = bool.Parse(e.Cell.Text);
                 if (StringComparer.OrdinalIgnoreCase.Equals(e.Cell.Row.Index, 4))
                 {
-                    // Row 4 mirrors its tick into its own count cell: "true" when ticked, "" when
-                    // not.
-                    e.Cell.Row.Cells[4].Value = bool.Parse(e.Cell.Text) ? "true" : "";
+                    // Row 4 keeps its count cell when ticked and clears it to "" when not.
+                    e.Cell.Row.Cells[4].Value = bool.Parse(e.Cell.Text) ? e.Cell.Row.Cells[4].Value : "";
                 }
                 // The host is told only about rows that name a data table, and not about
                 // attachment rows. The table name is passed in lower case as the identifier
