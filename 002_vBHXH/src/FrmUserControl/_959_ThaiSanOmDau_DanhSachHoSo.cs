@@ -276,9 +276,9 @@ namespace vBHXH.FrmUserControl
                    
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                FormatProcess.ShowException(ex);
+                throw;
             }
         }
         public void Xoa_danhsachhoso()
@@ -387,9 +387,9 @@ namespace vBHXH.FrmUserControl
                 this.uG_DanhMucHS.DisplayLayout.Bands[0].Columns[2].Width = 200;
                 this.uG_DanhMucHS.DisplayLayout.Bands[0].Columns[3].Width = 50;
                 this.uG_DanhMucHS.DisplayLayout.Bands[0].Columns[4].Width = 50;
-                // Rows[0] is read here, so this fails when the grid has no rows; the catch then
-                // skips the per-row setup below.
-                this.uG_DanhMucHS.Rows[0].Cells[2].Activation = Activation.NoEdit;
+                // Rows[0] is read here only when the grid has rows.
+                if (this.uG_DanhMucHS.Rows.Count > 0)
+                    this.uG_DanhMucHS.Rows[0].Cells[2].Activation = Activation.NoEdit;
                 this.uG_DanhMucHS.DisplayLayout.Bands[0].Columns["ID"].Hidden = true;
                 this.uG_DanhMucHS.DisplayLayout.Bands[0].Columns["BangDuLieu"].Hidden = true;
                 this.uG_DanhMucHS.DisplayLayout.Bands[0].Columns["LoaiHienThi"].Hidden = true;
