@@ -286,7 +286,7 @@ namespace vBHXH.FrmUserControl
                     objHoso.SoLuong = !string.IsNullOrEmpty(lstHosoItem.Cells[4].Value.ToString()) ? int.Parse(lstHosoItem.Cells[4].Value.ToString()) : 0;
                     objHoso.BangDuLieu = lstHosoItem.Cells[5].Value.ToString();
                     objHoso.LoaiVanBan = MainResource.txt103;
-                    objHoso.LoaiHienThi = int.Parse(lstHosoItem.Cells[6].Value.ToString());
+                    objHoso.LoaiHienThi = !string.IsNullOrEmpty(lstHosoItem.Cells[6].Value.ToString()) ? int.Parse(lstHosoItem.Cells[6].Value.ToString()) : 0;
                     objHoso.Ten2 = lstHosoItem.Cells["Ten2"].Value.ToString();
                     objHoso.BoSung1 = lstHosoItem.Cells["BoSung1"].Value.ToString();
 
@@ -309,9 +309,9 @@ namespace vBHXH.FrmUserControl
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                FormatProcess.ShowException(ex);
+                throw;
             }
         }
 
@@ -407,9 +407,9 @@ namespace vBHXH.FrmUserControl
                 uG_DanhMucHS.DisplayLayout.Bands[0].Columns[2].Width = 200;
                 uG_DanhMucHS.DisplayLayout.Bands[0].Columns[3].Width = 50;
                 uG_DanhMucHS.DisplayLayout.Bands[0].Columns[4].Width = 50;
-                // Rows[0] is accessed without a count check, so a table with no rows throws here.
-                // The exception is caught below, which skips the rest of the layout.
-                uG_DanhMucHS.Rows[0].Cells[2].Activation = Activation.NoEdit;
+                // Rows[0] is accessed only when the table has rows.
+                if (uG_DanhMucHS.Rows.Count > 0)
+                    uG_DanhMucHS.Rows[0].Cells[2].Activation = Activation.NoEdit;
                 uG_DanhMucHS.DisplayLayout.Bands[0].Columns["ID"].Hidden = true;
                 uG_DanhMucHS.DisplayLayout.Bands[0].Columns["BangDuLieu"].Hidden = true;
                 uG_DanhMucHS.DisplayLayout.Bands[0].Columns["LoaiHienThi"].Hidden = true;
