@@ -13,7 +13,7 @@ namespace vBHXH.Models
 
         public void WriteLog(string path)
         {
-            path = path.Trim('\\');
+            path = path.TrimEnd('\\') + "\\";
             if (!Directory.Exists(path)) Directory.CreateDirectory(path);
             string logFile = path + "sdlog";
             if (File.Exists(logFile))
