@@ -52,7 +52,7 @@ namespace vBHXH.Models
                     Content.Phone = dangkyDichvu.SoDienThoai.Replace("0084", "").Replace("008484", "").Replace("00484", "").Trim();
                     Content.ContactEmail = dangkyDichvu.Email;
                     Content.Contact = dangkyDichvu.NguoiGiaoDich;
-                    Content.Mobile = dangkyDichvu.Mobile.Replace("0084", "").Replace("008484", "").Replace("00484", "").Trim();
+                    Content.Mobile = StripPrefix(dangkyDichvu.Mobile.Trim()).Trim();
                     Content.CaProvider = dangkyDichvu.TenToChucCKS;
                     Content.CaName = dangkyDichvu.TenChuTheCTS;
                     Content.CaSeria = dangkyDichvu.SoSerialCTS;
@@ -87,6 +87,16 @@ namespace vBHXH.Models
 
             }
 
+        }
+
+        private static string StripPrefix(string value)
+        {
+            foreach (string prefix in new[] { "008484", "00484", "0084" })
+            {
+                if (value.StartsWith(prefix, StringComparison.Ordinal))
+                    return value.Substring(prefix.Length);
+            }
+            return value;
         }
 
         public class Item
