@@ -553,7 +553,7 @@ namespace vBHXH.Service
                 parsed.Add(new LookupItem
                 {
                     OldCode = ReadTokenString(GetFirstPropertyValue(itemObject, "MaDonViCu", "MaCQBHXHCu", "MaCQBHXHCu")),
-                    NewCode = ReadTokenString(GetFirstPropertyValue(itemObject, "CQBHXH", "MaCQBHXHMoi", "MaCQBHXHMOI")),
+                    NewCode = ReadTokenString(GetFirstPropertyValue(itemObject, "MaDonViMoi", "MaCQBHXHMoi", "MaCQBHXHMOI")),
                     AgencyCode = ReadTokenString(GetFirstPropertyValue(itemObject, "MaCoQuanBHXH", "MaCoQuanBhxh", "MaCoQuanBHXHMoi")),
                     UpdateDate = ReadTokenString(GetFirstPropertyValue(itemObject, "NgayCapNhat", "NgayCapNhatMoi", "NgayCapNhatMOI"))
                 });
@@ -610,7 +610,7 @@ namespace vBHXH.Service
         }
 
         /// <summary>
-        /// The invariant culture is tried first, then the current culture. An unparsable date
+        /// Day-first dd/MM/yyyy forms are tried first, then the invariant culture, then the current culture. An unparsable date
         /// becomes null instead of blocking the record.
         /// </summary>
         private static DateTime? ParseOptionalDate(string value)
@@ -621,6 +621,10 @@ namespace vBHXH.Service
                 return null;
             }
             DateTime parsed;
+            if (DateTime.TryParseExact(normalized, new[] { "dd/MM/yyyy", "d/M/yyyy", "dd/MM/yyyy HH:mm:ss", "d/M/yyyy H:mm:ss" }, CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces, out parsed))
+            {
+                return parsed;
+            }
             if (DateTime.TryParse(normalized, CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces, out parsed))
             {
                 return parsed;
