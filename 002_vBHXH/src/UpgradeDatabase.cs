@@ -160,6 +160,21 @@ namespace vBHXH
 
         private void bwRestore_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            try
+            {
+                if (e.Cancelled || e.Error != null)
+                {
+                    ZMessageNotify.OkError("Có lỗi trong quá trình nâng cấp CSDL phần mềm, cảm ơn bạn đã sử dụng phần mềm !", "Thông báo lỗi");
+                    return;
+                }
+                File.Delete(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "vbhxhv4.sdf"));
+                log2File.WriteLog("Nâng cấp CSDL.");
+            }
+            catch (Exception ex)
+            {
+                log2File.WriteLog(ex);
+                ZMessageNotify.OkError("Có lỗi trong quá trình nâng cấp CSDL phần mềm, cảm ơn bạn đã sử dụng phần mềm !", "Thông báo lỗi");
+            }
         }
 
         private void bwSaveData_DoWork(object sender, DoWorkEventArgs e)
@@ -225,11 +240,8 @@ namespace vBHXH
                 //saving............
 
                 bwSaveData.RunWorkerAsync();
-                // RunWorkerAsync returns at once, so the old file is deleted while the background
-                // save may still be running. The copy made above is the only remaining source of
-                // the old data.
-                File.Delete(currentName);
-                log2File.WriteLog("Nâng cấp CSDL.");
+                // RunWorkerAsync returns at once; the old file is deleted by the save worker's
+                // completion handler, and only when the save finished without error.
             }
             catch (Exception ex)
             {
