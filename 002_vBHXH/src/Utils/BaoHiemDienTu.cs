@@ -20,9 +20,9 @@ namespace vBHXH.Utils
 
         public BaoHiemDienTu()
         {
-            thongTinHoSoField      =  new BaoHiemDienTuThongTinHoSo();
-            thongTinDonViField     =  new BaoHiemDienTuThongTinDonVi();
-            thongTinIVANField      =  new BaoHiemDienTuThongTinIVAN();
+            ThongTinHoSo      =  new BaoHiemDienTuThongTinHoSo();
+            ThongTinDonVi     =  new BaoHiemDienTuThongTinDonVi();
+            ThongTinIVAN      =  new BaoHiemDienTuThongTinIVAN();
         }
 
         public BaoHiemDienTuThongTinIVAN ThongTinIVAN { get; set; }
