@@ -474,9 +474,9 @@ namespace vBHXH.Utils
                                 }
                                 else if (column.DataType == typeof(Boolean))
                                     if (valueStr.ToUpper().Equals("CÓ") || valueStr.ToUpper().Equals("Y"))
-                                        row[column.ColumnName] = false;
-                                    else
                                         row[column.ColumnName] = true;
+                                    else
+                                        row[column.ColumnName] = false;
                                 else
                                     row[column.ColumnName] = valueStr;
                             }
@@ -586,9 +586,9 @@ namespace vBHXH.Utils
                                 }
                                 else if (column.DataType == typeof(Boolean))
                                     if (valueStr.ToUpper().Equals("CÓ") || valueStr.ToUpper().Equals("Y"))
-                                        row[column.ColumnName] = false;
-                                    else
                                         row[column.ColumnName] = true;
+                                    else
+                                        row[column.ColumnName] = false;
                                 else
                                     row[column.ColumnName] = valueStr;
                             }
@@ -712,9 +712,9 @@ namespace vBHXH.Utils
                                 }
                                 else if (column.DataType == typeof(Boolean))
                                     if (valueStr.ToUpper().Equals("CÓ") || valueStr.ToUpper().Equals("Y"))
-                                        row[column.ColumnName] = false;
-                                    else
                                         row[column.ColumnName] = true;
+                                    else
+                                        row[column.ColumnName] = false;
                                 else
                                     row[column.ColumnName] = valueStr;
                             }
@@ -901,9 +901,9 @@ namespace vBHXH.Utils
                                     row[column.ColumnName] = Convert.ToInt32(valueStr);
                                 else if (column.DataType == typeof(Boolean))
                                     if (valueStr.ToUpper().Equals("CÓ") || valueStr.ToUpper().Equals("Y"))
-                                        row[column.ColumnName] = false;
-                                    else
                                         row[column.ColumnName] = true;
+                                    else
+                                        row[column.ColumnName] = false;
                                 else if (column.DataType == typeof(decimal))
                                 {
                                     // Decimal text that does not parse makes Convert.ToDecimal
@@ -961,7 +961,7 @@ namespace vBHXH.Utils
                         else if (column.DataType == typeof(DateTime)) row[column.ColumnName] = ConvertProcess.ConvertCultureVN(valueStr);
                         else if (column.DataType == typeof(Int32)) row[column.ColumnName] = Convert.ToInt32(valueStr);
                         else if (column.DataType == typeof(Double)) row[column.ColumnName] = Convert.ToDouble(valueStr);
-                        else if (column.DataType == typeof(Boolean)) if (valueStr.ToUpper().Equals("CÓ") || valueStr.ToUpper().Equals("Y")) row[column.ColumnName] = false; else row[column.ColumnName] = true;
+                        else if (column.DataType == typeof(Boolean)) if (valueStr.ToUpper().Equals("CÓ") || valueStr.ToUpper().Equals("Y")) row[column.ColumnName] = true; else row[column.ColumnName] = false;
                         else row[column.ColumnName] = valueStr;
                     }
                 }
