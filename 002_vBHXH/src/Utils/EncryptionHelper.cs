@@ -69,6 +69,7 @@ namespace vBHXH.Utils
                 catch (Exception ex)
                 {
                     FormatProcess.ShowException(ex, false, "");
+                    cipherText = "";
                 }
             }
             return cipherText;
