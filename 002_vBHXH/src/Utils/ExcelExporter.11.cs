@@ -50,9 +50,9 @@ namespace vBHXH.Utils
             if (flag)
             {
                 hsg_02A_ms hsg_02A_ms = input as hsg_02A_ms;
-                wSheet.Cells[8, 1].Value = string.Format("Ngày {0} tháng {1} năm {2:dd-MM-yyyy}", new Object[]
+                wSheet.Cells[8, 1].Value = string.Format("Ngày {0:dd} tháng {0:MM} năm {0:yyyy}", new Object[]
                 {
-                    hsg_02A_ms.NgayLap,
+                    hsg_02A_ms.NgayLap.ConvertStringToDateTime(),
                     _commonDvi.TenDonVi,
                     _commonDvi.CoQuanQuanLy,
                     hsg_02A_ms.MaSoBuu,
