@@ -40,7 +40,7 @@ namespace vBHXH.Utils
                     {
                 new DictonaryWriteExcel(objmodel.NameProperty(x => x.Id) , CellExcel.A, 3, objmodel.NameProperty(x => x.Id)),
                 new DictonaryWriteExcel(objmodel.NameProperty(x => x.HoTen) , CellExcel.B, 3, objmodel.NameProperty(x => x.HoTen)),
-                new DictonaryWriteExcel(objmodel.NameProperty(x => x.MasoBHXH) , CellExcel.C, 3, objmodel.NameProperty(x => x.HoTen)),
+                new DictonaryWriteExcel(objmodel.NameProperty(x => x.MasoBHXH) , CellExcel.C, 3, objmodel.NameProperty(x => x.MasoBHXH)),
                 new DictonaryWriteExcel(objmodel.NameProperty(x => x.TenLoaiVanBan) , CellExcel.D, 3, objmodel.NameProperty(x => x.TenLoaiVanBan)),
                 new DictonaryWriteExcel(objmodel.NameProperty(x => x.SoVanBan) , CellExcel.E, 3, objmodel.NameProperty(x => x.SoVanBan)),
                 new DictonaryWriteExcel(objmodel.NameProperty(x => x.NgayBanHanh) , CellExcel.F, 3, objmodel.NameProperty(x => x.NgayBanHanh)),
