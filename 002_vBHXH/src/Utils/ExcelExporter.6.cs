@@ -118,7 +118,7 @@ namespace vBHXH.Utils
                         new DictonaryWriteExcel(dt_tv.NameProperty(x => x.MaTinh_KS), CellExcel.BM, 9,Constan.C0008),
                         new DictonaryWriteExcel(dt_tv.NameProperty(x => x.MaHuyen_KS), CellExcel.BN, 9,Constan.C0009),
                         new DictonaryWriteExcel(dt_tv.NameProperty(x => x.MaXa_KS), CellExcel.BO, 9,Constan.C0010),
-                        new DictonaryWriteExcel(dt_tv.NameProperty(x => x.MaXa_KS), CellExcel.BP, 9,Constan.C0011),
+                        new DictonaryWriteExcel(dt_tv.NameProperty(x => x.DiaChiDK_KS), CellExcel.BP, 9,Constan.C0011),
                         new DictonaryWriteExcel(dt_tv.NameProperty(x => x.MoiQuanHe), CellExcel.BQ, 9,Constan.C0012),
                         new DictonaryWriteExcel(dt_tv.NameProperty(x => x.CMND), CellExcel.BR, 9,Constan.C0013),
                         new DictonaryWriteExcel(dt_tv.NameProperty(x => x.GhiChu), CellExcel.BS, 9,Constan.C0019),
