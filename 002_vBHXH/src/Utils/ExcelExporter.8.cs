@@ -394,10 +394,10 @@ namespace vBHXH.Utils
                             IRow myRow1 = sheet1.GetRow(startrow - 1);
                             int f1 = sheet1.GetRow(startrow - 1).FirstCellNum;
                             int l1 = sheet1.GetRow(startrow - 1).LastCellNum;
-                            // LastCellNum is one past the last cell index, so stopping at l1 - 1
-                            // leaves out the last header cell as well. For example, cells 0..9
-                            // give LastCellNum 10, and only columns 0..8 are mapped.
-                            for (int i = f1; i < (l1 - 1); i++)
+                            // LastCellNum is one past the last cell index, so stopping at l1
+                            // covers every header cell. For example, cells 0..9
+                            // give LastCellNum 10, and columns 0..9 are mapped.
+                            for (int i = f1; i < l1; i++)
                             {
                                 ICell cell = myRow1.GetCell(i);
                                 // Blank header positions get no entry, so those columns are never
@@ -523,7 +523,7 @@ namespace vBHXH.Utils
                             IRow myRow1 = sheet1.GetRow(startrow - 1);
                             int f1 = sheet1.GetRow(startrow - 1).FirstCellNum;
                             int l1 = sheet1.GetRow(startrow - 1).LastCellNum;
-                            for (int i = f1; i < (l1 - 1); i++)
+                            for (int i = f1; i < l1; i++)
                             {
                                 ICell cell = myRow1.GetCell(i);
                                 if (cell != null)
