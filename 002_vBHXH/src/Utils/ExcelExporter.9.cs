@@ -168,8 +168,11 @@ namespace vBHXH.Utils
 			});
 			// The range runs from the first to the last mapped column and covers Count rows
 			// starting at the key. For key 12 and three items, that is rows 12 to 14. With an
-			// empty list the last row is key - 1, so the range spans two rows above the written
-			// area.
+			// empty list no range is formatted.
+			if (details.Count == 0)
+			{
+				return;
+			}
 			ExcelRange excelRange = wSheet.Cells[partData.Key, ConvertProcess.ToInt(mapHeader.First<DictonaryWriteExcel>().cellEpplus), partData.Key + details.Count - 1, ConvertProcess.ToInt(mapHeader.Last<DictonaryWriteExcel>().cellEpplus)];
 			excelRange.Style.Border.BorderAround(ExcelBorderStyle.Thin);
 			excelRange.Style.Border.Bottom.Style = ExcelBorderStyle.Thin;
