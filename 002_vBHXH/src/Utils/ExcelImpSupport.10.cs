@@ -200,7 +200,8 @@ namespace vBHXH.Utils
 
                                         //Them Do BorderTop, right, left
 
-                                        ICellStyle cs = sheet1.GetRow(row).GetCell(cell).CellStyle;
+                                        ICellStyle cs = hssfwb2.CreateCellStyle();
+                                        sheet1.GetRow(row).GetCell(cell).CellStyle = cs;
                                         cs.VerticalAlignment = VerticalAlignment.Center;
                                         cs.WrapText = true;
                                         cs.BorderLeft = BorderStyle.Thin;
@@ -375,7 +376,7 @@ namespace vBHXH.Utils
                                     // sheet names distinct even when two items give the same
                                     // value. A long value can still go past the sheet-name length
                                     // limit and throw.
-                                    ISheet sheet1 = hssfwb2.GetSheetAt(0).CopySheet(idExcel.ToString() + "- sheetName: " + check, true);
+                                    ISheet sheet1 = hssfwb2.GetSheetAt(0).CopySheet(idExcel.ToString() + "- sheetName " + check, true);
 
                                     if (enumTemplate == TemplateExcel.TK03TS959)
                                     {
@@ -392,9 +393,9 @@ namespace vBHXH.Utils
                                             _commonDvi.ThanhPho.Replace("Ngày", "").Replace("υα","").TrimStart(' '),
                                             DateTime.Now.Day, DateTime.Now.Month, DateTime.Now.Year));
 
-                                        // NguoiKy is passed as a format string. Any brace in the
-                                        // name throws a FormatException.
-                                        sheet1.GetRow(55).GetCell(25).SetCellValue(string.Format(_commonDvi.NguoiKy));
+                                        // NguoiKy is passed as an argument, so braces in the name
+                                        // are written as they are.
+                                        sheet1.GetRow(55).GetCell(25).SetCellValue(string.Format("{0}", _commonDvi.NguoiKy));
 
                                         var _firstCol = 17;
                                         var _firstRow = 0;
@@ -663,7 +664,8 @@ namespace vBHXH.Utils
 
                                         //Them Do BorderTop, right, left
 
-                                        ICellStyle cs = sheet1.GetRow(row).GetCell(cell).CellStyle;
+                                        ICellStyle cs = hssfwb2.CreateCellStyle();
+                                        sheet1.GetRow(row).GetCell(cell).CellStyle = cs;
                                         cs.VerticalAlignment = VerticalAlignment.Center;
                                         cs.WrapText = true;
                                         cs.BorderLeft = BorderStyle.Thin;
