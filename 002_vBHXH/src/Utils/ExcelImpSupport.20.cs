@@ -48,10 +48,9 @@ namespace vBHXH.Utils
                         if (sss == null) sss = "";
 
                         // Sheet names take the form "<n>_<value of nameSheet>", for example
-                        // "1_ABC". The value is not cleaned here, so characters Excel forbids in
-                        // sheet names, or a name too long, make CreateSheet throw and the whole
-                        // export is lost.
-                        sheet = (XSSFSheet)workbook.CreateSheet(nSheet.ToString() + "_" + (sss != null ? sss.ToString() : null));
+                        // "1_ABC". The name is made safe for Excel first, so forbidden characters
+                        // are replaced and a name too long is shortened.
+                        sheet = (XSSFSheet)workbook.CreateSheet(NPOI.SS.Util.WorkbookUtil.CreateSafeSheetName(nSheet.ToString() + "_" + (sss != null ? sss.ToString() : null)));
                         foreach (var dic in input)
                         {
                             int numcell = (int)dic.cell;
@@ -102,11 +101,12 @@ namespace vBHXH.Utils
         public static string Write_XLSX_ListToSheet<T>(string fileOutput, TemplateExcel enumTemplate, List<T> inputObject, List<DictonaryWriteExcel> input, string nameSheet,
             string propertiesList = "", List<DictonaryWriteExcel> inputDetail = null, int startRowDetail = 0, CommonDVi _commonDvi = null, string pathBarcode = "")
         {
+            System.Globalization.CultureInfo originalCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             try
             {
                 // The thread culture is switched to use "." as the decimal separator so numbers
-                // turn into strings consistently. The change is never undone and stays on the
-                // calling thread after this method returns.
+                // turn into strings consistently. The original culture is restored when this
+                // method returns.
                 System.Globalization.CultureInfo customCulture = (System.Globalization.CultureInfo)System.Threading.Thread.CurrentThread.CurrentCulture.Clone();
                 customCulture.NumberFormat.NumberDecimalSeparator = ".";
                 System.Threading.Thread.CurrentThread.CurrentCulture = customCulture;
@@ -128,14 +128,13 @@ namespace vBHXH.Utils
                         XSSFWorkbook workbook = new XSSFWorkbook(exportData);
 
                         if (!Directory.Exists(filepath)) Directory.CreateDirectory(filepath);
-                        // The template file is reopened for writing with FileMode.Create and
-                        // truncated while the workbook is already held in memory from exportData.
-                        // If anything throws before Write, the file on disk is left empty.
-                        using (var fileData = new FileStream(strOutFile, FileMode.Create, FileAccess.Write))
+                        // The template file is reopened for writing while the workbook is
+                        // already held in memory from exportData. It is truncated only just
+                        // before Write, so if anything throws earlier the template copy remains.
+                        using (var fileData = new FileStream(strOutFile, FileMode.Open, FileAccess.Write))
                         {
                             int nSheet = 1; // define as "1"
-                            // Returning here leaves behind the template copy, already truncated to
-                            // zero bytes by the stream opened above.
+                            // Returning here leaves behind the unmodified template copy.
                             if (inputObject == null) return null;
                             foreach (T item in inputObject)
                             {
@@ -395,6 +394,7 @@ namespace vBHXH.Utils
                             // copied from it. Removing it earlier would break CopySheet for every
                             // later record.
                             workbook.RemoveSheetAt(0);
+                            fileData.SetLength(0);
                             workbook.Write(fileData);
                         }
                     }
@@ -410,6 +410,10 @@ namespace vBHXH.Utils
             {
                 FormatProcess.ShowException(ex);
                 return null;
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = originalCulture;
             }
         }
 
