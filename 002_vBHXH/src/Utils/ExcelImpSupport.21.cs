@@ -114,9 +114,9 @@ namespace vBHXH.Utils
                                     }
                                     value_SheetLastName = braverix;
                                 }
-                                // Every copy is requested under the same name "temp_"; the sheet
-                                // name derived above is not applied here.
-                                ISheet isSheet_Name = hssfworkbook.GetSheetAt(0).CopySheet("temp_", true);
+                                // Each copy is requested under the sheet name derived above, made
+                                // safe for Excel, or "temp_" when that name is empty.
+                                ISheet isSheet_Name = hssfworkbook.GetSheetAt(0).CopySheet(string.IsNullOrEmpty(value_SheetLastName) ? "temp_" : NPOI.SS.Util.WorkbookUtil.CreateSafeSheetName(value_SheetLastName), true);
 
                                 if (enumTemplate == TemplateExcel.C15a)
                                 {
