@@ -65,7 +65,7 @@ namespace vBHXH.Utils
                 if (File.Exists(destFile))
                 {
                     // The whole workbook is read into memory from this stream before the file is
-                    // reopened with FileMode.Create, which truncates it. That order is what lets
+                    // reopened for writing and truncated just before saving. That order is what lets
                     // the same path be both the source and the destination.
                     using (System.IO.FileStream file = new System.IO.FileStream(destFile, System.IO.FileMode.Open, System.IO.FileAccess.Read))
                     {
@@ -73,7 +73,7 @@ namespace vBHXH.Utils
                         XSSFWorkbook xssfworkbook;
                         xssfworkbook = new XSSFWorkbook(file);
 
-                        using (FileStream stream = new FileStream(destFile, FileMode.Create, FileAccess.Write))
+                        using (FileStream stream = new FileStream(destFile, FileMode.OpenOrCreate, FileAccess.Write))
                         {
                             // Works on a copy named "DS" of the first template sheet.
                             // RemoveSheetAt(0) later drops the original, so the copy is the only
@@ -126,6 +126,7 @@ namespace vBHXH.Utils
                             // starts at row 0.
                             int position = (startRow > 0) ? startRow - 1 : 0;
                             int countRow = 1;
+                            ICellStyle newCellStyle = null;
                             //neu data dau vao gia tri null thi khong xuat excel
                             if (inputObject == null) return null;
                             // for rows
@@ -156,7 +157,11 @@ namespace vBHXH.Utils
                                     if (sheet.GetRow(position) == null)
                                         sheet.CreateRow(position);
                                     if (sheet.GetRow(position).GetCell(itemCell) == null)
-                                        sheet.GetRow(position).CreateCell(itemCell);
+                                    {
+                                        if (newCellStyle == null)
+                                            newCellStyle = xssfworkbook.CreateCellStyle();
+                                        sheet.GetRow(position).CreateCell(itemCell).CellStyle = newCellStyle;
+                                    }
                                     // The style is taken from the cell, not cloned. These settings
                                     // therefore apply to every cell that shares the same style
                                     // object.
@@ -229,6 +234,7 @@ namespace vBHXH.Utils
                             }
                             // xoa sheet
                             xssfworkbook.RemoveSheetAt(0);
+                            stream.SetLength(0);
                             xssfworkbook.Write(stream);
                         }
                     }
