@@ -65,7 +65,7 @@ namespace vBHXH.Utils
                 FormatProcess.SaveFileEmbedded(templateFilePath, fullPath, "", "BHXH.D02.959.xls");
                 if (File.Exists(fullPath))
                 {
-                    using (FileStream fileStream = new FileStream(fullPath, FileMode.Open, FileAccess.Read))
+                    using (FileStream fileStream = new FileStream(fullPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                     {
                         // The HSSFWorkbook constructor reads the whole stream into memory. That is
                         // why fullPath can be reopened with FileMode.Create below, which truncates
@@ -224,15 +224,16 @@ namespace vBHXH.Utils
 
                                     // These three values are parsed once per record, before the
                                     // cell loop, because columns AM, AN and AO write them as
-                                    // numbers in their short-value branch. A null field becomes 0.
-                                    // A non-null value that vi-VN parsing rejects throws a
+                                    // numbers in their short-value branch. A null or empty field
+                                    // becomes 0, and a "." is read as the decimal mark.
+                                    // A non-empty value that vi-VN parsing rejects throws a
                                     // FormatException, which ends the whole export through the
                                     // catch block, and the method returns "".
-                                    float luongThangDong = d02.CT06 == null ? 0 : float.Parse(d02.CT06);
+                                    float luongThangDong = string.IsNullOrEmpty(d02.CT06) ? 0 : float.Parse(d02.CT06.Replace(".", ","));
 
-                                    float ptnn1 = d02.CT09 == null ? 0 : float.Parse(d02.CT09);
+                                    float ptnn1 = string.IsNullOrEmpty(d02.CT09) ? 0 : float.Parse(d02.CT09.Replace(".", ","));
                                     
-                                    float pckv = d02.CT40 == null ? 0 : float.Parse(d02.CT40);
+                                    float pckv = string.IsNullOrEmpty(d02.CT40) ? 0 : float.Parse(d02.CT40.Replace(".", ","));
 
                                     // Data rows start at row 1, directly under the header, and
                                     // overwrite any rows the template already has there.
@@ -640,8 +641,7 @@ namespace vBHXH.Utils
                                                                 // The short or dotted branch here writes a number,
                                                                 // not text: the float parsed earlier, rounded to 4
                                                                 // decimals. A string like "0.5" is therefore written
-                                                                // as whatever float.Parse made of it under vi-VN,
-                                                                // not as the literal characters.
+                                                                // as the number 0.5, not as the literal characters.
                                                                 if (d02.CT09.Length > 3 && !d02.CT09.Contains("."))
                                                                     sheet1.GetRow(iRow).GetCell(iColumn).SetCellValue(ConvertProcess.ChuanHoaChuoiDangSo(d02.CT09.ToString(), "#,###,###").Replace(",", "."));
                                                                 else
