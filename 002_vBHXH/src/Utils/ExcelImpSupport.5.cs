@@ -212,13 +212,13 @@ namespace vBHXH.Utils
                                 // string fields read below.
                                 var HSHuong = new vBHXH.Models.hs_D02TS_959_dt_VN(item);
                                 // CT06, CT09 and CT40 are parsed for every record, whatever its
-                                // PA. A non-null value that is empty or not numeric under vi-VN
+                                // PA. A non-empty value that is not numeric under vi-VN
                                 // throws FormatException. The outer catch then shows the error and
                                 // the whole export returns null, so no partial file path is
-                                // returned. Only a null value becomes 0.
-                                float t1 = HSHuong.CT06 == null ? 0 : float.Parse(HSHuong.CT06);
-                                float t2 = HSHuong.CT09 == null ? 0 : float.Parse(HSHuong.CT09);
-                                float t3 = HSHuong.CT40 == null ? 0 : float.Parse(HSHuong.CT40);
+                                // returned. A null or empty value becomes 0.
+                                float t1 = String.IsNullOrEmpty(HSHuong.CT06) ? 0 : float.Parse(HSHuong.CT06);
+                                float t2 = String.IsNullOrEmpty(HSHuong.CT09) ? 0 : float.Parse(HSHuong.CT09.Replace(".", ","));
+                                float t3 = String.IsNullOrEmpty(HSHuong.CT40) ? 0 : float.Parse(HSHuong.CT40);
                                 // For each record, this walks every column once. The first switch
                                 // handles the columns that do not depend on PA. The PA block after
                                 // it handles AE through AT.
@@ -658,9 +658,9 @@ namespace vBHXH.Utils
                                                     case CellExcelEpplus.AM:
                                                         // When CT09 is 3 characters or shorter, or contains
                                                         // a dot, the number parsed earlier into t2 is
-                                                        // written, rounded to 4 places. Because parsing uses
-                                                        // vi-VN, a dot in CT09 counts as a group separator:
-                                                        // "1.5" is written as the number 15.
+                                                        // written, rounded to 4 places. A dot in CT09 is read
+                                                        // as the decimal separator:
+                                                        // "1.5" is written as the number 1.5.
                                                         if (HSHuong.CT09 != null && !String.IsNullOrEmpty(HSHuong.CT09))
                                                         {
                                                             if (HSHuong.CT09.Length > 3 &&
