@@ -23,7 +23,7 @@ namespace vBHXH.Utils
         // use.
         if (File.Exists(FileName) == false)
           return null;
-        using (FileStream file = new FileStream(FileName, FileMode.Open))
+        using (FileStream file = new FileStream(FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
         {
 
           HSSFWorkbook workbook = new HSSFWorkbook(file);//.xls
