@@ -40,10 +40,10 @@ namespace vBHXH.Utils
         [MethodImpl(MethodImplOptions.NoInlining)]
         public DataTable read_file_hsnv_xls(DataColumnCollection listColumn, int posHeader, ParseValue parseValue, List<KeyValuePair<int, int>> errorCells, params String[] skipColumn)
         {
-            // Only a lowercase ".xlsx" extension takes the newer reader; the comparison is
-            // case-sensitive, so any other extension, including ".XLSX", goes to the named-sheet
+            // Only a ".xlsx" extension, in any letter case, takes the newer reader; any other
+            // extension goes to the named-sheet
             // reader.
-            if (Path.GetExtension(FileName) == ".xlsx")
+            if (string.Equals(Path.GetExtension(FileName), ".xlsx", StringComparison.OrdinalIgnoreCase))
             {
                
                 // This path does not use parseValue or errorCells, so no failed cells are recorded
