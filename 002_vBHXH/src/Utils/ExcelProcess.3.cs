@@ -145,7 +145,8 @@ namespace vBHXH.Utils
                                     // fieldCount counts matched, non-skipped cells in this row.
                                     // The slot it marks follows cell order, not the position of
                                     // the expected column.
-                                    listCheckHeader[fieldCount] = true;
+                                    if (fieldCount < listCheckHeader.Count)
+                                        listCheckHeader[fieldCount] = true;
                                     try
                                     {
                                         ExcelRange cellStyle = sheetData.Cells[j, k];
@@ -165,9 +166,9 @@ namespace vBHXH.Utils
                                                 try
                                                 {
                                                     CultureInfo invF = CultureInfo.CreateSpecificCulture("vi-VN");
-                                                    // If parsing fails, tg keeps the DateTime default
-                                                    // value, and that default is what gets stored.
-                                                    DateTime.TryParseExact(cellStyle.Value.ToString(), "dd/MM/yyyy", invF, DateTimeStyles.None, out DateTime tg);
+                                                    // If parsing fails, the error is reported and the
+                                                    // read is rejected.
+                                                    DateTime tg = DateTime.ParseExact(cellStyle.Value.ToString(), "dd/MM/yyyy", invF, DateTimeStyles.None);
                                                     row[col.ColumnName] = tg;
                                                 }
                                                 catch (Exception)
