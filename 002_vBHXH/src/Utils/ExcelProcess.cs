@@ -364,8 +364,8 @@ namespace vBHXH.Utils
         /// </summary>
         public DataTable read_file_hsnv_xls(DataColumnCollection listColumn, int posHeader, List<KeyValuePair<int, int>> errorCells, params string[] skipColumn)
         {
-            // The comparison is case-sensitive, so ".XLSX" goes through the 2003 reader.
-            if (Path.GetExtension(FileName) == ".xlsx")
+            // The comparison ignores case, so ".XLSX" also goes through the 2007 reader.
+            if (string.Equals(Path.GetExtension(FileName), ".xlsx", StringComparison.OrdinalIgnoreCase))
             {
                 return Read_2007or2010(listColumn, posHeader, skipColumn);
             }
