@@ -183,10 +183,10 @@ namespace vBHXH.Utils
 
                 if (!File.Exists(filePath))
                 {
-                    // CreatePO's result is ignored, so the path is returned even if writing failed
-                    // after the error was shown.
-                    CreatePO(po, filePath);
-                    return filePath;
+                    // The path is returned only when CreatePO reports that the receipt was
+                    // written.
+                    if (CreatePO(po, filePath))
+                        return filePath;
                 }
             }
             catch (Exception exception)
@@ -246,8 +246,8 @@ namespace vBHXH.Utils
                     Hoso hoso_po = new Hoso();
                     hoso_po.CKy_Dvi = "";
                     hoso_po.NoiDung = nd;
-                    CreatePO(hoso_po, filePath);
-                    return filePath;
+                    if (CreatePO(hoso_po, filePath))
+                        return filePath;
                 }
             }
             catch (Exception exception)
