@@ -51,7 +51,8 @@ namespace vBHXH.Utils
                 return;
             // FileMode.Create truncates the part stream so the saved XML replaces the old content
             // rather than overlaying it.
-            using (XmlWriter xw = XmlWriter.Create(part.GetStream(FileMode.Create, FileAccess.Write)))
+            using (Stream partStream = part.GetStream(FileMode.Create, FileAccess.Write))
+            using (XmlWriter xw = XmlWriter.Create(partStream))
             {
                 xDoc.Save(xw);
             }
