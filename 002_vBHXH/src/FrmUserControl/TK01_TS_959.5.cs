@@ -135,13 +135,13 @@ namespace vBHXH.FrmUserControl
                             // Any failure in the grid loop or in a database call rolls back the
                             // whole batch, so the table keeps its earlier state.
                             transaction.Rollback();
+                            throw;
                         }
 
                     }
                 }
                 // After the session is closed, each row is passed to ChangeDataRow with
-                // tk01Change when CoD02 is set. This runs whether the transaction committed or
-                // rolled back.
+                // tk01Change when CoD02 is set. This runs only after the transaction committed.
                 if (CoD02)
                 {
                     foreach (UltraGridRow row in uG_TK01_959.Rows)
