@@ -25,10 +25,12 @@ namespace vBHXH.FrmUserControl
 
             foreach (DataRow dr in dt.Rows)
             {
+                bool daKiemHaiNgay = false;
                 if (!string.IsNullOrEmpty(dr[mapName.NameProperty(x => x.NgayCap)].ToString()) &&
                     !string.IsNullOrEmpty(dr[mapName.NameProperty(x => x.NgaySinh)].ToString())
                     )
                 {
+                    daKiemHaiNgay = true;
                     // Clears old marks on both dates before re-checking, so a fixed row loses its
                     // highlight.
                     ValidateHighlight.HighlightColumnInColumnClear(dr, dr.Table.Columns[mapName.NameProperty(x => x.NgaySinh)]);
@@ -41,24 +43,21 @@ namespace vBHXH.FrmUserControl
                         ValidateHighlight.HighlightColumnInRowGet(dr, dr.Table.Columns[mapName.NameProperty(x => x.NgayCap)], "Ngày cấp phải lớn hơn ngày sinh");
                         ValidateHighlight.HighlightColumnInRowGet(dr, dr.Table.Columns[mapName.NameProperty(x => x.NgaySinh)], "Ngày cấp phải lớn hơn ngày sinh");
 
-                        // This clears the issue date on the grid's active row, not on row dr, so
-                        // it is only the same cell when dr is the row being edited.
-                        ugDanhSach.ActiveCell.Row.Cells[mapName.NameProperty(x => x.NgayCap)].Value = DBNull.Value;
+                        // This clears the issue date on row dr.
+                        dr[mapName.NameProperty(x => x.NgayCap)] = DBNull.Value;
                         v = true;
                     }
-                    // Equal dates pass both this test and the one above, and the row is not
-                    // flagged here.
-                    if (CreatDate > BirthDate)
+                    // Equal dates give an age of zero and are checked by the age rule below.
+                    if (CreatDate >= BirthDate)
                     {
-                        // Compares calendar years only: born 2000-12-31 and issued 2014-01-01
-                        // gives 14 and passes, though the person is 13.
-                        if ((CreatDate.Year - BirthDate.Year) < 14)
+                        // Compares full years: the person must have turned 14 by the issue date.
+                        if (BirthDate.AddYears(14) > CreatDate)
                         {
                             //bôi màu dòng
                             ValidateHighlight.HighlightColumnInRowGet(dr, dr.Table.Columns[mapName.NameProperty(x => x.NgayCap)], "Tổng tuổi nhỏ hơn 14 tuổi");
                             ValidateHighlight.HighlightColumnInRowGet(dr, dr.Table.Columns[mapName.NameProperty(x => x.NgaySinh)], "Tổng tuổi nhỏ hơn 14 tuổi");
 
-                            ugDanhSach.ActiveCell.Row.Cells[mapName.NameProperty(x => x.NgayCap)].Value = DBNull.Value;
+                            dr[mapName.NameProperty(x => x.NgayCap)] = DBNull.Value;
                             v = true;
                         }
                     }
@@ -97,7 +96,8 @@ namespace vBHXH.FrmUserControl
 
                 if (!string.IsNullOrEmpty(dr[mapName.NameProperty(x => x.NgaySinh)].ToString()))
                 {
-                    ValidateHighlight.HighlightColumnInColumnClear(dr, dr.Table.Columns[mapName.NameProperty(x => x.NgaySinh)]);
+                    if (!daKiemHaiNgay)
+                        ValidateHighlight.HighlightColumnInColumnClear(dr, dr.Table.Columns[mapName.NameProperty(x => x.NgaySinh)]);
                     DateTime BirthDate = (DateTime)dr[mapName.NameProperty(x => x.NgaySinh)];
                     DateTime now = DateTime.Today;
                     if ((BirthDate) >= now)
