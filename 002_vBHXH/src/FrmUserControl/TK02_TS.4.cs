@@ -288,6 +288,7 @@ namespace vBHXH.FrmUserControl
             if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
             }
+            frm.Dispose();
         }
     }
 }
