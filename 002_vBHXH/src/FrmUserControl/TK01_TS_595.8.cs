@@ -271,6 +271,7 @@ namespace vBHXH.FrmUserControl
             Frm.FrmCopyData f = new Frm.FrmCopyData(loai, idref, kyKeKhai);
             f.Closed += new EventHandler(frm_Closed);
             f.ShowDialog();
+            f.Dispose();
         }
         /// <summary>
         /// Hàm nhập dữ liệu từ excel vào
