@@ -309,8 +309,7 @@ namespace vBHXH.FrmUserControl
         public bool KiemTraRong(DataTable dt)
         {
             // Returns true as soon as any cell holds non-empty text. ID defaults to 0 and Check to
-            // false, and these read as "0" and "False". So any row that carries those defaults
-            // counts as non-empty even when every entry field is blank.
+            // false, so these two columns are not counted.
             bool check = false;
 
             if (dt.Rows.Count >= 1)
@@ -319,7 +318,7 @@ namespace vBHXH.FrmUserControl
                 {
                     for (int j = 0; j < dt.Columns.Count; j++)
                     {
-                        if(dt.Rows[i][j].ToString().StrNotNullOrEmpty())
+                        if(dt.Columns[j].ColumnName != "ID" && dt.Columns[j].ColumnName != "Check" && dt.Rows[i][j].ToString().StrNotNullOrEmpty())
                         {
                             check = true;
                             // The break leaves only the column loop. The row loop keeps running,
