@@ -675,6 +675,7 @@ namespace vBHXH.FrmUserControl
             if (frm.ShowDialog() == DialogResult.OK)
             {
             }
+            frm.Dispose();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
