@@ -151,9 +151,10 @@ namespace vBHXH.FrmUserControl
 
         private void btnLayDuLieu_HSNS_Click(object sender, EventArgs e)
         {
+            FrmLinkDataHSNS_TK01 frmLinkData = null;
             try
             {
-                FrmLinkDataHSNS_TK01 frmLinkData = new FrmLinkDataHSNS_TK01();
+                frmLinkData = new FrmLinkDataHSNS_TK01();
                 frmLinkData.ShowDialog();
                 // The loading notice is shown only after the dialog closes, so it never sits over
                 // the dialog and covers just the import.
@@ -161,9 +162,6 @@ namespace vBHXH.FrmUserControl
                 // Runs even when the dialog is closed without confirming. Whatever state
                 // frmLinkData holds at that point is passed to the import.
                 LayDuLieu_HSNS(frmLinkData);
-                // Disposing here is reached only when the import returns normally. On an exception
-                // control jumps to the catch block first.
-                frmLinkData.Dispose();
             }
             catch (Exception ee)
             {
@@ -174,6 +172,8 @@ namespace vBHXH.FrmUserControl
                 // The loading notice is closed in finally, so a failed import still removes it
                 // after the error has been shown.
                 ZThreadLoadingFrm.CloseForm();
+                if (frmLinkData != null)
+                    frmLinkData.Dispose();
             }
         }
     }
