@@ -621,6 +621,24 @@ namespace vBHXH.Tests.Declarations
             Assert.True(screen.ClickF5(), string.Join(" | ", dialogs.Texts));
             Assert.NotNull(IoC.Resolve<Ihs_D02TS_595_msService>().Get(kk.ID.ToString()));
         }
+
+        [Fact]
+        public void TK1_TS_birth_district_cell_of_a_row_without_a_province_gets_an_empty_list_when_activated()
+        {
+            Places();
+            var tk01 = new vBHXH.FrmUserControl.TK01_TS_595(false, false);
+            var grid = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(tk01, "ugDanhSach");
+            host.Controls.Add(tk01);
+            var t = tk01.GetTable();
+            var first = t.NewRow(); first["Id"] = 0; Person(first, "Nguyễn Văn An", "0101234567"); t.Rows.Add(first);
+            var second = t.NewRow(); second["Id"] = 0; second["HoTen"] = "Trần Thị Bình"; t.Rows.Add(second);
+            grid.DataSource = t;
+
+            grid.ActiveCell = grid.Rows[0].Cells["MaHuyen_KS"];
+            grid.ActiveCell = grid.Rows[1].Cells["MaHuyen_KS"];
+
+            Assert.Empty(((Infragistics.Win.ValueList)grid.Rows[1].Cells["MaHuyen_KS"].ValueList).ValueListItems);
+        }
     }
 
     /// <summary>
