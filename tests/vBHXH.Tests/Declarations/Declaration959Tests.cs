@@ -779,5 +779,16 @@ namespace vBHXH.Tests.Declarations
 
             Assert.Equal(new[] { "Nguyễn Văn An" }, Find<UltraGrid>(Find<BienBanTraTheBHYT>(screen)).Rows.Select(r => r.Cells["HoTen"].Value as string));
         }
+
+        [Fact]
+        public void TK03_TS_with_only_a_blank_inserted_row_is_refused_as_empty()
+        {
+            var tk03 = new TK03_TS_959();
+            var t = tk03.GetTable();
+            t.Rows.Add(t.NewRow());
+            DeclarationScreenTests.Field<UltraGrid>(tk03, "uG_TK03_959").DataSource = t;
+
+            Assert.True(tk03.ValidateData());
+        }
     }
 }
