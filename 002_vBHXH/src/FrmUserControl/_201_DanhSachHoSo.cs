@@ -216,8 +216,8 @@ namespace vBHXH.FrmUserControl
         }
 
         /// <summary>
-        /// Returns false only when IdRef fails to parse. Ghi_danhsachhoso shows its own errors, so
-        /// failures inside it still return true.
+        /// Returns false when IdRef fails to parse or when Ghi_danhsachhoso fails; the error is
+        /// shown here.
         /// </summary>
         public bool Ghi_DanhSachHoSo()
         {
@@ -295,9 +295,9 @@ namespace vBHXH.FrmUserControl
                     
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                ex.ShowException();
+                throw;
             }
         }
 
