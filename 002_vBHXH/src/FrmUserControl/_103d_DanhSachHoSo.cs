@@ -373,9 +373,8 @@ namespace vBHXH.FrmUserControl
                 this.uG_DanhMucHS.DisplayLayout.Bands[0].Columns[2].Width = 200;
                 this.uG_DanhMucHS.DisplayLayout.Bands[0].Columns[3].Width = 50;
                 this.uG_DanhMucHS.DisplayLayout.Bands[0].Columns[4].Width = 50;
-                // Rows[0] is indexed directly, so this assumes the bound table has at least one
-                // row.
-                this.uG_DanhMucHS.Rows[0].Cells[2].Activation = Activation.NoEdit;
+                // This needs at least one row, so it is skipped for an empty grid.
+                if (this.uG_DanhMucHS.Rows.Count > 0) this.uG_DanhMucHS.Rows[0].Cells[2].Activation = Activation.NoEdit;
                 this.uG_DanhMucHS.DisplayLayout.Bands[0].Columns["ID"].Hidden = true;
                 this.uG_DanhMucHS.DisplayLayout.Bands[0].Columns["BangDuLieu"].Hidden = true;
                 this.uG_DanhMucHS.DisplayLayout.Bands[0].Columns["LoaiHienThi"].Hidden = true;
