@@ -639,6 +639,19 @@ namespace vBHXH.Tests.Declarations
 
             Assert.Empty(((Infragistics.Win.ValueList)grid.Rows[1].Cells["MaHuyen_KS"].ValueList).ValueListItems);
         }
+
+        [Fact]
+        public void A_ticked_row_of_the_202_list_shows_its_quantity()
+        {
+            IoC.Resolve<IhosoService>().CreateNew(new hoso { LoaiVanBan = Res("txt202"), BangDuLieu = "", Ten = "Tờ khai", STT = "1", ThuTu = "01", LoaiHienThi = 1, SoLuong = "2", TrangThaiChon = true, Isdelete = false });
+            var list = new vBHXH.FrmUserControl._202_DanhSachHoSo { IdRef = Period(2021).ID.ToString(), Thang = "12", Nam = "2026", Dock = DockStyle.Fill };
+            host.Controls.Add(list);
+            list.Load_FormDanhSach();
+            Pump(() => true);
+            DataGridView shown = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(list, "uG_DanhMucHS");
+            Assert.True(shown.Columns["SoLuong"].Visible);
+            Assert.Equal("2", shown.Rows[0].Cells["SoLuong"].FormattedValue);
+        }
     }
 
     /// <summary>
