@@ -652,6 +652,16 @@ namespace vBHXH.Tests.Declarations
             Assert.True(shown.Columns["SoLuong"].Visible);
             Assert.Equal("2", shown.Rows[0].Cells["SoLuong"].FormattedValue);
         }
+
+        [Fact]
+        public void A_103_list_save_that_fails_on_a_pasted_quantity_reports_the_failure()
+        {
+            var list = new vBHXH.FrmUserControl._103_DanhSachHoSo { IdRef = Period(1031, "t1031").ID.ToString(), Thang = "12", Nam = "2026", Dock = DockStyle.Fill };
+            host.Controls.Add(list);
+            list.Load_FormDanhSach();
+            Field<Infragistics.Win.UltraWinGrid.UltraGrid>(list, "uG_DanhMucHS").Rows[0].Cells["SoLuong"].Value = "2a";
+            Assert.False(list.Ghi_DanhSachHoSo());
+        }
     }
 
     /// <summary>
