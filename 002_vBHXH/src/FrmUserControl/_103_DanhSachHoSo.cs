@@ -368,7 +368,7 @@ namespace vBHXH.FrmUserControl
             try
             {
                 //an grid
-                if (((UltraGrid)sender).DisplayLayout.Bands[0].Columns.Exists("SoLuong")) ((UltraGrid)sender).DisplayLayout.Bands[0].Columns["SoLuong"].Hidden = true;
+                if (((UltraGrid)sender).DisplayLayout.Bands[0].Columns.Exists("SoLuong")) ((UltraGrid)sender).DisplayLayout.Bands[0].Columns["SoLuong"].Hidden = false;
                 if (((UltraGrid)sender).DisplayLayout.Bands[0].Columns.Exists("TrangThaiThu"))
                 {
                     ((UltraGrid)sender).DisplayLayout.Bands[0].Columns["TrangThaiThu"].MinWidth = 100;
