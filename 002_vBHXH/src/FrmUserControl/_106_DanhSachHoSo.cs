@@ -406,10 +406,10 @@ namespace vBHXH.FrmUserControl
                 uG_DanhMucHS.DisplayLayout.Bands[0].Columns["BangDuLieu"].Hidden = true;
                 uG_DanhMucHS.DisplayLayout.Bands[0].Columns["Ten2"].Hidden = true;
                 uG_DanhMucHS.DisplayLayout.Bands[0].Columns["BoSung1"].Hidden = true;
-                // Hides the SoLuong column as a whole. Its cells are still addressed by index 4
+                // Keeps the SoLuong column shown. Its cells are still addressed by index 4
                 // elsewhere.
                 if (((UltraGrid)sender).DisplayLayout.Bands[0].Columns.Exists("SoLuong"))
-                    ((UltraGrid)sender).DisplayLayout.Bands[0].Columns["SoLuong"].Hidden = true;
+                    ((UltraGrid)sender).DisplayLayout.Bands[0].Columns["SoLuong"].Hidden = false;
 
                 if (((UltraGrid)sender).DisplayLayout.Bands[0].Columns.Exists("TrangThaiChon"))
                 {
