@@ -350,7 +350,7 @@ namespace vBHXH.FrmUserControl
                 // after it.
                 BaseClass.FixGrid((Infragistics.Win.UltraWinGrid.UltraGrid)sender, false, false); //ẨN cột SoLuong, mặc định là ẩn nếu trạng thái false
                 if (((Infragistics.Win.UltraWinGrid.UltraGrid)sender).DisplayLayout.Bands[0].Columns.Exists("SoLuong"))
-                    ((Infragistics.Win.UltraWinGrid.UltraGrid)sender).DisplayLayout.Bands[0].Columns["SoLuong"].Hidden = true;
+                    ((Infragistics.Win.UltraWinGrid.UltraGrid)sender).DisplayLayout.Bands[0].Columns["SoLuong"].Hidden = false;
                 if (((Infragistics.Win.UltraWinGrid.UltraGrid)sender).DisplayLayout.Bands[0].Columns.Exists("TrangThaiChon"))
                 {
                     ((Infragistics.Win.UltraWinGrid.UltraGrid)sender).DisplayLayout.Bands[0].Columns["TrangThaiChon"].MinWidth = 100;
