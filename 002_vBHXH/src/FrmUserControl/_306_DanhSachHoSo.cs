@@ -322,11 +322,11 @@ namespace vBHXH.FrmUserControl
                 ov.RowSizing = RowSizing.AutoFree;
                 ov.CellMultiLine = DefaultableBoolean.True;
 
-                // SoLuong is hidden here at column level after FixGrid. The per-row Hidden
+                // SoLuong stays shown at column level after FixGrid. The per-row Hidden
                 // settings below decide what is actually shown.
                 BaseClass.FixGrid((UltraGrid)sender, false, false);
                 if (((UltraGrid)sender).DisplayLayout.Bands[0].Columns.Exists("SoLuong"))
-                    ((UltraGrid)sender).DisplayLayout.Bands[0].Columns["SoLuong"].Hidden = true;
+                    ((UltraGrid)sender).DisplayLayout.Bands[0].Columns["SoLuong"].Hidden = false;
                 if (((UltraGrid)sender).DisplayLayout.Bands[0].Columns.Exists("TrangThaiChon"))
                 {
                     ((UltraGrid)sender).DisplayLayout.Bands[0].Columns["TrangThaiChon"].MinWidth = 100;
