@@ -279,14 +279,14 @@ namespace vBHXH.Utils
                 // neu output tai thu muc
                 if (File.Exists(destFile))
                 {
-                    // The workbook is read fully before FileMode.Create truncates the same file.
+                    // The workbook is read fully before the same file is truncated just before saving.
                     using (System.IO.FileStream file = new System.IO.FileStream(destFile, System.IO.FileMode.Open, System.IO.FileAccess.Read))
                     {
 
                         XSSFWorkbook xssfworkbook;
                         xssfworkbook = new XSSFWorkbook(file);
 
-                        using (FileStream stream = new FileStream(destFile, FileMode.Create, FileAccess.Write))
+                        using (FileStream stream = new FileStream(destFile, FileMode.OpenOrCreate, FileAccess.Write))
                         {
                             // Fills a "DS" copy of the template sheet, and the original is removed
                             // before saving.
@@ -327,6 +327,7 @@ namespace vBHXH.Utils
                             // of 0.
                             int position = (startRow > 0) ? startRow - 1 : 0;
                             int countRow = 1;
+                            ICellStyle newCellStyle = null;
                             //neu data dau vao gia tri null thi khong xuat excel
                             if (inputObject == null) return null;
                             // for rows
@@ -350,7 +351,11 @@ namespace vBHXH.Utils
                                     if (sheet.GetRow(position) == null)
                                         sheet.CreateRow(position);
                                     if (sheet.GetRow(position).GetCell(itemCell) == null)
-                                        sheet.GetRow(position).CreateCell(itemCell);
+                                    {
+                                        if (newCellStyle == null)
+                                            newCellStyle = xssfworkbook.CreateCellStyle();
+                                        sheet.GetRow(position).CreateCell(itemCell).CellStyle = newCellStyle;
+                                    }
 
                                     // These style changes apply to every cell that shares this
                                     // style object.
@@ -413,6 +418,7 @@ namespace vBHXH.Utils
                             }
                             // xoa sheet
                             xssfworkbook.RemoveSheetAt(0);
+                            stream.SetLength(0);
                             xssfworkbook.Write(stream);
                         }
                     }
