@@ -52,7 +52,7 @@ namespace vBHXH.Utils
       {
         if (File.Exists(FileName) == false)
           return null;
-        using (FileStream file = new FileStream(FileName, FileMode.Open))
+        using (FileStream file = new FileStream(FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
         {
 
           HSSFWorkbook workbook = new HSSFWorkbook(file);//.xls
@@ -75,7 +75,7 @@ namespace vBHXH.Utils
       {
         if (File.Exists(FileName) == false)
           return null;
-        using (FileStream file = new FileStream(FileName, FileMode.Open))
+        using (FileStream file = new FileStream(FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
         {
           OfficeOpenXml.ExcelPackage pck = new ExcelPackage();
           pck.Load(file);
@@ -100,7 +100,7 @@ namespace vBHXH.Utils
       {
         if (File.Exists(FileName) == false)
           return null;
-        using (FileStream file = new FileStream(FileName, FileMode.Open))
+        using (FileStream file = new FileStream(FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
         {
           OfficeOpenXml.ExcelPackage pck = new ExcelPackage();
           pck.Load(file);
