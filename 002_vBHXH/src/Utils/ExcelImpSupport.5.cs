@@ -216,9 +216,9 @@ namespace vBHXH.Utils
                                 // throws FormatException. The outer catch then shows the error and
                                 // the whole export returns null, so no partial file path is
                                 // returned. A null or empty value becomes 0.
-                                float t1 = String.IsNullOrEmpty(HSHuong.CT06) ? 0 : float.Parse(HSHuong.CT06);
+                                float t1 = String.IsNullOrEmpty(HSHuong.CT06) ? 0 : float.Parse(HSHuong.CT06.Replace(".", ","));
                                 float t2 = String.IsNullOrEmpty(HSHuong.CT09) ? 0 : float.Parse(HSHuong.CT09.Replace(".", ","));
-                                float t3 = String.IsNullOrEmpty(HSHuong.CT40) ? 0 : float.Parse(HSHuong.CT40);
+                                float t3 = String.IsNullOrEmpty(HSHuong.CT40) ? 0 : float.Parse(HSHuong.CT40.Replace(".", ","));
                                 // For each record, this walks every column once. The first switch
                                 // handles the columns that do not depend on PA. The PA block after
                                 // it handles AE through AT.
