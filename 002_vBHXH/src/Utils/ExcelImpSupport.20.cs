@@ -144,8 +144,7 @@ namespace vBHXH.Utils
                                 {
                                     string strTenSheetTest = sss.ToString();
                                     // Strips \ / ? " ' * from the sheet name value. The cleaned
-                                    // name is not used for the sheet name itself, since CopySheet
-                                    // is given a fixed name.
+                                    // name, made safe for Excel, names the record's sheet.
                                     string array = @"\/?""'*";
                                     for (int i = 0; i < array.Length; i++)
                                     {
@@ -159,7 +158,7 @@ namespace vBHXH.Utils
 
                                 // Every record's sheet is cloned from sheet 0, the untouched
                                 // template, so edits made to one record never carry into the next.
-                                var sheetnew = workbook.GetSheetAt(0).CopySheet("Sheet1_", true);
+                                var sheetnew = workbook.GetSheetAt(0).CopySheet(strTenSheet == "" ? "Sheet1_" : NPOI.SS.Util.WorkbookUtil.CreateSafeSheetName(strTenSheet), true);
                                 if (enumTemplate == TemplateExcel.C15a)
                                 {
                                     sheetnew.GetRow(2).GetCell(1).SetCellValue("Sở BHXH " + _commonDvi.ThanhPho);
