@@ -172,5 +172,17 @@ namespace vBHXH.Tests.Declarations
         /// <summary>A key as the screen takes it (its ProcessCmdKey).</summary>
         private static void Press(System.Windows.Forms.Control screen, System.Windows.Forms.Keys key) =>
             screen.GetType().GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(screen, new object[] { new System.Windows.Forms.Message(), key });
+
+        [Fact]
+        public void The_02A_sheet_writes_the_creation_date_as_day_month_and_year()
+        {
+            using (var package = new OfficeOpenXml.ExcelPackage())
+            {
+                var sheet = package.Workbook.Worksheets.Add("02A");
+                vBHXH.Utils.ExcelExporter.FillMasterInfo_HSG_02A(sheet, new vBHXH.Utils.CommonDVi { TenDonVi = "Công ty An Bình", CoQuanQuanLy = "BHXH quận Ba Đình" },
+                    new hsg_02A_ms { NgayLap = "17/12/2026", TongSoSo = "2" });
+                Assert.Equal("Ngày 17 tháng 12 năm 2026", sheet.Cells[8, 1].Value);
+            }
+        }
     }
 }
