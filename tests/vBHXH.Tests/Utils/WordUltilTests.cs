@@ -64,5 +64,18 @@ namespace vBHXH.Tests.Utils
                 File.Delete(output);
             }
         }
+
+        public class Answers { public string Chon { get; set; } public string Khac { get; set; } }
+
+        [Fact]
+        public void Fill_Data_stores_a_yes_answer_in_a_bool_column_as_true()
+        {
+            var table = new System.Data.DataTable();
+            table.Columns.Add("Chon", typeof(bool));
+            table.Columns.Add("Khac", typeof(bool));
+            var row = table.NewRow().Fill_Data(new Answers { Chon = "Có", Khac = "Không" }, new Dictionary<string, string> { { "Chon", "Chon" }, { "Khac", "Khac" } });
+            Assert.Equal(true, row["Chon"]);
+            Assert.Equal(false, row["Khac"]);
+        }
     }
 }
