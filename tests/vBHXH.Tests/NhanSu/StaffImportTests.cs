@@ -129,5 +129,34 @@ namespace vBHXH.Tests.NhanSu
             }
             File.Delete(file);
         }
+
+        // As the salary import reads its file: header on the second row, STT skipped.
+        private static DataTable ReadSalaryFile(string file, string ngaySinh)
+        {
+            using (var package = new OfficeOpenXml.ExcelPackage(new FileInfo(file)))
+            {
+                var sheet = package.Workbook.Worksheets.Add("Luong");
+                sheet.Cells[1, 1].Value = "Danh sách lương";
+                sheet.Cells[2, 1].Value = "STT"; sheet.Cells[2, 2].Value = "Họ và tên"; sheet.Cells[2, 3].Value = "Ngày sinh";
+                sheet.Cells[3, 1].Value = "1"; sheet.Cells[3, 2].Value = "Nguyễn Văn An"; sheet.Cells[3, 3].Value = ngaySinh;
+                package.Save();
+            }
+            var table = new DataTable();
+            table.Columns.Add("Stt").Caption = "STT";
+            table.Columns.Add("HoTen").Caption = "Họ và tên";
+            table.Columns.Add("NgaySinh", typeof(DateTime)).Caption = "Ngày sinh";
+            try { return new vBHXH.Utils.ExcelProcess(file, "1").read_file_hsnv_xls(table.Columns, 2, new List<KeyValuePair<int, int>>(), "Stt"); }
+            finally { File.Delete(file); }
+        }
+
+        [Fact]
+        public void The_salary_import_reads_an_xlsx_file_whose_extension_is_written_in_capitals()
+        {
+            var read = Answering(() => ReadSalaryFile(Path.Combine(Path.GetTempPath(), "vbhxh-import-" + Guid.NewGuid().ToString("N") + ".XLSX"), "01/02/1990"));
+            var row = Assert.Single(read.Rows.Cast<DataRow>());
+            Assert.Equal("Nguyễn Văn An", row["HoTen"]);
+            Assert.Equal(new DateTime(1990, 2, 1), row["NgaySinh"]);
+        }
+
     }
 }
