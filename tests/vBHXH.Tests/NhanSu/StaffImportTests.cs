@@ -158,5 +158,12 @@ namespace vBHXH.Tests.NhanSu
             Assert.Equal(new DateTime(1990, 2, 1), row["NgaySinh"]);
         }
 
+        [Fact]
+        public void The_salary_import_refuses_a_birth_date_not_written_as_day_month_year()
+        {
+            var read = Answering(() => ReadSalaryFile(Path.Combine(Path.GetTempPath(), "vbhxh-import-" + Guid.NewGuid().ToString("N") + ".xlsx"), "1990"));
+            Assert.Null(read);
+            Assert.NotEmpty(shown); // the import's error box
+        }
     }
 }
