@@ -528,6 +528,7 @@ namespace vBHXH.FrmUserControl.QD_636
             }
             catch (Exception ex)
             {
+                check = true;
                 FormatProcess.ShowException(ex);
                 return false;
             }
@@ -614,8 +615,10 @@ namespace vBHXH.FrmUserControl.QD_636
                 if (drow[_mapName.NameProperty(o => o.Ma)].IsNotNullOrEmpty())
                 {
                     // FirstOrDefault may return null when the Ma is not found in personnel
-                    // records. The field reads that follow assume a match.
+                    // records. No personnel fields are filled in that case.
                     var hsns = _nsHosonhansuSrv.GetNVbyMa((drow[_mapName.NameProperty(o => o.Ma)]).ToString()).FirstOrDefault();
+                    if (hsns == null)
+                        return;
                     dr[_mapName.NameProperty(o => o.HoTen)] = hsns.HovaTen.IsNotNullOrEmpty() ? hsns.HovaTen : string.Empty; // CBNV HỌ VÀ TÊN
                     if (hsns.NgaySinh.IsNotNullOrEmpty())
                         dr[_mapName.NameProperty(o => o.Tuoi)] = DateTime.Now.Year - ((DateTime)(hsns.NgaySinh.ConvertStringToDateTime())).Year; // TUOI
