@@ -43,7 +43,7 @@ namespace vBHXH.FrmUserControl.QD_636
             var ihosonhansuService = IoC.Resolve<Ins_hosonhansuService>();
             if (!ConvertProcess.IsNullOrEmpty(urow.Cells[5].Value))
             {
-                thaisan = ihosonhansuService.GetThaiSan(urow.Cells[5].Value.ToString()).FirstOrDefault();
+                thaisan = ihosonhansuService.GetThaiSan(urow.Cells[5].Value.ToString()).FirstOrDefault() ?? thaisan;
 
             }
             var count = 0;
@@ -159,7 +159,7 @@ namespace vBHXH.FrmUserControl.QD_636
         {
             // Rows the user had entered are queued for deletion once each, keyed by ID, before the
             // grid is replaced with an empty table.
-            foreach (var item in ugDanhSach.Rows.AsEnumerable().Where(_ => (int)_.Cells["ItemRef"].Value == 0xf))
+            foreach (var item in ugDanhSach.Rows.AsEnumerable().Where(_ => (int)_.Cells["ItemRef"].Value == 0xA2))
             {
                 if (!ListPVSDelete.Exists(_ => _.ID == (int)item.Cells["ID"].Value))
                 {
@@ -327,6 +327,7 @@ namespace vBHXH.FrmUserControl.QD_636
             }
             catch (Exception ex)
             {
+                check = true;
                 ex.ShowException();
                 return false;
             }
