@@ -335,6 +335,7 @@ namespace vBHXH.FrmUserControl.QD_636
             }
             catch (Exception ex)
             {
+                check = true;
                 FormatProcess.ShowException(ex);
                 return false;
             }
