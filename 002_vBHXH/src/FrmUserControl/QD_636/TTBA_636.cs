@@ -403,6 +403,7 @@ namespace vBHXH.FrmUserControl.QD_636
             }
             catch (Exception e)
             {
+                check = true;
                 FormatProcess.ShowException(e);
                 return false;
             }
