@@ -28,16 +28,16 @@ namespace vBHXH.FrmUserControl.QD_636
 			// or a count of 1 or less, gets one row. Example: count 3 with 1 existing row adds 2
 			// new rows.
 			var n = (ma.StartsWith("1.1") && ConvertProcess.ToInt(urow.Cells["So_Con_May_Duoc_Cap"].Value) > 1) ? ConvertProcess.ToInt(urow.Cells["So_Con_May_Duoc_Cap"].Value) : 1;
-			ugDanhSach.Update();
+			ugDanhSach.UpdateData();
 			ugDanhSach.Update();
 			var tableR = (DataTable)ugDanhSach.DataSource;
 			DataTable source = GetTable();
 			ns_hosonhansu hsns = new ns_hosonhansu ();
 			var _ns_hosonhansuService = IoC.Resolve<Ins_hosonhansuService> ();
 			if(!(ConvertProcess.IsNullOrEmpty(urow.Cells["So_The_May"].Value))){
-				// Maternity lookup by So_The_May; FirstOrDefault leaves hsns null when nothing
-				// matches, and the prefill below then dereferences it.
-				hsns = _ns_hosonhansuService.GetThaiSan(urow.Cells["So_The_May"].Value.ToString()).FirstOrDefault();
+				// Maternity lookup by So_The_May; when nothing matches hsns stays the empty record,
+				// so the prefill below fills blanks.
+				hsns = _ns_hosonhansuService.GetThaiSan(urow.Cells["So_The_May"].Value.ToString()).FirstOrDefault() ?? hsns;
 			}
 
 			var d = 0;
@@ -145,7 +145,7 @@ namespace vBHXH.FrmUserControl.QD_636
 
 		protected override void LoadMaster()
 		{
-			this.lbtieude3.Text = "THÁNG " + _kykekhai.Dot.ToString() + ", NĂM " + _kykekhai.Thang.ToString() + ", QUÝ " + _kykekhai.Nam.ToString();
+			this.lbtieude3.Text = "ĐỢT " + _kykekhai.Dot.ToString() + ", THÁNG " + _kykekhai.Thang.ToString() + ", NĂM " + _kykekhai.Nam.ToString();
 		}
 		protected override void LoadDetail()
 		{
@@ -239,6 +239,7 @@ namespace vBHXH.FrmUserControl.QD_636
 			}
 			catch (Exception ex)
 			{
+				check = true;
 				FormatProcess.ShowException(ex, false, "");
 				return false;
 			}
