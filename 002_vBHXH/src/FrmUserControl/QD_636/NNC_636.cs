@@ -155,7 +155,7 @@ namespace vBHXH.FrmUserControl.QD_636
         {
             string IdFar = urow.Cells[_mapName.Name(o => o.IdC70A)].Value.ToString();
             // Pending cell edits are committed to the DataTable before it is read.
-            ugDanhSach.Update();
+            ugDanhSach.UpdateData();
             DataTable dt = (DataTable)ugDanhSach.DataSource;
             DataTable table = GetTable();
             var check = true;
@@ -355,6 +355,7 @@ namespace vBHXH.FrmUserControl.QD_636
             }
             catch (Exception ex)
             {
+                check = true;
                 FormatProcess.ShowException(ex);
                 return false;
             }
@@ -460,6 +461,9 @@ namespace vBHXH.FrmUserControl.QD_636
                     if (ConvertProcess.IsNotNullOrEmpty(index))
                     {
                         ListPVSDelete.Remove(index);
+                        IdDelete.Remove(index.ID);
+                        // A restored row is marked as changed, so edits made before it was removed are saved.
+                        row[SQL.srnkBHXH] = true;
                     }
                     else
                     {
@@ -646,7 +650,8 @@ namespace vBHXH.FrmUserControl.QD_636
                 band.Columns[SQL.srnkSTTC70A].Hidden = true;
                 band.Columns[_mapName.NameProperty(k => k.Ma)].Hidden = true;
                 AutoWrapRow(ugDanhSach, 2, 0, 280);
-                ugDanhSach.Rows[0].IsCardCompressed = false;
+                if (ugDanhSach.Rows.Count > 0)
+                    ugDanhSach.Rows[0].IsCardCompressed = false;
             }
             #endregion
         }
