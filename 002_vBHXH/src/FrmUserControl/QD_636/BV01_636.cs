@@ -258,7 +258,7 @@ namespace vBHXH.FrmUserControl.QD_636
             // Kiểm tra khi sử dụng chức năng sao chép nhiều
             var IdFar = urow.Cells[_mapName.NameProperty(o => o.IdC70A)].Value.ToString();
             // Nạp lại lưới để lấy được dữ liệu đang thay đổi
-            ugDanhSach.Update();
+            ugDanhSach.UpdateData();
 
             DataTable table = (DataTable)ugDanhSach.DataSource;
             DataTable tbresult = GetTable();
