@@ -125,7 +125,7 @@ namespace vBHXH.FrmUserControl.QD_636
         public override DataTable GetDataSourch(UltraGridRow urow)
         {
             string IdFar = urow.Cells[_mapName.NameProperty(m => m.IdC70A)].Value.ToString();
-            ugDanhSach.Update();
+            ugDanhSach.UpdateData();
             DataTable _dsource = (DataTable)ugDanhSach.DataSource;
             DataTable _table = GetTable();
             DataRow r;
