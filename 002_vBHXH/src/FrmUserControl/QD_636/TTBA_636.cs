@@ -157,7 +157,7 @@ namespace vBHXH.FrmUserControl.QD_636
             // the record queued for removal under that id is returned instead, so an unlinked
             // claim still shows its last values.
             string IdFar = urow.Cells[C70A].Value.ToString();
-            this.ugDanhSach.Update();
+            this.ugDanhSach.UpdateData();
             DataTable table = (DataTable)this.ugDanhSach.DataSource;
             DataTable dataTable = GetTable();
             bool flag = true;
