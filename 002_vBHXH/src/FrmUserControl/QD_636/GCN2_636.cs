@@ -152,7 +152,7 @@ namespace vBHXH.FrmUserControl.QD_636
             // IdFar is compared with Equals against the cell object, so a match needs the IdC70A
             // column to hold a string.
             string IdFar = urow.Cells[C70_DT.wcIdC70A].Value.ToString();
-            ugDanhSach.Update();
+            ugDanhSach.UpdateData();
             DataTable dt = (DataTable)(ugDanhSach.DataSource);
             DataTable dt1 = GetTable();
             if (dt.Rows.Count > 0)
@@ -396,6 +396,7 @@ namespace vBHXH.FrmUserControl.QD_636
             }
             catch (Exception ex)
             {
+                check = true;
                 FormatProcess.ShowException(ex, false, "");
                 return false;
             }
