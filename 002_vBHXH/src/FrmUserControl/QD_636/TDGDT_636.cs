@@ -145,7 +145,7 @@ namespace vBHXH.FrmUserControl.QD_636
         public override DataTable GetDataSourch(UltraGridRow urow)
         {
             string IdFar = urow.Cells[ColName.FARColumnName].Value.ToString();
-            this.ugDanhSach.Update();
+            this.ugDanhSach.UpdateData();
             DataTable dt = (DataTable)this.ugDanhSach.DataSource;
 
             DataTable dtNew = GetTable();
@@ -364,6 +364,7 @@ namespace vBHXH.FrmUserControl.QD_636
             }
             catch (Exception ex)
             {
+                check = true;
                 ex.ShowException();
                 return false;
             }
