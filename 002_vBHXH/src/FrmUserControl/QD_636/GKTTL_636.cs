@@ -164,7 +164,7 @@ namespace vBHXH.FrmUserControl.QD_636
             // Only rows belonging to the selected parent row are returned, copied into a fresh
             // table with the same layout.
             string IdFar = urow.Cells[_idC70].Value.ToString();
-            ugDanhSach.Update();
+            ugDanhSach.UpdateData();
             DataTable dt_Source = (DataTable)ugDanhSach.DataSource;
             DataTable dt_Temp = GetTable();
             bool isEmpty = true;
@@ -369,6 +369,7 @@ namespace vBHXH.FrmUserControl.QD_636
             }
             catch (Exception ex)
             {
+                check = true;
                 FormatProcess.ShowException(ex);
                 return false;
             }
