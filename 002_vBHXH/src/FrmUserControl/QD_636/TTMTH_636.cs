@@ -128,7 +128,7 @@ namespace vBHXH.FrmUserControl.QD_636
         {
             string IdFar = urow.Cells["IdC70A"].Value.ToString();
             // Update commits pending cell edits to the DataTable before rows are copied out of it.
-            ugDanhSach.Update();
+            ugDanhSach.UpdateData();
 
             var _table = (DataTable)ugDanhSach.DataSource;
             var tableS8173 = GetTable();
@@ -346,6 +346,7 @@ namespace vBHXH.FrmUserControl.QD_636
             }
             catch (Exception ex)
             {
+                check = true;
                 FormatProcess.ShowException(ex, false, "");
                 return false;
             }
