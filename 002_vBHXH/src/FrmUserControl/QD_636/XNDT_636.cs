@@ -153,7 +153,7 @@ namespace vBHXH.FrmUserControl.QD_636
         public override DataTable GetDataSourch(UltraGridRow urow)
         {
             string IdFar = urow.Cells[Key_QD636.Key_IdC70].Value.ToString();
-            ugDanhSach.Update();
+            ugDanhSach.UpdateData();
             DataTable table = (DataTable)ugDanhSach.DataSource;
             DataTable tableColumn = GetTable();           
             DataRow rowNew;
@@ -369,6 +369,7 @@ namespace vBHXH.FrmUserControl.QD_636
             }
             catch (Exception ex)
             {
+                check = true;
                 ex.ShowException();
                 return false;
             }
