@@ -665,6 +665,7 @@ namespace vBHXH.FrmUserControl.QD_636
                     {
                         dr = _table.CreateRow(row);
                         ListPVSDelete.Remove(row);
+                        IdDelete.Remove(row.ID);
                     }
                     else
                     {
