@@ -543,6 +543,8 @@ namespace vBHXH.FrmUserControl.QD_636
                     {
                         dr1 = DataTableProcess.CreateRow(_table, dr);
                         ListPVSDelete.Remove(dr);
+                        IdDelete.Remove(dr.ID);
+                        dr1["IsDeleted"] = true;
                     }
                     else
                     {
