@@ -405,6 +405,8 @@ namespace vBHXH.FrmUserControl.QD_636
                     {
                         drow = DataTableProcess.CreateRow<hs_GDYK_636>(_table, delete);
                         ListPVSDelete.Remove(delete);
+                        IdDelete.Remove(delete.ID);
+                        drow[IsEditRowKey] = true;
                     }
                     else
                     {
