@@ -472,6 +472,8 @@ namespace vBHXH.FrmUserControl.QD_636
                     {
                         rows_new = DataTableProcess.CreateRow(_table, currDetail);
                         ListPVSDelete.Remove(currDetail);
+                        IdDelete.Remove(currDetail.ID);
+                        rows_new[CheckTrans] = true;
                     }
                     else
                     {
