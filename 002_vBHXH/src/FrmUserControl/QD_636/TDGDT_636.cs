@@ -436,6 +436,8 @@ namespace vBHXH.FrmUserControl.QD_636
                         drow = DataTableProcess.CreateRow(_table, itemColumn);
                        
                         ListPVSDelete.Remove(itemColumn);
+                        IdDelete.Remove(itemColumn.ID);
+                        drow[ColName.CheckToDelete] = true;
                     }
                     else
                     {
