@@ -501,6 +501,8 @@ namespace vBHXH.FrmUserControl.QD_636
                     {
                         drow = DataTableProcess.CreateRow(this._table, recordForDelete);
                         ListPVSDelete.Remove(recordForDelete);
+                        IdDelete.Remove(recordForDelete.ID);
+                        drow[Check] = true;
                     }
                     else
                     {
