@@ -441,6 +441,8 @@ namespace vBHXH.FrmUserControl.QD_636
                     {
                         newRow = _table.CreateRow(rowDelete);
                         ListPVSDelete.Remove(rowDelete);
+                        IdDelete.Remove(rowDelete.ID);
+                        newRow[AppData.IsUpdate] = true;
                     }
                     else
                     {
