@@ -449,6 +449,8 @@ namespace vBHXH.FrmUserControl.QD_636
                         // Taking it out of the pending deletes stops the restored row from being
                         // deleted at save time.
                         ListPVSDelete.Remove(pvsDelete);
+                        IdDelete.Remove(pvsDelete.ID);
+                        row[Key_QD636.Key_check] = true;
                     }
                     else
                     {
