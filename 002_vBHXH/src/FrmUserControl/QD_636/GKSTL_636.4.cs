@@ -257,15 +257,12 @@ namespace vBHXH.FrmUserControl.QD_636
                                 }
                                 _table.Rows.Add(row);
                                 index++;
+                                ListPVSDelete.Remove(del);
                             }
                             else
                             {
                                 break;
                             }
-                        }
-                        foreach (hs_GKSTL_636 d in listitem636Old)
-                        {
-                            ListPVSDelete.Remove(d);
                         }
 
                     }
