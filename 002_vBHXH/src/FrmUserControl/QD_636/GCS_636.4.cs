@@ -80,7 +80,7 @@ namespace vBHXH.FrmUserControl.QD_636
                             foreach (var item in delPVS)
                             {
                                 // Restores parked rows until the entry has soCon. Any surplus stays in delPVS
-                                // and is still removed from ListPVSDelete just below.
+                                // and in ListPVSDelete.
                                 if (added < soCon)
                                 {
                                     DataRow row = _table.CreateRow<Domain.hs_GCS_636>(item);
@@ -109,12 +109,9 @@ namespace vBHXH.FrmUserControl.QD_636
                                     }
                                     _table.Rows.Add(row);
                                     added++;
+                                    ListPVSDelete.Remove(item);
                                 }
                                 else break;
-                            }
-                            foreach (var item in delPVS)
-                            {
-                                ListPVSDelete.Remove(item);
                             }
                         }                        
                         // Whatever soCon is not covered by existing and restored rows is filled with new rows.
@@ -232,12 +229,9 @@ namespace vBHXH.FrmUserControl.QD_636
                                 }
                                 _table.Rows.Add(row);
                                 count++;
+                                ListPVSDelete.Remove(item);
                             }
                             else break;
-                        }
-                        foreach (var item in delPVS)
-                        {
-                            ListPVSDelete.Remove(item);
                         }
                     }
 
