@@ -662,6 +662,22 @@ namespace vBHXH.Tests.Declarations
             Field<Infragistics.Win.UltraWinGrid.UltraGrid>(list, "uG_DanhMucHS").Rows[0].Cells["SoLuong"].Value = "2a";
             Assert.False(list.Ghi_DanhSachHoSo());
         }
+
+        /// <summary>630's BV01: a C70a-HD row whose code is no employee's takes its BV01 row without personnel details.</summary>
+        [Fact]
+        public void A_C70a_HD_row_whose_code_is_no_employees_gets_its_BV01_row()
+        {
+            var kk = Period(6301, "c70a-636");
+            var screen = Open(new _630_OD_TS_DS(kk), kk);
+            screen.CheckHoSo(true, "bv01-636");
+            var c70a = Table(Field<vBHXH.FrmUserControl.QD_636.C70A_636>(screen, "_usercontrol_C70A_636"), "ugDanhSachOmDau").NewRow();
+            c70a["Ma"] = "01"; c70a["HoTen"] = "Nguyễn Văn An"; c70a["IdC70A"] = "C7001"; c70a["IdSort"] = 10000001;
+            var bv01 = Field<vBHXH.FrmUserControl.QD_636.BV01_636>(screen, "_usercontrol_BV01_636");
+
+            bv01.ChangeData(c70a, true, 0);
+
+            Assert.Equal("C7001", Table(bv01, "ugDanhSach").Rows.Cast<DataRow>().Single()["IdC70A"]);
+        }
     }
 
     /// <summary>
