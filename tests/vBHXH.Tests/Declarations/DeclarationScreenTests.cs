@@ -678,6 +678,28 @@ namespace vBHXH.Tests.Declarations
 
             Assert.Equal("C7001", Table(bv01, "ugDanhSach").Rows.Cast<DataRow>().Single()["IdC70A"]);
         }
+
+        /// <summary>630's NNC: a saved row edited, taken off on C70a-HD and put back keeps the edit when it is saved.</summary>
+        [Fact]
+        public void An_NNC_row_of_630_taken_off_and_put_back_keeps_its_edit_when_saved()
+        {
+            var kk = Period(6301, "c70a-636");
+            var srv = IoC.Resolve<Ihs_NNC_636Service>();
+            srv.AddUpdateDelete(new[] { new hs_NNC_636 { IdRef = kk.ID, Ma = "01", IdC70A = "C7001", IdSort = 10000001, TenConNuoi = "Lê Văn Cường" } }, new int[0]);
+            var screen = Open(new _630_OD_TS_DS(kk), kk);
+            screen.CheckHoSo(true, "nnc-636");
+            var nnc = Field<vBHXH.FrmUserControl.QD_636.NNC_636>(screen, "_usercontrol_NNC_636");
+            var row = Table(nnc, "ugDanhSach").Rows.Cast<DataRow>().Single();
+            row["TenConNuoi"] = "Lê Văn Cương"; row["Check"] = true;
+            var c70a = Table(Field<vBHXH.FrmUserControl.QD_636.C70A_636>(screen, "_usercontrol_C70A_636"), "ugDanhSachOmDau").NewRow();
+            c70a["Ma"] = "01"; c70a["IdC70A"] = "C7001"; c70a["IdSort"] = 10000001;
+
+            nnc.ChangeData(c70a, false, 0);
+            nnc.ChangeData(c70a, true, 0);
+            Assert.True(nnc.SaveAndLoad(), string.Join(" | ", dialogs.Texts));
+
+            Assert.Equal("Lê Văn Cương", srv.GetAll_ByIDRef(kk.ID).Single().TenConNuoi);
+        }
     }
 
     /// <summary>
