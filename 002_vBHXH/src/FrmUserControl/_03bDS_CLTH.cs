@@ -262,7 +262,8 @@ namespace vBHXH.FrmUserControl
             {
                 DeleteRowGrid(ugDanhSach);
                 // After a delete, focus moves to the staff code cell of whichever row becomes
-                // active. Any failure is shown and still reported as success.
+                // active, if any. Any failure is shown and still reported as success.
+                if (ugDanhSach.ActiveRow == null) return true;
                 ugDanhSach.ActiveRow.Cells["M_HosoNhansu"].Activate();
                 ugDanhSach.PerformAction(UltraGridAction.EnterEditMode);
             }
@@ -309,9 +310,8 @@ namespace vBHXH.FrmUserControl
             try
             {
                 FrmCopyData frm = (FrmCopyData)sender;
-                // Both values are value types whose ToString is never empty, so the copy runs
-                // whenever the dialog closes without an exception, whatever button closed it.
-                if (!string.IsNullOrEmpty(frm.IdrefSaoChep.ToString()) && !string.IsNullOrEmpty(frm.khongXoa.ToString()))
+                // The copy runs only when the copy dialog was accepted.
+                if (!string.IsNullOrEmpty(frm.IdrefSaoChep.ToString()) && !string.IsNullOrEmpty(frm.khongXoa.ToString()) && frm.isSaoChep)
                     SaoChep(frm.IdrefSaoChep, frm.khongXoa);
 
             }
@@ -473,7 +473,7 @@ namespace vBHXH.FrmUserControl
 
             if (dt.Rows.Count > 1)
             {
-                for (int k = 1; k < dt.Rows.Count; k++)
+                for (int k = 0; k < dt.Rows.Count; k++)
                     ValidateHighlight.HighlightColumnInColumnClear(dt.Rows[k], dt.Rows[k].Table.Columns[value]);
                 for (int i = 0; i < dt.Rows.Count - 1; i++)
                 {
@@ -501,10 +501,9 @@ namespace vBHXH.FrmUserControl
             if (!ConvertProcess.StrIsNullOrEmpty(row[mapName.NameProperty(p => p.TuNgay)].ToString()) && !ConvertProcess.StrIsNullOrEmpty(row[mapName.NameProperty(p => p.DenNgay)].ToString()))
             {
                 DateTime TuNgay = (DateTime)row[mapName.NameProperty(p => p.TuNgay)], DenNgay = (DateTime)row[mapName.NameProperty(p => p.DenNgay)];
-                // Only year and month are compared here. 15 Mar 2020 to 1 Mar 2020 passes this
-                // check, while Apr 2020 to Mar 2020 and any later year to an earlier one fail. The
-                // day-level rule is enforced when the cell is edited.
-                if (TuNgay.Year == DenNgay.Year && TuNgay.Month > DenNgay.Month || TuNgay.Year > DenNgay.Year)
+                // The full dates are compared here, so 15 Mar 2020 to 1 Mar 2020 fails this
+                // check. The stricter rule is enforced when the cell is edited.
+                if (TuNgay > DenNgay)
                 {
                     row.SetColumnError(row.Table.Columns[mapName.NameProperty(p => p.DenNgay)], "'Từ ngày' không thể lớn hơn 'Đến ngày'");
                     returns = false;
