@@ -346,7 +346,7 @@ namespace vBHXH.FrmUserControl
             bool HasError = false;
             if (dt.Rows.Count > 1)
             {
-                for (int k = 1; k < dt.Rows.Count; k++)
+                for (int k = 0; k < dt.Rows.Count; k++)
                     ValidateHighlight.HighlightColumnInColumnClear(dt.Rows[k], dt.Rows[k].Table.Columns[value]);
                 //so sánh giá trị hiện tại với giá trị tiếp theo trong tập dữ liệu
                 for (int i = 0; i < dt.Rows.Count - 1; i++)
@@ -450,9 +450,8 @@ namespace vBHXH.FrmUserControl
             try
             {
                 var frm = (FrmCopyData)sender;
-                // Both values are value types, so their string forms are never empty and the copy
-                // runs whenever the dialog closes, including on cancel.
-                if (!string.IsNullOrEmpty(frm.IdrefSaoChep.ToString()) && !string.IsNullOrEmpty(frm.khongXoa.ToString()))
+                // The copy runs only when the copy dialog was accepted.
+                if (!string.IsNullOrEmpty(frm.IdrefSaoChep.ToString()) && !string.IsNullOrEmpty(frm.khongXoa.ToString()) && frm.isSaoChep)
                     SaoChep(frm.IdrefSaoChep, frm.khongXoa);
             }
             catch (Exception ex)
