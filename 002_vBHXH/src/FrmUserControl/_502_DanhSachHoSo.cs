@@ -173,7 +173,7 @@ namespace vBHXH.FrmUserControl
 
                     if (loai == 10310)
                     {
-                        for (int i = 0; i < lstHs.Count; i++)
+                        for (int i = lstHs.Count - 1; i >= 0; i--)
                         {
                             if (lstHs[i].ID == 1692)
                             {
@@ -237,7 +237,7 @@ namespace vBHXH.FrmUserControl
 
         /// <summary>
         /// Saves the slip first, because every list row stores the slip ID in HoSoId. Errors are
-        /// shown to the user, not rethrown, so the caller still sees success.
+        /// passed on to the caller, which shows them and returns false.
         /// </summary>
         private void Ghi_danhsachhoso(int idref)
         {
@@ -309,9 +309,9 @@ namespace vBHXH.FrmUserControl
                 }
             }
 
-            catch (Exception ex)
+            catch (Exception)
             {
-                FormatProcess.ShowException(ex);
+                throw;
             }
         }
         #endregion
@@ -421,8 +421,8 @@ namespace vBHXH.FrmUserControl
                 uG_DanhMucHS.DisplayLayout.Bands[0].Columns[3].Width = 50;
                 uG_DanhMucHS.DisplayLayout.Bands[0].Columns[4].Width = 50;
 
-                // This assumes the grid has at least one row.
-                this.uG_DanhMucHS.Rows[0].Cells[2].Activation = Activation.NoEdit;
+                if (this.uG_DanhMucHS.Rows.Count > 0)
+                    this.uG_DanhMucHS.Rows[0].Cells[2].Activation = Activation.NoEdit;
 
                 //Ẩn cột id
                 uG_DanhMucHS.DisplayLayout.Bands[0].Columns["ID"].Hidden = true;
