@@ -143,11 +143,11 @@ namespace vBHXH.FrmUserControl
                     hsos = hsos.OrderBy(c => c.ThuTu).ToList();
 
                     // For declaration type 10310 the document with ID 1692 is dropped from the
-                    // template. RemoveAt inside a forward loop skips the element that slides into
-                    // index i, so two adjacent matches would leave the second one in place.
+                    // template. The loop runs backwards so RemoveAt never shifts an element still
+                    // to be checked.
                     if (loai == 10310)
                     {
-                        for (int i = 0; i < hsos.Count; i++)
+                        for (int i = hsos.Count - 1; i >= 0; i--)
                         {
                             if (hsos[i].ID == 1692)
                             {
