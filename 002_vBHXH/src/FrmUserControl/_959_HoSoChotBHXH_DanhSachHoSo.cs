@@ -146,7 +146,7 @@ namespace vBHXH.FrmUserControl
                     dmhoso = dmhoso.OrderBy(c => c.ThuTu).ToList();
                     if (loai_thu == 10310)
                     {
-                        for (int i = 0; i < dmhoso.Count; i++)
+                        for (int i = dmhoso.Count - 1; i >= 0; i--)
                         {
                             if (dmhoso[i].ID == 1692)
                             {
