@@ -134,11 +134,11 @@ namespace vBHXH.FrmUserControl
                     var list_loai = _hosoSrv.layTatCaHoSo_TheoLoai(loai.ToString());
                     if (list_loai != null) list.AddRange(list_loai);
                     list = list.OrderBy(c => c.ThuTu).ToList();
-                    // For this type the template with ID 1692 is dropped. After RemoveAt the loop
-                    // index still advances, so an entry right behind a removed one is not checked.
+                    // For this type the template with ID 1692 is dropped. The loop runs backwards
+                    // so RemoveAt never shifts an entry still to be checked.
                     if(loai == 10310)
                     {
-                        for(int i= 0; i< list.Count; i++)
+                        for(int i= list.Count - 1; i>= 0; i--)
                         {
                             if(list[i].ID == 1692)
                             {
