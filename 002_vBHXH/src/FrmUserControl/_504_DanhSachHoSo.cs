@@ -382,9 +382,8 @@ namespace vBHXH.FrmUserControl
                 uG_DanhMucHS.DisplayLayout.Bands[0].Columns[3].Width = 50;
                 uG_DanhMucHS.DisplayLayout.Bands[0].Columns[4].Width = 50;
 
-                // This throws when the grid has no rows, which ends the remaining layout setup in
-                // the catch.
-                uG_DanhMucHS.Rows[0].Cells[2].Activation = Activation.NoEdit;
+                if (uG_DanhMucHS.Rows.Count > 0)
+                    uG_DanhMucHS.Rows[0].Cells[2].Activation = Activation.NoEdit;
                 uG_DanhMucHS.DisplayLayout.Bands[0].Columns["DanhSachHSId"].Hidden = true;
                 uG_DanhMucHS.DisplayLayout.Bands[0].Columns["BangDuLieu"].Hidden = true;
                 uG_DanhMucHS.DisplayLayout.Bands[0].Columns["LoaiHienThi"].Hidden = true;
