@@ -522,9 +522,8 @@ namespace vBHXH.FrmUserControl
                 uG_DanhMucHS.DisplayLayout.Bands[0].Columns[2].Width = 200;
                 uG_DanhMucHS.DisplayLayout.Bands[0].Columns[3].Width = 50;
                 uG_DanhMucHS.DisplayLayout.Bands[0].Columns[4].Width = 50;
-                // Assumes at least one row. An empty source throws here, and the exception is
-                // shown.
-                uG_DanhMucHS.Rows[0].Cells[2].Activation = Infragistics.Win.UltraWinGrid.Activation.Disabled;
+                if (uG_DanhMucHS.Rows.Count > 0)
+                    uG_DanhMucHS.Rows[0].Cells[2].Activation = Infragistics.Win.UltraWinGrid.Activation.Disabled;
                 uG_DanhMucHS.DisplayLayout.Bands[0].Columns["ID"].Hidden = true;
                 uG_DanhMucHS.DisplayLayout.Bands[0].Columns["BangDuLieu"].Hidden = true;
                 uG_DanhMucHS.DisplayLayout.Bands[0].Columns["LoaiHienThi"].Hidden = true;
