@@ -123,11 +123,10 @@ namespace vBHXH.FrmUserControl
                     {
                         lbIDPhieuGiaoNhan = p.ID.ToString();
                         // CT6 is read as dd/MM/yyyy, and today's date is used when it is null. The
-                        // DateTime built from it is not kept, but a CT6 in another format throws
-                        // here, and the whole load then falls through to the catch with the column
-                        // set still empty.
-                        string[] date = p.CT6 == null ? DateTime.Now.ToString("dd/MM/yyyy").Split('/') : p.CT6.Split('/');
-                        DateTime DateEdit = new DateTime(int.Parse(date[2]), int.Parse(date[1]), int.Parse(date[0]));
+                        // DateTime built from it is not kept, and a CT6 in another format is ignored.
+                        DateTime DateEdit;
+                        DateTime.TryParseExact(p.CT6 ?? DateTime.Now.ToString("dd/MM/yyyy"), "d/M/yyyy",
+                                  System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out DateEdit);
                     }
                 }
                 else
