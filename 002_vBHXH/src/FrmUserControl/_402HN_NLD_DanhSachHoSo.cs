@@ -132,8 +132,9 @@ namespace vBHXH.FrmUserControl
                         // When several slips exist for IdRef, the last one in the list becomes the
                         // one later saves update.
                         lbIDPhieuGiaoNhan = item.ID.ToString();
-                        var NgayInHanh = item.CT6 == null ? DateTime.Now.ToString("dd/MM/yyyy").Split('/') : item.CT6.Split('/');
-                        var NgayInHanh2 = new DateTime((int.Parse(NgayInHanh[2])), (int.Parse(NgayInHanh[1])), (int.Parse(NgayInHanh[0])));
+                        DateTime NgayInHanh2;
+                        DateTime.TryParseExact(item.CT6 ?? DateTime.Now.ToString("dd/MM/yyyy"), "d/M/yyyy",
+                                  System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out NgayInHanh2);
                     }
 
                 }
@@ -291,9 +292,9 @@ namespace vBHXH.FrmUserControl
                 }
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                FormatProcess.ShowException(ex, false, "");
+                throw;
             }
         }
         #endregion
