@@ -790,5 +790,24 @@ namespace vBHXH.Tests.Declarations
 
             Assert.True(tk03.ValidateData());
         }
+
+        [Fact]
+        public void The_fifth_form_of_150_ticked_in_its_dossier_list_is_saved_ticked()
+        {
+            var period = Period("150", 7);
+            for (int i = 1; i <= 5; i++)
+                IoC.Resolve<IdanhsachhosoService>().Add_danhsachhoso(new danhsachhoso { RefID = period.ID, STT = i.ToString(), Ten = "Giấy tờ " + i, BangDuLieu = "", LoaiHienThi = 1 });
+            var screen = Open(new _959_CheDoHuuTri(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
+            var list = Find<_959_CheDoHuuTri_DanhSachHoSo>(screen);
+            var grid = Find<UltraGrid>(list);
+            // The user ticks the fifth row; the list hears of it as the grid's CellChange.
+            Activate(grid, grid.Rows[4].Cells["TrangThaiChon"]);
+            grid.Rows[4].Cells["TrangThaiChon"].Value = true;
+            list.GetType().GetMethod("uG_DanhSachHS_103_CellChange", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(list, new object[] { grid, new CellEventArgs(grid.Rows[4].Cells["TrangThaiChon"]) });
+
+            Assert.True(screen.ClickF5(), string.Join(" | ", messages));
+            Assert.True(IoC.Resolve<IdanhsachhosoService>().GetAll_HoSo_ByIDRef(period.ID).Single(r => r.STT == "5").TrangThaiChon, string.Join(" | ", messages));
+        }
     }
 }
