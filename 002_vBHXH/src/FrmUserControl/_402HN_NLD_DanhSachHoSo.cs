@@ -340,9 +340,9 @@ namespace vBHXH.FrmUserControl
                 e.Layout.Override.RowSizing = Infragistics.Win.UltraWinGrid.RowSizing.AutoFree;
                 e.Layout.Override.CellMultiLine = Infragistics.Win.DefaultableBoolean.True;
                 BaseClass.FixGrid((UltraGrid)sender, false, false);
-                // Quantity starts hidden for the whole column. LoadDataGridview then reveals it
+                // The quantity column is shown. LoadDataGridview then reveals its cell
                 // per ticked row.
-                if (((UltraGrid)sender).DisplayLayout.Bands[0].Columns.Exists("SoLuong")) ((UltraGrid)sender).DisplayLayout.Bands[0].Columns["SoLuong"].Hidden = true;
+                if (((UltraGrid)sender).DisplayLayout.Bands[0].Columns.Exists("SoLuong")) ((UltraGrid)sender).DisplayLayout.Bands[0].Columns["SoLuong"].Hidden = false;
                 if (((UltraGrid)sender).DisplayLayout.Bands[0].Columns.Exists("Status"))
                 {
                     ((UltraGrid)sender).DisplayLayout.Bands[0].Columns["Status"].MinWidth = 100;
