@@ -372,10 +372,9 @@ namespace vBHXH.FrmUserControl
                 e.Layout.Override.CellMultiLine = DefaultableBoolean.True;
 
                 BaseClass.FixGrid((UltraGrid)sender, false, false);
-                // SoLuong is hidden here, so the count cell shown or hidden per row in
-                // LoadDataGridview stays out of view while this layout is used.
+                // SoLuong is shown here; LoadDataGridview shows or hides its count cell per row.
                 if (((UltraGrid)sender).DisplayLayout.Bands[0].Columns.Exists("SoLuong"))
-                    ((UltraGrid)sender).DisplayLayout.Bands[0].Columns["SoLuong"].Hidden = true;
+                    ((UltraGrid)sender).DisplayLayout.Bands[0].Columns["SoLuong"].Hidden = false;
                 if (((UltraGrid)sender).DisplayLayout.Bands[0].Columns.Exists("TrangThaiChon"))
                 {
                     ((UltraGrid)sender).DisplayLayout.Bands[0].Columns["TrangThaiChon"].MinWidth = 100;
