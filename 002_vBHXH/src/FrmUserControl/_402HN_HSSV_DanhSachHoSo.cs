@@ -388,9 +388,9 @@ namespace vBHXH.FrmUserControl
                 // FixGrid runs before these settings, so the SoLuong and TrangThaiChon settings
                 // below take precedence over whatever it applies to them.
                 BaseClass.FixGrid((UltraGrid)sender, false, false);
-                // SoLuong is hidden at the column level here, while LoadDataGridview toggles
+                // SoLuong is shown at the column level here, while LoadDataGridview toggles
                 // individual quantity cells.
-                if (((UltraGrid)sender).DisplayLayout.Bands[0].Columns.Exists("SoLuong")) ((UltraGrid)sender).DisplayLayout.Bands[0].Columns["SoLuong"].Hidden = true;
+                if (((UltraGrid)sender).DisplayLayout.Bands[0].Columns.Exists("SoLuong")) ((UltraGrid)sender).DisplayLayout.Bands[0].Columns["SoLuong"].Hidden = false;
                 if (((UltraGrid)sender).DisplayLayout.Bands[0].Columns.Exists("TrangThaiChon"))
                 {
                     ((UltraGrid)sender).DisplayLayout.Bands[0].Columns["TrangThaiChon"].MinWidth = 100;
