@@ -363,7 +363,7 @@ namespace vBHXH.FrmUserControl
             try
             {
                 if (((UltraGrid)sender).DisplayLayout.Bands[0].Columns.Exists("SoLuong"))
-                    ((UltraGrid)sender).DisplayLayout.Bands[0].Columns["SoLuong"].Hidden = true;
+                    ((UltraGrid)sender).DisplayLayout.Bands[0].Columns["SoLuong"].Hidden = false;
                 if (((UltraGrid)sender).DisplayLayout.Bands[0].Columns.Exists("CheckState"))
                 {
                     ((UltraGrid)sender).DisplayLayout.Bands[0].Columns["CheckState"].MinWidth = 100;
