@@ -404,7 +404,7 @@ namespace vBHXH.FrmUserControl.CV_3968_2021
             {
 
                 if (((UltraGrid)sender).DisplayLayout.Bands[0].Columns.Exists("SoLuong"))
-                    ((UltraGrid)sender).DisplayLayout.Bands[0].Columns["SoLuong"].Hidden = true;
+                    ((UltraGrid)sender).DisplayLayout.Bands[0].Columns["SoLuong"].Hidden = false;
                 if (((UltraGrid)sender).DisplayLayout.Bands[0].Columns.Exists("TrangThai"))
                 {
                     ((UltraGrid)sender).DisplayLayout.Bands[0].Columns["TrangThai"].MinWidth = 100;
