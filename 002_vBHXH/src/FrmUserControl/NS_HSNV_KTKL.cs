@@ -275,7 +275,6 @@ namespace vBHXH.FrmUserControl
         private void btnXoa_Click(object sender, EventArgs e)
         {
             XoaDong();
-            LoadDetail();
         }
     }
 }
