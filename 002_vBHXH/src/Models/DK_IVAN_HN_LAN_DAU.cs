@@ -46,10 +46,8 @@ namespace vBHXH.Models
                     // An empty or null title falls back to the fixed default position name.
                     Content.PositionName = string.IsNullOrEmpty(dangkyDichvu.ChucDanh) ? "Giám đốc" : dangkyDichvu.ChucDanh;
                     Content.IdentityNumber = dangkyDichvu.SoCMND;
-                    // Strips the international prefix. The shorter "0084" is removed first, so
-                    // "008484..." loses only its first "0084" and keeps the second "84"; the later
-                    // replaces only act on what remains.
-                    Content.Phone = dangkyDichvu.SoDienThoai.Replace("0084", "").Replace("008484", "").Replace("00484", "").Trim();
+                    // Strips a leading international prefix; digits inside the number are kept.
+                    Content.Phone = StripPrefix(dangkyDichvu.SoDienThoai.Trim()).Trim();
                     Content.ContactEmail = dangkyDichvu.Email;
                     Content.Contact = dangkyDichvu.NguoiGiaoDich;
                     Content.Mobile = StripPrefix(dangkyDichvu.Mobile.Trim()).Trim();
