@@ -434,5 +434,18 @@ namespace vBHXH.Tests.Staff
                     .Cast<System.Data.DataRow>().Select(r => Convert.ToString(r["ho_ten"]).Trim() + "|" + r["phong_ban"]).OrderBy(x => x).ToArray());
             }
         }
+
+        [Fact]
+        public void The_expired_card_list_shows_an_employee_whose_card_names_no_clinic()
+        {
+            var staff = IoC.Resolve<Ins_hosonhansuService>();
+            var an = staff.Get_ByID(AddEmployee("Nguyễn Văn An", NhanSu.StaffRecordsTests.AddDepartment("Phòng Kế toán", null), 0))[0];
+            an.NgayHetHanBHYT = DateTime.Today.AddDays(-3).ToString("dd/MM/yyyy"); // no province or clinic chosen
+            staff.AddOrUpdate(an);
+            var cards = new NS_QLDS_HetHanBHYT();
+            DeclarationScreenTests.Field<UltraDateTimeEditor>(cards, "dtpNgay").Value = DateTime.Today;
+            Assert.Equal(new[] { "Nguyễn Văn An" }, Listed(cards, "HoVaTen"));
+        }
+
     }
 }
