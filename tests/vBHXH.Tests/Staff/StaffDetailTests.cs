@@ -447,5 +447,31 @@ namespace vBHXH.Tests.Staff
             Assert.Equal(new[] { "Nguyễn Văn An" }, Listed(cards, "HoVaTen"));
         }
 
+        [Fact]
+        public void The_sick_leave_list_saves_the_row_filled_in_for_one_employee_as_his_only_record()
+        {
+            var pb = IoC.Resolve<Ins_phongbanService>().Get_ByMaPhongBan(NhanSu.StaffRecordsTests.AddDepartment("Phòng Kế toán", null))[0];
+            var staff = IoC.Resolve<Ins_hosonhansuService>();
+            var ids = new[] { "Nguyen Van An", "Tran Thi Binh" }.Select(n => staff.AddOrUpdate(new ns_hosonhansu
+                { HovaTen = n, Ten = n, MaPhongBan = pb.Ma, PhongBanId = pb.ID, CongTyId = company, NgaySinh = "01/02/1990", GioiTinh = 1, DaNghiViec = 2 })).ToList();
+            var codes = ids.Select(i => staff.Get_ByID(i)[0].Ma).ToList();
+            var list = new NS_QLDS_NghiOm();
+            using (var host = new Form())
+            using (var screen = new QLNS_DSNS(list, list.GetType().Name))
+            {
+                host.Controls.Add(screen);
+                host.Show();
+                screen.Load_PhongBan();
+                var grid = DeclarationScreenTests.Field<UltraGrid>(list, "ugDanhSach");
+                var table = (System.Data.DataTable)grid.DataSource; // the list also shows every other record in the shared database
+                foreach (var r in table.Rows.Cast<System.Data.DataRow>().Where(r => !codes.Contains(Convert.ToString(r["IDNhanVien"]))).ToList()) table.Rows.Remove(r);
+                grid.Rows.Single(r => Convert.ToString(r.Cells["IDNhanVien"].Value) == codes[0]).Cells["GhiChu"].Value = "Nam vien 5 ngay"; // An's empty row
+                Call(list, "btnLuu_Click", null); // Lưu
+            }
+            var saved = (IoC.Resolve<Ins_hosonhansu_NghiOmService>().Get_All() ?? new List<ns_hosonhansu_NghiOm>()).Where(x => codes.Contains(x.IDNhanVien));
+            var one = Assert.Single(saved);
+            Assert.Equal(codes[0], one.IDNhanVien);
+            Assert.Equal("Nam vien 5 ngay", one.GhiChu);
+        }
     }
 }
