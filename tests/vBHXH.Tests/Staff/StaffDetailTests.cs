@@ -473,5 +473,15 @@ namespace vBHXH.Tests.Staff
             Assert.Equal(codes[0], one.IDNhanVien);
             Assert.Equal("Nam vien 5 ngay", one.GhiChu);
         }
+
+        [Fact]
+        public void The_maternity_list_of_a_department_shows_the_staff_on_leave_in_the_department_under_it()
+        {
+            var top = NhanSu.StaffRecordsTests.AddDepartment("Công ty", null);
+            var pb = IoC.Resolve<Ins_phongbanService>().Get_ByMaPhongBan(NhanSu.StaffRecordsTests.AddDepartment("Phòng Kế toán", top))[0];
+            IoC.Resolve<Ins_hosonhansuService>().AddOrUpdate(new ns_hosonhansu
+                { HovaTen = "Trần Thị Bình", MaPhongBan = pb.Ma, PhongBanId = pb.ID, CongTyId = company, NgaySinh = "01/02/1990", GioiTinh = 0, DaNghiViec = 3 });
+            Assert.Equal(new[] { "Trần Thị Bình" }, Listed(new NS_QLDS_NghiThaiSan(), "HoTenNV")); // the top department, with the one under it
+        }
     }
 }
