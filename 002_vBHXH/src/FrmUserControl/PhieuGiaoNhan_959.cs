@@ -226,7 +226,8 @@ namespace vBHXH.FrmUserControl
                     item.IdRef = int.Parse(IdRef);
                     break;
                 }
-                _pgn959Service.Add_or_Update_959(item);
+                if (uG_PhieuGiaoNhan_959.Rows.Count > 0)
+                    _pgn959Service.Add_or_Update_959(item);
             }
             catch (Exception ex)
             {
@@ -284,6 +285,7 @@ namespace vBHXH.FrmUserControl
             if (_frm.ShowDialog() == DialogResult.OK)
             {
             }
+            _frm.Dispose();
         }
         /// <summary>
         /// Mở form nạp dự liệu
@@ -310,6 +312,7 @@ namespace vBHXH.FrmUserControl
                     FormatProcess.ShowException(ex, false);
                 }
             }
+            _frm.Dispose();
         }
 
         public override void FocusElement()
