@@ -121,6 +121,7 @@ namespace vBHXH.FrmUserControl
             catch (Exception ex)
             {
                 ex.ShowException();
+                return false;
             }
             return true;
         }
@@ -144,6 +145,7 @@ namespace vBHXH.FrmUserControl
             catch (Exception ex)
             {
                 ex.ShowException();
+                return false;
             }
             return true;
 
