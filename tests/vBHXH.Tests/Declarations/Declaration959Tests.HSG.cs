@@ -184,5 +184,31 @@ namespace vBHXH.Tests.Declarations
                 Assert.Equal("Ngày 17 tháng 12 năm 2026", sheet.Cells[8, 1].Value);
             }
         }
+
+        [Fact]
+        public void The_same_deceased_picked_again_on_the_16_HSB_of_160_keeps_the_relatives()
+        {
+            var code = Staff("Đinh Văn Hậu")[0];
+            IoC.Resolve<Ins_hosonhansu_GiaDinhService>().AddOrUpdate(new ns_hosonhansu_GiaDinh { Ma_GiaDinh = code, HoTen = "Đinh Thị Mai", QuanHe = "Vợ", NamSinh = "1992", CCNS = 2 });
+            var period = Period("160", 7);
+            var screen = Open(new _959_HSG(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
+            Tick(screen, "hsg_16_hsb");
+            screen.CheckHoSo(null, true, "hsg_16_hsb", "", "");
+            var form = Find<HSG_16_HSB>(screen);
+            IoC.Resolve<Ihsg_16HSB_dtService>().CreateNew(new hsg_16HSB_dt { IdRef = period.ID + 1, HovaTen_NT = "Lê Văn Tâm" }); // another period's relative
+            var names = Find<System.Windows.Forms.ComboBox>(Find<UltraCombo>(form));
+            names.SelectedItem = "Đinh Văn Hậu";
+            ((Infragistics.Win.UltraWinEditors.UltraDateTimeEditor)form.Controls.Find("txtNgayChet", true)[0]).Value = new DateTime(2026, 11, 1);
+            form.Controls.Find("txtHovaTen_UQ", true)[0].Text = "Đinh Thị Mai";
+            Assert.True(screen.ClickF5());
+            Find<UltraCombo>(form).Text = ""; // the box cleared and the same person picked again
+            names.SelectedItem = "Đinh Văn Hậu";
+
+            var grid = (UltraGrid)form.Controls.Find("ugDanhSach", true)[0];
+            Assert.Equal(new[] { "Đinh Thị Mai" }, grid.Rows.Select(r => r.Cells["HovaTen_NT"].Value.ToString()));
+            // Saved again: the relative stored first is replaced by the one picked again, and only that.
+            Assert.True(screen.ClickF5());
+            Assert.Equal(new[] { "Đinh Thị Mai" }, IoC.Resolve<Ihsg_16HSB_dtService>().GetByIdRef(period.ID).Select(r => r.HovaTen_NT));
+        }
     }
 }
