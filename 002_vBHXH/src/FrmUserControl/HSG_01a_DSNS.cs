@@ -314,6 +314,7 @@ namespace vBHXH.FrmUserControl
         {
             check = false;
             SaveDetail();
+            check = true;
             LoadDetail();
 
         }
