@@ -240,6 +240,7 @@ namespace vBHXH.FrmUserControl
             // storage, so new rows come back with their assigned ids.
             check = false;
             SaveDetail();
+            check = true;
             LoadDetail();
         }
         protected override bool SaveDetail()
