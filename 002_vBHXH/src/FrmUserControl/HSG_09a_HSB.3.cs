@@ -328,6 +328,7 @@ namespace vBHXH.FrmUserControl
 			check = false;
 			SaveMaster();
 			SaveDetail();
+			check = true;
 			LoadDetail();
 			LoadMaster();
 		}
