@@ -63,7 +63,7 @@ namespace nhibernateCor.ServiceImp
             }
         }
         /// <summary>
-        /// Deletes every row under each IdRef in listId, then saves the rows in list, all in one
+        /// Deletes the rows whose Id is in listId, then saves the rows in list, all in one
         /// stateless transaction.
         /// </summary>
         public bool AddUpdateDelete(IEnumerable<hsg_16HSB_dt> list, IEnumerable<int> listId)
@@ -74,13 +74,13 @@ namespace nhibernateCor.ServiceImp
                 try
                 {
                     sessionStateless.BeginTransaction();
-                    // Deletes run before the saves so rows re-inserted for the same IdRef are not
+                    // Deletes run before the saves so rows re-inserted for the same Id are not
                     // wiped out.
                     foreach (var id in listId)
                     {
-                        string sql = @"delete from hsg_16HSB_dt where IdRef =:IdRef";
+                        string sql = @"delete from hsg_16HSB_dt where Id =:Id";
                         var result = sessionStateless.CreateQuery(sql);
-                        result.SetInt32("IdRef", id);
+                        result.SetInt32("Id", id);
                         result.ExecuteUpdate();
                     }
                     foreach (var t in list)
