@@ -404,7 +404,7 @@ public partial class _203_DanhSachHoSo : UserControl
             // after it.
             BaseClass.FixGrid((UltraGrid)sender, false, false);
             if (((UltraGrid)sender).DisplayLayout.Bands[0].Columns.Exists(@"SoLuong"))
-                ((UltraGrid)sender).DisplayLayout.Bands[0].Columns[@"SoLuong"].Hidden = true;
+                ((UltraGrid)sender).DisplayLayout.Bands[0].Columns[@"SoLuong"].Hidden = false;
             if (((UltraGrid)sender).DisplayLayout.Bands[0].Columns.Exists(@"Ok"))
             {
                 ((UltraGrid)sender).DisplayLayout.Bands[0].Columns[@"Ok"].MinWidth = 100;
