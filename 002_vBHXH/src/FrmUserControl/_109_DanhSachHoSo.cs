@@ -371,7 +371,7 @@ namespace vBHXH.FrmUserControl
                 ovv.CellMultiLine = DefaultableBoolean.True;
 
                 BaseClass.FixGrid((UltraGrid)sender, false, false);
-                if (((UltraGrid)sender).DisplayLayout.Bands[0].Columns.Exists(MainResource.SoLuong)) ((UltraGrid)sender).DisplayLayout.Bands[0].Columns[MainResource.SoLuong].Hidden = true;
+                if (((UltraGrid)sender).DisplayLayout.Bands[0].Columns.Exists(MainResource.SoLuong)) ((UltraGrid)sender).DisplayLayout.Bands[0].Columns[MainResource.SoLuong].Hidden = false;
                 if (((UltraGrid)sender).DisplayLayout.Bands[0].Columns.Exists(MainResource.TrangThaiChon))
                 {
                     ((UltraGrid) sender).DisplayLayout.Bands[0].Columns[MainResource.TrangThaiChon].MinWidth = 100;
