@@ -307,7 +307,7 @@ namespace vBHXH.FrmUserControl
             try
             {
                 if (((UltraGrid)sender).DisplayLayout.Bands[0].Columns.Exists("So_Luong_HoSo"))
-                    ((UltraGrid)sender).DisplayLayout.Bands[0].Columns["So_Luong_HoSo"].Hidden = true;
+                    ((UltraGrid)sender).DisplayLayout.Bands[0].Columns["So_Luong_HoSo"].Hidden = false;
                 if (((UltraGrid)sender).DisplayLayout.Bands[0].Columns.Exists("STT_TT"))
                 {
                     ((UltraGrid)sender).DisplayLayout.Bands[0].Columns["STT_TT"].MinWidth = 100;
