@@ -394,6 +394,7 @@ namespace vBHXH.FrmUserControl
             if (StringComparer.OrdinalIgnoreCase.Equals(e.Cell.Column.Index, 3)) // sự kiến check/
             {
                 bool check = bool.Parse(e.Cell.Text);
+                e.Cell.Row.Cells[4].Hidden = !check;
                 // Compares the row index, not the column index, so only the fifth grid row gets
                 // its quantity set to "1" when ticked or cleared when unticked.
                 if (StringComparer.OrdinalIgnoreCase.Equals(e.Cell.Row.Index, 4))

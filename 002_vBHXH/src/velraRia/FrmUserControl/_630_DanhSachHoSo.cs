@@ -278,6 +278,7 @@ namespace vBHXH.FrmUserControl
             if (StringComparer.OrdinalIgnoreCase.Equals(e.Cell.Column.Index, 3))
             {
                 var isStt = bool.Parse(e.Cell.Text);
+                e.Cell.Row.Cells[4].Hidden = !isStt;
                 // When row index 4 is ticked its copy count is set to "1", and when it is unticked
                 // the count is cleared.
                 if (StringComparer.OrdinalIgnoreCase.Equals(e.Cell.Row.Index, 4))
