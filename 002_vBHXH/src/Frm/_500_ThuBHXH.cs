@@ -1506,7 +1506,7 @@ namespace vBHXH.Frm
                     _usercontrolDs.ChangCheckHoSo(false,MainResource.txttk01ts959Moi);
                 }
                 //Danh sách
-                _usercontrolDs.Ghi_DanhSachHoSo();
+                saved = _usercontrolDs.Ghi_DanhSachHoSo();
 
                 return saved;
             }

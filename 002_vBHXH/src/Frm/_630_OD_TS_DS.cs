@@ -974,7 +974,7 @@ namespace vBHXH.Frm
                     }
                 }
                 // The document list is written last, after every tab has saved.
-                _usercontrolDs.Ghi_DanhSachHoSo();
+                status = _usercontrolDs.Ghi_DanhSachHoSo();
                 return status;
             }
             catch (Exception ex)
@@ -1158,7 +1158,7 @@ namespace vBHXH.Frm
             {
                 _usercontrol_TDGDT_636.SaveTemporary();
             }
-            _usercontrolDs.Ghi_DanhSachHoSo();
+            if (_usercontrolDs.Ghi_DanhSachHoSo())
             ZMessageNotify.Ok("Lưu nháp thành công", @"Thông báo");
         }
 

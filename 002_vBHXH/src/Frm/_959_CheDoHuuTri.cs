@@ -916,7 +916,7 @@ namespace vBHXH.Frm
                 if (validatedanhsach)
                 {
                     // The document list is written before the individual documents.
-                    _usercontrolDs.Ghi_DanhSachHoSo();
+                    valued = _usercontrolDs.Ghi_DanhSachHoSo();
 
                     #region PGN 606 
                     if (ultraTabPage_PGN.Tab.Visible)

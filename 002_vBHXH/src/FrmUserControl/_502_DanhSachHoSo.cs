@@ -276,6 +276,7 @@ namespace vBHXH.FrmUserControl
                 }
 
 
+                uG_DanhMucHS.UpdateData();
                 foreach (UltraGridRow row in uG_DanhMucHS.Rows)
                 {
                     string id = row.Cells[0].Value.ToString();

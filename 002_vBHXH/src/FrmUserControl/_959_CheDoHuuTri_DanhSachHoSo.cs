@@ -246,6 +246,7 @@ namespace vBHXH.FrmUserControl
                     _idPhieuGiaoNhan = ds.HoSoId.ToString();
                 }
 
+                uG_DanhMucHS.UpdateData();
                 foreach (UltraGridRow uGridRow in uG_DanhMucHS.Rows)
                 {
                   

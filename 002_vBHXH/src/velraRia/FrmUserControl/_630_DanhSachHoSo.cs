@@ -268,7 +268,7 @@ namespace vBHXH.FrmUserControl
         public delegate void CustomHandlerCheckHasData(CellEventArgs e);
         private void uG_DanhSachHS_600_CellChange(object sender, CellEventArgs e)
         {
-            TabHasData(e);
+            if (e.Cell.Column.Index == 3) TabHasData(e);
         }
 
         public void cellChange(CellEventArgs e)
