@@ -271,6 +271,7 @@ namespace vBHXH.FrmUserControl
             if (StringComparer.OrdinalIgnoreCase.Equals(e.Cell.Column.Index, 3))
             {
                   bool status = bool.Parse(e.Cell.Text);
+                e.Cell.Row.Cells[4].Hidden = !status;
                 // This compares the row index, not the column, with 4; only the fifth row gets its
                 // column 4 (SoLuong) set to "1" when ticked and emptied when unticked.
                 if (StringComparer.OrdinalIgnoreCase.Equals(e.Cell.Row.Index, 4))
