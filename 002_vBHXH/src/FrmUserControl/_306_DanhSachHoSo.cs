@@ -396,6 +396,7 @@ namespace vBHXH.FrmUserControl
                 if (StringComparer.OrdinalIgnoreCase.Equals(e.Cell.Column.Index, 3))
                 {
                     stateChance = bool.Parse(e.Cell.Text);
+                    e.Cell.Row.Cells[4].Hidden = !stateChance;
                 }
                 else if (StringComparer.OrdinalIgnoreCase.Equals(e.Cell.Column.Index, 4))
                 {
