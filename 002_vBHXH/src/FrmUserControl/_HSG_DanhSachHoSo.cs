@@ -346,6 +346,7 @@ namespace vBHXH.FrmUserControl
             if (StringComparer.OrdinalIgnoreCase.Equals(e.Cell.Column.Index, 3))
             {
                 var b = bool.Parse(e.Cell.Text);
+                e.Cell.Row.Cells[4].Hidden = !b;
                 // Only the row at index 4 gets a default quantity of 3 when ticked, and it is
                 // cleared when unticked.
                 if (StringComparer.OrdinalIgnoreCase.Equals(e.Cell.Row.Index, 4))
