@@ -317,6 +317,7 @@ namespace vBHXH.FrmUserControl.CV_3968_2021
             if (StringComparer.OrdinalIgnoreCase.Equals(e.Cell.Column.Index, 3))
             {
                 bool isCheckPon = bool.Parse(e.Cell.Text);
+                e.Cell.Row.Cells["SoLuong"].Hidden = !isCheckPon;
                 if (StringComparer.OrdinalIgnoreCase.Equals(e.Cell.Row.Index, 4)) e.Cell.Row.Cells[4].Value = bool.Parse(e.Cell.Text) ? "1" : "";
                 if (ConvertProcess.StrNotNullOrEmpty(e.Cell.Row.Cells["BangDuLieu"].Value.ToString().ToLower()) && !e.Cell.Row.Cells["BangDuLieu"].Value.ToString().ToLower().Equals(MainResource.txths_attachfile))
                 {
