@@ -165,7 +165,6 @@ namespace vBHXH.FrmUserControl
                     frmLinkDataHSNS_TK01.ShowDialog();
                     ZThreadLoadingFrm.ShowForm("Chờ xíu", 0);
                     linkdata(frmLinkDataHSNS_TK01);
-                    frmLinkDataHSNS_TK01.Dispose();
                 }
             }
             catch (Exception exception)

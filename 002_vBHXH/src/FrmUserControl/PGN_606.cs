@@ -479,7 +479,7 @@ namespace vBHXH.FrmUserControl
 			}
 			catch (Exception ex)
 			{
-				System.Windows.Forms.MessageBox.Show(ex.Message);
+				vBHXH.Utils.FormatProcess.ShowException(ex);
 				return;
 			}
 		}

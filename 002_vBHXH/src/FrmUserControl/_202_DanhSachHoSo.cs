@@ -15,7 +15,7 @@ namespace vBHXH.FrmUserControl
     public class _202_DanhSachHoSo : UserControl
     {
         private string idPhieuGiaoNhan;
-        private bool _luuLoi;
+        private bool _ghiLoi;
         private readonly IhosoService _hosoSrv;
         private readonly IdanhsachhosoService _danhsachhosoSrv;
         private readonly Ihs_phieugiaonhanService _hsPhieugiaonhanSrv;
@@ -190,7 +190,7 @@ namespace vBHXH.FrmUserControl
             try
             {
                 Ghi_danhsachhoso(int.Parse(IdRef));
-                return !_luuLoi;
+                return !_ghiLoi;
             }
             catch (Exception ex)
             {
@@ -203,7 +203,7 @@ namespace vBHXH.FrmUserControl
         {
             try
             {
-                _luuLoi = false;
+                _ghiLoi = false;
                 var phieuGiaoNhan = new hs_phieugiaonhan();
                 // A single model object is reused for every row. Each row overwrites the fields
                 // before it is written.
@@ -273,7 +273,7 @@ namespace vBHXH.FrmUserControl
             }
             catch (Exception ex)
             {
-                _luuLoi = true;
+                _ghiLoi = true;
                 FormatProcess.ShowException(ex);
             }
         }

@@ -252,7 +252,7 @@ namespace vBHXH.FrmUserControl
                     // An empty quantity is stored as 0, matching the empty display of 0 on load.
                     danhsachhoso1.SoLuong = !string.IsNullOrEmpty(cellValue5.ToString()) ? int.Parse(cellValue5.ToString()) : 0;
                     danhsachhoso1.BangDuLieu = cellValue6.ToString();
-                    danhsachhoso1.LoaiHienThi = string.IsNullOrEmpty(cellValue7.ToString()) ? new danhsachhoso().LoaiHienThi : int.Parse(cellValue7.ToString());
+                    danhsachhoso1.LoaiHienThi = string.IsNullOrEmpty(cellValue7.ToString()) ? 0 : int.Parse(cellValue7.ToString());
                     danhsachhoso1.LoaiVanBan = MainResource.txt305;
                     danhsachhoso1.Ten2 = cellValue8.ToString();
                     danhsachhoso1.BoSung1 = row.Cells["BoSung1"].Value.ToString();

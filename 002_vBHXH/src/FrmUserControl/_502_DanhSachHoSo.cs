@@ -250,7 +250,7 @@ namespace vBHXH.FrmUserControl
                     Thang = int.Parse(Thang),
                     Nam = int.Parse(Nam),
                     Loai = int.Parse(MaThuTuc),
-                    CT4 = DateTime.Now.ToString("yyyyMMddhhmmss"),
+                    CT4 = DateTime.Now.ToString("yyyyMMddHHmmss"),
                     CT7 = vBHXH.Frm.DangNhap.TaiKhoanId.ToString(),
                     CT8 = "Kê khai",
                     CT9 = "ThuBHXH"

@@ -74,8 +74,7 @@ namespace nhibernateCor.ServiceImp
                 try
                 {
                     sessionStateless.BeginTransaction();
-                    // Deletes run before the saves so rows re-inserted for the same Id are not
-                    // wiped out.
+                    // The queued rows are deleted before the saves.
                     foreach (var id in listId)
                     {
                         string sql = @"delete from hsg_16HSB_dt where Id =:Id";
