@@ -44,9 +44,9 @@ namespace vBHXH.Utils
 
         public NoiDung()
         {
-            thongTinHoSoField = new BaoHiemDienTuThongTinHoSo();
-            thongTinDonViField = new BaoHiemDienTuThongTinDonVi();
-            thongTinIVANField = new BaoHiemDienTuThongTinIVAN();
+            ThongTinHoSo = new BaoHiemDienTuThongTinHoSo();
+            ThongTinDonVi = new BaoHiemDienTuThongTinDonVi();
+            ThongTinIVAN = new BaoHiemDienTuThongTinIVAN();
         }
     }
 
