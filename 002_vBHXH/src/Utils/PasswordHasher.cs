@@ -8,22 +8,26 @@ namespace vBHXH.Utils
     {
         public static string GenerateHash(string input)
         {
-            MD5 md5Hasher = MD5.Create();
-            var arrInput = Encoding.ASCII.GetBytes(input);
-            var arrOutput = md5Hasher.ComputeHash(arrInput);
-            var sb = new StringBuilder();
-            for (int i = 0; i < arrOutput.Length; i++)
-                sb.Append(arrOutput[i].ToString("X2"));
+            using (MD5 md5Hasher = MD5.Create())
+            {
+                var arrInput = Encoding.ASCII.GetBytes(input);
+                var arrOutput = md5Hasher.ComputeHash(arrInput);
+                var sb = new StringBuilder();
+                for (int i = 0; i < arrOutput.Length; i++)
+                    sb.Append(arrOutput[i].ToString("X2"));
 
-            return sb.ToString();
+                return sb.ToString();
+            }
         }
 
         public static string GenerateSalt(int size = 32)
         {
-            var rng = new RNGCryptoServiceProvider();
-            var buff = new byte[size];
-            rng.GetBytes(buff);
-            return Convert.ToBase64String(buff);
+            using (var rng = new RNGCryptoServiceProvider())
+            {
+                var buff = new byte[size];
+                rng.GetBytes(buff);
+                return Convert.ToBase64String(buff);
+            }
         }
 
         public static string HashPassWithSalt(string password, string salt)
