@@ -15,6 +15,21 @@ namespace vBHXH.Utils
     {
         public static BindingList<int> bindingList = new BindingList<int>();
 
+        private static readonly Dictionary<string, Bitmap> iconCache = new Dictionary<string, Bitmap>();
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static Bitmap LoadIcon(string name)
+        {
+            Bitmap bmp;
+            if (!iconCache.TryGetValue(name, out bmp))
+            {
+                System.IO.Stream s = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(name);
+                bmp = s != null ? new System.Drawing.Bitmap(s) : null;
+                iconCache[name] = bmp;
+            }
+            return bmp;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void CreatTreeView(this UltraTree utDmpb, List<ns_phongban> source, string Ma, UltraTreeNode parentNode, bool activedIMG = true, int soNode = 0)
         {
@@ -60,32 +75,21 @@ namespace vBHXH.Utils
                                 System.Reflection.Assembly _assembly = System.Reflection.Assembly.GetExecutingAssembly();
                                 if (soNode == 1)
                                 {
-                                    System.IO.Stream s = _assembly.GetManifestResourceStream("vBHXH.Icons.branch_icon.png");
-                                    Bitmap _IconBitmap = null;
-                                    if (s != null)
-                                    {
-                                        _IconBitmap = new System.Drawing.Bitmap(s);
-                                    }
+                                    Bitmap _IconBitmap = LoadIcon("vBHXH.Icons.branch_icon.png");
                                     // Applies to all children of parentNode at once; the last
                                     // assignment for this collection decides the icon.
                                     parentNode.Nodes.Override.NodeAppearance.Image = _IconBitmap;
                                 }
                                 else
                                 {
-                                    System.IO.Stream s = _assembly.GetManifestResourceStream("vBHXH.Icons.deparment.png");
-                                    Bitmap _IconBitmap = null;
-                                    if (s != null)
-                                    {
-                                        _IconBitmap = new System.Drawing.Bitmap(s);
-                                    }
+                                    Bitmap _IconBitmap = LoadIcon("vBHXH.Icons.deparment.png");
                                     parentNode.Nodes.Override.NodeAppearance.Image = _IconBitmap;
                                 }
                             }
                         }
-                        // soNode += 1 also changes this frame's soNode, so each later sibling
-                        // passes a larger depth count; only the first child of the first root gets
-                        // soNode == 1 and the branch icon for its sibling collection.
-                        CreatTreeView(utDmpb, source, item.Ma, node, activedIMG, soNode += 1); // de quy
+                        // Each child level is passed this frame's depth plus one, so siblings share
+                        // the same depth count.
+                        CreatTreeView(utDmpb, source, item.Ma, node, activedIMG, soNode + 1); // de quy
                     }
                 }
             }
