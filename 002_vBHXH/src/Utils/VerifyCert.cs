@@ -49,7 +49,7 @@ namespace vBHXH.Utils
                         {
                             temp_info = TEN_CHCNCC.Split(new string[] { "L=" }, StringSplitOptions.None).ToList();
                         }
-                        if (temp_info.Count() >= 1 && ma_so_thue != temp_info[1].Replace("\"", "").Replace("MST:", "").Trim())
+                        if (TEN_CHCNCC.Contains("MST") && ma_so_thue != temp_info[1].Replace("\"", "").Replace("MST:", "").Replace("MST-", "").Trim())
                         {
                             isTaxCodeMatch = false;
                         }
@@ -80,6 +80,10 @@ namespace vBHXH.Utils
                         {
                             isCertValidate = true;
                         }
+                    }
+                    else
+                    {
+                        errmsg = "Mã số thuế hoặc serial chữ ký số không hợp lệ;" + "Ký hồ sơ không thành công!";
                     }
                 }
             }
@@ -115,6 +119,7 @@ namespace vBHXH.Utils
             bool certStatusRevoked = false;
             bool certStatusUnknown = false;
             System.Security.Cryptography.X509Certificates.X509ChainStatus[] x509ChainStatus2 = x509Chain.ChainStatus;
+            x509Chain.Reset();
             for (int i = 0; i < x509ChainStatus2.Length; i++)
             {
                 System.Security.Cryptography.X509Certificates.X509ChainStatus x509ChainStatus = x509ChainStatus2[i];
