@@ -50,7 +50,7 @@ namespace vBHXH.Utils
                 //1.Nguoi phat hanh   
                 TempFileModel = TempFileModel.Replace("##Ngay_in##", string.Format("Ngày {0} tháng {1} năm {2}", DateTime.Now.Day, DateTime.Now.Month, DateTime.Now.Year));
                 //2.Thông tin về tài khoản
-                TempFileModel = TempFileModel.Replace("##Mau_01B-HSB-166##", string.Format("Từ tháng {0} năm {1} đến tháng {0} năm {2} ", ms.Dot, ms.Thang, ms.Nam));
+                TempFileModel = TempFileModel.Replace("##Mau_01B-HSB-166##", string.Format("Từ tháng {1} năm {2} đến tháng {1} năm {2} ", ms.Dot, ms.Thang, ms.Nam));
                 // The account and unit fields are replaced in this order. A value that itself
                 // contains a later "##...##" marker would also be replaced by that later step.
                 TempFileModel = TempFileModel.Replace("##Ma_so_ngan_hang##", ms.SoTaiKhoan);
