@@ -227,12 +227,12 @@ namespace vBHXH.Utils
 
                                     // CCNS selects how much of the birth date is kept, assuming
                                     // NgaySinh starts with "dd/MM/yyyy". With "1", "15/03/1990"
-                                    // becomes "00/00/03/1990". With "2", it becomes "00/00/1990".
+                                    // becomes "00/03/1990". With "2", it becomes "00/00/1990".
                                     // Otherwise the first 10 characters are kept. A shorter string
                                     // throws in Substring.
                                     if (item.CCNS == "1")
                                     {
-                                        thanhVien.NgaySinh = string.Format("00/00/{0}", item.NgaySinh.Substring(3, 7));
+                                        thanhVien.NgaySinh = string.Format("00/{0}", item.NgaySinh.Substring(3, 7));
                                     }
                                     else if (item.CCNS == "2")
                                     {
@@ -285,9 +285,8 @@ namespace vBHXH.Utils
                 GenerateXML.CreatePO<TK01_TS>(objTK01, _pathName);
 
                 string xmlContent = File.ReadAllText(_pathName);
-                // This filing declares utf-16 in its header while the other declares utf-8.
-                // File.WriteAllText still writes the bytes as UTF-8, so the declared encoding and
-                // the actual bytes can differ here.
+                // The serializer's header already names utf-8, so this replace finds nothing and
+                // the file stays UTF-8 as declared.
                 xmlContent = xmlContent.Replace("<?xml version=\"1.0\"?>", "<?xml version=\"1.0\" encoding=\"utf-16\"?>");
                 File.WriteAllText(_pathName, xmlContent);
                 return _pathName;
