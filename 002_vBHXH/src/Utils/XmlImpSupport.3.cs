@@ -385,7 +385,7 @@ namespace vBHXH.Utils
                         NgaySinh = ConvertProcess.ToStringByCCNS( dt.NgaySinh, ConvertProcess.ToInt( dt.CCNS ) ),
                         GioiTinh = ConvertProcess.IsNotNullOrEmpty( dt.GioiTinh ) ? dt.GioiTinh == "1" ? "0" : "1" : string.Empty,
                         QuocTich = dt.QuocTich ?? "",
-                        DanToc = dt.DanToc != null ? string.Format( "{0:000}", int.Parse( dt.DanToc ) ) ?? "" : "",
+                        DanToc = !ConvertProcess.StrIsNullOrEmpty( dt.DanToc ) ? string.Format( "{0:000}", int.Parse( dt.DanToc ) ) ?? "" : "",
                         Matinh_KS = dt.MaTinh_KS ?? "",
                         Mahuyen_KS = dt.MaHuyen_KS ?? "",
                         Maxa_KS = ConvertProcess.IsNotNullOrEmpty( dt.MaXa_KS ) ? dt.MaXa_KS : "00000",
@@ -433,12 +433,12 @@ namespace vBHXH.Utils
                                 tvien.HoTen = tmpThanhVien595.HoTen;
                                 tvien.MasoBHXH = tmpThanhVien595.MaSoBHXH ?? "";
                                 if ( !ConvertProcess.StrIsNullOrEmpty( tmpThanhVien595.NgaySinh ) ) {
-                                    // The birth-date precision comes from the insured row's CCNS,
-                                    // not from the member's own value.
-                                    if ( dt.CCNS == 1 ) {
+                                    // The birth-date precision comes from the member's own CCNS
+                                    // value.
+                                    if ( tmpThanhVien595.CCNS == "1" ) {
                                         tvien.NgaySinh = string.Format( "01/{0}", tmpThanhVien595.NgaySinh.Substring( 3, 7 ) );
                                     }
-                                    else if ( dt.CCNS == 2 ) {
+                                    else if ( tmpThanhVien595.CCNS == "2" ) {
                                         tvien.NgaySinh = string.Format( "01/{0}", tmpThanhVien595.NgaySinh.Substring( 6, 4 ) );
                                     }
                                     else {
