@@ -314,12 +314,12 @@ namespace vBHXH.Utils
                 // replacements turn the listed tags into an explicit open and close pair.
                 data = data.Replace("<UserName/>", "<UserName></UserName>")
                     .Replace("<NoiDung/>", "<NoiDung></NoiDung>")
-                    .Replace("<DToan/>", "<NoiDung></NoiDung>")
-                    .Replace("<GToan/>", "<NoiDung></NoiDung>")
-                    .Replace("<TongSo/>", "<NoiDung></NoiDung>")
-                    .Replace("<Cky/>", "<NoiDung></NoiDung>")
-                    .Replace("<SoChuKy/>", "<NoiDung></NoiDung>")
-                    .Replace("<NgayKy/>", "<NoiDung></NoiDung>");
+                    .Replace("<DToan/>", "<DToan></DToan>")
+                    .Replace("<GToan/>", "<GToan></GToan>")
+                    .Replace("<TongSo/>", "<TongSo></TongSo>")
+                    .Replace("<Cky/>", "<Cky></Cky>")
+                    .Replace("<SoChuKy/>", "<SoChuKy></SoChuKy>")
+                    .Replace("<NgayKy/>", "<NgayKy></NgayKy>");
 
                 // This overwrites the file in place. If the write fails part way, the catch
                 // returns null and the file on disk may be incomplete.
