@@ -322,9 +322,8 @@ namespace vBHXH.Utils
                     dt01.MaYTE = item.MaYTe ?? "";
                     dt01.HoTen = item.HoTen ?? "";
                     dt01.Tuoi = !ConvertProcess.IsNotNullOrEmpty(item.Tuoi) ? "" : item.Tuoi.ToString();
-                    // Every value other than 1, including an unset one, is written as "Nữ". DT02
-                    // instead writes "" when the value is empty.
-                    dt01.GioiTinh = item.GioiTinh == 1 ? "Nam" : "Nữ";
+                    // An unset sex is written as "", as in DT02. Only the value 1 gives "Nam".
+                    dt01.GioiTinh = ConvertProcess.IsNotNullOrEmpty(item.GioiTinh) ? (item.GioiTinh == 1 ? "Nam" : "Nữ") : "";
                     // Parsing and reprinting removes leading zeros, so "05" becomes "5". A
                     // non-numeric value throws and ends the whole export.
                     dt01.MaDanToc = !ConvertProcess.StrIsNullOrEmpty(item.DanToc) ? $"{int.Parse(item.DanToc)}" ?? "" : "";
