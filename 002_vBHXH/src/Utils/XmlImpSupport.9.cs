@@ -91,8 +91,8 @@ namespace vBHXH.Utils
                 mauNoVuotQuy = mauNoVuotQuy.Replace("{ten_cqbh}", dt.TenDonVi);
                 mauNoVuotQuy = mauNoVuotQuy.Replace("{ma_so_thue}", dt.MaSoThue);
                 // This replace runs first, so every {ho_chi_minh} token is already filled with
-                // this concatenated text. The later replace of the same token finds nothing.
-                mauNoVuotQuy = mauNoVuotQuy.Replace("{ho_chi_minh}", "Hồ Chí Minh" + _commonDvi.ThanhPho);
+                // the agency name. The later replace of the same token finds nothing.
+                mauNoVuotQuy = mauNoVuotQuy.Replace("{ho_chi_minh}", ThongTinCongTy.TenCQBHXH);
                 mauNoVuotQuy = mauNoVuotQuy.Replace("{ma_cqbh}", dt.MaDonVi);
                 mauNoVuotQuy = mauNoVuotQuy.Replace("{dia_chi}", dt.DiaChi);
                 mauNoVuotQuy = mauNoVuotQuy.Replace("{dia_chi_lh}", dt.DiaChiLienHe);
@@ -110,8 +110,7 @@ namespace vBHXH.Utils
                 mauNoVuotQuy = mauNoVuotQuy.Replace("{ThangHC}", DateTime.Now.Month.ToString("00"));
                 mauNoVuotQuy = mauNoVuotQuy.Replace("{NamHC}", DateTime.Now.Year.ToString());
                 // The "TỈNH " and "THÀNH PHỐ " prefixes are stripped so that only the place name
-                // stands before the signing date. ThanhPho must not be null here or at the earlier
-                // concatenation.
+                // stands before the signing date. ThanhPho must not be null here.
                 mauNoVuotQuy = mauNoVuotQuy.Replace("{dia_danh_ngay_ki}", _commonDvi.ThanhPho.Replace("TỈNH ", "").Replace("THÀNH PHỐ ", "").TrimStart());
                 mauNoVuotQuy = mauNoVuotQuy.Replace("{ten_nguoidaidien}", _commonDvi.NguoiKy);
                 mauNoVuotQuy = mauNoVuotQuy.Replace("{ho_chi_minh}", ThongTinCongTy.TenCQBHXH);
