@@ -47,10 +47,9 @@ namespace vBHXH.Utils
             //Đoạn ko cho lặp
             LastText = content.Substring(index_endchange + "<!--(END_CHANGE)-->".Length + 1);
             FirstText = content.Substring(0, (index_startchange));
-            // The repeated block is the whole template with only the markers removed, not just the
-            // text between them. Each record therefore appends the head and tail again, on top of
-            // FirstText and LastText.
-            TemplateContent = content.Replace("<!--(START_CHANGE)-->", "").Replace("<!--(END_CHANGE)-->", "");
+            // The repeated block is only the text between the markers. Each record appends one
+            // copy of it between FirstText and LastText.
+            TemplateContent = content.Substring(index_startchange + "<!--(START_CHANGE)-->".Length, index_endchange - index_startchange - "<!--(START_CHANGE)-->".Length);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -265,9 +264,8 @@ namespace vBHXH.Utils
                 {
                     foreach (hs_D03TS_595_ms x in listD03_595_ms)
                     {
-                        // SoTheBHYT is read through .Value, which throws when it is null. The "??
-                        // \"\"" never applies, because ToString does not return null.
-                        D03.ThongTinKhac.SoTheBHYT = x.SoTheBHYT.Value.ToString() ?? "";
+                        // A missing SoTheBHYT is written as empty.
+                        D03.ThongTinKhac.SoTheBHYT = x.SoTheBHYT.HasValue ? x.SoTheBHYT.Value.ToString() : "";
                         // Only the first 7 characters of the base salary are kept. A value shorter
                         // than 7 characters throws.
                         D03.ThongTinKhac.LuongCoSo = ConvertProcess.IsNotNullOrEmpty(x.LuongCoSo) ? x.LuongCoSo.Substring(0, 7) : "";
@@ -294,9 +292,9 @@ namespace vBHXH.Utils
                     ld.MasoBHXH = x.MaSoBHXH ?? "";
                     ld.NgaySinh = ConvertProcess.ToStringByCCNS(x.NgaySinh, ConvertProcess.ToInt(x.CCNS));
                     ld.GioiTinh = x.GioiTinh.HasValue ? x.GioiTinh.ToString() : "";
-                    // Gender "0" maps to "1", and anything else maps to "2", including a missing
-                    // value, which becomes "" and so falls to "2".
-                    ld.GioiTinh = ld.GioiTinh.Equals("0") ?  "1" : "2";
+                    // Gender "0" maps to "1", any other value maps to "2", and a missing value
+                    // stays empty.
+                    ld.GioiTinh = ld.GioiTinh.Equals("0") ?  "1" : ld.GioiTinh.Equals("") ? "" : "2";
                     ld.MaTinhBenhVien = x.MaTinh_BV ?? "";
                     ld.MaBenhVien = x.Ma_BV ?? "";
                     ld.NgayBienLai = x.NgayBienLai ?? "";
