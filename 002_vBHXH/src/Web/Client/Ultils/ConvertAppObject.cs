@@ -49,7 +49,7 @@ namespace vBHXH.Web.Client.Ultils
                 ChuHoTinhId = ns.MaTinh_ChuHo,
                 ChuHoXaId = ns.MaXa_ChuHo,
                 Cmnd = ns.CMT,
-                CoDongBhxh = ns.CoDongBHXH != null,
+                CoDongBhxh = ns.CoDongBHXH != null && !ns.CoDongBHXH.Equals("False", System.StringComparison.OrdinalIgnoreCase),
                 CongTyId = ns.CongTyId,
                 DanTocId = ns.DanToc,
                 DiaChiHoKhau = ns.HoKhau,
@@ -117,9 +117,8 @@ namespace vBHXH.Web.Client.Ultils
         /// </summary>
         public static GiaDinhData ToGiaDinh(this ns_hosonhansu_GiaDinh gd)
         {
-            // GioiTinh is 1 only for the exact text "Nam" and 0 for any other text. A null
-            // GioiTinh throws on Equals. The reverse method writes the number as text, so "Nam"
-            // comes back as "1".
+            // GioiTinh is 1 for the text "Nam" or "1" and 0 for any other text or null. The
+            // reverse method writes the number as text, so "Nam" comes back as "1".
             var item = new GiaDinhData
             {
                 ChiCoNamSinh = gd.CCNS,
@@ -127,7 +126,7 @@ namespace vBHXH.Web.Client.Ultils
                 DanToc = null,
                 DiaChiChiTiet = gd.DiaChi,
                 GhiChu = gd.GhiChu,
-                GioiTinh = gd.GioiTinh.Equals("Nam") ? 1 : 0,
+                GioiTinh = gd.GioiTinh == "Nam" || gd.GioiTinh == "1" ? 1 : 0,
                 HoTen = gd.HoTen,
                 HuyenKhaiSinhId = gd.MaHuyen_KS,
                 Id = GenerateGuid(),
@@ -135,7 +134,7 @@ namespace vBHXH.Web.Client.Ultils
                 NgaySinh = gd.NamSinh.ConvertCultureVN2(),
                 NgheNghiep = gd.NgheNghiep,
                 NhanVienId = gd.Ma_GiaDinh,
-                PhuThuoc = gd.PhuThuoc.IsNotNullOrEmpty(),
+                PhuThuoc = gd.PhuThuoc.IsNotNullOrEmpty() && gd.PhuThuoc != "Không",
                 QuanHeId = gd.QuanHe,
                 QuocTich = null,
                 SoSoBhxh = null,
@@ -185,7 +184,7 @@ namespace vBHXH.Web.Client.Ultils
         public static ns_hosonhansu ToHoSoNhanSu(this HoSoNhanSuData ns)
         {
             // CoDongBHXH is set to bool.ToString(), "True" or "False", and never null. The forward
-            // mapping only tests for null, so a record that went out as false comes back as true.
+            // mapping reads "False" back as false.
             // GioiTinh falls back to 0 when missing, and DaNghiViec falls back to 0.
             var item = new ns_hosonhansu
             {
@@ -258,7 +257,7 @@ namespace vBHXH.Web.Client.Ultils
         }
         /// <summary>
         /// Reverse family mapping. PhuThuoc becomes "Có" only when the flag is true and "Không" for
-        /// false or null, while the forward mapping treats any non-empty text as dependent.
+        /// false or null, while the forward mapping treats any non-empty text other than "Không" as dependent.
         /// </summary>
         public static ns_hosonhansu_GiaDinh ToGiaDinh(this GiaDinhData gd)
         {
@@ -370,9 +369,9 @@ namespace vBHXH.Web.Client.Ultils
                     hd.Ten = dt.Ten;
                     hd.ThoiGian = dt.ThoiGian;
                     hd.TiLe = dt.TiLe;
-                    // Only the exact text "Có" sets TinhBaoHiem. Any other text gives false, and a
-                    // null value throws.
-                    hd.TinhBaoHiem = dt.TinhBaoHiem.Equals("Có") ? true : false ;
+                    // Only the exact text "Có" sets TinhBaoHiem. Any other text or a null value
+                    // gives false.
+                    hd.TinhBaoHiem = dt.TinhBaoHiem == "Có" ? true : false ;
                     results.Add(hd);
                 }
             );
