@@ -31,7 +31,7 @@ namespace vBHXH.FrmUserControl
                 {
                     table = (DataTable)uG_TK01_959.DataSource;
                 }
-                else
+                else if (dt != null && dt.Count > 0)
                 {
                     foreach (UltraGridRow row in uG_TK01_959.Rows)
                     {
