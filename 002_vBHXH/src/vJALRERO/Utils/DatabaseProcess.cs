@@ -236,21 +236,23 @@ namespace vBHXH.Utils
                 var sqlLocalDb = @"""" + addressSql + @"""";
                 var info = new ProcessStartInfo(sqlLocalDb,
                     @"/" + activity + @"/" + instanceName);
-                var p = new Process();
-                p.StartInfo = info;
-                p.StartInfo.UseShellExecute = false;
-                p.StartInfo.RedirectStandardOutput = true;
-                p.StartInfo.RedirectStandardError = true;
-                p.StartInfo.CreateNoWindow = true;
-                p.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
-                p.Start();
-                // Waiting for exit before reading standard output can block if the tool writes
-                // more than the pipe buffer holds; standard error is redirected but never read.
-                p.WaitForExit();
-                StreamReader sReader = p.StandardOutput;
-                var resultString = sReader.ReadToEnd();
-                sReader.Close();
-                return resultString;
+                using (var p = new Process())
+                {
+                    p.StartInfo = info;
+                    p.StartInfo.UseShellExecute = false;
+                    p.StartInfo.RedirectStandardOutput = true;
+                    p.StartInfo.RedirectStandardError = true;
+                    p.StartInfo.CreateNoWindow = true;
+                    p.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
+                    p.Start();
+                    // Waiting for exit before reading standard output can block if the tool writes
+                    // more than the pipe buffer holds; standard error is redirected but never read.
+                    p.WaitForExit();
+                    StreamReader sReader = p.StandardOutput;
+                    var resultString = sReader.ReadToEnd();
+                    sReader.Close();
+                    return resultString;
+                }
             }
             catch (Exception e)
             {
