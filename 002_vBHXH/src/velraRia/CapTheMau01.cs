@@ -41,7 +41,8 @@ namespace vBHXH
                     var oUpdatePakage01959 = DataTableProcess.CreateEntity<CapTheMau01_dt>(dataRow, properties, ins);
 
                     //Chuyển ngày sinh thành dạng string
-                    var ngaysinh = !oUpdatePakage01959.NgaySinh.StrIsNullOrEmpty() ? (DateTime?)DateTime.Parse(oUpdatePakage01959.NgaySinh) : null;
+                    DateTime ngaySinhParsed;
+                    var ngaysinh = !oUpdatePakage01959.NgaySinh.StrIsNullOrEmpty() && DateTime.TryParse(oUpdatePakage01959.NgaySinh, out ngaySinhParsed) ? (DateTime?)ngaySinhParsed : null;
                     // CCNS picks how much of the birth date is kept: "1" keeps the year only, e.g.
                     // 1985; "0" keeps month and year, e.g. 3/1985; anything else keeps the first
                     // 10 characters of the culture-formatted date.
@@ -191,10 +192,12 @@ namespace vBHXH
         #region bổ xung
         public void ShowDialogSaoChep(string loai, int idref, kykekhai kykekhai)
         {
-            var frm = new FrmCopyData(loai, idref, kykekhai);
-            // The copy runs from frm_Closed after the dialog is closed.
-            frm.Closed += frm_Closed;
-            frm.ShowDialog();
+            using (var frm = new FrmCopyData(loai, idref, kykekhai))
+            {
+                // The copy runs from frm_Closed after the dialog is closed.
+                frm.Closed += frm_Closed;
+                frm.ShowDialog();
+            }
         }
         private void SaoChep(int idrefSaoChep, bool khongXoa)
         {
@@ -232,6 +235,7 @@ namespace vBHXH
                 var dshangs = _icapthemau01_dt.GetDSMau();
                 if (dshangs != null && dshangs.Count > 0)
                 {
+                    var daGiuDong = false;
                     foreach (var dts in dshangs)
                     {
                         var dsTsEnum = (Mau01959Enum)(dts.STT);
@@ -253,7 +257,7 @@ namespace vBHXH
                             // by copying them column by column into the new table.
                             if (khongXoa && dtv.AsEnumerable().Any(r => r.Field<int>("ID") > 0) && TableNhanSu.Rows.Count >= 1)
                             {
-                                foreach (DataRow dr in dtv.AsEnumerable().Where(o => o.Field<int>("ID") > 0).CopyToDataTable().Rows)
+                                foreach (DataRow dr in dtv.AsEnumerable().Where(o => !daGiuDong && o.Field<int>("ID") > 0).ToList())
                                 {
                                     var newRow = TableNhanSu.NewRow();
                                     foreach (DataColumn column in newRow.Table.Columns)
@@ -262,12 +266,13 @@ namespace vBHXH
                                     }
                                     TableNhanSu.Rows.Add(newRow);
                                 }
+                                daGiuDong = true;
                             }
                             else
                             {
                                 // Otherwise every stored row of this period is queued for deletion
                                 // before the template row is added.
-                                foreach (DataRow dr in dtv.AsEnumerable().Where(r => r.Field<int>("ID") > 0).CopyToDataTable().Rows)
+                                foreach (DataRow dr in dtv.AsEnumerable().Where(r => r.Field<int>("ID") > 0))
                                 {
                                     if ((int)dr["ID"] > 0) IdDelete.Add((int)dr["ID"]);
                                 }
