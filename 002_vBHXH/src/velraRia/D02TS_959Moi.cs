@@ -291,10 +291,14 @@ namespace vBHXH
                     if (!lstChucVu.Exists(s => s.Ten == tenCV))
                     {
                         cv.Ten = tenCV;
-                        // The new position is added to the cached list before it is saved, so a
+                        // The new position is added to the cached list once it is saved, so a
                         // repeat call with the same name takes the existing-name branch.
-                        lstChucVu.Add(cv);
-                        return _iNsChucvuService.Add_chucvu(cv);
+                        bool saved = _iNsChucvuService.Add_chucvu(cv);
+                        if (saved)
+                        {
+                            lstChucVu.Add(cv);
+                        }
+                        return saved;
                     }
                     else
                     {
