@@ -74,8 +74,10 @@ namespace vBHXH.Frm.Cloud
 
         private void btnLogin_Click(object sender, EventArgs e)
         {
-            // SelectedItem is null when nothing is selected, so this line throws before anything
+            // SelectedItem is null when nothing is selected, so the click returns before anything
             // is written.
+            if (cbTypeCloud.SelectedItem == null)
+                return;
             var type = (TypeCloud)cbTypeCloud.SelectedItem.DataValue;
             _typeCloudFileSetting = _typeCloud[type];
             _cloudProcess = new CloudProcess(type, "YOUR_CLOUD_ACCESS_TOKEN", "YOUR_CLOUD_APP_KEY");
