@@ -227,12 +227,14 @@ namespace vBHXH.Frm
                         uTab.ActiveTab = uTab.Tabs[0];
                     }
                 }
-
-                ZThreadLoadingFrm.CloseForm();
             }
             catch (Exception ex)
             {
                 FormatProcess.ShowException(ex, false, "");
+            }
+            finally
+            {
+                ZThreadLoadingFrm.CloseForm();
             }
         }
 
@@ -737,10 +739,9 @@ namespace vBHXH.Frm
                 {
                     if (param.Visible && ConvertProcess.IsNotNullOrEmpty(param.Key))
                     {
-                        // The branches read inverted: a true result from ValidateData marks the
-                        // tab with the error image and blocks the save, while false clears the
-                        // mark. Each failing tab adds its text to msg, so all of them are listed
-                        // in one message.
+                        // ValidateData returns true when it finds errors: false clears the mark,
+                        // true marks the tab with the error image and blocks the save. Each failing
+                        // tab adds its text to msg, so all of them are listed in one message.
                         if (!UserControlList[param.Key].ValidateData())
                         {
                             param.Appearance.Image = null;
@@ -787,8 +788,9 @@ namespace vBHXH.Frm
             }
             catch (Exception ex)
             {
-                // An exception is shown and ketqua keeps its value, which may still be true, so a
-                // caller can see true even though the save did not finish.
+                // An exception is shown and ketqua is set to false, so a caller sees that the save
+                // did not finish.
+                ketqua = false;
                 FormatProcess.ShowException(ex, false, "");
             }
             finally
