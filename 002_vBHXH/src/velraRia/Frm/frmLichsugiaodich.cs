@@ -211,9 +211,9 @@ namespace vBHXH.Frm
             e.Layout.ViewStyleBand = ViewStyleBand.OutlookGroupBy;
             layout.Bands[0].SortedColumns.Add(_mapName.NameProperty(x => x.CT3), false, true);
             ugLSGD.Rows.ExpandAll(true);
-            // Only group-by rows are enumerated here. Those rows do not expose the data columns as
+            // Only data rows are enumerated here. Group-by rows do not expose the data columns as
             // cells, so changing this loop needs checking against the grid's row types.
-            IEnumerable collection = ugLSGD.Rows.GetRowEnumerator(GridRowType.GroupByRow, null, null);
+            IEnumerable collection = ugLSGD.Rows.GetRowEnumerator(GridRowType.DataRow, null, null);
             foreach (UltraGridRow row in collection) 
             {
                 row.Cells[_mapName.NameProperty(x => x.CT3)].Activation = Activation.Disabled;
@@ -279,7 +279,7 @@ namespace vBHXH.Frm
             {
                 // "Chờ xử lý", "Tất cả" and any text the user types all map to "0". Because of
                 // this, choosing "Tất cả" searches for the same code as "Chờ xử lý".
-                string trangThai = cbbTrangThaiTraVe.Text != ""? cbbTrangThaiTraVe.SelectedItem.ToString():"";
+                string trangThai = cbbTrangThaiTraVe.Text != ""? cbbTrangThaiTraVe.Text:"";
 
                 if (trangThai.Equals("Gửi thành công"))
                 {
@@ -463,10 +463,9 @@ namespace vBHXH.Frm
 
         private void frmLichsugiaodich_Load(object sender, EventArgs e)
         {
-            // A new ValueListItem is assigned here rather than one of the items added in the
-            // constructor.
-            cbbThang.SelectedItem = new ValueListItem(DateTime.Now.Month);
-            cbbNam.SelectedItem = new ValueListItem(DateTime.Now.Year);
+            // The current month and year select the matching items added in the constructor.
+            cbbThang.Value = DateTime.Now.Month;
+            cbbNam.Value = DateTime.Now.Year;
         }
 
         private void ExportDatainVN()
@@ -543,18 +542,27 @@ namespace vBHXH.Frm
 
         private void btnLamMoi_Click(object sender, EventArgs e)
         {
-            // The loading form is closed only on the normal path. An exception from ExportDatainVN
-            // leaves it open.
+            // The loading form is closed on every path, including when ExportDatainVN throws.
             ZThreadLoadingFrm.ShowForm("Đang cập nhật trạng thái...", 0);
-            ExportDatainVN();
-            txtSoHoSo.Text = "";
-            // Filters are cleared before reloading, so the unfiltered company list is shown after
-            // the refresh.
-            cbbThang.Text = "";
-            cbbNam.Text = "";
-            cbbTrangThaiTraVe.Text = "";
-            LoadGridViewFirst();
-            ZThreadLoadingFrm.CloseForm();
+            try
+            {
+                ExportDatainVN();
+                txtSoHoSo.Text = "";
+                // Filters are cleared before reloading, so the unfiltered company list is shown after
+                // the refresh.
+                cbbThang.Text = "";
+                cbbNam.Text = "";
+                cbbTrangThaiTraVe.Text = "";
+                LoadGridViewFirst();
+            }
+            catch (Exception ex)
+            {
+                FormatProcess.ShowException(ex, false, "");
+            }
+            finally
+            {
+                ZThreadLoadingFrm.CloseForm();
+            }
         }
 
         protected override void Dispose(bool disposing)
@@ -822,6 +830,7 @@ namespace vBHXH.Frm
             this.ugLSGD.TabIndex = 19;
             this.ugLSGD.InitializeLayout += new Infragistics.Win.UltraWinGrid.InitializeLayoutEventHandler(this.ugLSGD_InitializeLayout);
             this.ugLSGD.ClickCell += new Infragistics.Win.UltraWinGrid.ClickCellEventHandler(this.ugLSGD_ClickCell);
+            this.ugLSGD.InitializeGroupByRow += new Infragistics.Win.UltraWinGrid.InitializeGroupByRowEventHandler(this.ugLSGD_InitializeGroupByRow);
             // 
             // groupBox3
             // 
