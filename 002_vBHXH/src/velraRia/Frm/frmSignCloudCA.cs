@@ -154,6 +154,8 @@ namespace vBHXH.Frm
             catch (Exception ex)
             {
                 log2File.WriteLog(ex);
+                LoadGrid(lstCertFormat);
+                FormatProcess.ShowException(ex);
             }
         }
 
@@ -627,7 +629,7 @@ namespace vBHXH.Frm
                                     // Results are matched to inputs by file name contained in
                                     // document_name. A result that matches no input throws, and
                                     // the outer catch turns that into null.
-                                    var signClouddata = dataSigned.FirstOrDefault(c => item.document_name.Contains(Path.GetFileName(c.PathFile)));
+                                    var signClouddata = dataSigned.Where(c => item.document_name.Contains(Path.GetFileName(c.PathFile))).OrderByDescending(c => Path.GetFileName(c.PathFile).Length).FirstOrDefault();
                                     signClouddata.result = item;
                                 }
                                 //Trả về dữ liệu collection ký thành công
@@ -723,7 +725,7 @@ namespace vBHXH.Frm
                                 //Lấy dữ liệu kết quả
                                 foreach (var item in objresult.result)
                                 {
-                                    var signClouddata = dataSigned.FirstOrDefault(c => item.document_name.Contains(Path.GetFileName(c.PathFile)));
+                                    var signClouddata = dataSigned.Where(c => c.PathFile.IsNotNullOrEmpty() && item.document_name.Contains(Path.GetFileName(c.PathFile))).OrderByDescending(c => Path.GetFileName(c.PathFile).Length).FirstOrDefault();
                                     signClouddata.ResultKy = item;
                                 }
                                 //Trả về dữ liệu collection ký thành công
