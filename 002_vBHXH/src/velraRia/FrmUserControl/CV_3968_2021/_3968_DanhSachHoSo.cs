@@ -247,6 +247,7 @@ namespace vBHXH.FrmUserControl.CV_3968_2021
                 uG_DanhMucHS.UpdateData();
                 foreach (UltraGridRow row in uG_DanhMucHS.Rows)
                 {
+                    dshs = new danhsachhoso();
                     String i = row.Cells["id"].Value.ToString();
                     dshs.IdRef = idref;
                     dshs.STT = row.Cells["STT"].Value.ToString();
@@ -278,7 +279,7 @@ namespace vBHXH.FrmUserControl.CV_3968_2021
             }
             catch (System.Exception exception) 
             {
-                FormatProcess.ShowException(exception);
+                throw;
             }
         }
         
@@ -318,7 +319,7 @@ namespace vBHXH.FrmUserControl.CV_3968_2021
             {
                 bool isCheckPon = bool.Parse(e.Cell.Text);
                 e.Cell.Row.Cells["SoLuong"].Hidden = !isCheckPon;
-                if (StringComparer.OrdinalIgnoreCase.Equals(e.Cell.Row.Index, 4)) e.Cell.Row.Cells[4].Value = bool.Parse(e.Cell.Text) ? "1" : "";
+                if (StringComparer.OrdinalIgnoreCase.Equals(e.Cell.Column.Index, 3)) e.Cell.Row.Cells[4].Value = bool.Parse(e.Cell.Text) ? "1" : "";
                 if (ConvertProcess.StrNotNullOrEmpty(e.Cell.Row.Cells["BangDuLieu"].Value.ToString().ToLower()) && !e.Cell.Row.Cells["BangDuLieu"].Value.ToString().ToLower().Equals(MainResource.txths_attachfile))
                 {
                     // Ticking the lower form also ticks the row above it. Subscribers hear about
