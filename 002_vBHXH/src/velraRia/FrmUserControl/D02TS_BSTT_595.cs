@@ -178,7 +178,7 @@ namespace vBHXH.FrmUserControl
                 }
                 if (string.IsNullOrEmpty(row["SDT"].ToString().Trim()))
                 {
-                    row.SetColumnError(row.Table.Columns["SDT"], AlertResource.Warning_MaSoBHXH10);
+                    row.SetColumnError(row.Table.Columns["SDT"], MainResource.checkSodienthoai);
                     result = false;
                 }
 
