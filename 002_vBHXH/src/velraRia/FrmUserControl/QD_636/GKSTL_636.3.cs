@@ -77,9 +77,9 @@ namespace vBHXH.FrmUserControl.QD_636
 
         private void MarkRowChanged(UltraGridRow gridRow, string key)
         {
-            // Sets the Ma flag only when it is non-empty and currently false, and never for an
-            // edit to Ma itself; an empty Ma is left untouched.
-            if (!string.IsNullOrEmpty(gridRow.Cells[this._mapName.NameProperty(x => x.Ma)].Value.ToString()) && !((bool) gridRow.Cells[this._mapName.NameProperty(x => x.Ma)].Value) && (key != this._mapName.NameProperty(x => x.Ma)))
+            // Sets the Ma flag only when it reads as false, and never for an edit to Ma itself;
+            // an empty Ma or a code such as "I" is left untouched.
+            if (!string.IsNullOrEmpty(gridRow.Cells[this._mapName.NameProperty(x => x.Ma)].Value.ToString()) && bool.TryParse(gridRow.Cells[this._mapName.NameProperty(x => x.Ma)].Value.ToString(), out var marked) && !marked && (key != this._mapName.NameProperty(x => x.Ma)))
             {
                 gridRow.Cells[this._mapName.NameProperty(x => x.Ma)].Value = true;
             }
