@@ -33,14 +33,14 @@ namespace vBHXH.FrmUserControl
                 // CT50 key of each eligible source row mapped to its row index; Dictionary.Add
                 // throws if two source rows share the same CT50.
                 Dictionary<Guid, int> dic = new Dictionary<Guid, int>();
-                // Filled with the indexes of rows to delete but not read anywhere in this method.
+                // Filled with the indexes of rows to delete; those rows are removed before the add pass.
                 List<int> lstIndexDelete = new List<int>();
 
                 foreach (var row in ultraGridD02.Rows)
                 {
                     // Only editable rows with a MaSoBH take part in matching, adding and keeping
                     // rows alive.
-                    if (CheckEnumD02TS.IsColumnEdit(row) && !string.IsNullOrEmpty(row.Cells["MaSoBH"].ToString()))
+                    if (CheckEnumD02TS.IsColumnEdit(row) && !string.IsNullOrEmpty(Convert.ToString(row.Cells["MaSoBH"].Value)))
                     {
                         if (row.Cells[_mapNameD02.NameProperty(_mapName => _mapName.CT50)].Value != null &&
                                 !(row.Cells[_mapNameD02.NameProperty(_mapName => _mapName.CT50)].Value is DBNull) &&
@@ -60,7 +60,7 @@ namespace vBHXH.FrmUserControl
                         //% Cập nhật thông tin
                         foreach (var row in ultraGridD02.Rows)
                         {
-                            if (CheckEnumD02TS.IsColumnEdit(row) && !string.IsNullOrEmpty(row.Cells["MaSoBH"].ToString()))
+                            if (CheckEnumD02TS.IsColumnEdit(row) && !string.IsNullOrEmpty(Convert.ToString(row.Cells["MaSoBH"].Value)))
                             {
                                 if (row.Cells[_mapNameD02.NameProperty(_mapName => _mapName.CT50)].Value != null &&
                                         !(row.Cells[_mapNameD02.NameProperty(_mapName => _mapName.CT50)].Value is DBNull) &&
@@ -138,6 +138,7 @@ namespace vBHXH.FrmUserControl
                                 if (ugDanhSach.Rows.Count > 0 && !string.IsNullOrEmpty(ultraRow.Cells["STT"].Value.ToString()) && (int)ultraRow.Cells["STT"].Value > 0 && _dictionaryhsChiTiet.ContainsKey((int)ultraRow.Cells["STT"].Value))
                                 {
                                     flag = true;
+                                    _dictionaryhsChiTiet.Remove((int)ultraRow.Cells["STT"].Value);
                                     break;
                                 }
                                 if (!string.IsNullOrEmpty(ultraRow.Cells[_mapName.NameProperty(_mapName => _mapName.IDSttTTBTN)].Value.ToString()) && (int)ultraRow.Cells[_mapName.NameProperty(_mapName => _mapName.IDSttTTBTN)].Value>0)
@@ -145,6 +146,7 @@ namespace vBHXH.FrmUserControl
                                     if (_dictionaryhsChiTiet.ContainsKey((int)ultraRow.Cells[_mapName.NameProperty(_mapName => _mapName.IDSttTTBTN)].Value))
                                     {
                                         flag = true;
+                                        _dictionaryhsChiTiet.Remove((int)ultraRow.Cells[_mapName.NameProperty(_mapName => _mapName.IDSttTTBTN)].Value);
                                         break;
                                     }
                                     dic_hsCT[(int)ultraRow.Cells[_mapName.NameProperty(_mapName => _mapName.IDSttTTBTN)].Value] = new List<hs_TK01TS_po>();
@@ -166,9 +168,9 @@ namespace vBHXH.FrmUserControl
                                 }
                             }
 
-                            // Enumerating _dictionaryhsChiTiet while adding to it throws
-                            // InvalidOperationException whenever this loop body runs.
-                            foreach (var hs in _dictionaryhsChiTiet.Keys.Where(hs => dic_hsCT.ContainsKey(hs) == false))
+                            // Adds to _dictionaryhsChiTiet every key of dic_hsCT it does not
+                            // hold yet.
+                            foreach (var hs in dic_hsCT.Keys.Where(hs => _dictionaryhsChiTiet.ContainsKey(hs) == false))
                             {
                                 _dictionaryhsChiTiet.Add(hs, new List<hs_TK01TS_po>());
                             }
@@ -181,6 +183,9 @@ namespace vBHXH.FrmUserControl
                             !(ultraRow.Cells[_mapName.NameProperty(_mapName => _mapName.IDD02)].Value is System.DBNull))
                         lstId.Add(ultraRow.Cells[_mapName.NameProperty(_mapName => _mapName.IDD02)].Value.CastGuid());
                 }
+
+                foreach (int index in lstIndexDelete.OrderByDescending(p => p))
+                    ugDanhSach.Rows[index].Delete(false);
 
                 //% Thêm
                 foreach (KeyValuePair<Guid, int> idAdd in dic)
