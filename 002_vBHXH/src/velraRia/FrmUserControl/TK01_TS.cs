@@ -147,13 +147,14 @@ namespace vBHXH.FrmUserControl
             }
             catch (Exception ex)
             {
-                // Any exception is shown to the user, and then execution falls through to the
-                // return below. Calls that already completed before the failure are not undone
+                // Any exception is shown to the user, and then the method returns false. Calls
+                // that already completed before the failure are not undone
                 // here.
                 FormatProcess.ShowException(ex, false);
+                return false;
             }
-            // The method returns true both on success and after an exception, so callers cannot
-            // tell from this value whether the save succeeded.
+            // The method returns true only when no exception occurred, so callers can tell from
+            // this value whether the save succeeded.
             return true;
         }
     }
