@@ -92,8 +92,14 @@ namespace vBHXH.Utils
             if (File.Exists(PathFileToken))
             {
                 var fs = File.Open(PathFileToken, FileMode.Open, FileAccess.Read, FileShare.None);
-                _accessToken = _cloudStorage.DeserializeSecurityToken(fs);
-                fs.Close();
+                try
+                {
+                    _accessToken = _cloudStorage.DeserializeSecurityToken(fs);
+                }
+                finally
+                {
+                    fs.Close();
+                }
             }
             else
             {
@@ -149,14 +155,16 @@ namespace vBHXH.Utils
             {
                 var folders = NameFolder.Split('/');
                 var pathFolder = nameFolder.Split('/');
-                var length = pathFolder.Count(arr => arr == ".");
+                var length = pathFolder.Count(arr => arr == "..");
                 if (folders.Length - 1 < length)
                     throw new Exception("Không tìm thấy đường dẫn!");
                 NameFolder = string.Empty;
-                for (int i = 0; i < folders.Length - length; i++)
+                for (int i = 1; i < folders.Length - length; i++)
                 {
                     NameFolder += "/" + folders[i];
                 }
+                if (NameFolder == string.Empty)
+                    NameFolder = "/";
                 for (var i = length; i < pathFolder.Length; i++)
                 {
                     if (NameFolder == "/")
@@ -171,10 +179,12 @@ namespace vBHXH.Utils
                     throw new Exception("Không tìm thấy đường dẫn!");
                 var folders = NameFolder.Split('/');
                 NameFolder = string.Empty;
-                for (int i = 0; i < folders.Length - 1; i++)
+                for (int i = 1; i < folders.Length - 1; i++)
                 {
                     NameFolder += "/" + folders[i];
                 }
+                if (NameFolder == string.Empty)
+                    NameFolder = "/";
             }
             else
             {
@@ -253,7 +263,7 @@ namespace vBHXH.Utils
             LoginDropBox();
             var listFilePath = new List<string>();
 
-            var dirInfo = _cloudStorage.GetFolder(nameFolder);
+            var dirInfo = _cloudStorage.GetFolder(NameFolder + "/" + nameFolder);
 
             foreach (var file in dirInfo)
             {
@@ -293,7 +303,7 @@ namespace vBHXH.Utils
             LoginDropBox();
             var listFile = new List<string>();
 
-            var dirInfo = _cloudStorage.GetFolder(nameFolder);
+            var dirInfo = _cloudStorage.GetFolder(NameFolder + "/" + nameFolder);
 
             foreach (var file in dirInfo)
             {
