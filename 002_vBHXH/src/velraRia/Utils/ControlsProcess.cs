@@ -77,7 +77,7 @@ namespace vBHXH.Utils
                     // The form was just added to an emptied collection, so index 0 is that form.
                     paner.ClientArea.Controls[0].Dock = DockStyle.Fill;
                 }
-                else if (panelControl is Panel)
+                else if (panelControl is Panel || tabPage != null || groupBox != null)
                 {
                     panelControl.Controls.Add(controlAdd);
                 }
@@ -92,21 +92,20 @@ namespace vBHXH.Utils
                 {
                     paner.ClientArea.Controls.Add(controlAdd);
                     controlAdd.Dock = DockStyle.Fill;
-                    // Focus looks the control up by Name. If controlAdd has no unique name,
-                    // another child may receive focus, or the lookup may return null.
-                    paner.ClientArea.Controls[controlAdd.Name].Focus();
+                    // Focus is given to the added control itself.
+                    controlAdd.Focus();
                 }
                 else if (panelControl is Panel || tabPage != null)
                 {
                     panelControl.Controls.Add(controlAdd);
                     controlAdd.Dock = DockStyle.Fill;
-                    panelControl.Controls[controlAdd.Name].Focus();
+                    controlAdd.Focus();
                 }
                 else if (groupBox != null)
                 {
                     groupBox.Controls.Add(controlAdd);
                     controlAdd.Dock = DockStyle.Fill;
-                    groupBox.Controls[controlAdd.Name].Focus();
+                    controlAdd.Focus();
                 }
             }
         }
