@@ -33,9 +33,8 @@ namespace vBHXH.Utils
                 // tạo ra FileName mới để copy file mẫu và ghi dữ liệu lỗi lên đó
                
                 string sourceFile_path = Path.GetFileName(sourceFile);
-                // The folder part is found by removing the file name from the full path, so every
-                // occurrence of that name text in the path is removed, not only the last one.
-                string erro_importFile_path = Path.GetFullPath(sourceFile).Replace(sourceFile_path,"");
+                // The folder part is taken as the directory of the full path.
+                string erro_importFile_path = Path.GetDirectoryName(Path.GetFullPath(sourceFile));
                 // Names longer than 235 characters drop the original stem so the stamped name
                 // stays short; the suffix adds about nineteen characters.
                 if (sourceFile_path.Length <= 235)
@@ -282,6 +281,8 @@ namespace vBHXH.Utils
             }
             //trả về đường dẫn tên file ảnh mà mình đã tạo
             bitmap.Save(savedpath, ImageFormat.Jpeg);
+            graphics.Dispose(); black.Dispose(); white.Dispose(); font.Dispose();
+            bitmap.Dispose(); fntCollection.Dispose();
             return savedpath ;
         }
          [MethodImpl(MethodImplOptions.NoInlining)]
@@ -320,6 +321,8 @@ namespace vBHXH.Utils
                 Directory.CreateDirectory(path);
             }
             bitmap.Save(savedpath, ImageFormat.Jpeg);
+            graphics.Dispose(); black.Dispose(); white.Dispose(); font.Dispose();
+            bitmap.Dispose();
 
             return absoluteImageURL + imageURL;//trả về đường dẫn tên file ảnh mà mình đã tạo
         }
@@ -393,7 +396,7 @@ namespace vBHXH.Utils
              && d_value * 10000 % 10000 == 0)
                  return d_value > 0 ? string.Format("{0:f0}", d_value) : "";
              else
-                 return d_value > 0 ? string.Format("{0:f6}", d_value).TrimEnd(new char[] { '0' }).TrimEnd(new char[] { ',' }) : "";
+                 return d_value > 0 ? string.Format("{0:f6}", d_value).TrimEnd(new char[] { '0' }).TrimEnd(new char[] { ',', '.' }) : "";
          }
         
         #endregion
