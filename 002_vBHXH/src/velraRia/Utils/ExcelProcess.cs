@@ -50,17 +50,16 @@ namespace vBHXH.Utils
 
             List<string> listHeader = new List<string>();
             // The header is taken from the row just above StartRowIndex. If StartRowIndex is 0, or
-            // that row is empty, GetRow returns null and the next lines throw.
+            // that row is empty, GetRow returns null and the sheet is rejected.
             IRow row = sh.GetRow(startRow - 1);            
+            if (row == null)
+                throw new InvalidDataException("Tệp tin excel không phải tệp tổng hợp bảng lương DN05a!");
             firtsRow = sh.GetRow(startRow - 1).FirstCellNum;
             lastRow = sh.GetRow(startRow - 1).LastCellNum;
-            for (int i = firtsRow; i < lastRow; i++)
+            for (int i = 0; i < lastRow; i++)
             {
                 ICell cell = row.GetCell(i);
-                if (cell != null)
-                {
-                    listHeader.Add(cell.ToString().ToLower());
-                }
+                listHeader.Add(cell != null ? cell.ToString().ToLower() : "");
             }
 
             // The header row must contain a cell reading "tonghopbangluong" (compared in lower
@@ -77,9 +76,8 @@ namespace vBHXH.Utils
             // field name. Columns that are not listed are never read.
             for (int i = firtsRow; i < lastRow; i++)
             {
-                // listHeader is indexed by column number, but it only holds non-null header cells
-                // starting from FirstCellNum. So the index lines up with the column only when the
-                // header row starts at column 0 and has no blank cells in between.
+                // listHeader is indexed by column number: it holds one entry per column from
+                // column 0, with an empty string for blank header cells.
                 var obj = myColumn.FirstOrDefault(x => x == listHeader[i]);
                 if (obj != null)
                 {
@@ -116,8 +114,8 @@ namespace vBHXH.Utils
                     string cell_value = cell.ToString().Trim();
                     string strValue = "";                    
                     // strValue is filled only for text cells. For numeric cells it is empty, so
-                    // the regex checks that use it ("ngaysinh", "ngaythamgiabh", "ngaynghiviec")
-                    // fail on typed dates.
+                    // the regex checks that use it ("ngaythamgiabh", "ngaynghiviec") fail on typed
+                    // dates; "ngaysinh" formats a typed date itself.
                     if (cell.CellType == CellType.String && ConvertProcess.IsNotNullOrEmpty(cell.StringCellValue))
                         strValue = cell.StringCellValue.Trim();
                     else
@@ -235,6 +233,8 @@ namespace vBHXH.Utils
 
                                 case "ngaysinh":
                                     {
+                                        if (cell.CellType == CellType.Numeric && DateUtil.IsCellDateFormatted(cell))
+                                            strValue = Convert.ToDateTime(cell.DateCellValue).ToString("dd/MM/yyyy", CultureViEn);
                                         if (regexDateTime.IsMatch(strValue))
                                         {
                                             dr[item.Value] = strValue.ConvertCultureVN();
@@ -256,9 +256,9 @@ namespace vBHXH.Utils
                                 case "ngaydendadktt":
                                     // ConvertProcess.ToInt(...) == 1 is accepted as an alternative
                                     // to a full date.
-                                    if (ConvertProcess.ToInt(cell.StringCellValue) == 1 || regexDateTime.IsMatch(strValue.Trim()))
+                                    if (ConvertProcess.ToInt(cell_value) == 1 || regexDateTime.IsMatch(strValue.Trim()))
                                     {
-                                        dr[item.Value] = strValue.Trim();
+                                        dr[item.Value] = cell_value;
                                     }
                                     else
                                         CaseClass.Add(error_cell, r, c);
@@ -378,8 +378,12 @@ namespace vBHXH.Utils
                                             {
                                                 dr[item.Value] = cell_value;
                                             }
-                                            else if (listHeader.Contains("maxact"))
-                                                error_cell.Add(new KeyValuePair<int, int>(r, listHeader.IndexOf("mahuyenct")));
+                                            else
+                                            {
+                                                CaseClass.Add(error_cell, r, c);
+                                                if (listHeader.Contains("maxact"))
+                                                    error_cell.Add(new KeyValuePair<int, int>(r, listHeader.IndexOf("maxact")));
+                                            }
                                         }
                                         break;
                                     }
@@ -452,10 +456,9 @@ namespace vBHXH.Utils
 
                                 #region tlht
                                 case "tylehuong":
-                                    // The value is parsed with en-GB for the check, but compared
-                                    // against 100 using the current culture, so it must be a
-                                    // number below 100.
-                                    if (double.TryParse(cell_value, NumberStyles.Number, CultureViEn, out _) && double.Parse(cell_value) < 100)
+                                    // The value is parsed with en-GB for the check and the
+                                    // comparison, so it must be a number below 100.
+                                    if (double.TryParse(cell_value, NumberStyles.Number, CultureViEn, out _) && double.Parse(cell_value, CultureViEn) < 100)
                                         dr[item.Value] = cell_value;
                                     else
                                         CaseClass.Add(error_cell, r, c);
