@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Runtime.CompilerServices;
 using System.Xml.Serialization;
 using shukHIH51G8MGYO6l6;
@@ -1214,13 +1215,13 @@ namespace nhibernateCor.Domain
                 // Stays empty when there is no birth date, so callers always get a non-null string
                 // back.
                 string dateString = "";
-                // DateTime.Parse reads the stored text with the current thread culture. So the
-                // same stored value can parse to a different day and month, or throw, when the
-                // process culture changes. A null or empty NgaySinh skips parsing and the property
-                // returns an empty string. A whitespace-only or otherwise unparseable value gets
-                // past the IsNullOrEmpty check and throws FormatException out of this getter,
-                // including while a report or grid binds to it.
-                DateTime? date = !String.IsNullOrEmpty(this.NgaySinh) ? DateTime.Parse(this.NgaySinh.ToString()) : (DateTime?)null;
+                // The stored day-first, month/year and year-only texts read the same on every
+                // machine; other text is read with the current thread culture. A null or empty
+                // NgaySinh skips parsing and the property returns an empty string. A whitespace-only
+                // or otherwise unparseable value also returns an empty string.
+                DateTime parsed;
+                DateTime? date = !String.IsNullOrEmpty(this.NgaySinh) && (DateTime.TryParseExact(this.NgaySinh, new[] { "d/M/yyyy", "d/M/yyyy H:mm:ss", "M/yyyy", "yyyy" },
+                    CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces, out parsed) || DateTime.TryParse(this.NgaySinh, out parsed)) ? parsed : (DateTime?)null;
                 if (date != null) {
                     // CCNS selects how much of the birth date is shown. The == comparison is
                     // ordinal and case-sensitive, so a value that differs only in case or has
