@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace nhibernateCor.Domain
 {
@@ -56,10 +57,10 @@ namespace nhibernateCor.Domain
             get
             {
                 string ngaySinhFormatted = "";
-                // Parsing uses the current culture, so the same stored text can read as a
-                // different day or month on another machine; non-empty text that cannot be parsed
+                // Day-first, month/year and year-only text reads the same on every machine; other
+                // text is read with the current culture, and non-empty text that cannot be parsed
                 // throws FormatException instead of giving an empty result.
-                DateTime? ngaySinhDate = string.IsNullOrEmpty(NgaySinh) ? (DateTime?)null : DateTime.Parse(NgaySinh.ToString());
+                DateTime? ngaySinhDate = string.IsNullOrEmpty(NgaySinh) ? (DateTime?)null : ParseNgaySinh(NgaySinh.ToString());
                 if (ngaySinhDate != null)
                 {
                     // Month is not zero-padded: March 1990 gives "3/1990" under CCNS "2", "1990"
@@ -73,6 +74,14 @@ namespace nhibernateCor.Domain
                 }
                 return ngaySinhFormatted;
             }
+        }
+        private static DateTime ParseNgaySinh(string value)
+        {
+            DateTime result;
+            if (DateTime.TryParseExact(value.Trim(), new[] { "d/M/yyyy", "d/M/yyyy H:mm:ss", "M/yyyy", "yyyy" },
+                CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces, out result))
+                return result;
+            return DateTime.Parse(value);
         }
         public virtual string DiaChi_KS { get; set; }
         public virtual string Email_LH { get; set; }
