@@ -537,6 +537,24 @@ namespace nhibernateCor.Domain
             }
             return false;
         }
+        /// <summary>
+        /// Built from the same fields that Equals compares, so equal records share a hash code.
+        /// </summary>
+        public override int GetHashCode()
+        {
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + (MucLuong == null ? 0 : MucLuong.GetHashCode());
+                hash = hash * 31 + (HSL_CB == null ? 0 : HSL_CB.GetHashCode());
+                hash = hash * 31 + (PC_CV == null ? 0 : PC_CV.GetHashCode());
+                hash = hash * 31 + (PC_TNVK == null ? 0 : PC_TNVK.GetHashCode());
+                hash = hash * 31 + (PC_TNN == null ? 0 : PC_TNN.GetHashCode());
+                hash = hash * 31 + (PC_Luong == null ? 0 : PC_Luong.GetHashCode());
+                hash = hash * 31 + (CacKhoanBoSung == null ? 0 : CacKhoanBoSung.GetHashCode());
+                return hash;
+            }
+        }
         #region MyRegion
         /// <summary>
         /// The two arguments are compared symmetrically, so swapping them gives the same result.
