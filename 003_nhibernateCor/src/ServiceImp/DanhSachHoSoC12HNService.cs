@@ -58,11 +58,10 @@ namespace nhibernateCor.ServiceImp
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
                 // Loads every row of the table just to read one ID, with no unit filter.
-                IList<nhibernateCor.Domain.DanhSachHoSoC12HN> list = _mySession.CreateQuery(@"From DanhSachHoSoC12HN").List<DanhSachHoSoC12HN>();
+                IList<nhibernateCor.Domain.DanhSachHoSoC12HN> list = _mySession.CreateQuery(@"From DanhSachHoSoC12HN Order By ID").List<DanhSachHoSoC12HN>();
                 if (list != null && list.Count > 0)
                 {
-                    // The query has no ordering, so the last row depends on the database's return
-                    // order and need not hold the highest ID.
+                    // The query orders by ID, so the last row holds the highest ID.
                     var lastItem = list[list.Count - 1].ID;
                     return lastItem;
                 }
