@@ -59,11 +59,10 @@ namespace nhibernateCor.ServiceImp
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
                 // Loads every row of the table just to read one ID, with no unit filter.
-                IList<nhibernateCor.Domain.DanhSachHoSoC12> list = _mySession.CreateQuery(@"From DanhSachHoSoC12").List<DanhSachHoSoC12>();
+                IList<nhibernateCor.Domain.DanhSachHoSoC12> list = _mySession.CreateQuery(@"From DanhSachHoSoC12 Order By ID").List<DanhSachHoSoC12>();
                 if (list != null && list.Count > 0)
                 {
-                    // No ORDER BY, so the last element follows database return order and may not
-                    // be the largest ID.
+                    // Rows are ordered by ID, so the last element holds the largest ID.
                     var lastItem = list[list.Count - 1].ID;
                     return lastItem;
                 }
