@@ -85,6 +85,7 @@ namespace nhibernateCor.ServiceImp
             // Items are saved in enumeration order and committed together; returns true whenever
             // no exception is thrown.
             using (this._mySession = NHibernateSession.SessionFactory.OpenSession())
+            using (ITransaction tx = this._mySession.BeginTransaction())
             {
                 foreach (var item in list)
                 {
@@ -92,6 +93,7 @@ namespace nhibernateCor.ServiceImp
                 }
                 this.CommitChanges();
                 this._mySession.Flush();
+                tx.Commit();
             }
             return true;
         }
