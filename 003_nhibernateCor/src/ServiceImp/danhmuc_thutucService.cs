@@ -43,6 +43,7 @@ namespace nhibernateCor.ServiceImp
         {
             
             using (_mySession = this.NHibernateSession.SessionFactory.OpenSession())
+            using (ITransaction tx = _mySession.BeginTransaction())
             {
                 foreach (danhmuc_thutuc item in listdanhmuc_thutuc)
                 {
@@ -56,6 +57,7 @@ namespace nhibernateCor.ServiceImp
                 // The base service's commit runs before the Flush on the local session.
                 this.CommitChanges();
                 _mySession.Flush();
+                tx.Commit();
             }
         }
     }
