@@ -201,11 +201,11 @@ namespace nhibernateCor.ServiceImp
             {
                 try
                 {
+                    session.BeginTransaction();
                     // The table is emptied first, so the list becomes the complete catalog.
                     const string query = " delete from dm_benhvien";
                     IQuery myQuery = session.CreateQuery(query);
                     myQuery.ExecuteUpdate();
-                    session.BeginTransaction();
                     foreach (var dm_benhvien in listbenhvien)
                     {
                         session.Insert(dm_benhvien);
@@ -215,7 +215,8 @@ namespace nhibernateCor.ServiceImp
                 }
                 catch (Exception eMain)
                 {
-                    session.Transaction.Rollback();
+                    if (session.Transaction.IsActive)
+                        session.Transaction.Rollback();
                     return false;
                 }
             }
