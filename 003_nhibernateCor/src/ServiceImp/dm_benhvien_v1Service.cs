@@ -49,12 +49,12 @@ namespace nhibernateCor.ServiceImp
             {
                 try
                 {
-                    // The delete runs before the transaction begins, so it is not undone by the
+                    // The delete runs inside the transaction, so it is undone by the
                     // rollback below.
+                    session.BeginTransaction();
                     string sqlQuery = "delete dm_benhvien_v1";
                     IQuery query = session.CreateQuery(sqlQuery);
                     query.ExecuteUpdate();
-                    session.BeginTransaction();
                     foreach (var item in listbenhvien)
                     {
                         session.Insert(item);
@@ -65,9 +65,10 @@ namespace nhibernateCor.ServiceImp
                 }
                 catch (Exception )
                 {
-                    // Insert failures are rolled back; if the delete itself failed, no transaction
-                    // was begun yet.
-                    session.Transaction.Rollback();
+                    // Delete and insert failures are rolled back; if the transaction could not
+                    // begin, there is nothing to roll back.
+                    if (session.Transaction != null && session.Transaction.IsActive)
+                        session.Transaction.Rollback();
                     return false;
                 }
             }
