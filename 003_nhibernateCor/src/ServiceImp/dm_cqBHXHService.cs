@@ -152,10 +152,10 @@ namespace nhibernateCor.ServiceImp
                 {
                     // The table is emptied before the inserts, so the list becomes the full
                     // catalog.
+                    session.BeginTransaction();
                     const string query = " delete from dm_cqBHXH";
                     IQuery myQuery = session.CreateQuery(query);
                     myQuery.ExecuteUpdate();
-                    session.BeginTransaction();
                     foreach (var lstbhxh in list)
                     {
                         session.Insert(lstbhxh);
@@ -165,7 +165,8 @@ namespace nhibernateCor.ServiceImp
                 }
                 catch (Exception eMain)
                 {
-                    session.Transaction.Rollback();
+                    if (session.Transaction != null && session.Transaction.IsActive)
+                        session.Transaction.Rollback();
                     return false;
                 }
             }
