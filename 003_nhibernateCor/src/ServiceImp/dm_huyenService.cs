@@ -53,9 +53,9 @@ namespace nhibernateCor.ServiceImp
         {
             using (ISession session = mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                // A non-zero ID goes through CreateNew and a zero ID through Update on the session
+                // A zero ID goes through CreateNew and a non-zero ID through Update on the session
                 // opened here; both paths commit and return the same instance passed in.
-                if (ttct.ID != 0)
+                if (ttct.ID == 0)
                 {
                     dm_huyen ttctNew = this.CreateNew(ttct);
                     CommitChanges();
@@ -167,13 +167,13 @@ namespace nhibernateCor.ServiceImp
             {
                 try
                 {
+                    session.BeginTransaction();
                     string strSQL = "delete from dm_huyen ";
                     var query = session.CreateQuery(strSQL);
 
-                    // The delete runs before BeginTransaction, so it is not covered by the
+                    // The delete runs after BeginTransaction, so it is covered by the
                     // transaction that the rollback undoes.
                     query.ExecuteUpdate();
-                    session.BeginTransaction();
                     // An empty list leaves the table empty; a null list throws and reaches the
                     // catch.
                     foreach (var item in listhuyen)
