@@ -85,9 +85,8 @@ namespace nhibernateCor.ServiceImp
         {
             using (mySession = this.NHibernateSession.SessionFactory.OpenSession())
             {
-                // No form-type filter is applied, so every non-deleted form is returned, whatever
-                // its type.
-                var hoso = mySession.CreateQuery("from hoso c where c.Isdelete != 1")
+                // Only non-deleted forms whose type code starts with 05 are returned.
+                var hoso = mySession.CreateQuery("from hoso c where c.Isdelete != 1 and c.LoaiVanBan like '05%'")
                                       .List<hoso>();
                 return hoso;
             }
