@@ -65,8 +65,8 @@ namespace nhibernateCor.ServiceImp
         }
 
         /// <summary>
-        /// Each id is matched against the parent key DSCLTH_ID, so a single id can remove many
-        /// rows.
+        /// Each id is matched against the row identifier, so each id removes at most one
+        /// row.
         /// </summary>
         public bool Delete(IEnumerable<int> listId)
         {
@@ -74,7 +74,7 @@ namespace nhibernateCor.ServiceImp
             {
                 foreach (var id in listId)
                 {
-                    IQuery query = _mySession.CreateQuery("delete from hs_03qd613_dt as a where a.DSCLTH_ID=:Id");
+                    IQuery query = _mySession.CreateQuery("delete from hs_03qd613_dt as a where a.id=:Id");
                     query.SetInt32("Id", id);
                     query.ExecuteUpdate();
                 }
