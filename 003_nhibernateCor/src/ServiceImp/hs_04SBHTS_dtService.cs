@@ -65,7 +65,7 @@ namespace nhibernateCor.ServiceImp
         }
 
         /// <summary>
-        /// Each id is treated as a parent DSCLTH_ID, so every id deletes all rows of that parent.
+        /// Each id is the identifier of one row, so every id deletes only that row.
         /// </summary>
         public bool Delete(IEnumerable<int> listId)
         {
@@ -73,7 +73,7 @@ namespace nhibernateCor.ServiceImp
             {
                 foreach (var id in listId)
                 {
-                    IQuery query = _mySession.CreateQuery("delete from hs_04SBHTS_dt as a where a.DSCLTH_ID=:Id");
+                    IQuery query = _mySession.CreateQuery("delete from hs_04SBHTS_dt as a where a.id=:Id");
                     query.SetInt32("Id", id);
                     query.ExecuteUpdate();
                 }
