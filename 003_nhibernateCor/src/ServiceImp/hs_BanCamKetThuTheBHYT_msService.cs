@@ -103,9 +103,9 @@ namespace nhibernateCor.ServiceImp
         {
             using (mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                // Deletes by header ID and always returns true, whatever the number of rows
+                // Deletes by IdRef and always returns true, whatever the number of rows
                 // affected.
-                mySession.CreateQuery("delete hs_BanCamKetThuTheBHYT_ms where ID=:id")
+                mySession.CreateQuery("delete hs_BanCamKetThuTheBHYT_ms where IdRef=:id")
                     .SetParameter("id", idRef)
                     .ExecuteUpdate();
                 this.CommitChanges();
