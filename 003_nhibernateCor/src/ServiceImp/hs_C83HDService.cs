@@ -67,13 +67,13 @@ namespace nhibernateCor.ServiceImp
                 }
             }
             /// <summary>
-            /// Despite the parameter name, the value is matched against ID.
+            /// The value is matched against IdRef.
             /// </summary>
             public void Delete_C83HD_ByIDRef(int IdRef)
             {
                 using (mySession = NHibernateSession.SessionFactory.OpenSession())
                 {
-                    int n = mySession.CreateQuery("delete from hs_C83HD where ID =:a").SetParameter("a", IdRef).ExecuteUpdate();
+                    int n = mySession.CreateQuery("delete from hs_C83HD where IdRef =:a").SetParameter("a", IdRef).ExecuteUpdate();
                     CommitChanges();
                     mySession.Flush();
                 }
