@@ -109,9 +109,10 @@ namespace nhibernateCor.ServiceImp
                     }
                     catch (Exception)
                     {
-                        // The exception is swallowed after rollback, so the caller gets no signal
-                        // that the save failed.
+                        // The transaction is rolled back and the exception passes on to the
+                        // caller.
                         tran.Rollback();
+                        throw;
                     }
                 }
             }
