@@ -72,13 +72,13 @@ namespace nhibernateCor.ServiceImp
         {
             try
             {
-                // Any failure returns an empty list, the same result as "no rows found".
+                // Any failure propagates to the caller; an empty list means no rows were found.
                 var re = from r in Query where r.IdRef == IdRef select r;
                 return re.ToList();
             }
             catch (Exception)
             {
-                return new List<hs_D01TS_595_ms>();
+                throw;
             }
         }
 
@@ -104,8 +104,9 @@ namespace nhibernateCor.ServiceImp
                     }
                     catch (Exception)
                     {
-                        // The error is swallowed, so callers cannot detect that the save failed.
+                        // The transaction is rolled back and the error is passed on to the caller.
                         tran.Rollback();
+                        throw;
                     }
                 }
             }
