@@ -109,10 +109,9 @@ namespace nhibernateCor.ServiceImp
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                // Filters on ID, not IDRef, so at most the row whose own ID equals the argument is
-                // removed.
-                _mySession.CreateQuery("DELETE FROM hs_D01dTS_dt WHERE ID = :ID")
-                    .SetParameter("ID", idRef)
+                // Filters on IdRef, so every row belonging to the given parent is removed.
+                _mySession.CreateQuery("DELETE FROM hs_D01dTS_dt WHERE IdRef = :IDRef")
+                    .SetParameter("IDRef", idRef)
                     .ExecuteUpdate();
                 CommitChanges();
                 _mySession.Flush();
