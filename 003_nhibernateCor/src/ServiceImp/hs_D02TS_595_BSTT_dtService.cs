@@ -74,13 +74,12 @@ namespace nhibernateCor.ServiceImp
         {
             try
             {
-                // Any query failure is swallowed and reported as an empty list, so callers cannot
-                // tell "no rows" from "error".
+                // Any query failure propagates to the caller; an empty list means no rows.
                 return Query.Where(x => x.IdRef == (int?)idref).ToList();
             }
             catch (Exception ex)
             {
-                return new List<hs_D02TS_595_BSTT_dt>();
+                throw;
             }
         }
 
@@ -100,9 +99,10 @@ namespace nhibernateCor.ServiceImp
                     }
                     catch (Exception ex)
                     {
-                        // The rollback swallows the exception, so a failed save returns normally
-                        // with nothing written.
+                        // A failed save is rolled back, so nothing is written, and the exception
+                        // is passed on to the caller.
                         _tran.Rollback();
+                        throw;
                     }
                 }
             }
