@@ -250,9 +250,10 @@ namespace nhibernateCor.ServiceImp
                     }
                     catch (Exception ex)
                     {
-                        // A failed update is rolled back and the error is swallowed, so the caller
-                        // cannot tell that nothing was changed.
+                        // A failed update is rolled back and the error is passed on to the caller,
+                        // so the caller can tell that nothing was changed.
                         this.mySession.Transaction.Rollback();
+                        throw;
                     }
                     this.mySession.Flush();
 
