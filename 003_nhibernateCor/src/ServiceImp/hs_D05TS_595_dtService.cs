@@ -107,7 +107,7 @@ namespace nhibernateCor.ServiceImp
         }
 
         /// <summary>
-        /// ID 0 inserts and any other ID updates; failures roll back silently.
+        /// ID 0 inserts and any other ID updates; failures roll back and the exception is rethrown.
         /// </summary>
         public void AddOrUpdate(hs_D05TS_595_dt hs)
         {
@@ -134,6 +134,7 @@ namespace nhibernateCor.ServiceImp
                     {
 
                         trans.Rollback();
+                        throw;
                     }
                 }
             }
