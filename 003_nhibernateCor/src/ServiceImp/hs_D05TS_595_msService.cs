@@ -89,7 +89,7 @@ namespace nhibernateCor.ServiceImp
 
         /// <summary>
         /// ID 0 means not yet persisted and is inserted; any other ID updates the existing row.
-        /// Failures roll back without being rethrown.
+        /// Failures roll back and are rethrown.
         /// </summary>
         public void AddOrUpdate(hs_D05TS_595_ms hs)
         {
@@ -116,6 +116,7 @@ namespace nhibernateCor.ServiceImp
                     {
 
                         trans.Rollback();
+                        throw;
                     }
 
 
@@ -124,7 +125,7 @@ namespace nhibernateCor.ServiceImp
         }
         /// <summary>
         /// Deletes all header rows for the parent inside a transaction; a failure rolls back and
-        /// the caller gets no signal.
+        /// the exception is rethrown to the caller.
         /// </summary>
         public void DeleteByIdRef(int IdRef)
         {
@@ -148,6 +149,7 @@ namespace nhibernateCor.ServiceImp
                     {
 
                         trans.Rollback();
+                        throw;
                     }
 
 
