@@ -164,6 +164,8 @@ using nhibernateCor;
         {
             using(_mySession  = NHibernateSession.SessionFactory.OpenSession())
             {
+            using(ITransaction tx = _mySession.BeginTransaction())
+            {
                 foreach(var item in listId)
                 {
                     var query = _mySession.CreateQuery(@"delete from hs_D05TS_959_dt a where a.ID=:id");
@@ -188,6 +190,8 @@ using nhibernateCor;
 
                 this.CommitChanges();
                         _mySession.Flush();
+                tx.Commit();
+            }
 
             }
             return true;
