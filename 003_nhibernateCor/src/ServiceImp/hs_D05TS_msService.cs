@@ -150,10 +150,10 @@ public bool DeleteAll(int idRef)
             mySession = NHibernateSession.SessionFactory.OpenSession();
             try
             {
-                // Deletes by primary key ID, so at most one row goes, whatever the method name
-                // suggests; returns true whenever no exception is thrown.
-                mySession.CreateQuery("delete hs_D05TS_ms where ID = :id")
-                    .SetParameter("id", idRef)
+                // Deletes every row under the reference (IdRef, the field the form saves);
+                // returns true whenever no exception is thrown.
+                mySession.CreateQuery("delete hs_D05TS_ms where IdRef = :idref")
+                    .SetParameter("idref", idRef)
                     .ExecuteUpdate();
                 CommitChanges();
                 mySession.Flush();
