@@ -26,13 +26,13 @@ namespace nhibernateCor.ServiceImp
             try
             {
 
-                // Any exception yields an empty list, so callers cannot tell a failed query from a
+                // Any exception propagates, so callers can tell a failed query from a
                 // taxpayer with no rows.
                 return Query.Where(x => x.MaSoThue == MaSoThue).ToList();
             }
             catch (Exception ex)
             {
-                return new List<hs_TK03TS_595_dt>();
+                throw;
             }
         }
         public List<hs_TK03TS_595_dt> GetAllByIdRef(int IdRef)
@@ -44,7 +44,7 @@ namespace nhibernateCor.ServiceImp
             }
             catch (Exception ex)
             {
-                return new List<hs_TK03TS_595_dt>();
+                throw;
             }
         }
         /// <summary>
@@ -129,9 +129,10 @@ namespace nhibernateCor.ServiceImp
                 }
                 catch (Exception ex)
                 {
-                    // The exception is swallowed after rollback, so the caller gets no sign the
+                    // The exception is rethrown after rollback, so the caller learns the
                     // save failed.
                     transaction.Rollback();
+                    throw;
                 }
 
             }
