@@ -74,8 +74,8 @@ namespace nhibernateCor.ServiceImp
         }
 
         /// <summary>
-        /// Any exception is swallowed after the rollback, so the caller cannot tell that the save
-        /// failed. A nonzero Id, including a negative one, is treated as existing.
+        /// Any exception is rethrown to the caller after the rollback. A nonzero Id, including a
+        /// negative one, is treated as existing.
         /// </summary>
         public void AddOrUpdate(hsg_01A_DSNS_dt hs)
         {
@@ -98,6 +98,7 @@ namespace nhibernateCor.ServiceImp
                     catch (Exception e)
                     {
                         transaction.Rollback();
+                        throw;
                     }
                 }
             }
