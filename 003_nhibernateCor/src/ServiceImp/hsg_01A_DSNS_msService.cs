@@ -18,8 +18,7 @@ namespace nhibernateCor.ServiceImp
         {
         }
         /// <summary>
-        /// The read skips Act, and an exception returns an empty new instance instead of null, so
-        /// callers cannot tell a failure from a real record. A missing row gives null.
+        /// The read skips Act, and an exception is passed on to the caller. A missing row gives null.
         /// </summary>
         public hsg_01A_DSNS_ms GetByIdref(int idref)
         {
@@ -27,9 +26,9 @@ namespace nhibernateCor.ServiceImp
             {
                 return Query.FirstOrDefault(x => x.IdRef == idref);
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                return new hsg_01A_DSNS_ms();
+                throw;
             }
         }
         /// <summary>
