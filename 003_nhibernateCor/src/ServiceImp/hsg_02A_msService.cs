@@ -49,6 +49,7 @@ namespace nhibernateCor.ServiceImp
                     catch (Exception)
                     {
                         t.Rollback();
+                        throw;
                     }
                 }
             }
@@ -70,6 +71,7 @@ namespace nhibernateCor.ServiceImp
                     catch (Exception)
                     {
                         t.Rollback();
+                        throw;
                     }
                 }
             }
