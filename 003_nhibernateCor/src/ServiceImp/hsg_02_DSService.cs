@@ -88,7 +88,7 @@ namespace nhibernateCor.ServiceImp
         }
 
         /// <summary>
-        /// Id 0 means insert, otherwise update; failures are rolled back and not reported.
+        /// Id 0 means insert, otherwise update; failures are rolled back and rethrown.
         /// </summary>
         public void AddOrUpdate(hsg_02_DS hs) {
             using (var s = NHibernateSession.SessionFactory.OpenSession()) {
@@ -104,6 +104,7 @@ namespace nhibernateCor.ServiceImp
                     }
                     catch (Exception) {
                         t.Rollback();
+                        throw;
                     }
                 }
             }
