@@ -96,7 +96,7 @@ namespace nhibernateCor.ServiceImp {
         }
 
         /// <summary>
-        /// Id 0 means insert; failures are rolled back and silently dropped.
+        /// Id 0 means insert; failures are rolled back and passed on to the caller.
         /// </summary>
         public void AddOrUpdate(hsg_09A_HSB_dt2 hs) {
             using (var s = NHibernateSession.SessionFactory.OpenSession()) {
@@ -112,6 +112,7 @@ namespace nhibernateCor.ServiceImp {
                     }
                     catch (Exception) {
                         t.Rollback();
+                        throw;
                     }
                 }
             }
