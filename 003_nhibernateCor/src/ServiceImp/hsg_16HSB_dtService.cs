@@ -84,9 +84,9 @@ namespace nhibernateCor.ServiceImp
                     }
                     foreach (var t in list)
                     {
-                        // An Id above zero means the row already exists; zero or negative means it
-                        // is new and gets inserted.
-                        if (t.Id > 0)
+                        // An Id above zero means the row exists, unless deleted just above; zero,
+                        // negative or deleted means it gets inserted.
+                        if (t.Id > 0 && !listId.Contains(t.Id))
                             sessionStateless.Update(t);
                         else
                             sessionStateless.Insert(t);
