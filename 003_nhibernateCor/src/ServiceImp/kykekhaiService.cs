@@ -143,9 +143,10 @@ namespace nhibernateCor.ServiceImp
                     .SetParameter<int>("Thang", int.Parse(thang))
                     .SetParameter<int>("Nam", int.Parse(nam))
                     .SetParameter<int>("LoaiKyKeKhaiID", int.Parse(loai))
-                     .SetParameter<string>("CongTyId", CongTyId)
-                    .List<kykekhai>();
-                return result.ToList();
+                     .SetParameter<string>("CongTyId", CongTyId);
+                if (TrangThai == 2)
+                    result.SetParameter<int>("TrangThai", TrangThai);
+                return result.List<kykekhai>().ToList();
             }
         }
         public bool CheckTenKyKeKhaiDot(string dot, string thang, string nam, string loai, int idref, string ten, string donviid)
@@ -222,9 +223,10 @@ namespace nhibernateCor.ServiceImp
                     }
                     catch (Exception)
                     {
-                        // A failure is rolled back and swallowed, so callers get no sign that
+                        // A failure is rolled back and rethrown, so callers learn that
                         // nothing was updated.
                         mySession.Transaction.Rollback();
+                        throw;
                     }
                     mySession.Flush();
                 }
@@ -252,9 +254,9 @@ namespace nhibernateCor.ServiceImp
                             {
                                 var tinhtrang = 0;
 
-                                // Min throws InvalidOperationException on an empty list, so the
-                                // transactional path needs at least one entity.
-                                if (entity.Min(c => c.ID) == 4)
+                                // Min throws InvalidOperationException on an empty list, so it is
+                                // only evaluated when there is at least one entity.
+                                if (entity.Count > 0 && entity.Min(c => c.ID) == 4)
                                 {
                                     tinhtrang = 3;
 
