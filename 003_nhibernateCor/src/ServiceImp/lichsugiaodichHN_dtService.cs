@@ -121,6 +121,7 @@ namespace nhibernateCor.ServiceImp
                     catch (Exception ex)
                     {
                         _mySession.Transaction.Rollback();
+                        _mySession.Clear();
                     }
                     _mySession.Flush();
                 }
