@@ -469,6 +469,7 @@ namespace nhibernateCor.ServiceImp
                     catch (Exception ex)
                     {
                         _Session.Transaction.Rollback();
+                        _Session.Clear();
                     }
                     _Session.Flush();
                 }
