@@ -54,7 +54,7 @@ namespace nhibernateCor.ServiceImp
                 {
                     // A missing Ma is filled with a 14-digit code built from the current time to
                     // the second, so two records added within the same second get the same code.
-                    if(string.IsNullOrEmpty(phonglyhop.Ma)) phonglyhop.Ma=DateTime.Now.ToString("yyyyMMddhhmmss").ToString();
+                    if(string.IsNullOrEmpty(phonglyhop.Ma)) phonglyhop.Ma=DateTime.Now.ToString("yyyyMMddHHmmss").ToString();
                     _mySession.Save(phonglyhop);
                 }
                 CommitChanges();
