@@ -101,11 +101,13 @@ namespace nhibernateCor.ServiceImp
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
+                DateTime maTime = DateTime.Now;
+                int blankMa = 0;
                 foreach (ns_chucvu item in list)
                 {
-                    // A blank Ma is filled from the current time to the second, so two items added
-                    // within the same second get the same Ma.
-                    if(string.IsNullOrEmpty(item.Ma))item.Ma=DateTime.Now.ToString("MM_dd_yyyy_HH_mm_ss").ToString();
+                    // A blank Ma is filled from the current time to the second, each further blank
+                    // item in the same call taking the next second.
+                    if(string.IsNullOrEmpty(item.Ma))item.Ma=maTime.AddSeconds(blankMa++).ToString("MM_dd_yyyy_HH_mm_ss").ToString();
                     // A blank NhomChucVu falls back to the fixed group name below.
                     if (item.NhomChucVu == null  ||  string.IsNullOrEmpty(item.NhomChucVu))
                     {
