@@ -200,8 +200,7 @@ namespace nhibernateCor.ServiceImp
         }
         /// <summary>
         /// Runs as one transaction in a stateless session. If any item fails, the whole batch is
-        /// rolled back and the exception does not reach the caller, so a normal return does not
-        /// mean the rows were written.
+        /// rolled back and the exception is passed on to the caller.
         /// </summary>
         public void AddOrUpdate(List<ns_ds_nghithaisan> list)
         {
@@ -225,6 +224,7 @@ namespace nhibernateCor.ServiceImp
                     catch (Exception)
                     {
                         transaction.Rollback();
+                        throw;
                     }
                 }
             }
