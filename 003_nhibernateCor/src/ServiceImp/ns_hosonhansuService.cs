@@ -567,7 +567,8 @@ namespace nhibernateCor.ServiceImp
                         {
                             if (string.IsNullOrEmpty(hs.Ma))
                                 hs.Ma = Guid.NewGuid().ToString();
-                            result = (string)_mySession.Insert(hs);
+                            _mySession.Insert(hs);
+                            result = hs.Ma;
                         }
                         transaction.Commit();
                     }
@@ -652,6 +653,7 @@ namespace nhibernateCor.ServiceImp
                     catch (Exception)
                     {
                         transaction.Rollback();
+                        return false;
                     }
                 }
             }
@@ -674,6 +676,7 @@ namespace nhibernateCor.ServiceImp
                     catch (Exception)
                     {
                         transaction.Rollback();
+                        return false;
                     }
                 }
             }
@@ -696,6 +699,7 @@ namespace nhibernateCor.ServiceImp
                     catch (Exception)
                     {
                         transaction.Rollback();
+                        return false;
                     }
                 }
             }
@@ -716,6 +720,7 @@ namespace nhibernateCor.ServiceImp
                     catch (Exception)
                     {
                         transaction.Rollback();
+                        return false;
                     }
                 }
             }
@@ -1051,7 +1056,7 @@ namespace nhibernateCor.ServiceImp
                                 {
                                     string sqlExp = "UPDATE ns_hosonhansu SET HovaTen = :hten WHERE ID = :id";
                                     int u = ses.CreateSQLQuery(sqlExp).AddEntity("ns_hosonhansu", typeof(ns_hosonhansu))
-                                        .SetParameter("hten", item.Ho.Trim() + " " + item.Ten.Trim())
+                                        .SetParameter("hten", (item.Ho ?? "").Trim() + " " + (item.Ten ?? "").Trim())
                                         .SetParameter("id", item.ID)
                                         .ExecuteUpdate();
                                 }
