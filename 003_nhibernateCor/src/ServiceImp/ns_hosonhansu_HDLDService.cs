@@ -194,8 +194,7 @@ namespace nhibernateCor.ServiceImp
 
         /// <summary>
         /// Soft-deletes the ids first, then inserts items with ID &lt;= 0 and updates those with ID
-        /// &gt; 0, all in one transaction. Errors are rolled back and swallowed, so the caller gets
-        /// no signal of failure.
+        /// &gt; 0, all in one transaction. Errors are rolled back and rethrown to the caller.
         /// </summary>
         public void AddUpdateDelete(List<ns_hosonhansu_HDLD> hs, List<int> Iddelete)
         {
@@ -225,6 +224,7 @@ namespace nhibernateCor.ServiceImp
                     catch (Exception)
                     {
                         transaction.Rollback();
+                        throw;
                     }
                 }
             }
@@ -232,7 +232,7 @@ namespace nhibernateCor.ServiceImp
 
         /// <summary>
         /// ID &gt; 0 decides between update and insert, so new entities must carry ID 0 or a
-        /// negative value. Failures are rolled back silently.
+        /// negative value. Failures are rolled back and rethrown.
         /// </summary>
         public void AddOrUpdate(ns_hosonhansu_HDLD hs)
         {
@@ -251,6 +251,7 @@ namespace nhibernateCor.ServiceImp
                     catch (Exception)
                     {
                         transaction.Rollback();
+                        throw;
                     }
                 }
             }
@@ -270,6 +271,7 @@ namespace nhibernateCor.ServiceImp
                     catch (Exception)
                     {
                         transaction.Rollback();
+                        throw;
                     }
                 }
             }
@@ -289,6 +291,7 @@ namespace nhibernateCor.ServiceImp
                     catch (Exception)
                     {
                         transaction.Rollback();
+                        throw;
                     }
                 }
             }
@@ -389,7 +392,7 @@ namespace nhibernateCor.ServiceImp
         }
 
         /// <summary>
-        /// Always returns true, even when the update failed and was rolled back.
+        /// Returns false when the update failed and was rolled back.
         /// </summary>
         public bool DeleteByMa(String Ma)
         {
@@ -407,6 +410,7 @@ namespace nhibernateCor.ServiceImp
                     catch (Exception ex)
                     {
                         transaction.Rollback();
+                        return false;
                     }
                 }
             }
