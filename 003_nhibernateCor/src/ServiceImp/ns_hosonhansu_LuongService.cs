@@ -165,9 +165,10 @@ namespace nhibernateCor.ServiceImp
                 }
                 catch (Exception ex)
                 {
-                    // The exception is swallowed after rollback, and the method returns void, so
-                    // callers cannot tell that nothing was saved.
+                    // The exception is rethrown after rollback, so callers can tell that nothing
+                    // was saved.
                     tx.Rollback();
+                    throw;
                 }
             }
         }
