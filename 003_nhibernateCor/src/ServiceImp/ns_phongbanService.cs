@@ -299,6 +299,7 @@ namespace nhibernateCor.ServiceImp
                     catch (Exception)
                     {
                         _mySession.Transaction.Rollback();
+                        throw;
                     }
                     _mySession.Flush();
                 }
