@@ -25,16 +25,17 @@ namespace nhibernateCor.ServiceImp
         {
         }
         /// <summary>
-        /// Always returns true; a failure surfaces as an exception from Update or CommitChanges,
-        /// not as false.
+        /// Always returns true; a failure surfaces as an exception from Update, Flush or
+        /// CommitChanges, not as false.
         /// </summary>
         public bool UpdateTaiKhoan(taikhoan tk)
         {
             using (mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                // Update runs on the local session while CommitChanges belongs to BaseService, so
-                // the write is committed through whatever session the base class manages.
+                // Update runs on the local session and is flushed there; CommitChanges belongs to
+                // BaseService and commits whatever session the base class manages.
                 mySession.Update(tk);
+                mySession.Flush();
                 CommitChanges();
                 // Detaches tk and anything else loaded here, so a later call does not see a stale
                 // cached copy.
@@ -127,7 +128,7 @@ namespace nhibernateCor.ServiceImp
                     _StatelessSession.BeginTransaction();
                     String strSQLQuery = "Update taikhoan set UpdateChucVu =:UpdateChucVu where UpdateChucVu IS NULL";
                     // The row count is not checked, so true also means zero rows were changed.
-                    var check1 = _StatelessSession.CreateSQLQuery(strSQLQuery).SetParameter("UpdateChucVu", "2017-01-23 23:59").SetParameter("ID", 3).ExecuteUpdate();
+                    var check1 = _StatelessSession.CreateSQLQuery(strSQLQuery).SetParameter("UpdateChucVu", "2017-01-23 23:59").ExecuteUpdate();
                     _StatelessSession.Transaction.Commit();
                     return check = true;
 
@@ -185,7 +186,7 @@ namespace nhibernateCor.ServiceImp
                 {
                     _StatelessSession.BeginTransaction();
                     String strSQLQuery = "Update taikhoan set UpdateDuongDan =:UpdateDuongDan where UpdateDuongDan IS NULL";
-                    var check1 = _StatelessSession.CreateSQLQuery(strSQLQuery).SetParameter("UpdateDuongDan", "2017-01-23 23:59").SetParameter("ID", 3).ExecuteUpdate();
+                    var check1 = _StatelessSession.CreateSQLQuery(strSQLQuery).SetParameter("UpdateDuongDan", "2017-01-23 23:59").ExecuteUpdate();
                     _StatelessSession.Transaction.Commit();
                     return check = true;
 
@@ -276,7 +277,7 @@ namespace nhibernateCor.ServiceImp
                 {
                     _StatelessSession.BeginTransaction();
                     var strSQLQuery = "Update taikhoan set UpdateHoTenNV =:UpdateHoTenNV where UpdateHoTenNV is NULL";
-                    var check1 = _StatelessSession.CreateSQLQuery(strSQLQuery).SetParameter("UpdateHoTenNV", "2017-01-23 23:59").SetParameter("ID", 3).ExecuteUpdate();
+                    var check1 = _StatelessSession.CreateSQLQuery(strSQLQuery).SetParameter("UpdateHoTenNV", "2017-01-23 23:59").ExecuteUpdate();
                     _StatelessSession.Transaction.Commit();
                     return check = true;
                 }
@@ -327,7 +328,7 @@ namespace nhibernateCor.ServiceImp
                 {
                     _StatelessSession.BeginTransaction();
                     var strSQLQuery = "Update taikhoan set UpdateMaNhanVien =:UpdateMaNhanVien where UpdateMaNhanVien is NULL";
-                    var check1 = _StatelessSession.CreateSQLQuery(strSQLQuery).SetParameter("UpdateMaNhanVien", "2017-01-23 23:59").SetParameter("ID", 3).ExecuteUpdate();
+                    var check1 = _StatelessSession.CreateSQLQuery(strSQLQuery).SetParameter("UpdateMaNhanVien", "2017-01-23 23:59").ExecuteUpdate();
                     _StatelessSession.Transaction.Commit();
                     return check = true;
                 }
@@ -341,7 +342,7 @@ namespace nhibernateCor.ServiceImp
 
         /// <summary>
         /// True when the first row's UpdateMaPhongBan is empty; any error leads to a rollback
-        /// attempt and then false.
+        /// attempt when a transaction is active and then false.
         /// </summary>
         public bool getStatusMaPhongBan()
         {
@@ -365,7 +366,8 @@ namespace nhibernateCor.ServiceImp
                 }
                 catch (Exception ex)
                 {
-                    _StatelessSession.Transaction.Rollback();
+                    if (_StatelessSession.Transaction.IsActive)
+                        _StatelessSession.Transaction.Rollback();
                     return check;
                 }
 
@@ -385,7 +387,7 @@ namespace nhibernateCor.ServiceImp
                 {
                     _StatelessSession.BeginTransaction();
                     String strSQLQuery = "Update taikhoan set UpdateMaPhongBan =:UpdateMaPhongBan where UpdateMaPhongBan is NULL";
-                    var check1 = _StatelessSession.CreateQuery(strSQLQuery).SetParameter("UpdateMaPhongBan", "2017-01-23 23:59").SetParameter("ID", 3).ExecuteUpdate();
+                    var check1 = _StatelessSession.CreateQuery(strSQLQuery).SetParameter("UpdateMaPhongBan", "2017-01-23 23:59").ExecuteUpdate();
                     _StatelessSession.Transaction.Commit();
                     return check = true;
 
@@ -409,7 +411,7 @@ namespace nhibernateCor.ServiceImp
             {
                 try
                 {
-                    IList<taikhoan> Check = _StatelessSession.CreateQuery("from taikhoan where CongTyId = :CongTyId").SetParameter("ID", CongTyId).List<taikhoan>();
+                    IList<taikhoan> Check = _StatelessSession.CreateQuery("from taikhoan where CongTyId = :CongTyId").SetParameter("CongTyId", CongTyId).List<taikhoan>();
                     if (Check.Any(c => !String.IsNullOrEmpty(c.UpdateThayDoiTT)))
                     {
                         return true;
