@@ -128,10 +128,9 @@ namespace vBHXHUpd
             }
             else
             {
-                // This scans for EXCEPTION*.txt whatever logType is, so TRACE and MESSAGE files
-                // only get numbered while an EXCEPTION file exists in today's folder; otherwise
-                // the plain name is used and keeps growing.
-                logFiles = Directory.GetFiles(logPath, "EXCEPTION*.txt");
+                // This scans for files whose names start with the requested type, so each type
+                // is numbered from its own files in today's folder.
+                logFiles = Directory.GetFiles(logPath, logType.ToString().ToUpper() + "*.txt");
             }
 
             if (logFiles.Length == 0)
@@ -181,7 +180,7 @@ namespace vBHXHUpd
                 }
                 else
                 {
-                    // Reached when only other types' EXCEPTION-matching files exist, falling back
+                    // Reached when only other files matching the pattern exist, falling back
                     // to the unnumbered name for this type.
                     logfile = logPath + "\\" + logType.ToString().ToUpper() + ".txt";
                 }
