@@ -94,11 +94,9 @@ namespace vBHXHUpd
                 }
                 return null;
             }
-            catch (Exception exception)
+            catch (Exception)
             {
-                CONST.ShowException(exception);
-                Application.Exit();
-                return null;
+                throw;
             }
         }
 
@@ -117,6 +115,7 @@ namespace vBHXHUpd
             {
                 CONST.ShowException(exception);
                 Application.Exit();
+                return;
             }
             this.CheckForUpdates();
         }
@@ -139,7 +138,7 @@ namespace vBHXHUpd
                 if (app != null)
                 {
                     foreach (VersionApp app2 in from c in app.item
-                                                orderby c.number
+                                                orderby new Version(c.number)
                                                 select c)
                     {
                         if (this.installedVersion.CompareTo(this.baseVersion) == 0 || new Version(app2.number).CompareTo(this.installedVersion) > 0)
@@ -233,7 +232,7 @@ namespace vBHXHUpd
                     this.downloadedVersions.Enqueue(userState);
                     this.downloadedVersion = new Version(userState.number);
                 }
-                this.StartWorker();
+                this.DownloadNext();
             }
             catch (Exception exception)
             {
@@ -303,7 +302,8 @@ namespace vBHXHUpd
                     {
                         continue;
                     }
-                    if (this.ExtractPackage(packagePath, Application.StartupPath))
+                    bool succeeded = this.ExtractPackage(packagePath, Application.StartupPath);
+                    if (succeeded)
                     {
                         File.Delete(this.appDirectory + @"\" + str2);
                         if (app.fileName != null)
@@ -313,10 +313,17 @@ namespace vBHXHUpd
                                 FileInfo info = new FileInfo(this.appDirectory + @"\" + fileName);
                                 if (info.Exists && info.Extension == ".dll")
                                 {
-                                    this.ExecuteScript(info.FullName);
+                                    if (!this.ExecuteScript(info.FullName))
+                                    {
+                                        succeeded = false;
+                                    }
                                 }
                             }
                         }
+                    }
+                    if (!succeeded)
+                    {
+                        break;
                     }
                     if (this.localInfo != null)
                     {
@@ -390,7 +397,7 @@ namespace vBHXHUpd
                             transaction.Rollback();
                             CONST.ShowException(exception2);
                             Application.Exit();
-                            this.BtnClose_Click(null, null);
+                            this.BeginInvoke(new Action(() => this.BtnClose_Click(null, null)));
                             return false;
                         }
                         catch (Exception exception3)
