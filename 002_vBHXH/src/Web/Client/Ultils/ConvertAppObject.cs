@@ -134,7 +134,7 @@ namespace vBHXH.Web.Client.Ultils
                 NgaySinh = gd.NamSinh.ConvertCultureVN2(),
                 NgheNghiep = gd.NgheNghiep,
                 NhanVienId = gd.Ma_GiaDinh,
-                PhuThuoc = gd.PhuThuoc.IsNotNullOrEmpty() && gd.PhuThuoc != "Không",
+                PhuThuoc = gd.PhuThuoc.IsNotNullOrEmpty() && gd.PhuThuoc != "Không" && gd.PhuThuoc != "False",
                 QuanHeId = gd.QuanHe,
                 QuocTich = null,
                 SoSoBhxh = null,
@@ -257,7 +257,7 @@ namespace vBHXH.Web.Client.Ultils
         }
         /// <summary>
         /// Reverse family mapping. PhuThuoc becomes "Có" only when the flag is true and "Không" for
-        /// false or null, while the forward mapping treats any non-empty text other than "Không" as dependent.
+        /// false or null, while the forward mapping treats any non-empty text other than "Không" or "False" as dependent.
         /// </summary>
         public static ns_hosonhansu_GiaDinh ToGiaDinh(this GiaDinhData gd)
         {
@@ -369,9 +369,9 @@ namespace vBHXH.Web.Client.Ultils
                     hd.Ten = dt.Ten;
                     hd.ThoiGian = dt.ThoiGian;
                     hd.TiLe = dt.TiLe;
-                    // Only the exact text "Có" sets TinhBaoHiem. Any other text or a null value
-                    // gives false.
-                    hd.TinhBaoHiem = dt.TinhBaoHiem == "Có" ? true : false ;
+                    // The text "Có", or "True" as the contract list stores it, sets TinhBaoHiem.
+                    // Any other text or a null value gives false.
+                    hd.TinhBaoHiem = dt.TinhBaoHiem == "Có" || dt.TinhBaoHiem == "True" ? true : false ;
                     results.Add(hd);
                 }
             );
