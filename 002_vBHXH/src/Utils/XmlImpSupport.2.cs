@@ -44,9 +44,8 @@ namespace vBHXH.Utils
                     foreach (var item in listD05_595_ms)
                     {
                         // Only the last row's SoSoBHXH survives the loop, since each pass
-                        // overwrites the previous value. A row whose SoSoBHXH is null throws on
-                        // .Value, and the catch turns that into a null return.
-                        objD05_TS.ThongTinKhac.SoSoBHXH = item.SoSoBHXH.Value.ToString() ?? "";
+                        // overwrites the previous value. A missing SoSoBHXH is written as empty.
+                        objD05_TS.ThongTinKhac.SoSoBHXH = item.SoSoBHXH.HasValue ? item.SoSoBHXH.Value.ToString() : "";
                     }
                 }
                 else
