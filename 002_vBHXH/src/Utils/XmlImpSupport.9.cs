@@ -188,7 +188,7 @@ namespace vBHXH.Utils
                                     .Replace("ma_the_bhyt_ts", dt.MaYTe)
                                     .Replace("ho_ten_ts", dt.HoTen)
                                     .Replace("tuoi_ts", String.Format("{0}", dt.Tuoi))
-                                    .Replace("nam_ts", String.Format("{0}", dt.GioiTinh == 1 ? "Nam" : "Nữ"))
+                                    .Replace("nam_ts", String.Format("{0}", ConvertProcess.IsNotNullOrEmpty(dt.GioiTinh) ? (dt.GioiTinh == 1 ? "Nam" : "Nữ") : ""))
                                     .Replace("dan_toc_ts", CaseClass.GetTenDantocByMaDantoc(dt.DanToc))
                                     .Replace("nghe_nghiep_ts", dt.NgheNghiep)
                                     .Replace("so_the_bhyt_ts", dt.SoTheBHYT)
