@@ -40,10 +40,10 @@ namespace vBHXH
                     if (lstChucVu.Exists(x => x.Ten.Trim() == tenCV.Trim()) == false)
                     {
                         org.Ten = tenCV.Trim();
-                        // The title stays in the list even when Add_chucvu returns false or
-                        // throws.
+                        // The title joins the list only once Add_chucvu has stored it.
+                        if (!_ns_chucvuService.Add_chucvu(org)) return false;
                         lstChucVu.Add(org);
-                        return _ns_chucvuService.Add_chucvu(org);
+                        return true;
                     }
 
                     // A match was found, so the list is non-empty and this returns true.
