@@ -111,6 +111,7 @@ namespace vBHXH
             // closes.
             frm.Closed += frm_Closed;
             frm.ShowDialog();
+            frm.Dispose();
         }
         private void SaoChep(int idrefSaoChep, bool khongXoa)
         {
@@ -188,9 +189,9 @@ namespace vBHXH
                                 }
                                 // When khongXoa is set and the current grid already has rows in
                                 // this group, those rows are appended after the copied ones,
-                                // column by column. Otherwise their saved IDs (> 0) go to
-                                // IdDelete, and the template entry (ID already reset to 0) is
-                                // added after the copied rows.
+                                // column by column. Otherwise the template entry (ID already
+                                // reset to 0) is added after the copied rows; without khongXoa
+                                // the stored rows are queued for deletion below.
                                 if (khongXoa && dt.AsEnumerable().Any(o => (int)o["STT"] == (int)dsTsEnum) &&
                                     !(_tableNhanSu.Rows.Count < 1))
                                 {
@@ -206,10 +207,6 @@ namespace vBHXH
                                 }
                                 else
                                 {
-                                    foreach (DataRow dataRow in dt.AsEnumerable().Where(o => (int)o["STT"] == (int)dsTsEnum).ToList())
-                                    {
-                                        if ((int)dataRow["ID"] > 0) IdDelete.Add((int)dataRow["ID"]);
-                                    }
                                     _tableNhanSu.Rows.Add(_tableNhanSu.CreateRow(res));
                                 }
                             }
@@ -232,11 +229,10 @@ namespace vBHXH
             }
             else
             {
-                var dt = (DataTable)ugDanhSach.DataSource;
-                foreach (var dataRow in dt.Rows.Cast<DataRow>().ToList())
-                {
-                    if ((int)dataRow["ID"] > 0) IdDelete.Add((int)dataRow["ID"]);
-                }
+                // The grid already holds the new table, so the rows stored for this declaration
+                // are read back; template rows (IdRef -1) shown in the grid are not queued.
+                foreach (var saved in _hsD02Ts595DTSrv.GetAll_ByIDRef(int.Parse(IdRef)))
+                    IdDelete.Add(saved.ID);
             }
         }
 
@@ -288,7 +284,7 @@ namespace vBHXH
             // to the row above it when that row is editable, otherwise to index + 1.
             if (index < grid.Rows.Count)
             {
-                if (index - 1 > 0 && CheckEnumD02TS595.IsColumnEdit(grid.Rows[index - 1]))
+                if (index - 1 >= 0 && CheckEnumD02TS595.IsColumnEdit(grid.Rows[index - 1]))
                 {
                     grid.ActiveCell = ugDanhSach.Rows[index - 1].Cells[_mapName.NameProperty(x => x.HoTen)];
                     grid.Rows[index - 1].Cells[_mapName.NameProperty(x => x.HoTen)].Activate();
