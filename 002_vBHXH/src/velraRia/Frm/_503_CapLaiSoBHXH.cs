@@ -883,7 +883,7 @@ namespace vBHXH.Frm
           
             try
             {
-                // The loading form is closed on every return path below except when an exception
+                // The loading form is closed on every return path below, including when an exception
                 // is caught.
                 ZThreadLoadingFrm.ShowForm(MainResource.Loading, 0);
                 var myAssembly = System.Reflection.Assembly.GetExecutingAssembly();
@@ -1027,6 +1027,8 @@ namespace vBHXH.Frm
             }
             catch (Exception ex)
             {
+                flag = false;
+                ZThreadLoadingFrm.CloseForm();
                 FormatProcess.ShowException(ex);
             }
 
