@@ -1276,17 +1276,18 @@ namespace vBHXH.Frm
                         _usercontrolDinhKem.SaveAndLoad();
                     }
                     // Runs after the per-tab saves, in the same try. If a tab save throws, the
-                    // list is not written and the method still returns true.
+                    // list is not written and the method returns false.
                     _usercontrolDs.Ghi_DanhSachHoSo();
                 }
                 catch (Exception ex)
                 {
+                    checkvalidate = false;
                     FormatProcess.ShowException(ex);
                 }
                 finally
                 {
-                    // Closes the saving dialog even when a save throws. The exception is reported,
-                    // but the return value stays true.
+                    // Closes the saving dialog even when a save throws. The exception is reported
+                    // and the return value is false.
                     ZThreadLoadingFrm.CloseForm();
                 }
             }
