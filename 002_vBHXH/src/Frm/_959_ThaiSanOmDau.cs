@@ -1622,6 +1622,8 @@ namespace vBHXH.Frm
             }
             catch (Exception e)
             {
+                check = false;
+                ZThreadLoadingFrm.CloseForm();
                 FormatProcess.ShowException(e, false);
             }
             return check;
