@@ -147,6 +147,23 @@ namespace vBHXH.Tests.Start
             Shows(new[] { "Thành cộng", "Đang xữ lý" }, new[] { "1", "1", "0" });
         }
 
+        [Fact]
+        public void The_transaction_history_of_ECS_ThongTinChungTu_groups_its_rows_by_place_and_keeps_them_read_only()
+        {
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("vi-VN");
+            DangNhap.ThongTinCongTy = new thongtincongty { ID = "DV3701" };
+            IoC.Resolve<Ilichsugiaodich_dtService>().Add(new List<lichsugiaodich_dt> { new lichsugiaodich_dt { IdRef = 3701, SoHoSo = "HS3701", MaTraVe = "M3701", CT1 = "PHS01", CT3 = "GT_600", CT4 = "Tờ khai 600", HoanThanhHS = "0", CongTyId = "DV3701", TrangThaiKy = true, TrangThaiGui = true } });
+            using (var host = new Declarations.ScreenHost())
+            {
+                var screen = new frmLichsugiaodich();
+                ControlsProcess.AddControlToPanel(host.Window, screen);
+                var rows = ((UltraGrid)typeof(frmLichsugiaodich).GetField("ugLSGD", Private).GetValue(screen)).Rows;
+                var group = (UltraGridGroupByRow)rows.Single();
+                Assert.Equal("GT_600", group.Description);
+                Assert.Equal(Activation.Disabled, group.Rows.Single().Cells["CT4"].Activation);
+            }
+        }
+
         private static void Shows(string[] statuses, string[] counts)
         {
             using (var host = new Declarations.ScreenHost())
