@@ -109,6 +109,7 @@ namespace vBHXH.FrmUserControl
             dc = dt.Columns.Add("FLAG", typeof(int));
             dc = dt.Columns.Add("IsSelected", typeof(bool));
             dc.DefaultValue = false;
+            dc = dt.Columns.Add("MaSoBHXH", typeof(string));
             return dt;
         }
         /// <summary>
@@ -130,6 +131,7 @@ namespace vBHXH.FrmUserControl
             dc = dt.Columns.Add("FLAG", typeof(int));
             dc = dt.Columns.Add("IsSelected", typeof(bool));
             dc.DefaultValue = false;
+            dc = dt.Columns.Add("MaSoBHXH", typeof(string));
             return dt;
         }
 
@@ -317,7 +319,7 @@ namespace vBHXH.FrmUserControl
                     domain2.IdRef = int.Parse(IdRef);
                     // An empty ID cell is read as 0 and so treated as a new row.
                     domain2.ID = int.Parse(string.IsNullOrEmpty(Row.Cells[0].Value.ToString()) ? "0" : Row.Cells[0].Value.ToString());
-                    domain2.HoTen = Row.Cells[_mapNameDaTraTheBHYT.NameProperty(x => x.HoTen)].Value.ToString();
+                    domain2.HoTen = Row.Cells["b1_hoten"].Value.ToString();
                     domain2.MaTheBHYT = Row.Cells[_mapNameDaTraTheBHYT.NameProperty(x => x.MaTheBHYT)].Value.ToString();
                     // An empty IDD02 is stored as null, not as an empty string.
                     domain2.IDD02 = Row.Cells[_mapNameDaTraTheBHYT.NameProperty(x => x.IDD02)].Value.ToString() == "" ? null : Row.Cells[_mapNameDaTraTheBHYT.NameProperty(x => x.IDD02)].Value.ToString();
@@ -357,7 +359,7 @@ namespace vBHXH.FrmUserControl
                     var domain2 = new hs_BanCamKetChuaThuTheBHYT_dt();
                     domain2.IdRef = int.Parse(IdRef);
                     domain2.ID = int.Parse(string.IsNullOrEmpty(Row.Cells[0].Value.ToString()) ? "0" : Row.Cells[0].Value.ToString());
-                    domain2.HoTen = Row.Cells[_mapNameChuaTraTheBHYT.NameProperty(x => x.HoTen)].Value.ToString();
+                    domain2.HoTen = Row.Cells["b1_hoten"].Value.ToString();
                     domain2.MaTheBHYT = Row.Cells[_mapNameChuaTraTheBHYT.NameProperty(x => x.MaTheBHYT)].Value.ToString();
                     domain2.IDD02 = Row.Cells[_mapNameChuaTraTheBHYT.NameProperty(x => x.IDD02)].Value.ToString() == "" ? null : Row.Cells[_mapNameChuaTraTheBHYT.NameProperty(x => x.IDD02)].Value.ToString();
 
@@ -446,6 +448,7 @@ namespace vBHXH.FrmUserControl
                 band.Override.FixedHeaderIndicator = FixedHeaderIndicator.Button;
                 band.Columns[_mapNameDaTraTheBHYT.NameProperty(x => x.IDD02)].Hidden = true;
                 band.Columns["FLAG"].Hidden = true;
+                band.Columns["MaSoBHXH"].Hidden = true;
 
 
                 // Names come from the employee change grid. They are shown read-only here and
@@ -798,6 +801,7 @@ namespace vBHXH.FrmUserControl
                 band.Override.FixedHeaderIndicator = FixedHeaderIndicator.Button;
                 band.Columns[_mapNameChuaTraTheBHYT.NameProperty(x => x.IDD02)].Hidden = true;
                 band.Columns["FLAG"].Hidden = true;
+                band.Columns["MaSoBHXH"].Hidden = true;
 
 
                 band.Columns["b1_hoten"].CellActivation = Activation.Disabled;
