@@ -110,7 +110,8 @@ namespace vBHXH.FrmUserControl
                         ZThreadLoadingFrm.ShowForm("Đang xuất ra Excel...");
                         success = ExcelExporter.D60_ExportExcel(sfdlg.FileName, list);
                         BaseClass.SaveFileDanhMucHanhChinh(Path.GetDirectoryName(sfdlg.FileName));
-                        ZMessageNotify.Ok("Xuất ra Excel thành công.");
+                        if (success) ZMessageNotify.Ok("Xuất ra Excel thành công.");
+                        else ZMessageNotify.OkError("Xuất ra Excel không thành công.");
                     }
                 }
                 else
