@@ -327,7 +327,8 @@ namespace vBHXH.FrmUserControl
                                                 // never copied by this loop.
                                                 for (var w = rowExcel + 1; w < tableExcel.Rows.Count - 1; w++)
                                                 {
-                                                    if (dicDk05.Any(o => d05TSEnumExcel == o.Value))
+                                                    if (!string.IsNullOrEmpty(tableExcel.Rows[w][DK05TS_959_dt.COL_STT].ToString()) &&
+                                                        (DK05TSEnum)tableExcel.Rows[w][DK05TS_959_dt.COL_STT] == dicDk05[d05TSEnumExcel])
                                                     {
                                                         rowExcel = w - 1;
                                                         break;
@@ -378,14 +379,13 @@ namespace vBHXH.FrmUserControl
                                     }
                                     if (add && dtSource.AsEnumerable().Any(r => CheckEnumDK05TS.IsColumnEdit((DK05TSEnum)r[DK05TS_959_dt.COL_STT])) && dtSource.Rows.Count >= 1)
                                     {
-                                        // In add mode, the current rows of non-editable sections
-                                        // are copied into the rebuilt table. Each one goes in just
-                                        // before its last row.
+                                        // In add mode, the current rows of this section are
+                                        // copied into the rebuilt table, after the imported rows.
                                         var listDifferent = dtSource.AsEnumerable()
                                             .Where(
-                                                r => !CheckEnumDK05TS.IsColumnEdit((DK05TSEnum)r[DK05TS_959_dt.COL_STT]))
-                                            .CopyToDataTable();
-                                        foreach (DataRow rowDifferent in listDifferent.Rows)
+                                                r => (DK05TSEnum)r[DK05TS_959_dt.COL_STT] == dsTsEnum)
+                                            .ToList();
+                                        foreach (DataRow rowDifferent in listDifferent)
                                         {
                                             rowTable = _tableNhanSu.NewRow();
                                             foreach (DataColumn dataColumn in rowTable.Table.Columns)
@@ -419,7 +419,7 @@ namespace vBHXH.FrmUserControl
                         {
                             foreach (DataRow d in dtSource.Rows)
                             {
-                                if (d[DK05TS_959_dt.COL_MA] != null && (int)d[DK05TS_959_dt.COL_MA] > 0)
+                                if (d[DK05TS_959_dt.COL_MA] != null && !(d[DK05TS_959_dt.COL_MA] is DBNull) && (int)d[DK05TS_959_dt.COL_MA] > 0)
                                 {
                                     IdDelete.Add((int)d[DK05TS_959_dt.COL_MA]);
                                 }
