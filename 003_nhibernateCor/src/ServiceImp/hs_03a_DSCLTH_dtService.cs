@@ -91,8 +91,7 @@ namespace nhibernateCor.ServiceImp
         }
 
         /// <summary>
-        /// Each id is matched against DSCLTH_ID, the parent key, so passing one id removes all rows
-        /// of that parent.
+        /// Each id is the ID of one row, so passing one id removes at most that row.
         /// </summary>
         public bool Delete(IEnumerable<int> listId)
         {
@@ -102,7 +101,7 @@ namespace nhibernateCor.ServiceImp
                 {
                     // Builds one bulk delete per id. Bulk deletes skip the session cache and
                     // cascades.
-                    IQuery query = _mySession.CreateQuery("delete from hs_03a_DSCLTH_dt as a where a.DSCLTH_ID=:Id");
+                    IQuery query = _mySession.CreateQuery("delete from hs_03a_DSCLTH_dt as a where a.ID=:Id");
                     query.SetInt32("Id", id);
                     query.ExecuteUpdate();
                 }
