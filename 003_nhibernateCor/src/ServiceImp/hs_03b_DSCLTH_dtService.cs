@@ -81,8 +81,7 @@ namespace nhibernateCor.ServiceImp
         }
 
         /// <summary>
-        /// Ids are compared with DSCLTH_ID, so each id wipes a whole parent's rows rather than a
-        /// single row.
+        /// Ids are compared with ID, so each id removes a single row.
         /// </summary>
         public bool Delete(IEnumerable<int> listId)
         {
@@ -90,7 +89,7 @@ namespace nhibernateCor.ServiceImp
             {
                 foreach (var id in listId)
                 {
-                    IQuery query = _mySession.CreateQuery("delete from hs_03b_DSCLTH_dt as a where a.DSCLTH_ID=:Id");
+                    IQuery query = _mySession.CreateQuery("delete from hs_03b_DSCLTH_dt as a where a.ID=:Id");
                     query.SetInt32("Id", id);
                     query.ExecuteUpdate();
                 }
