@@ -67,7 +67,7 @@ namespace nhibernateCor.ServiceImp
         }
 
         /// <summary>
-        /// Ids match DSCLTH_ID, the parent key, so each one removes a parent's full set of rows.
+        /// Each id is the ID of one row, so each one removes at most that row.
         /// </summary>
         public bool Delete(IEnumerable<int> listId)
         {
@@ -75,7 +75,7 @@ namespace nhibernateCor.ServiceImp
             {
                 foreach (var id in listId)
                 {
-                    IQuery query = _mySession.CreateQuery("delete from hs_03QT as a where a.DSCLTH_ID=:Id");
+                    IQuery query = _mySession.CreateQuery("delete from hs_03QT as a where a.ID=:Id");
                     query.SetInt32("Id", id);
                     query.ExecuteUpdate();
                 }
