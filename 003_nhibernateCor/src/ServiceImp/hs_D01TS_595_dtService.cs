@@ -75,14 +75,13 @@ namespace nhibernateCor.ServiceImp
         {
             try
             {
-                // Any query failure yields an empty list, so callers cannot tell "no rows" from
-                // "lookup failed".
+                // Any query failure propagates to the caller; an empty list means no rows.
                 var re = from r in Query where r.IdRef == idref select r;
                 return re.ToList();
             }
             catch (Exception)
             {
-                return new List<hs_D01TS_595_dt>();
+                throw;
             }
         }
 
@@ -147,11 +146,10 @@ namespace nhibernateCor.ServiceImp
                     catch (Exception)
                     {
                         tran.Rollback();
+                        throw;
                     }                    
                 }                
             }
-            // Reached only after a rollback. An empty list commits nothing and returns true.
-            return false;
         }
     }
 }
