@@ -113,8 +113,8 @@ namespace nhibernateCor.ServiceImp
         }
 
         /// <summary>
-        /// Does the same delete as DeleteAll but inside a local transaction, and swallows any
-        /// failure.
+        /// Does the same delete as DeleteAll but inside a local transaction, and passes any
+        /// failure on after the rollback.
         /// </summary>
         public void DeleteByIdRef(int IdRef)
         {
@@ -132,6 +132,7 @@ namespace nhibernateCor.ServiceImp
                     catch (Exception)
                     {
                         tran.Rollback();
+                        throw;
                     }
                 }
             }
