@@ -125,17 +125,17 @@ namespace nhibernateCor.ServiceImp
                             else sesion.Insert(lstObj);
                         }
                         // All rows commit together; one failure rolls back the whole batch and
-                        // returns false.
+                        // passes the error on.
                         _tran.Commit();
                         return true;
                     }
                     catch (Exception ex)
                     {
                         _tran.Rollback();
+                        throw;
                     }
                 }
             }
-            return false;
         }
 
         public bool IsHasData(int idRef)
