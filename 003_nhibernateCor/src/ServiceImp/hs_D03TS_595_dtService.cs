@@ -90,8 +90,7 @@ namespace nhibernateCor.ServiceImp
         }
 
         /// <summary>
-        /// Any query failure is swallowed and an empty list comes back, so an error reads the same
-        /// as no matches.
+        /// Any query failure passes on to the caller; an empty list means no matches.
         /// </summary>
         public IList<hs_D03TS_595_dt> GetAllByIDRef(int idref)
         {
@@ -101,7 +100,7 @@ namespace nhibernateCor.ServiceImp
             }
             catch (Exception ex)
             {
-                return new List<hs_D03TS_595_dt>();
+                throw;
             }
 
         }
@@ -153,7 +152,7 @@ namespace nhibernateCor.ServiceImp
                     try
                     {
                         // All items share one transaction, so a single failing item rolls back the
-                        // whole batch and the method returns false.
+                        // whole batch and the error passes on.
                         foreach (var item in list)
                         {
                             if (item.ID != 0)
@@ -175,10 +174,10 @@ namespace nhibernateCor.ServiceImp
                     {
 
                         trans.Rollback();
+                        throw;
                     }
                 }
             }
-            return false;
         }
 
     }
