@@ -71,8 +71,7 @@ namespace nhibernateCor.ServiceImp
         }
 
         /// <summary>
-        /// Any query failure is swallowed and an empty list comes back, so an error reads the same
-        /// as no matches.
+        /// Any query failure passes on to the caller; an empty list means no matches.
         /// </summary>
         public IList<hs_D03TS_595_ms> GetAllByIDRef(int IdRef)
         {
@@ -82,7 +81,7 @@ namespace nhibernateCor.ServiceImp
             }
             catch (Exception ex)
             {
-                return new List<hs_D03TS_595_ms>();
+                throw;
             }
 
         }
