@@ -104,5 +104,41 @@ namespace vBHXH.Tests.Data
 
             Assert.Equal("7501", data.Single().KyKeKhaiId);
         }
+
+        [Fact]
+        public void A_03_QD613_row_deleted_by_its_ID_leaves_the_other_rows_of_its_list()
+        {
+            var svc = IoC.Resolve<Ihs_03qd613_dtService>();
+            svc.Add(new[] { new hs_03qd613_dt { DSCLTH_ID = 7601, CT06 = "A" }, new hs_03qd613_dt { DSCLTH_ID = 7601, CT06 = "B" } });
+
+            svc.Delete(new[] { svc.GetList("7601").Single(x => x.CT06 == "A").ID });
+
+            Assert.Equal("B", svc.GetList("7601").Single().CT06);
+        }
+
+        [Fact]
+        public void The_BHYT_card_pledge_of_a_declaration_is_deleted_by_its_reference()
+        {
+            var svc = IoC.Resolve<Ihs_BanCamKetThuTheBHYT_msService>();
+            svc.Add_BanCamKetThuTheBHYT(new hs_BanCamKetThuTheBHYT_ms { IdRef = 7701, Thang = "01" });
+            svc.Add_BanCamKetThuTheBHYT(new hs_BanCamKetThuTheBHYT_ms { IdRef = 7702, Thang = "02" });
+
+            svc.DeleteAll(7701);
+
+            Assert.Empty(svc.GetAll_BanCamKetThuTheBHYT_ByIDRef(7701));
+            Assert.Single(svc.GetAll_BanCamKetThuTheBHYT_ByIDRef(7702));
+        }
+
+        [Fact]
+        public void A_D03_TS_header_save_that_fails_reaches_the_screen()
+        {
+            var svc = IoC.Resolve<Ihs_D03TS_595_msService>();
+            svc.AddOrUpdate(new hs_D03TS_595_ms { IdRef = 7801 });
+            var header = svc.Get("7801");
+            svc.DeleteByIdRef(7801);
+
+            // the header's row is gone, so writing it back updates nothing
+            Assert.ThrowsAny<System.Exception>(() => svc.AddOrUpdate(header));
+        }
     }
 }
