@@ -114,6 +114,7 @@ public int XoaTatCa()
 public void AddUpdateDelete(List<hs_01DSXNS_dt> lstHs01DsxnsDtsUpdate, IList<string> Id01DSXNS)
         {
             using (mySession = NHibernateSession.SessionFactory.OpenSession())
+            using (var tx = mySession.BeginTransaction())
             {
                 foreach (string item in Id01DSXNS)
                 {
@@ -138,6 +139,7 @@ public void AddUpdateDelete(List<hs_01DSXNS_dt> lstHs01DsxnsDtsUpdate, IList<str
                 }
                 this.CommitChanges();
                 mySession.Flush();
+                tx.Commit();
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
