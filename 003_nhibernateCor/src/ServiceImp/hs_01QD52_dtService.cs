@@ -114,6 +114,7 @@ public bool Delete(IEnumerable<int> listId)
 public bool AddUpdateDelete(IEnumerable<hs_01QD52_dt> list,IEnumerable<int> listId)
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
+            using (var tx = _mySession.BeginTransaction())
             {
                 foreach (var i in listId)
                 {
@@ -130,6 +131,7 @@ public bool AddUpdateDelete(IEnumerable<hs_01QD52_dt> list,IEnumerable<int> list
                 }
                 this.CommitChanges();
                 _mySession.Flush();
+                tx.Commit();
             }
             return true;
         }
