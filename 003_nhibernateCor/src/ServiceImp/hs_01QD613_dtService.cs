@@ -101,6 +101,7 @@ public bool Delete(IEnumerable<int> listId)
 public bool AddUpdateDelete(IEnumerable<hs_01QD613_dt> list,IEnumerable<int> listId)
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
+            using (var tx = _mySession.BeginTransaction())
             {
                 foreach (var i in listId)
                 {
@@ -115,6 +116,7 @@ public bool AddUpdateDelete(IEnumerable<hs_01QD613_dt> list,IEnumerable<int> lis
                 }
                 this.CommitChanges();
                 _mySession.Flush();
+                tx.Commit();
             }
             return true;
         }
