@@ -143,6 +143,7 @@ namespace nhibernateCor.ServiceImp
         public bool AddUpdateDelete(IEnumerable<hs_C70A_HD_P1_959_dt> list, IEnumerable<int> listId)
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
+            using (var tx = _mySession.BeginTransaction())
             {
                 // Deletes run as bulk HQL, so they never pass through the session cache.
                 foreach (var id in listId)
@@ -170,6 +171,7 @@ namespace nhibernateCor.ServiceImp
                 }
                 CommitChanges();
                 _mySession.Flush();
+                tx.Commit();
             }
             return true;
         }
