@@ -128,6 +128,7 @@ namespace nhibernateCor.ServiceImp
         public bool AddUpdateDelete(IEnumerable<hs_C70A_HD_P2_959_dt> list, IEnumerable<int> listId)
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
+            using (var tx = _mySession.BeginTransaction())
             {
                 foreach (var id in listId)
                 {
@@ -155,6 +156,7 @@ namespace nhibernateCor.ServiceImp
                 }
                 CommitChanges();
                 _mySession.Flush();
+                tx.Commit();
             }
             return true;
         }
