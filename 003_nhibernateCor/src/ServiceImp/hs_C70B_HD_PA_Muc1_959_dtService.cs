@@ -146,6 +146,7 @@ namespace nhibernateCor.ServiceImp
         public bool AddUpdateDelete(IEnumerable<hs_C70B_HD_PA_Muc1_959_dt> list, IEnumerable<int> listId)
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
+            using (var tx = _mySession.BeginTransaction())
             {
                 //xóa những thằng ko có id trong list thêm dô
                 foreach (int item in listId)
@@ -170,6 +171,7 @@ namespace nhibernateCor.ServiceImp
                 }
                 CommitChanges();
                 _mySession.Flush();
+                tx.Commit();
             }
             // Always returns true. Failures surface as exceptions rather than a false result.
             return true;
