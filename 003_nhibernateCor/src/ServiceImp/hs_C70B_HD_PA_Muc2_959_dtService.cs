@@ -147,6 +147,7 @@ namespace nhibernateCor.ServiceImp
         public bool AddUpdateDelete(IEnumerable<hs_C70B_HD_PA_Muc2_959_dt> list, IEnumerable<int> listId)
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
+            using (var tx = _mySession.BeginTransaction())
             {
                 //xóa những thằng ko có id trong list thêm dô
                 foreach (int item in listId)
@@ -171,6 +172,7 @@ namespace nhibernateCor.ServiceImp
                 }
                 CommitChanges();
                 _mySession.Flush();
+                tx.Commit();
             }
             // Always returns true. Failures surface as exceptions rather than a false result.
             return true;
