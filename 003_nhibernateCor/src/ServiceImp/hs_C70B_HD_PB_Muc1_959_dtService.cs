@@ -165,6 +165,7 @@ namespace nhibernateCor.ServiceImp
        public bool AddUpdateDelete(IEnumerable<hs_C70B_HD_PB_Muc1_959_dt> list, IEnumerable<int> listId)
        {
            using (_mySession = NHibernateSession.SessionFactory.OpenSession())
+           using (var tx = _mySession.BeginTransaction())
            {
                //begin delete list error
 
@@ -197,6 +198,7 @@ namespace nhibernateCor.ServiceImp
                // Flush happens after CommitChanges; if the commit belongs to another session,
                // changes queued on this session reach the database only here.
                _mySession.Flush();
+               tx.Commit();
            }
            // Always returns true; failures surface as exceptions instead.
            return true;
