@@ -160,6 +160,7 @@ namespace nhibernateCor.ServiceImp
         public bool AddUpdateDelete(IEnumerable<hs_C70B_HD_PB_Muc2_959_dt> list, IEnumerable<int> listId)
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
+            using (var tx = _mySession.BeginTransaction())
             {
                 //begin delete list error
 
@@ -190,6 +191,7 @@ namespace nhibernateCor.ServiceImp
                 // commit session
                 CommitChanges();
                 _mySession.Flush();
+                tx.Commit();
             }
             // Returns true on every normal completion, including empty lists.
             return true;
