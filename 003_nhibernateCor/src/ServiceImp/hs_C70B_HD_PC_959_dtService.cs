@@ -157,6 +157,7 @@ namespace nhibernateCor.ServiceImp
             public bool AddUpdateDelete(IEnumerable<hs_C70B_HD_PC_959_dt> list, IEnumerable<int> listId)
             {
                 using (_mySession = NHibernateSession.SessionFactory.OpenSession())
+                using (var tx = _mySession.BeginTransaction())
                 {
                     foreach (var item in listId)
                     {
@@ -179,6 +180,7 @@ namespace nhibernateCor.ServiceImp
                     }
                     CommitChanges();
                     _mySession.Flush();
+                    tx.Commit();
 
 
                 }
