@@ -412,6 +412,7 @@ namespace nhibernateCor.ServiceImp
         public bool AddUpdateDelete(IEnumerable<hs_D02TS_dt> list, IEnumerable<int> listId)
         {
             using (this.mySession = this.NHibernateSession.SessionFactory.OpenSession())
+            using (var tx = this.mySession.BeginTransaction())
             {
                 // Deletes run before the saves and updates, so an id listed in listId is removed
                 // before any object in list is processed.
@@ -438,6 +439,7 @@ namespace nhibernateCor.ServiceImp
 
                 this.CommitChanges();
                 this.mySession.Flush();
+                tx.Commit();
             }
 
             return true;
