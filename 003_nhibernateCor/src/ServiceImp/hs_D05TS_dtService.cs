@@ -135,6 +135,7 @@ using nhibernateCor;
         public bool AddUpdateDelete(IEnumerable<Domain.hs_D05TS_dt> list, IEnumerable<int> listId)
         {
             using(_mySession  = NHibernateSession.SessionFactory.OpenSession())
+            using (var tx = _mySession.BeginTransaction())
             {
                 foreach(var item in listId)
                 {
@@ -160,6 +161,7 @@ using nhibernateCor;
                 }
                  this.CommitChanges();
                         _mySession.Flush();
+                        tx.Commit();
 
             }
             return true;
