@@ -101,14 +101,13 @@ using nhibernateCor;
             return entity;
         }
         /// <summary>
-        /// Deletes by ID, like Delete_D05TS_959, so only one header goes, not all rows for an
-        /// IDRef. Always returns true.
+        /// Deletes every header under the IDRef. Always returns true.
         /// </summary>
         public bool DeleteAll(int idRef)
         {
             using(mySession  = NHibernateSession.SessionFactory.OpenSession())
             {
-                var n = mySession.CreateQuery(@"delete from hs_D05TS_959_ms a where a.ID=:id").SetParameter<int>("id", idRef).ExecuteUpdate();
+                var n = mySession.CreateQuery(@"delete from hs_D05TS_959_ms a where a.IdRef=:id").SetParameter<int>("id", idRef).ExecuteUpdate();
                 this.CommitChanges();
                         mySession.Flush();
             }
