@@ -105,15 +105,14 @@ namespace nhibernateCor.ServiceImp
             }
 
             /// <summary>
-            /// Deletes by ID rather than IdRef, so at most one row goes, and it returns true even
-            /// when none matched.
+            /// Deletes every row under IdRef, and it returns true even when none matched.
             /// </summary>
             public bool DeleteAll(int idRef)
             {
                 using (mySession = NHibernateSession.SessionFactory.OpenSession())
                 {
 
-                    mySession.CreateQuery("delete from hs_C70B_HD_PC_959_ms where ID = :a").SetParameter("a", idRef).ExecuteUpdate();
+                    mySession.CreateQuery("delete from hs_C70B_HD_PC_959_ms where IdRef = :a").SetParameter("a", idRef).ExecuteUpdate();
                     CommitChanges();
                     mySession.Flush();
                 }
