@@ -140,5 +140,17 @@ namespace vBHXH.Tests.Data
             // the header's row is gone, so writing it back updates nothing
             Assert.ThrowsAny<System.Exception>(() => svc.AddOrUpdate(header));
         }
+
+        [Fact]
+        public void A_deleted_D05_TS_declaration_takes_its_header_along()
+        {
+            var svc = IoC.Resolve<Ihs_D05TS_msService>();
+            // As D05TSFix.SaveMaster stores the header: under IdRef, the declaration's id.
+            svc.CreateNew(new hs_D05TS_ms { IdRef = 7601, Dot = "1" });
+            svc.CreateNew(new hs_D05TS_ms { IdRef = 7602, Dot = "1" });
+
+            svc.DeleteAll(7601);
+            Assert.Equal(new[] { 7602 }, svc.GetAll().Where(h => h.IdRef == 7601 || h.IdRef == 7602).Select(h => h.IdRef));
+        }
     }
 }
