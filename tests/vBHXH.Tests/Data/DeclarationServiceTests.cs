@@ -152,5 +152,17 @@ namespace vBHXH.Tests.Data
             svc.DeleteAll(7601);
             Assert.Equal(new[] { 7602 }, svc.GetAll().Where(h => h.IdRef == 7601 || h.IdRef == 7602).Select(h => h.IdRef));
         }
+
+        [Fact]
+        public void A_D05_TS_959_save_that_fails_keeps_the_rows_it_was_to_delete()
+        {
+            var svc = IoC.Resolve<Ihs_D05TS_959_dtService>();
+            svc.AddUpdateDelete(new[] { new hs_D05TS_959_dt { IdRef = 7701, CT02 = "NV01" } }, new int[0]);
+            int id = svc.GetAll_hs_D05TS959dt_ByIDRef(7701).Single().ID;
+
+            // An edited row that no longer exists (removed meanwhile) fails the save after the delete ran.
+            Assert.ThrowsAny<System.Exception>(() => svc.AddUpdateDelete(new[] { new hs_D05TS_959_dt { ID = id + 100000, IdRef = 7701, CT02 = "NV02" } }, new[] { id }));
+            Assert.Equal("NV01", svc.GetAll_hs_D05TS959dt_ByIDRef(7701).Single().CT02);
+        }
     }
 }
