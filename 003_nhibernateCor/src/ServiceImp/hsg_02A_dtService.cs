@@ -74,7 +74,7 @@ namespace nhibernateCor.ServiceImp
         }
 
         /// <summary>
-        /// A failed save is rolled back silently with no result returned. A nonzero Id means
+        /// A failed save is rolled back and rethrown. A nonzero Id means
         /// update.
         /// </summary>
         public void AddOrUpdate(hsg_02A_dt hs)
@@ -98,6 +98,7 @@ namespace nhibernateCor.ServiceImp
                     catch (Exception e)
                     {
                         transaction.Rollback();
+                        throw;
                     }
                 }
             }
