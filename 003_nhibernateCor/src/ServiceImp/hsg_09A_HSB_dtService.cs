@@ -92,7 +92,7 @@ namespace nhibernateCor.ServiceImp {
         }
 
         /// <summary>
-        /// Id 0 means a new row is saved; other Ids update. Errors are rolled back and swallowed.
+        /// Id 0 means a new row is saved; other Ids update. Errors are rolled back and rethrown.
         /// </summary>
         public void AddOrUpdate(hsg_09A_HSB_dt hs) {
             using (var s = NHibernateSession.SessionFactory.OpenSession()) {
@@ -108,6 +108,7 @@ namespace nhibernateCor.ServiceImp {
                     }
                     catch (Exception) {
                         t.Rollback();
+                        throw;
                     }
                 }
             }
