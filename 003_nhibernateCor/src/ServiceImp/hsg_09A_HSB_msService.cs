@@ -55,7 +55,7 @@ namespace nhibernateCor.ServiceImp
 
 
         /// <summary>
-        /// Bulk delete by reference; errors are rolled back and hidden from the caller.
+        /// Bulk delete by reference; errors are rolled back and rethrown.
         /// </summary>
         public void DeleteByIdRef(int IdRef)
         {
@@ -71,6 +71,7 @@ namespace nhibernateCor.ServiceImp
                     catch (Exception)
                     {
                         t.Rollback();
+                        throw;
                     }
                 }
             }
