@@ -876,8 +876,7 @@ namespace nhibernateCor.ServiceImp
                 {
                     var hoSoNhanSus = result.ToList();
                     // All employee records in the table, of every company, are moved to congtyId
-                    // in one transaction; on failure nothing changes and no error reaches the
-                    // caller.
+                    // in one transaction; on failure nothing changes and the error is rethrown.
                     _mySession.Transaction.Begin();
                     try
                     {
@@ -892,6 +891,7 @@ namespace nhibernateCor.ServiceImp
                     catch (Exception)
                     {
                         _mySession.Transaction.Rollback();
+                        throw;
                     }
                 }
             }
