@@ -150,5 +150,29 @@ namespace vBHXH.Tests.Data
                 DataFixture.UseDatabase(DataFixture.CopyDatabase());
             }
         }
+
+        [Fact]
+        public void UpdateStatusPath_stamps_the_accounts_and_reports_success()
+        {
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("vi-VN"); // as Program sets it
+            var svc = IoC.Resolve<ItaikhoanService>();
+            var tk = svc.CreateNew(new taikhoan { TaiKhoan = "ketoan", CongTyId = "CT01" });
+
+            // after a restore the screen warns about the signature whenever this is false
+            Assert.True(svc.UpdateStatusPath());
+            Assert.NotNull(svc.Getbykey(tk.ID).UpdateDuongDan);
+        }
+
+        [Fact]
+        public void Positions_added_together_without_a_code_get_distinct_codes()
+        {
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("vi-VN"); // as Program sets it
+            var svc = IoC.Resolve<Ins_chucvuService>();
+            var items = new[] { new ns_chucvu { Ten = "Truong ca" }, new ns_chucvu { Ten = "Pho ca" }, new ns_chucvu { Ten = "To truong" } };
+
+            svc.Add(items);
+
+            Assert.Equal(3, items.Select(x => x.Ma).Distinct().Count());
+        }
     }
 }
