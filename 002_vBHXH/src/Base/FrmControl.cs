@@ -307,7 +307,7 @@ namespace vBHXH.Base
             panel.Controls.Clear();
             obj.Dock =DockStyle.Fill;
             panel.Controls.Add(obj);
-            panel.Controls[obj.Name].Focus();
+            obj.Focus();
         }
 
         /// <summary>
@@ -320,7 +320,7 @@ namespace vBHXH.Base
             panel.ClientArea.Controls.Clear();
             obj.Dock = DockStyle.Fill;
             panel.ClientArea.Controls.Add(obj);
-            panel.ClientArea.Controls[obj.Name].Focus();
+            obj.Focus();
         }
 
 
