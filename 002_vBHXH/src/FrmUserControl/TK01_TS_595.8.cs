@@ -202,7 +202,7 @@ namespace vBHXH.FrmUserControl
                     listSaoChep.ForEach(rdr.Action3);
                     listThanhVien.AddRange(listSaoChep);
                 }
-                else
+                else if (IETangList != null && IETangList.Count > 0)
                 {
                     _tableNhanSu = GetTable();
                     foreach (UltraGridRow row in ugDanhSach.Rows)
