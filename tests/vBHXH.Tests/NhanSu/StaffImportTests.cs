@@ -159,6 +159,38 @@ namespace vBHXH.Tests.NhanSu
         }
 
         [Fact]
+        public void The_xls_reader_takes_a_birth_date_typed_as_a_date_and_a_decimal_rate_in_the_columns_after_a_blank_header_cell()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("vi-VN");
+            string file = Path.Combine(Path.GetTempPath(), "vbhxh-import-" + Guid.NewGuid().ToString("N") + ".xls");
+            try
+            {
+                var book = new HSSFWorkbook();
+                var sheet = book.CreateSheet("1");
+                var header = sheet.CreateRow(1);
+                header.CreateCell(0).SetCellValue("tonghopbangluong");
+                header.CreateCell(2).SetCellValue("ngaysinh");
+                header.CreateCell(3).SetCellValue("tylehuong");
+                var row = sheet.CreateRow(2);
+                row.CreateCell(3).SetCellValue("75.5");
+                var date = row.CreateCell(2);
+                date.SetCellValue(new DateTime(1990, 2, 1));
+                date.CellStyle = book.CreateCellStyle();
+                date.CellStyle.DataFormat = book.CreateDataFormat().GetFormat("dd/mm/yyyy");
+                using (var stream = File.Create(file)) book.Write(stream);
+                var table = new DataTable();
+                table.Columns.Add("NgaySinh");
+                table.Columns.Add("TyLeHuong");
+                var errors = new List<KeyValuePair<int, int>>();
+
+                Assert.NotNull(new vBHXH.Utils.ExcelProcess(file, "1").read_file_hsnv_xls(table.Columns, 2, errors));
+                Assert.Empty(errors);
+            }
+            finally { File.Delete(file); System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+        }
+
+        [Fact]
         public void The_salary_import_refuses_a_birth_date_not_written_as_day_month_year()
         {
             var read = Answering(() => ReadSalaryFile(Path.Combine(Path.GetTempPath(), "vbhxh-import-" + Guid.NewGuid().ToString("N") + ".xlsx"), "1990"));
