@@ -86,6 +86,32 @@ namespace vBHXH.Tests.Declarations
         }
 
         [Fact]
+        public void TK1_TS_of_082_copied_in_replace_mode_from_a_declaration_without_rows_keeps_its_saved_worker_through_F5()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("vi-VN");
+            try
+            {
+                var period = Period("082", 6);
+                var empty = Period("082", 7);
+                var screen = Open(new _500_ThuBHXH(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
+                Find<_500_DanhSachHoSo>(screen).ChangCheckHoSo(true, TK01);
+                AddRow(Find<TK01_TS_959>(screen), Find<UltraGrid>(Find<TK01_TS_959>(screen)), "Nguyễn Văn An", "0123456789");
+                Assert.True(screen.ClickF5());
+
+                var again = Open(new _500_ThuBHXH(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
+                // as the copy dialog (FrmCopyData) hands it over: the empty period, "replace" chosen
+                typeof(TK01_TS_959).GetMethod("SaoChep", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(Find<TK01_TS_959>(again), new object[] { period.ID, empty.ID, false });
+                Assert.Equal(1, Find<UltraGrid>(Find<TK01_TS_959>(again)).Rows.Count);
+                Assert.True(again.ClickF5());
+
+                Assert.Equal("Nguyễn Văn An", IoC.Resolve<Ihs_TK01TS_959_dtService>().GetAll_hs_TK01TS_959_dt_ByIDRef(period.ID).Single().HoTen);
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+        }
+
+        [Fact]
         public void DK04_of_100_takes_a_new_row_keyed_as_unsaved()
         {
             DangNhap.ThongTinCongTy.ThanhPhoId = "01";
