@@ -487,9 +487,7 @@ namespace vBHXH.Utils
             try
             {
                 string fileSourceName = Path.GetFileName(sourceFile);
-                // Removes the file name from the full path to get the folder; Replace removes
-                // every occurrence of the name, including in folder names.
-                string fileSourcePatch = Path.GetFullPath(sourceFile).Replace(fileSourceName, "");
+                string fileSourcePatch = Path.GetDirectoryName(Path.GetFullPath(sourceFile));
                 // Names up to 235 characters get a timestamp suffix before the extension; longer
                 // names are replaced by the timestamp alone, e.g. "_2024_01_31_09_15_00.xls".
                 if (fileSourceName.Length <= 235)
