@@ -89,12 +89,10 @@ namespace nhibernateCor.ServiceImp
             {
                 try
                 {
+                    session.BeginTransaction();
                     string strSQL = "delete from danhmuc_cqquanlyBHXH";
                     var query = session.CreateQuery(strSQL);
-                    // This delete runs outside the transaction, so a failure during the inserts
-                    // leaves the table already emptied.
                     query.ExecuteUpdate();
-                    session.BeginTransaction();
                     foreach (var item in listdm_cqql)
                     {
                         session.Insert(item);
@@ -104,7 +102,8 @@ namespace nhibernateCor.ServiceImp
                 }
                 catch (Exception)
                 {
-                    session.Transaction.Rollback();
+                    if (session.Transaction.IsActive)
+                        session.Transaction.Rollback();
                     return false;
                 }
             }
