@@ -61,30 +61,26 @@ namespace nhibernateCor.ServiceImp
             {
                 try
                 {
-
+                    sessionSe.BeginTransaction();
                     string hehe = string.Format("delete from danhmuc_tempbaocao");
 
-                    // The delete runs before BeginTransaction, so the insert rollback cannot
-                    // restore the deleted rows.
                     IQuery query = sessionSe.CreateQuery(hehe);
                     query.ExecuteUpdate();
 
-                    sessionSe.BeginTransaction();
                     foreach (var item in list)
                     {
                         sessionSe.Insert(item);
                     }
-                    // The inserts take effect only if every item inserts; a failure rolls them
-                    // back and the method returns false.
+                    // The delete and inserts take effect only if every item inserts; a failure
+                    // rolls them back and the method returns false.
                     sessionSe.Transaction.Commit();
 
                     return true;
                 }
                 catch (Exception)
                 {
-                    // If the delete throws, no transaction has been started yet when this rollback
-                    // runs.
-                    sessionSe.Transaction.Rollback();
+                    if (sessionSe.Transaction.IsActive)
+                        sessionSe.Transaction.Rollback();
                     return false;
                 }
             }
