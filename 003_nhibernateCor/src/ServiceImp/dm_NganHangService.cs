@@ -28,10 +28,10 @@ namespace nhibernateCor.ServiceImp
             {
                 try
                 {
+                    session.BeginTransaction();
                     const string query = " delete from dm_NganHang";
                     IQuery myQuery = session.CreateQuery(query);
                     myQuery.ExecuteUpdate();
-                    session.BeginTransaction();
                     foreach (var nganhang in list)
                     {
                         session.Insert(nganhang);
@@ -41,7 +41,8 @@ namespace nhibernateCor.ServiceImp
                 }
                 catch (Exception eMain)
                 {
-                    session.Transaction.Rollback();
+                    if (session.Transaction.IsActive)
+                        session.Transaction.Rollback();
                     return false;
                 }
             }
