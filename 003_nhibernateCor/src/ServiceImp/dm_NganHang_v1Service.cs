@@ -28,12 +28,10 @@ namespace nhibernateCor.ServiceImp
             {
                 try
                 {
-                    // This delete runs outside the insert transaction, so a failed insert leaves
-                    // the table empty.
+                    session.BeginTransaction();
                     string sqlQuery = "delete dm_NganHang_v1";
                     IQuery query = session.CreateQuery(sqlQuery);
                     query.ExecuteUpdate();
-                    session.BeginTransaction();
                     foreach (var item in list)
                     {
                         session.Insert(item);
@@ -43,7 +41,8 @@ namespace nhibernateCor.ServiceImp
                 }
                 catch (Exception)
                 {
-                    session.Transaction.Rollback();
+                    if (session.Transaction.IsActive)
+                        session.Transaction.Rollback();
                     return false;
                 }
             }
