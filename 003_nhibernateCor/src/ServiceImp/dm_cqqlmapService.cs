@@ -29,11 +29,11 @@ namespace nhibernateCor.ServiceImp
             {
                 try
                 {
+                    session.BeginTransaction();
                     // The HQL bulk delete empties the table before any new row is inserted.
                     const string query = " delete from dm_cqqlmap";
                     IQuery myQuery = session.CreateQuery(query);
                     myQuery.ExecuteUpdate();
-                    session.BeginTransaction();
                     // A stateless session keeps no first-level cache, so each Insert goes straight
                     // to the database without being tracked.
                     foreach (var hoso in listthon)
@@ -45,7 +45,8 @@ namespace nhibernateCor.ServiceImp
                 }
                 catch (Exception eMain)
                 {
-                    session.Transaction.Rollback();
+                    if (session.Transaction.IsActive)
+                        session.Transaction.Rollback();
                     return false;
                 }
             }
