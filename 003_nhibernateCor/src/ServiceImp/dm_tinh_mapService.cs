@@ -46,8 +46,8 @@ namespace nhibernateCor.ServiceImp
                 ITransaction transaction = null;
                 try
                 {
-                    session.CreateQuery("delete dm_tinh_map").ExecuteUpdate();
                     transaction = session.BeginTransaction();
+                    session.CreateQuery("delete dm_tinh_map").ExecuteUpdate();
                     foreach (var item in listTinh)
                     {
                         session.Insert(item);
@@ -57,8 +57,8 @@ namespace nhibernateCor.ServiceImp
                 }
                 catch (Exception)
                 {
-                    // The transaction stays null if the delete threw, so the guard skips rollback
-                    // in that case.
+                    // The transaction stays null if it could not begin, so the guard skips
+                    // rollback in that case.
                     if (transaction != null && transaction.IsActive) transaction.Rollback();
                     return false;
                 }
