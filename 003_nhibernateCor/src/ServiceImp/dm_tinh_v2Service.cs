@@ -61,8 +61,8 @@ namespace nhibernateCor.ServiceImp
                 ITransaction transaction = null;
                 try
                 {
-                    session.CreateQuery("delete dm_tinh_v2").ExecuteUpdate();
                     transaction = session.BeginTransaction();
+                    session.CreateQuery("delete dm_tinh_v2").ExecuteUpdate();
                     foreach (var item in listTinh)
                     {
                         session.Insert(item);
@@ -73,7 +73,7 @@ namespace nhibernateCor.ServiceImp
                 }
                 catch (Exception)
                 {
-                    // Only an active transaction is rolled back; a failed delete leaves it null.
+                    // Only an active transaction is rolled back; one that could not begin is null.
                     if (transaction != null && transaction.IsActive) transaction.Rollback();
                     return false;
                 }
