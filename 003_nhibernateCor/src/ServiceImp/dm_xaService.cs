@@ -99,12 +99,12 @@ namespace nhibernateCor.ServiceImp
 			{
 				try
 				{
-					// This delete runs before the transaction is opened, so the rollback below
-					// cannot restore the deleted rows; an empty list leaves the table empty.
+					statelessSession.BeginTransaction();
+					// This delete runs inside the transaction, so the rollback below restores
+					// the deleted rows; an empty list leaves the table empty.
 					string queryString = "DELETE from dm_xa";
 					IQuery query = statelessSession.CreateQuery(queryString);
 					query.ExecuteUpdate();
-					statelessSession.BeginTransaction();
 					foreach (dm_xa item in listxa)
 					{
 						statelessSession.Insert(item);
@@ -114,7 +114,8 @@ namespace nhibernateCor.ServiceImp
 				}
 				catch (Exception)
 				{
-					statelessSession.Transaction.Rollback();
+					if (statelessSession.Transaction.IsActive)
+						statelessSession.Transaction.Rollback();
 					return false;
 				}
 			}
