@@ -47,8 +47,8 @@ namespace nhibernateCor.ServiceImp
                 ITransaction transaction = null;
                 try
                 {
-                    session.CreateQuery("delete dm_xa_map").ExecuteUpdate();
                     transaction = session.BeginTransaction();
+                    session.CreateQuery("delete dm_xa_map").ExecuteUpdate();
                     foreach (var item in listTinh)
                     {
                         session.Insert(item);
@@ -60,7 +60,7 @@ namespace nhibernateCor.ServiceImp
                 catch (Exception)
                 {
                     // Rollback only when the transaction was started and is still open, so a
-                    // failed delete does not throw again here.
+                    // failed BeginTransaction does not throw again here.
                     if (transaction != null && transaction.IsActive) transaction.Rollback();
                     return false;
                 }
