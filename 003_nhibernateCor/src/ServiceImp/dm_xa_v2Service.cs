@@ -59,8 +59,8 @@ namespace nhibernateCor.ServiceImp
                 {
                     // This bulk HQL delete removes every dm_xa_v2 row, so an empty listXa leaves
                     // the catalogue empty.
-                    mySession.CreateQuery("Delete dm_xa_v2").ExecuteUpdate();
                     transaction = mySession.BeginTransaction();
+                    mySession.CreateQuery("Delete dm_xa_v2").ExecuteUpdate();
 
 
                     foreach (dm_xa_v2 iden in listXa)
@@ -73,8 +73,7 @@ namespace nhibernateCor.ServiceImp
 
                 catch (Exception)
                 {
-                    // transaction is still null if the delete failed, because the delete runs
-                    // before BeginTransaction.
+                    // transaction is still null if BeginTransaction failed.
                     if (transaction != null && transaction.IsActive)
                         // nếu có lỗi thì Rollback lại cái insert nãy
                         transaction.Rollback();
