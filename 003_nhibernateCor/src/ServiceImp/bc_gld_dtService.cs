@@ -51,6 +51,7 @@ namespace nhibernateCor.ServiceImp
             // Rows are saved one by one in this session; CommitChanges is inherited and works
             // through the base class, then this session is flushed before disposal.
             using (this._mySession = NHibernateSession.SessionFactory.OpenSession())
+            using (ITransaction tx = this._mySession.BeginTransaction())
             {
                 foreach (var item in list)
                 {
@@ -58,6 +59,7 @@ namespace nhibernateCor.ServiceImp
                 }
                 this.CommitChanges();
                 this._mySession.Flush();
+                tx.Commit();
             }
             return true;
         }
