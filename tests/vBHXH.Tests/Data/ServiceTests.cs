@@ -119,6 +119,16 @@ namespace vBHXH.Tests.Data
         }
 
         [Fact]
+        public void A_catalogue_reload_that_fails_part_way_keeps_the_stored_catalogue()
+        {
+            var svc = IoC.Resolve<Idm_thonService>();
+            Assert.True(svc.InsertDB(new List<dm_thon> { new dm_thon { MA_XA = "00001", TenThon = "Thon 1" } }));
+
+            Assert.False(svc.InsertDB(new List<dm_thon> { new dm_thon { MA_XA = "00001", TenThon = "Thon 2" }, null }));
+            Assert.Equal(new[] { "Thon 1" }, svc.GetAll().Select(x => x.TenThon));
+        }
+
+        [Fact]
         public void A_worker_thread_gets_its_own_session()
         {
             var svc = IoC.Resolve<Ins_chucvuService>();
