@@ -129,6 +129,15 @@ namespace vBHXH.Tests.Data
         }
 
         [Fact]
+        public void A_list_save_that_fails_part_way_saves_none_of_the_list()
+        {
+            var svc = IoC.Resolve<Ibc_sdld_dtService>();
+
+            Assert.ThrowsAny<Exception>(() => svc.Add(new[] { new bc_sdld_dt { IdRef = 7401 }, null }));
+            Assert.DoesNotContain(svc.GetAll(), x => x.IdRef == 7401);
+        }
+
+        [Fact]
         public void A_worker_thread_gets_its_own_session()
         {
             var svc = IoC.Resolve<Ins_chucvuService>();
