@@ -86,5 +86,14 @@ namespace vBHXH.Web.Share.Domain
 
             return false;
         }
+
+        /// <summary>
+        /// Built from the fields Equals compares, so equal records share a hash code.
+        /// </summary>
+        public override int GetHashCode()
+        {
+            return new { TuyChonMucDong, CoSo = TuyChonMucDong ? HeSoLuongCoBan : MucLuong, PhuCapChucVu, PhuCapThamNienVuotKhung,
+                PhuCapThamNienNghe, PhuCapLuong, CacKhoanBoSung }.GetHashCode();
+        }
     }
 }
