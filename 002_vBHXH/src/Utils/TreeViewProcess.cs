@@ -52,13 +52,7 @@ namespace vBHXH.Utils
                             // create icon
                             if (activedIMG)
                             {
-                                System.Reflection.Assembly _assembly = System.Reflection.Assembly.GetExecutingAssembly();
-                                System.IO.Stream s = _assembly.GetManifestResourceStream("vBHXH.Icons.officeboy.png");
-                                Bitmap _IconBitmap = null;
-                                if (s != null)
-                                {
-                                    _IconBitmap = new System.Drawing.Bitmap(s);
-                                }
+                                Bitmap _IconBitmap = LoadIcon("vBHXH.Icons.officeboy.png");
                                 // The image is set on the collection's Override, so it applies to
                                 // every node in that collection, not just this node; it is
                                 // reassigned once per root item.
@@ -72,7 +66,6 @@ namespace vBHXH.Utils
                             //create icon
                             if (activedIMG)
                             {
-                                System.Reflection.Assembly _assembly = System.Reflection.Assembly.GetExecutingAssembly();
                                 if (soNode == 1)
                                 {
                                     Bitmap _IconBitmap = LoadIcon("vBHXH.Icons.branch_icon.png");

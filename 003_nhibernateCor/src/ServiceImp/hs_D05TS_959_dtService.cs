@@ -163,7 +163,6 @@ using nhibernateCor;
         public bool AddUpdateDelete(IEnumerable<Domain.hs_D05TS_959_dt> list, IEnumerable<int> listId)
         {
             using(_mySession  = NHibernateSession.SessionFactory.OpenSession())
-            {
             using(ITransaction tx = _mySession.BeginTransaction())
             {
                 foreach(var item in listId)
@@ -191,7 +190,6 @@ using nhibernateCor;
                 this.CommitChanges();
                         _mySession.Flush();
                 tx.Commit();
-            }
 
             }
             return true;

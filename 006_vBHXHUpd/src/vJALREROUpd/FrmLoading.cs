@@ -81,23 +81,16 @@ namespace vBHXHUpd
 
         public UpdateAppLocal LoadLocal()
         {
-            try
+            XmlSerializer serializer = new XmlSerializer(typeof(UpdateAppLocal));
+            FileInfo info = new FileInfo(Path.GetDirectoryName(Environment.GetCommandLineArgs()[0]) + @"\" + CONST.LocalVersionApp);
+            if (info.Exists)
             {
-                XmlSerializer serializer = new XmlSerializer(typeof(UpdateAppLocal));
-                FileInfo info = new FileInfo(Path.GetDirectoryName(Environment.GetCommandLineArgs()[0]) + @"\" + CONST.LocalVersionApp);
-                if (info.Exists)
+                using (StreamReader reader = new StreamReader(info.FullName))
                 {
-                    using (StreamReader reader = new StreamReader(info.FullName))
-                    {
-                        return (UpdateAppLocal)serializer.Deserialize(reader);
-                    }
+                    return (UpdateAppLocal)serializer.Deserialize(reader);
                 }
-                return null;
             }
-            catch (Exception)
-            {
-                throw;
-            }
+            return null;
         }
 
         private void FrmLoading_Load(object sender, EventArgs e)
