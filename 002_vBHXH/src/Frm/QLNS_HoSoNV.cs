@@ -85,8 +85,8 @@ namespace vBHXH.Frm
 				this._ns_hosonhansu_GiaDinhSrv = IoC.Resolve<Ins_hosonhansu_GiaDinhService>();
 				this._ns_hopdongSrv = IoC.Resolve<Ins_hopdongService>();
 				// Chained assignment disables every action that needs a selected row or loaded
-				// data. The result in flag is not used further.
-				bool flag = this.btnSua.Enabled = (this.btnXoa.Enabled = (this.btnXuatExcel.Enabled = (this.btnNhapLuong.Enabled = (this.btnXuatLuong.Enabled = (this.btnXoaAll.Enabled = false)))));
+				// data.
+				this.btnSua.Enabled = (this.btnXoa.Enabled = (this.btnXuatExcel.Enabled = (this.btnNhapLuong.Enabled = (this.btnXuatLuong.Enabled = (this.btnXoaAll.Enabled = false)))));
 				this._tableNhanSu = this.GetTable();
 				this._listNsPhongbans = this._ns_phongbanSrv.GetAll();
 				this._listNsTrinhdos = this._ns_trinhdoSrv.GetAll();
@@ -128,8 +128,7 @@ namespace vBHXH.Frm
 					while (enumerator.MoveNext())
 					{
 						UltraTreeNode ultraTreeNode = enumerator.Current;
-						bool flag = ultraTreeNode.Nodes.Count > 0 && ultraTreeNode.IsRootLevelNode;
-						if (flag)
+						if (ultraTreeNode.Nodes.Count > 0 && ultraTreeNode.IsRootLevelNode)
 						{
 							ultraTreeNode.Override.NodeAppearance.Image = 0;
 						}
@@ -149,9 +148,8 @@ namespace vBHXH.Frm
 				}
 				// Visibility is decided by prefix match on the company's city id. The import
 				// button stays visible only for the two listed prefixes.
-				bool flag2 = !DangNhap.ThongTinCongTy.ThanhPhoId.StartsWith("01000000");
 				bool b;
-				if (flag2)
+				if (!DangNhap.ThongTinCongTy.ThanhPhoId.StartsWith("01000000"))
 				{
 					b = !DangNhap.ThongTinCongTy.ThanhPhoId.StartsWith("79000000");
 				}
@@ -159,23 +157,20 @@ namespace vBHXH.Frm
 				{
 					b = false;
 				}
-				bool flag3 = b;
-				if (flag3)
+				if (b)
 				{
 					// These buttons are only ever hidden here, never shown again. A company change
 					// followed by another LoadForm cannot restore them.
 					this.btnImportFromBHXHHN.Visible = false;
 				}
 				// The check button stays visible only for the first prefix.
-				bool flag4 = !DangNhap.ThongTinCongTy.ThanhPhoId.StartsWith("01000000");
-				if (flag4)
+				if (!DangNhap.ThongTinCongTy.ThanhPhoId.StartsWith("01000000"))
 				{
 					this.btnKiemTra.Visible = false;
 				}
 				// The upload button is only switched on here, never off. Any value above 0 enables
 				// it.
-				bool flag5 = DangNhap.OrgLogin.IsWeb > 0;
-				if (flag5)
+				if (DangNhap.OrgLogin.IsWeb > 0)
 				{
 					this.btnUploadDataToWeb.Visible = true;
 				}
@@ -202,8 +197,7 @@ namespace vBHXH.Frm
 		{
 			List<ns_hosonhansu_Luong> list = new List<ns_hosonhansu_Luong>();
 			ns_hosonhansu_Luong ns_hosonhansu_Luong = new ns_hosonhansu_Luong();
-			bool flag = lst != null;
-			if (flag)
+			if (lst != null)
 			{
 				foreach (ns_hosonhansu ns_hosonhansu in lst)
 				{
@@ -227,8 +221,7 @@ namespace vBHXH.Frm
 					dataRow["Mã số BHXH(10)"] = ns_hosonhansu.MaSoBHXH;
 					// Date columns are set only when the source string is non-empty. Otherwise the
 					// cell keeps the column's default instead of a converted empty value.
-					bool flag2 = !string.IsNullOrEmpty(ns_hosonhansu.NgaySinh);
-					if (flag2)
+					if (!string.IsNullOrEmpty(ns_hosonhansu.NgaySinh))
 					{
 						dataRow["Ngày sinh(11)"] = ns_hosonhansu.NgaySinh.ConvertCultureVN();
 					}
@@ -244,8 +237,7 @@ namespace vBHXH.Frm
 					dataRow["Mã chức vụ"] = ns_hosonhansu.ChucVuNew;
 					dataRow["Đối tượng"] = ns_hosonhansu.DoiTuong;
 					dataRow["Số CMT(20)"] = ns_hosonhansu.CMT;
-					bool flag3 = !string.IsNullOrEmpty(ns_hosonhansu.NgayCap);
-					if (flag3)
+					if (!string.IsNullOrEmpty(ns_hosonhansu.NgayCap))
 					{
 						dataRow["Ngày cấp"] = ns_hosonhansu.NgayCap.ConvertCultureVN();
 					}
@@ -266,21 +258,18 @@ namespace vBHXH.Frm
 					// Health-care place needs both the facility and its province, and is shown as
 					// "facility, province".
 					dataRow["Nơi khám chữa bệnh"] = ((string.IsNullOrEmpty(ns_hosonhansu.TinhThanhNoiKCB) || string.IsNullOrEmpty(ns_hosonhansu.NoiKhamChuaBenh)) ? null : (ns_hosonhansu.NoiKhamChuaBenh + ", " + ns_hosonhansu.TinhThanhNoiKCB));
-					bool flag4 = !string.IsNullOrEmpty(ns_hosonhansu.NgayVaoCty);
-					if (flag4)
+					if (!string.IsNullOrEmpty(ns_hosonhansu.NgayVaoCty))
 					{
 						dataRow["Ngày bắt đầu tham gia"] = ns_hosonhansu.NgayVaoCty.ConvertCultureVN();
 					}
-					bool flag5 = !string.IsNullOrEmpty(ns_hosonhansu.NgayThoiViec);
-					if (flag5)
+					if (!string.IsNullOrEmpty(ns_hosonhansu.NgayThoiViec))
 					{
 						dataRow["Ngày nghỉ việc"] = ns_hosonhansu.NgayThoiViec.ConvertCultureVN();
 					}
 					// The salary lookup runs once per employee, so a page of 50 rows makes 50
 					// service calls. Without an employee code no lookup is made and all salary
 					// columns stay unset.
-					bool flag6 = !string.IsNullOrEmpty(ns_hosonhansu.Ma);
-					if (flag6)
+					if (!string.IsNullOrEmpty(ns_hosonhansu.Ma))
 					{
 						list = this._ns_hosonhansuLuongSrv.Get_ByMaNhanVien(ns_hosonhansu.Ma);
 					}
@@ -288,15 +277,13 @@ namespace vBHXH.Frm
 					{
 						list = null;
 					}
-					bool flag7 = list != null;
-					if (flag7)
+					if (list != null)
 					{
 						// Takes the last record in the order the service returns them. The grid
 						// shows "latest salary" only if that order is ascending. An empty list
 						// leaves the salary columns unset.
 						ns_hosonhansu_Luong = list.LastOrDefault<ns_hosonhansu_Luong>();
-						bool flag8 = ns_hosonhansu_Luong != null;
-						if (flag8)
+						if (ns_hosonhansu_Luong != null)
 						{
 							// Empty string fields are stored as DBNull so the cell shows blank
 							// rather than an empty string. The numeric-looking fields below are
