@@ -138,8 +138,7 @@ namespace vBHXH.Frm
 					// the filter dialog to trim the list.
 					if (num > DangNhap.ThongTinCongTy.GoiSanPham)
 					{
-						DialogResult dialogResult = ZMessageNotify.YesNoWarning(Resources.textBanDaDuVuotQuaSoLuongNhanVien, Resources.messBaoLoi);
-						if (dialogResult == DialogResult.Yes)
+						if (ZMessageNotify.YesNoWarning(Resources.textBanDaDuVuotQuaSoLuongNhanVien, Resources.messBaoLoi) == DialogResult.Yes)
 						{
 							FrmFilterHSNS frmFilterHSNS = new FrmFilterHSNS();
 							frmFilterHSNS.LoadForm();
@@ -200,7 +199,7 @@ namespace vBHXH.Frm
 						{
 							qLNS_HoSoNV_UploadDataToWeb.hopDongData.AddRange(list2.ToHopDongLaoDong(DangNhap.ThongTinCongTy.ID));
 						}
-						list3.AddRange((IEnumerable<ns_trinhdo>)this._ns_trinhdoSrv.GetAll());
+						list3.AddRange(this._ns_trinhdoSrv.GetAll());
 						if (list3 != null)
 						{
 							qLNS_HoSoNV_UploadDataToWeb.trinhDoData.AddRange(list3.ToTrinhDo(DangNhap.ThongTinCongTy.ID));
