@@ -109,8 +109,7 @@ namespace vBHXH.FrmUserControl
                 bool result = false;
                 if (InputValidate != null)
                 {
-                    bool flag = ValidateHighlight.UltraGridError(uG_D07TS, InputValidate);
-                    if (flag)
+                    if (ValidateHighlight.UltraGridError(uG_D07TS, InputValidate))
                         result = true;
                 }
                 // Returns true when any row in KiemTraRong got an error, even if the highlight
