@@ -33,7 +33,7 @@ namespace vBHXH.Frm
             // to be reset, the cascade does not run again for those programmatic changes.
             if (StatusValueChanged)
             {
-                string name = ((Control)combo).Name;
+                string name = combo.Name;
                 if (name == AppResource.SearchCbbTinhKhaiSinh)
                 {
                     if (!ConvertProcess.StrIsNullOrEmpty(Value))
@@ -41,7 +41,7 @@ namespace vBHXH.Frm
                         // The old error mark is cleared first, so after a valid pick the combo
                         // carries no leftover warning. An unknown value sets the mark again just
                         // below.
-                        _validateHigh.HighlightDelete((Control)combo);
+                        _validateHigh.HighlightDelete(combo);
                         if (dmtinh.FirstOrDefault(z => z.donvi_id == Value) != null)
                         {
                             // Only districts whose tinh_id equals the chosen province are offered.
@@ -62,7 +62,7 @@ namespace vBHXH.Frm
                     }
                     else
                     {
-                        _validateHigh.HighlightDelete((Control)combo);
+                        _validateHigh.HighlightDelete(combo);
                         ucHuyenKS.DataSource = null;
                     }
                     // This runs on every path (valid, unknown or empty), so a change of province
@@ -81,7 +81,7 @@ namespace vBHXH.Frm
                 {
                     if (!ConvertProcess.StrIsNullOrEmpty(Value))
                     {
-                        _validateHigh.HighlightDelete((Control)combo);
+                        _validateHigh.HighlightDelete(combo);
                         if (dmhuyen.FirstOrDefault(z => z.donvi_id == Value) != null)
                         {
                             CreateUltraCombo(
@@ -98,7 +98,7 @@ namespace vBHXH.Frm
                     }
                     else
                     {
-                        _validateHigh.HighlightDelete((Control)combo);
+                        _validateHigh.HighlightDelete(combo);
                         ucXaKS.DataSource = null;
                     }
                     _validateHigh.HighlightDelete(ucXaKS);
@@ -109,7 +109,7 @@ namespace vBHXH.Frm
                 {
                     if (!ConvertProcess.StrIsNullOrEmpty(Value))
                     {
-                        _validateHigh.HighlightDelete((Control)combo);
+                        _validateHigh.HighlightDelete(combo);
                         if (dmxa.FirstOrDefault(z => z.donvi_id == Value) == null)
                         {
                             _validateHigh.HighlightSet(combo, AppResource.MsgErrorNotExistWard);
@@ -120,7 +120,7 @@ namespace vBHXH.Frm
                     }
                     else
                     {
-                        _validateHigh.HighlightDelete((Control)combo);
+                        _validateHigh.HighlightDelete(combo);
                     }
                 }
                 else if (name == AppResource.CbbtinhHKQuan)
@@ -129,7 +129,7 @@ namespace vBHXH.Frm
                     // for the registered residence (ho khau) combos.
                     if (!ConvertProcess.StrIsNullOrEmpty(Value))
                     {
-                        _validateHigh.HighlightDelete((Control)combo);
+                        _validateHigh.HighlightDelete(combo);
                         if (dmtinh.FirstOrDefault(z => z.donvi_id == Value) != null)
                         {
                             CreateUltraCombo(
@@ -146,7 +146,7 @@ namespace vBHXH.Frm
                     }
                     else
                     {
-                        _validateHigh.HighlightDelete((Control)combo);
+                        _validateHigh.HighlightDelete(combo);
                         ucHoKhauQuanHuyen.DataSource = null;
                     }
                     _validateHigh.HighlightDelete(ucHoKhauQuanHuyen);
@@ -160,7 +160,7 @@ namespace vBHXH.Frm
                 {
                     if (!ConvertProcess.StrIsNullOrEmpty(Value))
                     {
-                        _validateHigh.HighlightDelete((Control)combo);
+                        _validateHigh.HighlightDelete(combo);
                         if (dmhuyen.FirstOrDefault(z => z.donvi_id == Value) != null)
                         {
                             CreateUltraCombo(
@@ -177,7 +177,7 @@ namespace vBHXH.Frm
                     }
                     else
                     {
-                        _validateHigh.HighlightDelete((Control)combo);
+                        _validateHigh.HighlightDelete(combo);
                         ucHoKhauPhuongXa.DataSource = null;
                     }
                     _validateHigh.HighlightDelete(ucHoKhauPhuongXa);
@@ -188,7 +188,7 @@ namespace vBHXH.Frm
                 {
                     if (!ConvertProcess.StrIsNullOrEmpty(Value))
                     {
-                        _validateHigh.HighlightDelete((Control)combo);
+                        _validateHigh.HighlightDelete(combo);
                         if (dmxa.FirstOrDefault(z => z.donvi_id == Value) == null)
                         {
                             _validateHigh.HighlightSet(combo, AppResource.MsgErrorNotExistWard);
@@ -196,7 +196,7 @@ namespace vBHXH.Frm
                     }
                     else
                     {
-                        _validateHigh.HighlightDelete((Control)combo);
+                        _validateHigh.HighlightDelete(combo);
                     }
                     // Wards are the last level, so this only checks the code and has no list to
                     // refill.
@@ -207,7 +207,7 @@ namespace vBHXH.Frm
                     // This is the same cascade for the current address combos.
                     if (!ConvertProcess.StrIsNullOrEmpty(Value))
                     {
-                        _validateHigh.HighlightDelete((Control)combo);
+                        _validateHigh.HighlightDelete(combo);
                         if (dmtinh.FirstOrDefault(z => z.donvi_id == Value) != null)
                         {
                             CreateUltraCombo(
@@ -224,7 +224,7 @@ namespace vBHXH.Frm
                     }
                     else
                     {
-                        _validateHigh.HighlightDelete((Control)combo);
+                        _validateHigh.HighlightDelete(combo);
                         ucDiaChiQuanHuyen.DataSource = null;
                     }
                     _validateHigh.HighlightDelete(ucDiaChiQuanHuyen);
@@ -238,7 +238,7 @@ namespace vBHXH.Frm
                 {
                     if (!ConvertProcess.StrIsNullOrEmpty(Value))
                     {
-                        _validateHigh.HighlightDelete((Control)combo);
+                        _validateHigh.HighlightDelete(combo);
                         if (dmhuyen.FirstOrDefault(z => z.donvi_id == Value) != null)
                         {
                             CreateUltraCombo(
@@ -255,7 +255,7 @@ namespace vBHXH.Frm
                     }
                     else
                     {
-                        _validateHigh.HighlightDelete((Control)combo);
+                        _validateHigh.HighlightDelete(combo);
                         ucDiaChiPhuongXa.DataSource = null;
                     }
                     _validateHigh.HighlightDelete(ucDiaChiPhuongXa);
@@ -266,13 +266,13 @@ namespace vBHXH.Frm
                 {
                     if (!ConvertProcess.StrIsNullOrEmpty(Value))
                     {
-                        _validateHigh.HighlightDelete((Control)combo);
+                        _validateHigh.HighlightDelete(combo);
                         if (dmxa.FirstOrDefault(z => z.donvi_id == Value) == null)
                         {
                             _validateHigh.HighlightSet(combo, AppResource.MsgErrorNotExistWard);
                         }
                     }
-                    else _validateHigh.HighlightDelete((Control)combo);
+                    else _validateHigh.HighlightDelete(combo);
                     StatusValueChanged = false;
                 }
                 else if (name == AppResource.SearchCbbbenhvien)
@@ -282,7 +282,7 @@ namespace vBHXH.Frm
                     // member first), and are filtered on tinh_id like districts.
                     if (!ConvertProcess.StrIsNullOrEmpty(Value))
                     {
-                        _validateHigh.HighlightDelete((Control)combo);
+                        _validateHigh.HighlightDelete(combo);
                         if (dmtinh.FirstOrDefault(z => z.donvi_id == Value) != null)
                         {
                             CreateUltraCombo(
@@ -299,7 +299,7 @@ namespace vBHXH.Frm
                     }
                     else
                     {
-                        _validateHigh.HighlightDelete((Control)combo);
+                        _validateHigh.HighlightDelete(combo);
                         ucNoiKhamChuaBenh.DataSource = null;
                     }
                     _validateHigh.HighlightDelete(ucNoiKhamChuaBenh);
@@ -310,7 +310,7 @@ namespace vBHXH.Frm
                 {
                     if (!ConvertProcess.StrIsNullOrEmpty(Value))
                     {
-                        _validateHigh.HighlightDelete((Control)combo);
+                        _validateHigh.HighlightDelete(combo);
                         // The hospital code is matched on maBV against the full hospital cache,
                         // not against the list filtered by the chosen province. So a code from
                         // another province still passes this check.
@@ -321,7 +321,7 @@ namespace vBHXH.Frm
                     }
                     else
                     {
-                        _validateHigh.HighlightDelete((Control)combo);
+                        _validateHigh.HighlightDelete(combo);
                     }
                     StatusValueChanged = false;
                 }
@@ -331,7 +331,7 @@ namespace vBHXH.Frm
                     // a province change also clears the thon value and list.
                     if (!ConvertProcess.StrIsNullOrEmpty(Value))
                     {
-                        _validateHigh.HighlightDelete((Control)combo);
+                        _validateHigh.HighlightDelete(combo);
                         if (dmtinh.FirstOrDefault(z => z.donvi_id == Value) != null)
                         {
                             CreateUltraCombo(
@@ -348,7 +348,7 @@ namespace vBHXH.Frm
                     }
                     else
                     {
-                        _validateHigh.HighlightDelete((Control)combo);
+                        _validateHigh.HighlightDelete(combo);
                         cbbDiaChiHuyen_ChuHo.DataSource = null;
                     }
                     _validateHigh.HighlightDelete(cbbDiaChiHuyen_ChuHo);
@@ -364,7 +364,7 @@ namespace vBHXH.Frm
                 {
                     if (!ConvertProcess.StrIsNullOrEmpty(Value))
                     {
-                        _validateHigh.HighlightDelete((Control)combo);
+                        _validateHigh.HighlightDelete(combo);
                         if (dmhuyen.FirstOrDefault(z => z.donvi_id == Value) != null)
                         {
                             CreateUltraCombo(
@@ -381,7 +381,7 @@ namespace vBHXH.Frm
                     }
                     else
                     {
-                        _validateHigh.HighlightDelete((Control)combo);
+                        _validateHigh.HighlightDelete(combo);
                         cbbDiaChiXa_ChuHo.DataSource = null;
                     }
                     _validateHigh.HighlightDelete(cbbDiaChiXa_ChuHo);
@@ -394,7 +394,7 @@ namespace vBHXH.Frm
                 {
                     if (!ConvertProcess.StrIsNullOrEmpty(Value))
                     {
-                        _validateHigh.HighlightDelete((Control)combo);
+                        _validateHigh.HighlightDelete(combo);
                         // Thon rows are not cached up front. They are fetched for the chosen ward
                         // each time, and rows with Isdelete set are left out of the list.
                         if (dmxa.FirstOrDefault((dm_xa z) => z.donvi_id == Value) != null)
@@ -416,7 +416,7 @@ namespace vBHXH.Frm
                     }
                     else
                     {
-                        _validateHigh.HighlightDelete((Control)combo);
+                        _validateHigh.HighlightDelete(combo);
                         cbbDiaChiThon_ChuHo.DataSource = null;
                     }
                     cbbDiaChiThon_ChuHo.Value = null;
@@ -429,13 +429,13 @@ namespace vBHXH.Frm
                     int.TryParse(Value, out int result4);
                     if (!ConvertProcess.StrIsNullOrEmpty(Value))
                     {
-                        _validateHigh.HighlightDelete((Control)combo);
+                        _validateHigh.HighlightDelete(combo);
                         if (listchucvu.FirstOrDefault(z => z.ID == result4) == null)
                         {
                             _validateHigh.HighlightSet(combo, AppResource.MsgErrorNotExistedChucVu);
                         }
                     }
-                    else _validateHigh.HighlightDelete((Control)combo);
+                    else _validateHigh.HighlightDelete(combo);
                     StatusValueChanged = false;
                 }
                 else if (name == AppResource.CbbMaCongViec)
@@ -443,7 +443,7 @@ namespace vBHXH.Frm
                     int.TryParse(Value, out int result3);
                     if (!ConvertProcess.StrIsNullOrEmpty(Value))
                     {
-                        _validateHigh.HighlightDelete((Control)combo);
+                        _validateHigh.HighlightDelete(combo);
                         if (chucdanh.FirstOrDefault((ns_chucdanh z) => z.ID == result3) == null)
                         {
                             _validateHigh.HighlightSet(combo, AppResource.MsgErrorNotExistedNCongViec);
@@ -451,7 +451,7 @@ namespace vBHXH.Frm
                     }
                     else
                     {
-                        _validateHigh.HighlightDelete((Control)combo);
+                        _validateHigh.HighlightDelete(combo);
                     }
                     StatusValueChanged = false;
                 }

@@ -188,7 +188,7 @@ namespace vBHXH.Frm
         {
             UltraTextEditor txt = (UltraTextEditor)sender;
             string value = txt.Value != null ? txt.Value.ToString() : null;
-            Control status = (Control)txt;
+            Control status = txt;
             decimal temp = new decimal();
             // StatusValueChanged is shared by all editors and combos. A change in one control
             // followed by leaving another still triggers validation of the control being left.

@@ -267,9 +267,9 @@ namespace vBHXH.Frm
                 _nsHosonhansu.CCNS = cbbCCNS.Value == null ? 0 : int.Parse(cbbCCNS.Value.ToString());
                 _nsHosonhansu.NgaySinh = dtpNgaySinh.Value != null ? ConvertProcess.ToStringByCCNS(dtpNgaySinh.Value.ToString(), _nsHosonhansu.CCNS) : string.Empty;
                 _nsHosonhansu.QuocTich = ucQuocTich.Value == null ? "" : ucQuocTich.Value.ToString();
-                _nsHosonhansu.TonGiao = ucTonGiao.Value == null ? (int?)null : Convert.ToInt32((object)ucTonGiao.Value);
-                _nsHosonhansu.DanToc = ucDanToc.Value == null ? (int?)null : Convert.ToInt32((object)ucDanToc.Value);
-                _nsHosonhansu.HonNhan = ucHonNhan.Value == null ? (int?)null : Convert.ToInt32((object)ucHonNhan.Value);
+                _nsHosonhansu.TonGiao = ucTonGiao.Value == null ? (int?)null : Convert.ToInt32(ucTonGiao.Value);
+                _nsHosonhansu.DanToc = ucDanToc.Value == null ? (int?)null : Convert.ToInt32(ucDanToc.Value);
+                _nsHosonhansu.HonNhan = ucHonNhan.Value == null ? (int?)null : Convert.ToInt32(ucHonNhan.Value);
                 _nsHosonhansu.TrinhDoVanHoa = txtTrinhDoVanHoa.Text.Trim();
                 _nsHosonhansu.HoKhau = txtHoKhauSoNha.Text.Trim();
                 _nsHosonhansu.CMT = txtCMT.Text.Trim();
@@ -280,7 +280,7 @@ namespace vBHXH.Frm
                 _nsHosonhansu.DiaChi = txtDiaChi.Text.Trim();
                 _nsHosonhansu.NoiCap = ucbbTinhThanh.Value == null ? null : ucbbTinhThanh.Value.ToString();
                 _nsHosonhansu.Email = txtEmail.Text.Trim();
-                _nsHosonhansu.TrinhDo = ucTrinhDo.Value == null ? (int?)null : Convert.ToInt32((object)ucTrinhDo.Value);
+                _nsHosonhansu.TrinhDo = ucTrinhDo.Value == null ? (int?)null : Convert.ToInt32(ucTrinhDo.Value);
                 _nsHosonhansu.ChuyenMon = txtChuyenMon.Text.Trim();
                 _nsHosonhansu.ChucVuNew = ucChucVu.Text;
                 _nsHosonhansu.NgayBatDauChucVu = ConvertProcess.IsNotNullOrEmpty(dtpBatDauCV.Value) ? ConvertProcess.ConvertDateToString(dtpBatDauCV.Value) : "";
@@ -293,8 +293,8 @@ namespace vBHXH.Frm
                 // ConvertDateToString like the other dates.
                 _nsHosonhansu.NgayCapTheBHYT = dtpNgayCapTheBHYT.Text.Trim();
                 _nsHosonhansu.NgayHetHanBHYT = dtpNgayHetHanBHYT.Text.Trim();
-                _nsHosonhansu.TinhTrangSoBHXH = ucTinhTrangSoBHXH.Value == null ? (int?)null : Convert.ToInt32((object)ucTinhTrangSoBHXH.Value);
-                _nsHosonhansu.TinhTrangTheBHYT = ucTinhTrangTheBHYT.Value == null ? (int?)null : Convert.ToInt32((object)ucTinhTrangTheBHYT.Value);
+                _nsHosonhansu.TinhTrangSoBHXH = ucTinhTrangSoBHXH.Value == null ? (int?)null : Convert.ToInt32(ucTinhTrangSoBHXH.Value);
+                _nsHosonhansu.TinhTrangTheBHYT = ucTinhTrangTheBHYT.Value == null ? (int?)null : Convert.ToInt32(ucTinhTrangTheBHYT.Value);
                 _nsHosonhansu.TinhThanhNoiKCB = ucNoiKhamChuaBenhTinhThanh.Value == null ? null : ucNoiKhamChuaBenhTinhThanh.Value.ToString();
                 _nsHosonhansu.NoiKhamChuaBenh = ucNoiKhamChuaBenh.Value == null ? null : ucNoiKhamChuaBenh.Value.ToString();
                 _nsHosonhansu.NgayVaoCty = (dtpNgayVaoCty.Value == null) ? "" : ConvertProcess.ConvertDateToString(dtpNgayVaoCty.Value);
