@@ -24,7 +24,7 @@ namespace vBHXH.FrmUserControl.CV_3968_2021
         private void loadlistbyNameCbb(UltraCombo combo, string Value)
         {
 
-            Control control = (Control)combo;
+            Control control = combo;
             // StatusValueChanged is the gate for this method: nothing is rebuilt or highlighted
             // unless it is set, and each branch that runs clears it again.
             if (StatusValueChanged)
