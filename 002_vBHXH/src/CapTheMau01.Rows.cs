@@ -166,8 +166,7 @@ namespace vBHXH
         {
             try
             {
-                var ret = InsertRow();
-                return ret;
+                return InsertRow();
             }
             catch (Exception ex)
             {

@@ -181,8 +181,7 @@ namespace vBHXH
         }
         private bool GridRong(DataRow row)
         {
-            var result = false;
-            return result;
+            return false;
         }
         public void SaveTemporary()
         {
