@@ -140,8 +140,7 @@ namespace vBHXH.FrmUserControl
         {
             try
             {
-                bool flag = InsertRow();
-                return flag;
+                return InsertRow();
             }
             catch (Exception ex)
             {
