@@ -117,7 +117,7 @@ namespace vBHXH
     {
       // Pending cell edits are committed to the DataTable before any row is read.
       this.ugDanhSach.UpdateData();
-      if (this.ugDanhSach.Rows.Where<UltraGridRow>((Func<UltraGridRow, bool>) (row => row.Hidden)).Count<UltraGridRow>() == 0)
+      if (this.ugDanhSach.Rows.Where<UltraGridRow>(row => row.Hidden).Count<UltraGridRow>() == 0)
         return true;
       DataTable dataSource = (DataTable) this.ugDanhSach.DataSource;
       bool flag = false;
@@ -125,7 +125,7 @@ namespace vBHXH
       {
         if (dataSource.Rows.Count > 0)
         {
-          foreach (DataRow row in (InternalDataCollectionBase) ((DataTable) this.ugDanhSach.DataSource).Rows)
+          foreach (DataRow row in ((DataTable) this.ugDanhSach.DataSource).Rows)
           {
             if (!this.BatLoiDongCotSai(row))
               flag = true;
@@ -150,17 +150,17 @@ namespace vBHXH
       {
         // When no master exists for IdRef, an empty one is used, so the counts show what ToInt
         // gives for unset fields.
-        hs_D02TS_595_ms hsD2Ts597Ms = _hsD02Ts595MsSrv.Get(IdRef.ToString(CultureInfo.InvariantCulture)) ??
+        hs_D02TS_595_ms hsD02Ts595Ms = _hsD02Ts595MsSrv.Get(IdRef.ToString(CultureInfo.InvariantCulture)) ??
                                       new hs_D02TS_595_ms();
         this.txtDotKeKhai.Text = "Kê khai bổ sung năm " + Nam + " tháng " + Thang + " đợt " + Dot;
-        this.txtsotheBHYT.Value = (object) ConvertProcess.ToInt(hsD2Ts597Ms.SoTheBHYT);
-        this.txtToBia.Value = (object) ConvertProcess.ToInt(hsD2Ts597Ms.SoToBiaSoBHXH);
-        this.txtToRoi.Value = (object) ConvertProcess.ToInt(hsD2Ts597Ms.SoToRoiSoBHXH);
+        this.txtsotheBHYT.Value = ConvertProcess.ToInt(hsD02Ts595Ms.SoTheBHYT);
+        this.txtToBia.Value = ConvertProcess.ToInt(hsD02Ts595Ms.SoToBiaSoBHXH);
+        this.txtToRoi.Value = ConvertProcess.ToInt(hsD02Ts595Ms.SoToRoiSoBHXH);
         // Setting the editor values above may raise their ValueChanged handlers, which set the
         // edited flags. Reading the stored flags afterwards overrides that, and a missing value
         // becomes false.
-        this.daSuaToBia = ConvertProcess.ToBool(hsD2Ts597Ms.DaSuaToBia);
-        this.daSuaToRoi = ConvertProcess.ToBool(hsD2Ts597Ms.DaSuaToRoi);
+        this.daSuaToBia = ConvertProcess.ToBool(hsD02Ts595Ms.DaSuaToBia);
+        this.daSuaToRoi = ConvertProcess.ToBool(hsD02Ts595Ms.DaSuaToRoi);
       }
       catch (Exception ex)
       {
@@ -202,10 +202,10 @@ namespace vBHXH
         {
           _tableNhanSu = this.GetTable();
         }
-            List<hs_D02TS_595_dt> hsD2Ts597Dts = this._hsD02Ts595DTSrv.GetAll_ByIDRef(-1);
-        if (hsD2Ts597Dts != null && hsD2Ts597Dts.Count > 0)
+            List<hs_D02TS_595_dt> hsD02Ts595Dts = this._hsD02Ts595DTSrv.GetAll_ByIDRef(-1);
+        if (hsD02Ts595Dts != null && hsD02Ts595Dts.Count > 0)
         {
-          foreach (hs_D02TS_595_dt t in hsD2Ts597Dts)
+          foreach (hs_D02TS_595_dt t in hsD02Ts595Dts)
           {
                   if (this._lstHsD02Ts595DTSaoChep != null && this._lstHsD02Ts595DTSaoChep.Count > 0 && _lstHsD02Ts595DTSaoChep.Where(x => x.STT == t.STT).ToList().Count > 0)
                     {
@@ -232,7 +232,7 @@ namespace vBHXH
                     }
           }
         }
-        this.ugDanhSach.DataSource = (object) _tableNhanSu;
+        this.ugDanhSach.DataSource = _tableNhanSu;
         this.InitCombobox();
         this.CustomGrid();
         listThanhVien = _thanhvienSrv.GetListByIdRef(int.Parse(IdRef));
