@@ -16,7 +16,6 @@ namespace vBHXH.FrmUserControl
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override bool SaveMaster()
 		{
-			bool result;
 			try
 			{
 				// Reuses the existing header for this filing when one is stored, so saving updates
@@ -38,11 +37,9 @@ namespace vBHXH.FrmUserControl
 			catch (Exception exception)
 			{
 				FormatProcess.ShowException(exception);
-				result = false;
-				return result;
+				return false;
 			}
-			result = true;
-			return result;
+			return true;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -61,7 +58,6 @@ namespace vBHXH.FrmUserControl
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override bool SaveDetail()
 		{
-			bool result;
 			try
 			{
 				List<hs_D05TS_595_dt> list = new List<hs_D05TS_595_dt>();
@@ -166,11 +162,9 @@ namespace vBHXH.FrmUserControl
 			catch (Exception exception)
 			{
 				FormatProcess.ShowException(exception);
-				result = false;
-				return result;
+				return false;
 			}
-			result = true;
-			return result;
+			return true;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
