@@ -68,7 +68,7 @@ namespace vBHXH.FrmUserControl
                     // Copy the grid before clearing it. The old rows are needed later to keep them
                     // in add-new mode or to delete them in replace mode, and clearing _tableNhanSu
                     // clears the grid's own DataSource.
-                    var listOldThanhVien = (DataTable)(ugDanhSach.DataSource as DataTable).Copy();
+                    var listOldThanhVien = (ugDanhSach.DataSource as DataTable).Copy();
                     _tableNhanSu = (DataTable)ugDanhSach.DataSource;
                     _tableNhanSu.Clear();
                     
