@@ -80,7 +80,7 @@ namespace vBHXH.Utils
                                     // Reflection is used to read each field, so a missing property
                                     // just leaves the cell as in the template. A property of a
                                     // type other than string throws on the cast.
-                                    PropertyInfo info0 = ((object)objectValue).GetType().GetProperty("HoTen");
+                                    PropertyInfo info0 = objectValue.GetType().GetProperty("HoTen");
                                     if (info0 != null)
                                     {
                                         ma_doi_tuong = (string)info0.GetValue(objectValue, null);
@@ -94,7 +94,7 @@ namespace vBHXH.Utils
                                         sheet_C65HD_959.GetRow(9).GetCell(5).SetCellValue(string.Format("{0}", ma_doi_tuong));
                                     }
                                     string ma_so_bhxh = null;
-                                    PropertyInfo info1 = ((object)objectValue).GetType().GetProperty("MaSoBHXH");
+                                    PropertyInfo info1 = objectValue.GetType().GetProperty("MaSoBHXH");
                                     if (info1 != null)
                                     {
                                         ma_so_bhxh = (string)info1.GetValue(objectValue, null);
@@ -105,8 +105,8 @@ namespace vBHXH.Utils
                                         sheet_C65HD_959.GetRow(10).GetCell(5).SetCellValue(string.Format("{0}", ma_so_bhxh));
                                     }
                                     string so, diachi;
-                                    PropertyInfo infosobaohiem = ((object)objectValue).GetType().GetProperty("MaSo");
-                                    PropertyInfo infodiachi = ((object)objectValue).GetType().GetProperty("DiaChi");
+                                    PropertyInfo infosobaohiem = objectValue.GetType().GetProperty("MaSo");
+                                    PropertyInfo infodiachi = objectValue.GetType().GetProperty("DiaChi");
                                     // Both properties are read inside this block once either one
                                     // exists, so the model type must expose both MaSo and DiaChi.
                                     if (infosobaohiem != null || infodiachi != null)
@@ -127,7 +127,7 @@ namespace vBHXH.Utils
                                         }
                                     }
                                     string mahs = null;
-                                    PropertyInfo info3 = ((object)objectValue).GetType().GetProperty("mahs");
+                                    PropertyInfo info3 = objectValue.GetType().GetProperty("mahs");
                                     if (info3 != null)
                                     {
                                         mahs = (string)info3.GetValue(objectValue, null);
@@ -138,7 +138,7 @@ namespace vBHXH.Utils
                                         sheet_C65HD_959.GetRow(14).GetCell(4).SetCellValue(string.Format("{0}", mahs));
                                     }
                                     string value0 = null;
-                                    PropertyInfo infomadvi = ((object)objectValue).GetType().GetProperty("MaDonViQuanLy");
+                                    PropertyInfo infomadvi = objectValue.GetType().GetProperty("MaDonViQuanLy");
                                     if (infomadvi != null)
                                     {
                                         value0 = (string)infomadvi.GetValue(objectValue, null);
@@ -149,7 +149,7 @@ namespace vBHXH.Utils
                                         sheet_C65HD_959.GetRow(15).GetCell(4).SetCellValue(string.Format("{0}", value0));
                                     }
                                     string value1 = null;
-                                    PropertyInfo info2 = ((object)objectValue).GetType().GetProperty("sotiepnhan");
+                                    PropertyInfo info2 = objectValue.GetType().GetProperty("sotiepnhan");
                                     if (info2 != null)
                                     {
                                         value1 = (string)info2.GetValue(objectValue, null);
@@ -162,8 +162,8 @@ namespace vBHXH.Utils
                                         sheet_C65HD_959.GetRow(16).GetCell(4).SetCellValue(string.Format("Số tiếp nhận: {0}", value1));
                                     }
                                     string NgayTN, gioTN;
-                                    PropertyInfo bdNgayTN = ((object)objectValue).GetType().GetProperty("ngaytn");
-                                    PropertyInfo bdGioTN = ((object)objectValue).GetType().GetProperty("giotn");
+                                    PropertyInfo bdNgayTN = objectValue.GetType().GetProperty("ngaytn");
+                                    PropertyInfo bdGioTN = objectValue.GetType().GetProperty("giotn");
                                     if (bdNgayTN != null || bdGioTN != null)
                                     {
                                         NgayTN = (string)bdNgayTN.GetValue(objectValue, null);
