@@ -228,26 +228,26 @@ namespace vBHXH.Frm
         #endregion
 
         /// <summary>
-        /// The hra, hrb and hrc predicates compare a district's province code with the province
+        /// The three IsHuyenOfActiveRow*Tinh predicates compare a district's province code with the province
         /// cell in the active row, so ActiveCell must be non-null and the cell value non-null or
         /// ToString throws.
         /// </summary>
-        private bool hra(nhibernateCor.Domain.dm_huyen c)
+        private bool IsHuyenOfActiveRowKhaiSinhTinh(nhibernateCor.Domain.dm_huyen c)
         {
             return c.ma_tinh == ugDanhSach.ActiveCell.Row.Cells[map.NameProperty(l => l.KhaiSinhTinhThanh)].Value.ToString();
         }
 
-        private bool hrb(nhibernateCor.Domain.dm_huyen c)
+        private bool IsHuyenOfActiveRowHoKhauTinh(nhibernateCor.Domain.dm_huyen c)
         {
             return c.ma_tinh == ugDanhSach.ActiveCell.Row.Cells[map.NameProperty(l => l.HoKhauTinhThanh)].Value.ToString();
         }
 
-        private bool hrc(nhibernateCor.Domain.dm_huyen c)
+        private bool IsHuyenOfActiveRowDiaChiTinh(nhibernateCor.Domain.dm_huyen c)
         {
             return c.ma_tinh == ugDanhSach.ActiveCell.Row.Cells[map.NameProperty(l => l.DiaChiTinhThanh)].Value.ToString();
         }
 
-        private bool hrd(nhibernateCor.Domain.dm_xa c)
+        private bool IsXaOfActiveRowHoKhauHuyen(nhibernateCor.Domain.dm_xa c)
         {
             // Matches a ward only when both its province code equals the row's household province
             // and its district code matches the row's household district after passing through
