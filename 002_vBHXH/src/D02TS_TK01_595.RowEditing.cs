@@ -28,8 +28,7 @@ namespace vBHXH
         {
             try
             {
-                var inserted = InsertRow();
-                return inserted;
+                return InsertRow();
             }
             catch (Exception ex)
             {
