@@ -3,8 +3,8 @@ namespace sdenum
     /// <summary>
     /// Which rows of a D02-TS declaration a form or a query works on. The services filter on
     /// BaoHiem / KinhPhiCongDoan (hs_D02TS_959_dt) and PhatSinh / TiepTheo (hs_D02TS_dt) by STT;
-    /// every other value selects all rows. The fourth value is Dang_THam_Gian_Bao_Hiem, the
-    /// default that Ihs_D02TS_dtService writes as (D02TSLoai)4.
+    /// every other value selects all rows. Dang_THam_Gian_Bao_Hiem is the default of
+    /// Ihs_D02TS_dtService.GetAll_hs_d02tsdt_ByIDRef.
     /// </summary>
     public enum D02TSLoai
     {

@@ -15,10 +15,10 @@ namespace nhibernateCor.IService
         List<hs_D02TS_dt> GetListSaoChep(string idRef, int type);
         IList<hoso> Get_All_hs_d02tsdt();
         /// <summary>
-        /// When loai is not given it defaults to the enum value cast from 4, so callers that leave
+        /// When loai is not given it defaults to Dang_THam_Gian_Bao_Hiem, so callers that leave
         /// it out all get that same category.
         /// </summary>
-        List<hs_D02TS_dt> GetAll_hs_d02tsdt_ByIDRef(int Idref, D02TSLoai loai = (D02TSLoai)4);
+        List<hs_D02TS_dt> GetAll_hs_d02tsdt_ByIDRef(int Idref, D02TSLoai loai = D02TSLoai.Dang_THam_Gian_Bao_Hiem);
         int Delete_hs_d02tsdt(string ID);
         void Add_hs_d02tsdt(hs_D02TS_dt hs);
         void Update_hs_d02tsdt(hs_D02TS_dt hs);
