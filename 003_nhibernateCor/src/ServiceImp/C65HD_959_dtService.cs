@@ -31,9 +31,7 @@ namespace nhibernateCor.ServiceImp
         public IList<nhibernateCor.Domain.hs_C65HD_959> GetAll_hs_C65HD_959_dt()
         {
             var lstRerult = new List<nhibernateCor.Domain.hs_C65HD_959>();
-            // The cast assumes GetAll returns a List; any other IList implementation throws
-            // InvalidCastException here.
-            lstRerult = (List<nhibernateCor.Domain.hs_C65HD_959>)GetAll();
+            lstRerult = GetAll();
             return lstRerult;
         }
         public IList<nhibernateCor.Domain.hs_C65HD_959> GetAll_hs_C65HD_dt_ByIDRef(int idref)
