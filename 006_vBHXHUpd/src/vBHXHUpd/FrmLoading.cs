@@ -545,7 +545,7 @@ namespace vBHXHUpd
             this.upTrank.TabIndex = 6;
             this.upTrank.UseAppStyling = false;
             appearance4.BorderAlpha = Infragistics.Win.Alpha.Transparent;
-            appearance4.ImageBackground = Properties.Resources.AOsWcYSZIE();
+            appearance4.ImageBackground = Properties.Resources.CloseButtonImage();
             appearance4.ImageBackgroundStyle = Infragistics.Win.ImageBackgroundStyle.Stretched;
             appearance4.ThemedElementAlpha = Infragistics.Win.Alpha.Transparent;
             this.btnClose.Appearance = appearance4;
@@ -578,7 +578,7 @@ namespace vBHXHUpd
             this.lbTitle.Text = "CẬP NHẬT JALRERO";
             this.lbTitle.UseAppStyling = false;
             this.pbImage.BackColor = Color.Transparent;
-            this.pbImage.Image = Properties.Resources.DKJW2sdV2Q();
+            this.pbImage.Image = Properties.Resources.LogoImage();
             this.pbImage.Location = new Point(8, 0x24);
             this.pbImage.Name = "PBImage";
             this.pbImage.Size = new Size(80, 0x2e);
@@ -616,7 +616,7 @@ namespace vBHXHUpd
             base.AutoScaleDimensions = new SizeF(7f, 17f);
             base.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.FromArgb(0x13, 0x93, 0x8e);
-            this.BackgroundImage = Properties.Resources.LlVWiboRAn();
+            this.BackgroundImage = Properties.Resources.FormBackgroundImage();
             base.ClientSize = new Size(0x17a, 0x71);
             base.Controls.Add(this.activityIndicator);
             base.Controls.Add(this.lbPer);

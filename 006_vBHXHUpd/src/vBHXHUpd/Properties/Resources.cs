@@ -6,8 +6,8 @@ namespace vBHXHUpd.Properties
 {
     internal static class Resources
     {
-        internal static Bitmap AOsWcYSZIE() { return new Bitmap(26, 26); }
-        internal static Bitmap DKJW2sdV2Q() { return new Bitmap(80, 46); }
-        internal static Bitmap LlVWiboRAn() { return new Bitmap(378, 113); }
+        internal static Bitmap CloseButtonImage() { return new Bitmap(26, 26); }
+        internal static Bitmap LogoImage() { return new Bitmap(80, 46); }
+        internal static Bitmap FormBackgroundImage() { return new Bitmap(378, 113); }
     }
 }
