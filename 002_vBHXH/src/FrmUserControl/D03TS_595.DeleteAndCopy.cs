@@ -20,10 +20,10 @@ namespace vBHXH.FrmUserControl
         private void DeleteUltraGridRow(UltraGrid grid)
         {
             int num = 0;
-            if ((object)grid.ActiveCell != null && CheckEnumD03TS595.IsColumnEdit((object)grid.Rows[((UltraGridBase)grid).ActiveCell.Row.Index]))
+            if (grid.ActiveCell != null && CheckEnumD03TS595.IsColumnEdit(grid.Rows[grid.ActiveCell.Row.Index]))
             {
                 int index = grid.ActiveCell.Row.Index;
-                string str = ((object)((UltraGridBase)grid).Rows[index].Cells[tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(956670)].Value).ToString();
+                string str = grid.Rows[index].Cells[tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(956670)].Value.ToString();
                 // An empty key cell falls back to a default before parsing. Only keys above 0 are
                 // saved records, so only those are queued in IdDelete for removal when saving.
                 int result = int.Parse(string.IsNullOrEmpty(str) ? tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(195852) : str);
@@ -32,7 +32,7 @@ namespace vBHXH.FrmUserControl
                 // num holds the index of the last deleted row and is used to place focus
                 // afterwards.
                 num = index;
-                ((UltraGridBase)grid).Rows[index].Delete(false);
+                grid.Rows[index].Delete(false);
                 issaved = false;
             }
             else if (grid.Selected.Rows.Count > 0)
@@ -40,10 +40,10 @@ namespace vBHXH.FrmUserControl
                 List<UltraGridRow> ugr = new List<UltraGridRow>();
                 foreach (UltraGridRow selectedRow in grid.Selected.Rows)
                 {
-                    string str = ((object)selectedRow.Cells[tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(956670)].Value).ToString();
+                    string str = selectedRow.Cells[tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(956670)].Value.ToString();
                     int result = int.Parse(string.IsNullOrEmpty(str) ? tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(195852) : str);
                     // Rows whose section is not editable are skipped and stay in the grid.
-                    if (CheckEnumD02TS595.IsColumnEdit((object)selectedRow))
+                    if (CheckEnumD02TS595.IsColumnEdit(selectedRow))
                     {
                         if (result > 0)
                         IdDelete.Add(result);
@@ -60,18 +60,18 @@ namespace vBHXH.FrmUserControl
             }
             // After deletion, focus moves to an editable neighbour's HoTen cell in edit mode. When
             // both neighbours qualify, the row after num is activated last and keeps focus.
-            if (num < ((UltraGridBase)grid).Rows.Count)
+            if (num < grid.Rows.Count)
             {
-                if (num - 1 >= 0 && CheckEnumD02TS595.IsColumnEdit((object)((UltraGridBase)grid).Rows[num - 1]))
+                if (num - 1 >= 0 && CheckEnumD02TS595.IsColumnEdit(grid.Rows[num - 1]))
                 {
                     grid.ActiveCell = ugDanhSach.Rows[num - 1].Cells[_mapName.NameProperty(x => x.HoTen)];
-                    ((UltraGridBase)grid).Rows[num - 1].Cells[_mapName.NameProperty(x => x.HoTen)].Activate();
+                    grid.Rows[num - 1].Cells[_mapName.NameProperty(x => x.HoTen)].Activate();
                     grid.PerformAction(UltraGridAction.EnterEditMode);
                 }
-                if (num + 1 < ((UltraGridBase)grid).Rows.Count && CheckEnumD02TS595.IsColumnEdit((object)((UltraGridBase)grid).Rows[num + 1]))
+                if (num + 1 < grid.Rows.Count && CheckEnumD02TS595.IsColumnEdit(grid.Rows[num + 1]))
                 {
                     grid.ActiveCell = ugDanhSach.Rows[num + 1].Cells[_mapName.NameProperty(x => x.HoTen)];
-                    ((UltraGridBase)grid).Rows[num + 1].Cells[_mapName.NameProperty(x => x.HoTen)].Activate();
+                    grid.Rows[num + 1].Cells[_mapName.NameProperty(x => x.HoTen)].Activate();
                     grid.PerformAction(UltraGridAction.EnterEditMode);
                 }
             }
@@ -86,14 +86,14 @@ namespace vBHXH.FrmUserControl
         {
             try
             {
-                ((UltraNumericEditorBase)this.ultraNSNN).ValueChanged -= new EventHandler(this.ultraNSNN_ValueChanged);
+                this.ultraNSNN.ValueChanged -= new EventHandler(this.ultraNSNN_ValueChanged);
                 this.ugDanhSach.AfterCellUpdate -= new CellEventHandler(this.uG_D03TS_595_AfterCellUpdate);
                 this.ultraCBNhomDoiTuong.SelectionChanged -= new EventHandler(this.ultraCBNhomDoiTuong_SelectionChanged);
                 // Take a detached copy before clearing, because _tableNhanSu is the same table the
                 // grid is bound to. Clear empties the grid's rows too, so only this copy still
                 // holds the current rows for the keep or replace step below.
-                DataTable dataTable = ((DataTable)((UltraGridBase)this.ugDanhSach).DataSource).Copy();
-                _tableNhanSu = (DataTable)((UltraGridBase)this.ugDanhSach).DataSource;
+                DataTable dataTable = ((DataTable)this.ugDanhSach.DataSource).Copy();
+                _tableNhanSu = (DataTable)this.ugDanhSach.DataSource;
                 IList<hs_D03TS_595_dt> allByIdRef = this._dtService.GetAllByIDRef(IdRefSaoChep);
                 if (allByIdRef != null)
                 {
@@ -104,7 +104,7 @@ namespace vBHXH.FrmUserControl
                         // so existing members stay.
                         List<ThanhVien_595> list = _thanhvienSrv.GetListByIdRef(IdRefSaoChep);
                         list.ForEach(tv => { tv.ID = 0; tv.IdRef = IdRef; });
-                        listThanhVien.AddRange((IEnumerable<ThanhVien_595>)list);
+                        listThanhVien.AddRange(list);
                     }
                     else
                     {
@@ -125,7 +125,7 @@ namespace vBHXH.FrmUserControl
                     IList<hs_D03TS_595_dt> all = this._dtService.GetAllByIDRef(-1);
                     if (all != null && all.Count > 0)
                     {
-                        foreach (hs_D03TS_595_dt hsD03Ts595Dt in (IEnumerable<hs_D03TS_595_dt>)all)
+                        foreach (hs_D03TS_595_dt hsD03Ts595Dt in all)
                         {
                             var dsTsEnum = (D03TS595Enum)hsD03Ts595Dt.STT.Value;
                             if (CheckEnumD03TS595.IsColumnEdit(dsTsEnum))
@@ -133,16 +133,16 @@ namespace vBHXH.FrmUserControl
                                 // Zero the ID so that saving treats the row as a new record and
                                 // not an update of the template.
                                 hsD03Ts595Dt.ID = 0;
-                                if (allByIdRef != null && allByIdRef.Count > 0 && (((IEnumerable<hs_D03TS_595_dt>)allByIdRef).Where(x => x.STT == (int)dsTsEnum).ToList<hs_D03TS_595_dt>().Count > 0 && _tableNhanSu.Rows.Count >= 1))
+                                if (allByIdRef != null && allByIdRef.Count > 0 && (allByIdRef.Where(x => x.STT == (int)dsTsEnum).ToList<hs_D03TS_595_dt>().Count > 0 && _tableNhanSu.Rows.Count >= 1))
                                 {
-                                    foreach (hs_D03TS_595_dt source in ((IEnumerable<hs_D03TS_595_dt>)allByIdRef).Where(x => x.STT == (int)dsTsEnum).ToList<hs_D03TS_595_dt>())
+                                    foreach (hs_D03TS_595_dt source in allByIdRef.Where(x => x.STT == (int)dsTsEnum).ToList<hs_D03TS_595_dt>())
                                     {
                                         // Copied rows get ID 0, and the key column is set to 0 as
                                         // well, so saving inserts them into the current
                                         // declaration.
                                         source.ID = 0;
                                         DataRow row = DataTableProcess.CreateRow<hs_D03TS_595_dt>(_tableNhanSu, source);
-                                        row[tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(956670)] = (object)0;
+                                        row[tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(956670)] = 0;
                                         // Each copied row gets a fresh key that is not already in
                                         // listkey. The matching household members are then
                                         // re-pointed to that key and to the current IdRef, so they
@@ -155,7 +155,7 @@ namespace vBHXH.FrmUserControl
                                             threadthanhVien595.Id_TK01 = str;
                                             threadthanhVien595.IdRef = IdRef;
                                         }
-                                        row[_mapName.NameProperty(x => x.ID_TK01)] = (object)str;
+                                        row[_mapName.NameProperty(x => x.ID_TK01)] = str;
                                         _tableNhanSu.Rows.Add(row);
                                     }
                                 }
@@ -188,14 +188,14 @@ namespace vBHXH.FrmUserControl
                                 // Non-editable sections are always rebuilt from the template row,
                                 // with the key reset to 0.
                                 DataRow row = DataTableProcess.CreateRow<hs_D03TS_595_dt>(_tableNhanSu, hsD03Ts595Dt);
-                                row[tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(956670)] = (object)0;
+                                row[tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(956670)] = 0;
                                 _tableNhanSu.Rows.Add(row);
                             }
                         }
                     }
-                    ((UltraGridBase)this.ugDanhSach).DataSource = (object)_tableNhanSu;
+                    this.ugDanhSach.DataSource = _tableNhanSu;
                     // Colouring and grid setup must be redone after the data source is reassigned.
-                    this.ChangeColor(((UltraGridBase)this.ugDanhSach).DisplayLayout.Bands[0]);
+                    this.ChangeColor(this.ugDanhSach.DisplayLayout.Bands[0]);
                     this.UpdateGrid();
                     // In replace mode, every previously shown row with a saved key is queued in
                     // IdDelete, so saving removes it from storage.
@@ -212,20 +212,20 @@ namespace vBHXH.FrmUserControl
                     // SoTheBHYT. Otherwise, the main header fields are reset to 0 or empty.
                     if (hsD03TS595Ms != null && hsD03TS595Ms.ID > 0 && hsD03TS595Ms.SoTheBHYT.HasValue)
                     {
-                        this.txtSoTheBHYT.Value = (object)hsD03TS595Ms.SoTheBHYT.Value;
-                        this.txtLuongCoSo.Value = (object)hsD03TS595Ms.LuongCoSo;
-                        this.ultraCBDoiTuong.Value = (object)(hsD03TS595Ms.DoiTuongThamGia ?? "");
-                        this.ultraCBNhomDoiTuong.Value = (object)(hsD03TS595Ms.NhomDoiTuong ?? "");
-                        this.ultraCBHinhThucTinh.Value = (object)(hsD03TS595Ms.HinhThucTinh ?? "");
-                        this.ultraNSNN.Value = (object)hsD03TS595Ms.TyLeNSNN.GetValueOrDefault();
-                        this.ultraNguonDong.Value = (object)(hsD03TS595Ms.NguonDong ?? "");
+                        this.txtSoTheBHYT.Value = hsD03TS595Ms.SoTheBHYT.Value;
+                        this.txtLuongCoSo.Value = hsD03TS595Ms.LuongCoSo;
+                        this.ultraCBDoiTuong.Value = hsD03TS595Ms.DoiTuongThamGia ?? "";
+                        this.ultraCBNhomDoiTuong.Value = hsD03TS595Ms.NhomDoiTuong ?? "";
+                        this.ultraCBHinhThucTinh.Value = hsD03TS595Ms.HinhThucTinh ?? "";
+                        this.ultraNSNN.Value = hsD03TS595Ms.TyLeNSNN.GetValueOrDefault();
+                        this.ultraNguonDong.Value = hsD03TS595Ms.NguonDong ?? "";
                     }
                     else
                     {
-                        this.txtSoTheBHYT.Value = (object)0;
-                        this.ultraCBDoiTuong.Value = (object)"";
-                        this.ultraNSNN.Value = (object)0;
-                        this.ultraNguonDong.Value = (object)"";
+                        this.txtSoTheBHYT.Value = 0;
+                        this.ultraCBDoiTuong.Value = "";
+                        this.ultraNSNN.Value = 0;
+                        this.ultraNguonDong.Value = "";
                     }
                     // Mark the form unsaved so the copied data is not lost without a prompt.
                     this.issaved = false;
@@ -240,7 +240,7 @@ namespace vBHXH.FrmUserControl
             }
             finally
             {
-                ((UltraNumericEditorBase)this.ultraNSNN).ValueChanged += new EventHandler(this.ultraNSNN_ValueChanged);
+                this.ultraNSNN.ValueChanged += new EventHandler(this.ultraNSNN_ValueChanged);
                 this.ugDanhSach.AfterCellUpdate += new CellEventHandler(this.uG_D03TS_595_AfterCellUpdate);
                 this.ultraCBNhomDoiTuong.SelectionChanged += new EventHandler(this.ultraCBNhomDoiTuong_SelectionChanged);
             }

@@ -84,7 +84,7 @@ namespace vBHXH.FrmUserControl
         {
             try
             {
-                int iRowCount = (int)ugDanhSach.Rows.Count;
+                int iRowCount = ugDanhSach.Rows.Count;
 
                 if (iRowCount <= 0) return;
 
