@@ -202,8 +202,7 @@ namespace vBHXH.FrmUserControl
         {
             try
             {
-                bool result = this.InsertRow();
-                return result;
+                return this.InsertRow();
             }
             catch (Exception ex)
             {
