@@ -96,8 +96,7 @@ namespace vBHXH.FrmUserControl
                         listdd02.Add(current);
                     }
                     string NameFileExport = GetNameFileExport(kykekhai, namefile);
-                    var str = XmlImpSupport.Write_HTML_D01_TS_595(NameFileExport, listdd02, all_ms, _CommonDvi);
-                    return str;
+                    return XmlImpSupport.Write_HTML_D01_TS_595(NameFileExport, listdd02, all_ms, _CommonDvi);
 
                 }
                 return "";
@@ -146,7 +145,7 @@ namespace vBHXH.FrmUserControl
               // effect after the method returns.
               Thread.CurrentThread.CurrentCulture = new CultureInfo("vi-VN");
                 hs_DNHDKCB hs_DNHDKCB = _ihs_DNHDKCBService.GetAll_ByIDRef(kykekhai.ID)?.FirstOrDefault();
-                if ((object)hs_DNHDKCB != null)
+                if (hs_DNHDKCB != null)
                 {
                     DNHDKCB_Word dNHDKCB_Word = new DNHDKCB_Word();
 
@@ -231,7 +230,7 @@ namespace vBHXH.FrmUserControl
                 hs_M05A_HSB_NoiDung hs_m05A_HSB_NoiDung = _ihs_M05A_HSB_NoiDungService.GetAll_ByIDRef(kykekhai.ID)?.FirstOrDefault();
                 // Without a main content record nothing is written and "" is returned, even if
                 // list rows exist.
-                if ((object)hs_m05A_HSB_NoiDung != null)
+                if (hs_m05A_HSB_NoiDung != null)
                 {
                     M05A_HSB_Word m05A_HSB_Word = new M05A_HSB_Word();
                     m05A_HSB_Word.LstDonVi = new List<DSDonVi>();

@@ -472,8 +472,7 @@ namespace vBHXH.FrmUserControl
                             var type = (int)dr.Cells["Id"].Value;
                             var LoaiToKhai = (int)dr.Cells["LoaiToKhai"].Value;
                             String idhsid = dr.Cells["ID_HSID"].Value.ToString();
-                            String idEx = idhsid;
-                            _idHoSo = idEx;
+                            _idHoSo = idhsid;
                             // These assignments repeat the parsing rules of the first case: the
                             // name prefix is stripped, the first four characters are the code, and
                             // the text from index 6 on is the name. KyKeKhai is split as
