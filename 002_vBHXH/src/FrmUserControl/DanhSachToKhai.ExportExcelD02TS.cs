@@ -69,7 +69,7 @@ namespace vBHXH.FrmUserControl
                     // Same three-character cut as CT10, with the same throw on short values.
                     if (!string.IsNullOrEmpty(item.CT13)) so_The = item.CT13.Substring(3);
                     item.CT13 = so_The;
-                    // Read the ID-issue place code before line 77 replaces NOICAP with a province
+                    // Read the ID-issue place code before the code below replaces NOICAP with a province
                     // name, or the code lookup gets a name instead of a code.
                     item.MA_TINHCMT = CaseClass.GetMaThanhPhoCMND(item.NOICAP);
                     // Falls back to the raw NOICAP value when no province name is found.
