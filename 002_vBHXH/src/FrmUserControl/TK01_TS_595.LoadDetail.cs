@@ -34,7 +34,7 @@ namespace vBHXH.FrmUserControl
                 if (lisths.Count > 0)
                 {
                     bool laydanhsach = false;
-                    IList<ns_hosonhansu> listhsd = (IList<ns_hosonhansu>)_nsHosonhansuSrv.Get_Alls(Frm.DangNhap.ThongTinCongTy.ID);
+                    IList<ns_hosonhansu> listhsd = _nsHosonhansuSrv.Get_Alls(Frm.DangNhap.ThongTinCongTy.ID);
                     Regex r = new Regex(@"^(?!\p{P})(?!\p{S})(?:[^\p{Cc}\p{Cs}\p{Cn}]|[\x20\t])+(?<!\x20)$");
                     using (IStatelessSession statelessSessionX = _hstk01Service.SessonFactory.OpenStatelessSession())
                     {

@@ -62,16 +62,16 @@ namespace vBHXH.FrmUserControl
         public TK01_TS_595(bool isSupportHSNS = false, bool hsGiay = false)
         {
             InitializeComponent();
-            _iKykekhaiService = (IkykekhaiService)nhibernateHlp.IoC.Resolve<IkykekhaiService>();
-            thanhvienSrv = (IThanhVien_595Service)nhibernateHlp.IoC.Resolve<IThanhVien_595Service>();
-            _nsHosonhansu_HDLDSrv = (Ins_hosonhansu_HDLDService)nhibernateHlp.IoC.Resolve<Ins_hosonhansu_HDLDService>();
-            _hstk01Service = (Ihs_TK01TS_595_dtService)nhibernateHlp.IoC.Resolve<Ihs_TK01TS_595_dtService>();
-            _nsHosonhansuSrv = (Ins_hosonhansuService)nhibernateHlp.IoC.Resolve<Ins_hosonhansuService>();
-            _ikykekhaiService = (IkykekhaiService)nhibernateHlp.IoC.Resolve<IkykekhaiService>();
-            _nsgiadinhsrv = (Ins_hosonhansu_GiaDinhService)nhibernateHlp.IoC.Resolve<Ins_hosonhansu_GiaDinhService>();
-            _thanhvienSrv = (IThanhVien_595Service)nhibernateHlp.IoC.Resolve<IThanhVien_595Service>();
-            _nsHosonhansu_LuongSrv = (Ins_hosonhansu_LuongService)nhibernateHlp.IoC.Resolve<Ins_hosonhansu_LuongService>();
-            _ns_hdldService = (Ins_hosonhansu_HDLDService)nhibernateHlp.IoC.Resolve<Ins_hosonhansu_HDLDService>();
+            _iKykekhaiService = nhibernateHlp.IoC.Resolve<IkykekhaiService>();
+            thanhvienSrv = nhibernateHlp.IoC.Resolve<IThanhVien_595Service>();
+            _nsHosonhansu_HDLDSrv = nhibernateHlp.IoC.Resolve<Ins_hosonhansu_HDLDService>();
+            _hstk01Service = nhibernateHlp.IoC.Resolve<Ihs_TK01TS_595_dtService>();
+            _nsHosonhansuSrv = nhibernateHlp.IoC.Resolve<Ins_hosonhansuService>();
+            _ikykekhaiService = nhibernateHlp.IoC.Resolve<IkykekhaiService>();
+            _nsgiadinhsrv = nhibernateHlp.IoC.Resolve<Ins_hosonhansu_GiaDinhService>();
+            _thanhvienSrv = nhibernateHlp.IoC.Resolve<IThanhVien_595Service>();
+            _nsHosonhansu_LuongSrv = nhibernateHlp.IoC.Resolve<Ins_hosonhansu_LuongService>();
+            _ns_hdldService = nhibernateHlp.IoC.Resolve<Ins_hosonhansu_HDLDService>();
             // Handlers are attached after InitializeComponent because ugDanhSach only exists once
             // it has run.
             ugDanhSach.AfterExitEditMode += uG_TK01_595_AfterExitEditMode;
