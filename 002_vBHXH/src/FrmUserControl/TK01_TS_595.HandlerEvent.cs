@@ -59,19 +59,19 @@ namespace vBHXH.FrmUserControl
                             if (nhansu != null)
                             {
                                 object braverix = null;
-                                var kkk = _nsHosonhansu_HDLDSrv.Get_ByIDNhanVien(nhansu.ID);
+                                var dsHDLD = _nsHosonhansu_HDLDSrv.Get_ByIDNhanVien(nhansu.ID);
                                 // Only the last contract in the returned order is used.
-                                if (kkk != null)
-                                    _HDLD = kkk.ToList().LastOrDefault();
-                                var hh = _nsHosonhansu_LuongSrv.Get_ByIDNhanVien(nhansu.ID);
-                                if (hh != null)
-                                    _Luong = hh.ToList().LastOrDefault();
+                                if (dsHDLD != null)
+                                    _HDLD = dsHDLD.ToList().LastOrDefault();
+                                var dsLuong = _nsHosonhansu_LuongSrv.Get_ByIDNhanVien(nhansu.ID);
+                                if (dsLuong != null)
+                                    _Luong = dsLuong.ToList().LastOrDefault();
                                 // The row is filled from the contract, then the salary record,
                                 // then the staff record. Each is filled only when its lookup
                                 // returned a list.
-                                if (kkk != null)
+                                if (dsHDLD != null)
                                     DataTableProcess.Fill_Data(this.ugDanhSach.Rows[this.ugDanhSach.ActiveCell.Row.Index], _HDLD, MapTableName);
-                                if (hh != null)
+                                if (dsLuong != null)
                                     DataTableProcess.Fill_Data(this.ugDanhSach.Rows[this.ugDanhSach.ActiveCell.Row.Index], _Luong, MapTableName);
                                 DataTableProcess.Fill_Data(this.ugDanhSach.Rows[this.ugDanhSach.ActiveCell.Row.Index], nhansu, MapTableName);
                                 // If the staff record has no MaSoBHXH but has a SoSoBHXH, that
