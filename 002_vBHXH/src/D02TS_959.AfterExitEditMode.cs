@@ -77,15 +77,13 @@ namespace vBHXH
                 // The entry is replaced by the normalised form returned from CheckNhapThangNam.
                 if (ugDanhSach.ActiveCell.Column.Key.Equals(_mapName.NameProperty(u => u.TuThangNam)) && !string.IsNullOrEmpty(ugDanhSach.ActiveCell.Value.ToString()))
                 {
-                    var t = ugDanhSach.ActiveCell.Value;
-                    var bla = CaseClass.CheckNhapThangNam(t.ToString());
-                    ugDanhSach.ActiveCell.Value = bla;
+                    var thangNam = CaseClass.CheckNhapThangNam(ugDanhSach.ActiveCell.Value.ToString());
+                    ugDanhSach.ActiveCell.Value = thangNam;
                 }
                 if (ugDanhSach.ActiveCell.Column.Key.Equals(_mapName.NameProperty(u => u.DenThangNam)) && !string.IsNullOrEmpty(ugDanhSach.ActiveCell.Value.ToString()))
                 {
-                    var t = ugDanhSach.ActiveCell.Value;
-                    var bla = CaseClass.CheckNhapThangNam(t.ToString());
-                    ugDanhSach.ActiveCell.Value = bla;
+                    var thangNam = CaseClass.CheckNhapThangNam(ugDanhSach.ActiveCell.Value.ToString());
+                    ugDanhSach.ActiveCell.Value = thangNam;
                 }
                 if (ugDanhSach.ActiveCell.Column.Key == _mapName.NameProperty(u => u.SOCMND) && !string.IsNullOrEmpty(ugDanhSach.ActiveCell.Row.Cells[_mapName.NameProperty(u => u.SOCMND)].Value.ToString()))
                 {

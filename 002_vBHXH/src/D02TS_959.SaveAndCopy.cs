@@ -231,8 +231,7 @@ namespace vBHXH
         {
             try
             {
-                var value = InsertRow();
-                return value;
+                return InsertRow();
             }
             catch (Exception ex)
             {
