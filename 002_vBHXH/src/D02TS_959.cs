@@ -183,14 +183,14 @@ namespace vBHXH
 					PhuongAn = dr.Cells["DanhMucPhuongAnTraTheBHYT"].Value.ToString();
 					D02_TraThe = dr.Cells["DanhMucTraTheBHYT"].Value.ToString();
 
-					var vjt = (new trathebhyt()
+					var traTheMoi = (new trathebhyt()
 					{
 						guildid = guilid,
 						phuongan = this.PhuongAn,
 						trathe = this.D02_TraThe
 					});
 					_trathe.RemoveAll(t => t.guildid == guilid);
-					_trathe.Add(vjt);
+					_trathe.Add(traTheMoi);
 				}
 			}
 		}
