@@ -20,7 +20,7 @@ namespace vBHXH
 {
     public partial class D02TS_595 : FunctionControlHasGrid
     {
-        private sealed partial class ay
+        private sealed partial class RowKindContext
         {
             /// <summary>
             /// Field&lt;T&gt; throws on a DBNull cell because the enum type is not nullable, so
@@ -36,7 +36,7 @@ namespace vBHXH
         private sealed class ExcelEnumContext
         {
             public D02TS595Enum d02TsEnumExcel;
-            public D02TS_595.ay enumContext;
+            public D02TS_595.RowKindContext enumContext;
         }
 
         private sealed class ExcelRowContext
@@ -49,7 +49,7 @@ namespace vBHXH
             /// type. j must be a valid row index of dtExcel.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal bool IsMappedPair(KeyValuePair<D02TS595Enum, D02TS595Enum> c) => c.Key == excelContext.d02TsEnumExcel && !string.IsNullOrEmpty(excelContext.enumContext.asp.dtExcel.Rows[j][new StackTrace().GetFrame(0).GetMethod().DeclaringType.Module.ResolveString(33554931 + 284)].ToString()) && c.Value == (D02TS595Enum)excelContext.enumContext.asp.dtExcel.Rows[j][new StackTrace().GetFrame(0).GetMethod().DeclaringType.Module.ResolveString(33554931 + 284)];
+            internal bool IsMappedPair(KeyValuePair<D02TS595Enum, D02TS595Enum> c) => c.Key == excelContext.d02TsEnumExcel && !string.IsNullOrEmpty(excelContext.enumContext.excelSheet.dtExcel.Rows[j][new StackTrace().GetFrame(0).GetMethod().DeclaringType.Module.ResolveString(33554931 + 284)].ToString()) && c.Value == (D02TS595Enum)excelContext.enumContext.excelSheet.dtExcel.Rows[j][new StackTrace().GetFrame(0).GetMethod().DeclaringType.Module.ResolveString(33554931 + 284)];
         }
 
         private sealed class HoSoMaFilter

@@ -16,10 +16,10 @@ namespace vBHXH
         }
 
         // The row kind being matched and the Excel sheet being read.
-        private sealed partial class ay
+        private sealed partial class RowKindContext
         {
             public D02TS595Enum dsTsEnum;
-            public ExcelSheet asp;
+            public ExcelSheet excelSheet;
         }
 
         private sealed class ExcelSheet
