@@ -218,7 +218,7 @@ namespace vBHXH
         // sự kiện cập nhật ô của lưới
         private void ugDanhSach_AfterCellUpdate(object sender, CellEventArgs e)
         {
-            if ((object)e.Cell != null)
+            if (e.Cell != null)
             {
                 // Any edit sets the row's STT_595 flag to true when it holds false. An empty value
                 // is left as it is.
