@@ -188,8 +188,7 @@ namespace vBHXH.FrmUserControl
                                 ugDanhSach.Rows[ugDanhSach.ActiveCell.Row.Index].Cells[_mapName.NameProperty(x => x.PhongBan)].Value = CaseClass.GetTenPhongBanbyMa(nsEntity.MaPhongBan);
                                 // Keep the row's ID_TK01 value. Every family member below is tied
                                 // to this row through Id_TK01, compared as a string.
-                                var aa = new { braverix = ugDanhSach.Rows[ugDanhSach.ActiveCell.Row.Index].Cells[_mapName.NameProperty(x => x.ID_TK01)].Value };
-                                var GiaDinhGD = aa;
+                                var GiaDinhGD = new { braverix = ugDanhSach.Rows[ugDanhSach.ActiveCell.Row.Index].Cells[_mapName.NameProperty(x => x.ID_TK01)].Value };
                                 List<ns_hosonhansu_GiaDinh> lstHSGiaDinh = _nsgiadinhsrv.Get_ByMaNhanVien(mn.ma.ToString());
                                 if (lstHSGiaDinh != null && lstHSGiaDinh.Count > 0)
                                 {
