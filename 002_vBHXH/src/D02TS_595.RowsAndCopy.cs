@@ -80,8 +80,7 @@ namespace vBHXH
         {
             try
             {
-                bool result = InsertRow();
-                return result;
+                return InsertRow();
             }
             catch (Exception ex)
             {
