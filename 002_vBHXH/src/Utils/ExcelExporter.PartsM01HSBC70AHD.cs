@@ -98,7 +98,7 @@ namespace vBHXH.Utils
                         // the first detail and 1 on the second, the Stt values are 1, 2, 3 if the
                         // counter starts at 0.
                         Result<int>.Instance.Value++;
-                        stt = (int)Result<int>.Instance.Value;
+                        stt = Result<int>.Instance.Value;
 
                         template_tv.ForEach(m =>
                         {
@@ -187,7 +187,7 @@ namespace vBHXH.Utils
                     lsttv.ForEach(rtv =>
                     {
                         Result<int>.Instance.Value++;
-                        stt = (int)Result<int>.Instance.Value;
+                        stt = Result<int>.Instance.Value;
 
                         template_tv.ForEach(m =>
                         {
@@ -273,7 +273,7 @@ namespace vBHXH.Utils
                     lsttv.ForEach(rtv =>
                     {
                         Result<int>.Instance.Value++;
-                        stt = (int)Result<int>.Instance.Value;
+                        stt = Result<int>.Instance.Value;
 
                         template_tv.ForEach(m =>
                         {
