@@ -64,14 +64,9 @@ namespace vBHXH.Utils
 					// A local copy is needed because the lambda increments it across calls.
 					int indexRow2 = 0;
 					PropertyDefault<hsg_02_DS> propertyDefault = new PropertyDefault<hsg_02_DS>();
-					Expression<Func<hsg_02_DS, object>> nameProperty = (hsg_02_DS o) => o.Id;
-					CellExcelEpplus firstElement = CellExcelEpplus.A;
-					int containerCell = 10;
-					PropertyDefault<hsg_02_DS> propertyDefault2 = propertyDefault;
-					Expression<Func<hsg_02_DS, object>> nameProperty2 = (hsg_02_DS o) => o.Id;
 					List<DictonaryWriteExcel> mapHeader = new List<DictonaryWriteExcel>
 					{
-						new DictonaryWriteExcel(propertyDefault.NameProperty(nameProperty), firstElement, containerCell, propertyDefault2.NameProperty(nameProperty2)),
+						new DictonaryWriteExcel(propertyDefault.NameProperty((hsg_02_DS o) => o.Id), CellExcelEpplus.A, 10, propertyDefault.NameProperty((hsg_02_DS o) => o.Id)),
 						new DictonaryWriteExcel(propertyDefault.NameProperty((hsg_02_DS o) => o.HovaTen), CellExcelEpplus.B, 10, propertyDefault.NameProperty((hsg_02_DS o) => o.HovaTen)),
 						new DictonaryWriteExcel(propertyDefault.NameProperty((hsg_02_DS o) => o.NgaySinh), CellExcelEpplus.C, 10, propertyDefault.NameProperty((hsg_02_DS o) => o.NgaySinh)),
 						new DictonaryWriteExcel(propertyDefault.NameProperty((hsg_02_DS o) => o.SoSoBHXH), CellExcelEpplus.D, 10, propertyDefault.NameProperty((hsg_02_DS o) => o.SoSoBHXH)),
