@@ -12,14 +12,14 @@ namespace vBHXH.FrmUserControl
             public int IdRef;
 
             /// <summary>A member copied next to the rows already there: saved anew under IdRef.</summary>
-            public void Action3(ThanhVien_595 x)
+            public void AttachAppendedMember(ThanhVien_595 x)
             {
                 x.ID = 0;
                 x.IdRef = IdRef;
             }
 
             /// <summary>A member of a copy that replaces the rows: saved anew under IdRef.</summary>
-            public void Action4(ThanhVien_595 x)
+            public void AttachReplacingMember(ThanhVien_595 x)
             {
                 x.ID = 0;
                 x.IdRef = IdRef;

@@ -199,7 +199,7 @@ namespace vBHXH.FrmUserControl
                 {
                     _tableNhanSu = (DataTable)ugDanhSach.DataSource;
                     List<ThanhVien_595> listSaoChep = _thanhvienSrv.GetListByIdRef(IdRefSaoChep);
-                    listSaoChep.ForEach(rdr.Action3);
+                    listSaoChep.ForEach(rdr.AttachAppendedMember);
                     listThanhVien.AddRange(listSaoChep);
                 }
                 else if (IETangList != null && IETangList.Count > 0)
@@ -213,7 +213,7 @@ namespace vBHXH.FrmUserControl
                             this.IdDelete.Add(idValue);
                     }
                     listThanhVien = _thanhvienSrv.GetListByIdRef(IdRefSaoChep);
-                    listThanhVien.ForEach(rdr.Action4);
+                    listThanhVien.ForEach(rdr.AttachReplacingMember);
                 }
                 if (IETangList != null && IETangList.Count > 0)
                 {
