@@ -1,6 +1,0 @@
-namespace vBHXH.Base
-{
-    public static partial class CaseClass
-    {
-    }
-}
