@@ -93,7 +93,7 @@ namespace vBHXH
         {
             // A DBNull cell reads as an empty string, so the dependent list keeps whatever it had
             // before.
-            var valueOfCell = ((object)ultraRow.Cells[_mapName.NameProperty(p => p.NOIKHAITINH)].Value).ToString();
+            var valueOfCell = ultraRow.Cells[_mapName.NameProperty(p => p.NOIKHAITINH)].Value.ToString();
             if (!string.IsNullOrEmpty(valueOfCell.ToString()))
             {
                 ultraRow.Cells[_mapName.NameProperty(p => p.NOIKHAIQUANHUYEN)].ValueList = CaseClass.Vlsdm_huyenByma_tinh(valueOfCell.ToString());
@@ -101,38 +101,38 @@ namespace vBHXH
 
             // The ward list is keyed on the district code, so it is read after the province step
             // for the same group.
-            valueOfCell = ((object)ultraRow.Cells[_mapName.NameProperty(p => p.NOIKHAIQUANHUYEN)].Value).ToString();
+            valueOfCell = ultraRow.Cells[_mapName.NameProperty(p => p.NOIKHAIQUANHUYEN)].Value.ToString();
             if (!string.IsNullOrEmpty(valueOfCell.ToString()))
             {
                 ultraRow.Cells[_mapName.NameProperty(p => p.NOIKHAIPHUONGXA)].ValueList = CaseClass.VlsPhuongXaIDQuanHuyen(valueOfCell.ToString());
             }
 
-            valueOfCell = ((object)ultraRow.Cells[_mapName.NameProperty(p => p.HOKHAUTINH)].Value).ToString();
+            valueOfCell = ultraRow.Cells[_mapName.NameProperty(p => p.HOKHAUTINH)].Value.ToString();
             if (!string.IsNullOrEmpty(valueOfCell.ToString()))
             {
                 ultraRow.Cells[_mapName.NameProperty(p => p.HOKHAUQUANHUYEN)].ValueList = CaseClass.Vlsdm_huyenByma_tinh(valueOfCell.ToString());
             }
 
-            valueOfCell = ((object)ultraRow.Cells[_mapName.NameProperty(p => p.HOKHAUQUANHUYEN)].Value).ToString();
+            valueOfCell = ultraRow.Cells[_mapName.NameProperty(p => p.HOKHAUQUANHUYEN)].Value.ToString();
             if (!string.IsNullOrEmpty(valueOfCell.ToString()))
             {
                 ultraRow.Cells[_mapName.NameProperty(p => p.HOKHAUPHUONGXA)].ValueList = CaseClass.VlsPhuongXaIDQuanHuyen(valueOfCell.ToString());
             }
 
-            valueOfCell = ((object)ultraRow.Cells[_mapName.NameProperty(p => p.DIACHITINH)].Value).ToString();
+            valueOfCell = ultraRow.Cells[_mapName.NameProperty(p => p.DIACHITINH)].Value.ToString();
             if (!string.IsNullOrEmpty(valueOfCell.ToString()))
             {
                 ultraRow.Cells[_mapName.NameProperty(p => p.DIACHIQUANHUYEN)].ValueList = CaseClass.Vlsdm_huyenByma_tinh(valueOfCell.ToString());
             }
 
-            valueOfCell = ((object)ultraRow.Cells[_mapName.NameProperty(p => p.DIACHIQUANHUYEN)].Value).ToString();
+            valueOfCell = ultraRow.Cells[_mapName.NameProperty(p => p.DIACHIQUANHUYEN)].Value.ToString();
             if (!string.IsNullOrEmpty(valueOfCell.ToString()))
             {
                 ultraRow.Cells[_mapName.NameProperty(p => p.DIACHIPHUONGXA)].ValueList = CaseClass.VlsPhuongXaIDQuanHuyen(valueOfCell.ToString());
             }
 
             //// Nơi KCB
-            string IDTinh = ((object)ultraRow.Cells[_mapName.NameProperty(p => p.MA_TINH)].Value).ToString();
+            string IDTinh = ultraRow.Cells[_mapName.NameProperty(p => p.MA_TINH)].Value.ToString();
             if (!string.IsNullOrEmpty(IDTinh.ToString()))
             {
                 ultraRow.Cells[_mapName.NameProperty(p => p.MA_BV)].ValueList = CaseClass.Vlstdm_benhvienByma_tinh(IDTinh.ToString());
