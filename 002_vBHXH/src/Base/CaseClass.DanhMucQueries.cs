@@ -80,8 +80,7 @@ namespace vBHXH.Base
             {
                 // For example, "Khai báo", office "BHXH A" and host "PC1" give "Khai báo | BHXH A
                 // | Máy PC1".
-                string _title = _Title + " | " + $"{items[0].ten_co_quan_bhxh} | Máy {_nameComputer}";
-                return _title;
+                return _Title + " | " + $"{items[0].ten_co_quan_bhxh} | Máy {_nameComputer}";
             }
 
             // An empty title means no office exists for the code.
@@ -273,8 +272,7 @@ namespace vBHXH.Base
             var quanhuyen = quanhuyenDAO.Instance.FindAll().FindAll(c => c.Ma == maQuanHuyen).FirstOrDefault();
             // Finds the district by code first. If no district has that code, no commune matches
             // and the list is empty.
-            List<phuongxa> lstXa = phuongxaDAO.Instance.FindAll().FindAll(c => quanhuyen != null && c.QuanHuyenId == quanhuyen.ID.ToString());
-            return lstXa;
+            return phuongxaDAO.Instance.FindAll().FindAll(c => quanhuyen != null && c.QuanHuyenId == quanhuyen.ID.ToString());
         }
 
         #endregion
@@ -348,18 +346,15 @@ namespace vBHXH.Base
 
         public static dm_tinh LoadTinhByMa(string MaTinh)
         {
-            dm_tinh Tinh = dm_tinhDAO.Instance.FindAll().FirstOrDefault(c => c.ma_tinh == MaTinh);
-            return Tinh;
+            return dm_tinhDAO.Instance.FindAll().FirstOrDefault(c => c.ma_tinh == MaTinh);
         }
         public static dm_huyen LoadHuyenByMa(string MaHuyen)
         {
-            dm_huyen Huyen = dm_huyenDAO.Instance.FindAll().FirstOrDefault(c => c.ma_huyen == MaHuyen);
-            return Huyen;
+            return dm_huyenDAO.Instance.FindAll().FirstOrDefault(c => c.ma_huyen == MaHuyen);
         }
         public static dm_xa LoadXaByMa(string MaXa)
         {
-            dm_xa Xa = dm_xaDAO.Instance.FindAll().FirstOrDefault(c => c.ma_xa == MaXa);
-            return Xa;
+            return dm_xaDAO.Instance.FindAll().FirstOrDefault(c => c.ma_xa == MaXa);
         }
         #endregion
 

@@ -30,8 +30,7 @@ namespace vBHXH.Base
 
         public static ValueList Vlstdm_NhomHuong()
         {
-            var _ItemC2 = CreateValueList(LstdmNhomHuongC2, "MA_NHOM", "TEN_NHOM");
-            return _ItemC2;
+            return CreateValueList(LstdmNhomHuongC2, "MA_NHOM", "TEN_NHOM");
         }
 
         public static List<dm_huyen> Lstdm_huyens
@@ -215,8 +214,7 @@ namespace vBHXH.Base
             var lstItemWgv = lstBenhvien.Select(k => new dm_benhvien()
                                                                      {ma_benhvien =k.ma_benhvien+"_" +k.ten_benhvien,ten_benhvien = k.ten_benhvien,ma_cskcb =k.ma_cskcb }).ToList();
             
-            var _Itemdm_xaAlls = CreateComboValueList(lstItemWgv,"ma_benhvien", "ten_benhvien", lstItemWgvtem, 200);
-            return _Itemdm_xaAlls;
+            return CreateComboValueList(lstItemWgv,"ma_benhvien", "ten_benhvien", lstItemWgvtem, 200);
         }
 
         public static string GetValue(this string Value)
@@ -328,8 +326,7 @@ namespace vBHXH.Base
 
         public static ValueList Vlstdm_phuonganAlls()
         {
-            var _Itemdm_phuonganAlls = CreateValueList(Lstdm_phuongans, "ma_phuongan", "ten_phuong_an");
-            return _Itemdm_phuonganAlls;
+            return CreateValueList(Lstdm_phuongans, "ma_phuongan", "ten_phuong_an");
         }
 
         public static IValueList Vlstdm_phuonganBHYT()
@@ -351,8 +348,7 @@ namespace vBHXH.Base
 
             // Each pair's Key serves as the stored value and its Value as the displayed status
             // text.
-            var _ItemByLoaiTongHop = CreateComboValueList(pTrangThai.ToList(), "Key", "Value", cboKhaiSinhKhiTuan, 200);
-            return _ItemByLoaiTongHop;
+            return CreateComboValueList(pTrangThai.ToList(), "Key", "Value", cboKhaiSinhKhiTuan, 200);
         }
     }
 }

@@ -337,8 +337,7 @@ namespace vBHXH.Base
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetNoiDangKiKCBBanDau(string MaTinh_BV, string Ma_BV)
         {
-            string noi_dangky_ban_dau = string.Format("{0}", GetTenBenhVienTheoDM(Ma_BV, MaTinh_BV));
-            return noi_dangky_ban_dau;
+            return string.Format("{0}", GetTenBenhVienTheoDM(Ma_BV, MaTinh_BV));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
