@@ -115,8 +115,7 @@ namespace vBHXH
         {
             try
             {
-                int tg5 = ugDanhSach.Rows.Count;
-                if (tg5 <= 0) return;
+                if (ugDanhSach.Rows.Count <= 0) return;
                 int editCount = 0;
                 var errTexts = "";
                 foreach (UltraGridRow row in ugDanhSach.Rows)
