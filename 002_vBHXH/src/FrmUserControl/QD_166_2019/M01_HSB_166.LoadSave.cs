@@ -376,8 +376,7 @@ namespace vBHXH.FrmUserControl.QD_166_2019
         {
             try
             {
-                bool thanhcong = InsertRow();
-                return thanhcong;
+                return InsertRow();
             }
             catch (Exception ex)
             {
