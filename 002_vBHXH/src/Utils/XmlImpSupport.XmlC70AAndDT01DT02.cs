@@ -346,8 +346,7 @@ namespace vBHXH.Utils
                 GenerateXML.CreatePO<DT01>(u, file);
                 // The file is reread and rewritten unchanged, which re-encodes it the way
                 // File.WriteAllText does.
-                var text = File.ReadAllText(file);
-                File.WriteAllText(file, text);
+                File.WriteAllText(file, File.ReadAllText(file));
                
                 return file;
             }
@@ -410,8 +409,7 @@ namespace vBHXH.Utils
                 GenerateXML.CreatePO<DT02>(u, file);
                 // The file is reread and rewritten unchanged, which re-encodes it the way
                 // File.WriteAllText does.
-                var text = File.ReadAllText(file);
-                File.WriteAllText(file, text);
+                File.WriteAllText(file, File.ReadAllText(file));
                 return file;
             }
             catch (Exception ex)

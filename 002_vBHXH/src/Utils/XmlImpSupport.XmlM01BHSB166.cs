@@ -325,8 +325,7 @@ namespace vBHXH.Utils
                 // returns null and the file on disk may be incomplete.
                 File.WriteAllText(fileFullPath, data);
 
-                string returnMS = fileFullPath;
-                return returnMS;
+                return fileFullPath;
             }
             catch (Exception ms)
             {

@@ -34,8 +34,8 @@ namespace vBHXH.Utils
                 TK01_TS tk01_ts = new TK01_TS();
                 List<LaoDong> lstlaodong = new List<LaoDong>();
                 // The type filter keeps every non-null element and skips null entries in the list.
-                int stt = 1; var tmpquery = listD03_595_dt.Where( p => p is hs_D03TS_595_dt );
-                foreach ( var dt in tmpquery ) {
+                int stt = 1;
+                foreach ( var dt in listD03_595_dt.Where( p => p is hs_D03TS_595_dt ) ) {
                     var tmpld = new LaoDong {
                         STT = stt++,
                         HoTen = dt.HoTen,
@@ -212,8 +212,8 @@ namespace vBHXH.Utils
 
                 TK01_TS tk01_ts = new TK01_TS();
                 List<LaoDong> lstlaodong = new List<LaoDong>();
-                int stt = 1; var tmpquery = listTK01_595_dt;
-                foreach ( var dt in tmpquery ) {
+                int stt = 1;
+                foreach ( var dt in listTK01_595_dt ) {
                     var tmpld = new LaoDong {
                         STT = stt++,
                         HoTen = dt.HoTen,
@@ -377,8 +377,8 @@ namespace vBHXH.Utils
 
                 TK01_TS tk01_ts = new TK01_TS();
                 List<LaoDong> lstlaodong = new List<LaoDong>();
-                int stt = 1; var tmpquery = listD05_595_dt.Where( p => p is hs_D05TS_595_dt );
-                foreach ( var dt in tmpquery ) {
+                int stt = 1;
+                foreach ( var dt in listD05_595_dt.Where( p => p is hs_D05TS_595_dt ) ) {
                     var tmpld = new LaoDong {
                         STT = stt++,
                         HoTen = dt.HoTen,
