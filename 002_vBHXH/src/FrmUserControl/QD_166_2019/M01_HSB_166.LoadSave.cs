@@ -34,19 +34,19 @@ namespace vBHXH.FrmUserControl.QD_166_2019
             }
             // Type 1661 shows all three lists. Types 1662/89619 show only sickness, and 1663/89620
             // only maternity. Any other type shows only recovery leave.
-            if (_kykekhai.Loai == 1661)
+            if (_kykekhai.Loai == (int)E_PhucLuc_SoHoa.M01A_166)
             {
                 tab_DauOm.Tab.Visible = true;
                 tab_ThaiSan.Tab.Visible = true;
                 tab_DuongSuc.Tab.Visible = true;
             }
-            else if (_kykekhai.Loai == 1662 || _kykekhai.Loai == 89619)
+            else if (_kykekhai.Loai == (int)E_PhucLuc_SoHoa.M01B_166 || _kykekhai.Loai == (int)E_PhucLuc_SoHoa.M01B_166_9)
             {
                 tab_DauOm.Tab.Visible = true;
                 tab_ThaiSan.Tab.Visible = false;
                 tab_DuongSuc.Tab.Visible = false;
             }
-            else if (_kykekhai.Loai == 1663 || _kykekhai.Loai == 89620)
+            else if (_kykekhai.Loai == (int)E_PhucLuc_SoHoa.M01C_166 || _kykekhai.Loai == (int)E_PhucLuc_SoHoa.M01C_166_9)
             {
                 tab_DauOm.Tab.Visible = false;
                 tab_ThaiSan.Tab.Visible = true;
