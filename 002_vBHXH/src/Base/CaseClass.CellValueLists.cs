@@ -143,8 +143,7 @@ namespace vBHXH.Base
                 { "noidung", new ItemCombo{ Hidden = false, Caption = "Nội dung" } }
             };
 
-            var lst = lstObject;
-            var combo = CreateComboValueList<dm_NhomHuongC2>(lst, "ma", "noidung", dic, 300);
+            var combo = CreateComboValueList<dm_NhomHuongC2>(lstObject, "ma", "noidung", dic, 300);
 
             return combo;
         }

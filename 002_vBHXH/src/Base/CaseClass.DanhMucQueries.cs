@@ -185,8 +185,7 @@ namespace vBHXH.Base
         {
             // BangDuLieu is a backtick-separated list, and the table name must equal one whole
             // entry.
-            List<dm_tokhai> lstQLBHXH = dm_tokhaiDAO.Instance.FindAll().FindAll(c => c.BangDuLieu.Split('`').Contains(bangdulieu));
-            return lstQLBHXH;
+            return dm_tokhaiDAO.Instance.FindAll().FindAll(c => c.BangDuLieu.Split('`').Contains(bangdulieu));
         }
 
         #region Danh mục bảo hiểm
@@ -230,8 +229,7 @@ namespace vBHXH.Base
 
         public static List<thanhpho> LoadDanhSachThanhPho()
         {
-            List<thanhpho> lstBH = thanhphoDAO.Instance.FindAll();
-            return lstBH;
+            return thanhphoDAO.Instance.FindAll();
         }
 
         public static List<quanhuyen> CaseLoadQuanHuyen(string id)
@@ -263,8 +261,7 @@ namespace vBHXH.Base
 
         public static List<phuongxa> LoadPhuongXaByQuanHuyen(string idQuanHuyen)
         {
-            List<phuongxa> lstQH = phuongxaDAO.Instance.FindAll().FindAll(c => c.QuanHuyenId == idQuanHuyen);
-            return lstQH;
+            return phuongxaDAO.Instance.FindAll().FindAll(c => c.QuanHuyenId == idQuanHuyen);
         }
 
         public static List<phuongxa> LoadPhuongXaByHuyenNoi(string maQuanHuyen)

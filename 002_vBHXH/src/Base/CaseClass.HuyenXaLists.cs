@@ -60,8 +60,7 @@ namespace vBHXH.Base
 
         public static ValueList Vlstdm_huyenAlls2()
         {
-            var _Itemdm_huyenAlls = CreateValueListHuyen(Lstdm_huyens, "ma_huyen", "ma_tinh", "ten_huyen");
-            return _Itemdm_huyenAlls;
+            return CreateValueListHuyen(Lstdm_huyens, "ma_huyen", "ma_tinh", "ten_huyen");
         }
 
         public static Infragistics.Win.UltraWinGrid.UltraDropDown dropdm_huyenAlls(Control f)
@@ -83,8 +82,7 @@ namespace vBHXH.Base
             // Filters a copy of the cached list; the result is always a new list, and an unknown
             // province gives an empty value list.
             var _lstdm_huyen = new List<dm_huyen>(Lstdm_huyens);
-            var _lstdm_huyens = CreateValueList(_lstdm_huyen.Where(k => k.ma_tinh == ma_tinh).ToList(), "ma_huyen", "ten_huyen");
-            return _lstdm_huyens;
+            return CreateValueList(_lstdm_huyen.Where(k => k.ma_tinh == ma_tinh).ToList(), "ma_huyen", "ten_huyen");
         }
         public static List<dm_huyen> Vlsdm_huyenByma_tinh1(string ma_tinh)
         {
@@ -175,8 +173,7 @@ namespace vBHXH.Base
 
         public static ValueList Vlstdm_xaAlls2()
         {
-            var _Itemdm_huyenAlls = CreateValueListXa(Lstdm_xas, "ma_xa", "ma_huyen", "ma_tinh", "ten_xa");
-            return _Itemdm_huyenAlls;
+            return CreateValueListXa(Lstdm_xas, "ma_xa", "ma_huyen", "ma_tinh", "ten_xa");
         }
 
         public static IValueList GetVlstdm_benhvienAlls2(List<dm_benhvien> benhviens = null)

@@ -119,8 +119,7 @@ namespace vBHXH.Base
             dicCol.Add("ten_phuong_an", new ItemCombo() { Hidden = false, Caption = "Tên Phương Án" });
             // Shows both the code and the name columns, 200 wide. Reading Lstdm_phuongans_bhxhtn
             // triggers the first load if needed.
-            UltraCombo cbb = CreateComboValueList<dm_phuongan_BHXHTN>(Lstdm_phuongans_bhxhtn, "ma_pa", "ten_phuong_an", dicCol, 200);
-            return cbb;
+            return CreateComboValueList<dm_phuongan_BHXHTN>(Lstdm_phuongans_bhxhtn, "ma_pa", "ten_phuong_an", dicCol, 200);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetTendm_PhuongAn_bhxhtn(this string ma_pa)
