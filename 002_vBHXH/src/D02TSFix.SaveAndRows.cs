@@ -312,13 +312,11 @@ namespace vBHXH
             if (khongXoa)
             {
                 // Ket hop
-                var dt5 = (DataTable)ugDanhSach.DataSource;
-                _tableNhanSu.Merge(dt5);
+                _tableNhanSu.Merge((DataTable)ugDanhSach.DataSource);
             }
             else
             {
-                var dt6 = (DataTable)ugDanhSach.DataSource;
-                foreach (DataRow dr in dt6.Rows)
+                foreach (DataRow dr in ((DataTable)ugDanhSach.DataSource).Rows)
                 {
                     if ((int)dr["ID"] > 0) IdDelete.Add((int)dr["ID"]);
                 }
