@@ -52,8 +52,7 @@ namespace vBHXH.FrmUserControl.QD_636
         {
             try
             {
-                var result = this.InsertRow();
-                return result;
+                return this.InsertRow();
             }
             catch (Exception ex)
             {
