@@ -230,8 +230,7 @@ namespace vBHXH
                             if (!string.IsNullOrEmpty(ugDanhSach.ActiveCell.Value.ToString()))
                             {
                                 object thang = ugDanhSach.ActiveCell.Value;
-                                string coso1 = CaseClass.checkNhapThangNam(thang.ToString());
-                                ugDanhSach.ActiveCell.Value = coso1;
+                                ugDanhSach.ActiveCell.Value = CaseClass.checkNhapThangNam(thang.ToString());
                             }
                             break;
                         }

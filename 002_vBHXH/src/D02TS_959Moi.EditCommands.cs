@@ -435,8 +435,7 @@ namespace vBHXH
             }
             else
             {
-                var dt = oldTable;
-                foreach (DataRow r in dt.Rows)
+                foreach (DataRow r in oldTable.Rows)
                 {
                     // Every saved row in the old grid is queued for deletion, because the copied
                     // rows replace them.
