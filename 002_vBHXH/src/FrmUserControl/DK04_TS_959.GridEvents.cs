@@ -20,7 +20,7 @@ namespace vBHXH.FrmUserControl
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void AddValueListNhanSu()
         {
-            UltraGridBand band = (UltraGridBand)uG_DK04_959.DisplayLayout.Bands[0];
+            UltraGridBand band = uG_DK04_959.DisplayLayout.Bands[0];
             // With no staff records loaded, the name column gets no dropdown.
             if (_nhansu != null && _nhansu.Count > 0)
             {
@@ -102,8 +102,7 @@ namespace vBHXH.FrmUserControl
                     // only once for the life of this control.
                     if (!_dic_ListBenhVien_Cache.ContainsKey(matinh))
                     {
-                        ValueList _A = vBHXH.Base.CaseClass.Vlstdm_benhvienByma_tinh(matinh);
-                        _dic_ListBenhVien_Cache.Add(matinh, _A);
+                        _dic_ListBenhVien_Cache.Add(matinh, vBHXH.Base.CaseClass.Vlstdm_benhvienByma_tinh(matinh));
                     }
                     vlst = _dic_ListBenhVien_Cache[matinh];
                     ultraRow.Cells[filed_mabenhvienkcb].ValueList = vlst;
