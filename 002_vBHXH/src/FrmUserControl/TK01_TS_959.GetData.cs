@@ -218,11 +218,9 @@ namespace vBHXH.FrmUserControl
                             UltraGridRow rowAdd = uG_TK01_959.DisplayLayout.Bands[0].AddNew();
                             rowAdd.Cells["ID_Dto"].Value = 0;
                             UltraGridCell cell = rowAdd.Cells["STT"];
-                            int num;
                             // _keyRow is raised before it is used, so every added row gets a new
                             // STT that is greater than any STT handed out before.
-                            _keyRow = (num = _keyRow + 1);
-                            cell.Value = num;
+                            cell.Value = ++_keyRow;
                             foreach (KeyValuePair<string, string> item4 in dicMap_TK01_D02)
                             {
                                 // idAdd.Value is the D02 row index recorded during the first pass.

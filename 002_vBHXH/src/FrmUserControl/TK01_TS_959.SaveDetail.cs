@@ -68,9 +68,9 @@ namespace vBHXH.FrmUserControl
                                     NoiDangKCBBanDau = CaseClass.GetValue(row.Cells[mapName.NameProperty(x => x.NoiDangKCBBanDau)].Value.ToString()),
                                     NoiDung = row.Cells[mapName.NameProperty(x => x.NoiDung)].Value.ToString().Trim(),
                                     TaiLieuKemTheo = row.Cells[mapName.NameProperty(x => x.TaiLieuKemTheo)].Value.ToString().Trim(),
-                                    IDD02 = row.Cells[mapName.NameProperty(x => x.IDD02)].Value.ToString() == "" ? (string)null : row.Cells[mapName.NameProperty(x => x.IDD02)].Value.ToString(),
-                                    MapDK05 = row.Cells[mapName.NameProperty(x => x.MapDK05)].Value.ToString() == "" ? (string)null : row.Cells[mapName.NameProperty(x => x.MapDK05)].Value.ToString(),
-                                    MapDK04 = row.Cells[mapName.NameProperty(x => x.MapDK04)].Value.ToString() == "" ? (string)null : row.Cells[mapName.NameProperty(x => x.MapDK04)].Value.ToString()
+                                    IDD02 = row.Cells[mapName.NameProperty(x => x.IDD02)].Value.ToString() == "" ? null : row.Cells[mapName.NameProperty(x => x.IDD02)].Value.ToString(),
+                                    MapDK05 = row.Cells[mapName.NameProperty(x => x.MapDK05)].Value.ToString() == "" ? null : row.Cells[mapName.NameProperty(x => x.MapDK05)].Value.ToString(),
+                                    MapDK04 = row.Cells[mapName.NameProperty(x => x.MapDK04)].Value.ToString() == "" ? null : row.Cells[mapName.NameProperty(x => x.MapDK04)].Value.ToString()
                                 };
                                 #endregion
                                 preUpdate_959 = _hsD3;
