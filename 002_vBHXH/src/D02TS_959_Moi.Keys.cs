@@ -112,11 +112,11 @@ namespace vBHXH
         }
 
         // The saved rows that take the place of one template row (same row kind).
-        private sealed class cp
+        private sealed class RowKindFilter
         {
             public D02TS959Enum dsTsEnum;
-            public bool bao(hs_D02TS_959_dt p) => p.STT == (int)dsTsEnum;
-            public bool bap(hs_D02TS_959_dt p) => bao(p);
+            public bool IsRowKind(hs_D02TS_959_dt p) => p.STT == (int)dsTsEnum;
+            public bool IsRowKindToCopy(hs_D02TS_959_dt p) => IsRowKind(p);
         }
     }
 }

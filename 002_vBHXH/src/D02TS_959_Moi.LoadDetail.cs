@@ -99,20 +99,20 @@ namespace vBHXH
                 #endregion
 
                 _tableNhanSu = GetTable();
-                // Each STT in the -1 list picks an enum value; saved entries matched by ht.bap
+                // Each STT in the -1 list picks an enum value; saved entries matched by ht.IsRowKindToCopy
                 // replace that row, otherwise a default row is added.
                 var lstSaoChep = _hsD02Ts959DTSrv.GetAll_hs_d02ts959dt_ByIDRef(-1, _loai);
                 if (lstSaoChep != null && lstSaoChep.Count > 0)
                 {
                     foreach (var item in lstSaoChep)
                     {
-                        cp ht = new cp();
+                        RowKindFilter ht = new RowKindFilter();
                         ht.dsTsEnum = (D02TS959Enum)item.STT;
                         if (_lstHsD02Ts959DTSaoChep != null && _lstHsD02Ts959DTSaoChep.Count > 0
-                              && _lstHsD02Ts959DTSaoChep.Where(ht.bao).ToList().Count > 0)
+                              && _lstHsD02Ts959DTSaoChep.Where(ht.IsRowKind).ToList().Count > 0)
                         {
 
-                            foreach (var subItem in _lstHsD02Ts959DTSaoChep.Where(ht.bap).ToList())
+                            foreach (var subItem in _lstHsD02Ts959DTSaoChep.Where(ht.IsRowKindToCopy).ToList())
                             {
                                 DataRow row = DataTableProcess.CreateRow(_tableNhanSu, subItem, "IsCheck");
                                 row["IsCheck"] = false;
