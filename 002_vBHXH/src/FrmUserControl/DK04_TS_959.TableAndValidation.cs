@@ -44,45 +44,45 @@ namespace vBHXH.FrmUserControl
             DataTableProcess.Map_Property<string>(soCmnd, Map_Column, nsth => nsth.SoSoBHXH);
 
 
-            var gioiTiinh = table.Columns.Add(_mapName.NameProperty(x => x.NgaySinh), typeof(DateTime));
-            gioiTiinh.Caption = "Ngày, tháng, năm sinh";
-            DataTableProcess.Map_Property<string>(gioiTiinh, Map_Column, nsth => nsth.NgaySinh);
+            var ngaySinh = table.Columns.Add(_mapName.NameProperty(x => x.NgaySinh), typeof(DateTime));
+            ngaySinh.Caption = "Ngày, tháng, năm sinh";
+            DataTableProcess.Map_Property<string>(ngaySinh, Map_Column, nsth => nsth.NgaySinh);
 
 
-            var daoTaoTuDate = table.Columns.Add(KeyColumns.HoTen, typeof (string));
-            daoTaoTuDate.Caption = "Họ và tên";
-            DataTableProcess.Map_Property<string>(daoTaoTuDate, Map_Column, nsth => nsth.CMT);
+            var hoTen = table.Columns.Add(KeyColumns.HoTen, typeof (string));
+            hoTen.Caption = "Họ và tên";
+            DataTableProcess.Map_Property<string>(hoTen, Map_Column, nsth => nsth.CMT);
             
-            var daoTaoDenDate = table.Columns.Add(_mapName.NameProperty(c => c.GioiTinh), typeof(string));
-            daoTaoDenDate.Caption = "Giới tính";
-            DataTableProcess.Map_Property<int>(daoTaoDenDate, Map_Column, nsth => nsth.GioiTinh);
+            var gioiTinh = table.Columns.Add(_mapName.NameProperty(c => c.GioiTinh), typeof(string));
+            gioiTinh.Caption = "Giới tính";
+            DataTableProcess.Map_Property<int>(gioiTinh, Map_Column, nsth => nsth.GioiTinh);
 
 
             var diaChi = table.Columns.Add(_mapName.NameProperty(c => c.DiaChi), typeof(string));
             diaChi.Caption = "Địa chỉ";
             
-            var tinhThanh= table.Columns.Add(_mapName.NameProperty(c => c.GiaTriSDTuThang), typeof(DateTime));
-            tinhThanh.Caption = "Ngày, tháng, năm bắt đầu tham gia";
+            var giaTriSDTuThang= table.Columns.Add(_mapName.NameProperty(c => c.GiaTriSDTuThang), typeof(DateTime));
+            giaTriSDTuThang.Caption = "Ngày, tháng, năm bắt đầu tham gia";
             
-            var truong= table.Columns.Add(_mapName.NameProperty(c => c.SoThangDong), typeof(int));
-            truong.Caption = "Số tháng tham gia BHXH";
+            var soThangDong= table.Columns.Add(_mapName.NameProperty(c => c.SoThangDong), typeof(int));
+            soThangDong.Caption = "Số tháng tham gia BHXH";
 
-            var tenChuyenNganh= table.Columns.Add(_mapName.NameProperty(c => c.SoTienDong), typeof(string));
-            tenChuyenNganh.Caption = "Số tiền đóng";
+            var soTienDong= table.Columns.Add(_mapName.NameProperty(c => c.SoTienDong), typeof(string));
+            soTienDong.Caption = "Số tiền đóng";
             
-            var maChuyenMon = table.Columns.Add(_mapName.NameProperty(c => c.MaTinhKCB), typeof(string));
-            maChuyenMon.Caption = "Mã tỉnh nơi KCB";
-            DataTableProcess.Map_Property<string>(maChuyenMon, Map_Column, nsth => nsth.TinhThanhNoiKCB);
+            var maTinhKCB = table.Columns.Add(_mapName.NameProperty(c => c.MaTinhKCB), typeof(string));
+            maTinhKCB.Caption = "Mã tỉnh nơi KCB";
+            DataTableProcess.Map_Property<string>(maTinhKCB, Map_Column, nsth => nsth.TinhThanhNoiKCB);
             
-            var maChuyenNganh = table.Columns.Add(_mapName.NameProperty(c => c.MaBenhVienKCB), typeof(string));
-            maChuyenNganh.Caption = "Mã bệnh viện nơi KCB";
-            DataTableProcess.Map_Property<string>(maChuyenNganh, Map_Column, nsth => nsth.NoiKhamChuaBenh);
+            var maBenhVienKCB = table.Columns.Add(_mapName.NameProperty(c => c.MaBenhVienKCB), typeof(string));
+            maBenhVienKCB.Caption = "Mã bệnh viện nơi KCB";
+            DataTableProcess.Map_Property<string>(maBenhVienKCB, Map_Column, nsth => nsth.NoiKhamChuaBenh);
             
-            var ngayCap = table.Columns.Add(_mapName.NameProperty(c => c.GhiChu), typeof(string));
-            ngayCap.Caption = "Ghi Chú";
+            var ghiChu = table.Columns.Add(_mapName.NameProperty(c => c.GhiChu), typeof(string));
+            ghiChu.Caption = "Ghi Chú";
             
-            var noiCap = table.Columns.Add(_mapName.NameProperty(c => c.PhuongAn), typeof(string));
-            noiCap.Caption = "Phương án lựa trọn mức hưởng";
+            var phuongAn = table.Columns.Add(_mapName.NameProperty(c => c.PhuongAn), typeof(string));
+            phuongAn.Caption = "Phương án lựa trọn mức hưởng";
             
             var stlt = table.Columns.Add(_mapName.NameProperty(c => c.STLT), typeof(string));
             stlt.Caption = "STLT";
