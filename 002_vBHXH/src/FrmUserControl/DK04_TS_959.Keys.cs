@@ -9,14 +9,14 @@ namespace vBHXH.FrmUserControl
             public const string MaLop = "Lop";
             public const string HoTen = "HoTenNguoiThamGia";
             /// <summary>The column whose value lists LoadValueListToRow refreshes: the hospital of the row.</summary>
-            public const string NgachLuong = "MaBenhVienKCB";
+            public const string MaBenhVienKCB = "MaBenhVienKCB";
         }
 
         /// <summary>Columns read back when saving: the participant's name (stored as CMT) and the row's "check" (edited) flag.</summary>
-        private static class TuDenNgay
+        private static class SaveColumns
         {
-            public const string MaNV = KeyColumns.HoTen;
-            public const string ID = "check";
+            public const string HoTen = KeyColumns.HoTen;
+            public const string Check = "check";
         }
     }
 }

@@ -29,9 +29,9 @@ namespace vBHXH.FrmUserControl
 
                 foreach (UltraGridRow row in uG_DK04_959.Rows)
                 {
-                    // Rows whose TuDenNgay.MaNV cell is DBNull or empty are skipped entirely, so a
+                    // Rows whose SaveColumns.HoTen cell is DBNull or empty are skipped entirely, so a
                     // partly filled grid row is never saved.
-                    if (row.Cells[TuDenNgay.MaNV].Value != DBNull.Value && !string.IsNullOrEmpty(row.Cells[TuDenNgay.MaNV].Value.ToString()))
+                    if (row.Cells[SaveColumns.HoTen].Value != DBNull.Value && !string.IsNullOrEmpty(row.Cells[SaveColumns.HoTen].Value.ToString()))
                     {
                         hs_DK04_TS_959_dt obj = null;
                         // An empty first cell maps to ID 0, which marks the row as new. Text
@@ -55,18 +55,18 @@ namespace vBHXH.FrmUserControl
                             GhiChu = (row.Cells[_mapName.NameProperty(column => column.GhiChu)].Value == DBNull.Value || row.Cells[_mapName.NameProperty(column => column.GhiChu)].Value.ToString().Trim().Length <= 250?row.Cells[_mapName.NameProperty(column => column.GhiChu)].Value.ToString():
                             row.Cells[_mapName.NameProperty(column => column.GhiChu)].Value.ToString().Trim().Substring(0, 250)),
                             PhuongAn = row.Cells[_mapName.NameProperty(column => column.PhuongAn)].Value.ToString(),
-                            CMT = row.Cells[TuDenNgay.MaNV].Value != DBNull.Value && row.Cells[TuDenNgay.MaNV].Value.ToString().Trim().Length > 50?row.Cells[TuDenNgay.MaNV].Value.ToString().Trim().Substring(0, 50):
-                            row.Cells[TuDenNgay.MaNV].Value.ToString(),
+                            CMT = row.Cells[SaveColumns.HoTen].Value != DBNull.Value && row.Cells[SaveColumns.HoTen].Value.ToString().Trim().Length > 50?row.Cells[SaveColumns.HoTen].Value.ToString().Trim().Substring(0, 50):
+                            row.Cells[SaveColumns.HoTen].Value.ToString(),
                             MaLop=(row.Cells[_mapName.NameProperty(column => column.MaLop)].Value == DBNull.Value || row.Cells[_mapName.NameProperty(column => column.MaLop)].Value.ToString().Trim().Length <= 250?row.Cells[_mapName.NameProperty(column => column.MaLop)].Value.ToString():row.Cells[_mapName.NameProperty(column => column.MaLop)].Value.ToString().Trim().Substring(0, 250)),
                             TenLop = (row.Cells[_mapName.NameProperty(column => column.TenLop)].Value == DBNull.Value || row.Cells[_mapName.NameProperty(column => column.TenLop)].Value.ToString().Trim().Length <= 250?row.Cells[_mapName.NameProperty(column => column.TenLop)].Value.ToString():row.Cells[_mapName.NameProperty(column => column.TenLop)].Value.ToString().Trim().Substring(0, 250)),
                             GiaTriSDTuThang = row.Cells[_mapName.NameProperty(column => column.GiaTriSDTuThang)].Value.ToString(),
                             STLT = row.Cells[_mapName.NameProperty(column => column.STLT)].Value.ToString()
                         };
                         obj = item;
-                        // Rows with a positive ID are updated only when their TuDenNgay.ID cell is
+                        // Rows with a positive ID are updated only when their SaveColumns.Check cell is
                         // true. Rows with a positive ID and a false flag are skipped, so they are
                         // neither inserted nor updated.
-                        if (obj.ID > 0 && (bool)row.Cells[TuDenNgay.ID].Value)
+                        if (obj.ID > 0 && (bool)row.Cells[SaveColumns.Check].Value)
                             objupdates.Add(obj);
                         else if (obj.ID <= 0)
                             objinserts.Add(obj);

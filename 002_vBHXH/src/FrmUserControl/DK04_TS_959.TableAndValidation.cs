@@ -238,7 +238,7 @@ namespace vBHXH.FrmUserControl
                 uG_DK04_959.DataSource = table;
                 foreach (UltraGridRow row in uG_DK04_959.Rows)
                 {
-                    LoadValueListToRow(row.Cells[KeyColumns.NgachLuong].Column.Key,row);
+                    LoadValueListToRow(row.Cells[KeyColumns.MaBenhVienKCB].Column.Key,row);
                 }
             }
             catch (Exception ex)
