@@ -7,7 +7,7 @@ namespace vBHXH
         // Names of the grid columns that are no property of hs_D02TS_959_dt; the tick column is the IsCheck that loading clears.
         private static class Name_Field
         {
-            public const string STT = "STT", KiemTraDuLieu = "KiemTraDuLieu", IsPrint = "IsCheck";
+            public const string STT = "STT", KiemTraDuLieu = "KiemTraDuLieu", IsCheck = "IsCheck";
         }
 
         private static class PropertyName
@@ -18,8 +18,8 @@ namespace vBHXH
         // A column header text.
         private sealed class Caption
         {
-            public Caption(string text) { DACOSOString = text; }
-            public string DACOSOString { get; }
+            public Caption(string text) { Text = text; }
+            public string Text { get; }
         }
 
         // Headers of the D02-TS (959) grid columns.
@@ -103,7 +103,7 @@ namespace vBHXH
         // Grid column keys: the row-kind code (D02TS959Enum) sits in STT, the staff code in MaNV; the staff list shows the name and insurance book number.
         private static class Columns
         {
-            public const string HL_LUONG_DT = "STT", MA_NS = PropertyName.MaNV, HO_TEN = "HovaTen", SO_SO_BHXH = "SoSoBHXH";
+            public const string STT = "STT", MA_NS = PropertyName.MaNV, HO_TEN = "HovaTen", SO_SO_BHXH = "SoSoBHXH";
         }
 
         private static class FHoSo_959_DT

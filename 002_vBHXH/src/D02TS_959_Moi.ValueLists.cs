@@ -41,7 +41,7 @@ namespace vBHXH
                 // Each new row gets a fresh Guid in the CT50 column.
                 item[_mapName.NameProperty(p => p.CT50)] = Guid.NewGuid();
                 // The new row takes the salary-period value of the row it is inserted under.
-                item[Columns.HL_LUONG_DT] = row.Cells[Columns.HL_LUONG_DT].Value;
+                item[Columns.STT] = row.Cells[Columns.STT].Value;
                 // Inserting at index + 1 puts the new row directly below the current row.
                 _tableNhanSu.Rows.InsertAt(item, index + 1);
                 ugDanhSach.DataSource = _tableNhanSu;
