@@ -64,7 +64,7 @@ namespace vBHXH
                 // true.
                 if (e.Cell.Column.Key.Equals("MaNhanVien") && e.Cell.Row.Cells[_mapName.NameProperty(x => x.XuatTK01Bool)].Value == DBNull.Value)
                 {
-                    ((UltraGridBase) ugDanhSach).Rows[ugDanhSach.ActiveCell.Row.Index].Cells[_mapName.NameProperty(x => x.XuatTK01Bool)].Value = true;
+                    ugDanhSach.Rows[ugDanhSach.ActiveCell.Row.Index].Cells[_mapName.NameProperty(x => x.XuatTK01Bool)].Value = true;
                 }
                 dasua = false;
             }
@@ -116,10 +116,10 @@ namespace vBHXH
                                         _Luong = luongs.ToList().LastOrDefault();
                                     else
                                         _Luong = new ns_hosonhansu_Luong();
-                                    ((UltraGridBase)ugDanhSach).Rows[ugDanhSach.ActiveCell.Row.Index].Fill_DataFollowOption(_Luong, MapTableName);
+                                    ugDanhSach.Rows[ugDanhSach.ActiveCell.Row.Index].Fill_DataFollowOption(_Luong, MapTableName);
                                     if (phongBans != null && _PhongBan != null)
                                         ugDanhSach.ActiveCell.Row.Cells[_mapName.NameProperty(x => x.CT53)].Value = _PhongBan.Ten;
-                                    ((UltraGridBase)ugDanhSach).Rows[ugDanhSach.ActiveCell.Row.Index].Fill_Data_D02(nhanSu, MapTableName);
+                                    ugDanhSach.Rows[ugDanhSach.ActiveCell.Row.Index].Fill_Data_D02(nhanSu, MapTableName);
                                     this.loadlist(ugDanhSach.ActiveCell.Row);
                                     TinhCong(true);
                                 }

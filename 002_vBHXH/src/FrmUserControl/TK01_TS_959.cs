@@ -152,7 +152,7 @@ public partial class TK01_TS_959 : FunctionControlHasGrid
         uG_TK01_959.AfterExitEditMode += uG_TK01_959_AfterExitEditMode;
         // The staff-records button is always shown; the isSupportHSNS argument is not read here.
         btnLayDuLieu_HSNS.Visible = true;
-        ((UltraGridBase)uG_TK01_959).DataSource = GetTable();
+        uG_TK01_959.DataSource = GetTable();
         // _keyRow restarts at zero for each new control; it is already zero from its initializer,
         // and setting it here keeps that true after binding.
         _keyRow = 0;
