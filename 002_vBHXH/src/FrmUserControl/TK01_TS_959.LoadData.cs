@@ -19,7 +19,7 @@ namespace vBHXH.FrmUserControl
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void uG_TK01_959_AfterExitEditMode(object sender, EventArgs e)
         {
-            rq rq;
+            StaffCodeMatch match;
             ns_hosonhansu ns_hosonhansu;
             List<ns_hosonhansu_HDLD> list;
             List<ns_hosonhansu_Luong> list2;
@@ -38,16 +38,16 @@ namespace vBHXH.FrmUserControl
                 }
                 if ((this.uG_TK01_959.ActiveCell != null) && (this.uG_TK01_959.ActiveCell.Column.Key == "MaElbevo"))
                 {
-                    rq = new rq();
-                    rq.ma = this.uG_TK01_959.ActiveCell.Value;
-                    if ((rq.ma != null) && !string.IsNullOrEmpty(rq.ma.ToString()))
+                    match = new StaffCodeMatch();
+                    match.ma = this.uG_TK01_959.ActiveCell.Value;
+                    if ((match.ma != null) && !string.IsNullOrEmpty(match.ma.ToString()))
                     {
                         if (this._nhansu != null)
                         {
                             // The employee is looked up in the cached list that LocDuLieu fills.
                             // If LocDuLieu has not run or found no records, _nhansu stays null and
                             // no row is filled.
-                            ns_hosonhansu = this._nhansu.FirstOrDefault<ns_hosonhansu>(new Func<ns_hosonhansu, bool>(rq.ghp));
+                            ns_hosonhansu = this._nhansu.FirstOrDefault<ns_hosonhansu>(new Func<ns_hosonhansu, bool>(match.Matches));
                             if (ns_hosonhansu != null)
                             {
                                 list = this._nsHosonhansu_HDLDSrv.Get_ByIDNhanVien(ns_hosonhansu.ID);
@@ -96,7 +96,7 @@ namespace vBHXH.FrmUserControl
                             }
                             // The row is recorded in flagHoSoNS with the entered code even when no
                             // employee matched. This happens whenever _nhansu is loaded.
-                            this.flagHoSoNS[this.uG_TK01_959.ActiveCell.Row.Index] = rq.ma.ToString();
+                            this.flagHoSoNS[this.uG_TK01_959.ActiveCell.Row.Index] = match.ma.ToString();
                         }
                     }
                 }
@@ -130,10 +130,10 @@ namespace vBHXH.FrmUserControl
         }
 
         /// <summary>The employee code typed in the MaElbevo cell, and the match of a staff record against it.</summary>
-        private sealed class rq
+        private sealed class StaffCodeMatch
         {
             public object ma;
-            public bool ghp(ns_hosonhansu x) { return x.Ma == ma.ToString(); }
+            public bool Matches(ns_hosonhansu x) { return x.Ma == ma.ToString(); }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
