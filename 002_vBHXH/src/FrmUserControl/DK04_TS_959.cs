@@ -138,7 +138,7 @@ namespace vBHXH.FrmUserControl
 			{
 				// IdRef must hold an integer key; a non-numeric value throws and is shown as an
 				// exception.
-				kykekhai kk = ((IBaseService<kykekhai, int>)_ikykekhaiService).Getbykey(int.Parse(IdRef));
+				kykekhai kk = _ikykekhaiService.Getbykey(int.Parse(IdRef));
 				IList<ns_hosonhansu> lshsnhansu = _nsHosonhansuSrv.Get_Alls(ThongTinCongTy.ID);
 				// If the service returns null, _nhansu keeps its earlier value, which may itself
 				// still be null.
