@@ -173,7 +173,7 @@ namespace vBHXH
 									dataRow[_mapName.NameProperty((hs_D02TS_959_dt x) => x.DIACHI)] = ns.DiaChi;
 									// An empty birth date is stored as DBNull, not as an empty
 									// string.
-									dataRow[_mapName.NameProperty((hs_D02TS_959_dt x) => x.NGAYSINH)] = ((ns.NgaySinh != null && !string.IsNullOrEmpty(ns.NgaySinh)) ? ((object)ns.NgaySinh) : ((object)DBNull.Value));
+									dataRow[_mapName.NameProperty((hs_D02TS_959_dt x) => x.NGAYSINH)] = ((ns.NgaySinh != null && !string.IsNullOrEmpty(ns.NgaySinh)) ? ((object)ns.NgaySinh) : DBNull.Value);
 									dataRow[_mapName.NameProperty((hs_D02TS_959_dt x) => x.MANN)] = ns.Ma;
 									if (!string.IsNullOrEmpty(ns.GioiTinh.ToString()))
 									{
