@@ -49,15 +49,15 @@ namespace vBHXH
                 {
                     case "Ma":
                         {
-                            var soTheBHYT = new
+                            var entered = new
                             {
                                 ma = ugDanhSach.ActiveCell.Value,
                             };
 
                             // An empty code does nothing in this branch, and flagHoSoNS is not
                             // updated either.
-                            if (soTheBHYT.ma != null &&
-                                !string.IsNullOrEmpty(soTheBHYT.ma.ToString()))
+                            if (entered.ma != null &&
+                                !string.IsNullOrEmpty(entered.ma.ToString()))
                             {
                                 foreach (UltraGridRow item in ugDanhSach.Rows)
                                 {
@@ -102,7 +102,7 @@ namespace vBHXH
 
                                 if (_lstNhanSus != null)
                                 {
-                                    ns_hosonhansu ns = _lstNhanSus.FirstOrDefault(p => p.Ma.Equals(soTheBHYT.ma));
+                                    ns_hosonhansu ns = _lstNhanSus.FirstOrDefault(p => p.Ma.Equals(entered.ma));
 
                                     if (ns != null)
                                     {
@@ -168,7 +168,7 @@ namespace vBHXH
                                     // The entered code is recorded per row index even when no
                                     // employee matched. This only happens when _lstNhanSus is
                                     // loaded.
-                                    flagHoSoNS[ugDanhSach.ActiveCell.Row.Index] = soTheBHYT.ma.ToString();
+                                    flagHoSoNS[ugDanhSach.ActiveCell.Row.Index] = entered.ma.ToString();
                                 }
                             }
                             break;

@@ -370,13 +370,13 @@ private void SaoChep(int IdRef, int IdRefSaoChep, bool khongXoa)
                     if (uG_DK04_959.ActiveCell.Column.Key == "HoTen")
                     {
 
-                        var ghs = new { ma = uG_DK04_959.ActiveCell.Value };
+                        var entered = new { ma = uG_DK04_959.ActiveCell.Value };
 
                         if (_nhansu != null)
                         {
                             // The name is matched against staff records by exact trimmed equality.
                             // With duplicate names, the first match fills the row.
-                            ns_hosonhansu kq = _nhansu.FirstOrDefault(m => m.HoTen.Trim() == ghs.ma.ToString().Trim());
+                            ns_hosonhansu kq = _nhansu.FirstOrDefault(m => m.HoTen.Trim() == entered.ma.ToString().Trim());
                             if (kq != null)
                             {
                                 DataTableProcess.Fill_Data(uG_DK04_959.Rows[uG_DK04_959.ActiveCell.Row.Index], kq, MapTableName);
@@ -385,7 +385,7 @@ private void SaoChep(int IdRef, int IdRefSaoChep, bool khongXoa)
                             // Records the name entered for this row index even when no staff
                             // record matched. Entries keyed by index shift out of step when rows
                             // are inserted or deleted.
-                            flagHoSoNS[uG_DK04_959.ActiveCell.Row.Index] = ghs.ma.ToString();
+                            flagHoSoNS[uG_DK04_959.ActiveCell.Row.Index] = entered.ma.ToString();
                         }
                      
                     }
