@@ -251,8 +251,8 @@ namespace vBHXH
         {
             try
             {
-                var nha = ugDanhSach.Rows.Count;
-                if (!(nha > 0)) return;
+                var rowCount = ugDanhSach.Rows.Count;
+                if (!(rowCount > 0)) return;
                 var i = 0;
                 var codequan = "";
 

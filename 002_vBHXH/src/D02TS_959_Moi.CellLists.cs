@@ -29,9 +29,9 @@ namespace vBHXH
             // row. Each row then offers only the districts, communes or hospitals of its own
             // province or district. The list is set on the cell, not the column, because rows
             // differ.
-            var abc = ugDanhSach.ActiveCell.Column.Key;
+            var key = ugDanhSach.ActiveCell.Column.Key;
             var dmc = new ValueList();
-            switch (abc)
+            switch (key)
             {
                 case "HUYENKS":
                     // An empty province gives the district cell an empty list, so no district from
@@ -152,9 +152,9 @@ namespace vBHXH
             // Clears every cell that depends on the one just picked, so no child keeps a choice
             // made under the old parent. The cleared "" makes the activation handler give that
             // child an empty list until its parent is chosen again.
-            var abc = e.Cell.Column.Key;
+            var key = e.Cell.Column.Key;
             var dmc = new ValueList();
-            switch (abc)
+            switch (key)
             {
                 case "MA_TINH":
                     // MA_TINH drives only the hospital list, so only MA_BV is reset.

@@ -74,8 +74,8 @@ namespace vBHXH.FrmUserControl.QD_636
             try
             {
                 req = req.ToLower();
-                var abc = req.Split(';').ToList();
-                foreach (var item in abc)
+                var parts = req.Split(';').ToList();
+                foreach (var item in parts)
                 {
                     if (!lstNgayNghiTuan.Exists(delegate(string bk) { return bk == item; }))
                     {
