@@ -275,8 +275,8 @@ namespace vBHXH
                             indexAdd++;
                         }
                         // This runs for skipped entries too, so PhongBan stays aligned with lstVal
-                        // by index. PhongBan needs at least as many entries as lstVal, or line 90
-                        // throws.
+                        // by index. PhongBan needs at least as many entries as lstVal, or the PhongBan[STTPhongBan]
+                        // lookup above throws.
                         STTPhongBan++;
                     }
                 }

@@ -42,7 +42,7 @@ namespace vBHXH.FrmUserControl
                         && ConvertProcess.StrNotNullOrEmpty(row.Cells[properties.NameProperty(c => c.CT02)].Value.ToString()))
                     {
                         // Only the first DK05 row carrying a given MapTK01 is kept. Its row index
-                        // is stored so line 198 can copy from that exact row.
+                        // is stored so the row added for it below copies from that exact row.
                         bool isContinue = false;
                         foreach (KeyValuePair<Guid, int> item in dicTK05Add)
                         {
@@ -108,7 +108,7 @@ namespace vBHXH.FrmUserControl
 
                 // Each main-grid row falls into one of three cases. A link still in dicTK05Add
                 // gets its fields refreshed. A non-empty link not in dicTK05Add marks the row for
-                // removal. An empty link is left alone apart from line 184.
+                // removal. An empty link is left alone apart from the lstTK05Add collection below.
                 foreach (UltraGridRow row in uG_TK01_959.Rows)
                 {
                     if (row.Cells[this.mapName.NameProperty(c => c.MapDK05)].Value != null && !(row.Cells[this.mapName.NameProperty(c => c.MapDK05)].Value is DBNull) &&
@@ -208,7 +208,7 @@ namespace vBHXH.FrmUserControl
                         }
                     }
                     // Every linked id in the main grid is collected, including refreshed ones.
-                    // Line 192 then adds rows only for DK05 links that have no main row yet.
+                    // The loop below then adds rows only for DK05 links that have no main row yet.
                     if (row.Cells[this.mapName.NameProperty(c => c.MapDK05)].Value != null && !(row.Cells[this.mapName.NameProperty(c => c.MapDK05)].Value is DBNull))
                     {
                         lstTK05Add.Add(ConvertProcess.CastGuid(row.Cells[this.mapName.NameProperty(c => c.MapDK05)].Value));
@@ -276,8 +276,8 @@ namespace vBHXH.FrmUserControl
                 if (uG_TK01_959.Rows.Count > 0)
                     uG_TK01_959.Rows[uG_TK01_959.Rows.Count-1].Update();
 
-                // Painting is suspended while the suffix pass rewrites many cells. EndUpdate at
-                // line 293 must always follow.
+                // Painting is suspended while the suffix pass rewrites many cells. EndUpdate after
+                // the pass must always follow.
                 uG_TK01_959.BeginUpdate();
                 string ltH;
                 foreach (UltraGridRow row in uG_TK01_959.Rows)
@@ -310,7 +310,7 @@ namespace vBHXH.FrmUserControl
                             ? (object)(row.Cells[this.mapName.NameProperty(c => c.MaHuyen_HK)].Value.ToString() + "999" + row.Cells[this.mapName.NameProperty(c => c.MaTinh_HK)].Value.ToString())
                             : DBNull.Value;
                     }
-                    // Runs after line 257 for the same reason as line 250.
+                    // Runs after the HK huyen rewrite, for the same reason as the KS xa code.
                     ltH = row.Cells[this.mapName.NameProperty(c => c.MaXa_HK)].Value.ToString();
                     if (!row.Cells[this.mapName.NameProperty(c => c.MaXa_HK)].Value.ToString().Contains("000") && ltH != "")
                     {
@@ -326,7 +326,7 @@ namespace vBHXH.FrmUserControl
                             ? (object)(row.Cells[this.mapName.NameProperty(c => c.MaHuyen_LH)].Value.ToString() + "999" + row.Cells[this.mapName.NameProperty(c => c.MaTinh_LH)].Value.ToString())
                             : DBNull.Value;
                     }
-                    // Runs after line 271 for the same reason as line 250.
+                    // Runs after the LH huyen rewrite, for the same reason as the KS xa code.
                     ltH = row.Cells[this.mapName.NameProperty(c => c.MaXa_LH)].Value.ToString();
                     if (!row.Cells[this.mapName.NameProperty(c => c.MaXa_LH)].Value.ToString().Contains("000") && ltH != "")
                     {
