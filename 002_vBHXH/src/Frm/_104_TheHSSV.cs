@@ -711,8 +711,7 @@ namespace vBHXH.Frm
             }
             // The count and compare are done under one lock, so only one worker sees the count
             // equal the total and runs the close-up steps.
-            object obj2 = this._lockTotal;
-            lock (obj2)
+            lock (this._lockTotal)
             {
                 this._totalThreadCount++;
                 if (this._totalThreadCount == this._totalThread)
@@ -741,8 +740,7 @@ namespace vBHXH.Frm
             {
                 FormatProcess.ShowException(ex, false, "");
             }
-            object obj2 = this._lockTotal;
-            lock (obj2)
+            lock (this._lockTotal)
             {
                 this._totalThreadCount++;
                 if (this._totalThreadCount == this._totalThread)
@@ -770,8 +768,7 @@ namespace vBHXH.Frm
             {
                 FormatProcess.ShowException(ex, false, "");
             }
-            object obj2 = this._lockTotal;
-            lock (obj2)
+            lock (this._lockTotal)
             {
                 this._totalThreadCount++;
                 if (this._totalThreadCount == this._totalThread)
@@ -799,8 +796,7 @@ namespace vBHXH.Frm
             {
                 FormatProcess.ShowException(ex, false, "");
             }
-            object obj2 = this._lockTotal;
-            lock (obj2)
+            lock (this._lockTotal)
             {
                 this._totalThreadCount++;
                 if (this._totalThreadCount == this._totalThread)
@@ -828,8 +824,7 @@ namespace vBHXH.Frm
             {
                 FormatProcess.ShowException(ex, false, "");
             }
-            object obj2 = this._lockTotal;
-            lock (obj2)
+            lock (this._lockTotal)
             {
                 this._totalThreadCount++;
                 if (this._totalThreadCount == this._totalThread)
@@ -857,8 +852,7 @@ namespace vBHXH.Frm
             {
                 FormatProcess.ShowException(ex, false, "");
             }
-            object obj2 = this._lockTotal;
-            lock (obj2)
+            lock (this._lockTotal)
             {
                 this._totalThreadCount++;
                 if (this._totalThreadCount == this._totalThread)
@@ -1058,8 +1052,7 @@ namespace vBHXH.Frm
             this.CloseDialog?.Invoke(null);
             // e.Result is set only when ClickF5 returns. It is unset if DoWork caught an
             // exception.
-            bool result = (bool) e.Result;
-            if (result)
+            if ((bool) e.Result)
             {
                 Form form = new Form {
                     TopMost = true
@@ -1142,8 +1135,7 @@ namespace vBHXH.Frm
                             {
                                 // This runs synchronously on the UI thread. bgwInsert runs the
                                 // same ClickF5 from a worker instead.
-                                bool flag = this.ClickF5();
-                                if (flag)
+                                if (this.ClickF5())
                                 {
                                     MessageBox.Show(new Form { TopMost = true }, MainResource.msgCapNhatThanhCong, MainResource.textCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 }
@@ -1242,8 +1234,7 @@ namespace vBHXH.Frm
             {
                 if (MessageBox.Show(new Form { TopMost = true }, MainResource.msgThaydoicapnhat, MainResource.textCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    bool flag = this.ClickF5();
-                    if (flag)
+                    if (this.ClickF5())
                     {
                         MessageBox.Show(new Form { TopMost = true }, MainResource.msgCapNhatThanhCong, MainResource.textCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }

@@ -450,8 +450,7 @@ namespace vBHXH.Frm
             this.Invoke(new Action(() => this._usercontrolDinhKem.LoadForm()));
             // Shared completion step, repeated in every SendData_ loader. The counter check must
             // stay inside the lock so that exactly one thread sees the final count.
-            object obj = _lockTotal;
-            lock (obj)
+            lock (_lockTotal)
             {
                 _totalThreadCount++;
                 if (_totalThreadCount == _totalThread)
@@ -474,8 +473,7 @@ namespace vBHXH.Frm
             //
             this.Invoke(new Action(() => this._usercontrolTk01Ts.IdRef = this._idref));
             this.Invoke(new Action(() => this._usercontrolTk01Ts.LoadForm()));
-            object obj = this._lockTotal;
-            lock (obj)
+            lock (this._lockTotal)
             {
                 this._totalThreadCount++;
                 if (this._totalThreadCount == this._totalThread)
@@ -495,8 +493,7 @@ namespace vBHXH.Frm
             //
             this.Invoke(new Action(() => this._ucD03Ts_Tang.IdRef = this._idref));
             this.Invoke(new Action(() => this._ucD03Ts_Tang.LoadForm()));
-            object obj = this._lockTotal;
-            lock (obj)
+            lock (this._lockTotal)
             {
                 this._totalThreadCount++;
                 if (this._totalThreadCount == this._totalThread)
@@ -517,8 +514,7 @@ namespace vBHXH.Frm
             this.Invoke(new Action(() => this._ucD03Ts_Giam.IdRef = this._idref));
             this.Invoke(new Action(() => this._ucD03Ts_Giam.LoadForm()));
 
-            object obj = this._lockTotal;
-            lock (obj)
+            lock (this._lockTotal)
             {
                 this._totalThreadCount++;
                 if (this._totalThreadCount == this._totalThread)
@@ -539,8 +535,7 @@ namespace vBHXH.Frm
             this.Invoke(new Action(() => this._ucD03Ts_DieuChinh.IdRef = this._idref));
             this.Invoke(new Action(() => this._ucD03Ts_DieuChinh.LoadForm()));
 
-            object obj = this._lockTotal;
-            lock (obj)
+            lock (this._lockTotal)
             {
                 this._totalThreadCount++;
                 if (this._totalThreadCount == this._totalThread)

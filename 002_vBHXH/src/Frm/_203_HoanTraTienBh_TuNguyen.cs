@@ -653,8 +653,7 @@ namespace vBHXH.Frm
 				            if (DialogResult.Yes == MessageBox.Show(MainResource.msgThaydoicapnhat, MainResource.textCaption,
 				                                                    MessageBoxButtons.YesNo, MessageBoxIcon.Question))
 				            {
-					            bool flag = ClickF5();
-					            if (flag)
+					            if (ClickF5())
 						            MessageBox.Show(MainResource.msgCapNhatThanhCong, MainResource.textCaption,
 						                            MessageBoxButtons.OK, MessageBoxIcon.Information);
 
@@ -749,8 +748,7 @@ namespace vBHXH.Frm
 				if (DialogResult.Yes == MessageBox.Show(MainResource.msgThaydoicapnhat, MainResource.textCaption,
 														MessageBoxButtons.YesNo, MessageBoxIcon.Question))
 				{
-					bool flag = ClickF5();
-	                if (flag) MessageBox.Show(MainResource.msgCapNhatThanhCong, MainResource.textCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+	                if (ClickF5()) MessageBox.Show(MainResource.msgCapNhatThanhCong, MainResource.textCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
 					
 				}
 			}

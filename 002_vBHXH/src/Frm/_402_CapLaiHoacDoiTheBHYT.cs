@@ -773,8 +773,7 @@ namespace vBHXH.Frm
         private void bgwInsert_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             this.CloseDialog(null);
-            bool flag = (bool)e.Result;
-            if (flag) System.Windows.Forms.MessageBox.Show(MainResource.msgCapNhatThanhCong, MainResource.textCaption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            if ((bool)e.Result) System.Windows.Forms.MessageBox.Show(MainResource.msgCapNhatThanhCong, MainResource.textCaption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
         }
 
         /// <summary>
@@ -889,8 +888,7 @@ namespace vBHXH.Frm
             {
                 if (DialogResult.Yes == MessageBox.Show(MainResource.msgThaydoicapnhat, MainResource.textCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {
-                    bool flg = ClickF5();
-                    if (flg)
+                    if (ClickF5())
                         MessageBox.Show(MainResource.msgCapNhatThanhCong, MainResource.textCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
@@ -941,8 +939,7 @@ namespace vBHXH.Frm
                         }
                         if (DialogResult.Yes == System.Windows.Forms.MessageBox.Show(MainResource.msgThaydoicapnhat, MainResource.textCaption, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question))
                         {
-                            bool flg = ClickF5();
-                            if (flg)
+                            if (ClickF5())
                                 System.Windows.Forms.MessageBox.Show(MainResource.msgCapNhatThanhCong, MainResource.textCaption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                         }
 

@@ -697,8 +697,7 @@ namespace vBHXH.Frm
 
             // Each loader, this one included, takes part in the same completion count as the
             // declaration threads.
-            object lockobj = _lockTotal;
-            lock (lockobj)
+            lock (_lockTotal)
             {
                 _totalThreadCount = _totalThreadCount + 1;
                 if (this._totalThreadCount == this._totalThread)
@@ -870,8 +869,7 @@ namespace vBHXH.Frm
             // The shared completion counter is incremented under _lockTotal. The worker that
             // brings it up to _totalThread re-enables the form and closes the loading form, and
             // that happens exactly once per batch.
-            object lockobj = _lockTotal;
-            lock (lockobj)
+            lock (_lockTotal)
             {
                 _totalThreadCount = _totalThreadCount + 1;
                 if (this._totalThreadCount == this._totalThread)
@@ -891,8 +889,7 @@ namespace vBHXH.Frm
             this.Invoke((Action)(() => _usercontrol_D03TS_595.IdRef = _idref));
             this.Invoke((Action)(() => _usercontrol_D03TS_595.LoadForm()));
 
-            object lockobj = _lockTotal;
-            lock (lockobj)
+            lock (_lockTotal)
             {
                 _totalThreadCount = _totalThreadCount + 1;
                 if (this._totalThreadCount == this._totalThread)
@@ -916,8 +913,7 @@ namespace vBHXH.Frm
             // an unsaved change for IsSave or ExportExcel.
             this.Invoke((Action)(() => _usercontrol_D05TS_595.issaved = true));
 
-            object lockobj = _lockTotal;
-            lock (lockobj)
+            lock (_lockTotal)
             {
                 _totalThreadCount = _totalThreadCount + 1;
                 if (this._totalThreadCount == this._totalThread)
@@ -939,8 +935,7 @@ namespace vBHXH.Frm
 
             // Same as D05: a fresh load must not leave the tab flagged as changed.
             this.Invoke((Action)(() => _usercontrol_TK01TS_595.issaved = true));
-            object lockobj = _lockTotal;
-            lock (lockobj)
+            lock (_lockTotal)
             {
                 _totalThreadCount = _totalThreadCount + 1;
                 if (this._totalThreadCount == this._totalThread)
@@ -959,8 +954,7 @@ namespace vBHXH.Frm
 
             this.Invoke((Action)(() => _usercontrol_D01TS_595.IdRef = _idref));
             this.Invoke((Action)(() => _usercontrol_D01TS_595.LoadForm()));
-            object lockobj = _lockTotal;
-            lock (lockobj)
+            lock (_lockTotal)
             {
                 _totalThreadCount = _totalThreadCount + 1;
                 if (this._totalThreadCount == this._totalThread)
@@ -980,8 +974,7 @@ namespace vBHXH.Frm
             this.Invoke((Action)(() => _usercontrol_TK03TS_595.IdRef = _idref));
             this.Invoke((Action)(() => _usercontrol_TK03TS_595.LoadForm()));
 
-            object lockobj = _lockTotal;
-            lock (lockobj)
+            lock (_lockTotal)
             {
                 _totalThreadCount = _totalThreadCount + 1;
                 if (this._totalThreadCount == this._totalThread)

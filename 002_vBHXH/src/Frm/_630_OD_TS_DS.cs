@@ -653,8 +653,7 @@ namespace vBHXH.Frm
             this.Invoke(new Action(() => uTab.Tabs[key].Visible = true));
             this.Invoke(new Action(() => control.IdRef = _idref));
             this.Invoke(new Action(() => control.LoadForm()));
-            var objCount = _lockTotal;
-            lock (objCount)
+            lock (_lockTotal)
             {
                 _totalThreadCount++;
                 if (_totalThreadCount == _totalThread)

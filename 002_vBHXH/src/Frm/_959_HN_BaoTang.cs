@@ -971,8 +971,7 @@ namespace vBHXH.Frm
                 if (DialogResult.Yes == MessageBox.Show(MainResource.msgThaydoicapnhat, MainResource.textCaption,
                               MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {
-                    var flag = ClickF5();
-                    if (flag)
+                    if (ClickF5())
                     {
                         MessageBox.Show(MainResource.msgCapNhatThanhCong, MainResource.textCaption, MessageBoxButtons.OK,
                                         MessageBoxIcon.Asterisk);
