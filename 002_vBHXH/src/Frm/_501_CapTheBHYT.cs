@@ -232,7 +232,7 @@ namespace vBHXH.Frm
             {
                 foreach (var tab in this.uTab.Tabs)
                 {
-                    ((UltraTab)tab).Appearance.Image = null;
+                    tab.Appearance.Image = null;
 
                 }
                 this.uTab.Enabled = b;

@@ -102,9 +102,8 @@ namespace vBHXH.Frm
                 // Any CT6 other than "0", including null, is shown as PDF.
                 newRow[_mapName.NameProperty(x => x.CT6)] = (item.CT6 == "0" ? "XML" : "PDF");
                 newRow["B1"] = "Xem";
-                // The casts to bool throw if TrangThaiKy is null. An unsigned row shows an empty
-                // cell instead of a negative text.
-                newRow[_mapName.NameProperty(x => x.TrangThaiKy)] = ((bool)item.TrangThaiKy == true ? "Ký thành công" : "");
+                // An unsigned row shows an empty cell instead of a negative text.
+                newRow[_mapName.NameProperty(x => x.TrangThaiKy)] = (item.TrangThaiKy == true ? "Ký thành công" : "");
                 newRow[_mapName.NameProperty(x => x.DuongDan)] = item.DuongDan;
                 // Rows arrive in dossier-number order; only the first row of each run with the
                 // same SoHoSo gets the send status, step results and completion flag. Later rows
@@ -112,7 +111,7 @@ namespace vBHXH.Frm
                 // returning same-number rows next to each other, or the step columns repeat.
                 if (item.SoHoSo != value)
                 {
-                    newRow[_mapName.NameProperty(x => x.TrangThaiGui)] = ((bool)item.TrangThaiGui == true ? "Gửi thành công" : "");
+                    newRow[_mapName.NameProperty(x => x.TrangThaiGui)] = (item.TrangThaiGui == true ? "Gửi thành công" : "");
                     newRow[_mapName.NameProperty(x => x.TrangThaiTraVe)] = item.TrangThaiTraVe;
                     newRow[_mapName.NameProperty(x => x.LyDo)] = item.LyDo;
                     newRow[_mapName.NameProperty(x => x.SoHoSo)] = item.SoHoSo;
@@ -156,7 +155,7 @@ namespace vBHXH.Frm
                 newRow[_mapName.NameProperty(x => x.CT7)] = item.CT7;
                 newRow[_mapName.NameProperty(x => x.CT6)] = (item.CT6 == "0" ? "XML" : "PDF");
                 newRow["B1"] = "Xem";
-                newRow[_mapName.NameProperty(x => x.TrangThaiKy)] = ((bool)item.TrangThaiKy == true ? "Ký thành công" : "");
+                newRow[_mapName.NameProperty(x => x.TrangThaiKy)] = (item.TrangThaiKy == true ? "Ký thành công" : "");
                 newRow[_mapName.NameProperty(x => x.DuongDan)] = item.DuongDan;
 
                 // Same grouping rule as in LoadGridViewFirst. The first row of each run of equal
@@ -164,7 +163,7 @@ namespace vBHXH.Frm
                 // by dossier number.
                 if (item.SoHoSo != value)
                 {
-                    newRow[_mapName.NameProperty(x => x.TrangThaiGui)] = ((bool)item.TrangThaiGui == true ? "Gửi thành công" : "");
+                    newRow[_mapName.NameProperty(x => x.TrangThaiGui)] = (item.TrangThaiGui == true ? "Gửi thành công" : "");
                     newRow[_mapName.NameProperty(x => x.TrangThaiTraVe)] = item.TrangThaiTraVe;
                     newRow[_mapName.NameProperty(x => x.LyDo)] = item.LyDo;
                     newRow[_mapName.NameProperty(x => x.SoHoSo)] = item.SoHoSo;

@@ -599,7 +599,7 @@ namespace vBHXH.Frm
                 string tenFile=string.Empty;
                 string[] ngaythangnam=null;
                 {
-                    tenFile = ((object)((UltraGridBase)ugDanhSach).Rows[e.Cell.Row.Index].Cells["Tên file"].Value).ToString();
+                    tenFile = ugDanhSach.Rows[e.Cell.Row.Index].Cells["Tên file"].Value.ToString();
                     if (!File.Exists(path+tenFile))
                     {
                         if (DialogResult.Yes == ZMessageNotify.YesNoInQuestion("Bạn có chắc muốn tìm file "+tenFile+" này trên hệ thống", "Thông báo"))
@@ -611,7 +611,7 @@ namespace vBHXH.Frm
                         {
                             // "Tên" holds "month/year", so part 0 is the month and part 1 the
                             // year, e.g. "3/2019" gives 3 and 2019.
-                            ngaythangnam = ((object)((UltraGridBase)ugDanhSach).Rows[e.Cell.Row.Index].Cells["Tên"].Value).ToString().Split(new char[]{'/'});
+                            ngaythangnam = ugDanhSach.Rows[e.Cell.Row.Index].Cells["Tên"].Value.ToString().Split(new char[]{'/'});
                             // trangthai true: the row already has a record, so only the file is
                             // fetched again.
                             LayFileC12(int.Parse(ngaythangnam[0]), int.Parse(ngaythangnam[1]), true);
