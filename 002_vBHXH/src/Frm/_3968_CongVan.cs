@@ -46,7 +46,7 @@ namespace vBHXH.Frm
 		#region constructor
 
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private kykekhai inj;
+		private kykekhai _kyKeKhai;
 
         private Dictionary<string, FunctionControlHasGrid> UserControlList =
             new Dictionary<string, FunctionControlHasGrid>();
@@ -130,8 +130,8 @@ namespace vBHXH.Frm
         /// </summary>
         private kykekhai Kykekhai
         {
-            get { return inj; }
-            set { inj = value; }
+            get { return _kyKeKhai; }
+            set { _kyKeKhai = value; }
         }
         #endregion
 
