@@ -256,7 +256,7 @@ namespace vBHXH.Frm
                                 return;
                             }
                             var isUpdateFolder = false;
-                            object dataKyKeKhaiXXXXXXX = null;
+                            object dataKyKeKhai = null;
                             IList<nhibernateCor.Domain.kykekhai> kyKeKhais = new List<nhibernateCor.Domain.kykekhai>();
                             var _taikhoan = string.Format(@"{0}{1}.xml", pathTempFolder, @"/taikhoan");
                             var _kyKeKhai = string.Format(@"{0}{1}.xml", pathTempFolder, @"/kykekhai");
@@ -274,8 +274,8 @@ namespace vBHXH.Frm
 
                                 var json = ProcessData.ReadXMLToData(genericListTypeVal, _taikhoan, taikhoanServiceType.Name);
                                 var taikhoans = json as IList<nhibernateCor.Domain.taikhoan>;
-                                dataKyKeKhaiXXXXXXX = ProcessData.ReadXMLToData(genericListTypeValKyKeKhai, _kyKeKhai, kyKeKhaiServiceType.Name);
-                                kyKeKhais = dataKyKeKhaiXXXXXXX as IList<nhibernateCor.Domain.kykekhai>;
+                                dataKyKeKhai = ProcessData.ReadXMLToData(genericListTypeValKyKeKhai, _kyKeKhai, kyKeKhaiServiceType.Name);
+                                kyKeKhais = dataKyKeKhai as IList<nhibernateCor.Domain.kykekhai>;
                                 //Nếu file xml kèm Taikhoan mà không tim thấy taikhoan nào thì có nghĩa file đó Taikhoan[] k phù hợp
                                 if (!taikhoans.Any(c => c.CongTyId == DangNhap.ThongTinCongTy.ID))
                                 {
