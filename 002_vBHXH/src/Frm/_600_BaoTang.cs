@@ -273,8 +273,7 @@ namespace vBHXH.Frm
         {
             // This returns true when every registered form is saved. With no entries, All returns
             // true.
-            var all = UserControlList.All(c => c.Value.issaved);
-            return all;
+            return UserControlList.All(c => c.Value.issaved);
         }
         #endregion
 
