@@ -822,8 +822,7 @@ namespace vBHXH.Frm
                 // Nothing is saved unless the user confirms with Yes.
                 if (DialogResult.Yes == MessageBox.Show(MainResource.msgThaydoicapnhat, MainResource.textCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {
-                    bool kq = this.ClickF5();
-                    if (kq)
+                    if (this.ClickF5())
                     {
                         MessageBox.Show(MainResource.msgCapNhatThanhCong, MainResource.textCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }

@@ -1259,8 +1259,7 @@ namespace vBHXH.Frm
                 // ClickF5 returns true.
                 if (DialogResult.Yes == MessageBox.Show(MainResource.msgThaydoicapnhat, MainResource.textCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {
-                    var ok = ClickF5();
-                    if (ok)
+                    if (ClickF5())
                     {
                         MessageBox.Show(MainResource.msgCapNhatThanhCong, MainResource.textCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }

@@ -519,8 +519,7 @@ namespace vBHXH.Frm
             CloseDialog(null);
             // e.Result is unboxed as bool. It holds ClickF5's return value when DoWork finished
             // normally.
-            var state = (bool)e.Result;
-            if (state)
+            if ((bool)e.Result)
             {
                 MessageBox.Show(MainResource.msgCapNhatThanhCong, MainResource.textCaption, MessageBoxButtons.OK,
                     MessageBoxIcon.Information);
@@ -606,8 +605,7 @@ namespace vBHXH.Frm
                             DialogResult result = MessageBox.Show(MainResource.msgThaydoicapnhat, MainResource.textCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                             if (DialogResult.Yes == result)
                             {
-                                var state = ClickF5();
-                                if (state)
+                                if (ClickF5())
                                     MessageBox.Show(MainResource.msgCapNhatThanhCong, MainResource.textCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
                             }
                         }
@@ -667,8 +665,7 @@ namespace vBHXH.Frm
                 DialogResult result = MessageBox.Show(MainResource.msgThaydoicapnhat, MainResource.textCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (DialogResult.Yes == result)
                 {
-                    var state = ClickF5();
-                    if (state)
+                    if (ClickF5())
                         MessageBox.Show(MainResource.msgCapNhatThanhCong, MainResource.textCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                     btnGhi.Focus();

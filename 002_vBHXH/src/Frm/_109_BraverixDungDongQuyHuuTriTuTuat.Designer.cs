@@ -449,8 +449,7 @@ namespace vBHXH.Frm
         private void bgwInsert_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             CloseDialog(null);
-            var b = (bool)e.Result;
-            if (b) MessageBox.Show(MainResource.msgCapNhatThanhCong, MainResource.textCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            if ((bool)e.Result) MessageBox.Show(MainResource.msgCapNhatThanhCong, MainResource.textCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         private void bgwInsert_DoWork(object sender, DoWorkEventArgs e)
@@ -515,8 +514,7 @@ namespace vBHXH.Frm
                 if (DialogResult.Yes == MessageBox.Show(MainResource.msgThaydoicapnhat, MainResource.textCaption,
                          MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {
-                    var rs = ClickF5();
-                    if (rs) MessageBox.Show(MainResource.msgCapNhatThanhCong, MainResource.textCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    if (ClickF5()) MessageBox.Show(MainResource.msgCapNhatThanhCong, MainResource.textCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
             catch (Exception ex)
@@ -580,8 +578,7 @@ namespace vBHXH.Frm
                         if (DialogResult.Yes == MessageBox.Show(MainResource.msgThaydoicapnhat, MainResource.textCaption,
                          MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                         {
-                            var rs = ClickF5();
-                            if (rs)
+                            if (ClickF5())
                                 MessageBox.Show(MainResource.msgCapNhatThanhCong, MainResource.textCaption,
                                     MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }

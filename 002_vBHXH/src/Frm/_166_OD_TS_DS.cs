@@ -623,8 +623,7 @@ namespace vBHXH.Frm
                 if (DialogResult.Yes == MessageBox.Show(MainResource.msgThaydoicapnhat, MainResource.textCaption,
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {
-                    bool ketqua = ClickF5();
-                    if(ketqua)
+                    if(ClickF5())
                     {
                         ZMessageNotify.OkInformation(MainResource.msgCapNhatThanhCong, SkLightCrypter.Generate(190, 958766));
                     }

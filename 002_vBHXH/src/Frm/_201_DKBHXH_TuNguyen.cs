@@ -754,8 +754,7 @@ namespace vBHXH.Frm
         private void bgwInsert_RunWorkerCompleted(object sender,RunWorkerCompletedEventArgs e)
         {
             CloseDialog(null);
-            var b = (bool)e.Result;
-            if(b)
+            if((bool)e.Result)
                 MessageBox.Show(MainResource.msgCapNhatThanhCong, MainResource.textCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
@@ -808,8 +807,7 @@ namespace vBHXH.Frm
                             // run on the UI thread.
                             if (MessageBox.Show(MainResource.msgThaydoicapnhat, MainResource.textCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                             {
-                                bool kq = ClickF5();
-                                if (kq)
+                                if (ClickF5())
                                     MessageBox.Show(MainResource.msgCapNhatThanhCong, MainResource.textCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
                             }
                         }
@@ -867,8 +865,7 @@ namespace vBHXH.Frm
             {
                 if (MessageBox.Show(MainResource.msgThaydoicapnhat, MainResource.textCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    bool kq = ClickF5();
-                    if (kq)
+                    if (ClickF5())
                         MessageBox.Show(MainResource.msgCapNhatThanhCong, MainResource.textCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }

@@ -655,8 +655,7 @@ namespace vBHXH.Frm
 
             // e.Result stays null when DoWork caught an exception, and this unboxing cast then
             // throws.
-            var result = (bool)e.Result;
-            if (result)
+            if ((bool)e.Result)
                 MessageBox.Show(MainResource.msgCapNhatThanhCong, MainResource.textCaption, MessageBoxButtons.OK,
                      MessageBoxIcon.Information);
         }
@@ -742,8 +741,7 @@ namespace vBHXH.Frm
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (dlr == DialogResult.Yes)
                 {
-                    var check = this.ClickF5();
-                    if (check)
+                    if (this.ClickF5())
                         MessageBox.Show(MainResource.msgCapNhatThanhCong, MainResource.textCaption, MessageBoxButtons.OK,
                             MessageBoxIcon.Information);
                 }
@@ -799,8 +797,7 @@ namespace vBHXH.Frm
                            MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                             if (dlr == DialogResult.Yes)
                             {
-                                var check = this.ClickF5();
-                                if (check)
+                                if (this.ClickF5())
                                     MessageBox.Show(MainResource.msgCapNhatThanhCong, MainResource.textCaption, MessageBoxButtons.OK,
                                         MessageBoxIcon.Information);
                             }

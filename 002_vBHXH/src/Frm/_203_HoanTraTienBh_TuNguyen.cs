@@ -606,8 +606,7 @@ namespace vBHXH.Frm
         {
             CloseDialog(null);
             // e.Result must hold a bool here. A failing ClickF5 inside DoWork leaves Result unset.
-            bool temp = (bool)e.Result;
-            if (temp) MessageBox.Show(MainResource.msgCapNhatThanhCong, MainResource.textCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            if ((bool)e.Result) MessageBox.Show(MainResource.msgCapNhatThanhCong, MainResource.textCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
         }
         void bgwInsert_DoWork(object sender, DoWorkEventArgs e)

@@ -593,8 +593,7 @@ namespace vBHXH.Frm
 
         private void bgwInsert_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            bool result = (bool)e.Result;
-            if (result)
+            if ((bool)e.Result)
                 MessageBox.Show(MainResource.msgCapNhatThanhCong, MainResource.textCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
@@ -648,8 +647,7 @@ namespace vBHXH.Frm
                         if (_checkkeys) break;
                         if (DialogResult.Yes == MessageBox.Show(MainResource.msgThaydoicapnhat, MainResource.textCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                         {
-                            var result = ClickF5();
-                            if (result)
+                            if (ClickF5())
                                 MessageBox.Show(MainResource.msgCapNhatThanhCong, MainResource.textCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
                         break;
@@ -728,8 +726,7 @@ namespace vBHXH.Frm
             {
                 if (DialogResult.Yes == MessageBox.Show(MainResource.msgThaydoicapnhat, MainResource.textCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {
-                    var result = ClickF5();
-                    if (result)
+                    if (ClickF5())
                         MessageBox.Show(MainResource.msgCapNhatThanhCong, MainResource.textCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }

@@ -841,8 +841,7 @@ namespace vBHXH.Frm
                 if (DialogResult.Yes == MessageBox.Show(MainResource.msgThaydoicapnhat, MainResource.textCaption,
                         MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {
-                    var ok = ClickF5();
-                    if (ok)
+                    if (ClickF5())
                         MessageBox.Show(MainResource.msgCapNhatThanhCong, MainResource.textCaption, MessageBoxButtons.OK,
                             MessageBoxIcon.Information);
                     btnGhi.Focus();

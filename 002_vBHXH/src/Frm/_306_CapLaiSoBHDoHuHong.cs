@@ -786,8 +786,7 @@ namespace vBHXH.Frm
         private void bgwInsert_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             CloseDialog(null);
-            bool result = (bool)e.Result;
-            if (result)
+            if ((bool)e.Result)
                 MessageBox.Show(MainResource.msgCapNhatThanhCong, MainResource.textCaption, MessageBoxButtons.OK,
                         MessageBoxIcon.Asterisk);
         }
@@ -914,8 +913,7 @@ namespace vBHXH.Frm
                         MessageBox.Show(MainResource.msgThaydoicapnhat, MainResource.textCaption,
                             MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {
-                    bool result = ClickF5();
-                    if (result)
+                    if (ClickF5())
                         MessageBox.Show(MainResource.msgCapNhatThanhCong, MainResource.textCaption, MessageBoxButtons.OK,
                             MessageBoxIcon.Asterisk);
                 }
@@ -968,8 +966,7 @@ namespace vBHXH.Frm
                             MessageBox.Show(MainResource.msgThaydoicapnhat, MainResource.textCaption,
                                 MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                         {
-                            bool result = ClickF5();
-                            if (result)
+                            if (ClickF5())
                                 MessageBox.Show(MainResource.msgCapNhatThanhCong, MainResource.textCaption, MessageBoxButtons.OK,
                                     MessageBoxIcon.Asterisk);
                         }

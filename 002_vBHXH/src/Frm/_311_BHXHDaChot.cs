@@ -729,8 +729,7 @@ namespace vBHXH.Frm
                                                          System.Windows.Forms.MessageBoxButtons.YesNo,
                                                          System.Windows.Forms.MessageBoxIcon.Question))
                 {
-                    var b = ClickF5();
-                    if (b)
+                    if (ClickF5())
                         System.Windows.Forms.MessageBox.Show(MainResource.msgCapNhatThanhCong, MainResource.textCaption,
                                                              System.Windows.Forms.MessageBoxButtons.OK,
                                                              System.Windows.Forms.MessageBoxIcon.Asterisk);

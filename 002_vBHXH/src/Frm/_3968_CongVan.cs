@@ -817,8 +817,7 @@ namespace vBHXH.Frm
             {
                 if (ZMessageNotify.YesNoInQuestion(MainResource.msgThaydoicapnhat, MainResource.textCaption) == DialogResult.Yes)
                 {
-                    var b = ClickF5();
-                    if (b)
+                    if (ClickF5())
                     {
                         ZMessageNotify.OkInformation(MainResource.msgCapNhatThanhCong, MainResource.TextCaption);
                     }

@@ -636,8 +636,7 @@ namespace vBHXH.Frm
         {
             // CloseDialog is invoked here without a null check; see SendData_Dinhkem.
             CloseDialog.Invoke(null);
-            bool result = (bool)e.Result;
-            if (result)
+            if ((bool)e.Result)
                 MessageBox.Show(MainResource.msgCapNhatThanhCong, MainResource.textCaption, MessageBoxButtons.OK,
                     MessageBoxIcon.Information);
         }
@@ -750,8 +749,7 @@ namespace vBHXH.Frm
                 if (DialogResult.Yes == MessageBox.Show(MainResource.msgThaydoicapnhat, MainResource.textCaption,
                        MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {
-                    bool value = ClickF5();
-                    if (value)
+                    if (ClickF5())
                         MessageBox.Show(MainResource.msgCapNhatThanhCong, MainResource.textCaption, MessageBoxButtons.OK,
                             MessageBoxIcon.Information);
                 }
@@ -802,8 +800,7 @@ namespace vBHXH.Frm
                             MessageBox.Show(MainResource.msgThaydoicapnhat, MainResource.textCaption,
                                 MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                         {
-                            bool value = ClickF5();
-                            if (value)
+                            if (ClickF5())
                                 MessageBox.Show(MainResource.msgCapNhatThanhCong, MainResource.textCaption,
                                     MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }

@@ -601,8 +601,7 @@ namespace vBHXH.Frm
         {
             CloseDialog(null);
             // Result is cast to bool, so DoWork must have set it.
-            var dt = (bool)e.Result;
-            if (dt)
+            if ((bool)e.Result)
                 MessageBox.Show(MainResource.msgCapNhatThanhCong, MainResource.textCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
         /// <summary>
@@ -711,8 +710,7 @@ namespace vBHXH.Frm
                 // Saving runs only after the user confirms with Yes.
                 if (DialogResult.Yes == MessageBox.Show(MainResource.msgThaydoicapnhat, MainResource.textCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {
-                    var ktr = ClickF5();
-                    if (ktr)
+                    if (ClickF5())
                         MessageBox.Show(MainResource.msgCapNhatThanhCong, MainResource.textCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
@@ -758,8 +756,7 @@ namespace vBHXH.Frm
                             break;
                         if (DialogResult.Yes == System.Windows.Forms.MessageBox.Show(MainResource.msgThaydoicapnhat, MainResource.textCaption, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question))
                         {
-                            var ktr = ClickF5();
-                            if (ktr)
+                            if (ClickF5())
                                 MessageBox.Show(MainResource.msgCapNhatThanhCong, MainResource.textCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
                         break;

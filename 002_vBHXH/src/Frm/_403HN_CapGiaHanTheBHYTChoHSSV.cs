@@ -760,8 +760,7 @@ namespace vBHXH.Frm
                         if (_checkkeys) break;
                         if (DialogResult.Yes == MessageBox.Show(MainResource.msgThaydoicapnhat, MainResource.textCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                         {
-                            var a = ClickF5();
-                            if (a)
+                            if (ClickF5())
                             {
                                 MessageBox.Show(MainResource.msgCapNhatThanhCong, MainResource.textCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             }

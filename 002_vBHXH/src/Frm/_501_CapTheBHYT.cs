@@ -652,8 +652,7 @@ namespace vBHXH.Frm
                 // when ClickF5 reports true.
                 if (DialogResult.Yes == MessageBox.Show(MainResource.msgThaydoicapnhat, MainResource.textCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {
-                    bool valid = ClickF5();
-                    if (valid)
+                    if (ClickF5())
                     {
                         MessageBox.Show(MainResource.msgCapNhatThanhCong, MainResource.textCaption,
                                         MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -836,8 +836,7 @@ namespace vBHXH.Frm
             {
                 if (DialogResult.Yes == MessageBox.Show(MainResource.msgThaydoicapnhat, MainResource.textCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {
-                    var rs = ClickF5();
-                    if (rs)
+                    if (ClickF5())
                     {
                         MessageBox.Show(MainResource.msgCapNhatThanhCong
                                 , MainResource.textCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -732,8 +732,7 @@ namespace vBHXH.Frm
                 if (DialogResult.Yes == MessageBox.Show(MainResource.msgThaydoicapnhat, MainResource.textCaption,
                         MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {
-                    bool b = ClickF5();
-                    if (b)
+                    if (ClickF5())
                     {
                         MessageBox.Show(MainResource.msgCapNhatThanhCong, MainResource.textCaption,
                             MessageBoxButtons.OK,

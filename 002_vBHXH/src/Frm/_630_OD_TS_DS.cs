@@ -841,8 +841,7 @@ namespace vBHXH.Frm
                 // reports true.
                 if (DialogResult.Yes == MessageBox.Show(MainResource.msgThaydoicapnhat, MainResource.textCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {
-                    var result = ClickF5();
-                    if (result)
+                    if (ClickF5())
                     {
                         ZMessageNotify.OkInformation(MainResource.msgCapNhatThanhCong, @"Thông báo");
                     }

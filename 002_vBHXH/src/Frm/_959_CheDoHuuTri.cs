@@ -766,8 +766,7 @@ namespace vBHXH.Frm
                 if (DialogResult.Yes == MessageBox.Show(Resources.msgThaydoicapnhat, Resources.textCaption,
                                                          MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {
-                    bool valued = ClickF5();
-                    if (valued)
+                    if (ClickF5())
                     {
                         ZMessageNotify.OkInformation(Resources.msgCapNhatThanhCong, Resources.textCaption);
                     }

@@ -783,8 +783,7 @@ namespace vBHXH.Frm
                             MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (h == DialogResult.Yes)
                 {
-                    var soton = ClickF5();
-                    if (soton)
+                    if (ClickF5())
                     {
                         MessageBox.Show(MainResource.msgCapNhatThanhCong, MainResource.textCaption,
                             MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -1231,8 +1231,7 @@ namespace vBHXH.Frm
             {
                 if (System.Windows.Forms.DialogResult.Yes == MessageBox.Show(MainResource.msgThaydoicapnhat, MainResource.textCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {
-                    var bRet = ClickF5();
-                    if (bRet)
+                    if (ClickF5())
                     {
                         MessageBox.Show(MainResource.msgCapNhatThanhCong, MainResource.textCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
