@@ -64,30 +64,30 @@ dataTable.Columns.Add("ID", typeof (int));
 DataColumnCollection columns1 = dataTable.Columns;
 PropertyDefault<ns_hosonhansu_DanhGia> nameProps1 = this._mapName;
 DataColumn dataColumn;
-columns1.Add(nameProps1.NameProperty((Expression<Func<ns_hosonhansu_DanhGia, string>>) (t => t.LoaiDanhGia)), typeof (string));
+columns1.Add(nameProps1.NameProperty(t => t.LoaiDanhGia), typeof (string));
 DataColumnCollection columns2 = dataTable.Columns;
 PropertyDefault<ns_hosonhansu_DanhGia> nameProps2 = this._mapName;
 // The column is typed DateTime even though the selector is written as a string expression; only
 // the name is taken from it.
-columns2.Add(nameProps2.NameProperty((Expression<Func<ns_hosonhansu_DanhGia, string>>) (t => t.NgayDanhGia)), typeof (DateTime));
+columns2.Add(nameProps2.NameProperty(t => t.NgayDanhGia), typeof (DateTime));
 DataColumnCollection columns3 = dataTable.Columns;
 PropertyDefault<ns_hosonhansu_DanhGia> nameProps3 = this._mapName;
-columns3.Add(nameProps3.NameProperty((Expression<Func<ns_hosonhansu_DanhGia, string>>) (t => t.DanhGiaChuyenMon)), typeof (string));
+columns3.Add(nameProps3.NameProperty(t => t.DanhGiaChuyenMon), typeof (string));
 DataColumnCollection columns4 = dataTable.Columns;
 PropertyDefault<ns_hosonhansu_DanhGia> nameProps4 = this._mapName;
-columns4.Add(nameProps4.NameProperty((Expression<Func<ns_hosonhansu_DanhGia, string>>) (t => t.DanhGiaDaoDuc)), typeof (string));
+columns4.Add(nameProps4.NameProperty(t => t.DanhGiaDaoDuc), typeof (string));
 DataColumnCollection columns5 = dataTable.Columns;
 PropertyDefault<ns_hosonhansu_DanhGia> nameProps5 = this._mapName;
-columns5.Add(nameProps5.NameProperty((Expression<Func<ns_hosonhansu_DanhGia, string>>) (t => t.DanhGiaKyLuat)), typeof (string));
+columns5.Add(nameProps5.NameProperty(t => t.DanhGiaKyLuat), typeof (string));
 DataColumnCollection columns6 = dataTable.Columns;
 PropertyDefault<ns_hosonhansu_DanhGia> nameProps6 = this._mapName;
-columns6.Add(nameProps6.NameProperty((Expression<Func<ns_hosonhansu_DanhGia, string>>) (t => t.DanhGiaKhac)), typeof (string));
+columns6.Add(nameProps6.NameProperty(t => t.DanhGiaKhac), typeof (string));
 DataColumnCollection columns7 = dataTable.Columns;
 PropertyDefault<ns_hosonhansu_DanhGia> nameProps7 = this._mapName;
-columns7.Add(nameProps7.NameProperty((Expression<Func<ns_hosonhansu_DanhGia, int>>) (t => t.Index)), typeof (int));
+columns7.Add(nameProps7.NameProperty(t => t.Index), typeof (int));
 // Defaults to false so that freshly loaded rows count as unchanged until a cell is edited.
 dataColumn = dataTable.Columns.Add("select", typeof (bool));
-dataColumn.DefaultValue = (object) false;
+dataColumn.DefaultValue = false;
 return dataTable;
 }
 protected override void LoadDetail()
@@ -106,7 +106,7 @@ DataRow row = DataTableProcess.CreateRow<ns_hosonhansu_DanhGia>(table, nsHosonha
 table.Rows.Add(row);
 }
 }
-this.ugDanhSach.DataSource = (object) table;
+this.ugDanhSach.DataSource = table;
 }
 catch (Exception ex)
 {
@@ -125,14 +125,14 @@ try
 this._addOrUpdateList.Clear();
 // Deletions are sent before inserts and updates, using the IDs gathered while removing rows.
 if (this.IdDelete.Count > 0)
-this._iNsHosonhansuDanhGiaService.Delete((IEnumerable<int>) this.IdDelete);
+this._iNsHosonhansuDanhGiaService.Delete(this.IdDelete);
 foreach (DataRow row in ((DataTable) this.ugDanhSach.DataSource).Rows)
 {
 ns_hosonhansu_DanhGia entity = DataTableProcess.CreateEntity<ns_hosonhansu_DanhGia>(row, this._mapName);
 PropertyDefault<ns_hosonhansu_DanhGia> mapName1 = this._mapName;
 // An existing row (ID above zero) is saved only when its "select" flag is set, which happens once
 // a visible cell in that row is edited. Unedited loaded rows are skipped.
-if (ConvertProcess.CastInt(row[mapName1.NameProperty((Expression<Func<ns_hosonhansu_DanhGia, int>>) (t => t.ID))]) > 0 && ConvertProcess.CastBool(row["select"]))
+if (ConvertProcess.CastInt(row[mapName1.NameProperty(t => t.ID)]) > 0 && ConvertProcess.CastBool(row["select"]))
 {
 entity.MaNhanVien = idNhanVien;
 this._addOrUpdateList.Add(entity);
@@ -142,7 +142,7 @@ else
 PropertyDefault<ns_hosonhansu_DanhGia> mapName2 = this._mapName;
 // A row with ID zero or less has not been stored yet, so it is always sent, whether or not it was
 // edited. New and changed rows go out together through Update.
-if (!(ConvertProcess.CastInt(row[mapName2.NameProperty((Expression<Func<ns_hosonhansu_DanhGia, int>>) (t => t.ID))]) > 0))
+if (!(ConvertProcess.CastInt(row[mapName2.NameProperty(t => t.ID)]) > 0))
 {
 entity.MaNhanVien = idNhanVien;
 this._addOrUpdateList.Add(entity);
@@ -178,7 +178,7 @@ UltraGridRow row = this.ugDanhSach.DisplayLayout.Bands[0].AddNew();
 this.SetValueRowInsert(row);
 CellsCollection cells1 = row.Cells;
 PropertyDefault<ns_hosonhansu_DanhGia> mapName1 = this._mapName;
-UltraGridCell cell1 = cells1[mapName1.NameProperty((Expression<Func<ns_hosonhansu_DanhGia, string>>) (t => t.LoaiDanhGia))];
+UltraGridCell cell1 = cells1[mapName1.NameProperty(t => t.LoaiDanhGia)];
 cell1.Activate();
 this.ugDanhSach.PerformAction(UltraGridAction.EnterEditMode);
 }
@@ -195,9 +195,9 @@ CellsCollection cells = row.Cells;
 PropertyDefault<ns_hosonhansu_DanhGia> mapName = this._mapName;
 // ID 0 marks the row as new so that SaveObj inserts it. This runs both from InsertRow and from
 // AfterRowInsert, so a row added straight in the grid gets the same defaults.
-cells[mapName.NameProperty((Expression<Func<ns_hosonhansu_DanhGia, int>>) (t => t.Index))].Value = (object) 0;
-row.Cells["Index"].Value = (object) 0;
-row.Cells["ID"].Value = (object) 0;
+cells[mapName.NameProperty(t => t.Index)].Value = 0;
+row.Cells["Index"].Value = 0;
+row.Cells["ID"].Value = 0;
 }
 public void ResetAttr()
 {
@@ -214,26 +214,26 @@ UltraGridBand band = e.Layout.Bands[0];
 band.Columns["ID"].Hidden = true;
 ColumnsCollection columns1 = band.Columns;
 PropertyDefault<ns_hosonhansu_DanhGia> mapName1 = this._mapName;
-columns1[mapName1.NameProperty((Expression<Func<ns_hosonhansu_DanhGia, int>>) (t => t.Index))].Hidden = true;
+columns1[mapName1.NameProperty(t => t.Index)].Hidden = true;
 band.Columns["Index"].Header.Caption = "Ch\x1ECDn";
 ColumnsCollection columns2 = band.Columns;
 PropertyDefault<ns_hosonhansu_DanhGia> mapName2 = this._mapName;
-columns2[mapName2.NameProperty((Expression<Func<ns_hosonhansu_DanhGia, string>>) (t => t.LoaiDanhGia))].Header.Caption = "Lo\x1EA1i \x111\xE1nh gi\xE1";
+columns2[mapName2.NameProperty(t => t.LoaiDanhGia)].Header.Caption = "Lo\x1EA1i \x111\xE1nh gi\xE1";
 ColumnsCollection columns3 = band.Columns;
 PropertyDefault<ns_hosonhansu_DanhGia> mapName3 = this._mapName;
-columns3[mapName3.NameProperty((Expression<Func<ns_hosonhansu_DanhGia, string>>) (t => t.NgayDanhGia))].Header.Caption = "Ng\xE0y \x111\xE1nh gi\xE1";
+columns3[mapName3.NameProperty(t => t.NgayDanhGia)].Header.Caption = "Ng\xE0y \x111\xE1nh gi\xE1";
 ColumnsCollection columns4 = band.Columns;
 PropertyDefault<ns_hosonhansu_DanhGia> mapName4 = this._mapName;
-columns4[mapName4.NameProperty((Expression<Func<ns_hosonhansu_DanhGia, string>>) (t => t.DanhGiaChuyenMon))].Header.Caption = "\x110\xE1nh gi\xE1 chuy\xEAn m\xF4n";
+columns4[mapName4.NameProperty(t => t.DanhGiaChuyenMon)].Header.Caption = "\x110\xE1nh gi\xE1 chuy\xEAn m\xF4n";
 ColumnsCollection columns5 = band.Columns;
 PropertyDefault<ns_hosonhansu_DanhGia> mapName5 = this._mapName;
-columns5[mapName5.NameProperty((Expression<Func<ns_hosonhansu_DanhGia, string>>) (t => t.DanhGiaDaoDuc))].Header.Caption = "\x110\xE1nh gi\xE1 \x111\x1EA1o \x111\u1EE9c";
+columns5[mapName5.NameProperty(t => t.DanhGiaDaoDuc)].Header.Caption = "\x110\xE1nh gi\xE1 \x111\x1EA1o \x111\u1EE9c";
 ColumnsCollection columns6 = band.Columns;
 PropertyDefault<ns_hosonhansu_DanhGia> mapName6 = this._mapName;
-columns6[mapName6.NameProperty((Expression<Func<ns_hosonhansu_DanhGia, string>>) (t => t.DanhGiaKyLuat))].Header.Caption = "\x110\xE1nh gi\xE1 k\u1EF7 lu\u1EADt";
+columns6[mapName6.NameProperty(t => t.DanhGiaKyLuat)].Header.Caption = "\x110\xE1nh gi\xE1 k\u1EF7 lu\u1EADt";
 ColumnsCollection columns7 = band.Columns;
 PropertyDefault<ns_hosonhansu_DanhGia> mapName7 = this._mapName;
-columns7[mapName7.NameProperty((Expression<Func<ns_hosonhansu_DanhGia, string>>) (t => t.DanhGiaKhac))].Header.Caption = "\x110\xE1nh gi\xE1 kh\xE1c";
+columns7[mapName7.NameProperty(t => t.DanhGiaKhac)].Header.Caption = "\x110\xE1nh gi\xE1 kh\xE1c";
 band.Override.HeaderAppearance.TextHAlign = Infragistics.Win.HAlign.Center;
 band.Override.HeaderAppearance.FontData.Bold = Infragistics.Win.DefaultableBoolean.True;
 band.Columns["Index"].CellActivation = Activation.Disabled;
@@ -241,19 +241,19 @@ band.Columns["Index"].CellAppearance.BackColor = System.Drawing.Color.LightCyan;
 band.Columns["Index"].Width = 40;
 ColumnsCollection columns8 = band.Columns;
 PropertyDefault<ns_hosonhansu_DanhGia> mapName8 = this._mapName;
-columns8[mapName8.NameProperty((Expression<Func<ns_hosonhansu_DanhGia, string>>) (t => t.LoaiDanhGia))].Width = 200;
+columns8[mapName8.NameProperty(t => t.LoaiDanhGia)].Width = 200;
 ColumnsCollection columns9 = band.Columns;
 PropertyDefault<ns_hosonhansu_DanhGia> mapName9 = this._mapName;
-columns9[mapName9.NameProperty((Expression<Func<ns_hosonhansu_DanhGia, string>>) (t => t.DanhGiaDaoDuc))].Width = 200;
+columns9[mapName9.NameProperty(t => t.DanhGiaDaoDuc)].Width = 200;
 ColumnsCollection columns10 = band.Columns;
 PropertyDefault<ns_hosonhansu_DanhGia> mapName10 = this._mapName;
-columns10[mapName10.NameProperty((Expression<Func<ns_hosonhansu_DanhGia, string>>) (t => t.DanhGiaChuyenMon))].Width = 200;
+columns10[mapName10.NameProperty(t => t.DanhGiaChuyenMon)].Width = 200;
 ColumnsCollection columns11 = band.Columns;
 PropertyDefault<ns_hosonhansu_DanhGia> mapName11 = this._mapName;
-columns11[mapName11.NameProperty((Expression<Func<ns_hosonhansu_DanhGia, string>>) (t => t.DanhGiaKyLuat))].Width = 200;
+columns11[mapName11.NameProperty(t => t.DanhGiaKyLuat)].Width = 200;
 ColumnsCollection columns12 = band.Columns;
 PropertyDefault<ns_hosonhansu_DanhGia> mapName12 = this._mapName;
-columns12[mapName12.NameProperty((Expression<Func<ns_hosonhansu_DanhGia, string>>) (t => t.DanhGiaKhac))].Width = 200;
+columns12[mapName12.NameProperty(t => t.DanhGiaKhac)].Width = 200;
 // Fixed headers keep the selection, type, date and professional columns in view while the other
 // columns scroll sideways.
 e.Layout.UseFixedHeaders = true;
@@ -261,13 +261,13 @@ band.Override.FixedHeaderIndicator = Infragistics.Win.UltraWinGrid.FixedHeaderIn
 band.Columns["Index"].Header.Fixed = true;
 ColumnsCollection columns13 = band.Columns;
 PropertyDefault<ns_hosonhansu_DanhGia> mapName13 = this._mapName;
-columns13[mapName13.NameProperty((Expression<Func<ns_hosonhansu_DanhGia, string>>) (t => t.LoaiDanhGia))].Header.Fixed = true;
+columns13[mapName13.NameProperty(t => t.LoaiDanhGia)].Header.Fixed = true;
 ColumnsCollection columns14 = band.Columns;
 PropertyDefault<ns_hosonhansu_DanhGia> mapName14 = this._mapName;
-columns14[mapName14.NameProperty((Expression<Func<ns_hosonhansu_DanhGia, string>>) (t => t.NgayDanhGia))].Header.Fixed = true;
+columns14[mapName14.NameProperty(t => t.NgayDanhGia)].Header.Fixed = true;
 ColumnsCollection columns15 = band.Columns;
 PropertyDefault<ns_hosonhansu_DanhGia> mapName15 = this._mapName;
-columns15[mapName15.NameProperty((Expression<Func<ns_hosonhansu_DanhGia, string>>) (t => t.DanhGiaChuyenMon))].Header.Fixed = true;
+columns15[mapName15.NameProperty(t => t.DanhGiaChuyenMon)].Header.Fixed = true;
 ((UltraGridBase) sender).DisplayLayout.Override.SupportDataErrorInfo = SupportDataErrorInfo.RowsAndCells;
 BaseClass.FixGrid((UltraGrid) sender, true, false);
 }
@@ -293,7 +293,7 @@ private void UgDanhSach_AfterCellUpdate(object sender, CellEventArgs e)
 // as changed.
 if (e.Cell.Column.Key == "Index" || e.Cell == null || (e.Cell.Row.Cells["select"] == null || e.Cell.Column.Hidden) || (bool) e.Cell.Row.Cells["select"].Value)
 return;
-e.Cell.Row.Cells["select"].Value = (object) true;
+e.Cell.Row.Cells["select"].Value = true;
 }
 private void UgDanhSach_AfterRowInsert(object sender, RowEventArgs e)
 {
@@ -322,15 +322,15 @@ this.ultraPanel2.SuspendLayout();
 this.ultraPanel1.ClientArea.SuspendLayout();
 this.ultraPanel1.SuspendLayout();
 this.SuspendLayout();
-this.panel2.Controls.Add((Control) this.ultraPanel2);
-this.panel2.Controls.Add((Control) this.ultraPanel1);
+this.panel2.Controls.Add(this.ultraPanel2);
+this.panel2.Controls.Add(this.ultraPanel1);
 this.panel2.Dock = DockStyle.Fill;
 this.panel2.Location = new System.Drawing.Point(0, 0);
 this.panel2.Margin = new Padding(3, 4, 3, 4);
 this.panel2.Name = "panel2";
 this.panel2.Size = new System.Drawing.Size(524, 201);
 this.panel2.TabIndex = 36;
-this.ultraPanel2.ClientArea.Controls.Add((Control) this.ugDanhSach);
+this.ultraPanel2.ClientArea.Controls.Add(this.ugDanhSach);
 this.ultraPanel2.Dock = DockStyle.Fill;
 this.ultraPanel2.Font = new System.Drawing.Font("Times New Roman", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte) 0);
 this.ultraPanel2.Location = new System.Drawing.Point(0, 41);
@@ -350,15 +350,15 @@ this.ugDanhSach.Name = "ugDanhSach";
 this.ugDanhSach.Size = new System.Drawing.Size(524, 160);
 this.ugDanhSach.TabIndex = 34;
 this.ugDanhSach.InitializeLayout += new InitializeLayoutEventHandler(this.ugDanhSach_InitializeLayout);
-this.ultraPanel1.ClientArea.Controls.Add((Control) this.btXoa);
-this.ultraPanel1.ClientArea.Controls.Add((Control) this.btThemMoi);
+this.ultraPanel1.ClientArea.Controls.Add(this.btXoa);
+this.ultraPanel1.ClientArea.Controls.Add(this.btThemMoi);
 this.ultraPanel1.Dock = DockStyle.Top;
 this.ultraPanel1.Location = new System.Drawing.Point(0, 0);
 this.ultraPanel1.Margin = new Padding(3, 5, 3, 5);
 this.ultraPanel1.Name = "ultraPanel1";
 this.ultraPanel1.Size = new System.Drawing.Size(524, 41);
 this.ultraPanel1.TabIndex = 37;
-appearance1.Image = (object) vBHXH.Properties.Resources.Error;
+appearance1.Image = vBHXH.Properties.Resources.Error;
 this.btXoa.Appearance = appearance1;
 this.btXoa.Enabled = false;
 this.btXoa.Location = new System.Drawing.Point(195, 4);
@@ -368,7 +368,7 @@ this.btXoa.Size = new System.Drawing.Size(180, 30);
 this.btXoa.TabIndex = 1;
 this.btXoa.Text = "\x1EA8n d\xF2ng";
 this.btXoa.Click += new EventHandler(this.btnXoa_Click);
-appearance2.Image = (object) vBHXH.Properties.Resources.Add1;
+appearance2.Image = vBHXH.Properties.Resources.Add1;
 this.btThemMoi.Appearance = appearance2;
 this.btThemMoi.Enabled = false;
 this.btThemMoi.Location = new System.Drawing.Point(3, 4);
@@ -380,7 +380,7 @@ this.btThemMoi.Text = "Th\x1EA1i \x111\xE1nh gi\xE1";
 this.btThemMoi.Click += new EventHandler(this.btnThem_Click);
 this.AutoScaleDimensions = new System.Drawing.SizeF(7f, 17f);
 this.AutoScaleMode = AutoScaleMode.Font;
-this.Controls.Add((Control) this.panel2);
+this.Controls.Add(this.panel2);
 this.Font = new System.Drawing.Font("Times New Roman", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte) 0);
 this.Margin = new Padding(3, 4, 3, 4);
 this.Name = "NS_HSNV_DanhGia";
