@@ -210,8 +210,8 @@ namespace vBHXH.FrmUserControl
                 var hsD02TsMs = _hsD05TSMsSrv.Get(IdRef.ToString()) ?? new hs_D05TS_ms();
                 hsD02TsMs.IdRef = int.Parse(IdRef);
                 hsD02TsMs.Dot = txtDot.Text.Trim();
-                hsD02TsMs.Thang = ((object)txtThang.Value).ToString().ConvertToInt();
-                hsD02TsMs.Nam = ((object)txtNam.Value).ToString().ConvertToInt();
+                hsD02TsMs.Thang = txtThang.Value.ToString().ConvertToInt();
+                hsD02TsMs.Nam = txtNam.Value.ToString().ConvertToInt();
                 if (hsD02TsMs.ID > 0) _hsD05TSMsSrv.Update(hsD02TsMs);
                 else _hsD05TSMsSrv.CreateNew(hsD02TsMs);
             }
@@ -354,8 +354,7 @@ namespace vBHXH.FrmUserControl
         {
             try
             {
-                var result = InsertRow();
-                return result;
+                return InsertRow();
             }
             catch (Exception ex)
             {
@@ -562,7 +561,7 @@ namespace vBHXH.FrmUserControl
                         // CT02 is matched across all editable rows, and the row being checked
                         // counts too. When this error hits, the method stops before the month
                         // check.
-                        if (dt.AsEnumerable().Any(c => c.Field<string>("CT02") == row["CT02"].ToString() && CheckEnumD02TS.IsColumnEdit((object)c.Field<int>("STT")) && CheckEnumD02TS.IsColumnEdit((object)(int)row["STT"])))
+                        if (dt.AsEnumerable().Any(c => c.Field<string>("CT02") == row["CT02"].ToString() && CheckEnumD02TS.IsColumnEdit(c.Field<int>("STT")) && CheckEnumD02TS.IsColumnEdit((int)row["STT"])))
                         {
                             row.SetColumnError(row.Table.Columns["Ma"], TextMessage.MSG_ERROR_DATRUNG);
                             isThanhCong = false;
@@ -1059,7 +1058,7 @@ namespace vBHXH.FrmUserControl
                         // is directly followed by another heading gets a blank editable row. Its
                         // STT is the heading's STT + 1, so the section never ends up without an
                         // input row after a delete.
-                        if (!string.IsNullOrEmpty(((object)row.Cells["STT"].Value).ToString()) && ((D02TSEnum)row.Cells["STT"].Value != D02TSEnum.TangTieuDe && (D02TSEnum)row.Cells["STT"].Value != D02TSEnum.GiamTieuDe && (D02TSEnum)row.Cells["STT"].Value != D02TSEnum.CongTang && (D02TSEnum)row.Cells["STT"].Value != D02TSEnum.CongGiam)
+                        if (!string.IsNullOrEmpty(row.Cells["STT"].Value.ToString()) && ((D02TSEnum)row.Cells["STT"].Value != D02TSEnum.TangTieuDe && (D02TSEnum)row.Cells["STT"].Value != D02TSEnum.GiamTieuDe && (D02TSEnum)row.Cells["STT"].Value != D02TSEnum.CongTang && (D02TSEnum)row.Cells["STT"].Value != D02TSEnum.CongGiam)
                             && !CheckEnumD02TS.IsColumnEdit(ugDanhSach.Rows[row.Index + 1]))
                         {
                             var rowNext = ugDanhSach.DisplayLayout.Bands[0].AddNew();
