@@ -418,8 +418,7 @@ namespace vBHXH.FrmUserControl
         {
             try
             {
-                bool kiemTra = InsertRow();
-                return kiemTra;
+                return InsertRow();
             }
             catch (Exception ex)
             {
@@ -496,7 +495,7 @@ namespace vBHXH.FrmUserControl
                             // This branch needs _tableNhanSu to already hold at least one row. In
                             // practice an earlier heading has already been added, so it is true
                             // for every group except possibly the first.
-                            if (khongXoa && (bool)table.AsEnumerable().Any(c => c.Field<C70AHDP2Enum>("STT") == dsTsEnum) && _tableNhanSu.Rows.Count >= 1)
+                            if (khongXoa && table.AsEnumerable().Any(c => c.Field<C70AHDP2Enum>("STT") == dsTsEnum) && _tableNhanSu.Rows.Count >= 1)
                             {
                                 foreach (DataRow rows in table.AsEnumerable().Where(c => c.Field<C70AHDP2Enum>("STT") == dsTsEnum).CopyToDataTable().Rows)
                                 {
@@ -755,7 +754,7 @@ namespace vBHXH.FrmUserControl
                                     //Trộng Data cũ vào dữ liệu mới.
                                     //Nếu phần đang sét có dl cũ và dữ liệu cũ có dl trong phần đang được đang sét
                                     if (value &&
-                                        (bool)tableOld.AsEnumerable().Any(x => !string.IsNullOrEmpty(x.Field<C70AHDP2Enum>("STT").ToString()) && x.Field<C70AHDP2Enum>("STT") == dsTsEnum) &&
+                                        tableOld.AsEnumerable().Any(x => !string.IsNullOrEmpty(x.Field<C70AHDP2Enum>("STT").ToString()) && x.Field<C70AHDP2Enum>("STT") == dsTsEnum) &&
                                         tableOld.Rows.Count >= 1)
                                     {
                                         foreach (DataRow rows in tableOld.AsEnumerable().Where(x => !string.IsNullOrEmpty(x.Field<C70AHDP2Enum>("STT").ToString()) && x.Field<C70AHDP2Enum>("STT") == dsTsEnum).CopyToDataTable().Rows)
