@@ -128,7 +128,7 @@ namespace vBHXH.FrmUserControl.CV_3968_2021
                             item.ID,
                             item.STT,
                             item.Ten,
-                            (bool)item.TrangThaiChon, 
+                            item.TrangThaiChon, 
                             item.SoLuong == 0 ? "0" : item.SoLuong.ToString(), 
                             item.BangDuLieu, 
                             item.LoaiHienThi, 
