@@ -396,7 +396,7 @@ namespace vBHXH.FrmUserControl.CV_3968_2021
         /// </summary>
         private void loadlistbyNameCbb(UltraCombo combo, string Value)
         {
-            Control control = (Control)combo;
+            Control control = combo;
             if (StatusValueChanged)
             {
                 switch (combo.Name)
