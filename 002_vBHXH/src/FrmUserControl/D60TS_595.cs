@@ -673,7 +673,7 @@ namespace vBHXH.FrmUserControl
         
         void uG_D60TS_CellChange(object sender, CellEventArgs e)
         {
-            if(((Infragistics.Shared.KeyedSubObjectBase)(e.Cell.Column)).Key == "MaTinh_BV")
+            if(e.Cell.Column.Key == "MaTinh_BV")
             {
                 // Changing the province clears the hospital, because hospital choices depend on
                 // the province.
