@@ -30,7 +30,7 @@ namespace vBHXH.FrmUserControl
 			}
 			// The report is rendered only after a filter is chosen, so an unsupported extension
 			// throws before any rendering work is done.
-			exportFilter.Export(((PerpetuumSoft.Reporting.Components.ReportSlot)slot).RenderDocument(), file, false);
+			exportFilter.Export(slot.RenderDocument(), file, false);
 		}
 	}
 }
