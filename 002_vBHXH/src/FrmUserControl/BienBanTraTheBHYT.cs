@@ -820,7 +820,7 @@ namespace vBHXH.FrmUserControl
                                             // so values the user typed are kept.
                                             if (map.Value != mapName.NameProperty(x => x.HoTen))
                                             {
-                                                if (((object)ulgrBBTraThe.Cells[map.Value].Value) == null || ulgrBBTraThe.Cells[map.Value].Value is DBNull || (object)ulgrBBTraThe.Cells[map.Value].Value != null && string.IsNullOrEmpty(ulgrBBTraThe.Cells[map.Value].Value.ToString()))
+                                                if (ulgrBBTraThe.Cells[map.Value].Value == null || ulgrBBTraThe.Cells[map.Value].Value is DBNull || ulgrBBTraThe.Cells[map.Value].Value != null && string.IsNullOrEmpty(ulgrBBTraThe.Cells[map.Value].Value.ToString()))
                                                     ulgrBBTraThe.Cells[map.Value].Value = row.Cells[map.Key].Value;
                                             }
                                             else
