@@ -43,7 +43,7 @@ namespace vBHXH.FrmUserControl
             // An empty table with the right schema is bound before LoadDetail fills it, so
             // InitializeLayout can find every column key; the field initializations above must run
             // before InitializeComponent because it wires the grid events.
-            uG_DinhKem.DataSource = (object)this.GetTable();
+            uG_DinhKem.DataSource = this.GetTable();
             LoadDetail();
         }
 
