@@ -587,8 +587,7 @@ namespace vBHXH.FrmUserControl
             {
 
 
-                bool flag = InsertRow();
-                return flag;
+                return InsertRow();
 
             }
             catch (Exception ex)
