@@ -758,8 +758,7 @@ namespace vBHXH.FrmUserControl
         {
             try
             {
-                var flag = InsertRow();
-                return flag;
+                return InsertRow();
             }
             catch (Exception ex)
             {
