@@ -803,8 +803,7 @@ namespace vBHXH.FrmUserControl
         {
             try
             {
-                var b = InsertRow();
-                return b;
+                return InsertRow();
             }
             catch (Exception ex)
             {
