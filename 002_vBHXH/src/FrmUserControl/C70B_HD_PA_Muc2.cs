@@ -556,8 +556,7 @@ namespace vBHXH.FrmUserControl
         {
             try
             {
-                var result = InsertRow();
-                return result;
+                return InsertRow();
             }
             catch (Exception ex)
             {
