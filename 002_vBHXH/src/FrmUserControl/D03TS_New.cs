@@ -217,8 +217,7 @@ namespace vBHXH.FrmUserControl
 
         public override bool ValidateData()
         {
-            bool kiemtra = false;
-            return kiemtra;
+            return false;
         }
 
         public bool KiemTraTrungNhau(DataTable dt, string value)
