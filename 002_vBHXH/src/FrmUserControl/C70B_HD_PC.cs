@@ -688,10 +688,10 @@ namespace vBHXH.FrmUserControl {
         private void TinhCong(bool editGrid = true) {
             var cel = ugDanhSach.ActiveCell;
             if (!editGrid || cel != null && cel.Column.Key == mapName.NameProperty(c => c.SoTien)) {
-                double omElbevo = 0;
-                double omDaiNgay = 0;
-                double omCUWP = 0;
-                double thaiSan = 0;
+                double congA = 0;
+                double congB = 0;
+                double congC = 0;
+                double tongCong = 0;
                 for (int i = 0; i < _tableNhanSu.Rows.Count; i++) {
                     if (CheckEnumC70.IsColumnEdit(_tableNhanSu.Rows[i])) {
                         var dsTsEnum = (C70Enum) _tableNhanSu.Rows[i]["STT"];
@@ -705,7 +705,7 @@ namespace vBHXH.FrmUserControl {
                             case C70Enum.HTenConOm:
                                 // An empty SoTien counts as 0. Non-numeric text makes double.Parse
                                 // throw.
-                                omElbevo += !string.IsNullOrEmpty(_tableNhanSu.Rows[i][mapName.NameProperty(c => c.SoTien)].ToString())
+                                congA += !string.IsNullOrEmpty(_tableNhanSu.Rows[i][mapName.NameProperty(c => c.SoTien)].ToString())
                                     ? double.Parse(_tableNhanSu.Rows[i][mapName.NameProperty(c => c.SoTien)].ToString())
                                     : 0;
                                 break;
@@ -717,18 +717,18 @@ namespace vBHXH.FrmUserControl {
                             case C70Enum.HTVoSinhCon:
                             case C70Enum.HTHuongTroCap:
                             case C70Enum.HTenBienPhapTranhThai:
-                                omDaiNgay += !string.IsNullOrEmpty(_tableNhanSu.Rows[i][mapName.NameProperty(c => c.SoTien)].ToString())
+                                congB += !string.IsNullOrEmpty(_tableNhanSu.Rows[i][mapName.NameProperty(c => c.SoTien)].ToString())
                                     ? double.Parse(_tableNhanSu.Rows[i][mapName.NameProperty(c => c.SoTien)].ToString())
                                     : 0;
                                 break;
                             default:
-                                omCUWP += !string.IsNullOrEmpty(_tableNhanSu.Rows[i][mapName.NameProperty(c => c.SoTien)].ToString())
+                                congC += !string.IsNullOrEmpty(_tableNhanSu.Rows[i][mapName.NameProperty(c => c.SoTien)].ToString())
                                     ? double.Parse(_tableNhanSu.Rows[i][mapName.NameProperty(c => c.SoTien)].ToString())
                                     : 0;
                                 break;
                         }
 
-                        thaiSan += !string.IsNullOrEmpty(_tableNhanSu.Rows[i][mapName.NameProperty(c => c.SoTien)].ToString())
+                        tongCong += !string.IsNullOrEmpty(_tableNhanSu.Rows[i][mapName.NameProperty(c => c.SoTien)].ToString())
                             ? double.Parse(_tableNhanSu.Rows[i][mapName.NameProperty(c => c.SoTien)].ToString())
                             : 0;
                     }
@@ -736,10 +736,10 @@ namespace vBHXH.FrmUserControl {
                 foreach (DataRow row in _tableNhanSu.Rows) {
                     // A zero total is written as DBNull, so the total cell shows blank instead of
                     // 0.
-                    if(row["STT"].Equals((int) C70Enum.CongA)) row[mapName.NameProperty(c => c.SoTien)] = omElbevo == 0 ? DBNull.Value : (object) omElbevo;
-                    if (row["STT"].Equals((int)C70Enum.CongB)) row[mapName.NameProperty(c => c.SoTien)] = omDaiNgay == 0 ? DBNull.Value : (object)omDaiNgay;
-                    if (row["STT"].Equals((int)C70Enum.CongC)) row[mapName.NameProperty(c => c.SoTien)] = omCUWP == 0 ? DBNull.Value : (object)omCUWP;
-                    if (row["STT"].Equals((int)C70Enum.TongCong)) row[mapName.NameProperty(c => c.SoTien)] = thaiSan == 0 ? DBNull.Value : (object)thaiSan;
+                    if(row["STT"].Equals((int) C70Enum.CongA)) row[mapName.NameProperty(c => c.SoTien)] = congA == 0 ? DBNull.Value : (object) congA;
+                    if (row["STT"].Equals((int)C70Enum.CongB)) row[mapName.NameProperty(c => c.SoTien)] = congB == 0 ? DBNull.Value : (object)congB;
+                    if (row["STT"].Equals((int)C70Enum.CongC)) row[mapName.NameProperty(c => c.SoTien)] = congC == 0 ? DBNull.Value : (object)congC;
+                    if (row["STT"].Equals((int)C70Enum.TongCong)) row[mapName.NameProperty(c => c.SoTien)] = tongCong == 0 ? DBNull.Value : (object)tongCong;
                 }
             }
         }
