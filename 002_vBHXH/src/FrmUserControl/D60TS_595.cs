@@ -685,7 +685,7 @@ namespace vBHXH.FrmUserControl
 
         void uG_D60TS_AfterCellActivate(object sender, EventArgs e)
         {
-            var aV = new ValueList();
+            var emptyList = new ValueList();
             if (uG_D60TS.ActiveCell.Column.Key == "Ma_BV")
             {
                 var temp = uG_D60TS.ActiveCell.Row.Cells[_mapName.NameProperty(c=>c.MaTinh_BV)].Text.ToString();
@@ -693,7 +693,7 @@ namespace vBHXH.FrmUserControl
                 // picked.
                 if(temp == "")
                 {
-                    uG_D60TS.ActiveCell.Row.Cells[_mapName.NameProperty(c => c.Ma_BV)].ValueList = aV;
+                    uG_D60TS.ActiveCell.Row.Cells[_mapName.NameProperty(c => c.Ma_BV)].ValueList = emptyList;
                 }
                 else
                 {
