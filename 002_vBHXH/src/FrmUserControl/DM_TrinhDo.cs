@@ -164,9 +164,9 @@ namespace vBHXH.FrmUserControl
         }
         public override bool ValidateData()
         {
-            var iI = new List<InputType> {InputType.Num, InputType.Num, InputType.Text};
+            var inputTypes = new List<InputType> {InputType.Num, InputType.Num, InputType.Text};
 
-            return ValidateHighlight.UltraGridError(ugDanhSach, iI);
+            return ValidateHighlight.UltraGridError(ugDanhSach, inputTypes);
         }
 
         /// <summary>
