@@ -61,30 +61,16 @@ DataTable dataTable = new DataTable();
 // CreateEntity can match columns to properties by name. ID must stay in the table because SaveObj
 // reads it to tell new rows from stored ones.
 dataTable.Columns.Add("ID", typeof (int));
-DataColumnCollection columns1 = dataTable.Columns;
-PropertyDefault<ns_hosonhansu_DanhGia> nameProps1 = this._mapName;
 DataColumn dataColumn;
-columns1.Add(nameProps1.NameProperty(t => t.LoaiDanhGia), typeof (string));
-DataColumnCollection columns2 = dataTable.Columns;
-PropertyDefault<ns_hosonhansu_DanhGia> nameProps2 = this._mapName;
+dataTable.Columns.Add(this._mapName.NameProperty(t => t.LoaiDanhGia), typeof (string));
 // The column is typed DateTime even though the selector is written as a string expression; only
 // the name is taken from it.
-columns2.Add(nameProps2.NameProperty(t => t.NgayDanhGia), typeof (DateTime));
-DataColumnCollection columns3 = dataTable.Columns;
-PropertyDefault<ns_hosonhansu_DanhGia> nameProps3 = this._mapName;
-columns3.Add(nameProps3.NameProperty(t => t.DanhGiaChuyenMon), typeof (string));
-DataColumnCollection columns4 = dataTable.Columns;
-PropertyDefault<ns_hosonhansu_DanhGia> nameProps4 = this._mapName;
-columns4.Add(nameProps4.NameProperty(t => t.DanhGiaDaoDuc), typeof (string));
-DataColumnCollection columns5 = dataTable.Columns;
-PropertyDefault<ns_hosonhansu_DanhGia> nameProps5 = this._mapName;
-columns5.Add(nameProps5.NameProperty(t => t.DanhGiaKyLuat), typeof (string));
-DataColumnCollection columns6 = dataTable.Columns;
-PropertyDefault<ns_hosonhansu_DanhGia> nameProps6 = this._mapName;
-columns6.Add(nameProps6.NameProperty(t => t.DanhGiaKhac), typeof (string));
-DataColumnCollection columns7 = dataTable.Columns;
-PropertyDefault<ns_hosonhansu_DanhGia> nameProps7 = this._mapName;
-columns7.Add(nameProps7.NameProperty(t => t.Index), typeof (int));
+dataTable.Columns.Add(this._mapName.NameProperty(t => t.NgayDanhGia), typeof (DateTime));
+dataTable.Columns.Add(this._mapName.NameProperty(t => t.DanhGiaChuyenMon), typeof (string));
+dataTable.Columns.Add(this._mapName.NameProperty(t => t.DanhGiaDaoDuc), typeof (string));
+dataTable.Columns.Add(this._mapName.NameProperty(t => t.DanhGiaKyLuat), typeof (string));
+dataTable.Columns.Add(this._mapName.NameProperty(t => t.DanhGiaKhac), typeof (string));
+dataTable.Columns.Add(this._mapName.NameProperty(t => t.Index), typeof (int));
 // Defaults to false so that freshly loaded rows count as unchanged until a cell is edited.
 dataColumn = dataTable.Columns.Add("select", typeof (bool));
 dataColumn.DefaultValue = false;
@@ -129,20 +115,18 @@ this._iNsHosonhansuDanhGiaService.Delete(this.IdDelete);
 foreach (DataRow row in ((DataTable) this.ugDanhSach.DataSource).Rows)
 {
 ns_hosonhansu_DanhGia entity = DataTableProcess.CreateEntity<ns_hosonhansu_DanhGia>(row, this._mapName);
-PropertyDefault<ns_hosonhansu_DanhGia> mapName1 = this._mapName;
 // An existing row (ID above zero) is saved only when its "select" flag is set, which happens once
 // a visible cell in that row is edited. Unedited loaded rows are skipped.
-if (ConvertProcess.CastInt(row[mapName1.NameProperty(t => t.ID)]) > 0 && ConvertProcess.CastBool(row["select"]))
+if (ConvertProcess.CastInt(row[this._mapName.NameProperty(t => t.ID)]) > 0 && ConvertProcess.CastBool(row["select"]))
 {
 entity.MaNhanVien = idNhanVien;
 this._addOrUpdateList.Add(entity);
 }
 else
 {
-PropertyDefault<ns_hosonhansu_DanhGia> mapName2 = this._mapName;
 // A row with ID zero or less has not been stored yet, so it is always sent, whether or not it was
 // edited. New and changed rows go out together through Update.
-if (!(ConvertProcess.CastInt(row[mapName2.NameProperty(t => t.ID)]) > 0))
+if (!(ConvertProcess.CastInt(row[this._mapName.NameProperty(t => t.ID)]) > 0))
 {
 entity.MaNhanVien = idNhanVien;
 this._addOrUpdateList.Add(entity);
@@ -176,10 +160,7 @@ try
 // starts, so the user can type right away.
 UltraGridRow row = this.ugDanhSach.DisplayLayout.Bands[0].AddNew();
 this.SetValueRowInsert(row);
-CellsCollection cells1 = row.Cells;
-PropertyDefault<ns_hosonhansu_DanhGia> mapName1 = this._mapName;
-UltraGridCell cell1 = cells1[mapName1.NameProperty(t => t.LoaiDanhGia)];
-cell1.Activate();
+row.Cells[this._mapName.NameProperty(t => t.LoaiDanhGia)].Activate();
 this.ugDanhSach.PerformAction(UltraGridAction.EnterEditMode);
 }
 catch (Exception ex)
@@ -191,11 +172,9 @@ return true;
 }
 private void SetValueRowInsert(UltraGridRow row)
 {
-CellsCollection cells = row.Cells;
-PropertyDefault<ns_hosonhansu_DanhGia> mapName = this._mapName;
 // ID 0 marks the row as new so that SaveObj inserts it. This runs both from InsertRow and from
 // AfterRowInsert, so a row added straight in the grid gets the same defaults.
-cells[mapName.NameProperty(t => t.Index)].Value = 0;
+row.Cells[this._mapName.NameProperty(t => t.Index)].Value = 0;
 row.Cells["Index"].Value = 0;
 row.Cells["ID"].Value = 0;
 }
@@ -212,62 +191,32 @@ try
 {
 UltraGridBand band = e.Layout.Bands[0];
 band.Columns["ID"].Hidden = true;
-ColumnsCollection columns1 = band.Columns;
-PropertyDefault<ns_hosonhansu_DanhGia> mapName1 = this._mapName;
-columns1[mapName1.NameProperty(t => t.Index)].Hidden = true;
+band.Columns[this._mapName.NameProperty(t => t.Index)].Hidden = true;
 band.Columns["Index"].Header.Caption = "Ch\x1ECDn";
-ColumnsCollection columns2 = band.Columns;
-PropertyDefault<ns_hosonhansu_DanhGia> mapName2 = this._mapName;
-columns2[mapName2.NameProperty(t => t.LoaiDanhGia)].Header.Caption = "Lo\x1EA1i \x111\xE1nh gi\xE1";
-ColumnsCollection columns3 = band.Columns;
-PropertyDefault<ns_hosonhansu_DanhGia> mapName3 = this._mapName;
-columns3[mapName3.NameProperty(t => t.NgayDanhGia)].Header.Caption = "Ng\xE0y \x111\xE1nh gi\xE1";
-ColumnsCollection columns4 = band.Columns;
-PropertyDefault<ns_hosonhansu_DanhGia> mapName4 = this._mapName;
-columns4[mapName4.NameProperty(t => t.DanhGiaChuyenMon)].Header.Caption = "\x110\xE1nh gi\xE1 chuy\xEAn m\xF4n";
-ColumnsCollection columns5 = band.Columns;
-PropertyDefault<ns_hosonhansu_DanhGia> mapName5 = this._mapName;
-columns5[mapName5.NameProperty(t => t.DanhGiaDaoDuc)].Header.Caption = "\x110\xE1nh gi\xE1 \x111\x1EA1o \x111\u1EE9c";
-ColumnsCollection columns6 = band.Columns;
-PropertyDefault<ns_hosonhansu_DanhGia> mapName6 = this._mapName;
-columns6[mapName6.NameProperty(t => t.DanhGiaKyLuat)].Header.Caption = "\x110\xE1nh gi\xE1 k\u1EF7 lu\u1EADt";
-ColumnsCollection columns7 = band.Columns;
-PropertyDefault<ns_hosonhansu_DanhGia> mapName7 = this._mapName;
-columns7[mapName7.NameProperty(t => t.DanhGiaKhac)].Header.Caption = "\x110\xE1nh gi\xE1 kh\xE1c";
+band.Columns[this._mapName.NameProperty(t => t.LoaiDanhGia)].Header.Caption = "Lo\x1EA1i \x111\xE1nh gi\xE1";
+band.Columns[this._mapName.NameProperty(t => t.NgayDanhGia)].Header.Caption = "Ng\xE0y \x111\xE1nh gi\xE1";
+band.Columns[this._mapName.NameProperty(t => t.DanhGiaChuyenMon)].Header.Caption = "\x110\xE1nh gi\xE1 chuy\xEAn m\xF4n";
+band.Columns[this._mapName.NameProperty(t => t.DanhGiaDaoDuc)].Header.Caption = "\x110\xE1nh gi\xE1 \x111\x1EA1o \x111\u1EE9c";
+band.Columns[this._mapName.NameProperty(t => t.DanhGiaKyLuat)].Header.Caption = "\x110\xE1nh gi\xE1 k\u1EF7 lu\u1EADt";
+band.Columns[this._mapName.NameProperty(t => t.DanhGiaKhac)].Header.Caption = "\x110\xE1nh gi\xE1 kh\xE1c";
 band.Override.HeaderAppearance.TextHAlign = Infragistics.Win.HAlign.Center;
 band.Override.HeaderAppearance.FontData.Bold = Infragistics.Win.DefaultableBoolean.True;
 band.Columns["Index"].CellActivation = Activation.Disabled;
 band.Columns["Index"].CellAppearance.BackColor = System.Drawing.Color.LightCyan;
 band.Columns["Index"].Width = 40;
-ColumnsCollection columns8 = band.Columns;
-PropertyDefault<ns_hosonhansu_DanhGia> mapName8 = this._mapName;
-columns8[mapName8.NameProperty(t => t.LoaiDanhGia)].Width = 200;
-ColumnsCollection columns9 = band.Columns;
-PropertyDefault<ns_hosonhansu_DanhGia> mapName9 = this._mapName;
-columns9[mapName9.NameProperty(t => t.DanhGiaDaoDuc)].Width = 200;
-ColumnsCollection columns10 = band.Columns;
-PropertyDefault<ns_hosonhansu_DanhGia> mapName10 = this._mapName;
-columns10[mapName10.NameProperty(t => t.DanhGiaChuyenMon)].Width = 200;
-ColumnsCollection columns11 = band.Columns;
-PropertyDefault<ns_hosonhansu_DanhGia> mapName11 = this._mapName;
-columns11[mapName11.NameProperty(t => t.DanhGiaKyLuat)].Width = 200;
-ColumnsCollection columns12 = band.Columns;
-PropertyDefault<ns_hosonhansu_DanhGia> mapName12 = this._mapName;
-columns12[mapName12.NameProperty(t => t.DanhGiaKhac)].Width = 200;
+band.Columns[this._mapName.NameProperty(t => t.LoaiDanhGia)].Width = 200;
+band.Columns[this._mapName.NameProperty(t => t.DanhGiaDaoDuc)].Width = 200;
+band.Columns[this._mapName.NameProperty(t => t.DanhGiaChuyenMon)].Width = 200;
+band.Columns[this._mapName.NameProperty(t => t.DanhGiaKyLuat)].Width = 200;
+band.Columns[this._mapName.NameProperty(t => t.DanhGiaKhac)].Width = 200;
 // Fixed headers keep the selection, type, date and professional columns in view while the other
 // columns scroll sideways.
 e.Layout.UseFixedHeaders = true;
 band.Override.FixedHeaderIndicator = Infragistics.Win.UltraWinGrid.FixedHeaderIndicator.Button;
 band.Columns["Index"].Header.Fixed = true;
-ColumnsCollection columns13 = band.Columns;
-PropertyDefault<ns_hosonhansu_DanhGia> mapName13 = this._mapName;
-columns13[mapName13.NameProperty(t => t.LoaiDanhGia)].Header.Fixed = true;
-ColumnsCollection columns14 = band.Columns;
-PropertyDefault<ns_hosonhansu_DanhGia> mapName14 = this._mapName;
-columns14[mapName14.NameProperty(t => t.NgayDanhGia)].Header.Fixed = true;
-ColumnsCollection columns15 = band.Columns;
-PropertyDefault<ns_hosonhansu_DanhGia> mapName15 = this._mapName;
-columns15[mapName15.NameProperty(t => t.DanhGiaChuyenMon)].Header.Fixed = true;
+band.Columns[this._mapName.NameProperty(t => t.LoaiDanhGia)].Header.Fixed = true;
+band.Columns[this._mapName.NameProperty(t => t.NgayDanhGia)].Header.Fixed = true;
+band.Columns[this._mapName.NameProperty(t => t.DanhGiaChuyenMon)].Header.Fixed = true;
 ((UltraGridBase) sender).DisplayLayout.Override.SupportDataErrorInfo = SupportDataErrorInfo.RowsAndCells;
 BaseClass.FixGrid((UltraGrid) sender, true, false);
 }
