@@ -292,8 +292,7 @@ namespace vBHXH.FrmUserControl
 			int count = this.ugDanhSach.Rows.Count;
 			UltraGridRow ultraGridRow = this.ugDanhSach.DisplayLayout.Bands[0].AddNew();
 			ultraGridRow.Cells["IdRef"].Value = 0;
-			int num = count + 1;
-			ultraGridRow.Cells["STT"].Value = num;
+			ultraGridRow.Cells["STT"].Value = count + 1;
 			ultraGridRow.Cells["IdRef"].Value = 0;
 			ultraGridRow.Cells["IsAdd"].Value = false;
 			ultraGridRow.Cells["Ma"].Activate();
