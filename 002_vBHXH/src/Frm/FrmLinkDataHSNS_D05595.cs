@@ -24,57 +24,57 @@ namespace vBHXH.Frm
     public class FrmLinkDataHSNS_D05595 : FGiaoDienMau
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string hxq;
+        private string _fileName;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string hxr;
+        private string _tuThang;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string hxs;
+        private string _tienDong;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string hxt;
+        private string _phuongThuc;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string hxu;
+        private string _phuongAn;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string hxv;
+        private string _soThangDong;
         public bool xuattk1 = false;
         public string FileName
         {
-            get { return hxq; }
-            set { hxq = value; }
+            get { return _fileName; }
+            set { _fileName = value; }
         }
 
         public string TuThang
         {
-            get { return hxr; }
-            private set { hxr = value; }
+            get { return _tuThang; }
+            private set { _tuThang = value; }
         }
 
         public string TienDong
         {
-            get { return hxs; }
-            private set { hxs = value; }
+            get { return _tienDong; }
+            private set { _tienDong = value; }
         }
 
         public string PhuongThuc
         {
-            get { return hxt; }
-            private set { hxt = value; }
+            get { return _phuongThuc; }
+            private set { _phuongThuc = value; }
         }
 
         public string PhuongAn
         {
-            get { return hxu; }
-            private set { hxu = value; }
+            get { return _phuongAn; }
+            private set { _phuongAn = value; }
         }
 
         public string SoThangDong
         {
-            get { return hxv; }
-            private set { hxv = value; }
+            get { return _soThangDong; }
+            private set { _soThangDong = value; }
         }
 
         private readonly DataTable _tableNhanSu;
