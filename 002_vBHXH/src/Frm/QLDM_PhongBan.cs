@@ -55,13 +55,13 @@ namespace vBHXH.Frm
             }
         }
         /// <summary>
-        /// Invoke runs jlb synchronously on the UI thread, and the tree loads as part of Load.
+        /// Invoke runs LoadPhongBanControl synchronously on the UI thread, and the tree loads as part of Load.
         /// </summary>
         private void QLDM_NhanSu_Load(object sender, EventArgs e)
         {
             try
             {
-                this.Invoke(new Action(jlb));
+                this.Invoke(new Action(LoadPhongBanControl));
             }
             catch (Exception ex)
             {
@@ -311,7 +311,7 @@ namespace vBHXH.Frm
             this.ResumeLayout(false);
 
         }
-        private void jlb()
+        private void LoadPhongBanControl()
         {
             _usercontrolPB.LoadForm();
         }
