@@ -327,7 +327,7 @@ namespace vBHXH.Frm
             this.ugDanhSach.DisplayLayout.Override.RowSelectorAppearance.FontData.Bold = Infragistics.Win.DefaultableBoolean.True;
 
             // Every DateTime column gets the same dd/MM/yyyy format and mask.
-            var dateColumns = from column in ((Infragistics.Win.UltraWinGrid.UltraGrid)(ugDanhSach)).DisplayLayout.Bands[0].Columns.Cast<Infragistics.Win.UltraWinGrid.UltraGridColumn>()
+            var dateColumns = from column in ugDanhSach.DisplayLayout.Bands[0].Columns.Cast<Infragistics.Win.UltraWinGrid.UltraGridColumn>()
                               select new { column, type = column.DataType } into a
                               where a.type == typeof(DateTime)
                               select a.column;
