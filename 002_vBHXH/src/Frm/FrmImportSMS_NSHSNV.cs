@@ -113,18 +113,18 @@ namespace vBHXH.Frm
         {
             var cells = ultraRow.Cells;
             // tinh noi kham
-            string os = cells[map.NameProperty(x => x.TinhThanhNoiKCB)].Value.ToString();
-                if (!string.IsNullOrEmpty(os.ToString()))
+            string tinhNoiKCB = cells[map.NameProperty(x => x.TinhThanhNoiKCB)].Value.ToString();
+                if (!string.IsNullOrEmpty(tinhNoiKCB.ToString()))
                 {
-                    ultraRow.Cells[map.NameProperty(x => x.NoiKhamChuaBenh)].ValueList = vBHXH.Base.CaseClass.Vlstdm_benhvienByma_tinh(os.ToString());
+                    ultraRow.Cells[map.NameProperty(x => x.NoiKhamChuaBenh)].ValueList = vBHXH.Base.CaseClass.Vlstdm_benhvienByma_tinh(tinhNoiKCB.ToString());
                 }
                 else
                 {
                     vBHXH.Base.CaseClass.GetTinhThanhBenhVien(ultraRow, map.NameProperty(x => x.TinhThanhNoiKCB), map.NameProperty(x => x.NoiKhamChuaBenh));
                 }
             //noi cap
-            var betweenValue = ultraRow.Cells[map.NameProperty(x => x.NoiCap)].Value;
-            if (!string.IsNullOrEmpty(betweenValue.ToString()))
+            var noiCapValue = ultraRow.Cells[map.NameProperty(x => x.NoiCap)].Value;
+            if (!string.IsNullOrEmpty(noiCapValue.ToString()))
             {
                 ultraRow.Cells[map.NameProperty(x => x.NoiCap)].ValueList = vBHXH.Base.CaseClass.VlstTinhsAll();
             }
