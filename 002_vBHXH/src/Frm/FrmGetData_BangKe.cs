@@ -296,8 +296,8 @@ namespace vBHXH.Frm
                     }
                     else if (KeySearch != 0)
                     {
-                        var Muser_Query = listsearch.FirstOrDefault(c => c.Ma_QuanHe == key);
-                        listsearch.Remove(Muser_Query);
+                        var quanHe = listsearch.FirstOrDefault(c => c.Ma_QuanHe == key);
+                        listsearch.Remove(quanHe);
                         if (!(listsearch.Count > 0))
                         {
                             KhongChay = true;

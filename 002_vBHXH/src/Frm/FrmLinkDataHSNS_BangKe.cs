@@ -297,8 +297,8 @@ namespace vBHXH.Frm
                             // Ticking a filtered row removes it from listsearch. When none are
                             // left, every row matching the filter is ticked and the select-all box
                             // is shown as checked.
-                            MoiQuanHe hung = listsearch.FirstOrDefault(c => c.Ma_QuanHe == value);
-                            listsearch.Remove(hung);
+                            MoiQuanHe quanHe = listsearch.FirstOrDefault(c => c.Ma_QuanHe == value);
+                            listsearch.Remove(quanHe);
                             if (!(listsearch.Count > 0))
                             {
                                 KhongChay = true;
@@ -428,16 +428,16 @@ namespace vBHXH.Frm
                 {
                     // With a filter active, select-all ticks only the rows listed in listsearch.
                     // After that the list is cleared because no matching row is left unticked.
-                    foreach(var hung in listsearch)
+                    foreach(var quanHe in listsearch)
                     {
-                        if (!listhsns.Contains(hung.Ma_QuanHe))
+                        if (!listhsns.Contains(quanHe.Ma_QuanHe))
                         {
-                            listhsns.Add(hung.Ma_QuanHe);
-                            PhongBan.Add(hung.Ten_QuanHe);
+                            listhsns.Add(quanHe.Ma_QuanHe);
+                            PhongBan.Add(quanHe.Ten_QuanHe);
                         }
                         foreach(var row in ugDanhSach.Rows)
                         {
-                            if (row.Cells["MNS"].Value != null && row.Cells["MNS"].Value.ToString().Equals(hung.Ma_QuanHe))
+                            if (row.Cells["MNS"].Value != null && row.Cells["MNS"].Value.ToString().Equals(quanHe.Ma_QuanHe))
                             {
                                 row.Cells["Nhập mới"].Value = true;
                                 break;
