@@ -502,7 +502,7 @@ namespace vBHXH.Frm
                 // Cell.Text holds the new state ("True"/"False") before the value is committed, so
                 // it is parsed and written back explicitly.
                 bool check = bool.Parse(e.Cell.Text);
-                string _temp_value = e.Cell.Row.Cells["MaNhanVien"].Value != null ? e.Cell.Row.Cells["MaNhanVien"].Value.ToString() : null;
+                string maNhanVien = e.Cell.Row.Cells["MaNhanVien"].Value != null ? e.Cell.Row.Cells["MaNhanVien"].Value.ToString() : null;
                 UltraGridRow k = e.Cell.Row;
                 if (!check)
                 {
@@ -510,9 +510,9 @@ namespace vBHXH.Frm
                     // Unchecks "select all" without running its bulk untick.
                     KhongChay = true;
                     chball.Checked = false;
-                    if (listhsns.Contains(_temp_value))
+                    if (listhsns.Contains(maNhanVien))
                     {
-                        listhsns.Remove(_temp_value);
+                        listhsns.Remove(maNhanVien);
                         PhongBan.Remove(k.Cells["PhongBan"].Value.ToString());
                     }
 
@@ -531,9 +531,9 @@ namespace vBHXH.Frm
                 {
                     e.Cell.Value = true;
                     var dt = ugDanhSach.DataSource as DataTable;
-                    if (!(listhsns.Contains(_temp_value)))
+                    if (!(listhsns.Contains(maNhanVien)))
                     {
-                        listhsns.Add(_temp_value);
+                        listhsns.Add(maNhanVien);
                         PhongBan.Add(e.Cell.Row.Cells["PhongBan"].Value.ToString());
                     }
                     // Every row of the table is ticked, so "select all" is checked whether or not
@@ -546,8 +546,8 @@ namespace vBHXH.Frm
 
                     else if (KeySearch != 0)
                     {
-                        var temp = listsearch.FirstOrDefault(c => c.Ma_QuanHe == _temp_value);
-                        listsearch.Remove(temp);
+                        var quanHe = listsearch.FirstOrDefault(c => c.Ma_QuanHe == maNhanVien);
+                        listsearch.Remove(quanHe);
                         // Ticking the last unticked match under the filter checks "select all".
                         if (listsearch.Count <= 0)
                         {
