@@ -476,8 +476,8 @@ namespace vBHXH.Frm
 
                             // The count covers every ticked row, including rows ticked before this
                             // filter.
-                            var lst2 = dr.Cells["Xoa"].Value.ToString();
-                            if (lst2.Equals("True"))
+                            var xoa = dr.Cells["Xoa"].Value.ToString();
+                            if (xoa.Equals("True"))
                                 count = count + 1;
 
                         }
@@ -654,8 +654,8 @@ namespace vBHXH.Frm
                     foreach (var dr in ugDanhSach.Rows)
                     {
                         
-                        var lst = dr.Cells["Xoa"].Value.ToString();
-                        if (lst.Equals("True"))
+                        var xoa = dr.Cells["Xoa"].Value.ToString();
+                        if (xoa.Equals("True"))
                             count = count + 1;
                     }
                     lbltongso.Text = count.ToString();
