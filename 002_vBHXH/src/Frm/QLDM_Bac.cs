@@ -163,7 +163,6 @@ namespace vBHXH.Frm
                 bmpError.Dispose();
                 rs.Dispose();
             }
-            bool flag = true;
 
             // The success message shows only when saveObj reports true; on false, nothing is shown
             // here and the caller gets false.
@@ -178,10 +177,9 @@ namespace vBHXH.Frm
 
         public bool ClickF3()
         {
-            bool flag = true;
             if (_usercontrolBac.Xoa())
             {
-                return flag;
+                return true;
             }
             else return false;
         }

@@ -183,7 +183,6 @@ namespace vBHXH.Frm
                 titleBmp.Dispose();
             if (manifestResourceStream != null)
                 manifestResourceStream.Dispose();
-            bool result = true;
             if (_usercontrolBoPhan.saveObj())
             {
                 MessageBox.Show("Lưu dữ liệu thành công !");
@@ -196,14 +195,13 @@ namespace vBHXH.Frm
         [DebuggerNonUserCode()]
         public bool ClickF3()
         {
-            bool result = true;
             // Returns false only when Xoa reports failure. Otherwise it returns true.
             if (!_usercontrolBoPhan.Xoa())
             {
                 return false;
             }
 
-            return result;
+            return true;
         }
 
         [DebuggerNonUserCode()]

@@ -201,7 +201,6 @@ namespace vBHXH.Frm
                 titleBmp.Dispose();
             if (manifestResourceStream != null)
                 manifestResourceStream.Dispose();
-            bool result = true;
             if (_usercontrolChucDanh.saveObj())
             {
                 MessageBox.Show("Lưu dữ liệu thành công !");
@@ -214,14 +213,13 @@ namespace vBHXH.Frm
         [DebuggerNonUserCode()]
         public bool ClickF3()
         {
-            bool result = true;
             // Returns false only when Xoa fails, otherwise true.
             if (!_usercontrolChucDanh.Xoa())
             {
                 return false;
             }
 
-            return result;
+            return true;
         }
 
         [DebuggerNonUserCode()]
