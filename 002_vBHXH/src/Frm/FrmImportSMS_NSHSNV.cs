@@ -710,8 +710,8 @@ namespace vBHXH.Frm
                                 //Phòng ban
                                 if (vBHXH.Utils.ConvertProcess.StrIsNullOrEmpty(ns.MaPhongBan) || ns.PhongBanId == 0)
                                 {
-                                    var _id = row[map.NameProperty(x => x.PhongBanId)].GetType();
-                                    if (_id == typeof(string))
+                                    var phongBanIdType = row[map.NameProperty(x => x.PhongBanId)].GetType();
+                                    if (phongBanIdType == typeof(string))
                                     {
                                         ns.PhongBanId =
                                             int.Parse(row[map.NameProperty(x => x.PhongBanId)].ToString());
