@@ -12,13 +12,13 @@ using Xunit;
 
 namespace vBHXH.Tests.Declarations
 {
-    /// <summary>Issue 33 checked by hand: a value picked from a list cell of 600's forms is taken as the user leaves the cell.</summary>
+    /// <summary>Declarations filled in by hand, as a user does: a value picked from a list cell of 600's forms is taken as the user leaves the cell; the rows typed are saved, signed and sent.</summary>
     [Collection("data")]
-    public class Issue33HandTests : IDisposable
+    public class DeclarationHandEntryTests : IDisposable
     {
         private readonly ScreenHost screens = new ScreenHost();
 
-        public Issue33HandTests()
+        public DeclarationHandEntryTests()
         {
             DataFixture.Init();
             DangNhap.TaiKhoanId = 1;

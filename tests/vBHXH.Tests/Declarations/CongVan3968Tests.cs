@@ -11,14 +11,14 @@ using Xunit;
 
 namespace vBHXH.Tests.Declarations
 {
-    /// <summary>Issue 33, procedure 3968 (codes 030/031): M05A-HSB's lists open and save with their own layouts; the period is signed and sent.</summary>
+    /// <summary>Procedure 3968 (codes 030/031): M05A-HSB's lists open and save with their own layouts; the period is signed and sent.</summary>
     [Collection("data")]
-    public class Issue33CongVan3968Tests : IDisposable
+    public class CongVan3968Tests : IDisposable
     {
         private readonly GatewayReplies gateway = new GatewayReplies("http://127.0.0.1:18083/");
         private readonly System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
 
-        public Issue33CongVan3968Tests()
+        public CongVan3968Tests()
         {
             DataFixture.Init();
             DangNhap.TenTaiKhoan = "demo";
