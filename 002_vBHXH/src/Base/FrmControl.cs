@@ -802,15 +802,15 @@ namespace vBHXH.Base
                 {
                     foreach (var gridRow in grid.Rows)
                     {
-                        // The cast to object makes a null cell value throw at ToString, not return
-                        // an empty string. Cells holding 0 or an empty string mean unsaved rows
+                        // A null cell value throws at ToString rather than giving an empty string.
+                        // Cells holding 0 or an empty string mean unsaved rows
                         // and are skipped.
-                        if (((object)gridRow.Cells[indexColumnId].Value).ToString() == "0"
-                            || string.IsNullOrEmpty(((object)gridRow.Cells[indexColumnId].Value).ToString()))
+                        if (gridRow.Cells[indexColumnId].Value.ToString() == "0"
+                            || string.IsNullOrEmpty(gridRow.Cells[indexColumnId].Value.ToString()))
                         {
                             continue;
                         }
-                        IdDelete.Add(int.Parse(((object)gridRow.Cells[indexColumnId].Value).ToString()));
+                        IdDelete.Add(int.Parse(gridRow.Cells[indexColumnId].Value.ToString()));
                     }
                 }
             }
