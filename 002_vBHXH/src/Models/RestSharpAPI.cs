@@ -31,7 +31,7 @@ namespace vBHXH.Models
                 //Khỏi tạo Request Object
                 var request = new RestRequest(resource, method);
                 request.AddHeader("KeyAPI", CONST.KeyAPI);
-                request.AddParameter("application/json; charset=utf-8", (object)jsonBody, ParameterType.RequestBody);
+                request.AddParameter("application/json; charset=utf-8", jsonBody, ParameterType.RequestBody);
 
                 if (uri.Contains("https://"))
                 {
@@ -67,7 +67,7 @@ namespace vBHXH.Models
             {
                 var request = new RestRequest(resource, method);
                 if (!string.IsNullOrEmpty(jsonBody))
-                    request.AddParameter("application/json; charset=utf-8", (object)jsonBody, ParameterType.RequestBody);
+                    request.AddParameter("application/json; charset=utf-8", jsonBody, ParameterType.RequestBody);
                 if (headerParameters != null)
                     foreach (var h in headerParameters) request.AddHeader(h.Key, h.Value ?? "");
                 if (fileParameters != null)
