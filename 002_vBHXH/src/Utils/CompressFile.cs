@@ -105,8 +105,7 @@ namespace vBHXH.Utils
                 using (System.IO.StringReader reader = new System.IO.StringReader(inputString))
                 using (XmlReader xmlReader = XmlReader.Create(reader, new XmlReaderSettings { DtdProcessing = DtdProcessing.Ignore, XmlResolver = null }))
                 {
-                    var obj = (T)serializer.Deserialize(xmlReader);
-                    return (T)Convert.ChangeType(obj, typeof(T));
+                    return (T)Convert.ChangeType((T)serializer.Deserialize(xmlReader), typeof(T));
                 }
             }
             catch (Exception)
