@@ -257,8 +257,7 @@ namespace vBHXH.FrmHeThong
 						DangNhap.IDCongTy
 					}
 				};
-				string text = RestSharpAPI.ApiCallWithRestSharp(uri, Resources.ApiGetInformation, "", param, null, Method.GET);
-				resultTraCuu resultTraCuu = JsonConvert.DeserializeObject<resultTraCuu>(text);
+				resultTraCuu resultTraCuu = JsonConvert.DeserializeObject<resultTraCuu>(RestSharpAPI.ApiCallWithRestSharp(uri, Resources.ApiGetInformation, "", param, null, Method.GET));
 				// Here "400" from the server means the lookup succeeded. Any other code, or no
 				// result, is shown as "not yet synced".
 				if (resultTraCuu.IsNotNullOrEmpty() && resultTraCuu.code == "400")
@@ -824,8 +823,7 @@ namespace vBHXH.FrmHeThong
 						text
 					}
 				};
-				string text2 = RestSharpAPI.ApiCallWithRestSharp(webUrl, Resources.ApiSynchronize, "", headerParameter, param2, Method.POST, token2);
-				SyncResult syncResult = JsonConvert.DeserializeObject<SyncResult>(text2);
+				SyncResult syncResult = JsonConvert.DeserializeObject<SyncResult>(RestSharpAPI.ApiCallWithRestSharp(webUrl, Resources.ApiSynchronize, "", headerParameter, param2, Method.POST, token2));
 				// The server is told the sync happened only after the upload reports success.
 				// appSize is the byte length of the uploaded zip.
 				if (syncResult.IsNotNullOrEmpty() && syncResult.ResultCode == SyncCode.Success)
@@ -853,8 +851,7 @@ namespace vBHXH.FrmHeThong
 					{
 						// The result of the user check is passed as the auth token for the confirm
 						// call.
-						string text5 = RestSharpAPI.ApiCallWithRestSharp(uri, Resources.ApiSynchronizeconfirm, JsonConvert.SerializeObject(synchronize), null, null, Method.POST, resultAPI?.result);
-						resultTraCuu resultTraCuu = JsonConvert.DeserializeObject<resultTraCuu>(text5);
+						resultTraCuu resultTraCuu = JsonConvert.DeserializeObject<resultTraCuu>(RestSharpAPI.ApiCallWithRestSharp(uri, Resources.ApiSynchronizeconfirm, JsonConvert.SerializeObject(synchronize), null, null, Method.POST, resultAPI?.result));
 						if (resultTraCuu.IsNotNullOrEmpty() && resultTraCuu.code == "400")
 						{
 							ZMessageNotify.Ok(string.Format(Resources.FrmSynchronize_btnDongBo_Click_Đã_thành_công_đồng_bộ_lên_Cloud__Mọi_thiết_bị_đã_đăng_nhập_sẽ_truy_cập_và_được_dùng_chung_bộ_dữ_liệu_này_, webUrl), Resources.Message);
