@@ -937,16 +937,14 @@ namespace vBHXH.FrmHeThong
 				}
 				string[] files = Directory.GetFiles(path, Resources.Image_Tif);
 				string[] files2 = Directory.GetFiles(path, Resources.Image_Png);
-				string[] array = files2;
-				foreach (string text2 in array)
+				foreach (string text2 in files2)
 				{
 					if (text2.Contains(Resources.summoi) || text2.Contains(Resources.erroi) || text2.Contains(Resources.warningoi) || text2.Contains(Resources.questionoi))
 					{
 						File.Delete(text2);
 					}
 				}
-				string[] array2 = files;
-				foreach (string text3 in array2)
+				foreach (string text3 in files)
 				{
 					if (text3.Contains(Resources.summoi) || text3.Contains(Resources.erroi) || text3.Contains(Resources.warningoi) || text3.Contains(Resources.questionoi))
 					{
