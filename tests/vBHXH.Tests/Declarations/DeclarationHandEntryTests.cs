@@ -133,19 +133,20 @@ namespace vBHXH.Tests.Declarations
             Signing.TestCertificate.Ensure();
             DataFixture.TemplateBesideProgram("Mau_05A_HSB.docx");
             DataFixture.TemplateBesideProgram("DNHDKCB_CV3968.docx");
-            DangNhap.TenTaiKhoan = "demo"; DangNhap.MatKhau = "123456"; DangNhap.IDCongTy = "DVHAND";
-            DangNhap.ThongTinCongTy = new thongtincongty { ID = "DVHAND", MaDonVi = "TA0158", MaSoThue = "0100000000", TenCongTy = "Công ty thử nghiệm", GoiSanPham = 0, ThanhPhoId = "01", MaCoQuan = "01001" };
+            // A unit of its own: the periods the other tests of this class save for DVHAND stay out of its list.
+            DangNhap.TenTaiKhoan = "demo"; DangNhap.MatKhau = "123456"; DangNhap.IDCongTy = "DVHAND3968";
+            DangNhap.ThongTinCongTy = new thongtincongty { ID = "DVHAND3968", MaDonVi = "TA0158", MaSoThue = "0100000000", TenCongTy = "Công ty thử nghiệm", GoiSanPham = 0, ThanhPhoId = "01", MaCoQuan = "01001" };
             var forms = IoC.Resolve<IdanhsachhosoService>();
             var periods = new[] { 1, 2 }.Select(dot =>
             {
-                var kk = new kykekhai { Dot = dot, Thang = 11, Nam = 2026, Loai = 39681, CongTyId = "DVHAND", TaiKhoanId = 1, Ten = "Đợt " + dot };
+                var kk = new kykekhai { Dot = dot, Thang = 11, Nam = 2026, Loai = 39681, CongTyId = "DVHAND3968", TaiKhoanId = 1, Ten = "Đợt " + dot };
                 kk.ID = IoC.Resolve<IkykekhaiService>().Add_KyKeKhai(kk);
                 forms.Add_danhsachhoso(new danhsachhoso { RefID = kk.ID, STT = "2", Ten = "Danh sách đề nghị", BangDuLieu = DeclarationScreenTests.Res("txtDNHDKCB"), TrangThaiChon = true });
                 IoC.Resolve<Ihs_DNHDKCBService>().AddOrUpdate(new hs_DNHDKCB { IdRef = kk.ID, SoYTe = "Sở Y tế Hà Nội", CoSoKcb = "Phòng khám An Bình", CongVanSo = "12/CV", GiayPhepHd = "GP-01", NgayCapPhep = "05/06/2020", Diachi = "2 Hàng Bài", Matinh = "01", Mahuyen = "001", Maxa = "00001", NamDeNghi = "2026", ThuTruong = "Trần Văn Bình" });
                 return kk;
             }).ToList();
             var cert = vBHXHSig.Signer.GetCertificate(IntPtr.Zero);
-            string registered = Gateway.GatewayCallerTests.Registered("DVHAND", "TA0158", cert);
+            string registered = Gateway.GatewayCallerTests.Registered("DVHAND3968", "TA0158", cert);
             using (var gateway = new Gateway.GatewayReplies("http://127.0.0.1:18083/") { Reply = call => call.StartsWith("DM_SYNC_SER_INFO") ? registered : "<ERRCODE>0</ERRCODE><SOHOSO>HS001111</SOHOSO>" })
             {
                 var list = Gateway.GatewayCallerTests.List();
