@@ -261,10 +261,10 @@ namespace vBHXH.FrmUserControl
 			ultraPanel2 = new Infragistics.Win.Misc.UltraPanel();
 			((System.ComponentModel.ISupportInitialize)ugDanhSach).BeginInit();
 			ultraPanel1.ClientArea.SuspendLayout();
-			((System.Windows.Forms.Control)ultraPanel1).SuspendLayout();
+			ultraPanel1.SuspendLayout();
 			ultraPanel2.ClientArea.SuspendLayout();
-			((System.Windows.Forms.Control)ultraPanel2).SuspendLayout();
-			((System.Windows.Forms.Control)this).SuspendLayout();
+			ultraPanel2.SuspendLayout();
+			this.SuspendLayout();
 			ugDanhSach.DisplayLayout.CaptionVisible = Infragistics.Win.DefaultableBoolean.False;
 			ugDanhSach.DisplayLayout.Override.WrapHeaderText = Infragistics.Win.DefaultableBoolean.True;
 			ugDanhSach.DisplayLayout.ScrollBounds = Infragistics.Win.UltraWinGrid.ScrollBounds.ScrollToFill;
@@ -277,8 +277,8 @@ namespace vBHXH.FrmUserControl
 			((System.Windows.Forms.Control)(object)ugDanhSach).Size = new System.Drawing.Size(651, 443);
 			((System.Windows.Forms.Control)(object)ugDanhSach).TabIndex = 34;
 			ugDanhSach.InitializeLayout += new Infragistics.Win.UltraWinGrid.InitializeLayoutEventHandler(ugDanhSach_InitializeLayout);
-			ultraPanel1.ClientArea.Controls.Add((System.Windows.Forms.Control)btXoa);
-			ultraPanel1.ClientArea.Controls.Add((System.Windows.Forms.Control)btThemMoi);
+			ultraPanel1.ClientArea.Controls.Add(btXoa);
+			ultraPanel1.ClientArea.Controls.Add(btThemMoi);
 			((System.Windows.Forms.Control)(object)ultraPanel1).Dock = System.Windows.Forms.DockStyle.Top;
 			((System.Windows.Forms.Control)(object)ultraPanel1).Location = new System.Drawing.Point(0, 0);
 			((System.Windows.Forms.Control)(object)ultraPanel1).Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
@@ -305,27 +305,27 @@ namespace vBHXH.FrmUserControl
 			((System.Windows.Forms.Control)(object)btThemMoi).TabIndex = 0;
 			((System.Windows.Forms.Control)(object)btThemMoi).Text = "Thêm mới";
 			((System.Windows.Forms.Control)(object)btThemMoi).Click += new System.EventHandler(btnThem_Click);
-			ultraPanel2.ClientArea.Controls.Add((System.Windows.Forms.Control)ugDanhSach);
+			ultraPanel2.ClientArea.Controls.Add(ugDanhSach);
 			((System.Windows.Forms.Control)(object)ultraPanel2).Dock = System.Windows.Forms.DockStyle.Fill;
 			((System.Windows.Forms.Control)(object)ultraPanel2).Location = new System.Drawing.Point(0, 41);
 			((System.Windows.Forms.Control)(object)ultraPanel2).Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 			((System.Windows.Forms.Control)(object)ultraPanel2).Name = "ultraPanel2";
 			((System.Windows.Forms.Control)(object)ultraPanel2).Size = new System.Drawing.Size(651, 443);
 			((System.Windows.Forms.Control)(object)ultraPanel2).TabIndex = 38;
-			((System.Windows.Forms.ContainerControl)this).AutoScaleDimensions = new System.Drawing.SizeF(7f, 17f);
-			((System.Windows.Forms.ContainerControl)this).AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			((Control)this).Controls.Add((System.Windows.Forms.Control)(object)ultraPanel2);
-			((Control)this).Controls.Add((System.Windows.Forms.Control)(object)ultraPanel1);
-			((Control)this).Font = new System.Drawing.Font("Times New Roman", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-			((Control)this).Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
-			((Control)this).Name = "NS_HSNV_ThietBi";
-			((Control)this).Size = new System.Drawing.Size(651, 484);
+			this.AutoScaleDimensions = new System.Drawing.SizeF(7f, 17f);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.Controls.Add((System.Windows.Forms.Control)(object)ultraPanel2);
+			this.Controls.Add((System.Windows.Forms.Control)(object)ultraPanel1);
+			this.Font = new System.Drawing.Font("Times New Roman", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+			this.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+			this.Name = "NS_HSNV_ThietBi";
+			this.Size = new System.Drawing.Size(651, 484);
 			((System.ComponentModel.ISupportInitialize)ugDanhSach).EndInit();
 			ultraPanel1.ClientArea.ResumeLayout(false);
-			((Control)ultraPanel1).ResumeLayout(false);
+			ultraPanel1.ResumeLayout(false);
 			ultraPanel2.ClientArea.ResumeLayout(false);
-			((Control)ultraPanel2).ResumeLayout(false);
-			((Control)this).ResumeLayout(false);
+			ultraPanel2.ResumeLayout(false);
+			this.ResumeLayout(false);
 		}
 	}
 }
