@@ -356,10 +356,10 @@ namespace vBHXH.FrmUserControl.QD_636
             // Every row with a saved ID above zero is queued for deletion. IDs already in the list
             // are skipped, so calling this twice adds no duplicates. The grid is then emptied.
             foreach (var item in ugDanhSach.Rows.AsEnumerable().Where(o =>
-                ((object)o.Cells[_mapName.Name(x => x.ID)].Value).IsNotNullOrEmpty() &&
-                ConvertProcess.ToInt((object)o.Cells[_mapName.Name(x => x.ID)].Value) > 0))
+                o.Cells[_mapName.Name(x => x.ID)].Value.IsNotNullOrEmpty() &&
+                ConvertProcess.ToInt(o.Cells[_mapName.Name(x => x.ID)].Value) > 0))
             {
-                if (!ListPVSDelete.Exists(o => o.ID.Equals(ConvertProcess.ToInt((object)item.Cells[_mapName.Name(x => x.ID)].Value))))
+                if (!ListPVSDelete.Exists(o => o.ID.Equals(ConvertProcess.ToInt(item.Cells[_mapName.Name(x => x.ID)].Value))))
                 {
                     // The member map is recreated here. The SaveDetail and ChangeData paths add an
                     // IdRef entry to their own maps, and a fresh map keeps such entries out of
@@ -621,7 +621,7 @@ namespace vBHXH.FrmUserControl.QD_636
                         return;
                     dr[_mapName.NameProperty(o => o.HoTen)] = hsns.HovaTen.IsNotNullOrEmpty() ? hsns.HovaTen : string.Empty; // CBNV HỌ VÀ TÊN
                     if (hsns.NgaySinh.IsNotNullOrEmpty())
-                        dr[_mapName.NameProperty(o => o.Tuoi)] = DateTime.Now.Year - ((DateTime)(hsns.NgaySinh.ConvertStringToDateTime())).Year; // TUOI
+                        dr[_mapName.NameProperty(o => o.Tuoi)] = DateTime.Now.Year - hsns.NgaySinh.ConvertStringToDateTime().Year; // TUOI
                     dr[_mapName.NameProperty(o => o.GioiTinh)] = hsns.GioiTinh.IsNotNullOrEmpty() ? hsns.GioiTinh.ToString() : string.Empty; // GIOI TINH
                     dr[_mapName.NameProperty(o => o.DanToc)] = hsns.DanToc.IsNotNullOrEmpty() ? hsns.DanToc.ToString() : string.Empty; // DAN TOC
                     dr[_mapName.NameProperty(o => o.SoTheBHYT)] = hsns.SoTheBHYT.IsNotNullOrEmpty() ? hsns.SoTheBHYT : string.Empty; // SO THE BHYT
@@ -705,7 +705,7 @@ namespace vBHXH.FrmUserControl.QD_636
             {
                 // Only the first grid row with a matching Ma receives the new IdC70A.
                 var rows = ugDanhSach.Rows.AsEnumerable().Where(o =>
-                    ((object)o.Cells[_mapName.NameProperty(x => x.Ma)].Value).ToString().Equals(Ma));
+                    o.Cells[_mapName.NameProperty(x => x.Ma)].Value.ToString().Equals(Ma));
                 foreach (var item in rows)
                 {
                     item.Cells[_mapName.NameProperty(x => x.IdC70A)].Value = IdC70;
@@ -812,7 +812,7 @@ namespace vBHXH.FrmUserControl.QD_636
                         ugDanhSach.ActiveCell.Row.Cells[_mapName.NameProperty(o => o.Ma_BV)].ValueList = vlstm_benhvien;
                     else
                     {
-                        dmBenhVien = CaseClass.Lstdm_benhviens.Where(o => o.ma_tinh == ((object)ugDanhSach.ActiveCell.Row.Cells[_mapName.NameProperty(x => x.MaTinh_BV)].Value).ToString()).ToList();
+                        dmBenhVien = CaseClass.Lstdm_benhviens.Where(o => o.ma_tinh == ugDanhSach.ActiveCell.Row.Cells[_mapName.NameProperty(x => x.MaTinh_BV)].Value.ToString()).ToList();
                         ugDanhSach.ActiveCell.Row.Cells[_mapName.NameProperty(o => o.Ma_BV)].ValueList = CaseClass.GetVlstdm_benhvienAlls2(dmBenhVien);
                     }
                     break;
@@ -991,7 +991,7 @@ namespace vBHXH.FrmUserControl.QD_636
                     // skipped by the string check, so the bool cast cannot fail on it. The keys
                     // listed above never count as edits, which stops Stt numbering and the IsSave
                     // write itself from marking a row dirty.
-                    if (!string.IsNullOrEmpty(((object)e.Cell.Row.Cells["IsSave"].Value).ToString()) && !(bool)((object)e.Cell.Row.Cells["IsSave"].Value) && key != _mapName.NameProperty(o => o.Ma))
+                    if (!string.IsNullOrEmpty(e.Cell.Row.Cells["IsSave"].Value.ToString()) && !(bool)e.Cell.Row.Cells["IsSave"].Value && key != _mapName.NameProperty(o => o.Ma))
                     {
                         e.Cell.Row.Cells["IsSave"].Value = true;
                     }
