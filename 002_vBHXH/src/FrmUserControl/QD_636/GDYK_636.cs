@@ -245,7 +245,7 @@ namespace vBHXH.FrmUserControl.QD_636
                 {
                     _mapName = new PropertyDefault<hs_GDYK_636>(); ;
                     DataRow drow = ((DataRowView)ugDanhSach.Rows[item.Index].ListObject).Row;
-                    hs_GDYK_636 Map = (hs_GDYK_636)DataTableProcess.CreateEntity<hs_GDYK_636>(drow, _mapName);
+                    hs_GDYK_636 Map = DataTableProcess.CreateEntity<hs_GDYK_636>(drow, _mapName);
                     ListPVSDelete.Add(Map);
                 }
             }
@@ -287,7 +287,7 @@ namespace vBHXH.FrmUserControl.QD_636
                         mapValue.Add(m => m.IdRef, int.Parse(IdRef));
                         // IsEditRowKey is excluded from the entity mapping because it is a
                         // grid-only flag; it is read from the row separately just below.
-                        hs_GDYK_636 Map = (hs_GDYK_636)DataTableProcess.CreateEntity<hs_GDYK_636>(o, mapValue, new string[] { null, IsEditRowKey });
+                        hs_GDYK_636 Map = DataTableProcess.CreateEntity<hs_GDYK_636>(o, mapValue, new string[] { null, IsEditRowKey });
                         // A combo choice stores the numeric enum value in the cell. It is replaced
                         // by the enum description before saving, so the stored value is the text,
                         // and free text that does not parse is kept as typed.
@@ -432,7 +432,7 @@ namespace vBHXH.FrmUserControl.QD_636
                         {
                             _mapName = new PropertyDefault<hs_GDYK_636>();
                             _mapName.Add(e => e.IdRef, int.Parse(IdRef));
-                            hs_GDYK_636 Map = (hs_GDYK_636)DataTableProcess.CreateEntity<hs_GDYK_636>(row, _mapName);
+                            hs_GDYK_636 Map = DataTableProcess.CreateEntity<hs_GDYK_636>(row, _mapName);
                             ListPVSDelete.Add(Map);
                             _table.Rows.Remove(row);
                         }

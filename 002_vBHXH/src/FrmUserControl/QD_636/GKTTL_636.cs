@@ -657,8 +657,8 @@ namespace vBHXH.FrmUserControl.QD_636
             e.Layout.Override.HeaderClickAction = HeaderClickAction.SortSingle;
             band.Columns[_mapName.NameProperty(c => c.Ma)].CellActivation = Activation.NoEdit;
             BaseClass.FixGrid((UltraGrid)sender, false, false);
-            ((HeaderBase)band.Columns[_mapName.NameProperty(c => c.Ma)].Header).Fixed = true;
-            ((HeaderBase)band.Columns[_mapName.NameProperty(c => c.HoTen)].Header).Fixed = true;
+            band.Columns[_mapName.NameProperty(c => c.Ma)].Header.Fixed = true;
+            band.Columns[_mapName.NameProperty(c => c.HoTen)].Header.Fixed = true;
             band.Override.FixedHeaderIndicator = FixedHeaderIndicator.Button;
             // The default sort is by IdSort ascending, which keeps the band order from SaoChep.
             band.SortedColumns.Add(_mapName.NameProperty(c => c.IdSort), false);

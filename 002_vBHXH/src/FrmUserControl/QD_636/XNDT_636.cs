@@ -144,7 +144,7 @@ namespace vBHXH.FrmUserControl.QD_636
                 // form always edits a single claim row.
                 dtViec.Rows.Add(dt.Rows[0].ItemArray);
                 ugDanhSach.DataSource = dtViec;
-                ((UltraGrid)ugDanhSach).Rows[0].IsCardCompressed = false;
+                ugDanhSach.Rows[0].IsCardCompressed = false;
             }
         }
 
