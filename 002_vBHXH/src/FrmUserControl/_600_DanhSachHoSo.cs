@@ -67,8 +67,8 @@ namespace vBHXH.FrmUserControl
             LstDanhMucHs = new List<TrangThaiHoSo>();
             _idPhieuGiaoNhan = "";
             _event = null;
-            lstLoai = new List<int>() { ((int)SystemConfigTypeKeys.key_loaituyenmoi_taomoi), ((int)SystemConfigTypeKeys.key_loaituyenmoi_thaydoi), ((int)SystemConfigTypeKeys.key_loaituyenmoi_tamngung), ((int)SystemConfigTypeKeys.key_loaituyenmoi_tieptuc)};
-            lstLoaiDinhKem = new List<int>() { ((int)SystemConfigTypeKeys.ID_Group_MauKetNoi_ListTSCam), ((int)SystemConfigTypeKeys.ID_Group_MauKetNoi_ListTSKhongKetNoi)};
+            lstLoai = new List<int>() { SystemConfigTypeKeys.key_loaituyenmoi_taomoi, SystemConfigTypeKeys.key_loaituyenmoi_thaydoi, SystemConfigTypeKeys.key_loaituyenmoi_tamngung, SystemConfigTypeKeys.key_loaituyenmoi_tieptuc};
+            lstLoaiDinhKem = new List<int>() { SystemConfigTypeKeys.ID_Group_MauKetNoi_ListTSCam, SystemConfigTypeKeys.ID_Group_MauKetNoi_ListTSKhongKetNoi};
             InitializeComponent();
 
             _hosoSrv = IoC.Resolve<IhosoService>();
@@ -132,8 +132,8 @@ namespace vBHXH.FrmUserControl
                                     row.Cells[("LinkGen1")].Value.ToString());
                             }
 
-                        if (khaibaotbh != null && (khaibaotbh.Loai == (int)SystemConfigTypeKeys.ID_Group_MauKetNoi_ListTSCam
-                            || khaibaotbh.Loai == (int)SystemConfigTypeKeys.ID_Group_MauKetNoi_ListTSKhongKetNoi))
+                        if (khaibaotbh != null && (khaibaotbh.Loai == SystemConfigTypeKeys.ID_Group_MauKetNoi_ListTSCam
+                            || khaibaotbh.Loai == SystemConfigTypeKeys.ID_Group_MauKetNoi_ListTSKhongKetNoi))
                             lbdDinhKem.Visible = true;
                         else
                             lbdDinhKem.Visible = false;
@@ -292,7 +292,7 @@ namespace vBHXH.FrmUserControl
                     CT7 = Frm.DangNhap.TaiKhoanId.ToString(),
                     CT8 = "",
                     CT9 = "-1",
-                    CT2 = ((int)SystemConfigTypeKeys.TrangThaiHoSo_NVTao).ToString()
+                    CT2 = SystemConfigTypeKeys.TrangThaiHoSo_NVTao.ToString()
                 };
 
                 // Commits any pending cell edit so the value being typed is included in the save.
@@ -594,11 +594,11 @@ namespace vBHXH.FrmUserControl
             // Opens the embedded spreadsheet template that matches the asset-list filing type. Any
             // other type does nothing.
             var khaibaotbh = _ikykekhaiService.ThongTinKykekhai(int.Parse(IdRef));
-            if (ConvertProcess.IsNotNullOrEmpty(khaibaotbh) && khaibaotbh.Loai == (int)SystemConfigTypeKeys.ID_Group_MauKetNoi_ListTSCam)
+            if (ConvertProcess.IsNotNullOrEmpty(khaibaotbh) && khaibaotbh.Loai == SystemConfigTypeKeys.ID_Group_MauKetNoi_ListTSCam)
             {
                 vBHXH.Utils.FormatProcess.SaveAndRunFileEmbedded("ExcelListTaiSanCam.xlsx", SystemConfigTypeKeys.tenFix, "ExcelListTaiSanCam.xlsx", null);
             }
-            else if (ConvertProcess.IsNotNullOrEmpty(khaibaotbh) && khaibaotbh.Loai == (int)SystemConfigTypeKeys.ID_Group_MauKetNoi_ListTSKhongKetNoi)
+            else if (ConvertProcess.IsNotNullOrEmpty(khaibaotbh) && khaibaotbh.Loai == SystemConfigTypeKeys.ID_Group_MauKetNoi_ListTSKhongKetNoi)
             {
                 vBHXH.Utils.FormatProcess.SaveAndRunFileEmbedded("ExcelListTaisanKhongGanKetNoi.xlsx", SystemConfigTypeKeys.tenFix, "ExcelListTaisanKhongGanKetNoi.xlsx", null);
             }
