@@ -335,14 +335,14 @@ namespace vBHXH.FrmUserControl
 
                 // Rows that name a data table, other than attachment rows, pass that table name in
                 // lower case to the host.
-                if (ConvertProcess.StrNotNullOrEmpty(((object) e.Cell.Row.Cells["BangDuLieu"].Value).ToString().ToLower())
-                    && !((object) e.Cell.Row.Cells["BangDuLieu"].Value).ToString().ToLower()
+                if (ConvertProcess.StrNotNullOrEmpty(e.Cell.Row.Cells["BangDuLieu"].Value.ToString().ToLower())
+                    && !e.Cell.Row.Cells["BangDuLieu"].Value.ToString().ToLower()
                         .StartsWith(MainResource.txths_attachfile))
                 {
                     // The first tick on the row for any period shows a notice; tichchon flips on
                     // each change, so the notice appears on every other change.
                     if (uG_DanhMucHS.ActiveCell.Column.Key == "TrangThaiChon" &&
-                        ((object) uG_DanhMucHS.ActiveCell.Row.Cells["BangDuLieu"].Value).ToString()
+                        uG_DanhMucHS.ActiveCell.Row.Cells["BangDuLieu"].Value.ToString()
                         .Equals(sdconstant.DmTuKhoa.form._950_HoSoChotBHXH_NhapXuLy.DOT_BAT_KY))
                     {
                         if (tichchon == 0)
@@ -352,12 +352,12 @@ namespace vBHXH.FrmUserControl
                         tichchon = tichchon == 0 ? 1 : 0;
                     }
                     CheckHoSo.Invoke(sender, checksign,
-                        ((object) e.Cell.Row.Cells["BangDuLieu"].Value).ToString().ToLower());
+                        e.Cell.Row.Cells["BangDuLieu"].Value.ToString().ToLower());
                 }
-                else if (((object) e.Cell.Row.Cells["BangDuLieu"].Value).ToString().ToLower()
+                else if (e.Cell.Row.Cells["BangDuLieu"].Value.ToString().ToLower()
                     .StartsWith(MainResource.txths_attachfile))
                 {
-                    CheckHoSo.Invoke(sender, checksign, MainResource.txths_attachfile, ((object)e.Cell.Row.Cells["Ten2"].Value).ToString(), ((object)e.Cell.Row.Cells["BoSung1"].Value).ToString());
+                    CheckHoSo.Invoke(sender, checksign, MainResource.txths_attachfile, e.Cell.Row.Cells["Ten2"].Value.ToString(), e.Cell.Row.Cells["BoSung1"].Value.ToString());
                 }
                 // The quantity cell is visible only while its row is ticked.
                 uG_DanhMucHS.Rows[uG_DanhMucHS.ActiveRow.Index].Cells[4].Hidden = !checksign;
