@@ -64,7 +64,7 @@ namespace vBHXH.FrmUserControl.QD_595_9999
                             // GetValue(null) reads the key's default (unnamed) value, which is
                             // expected to hold the executable path.
                             string text = (string)registryKey2.OpenSubKey(name).OpenSubKey(tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(1308164)).OpenSubKey(tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(1308178)).OpenSubKey(tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(1308190))
-                                .GetValue((string)null);
+                                .GetValue(null);
                             if (string.IsNullOrEmpty(text))
                             {
                                 continue;
@@ -76,7 +76,7 @@ namespace vBHXH.FrmUserControl.QD_595_9999
                             viewerApplication.Executable = text;
                             // The display name is the per-application key's default value; it may
                             // be null, and such entries are dropped when buttons are built.
-                            viewerApplication.Name = (string)registryKey2.OpenSubKey(name).GetValue((string)null);
+                            viewerApplication.Name = (string)registryKey2.OpenSubKey(name).GetValue(null);
                             list2.Add(viewerApplication);
                         }
                     }
@@ -119,7 +119,7 @@ namespace vBHXH.FrmUserControl.QD_595_9999
                             if (appKeyC != null)
                             {
                                 string text = (string)appKeyC
-                                    .GetValue((string)null);
+                                    .GetValue(null);
                                 if (string.IsNullOrEmpty(text))
                                 {
                                     continue;
@@ -127,7 +127,7 @@ namespace vBHXH.FrmUserControl.QD_595_9999
                                 text = text.Trim(tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(955474).ToCharArray());
                                 ViewerApplication viewerApplication = new ViewerApplication();
                                 viewerApplication.Executable = text;
-                                viewerApplication.Name = (string)appKey.GetValue((string)null);
+                                viewerApplication.Name = (string)appKey.GetValue(null);
                                 list.Add(viewerApplication);
                             }
                         }
@@ -151,7 +151,7 @@ namespace vBHXH.FrmUserControl.QD_595_9999
                             if (userKeyC != null)
                             {
                                 string text2 = (string)userKeyC
-                                    .GetValue((string)null);
+                                    .GetValue(null);
                                 if (string.IsNullOrEmpty(text2))
                                 {
                                     continue;
@@ -159,7 +159,7 @@ namespace vBHXH.FrmUserControl.QD_595_9999
                                 text2 = text2.Trim(tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(955474).ToCharArray());
                                 ViewerApplication viewerApplication2 = new ViewerApplication();
                                 viewerApplication2.Executable = text2;
-                                viewerApplication2.Name = (string)userKey.GetValue((string)null);
+                                viewerApplication2.Name = (string)userKey.GetValue(null);
                                 list.Add(viewerApplication2);
                             }
                         }
