@@ -67,7 +67,7 @@ namespace vBHXH.FrmUserControl
         {
             try
             {
-                kykekhai fdItem = (kykekhai)_ikykekhaiService.Getbykey(int.Parse(IdRef));
+                kykekhai fdItem = _ikykekhaiService.Getbykey(int.Parse(IdRef));
                 var listAllNS = _nsHosonhansuSrv.Get_Alls(ThongTinCongTy.ID);
                 // When the service returns null, _nhansu keeps its previous value.
                 if (listAllNS != null)

@@ -360,7 +360,7 @@ namespace vBHXH.FrmUserControl
                 // replaced, every saved row (ID > 0) of the current grid is queued in IdDelete and
                 // removed only on the next save.
                 if (khongXoa)
-                    dt.Merge((DataTable)ListItemOld);
+                    dt.Merge(ListItemOld);
                 else
                 {
                     foreach (DataRow item in ListItemOld.Rows)
@@ -564,7 +564,7 @@ namespace vBHXH.FrmUserControl
                 if (e.Cell.Column.Key == mapName.NameProperty(p => p.Tinh))
                 {
                     Infragistics.Win.ValueList vList = (Infragistics.Win.ValueList)e.Cell.ValueListResolved;
-                    Infragistics.Win.ValueListItem item = (Infragistics.Win.ValueListItem)vList.SelectedItem;
+                    Infragistics.Win.ValueListItem item = vList.SelectedItem;
                     object value = item.DataValue;
                     // The hospital is cleared whenever a province is picked, because the hospital
                     // list is then narrowed to that province and the old value may not be in it.

@@ -366,11 +366,11 @@ namespace vBHXH.FrmUserControl
                 // Only the Status checkbox column, index 3, reports changes to the host.
                 if (e.Cell.Column.Index != 3) return;
                 var checkState = false;
-                if (StringComparer.OrdinalIgnoreCase.Equals((object)e.Cell.Column.Index, (object)3))
+                if (StringComparer.OrdinalIgnoreCase.Equals(e.Cell.Column.Index, 3))
                 {
                     checkState = Boolean.Parse(e.Cell.Text);
                 }
-                else if (StringComparer.OrdinalIgnoreCase.Equals((object)e.Cell.Column.Index, (object)4))
+                else if (StringComparer.OrdinalIgnoreCase.Equals(e.Cell.Column.Index, 4))
                 {
                     checkState = true;
                 }
