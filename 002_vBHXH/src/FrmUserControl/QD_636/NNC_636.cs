@@ -19,29 +19,29 @@ namespace vBHXH.FrmUserControl.QD_636
     public class NNC_636 : FunctionControlHasGrid
     {
         /// <summary>Keys of the grid's columns, in the order GetTable adds them; each column's caption is its key and number.</summary>
-        private static class SQL
+        private static class ColName
         {
-            public const string srnkSTTC70A = "STT";
-            public const string srnkBHXHCaption = "STT";
-            public const string srnkBHXHCaption2 = "";
-            public const string srnkBHXH = "Check";
-            public const string srnkCheDo = "Ma";
-            public const string szHoTen = "SoTrichLuc";
-            public const string szHinhThuc = "NoiCapTrichLuc";
-            public const string szTyLe = "TenChaNuoi";
-            public const string szCap = "SoCMND_ChaNuoi";
-            public const string szNoiCap = "TenMeNuoi";
-            public const string sznkNgayCap = "SoCMND_MeNuoi";
-            public const string sznkChucVu = "TenConNuoi";
-            public const string sznkChucDanh = "NgaySinhConNuoi";
-            public const string snkChucNang = "NoiDKNhanNuoi";
-            public const string szTuChuLuong = "SoQuyetDinh";
-            public const string snkChucVuBHXH = "TrichLucTuSoDK";
-            public const string snkChucDanhBHXH = "NgayNhanCon";
+            public const string STT = "STT";
+            public const string CaptionPrefix = "STT";
+            public const string CaptionSuffix = "";
+            public const string Check = "Check";
+            public const string Ma = "Ma";
+            public const string SoTrichLuc = "SoTrichLuc";
+            public const string NoiCapTrichLuc = "NoiCapTrichLuc";
+            public const string TenChaNuoi = "TenChaNuoi";
+            public const string SoCMND_ChaNuoi = "SoCMND_ChaNuoi";
+            public const string TenMeNuoi = "TenMeNuoi";
+            public const string SoCMND_MeNuoi = "SoCMND_MeNuoi";
+            public const string TenConNuoi = "TenConNuoi";
+            public const string NgaySinhConNuoi = "NgaySinhConNuoi";
+            public const string NoiDKNhanNuoi = "NoiDKNhanNuoi";
+            public const string SoQuyetDinh = "SoQuyetDinh";
+            public const string TrichLucTuSoDK = "TrichLucTuSoDK";
+            public const string NgayNhanCon = "NgayNhanCon";
         }
         /// <summary>Columns of the parent C70A row.</summary>
         private static class CatalogColName { public const string Code = "Ma"; public const string IdC70A = "IdC70A"; public const string IdSort = "IdSort"; }
-        private static class MenuGrid { public const string srnkFile = "NNC"; }
+        private static class MenuGrid { public const string TabKey = "NNC"; }
         /// <summary>Code groups that order the rows (IdSort blocks).</summary>
         private const string HoNgheo = "C73A";
         private const string HoCanNgheo = "C73B";
@@ -277,7 +277,7 @@ namespace vBHXH.FrmUserControl.QD_636
                         {
                             var r = DataTableProcess.CreateRow(_table, item);
                             // Freshly loaded rows start as unchanged.
-                            r[SQL.srnkBHXH] = false;
+                            r[ColName.Check] = false;
                             _table.Rows.Add(r);
                         }
                     }
@@ -311,7 +311,7 @@ namespace vBHXH.FrmUserControl.QD_636
             _table = (DataTable)ugDanhSach.DataSource;
             try
             {
-                // Only rows with ID > 0 and the srnkBHXH flag set are updated. Rows with ID <= 0
+                // Only rows with ID > 0 and the Check flag set are updated. Rows with ID <= 0
                 // are inserted. Rows that are saved and unchanged are skipped entirely.
                 if (_table.Rows.Count > 0)
                 {
@@ -319,8 +319,8 @@ namespace vBHXH.FrmUserControl.QD_636
                     {
                         var map = new PropertyDefault<hs_NNC_636>();
                         map.Add(k => k.IdRef, int.Parse(IdRef));
-                        var hs_ = DataTableProcess.CreateEntity<hs_NNC_636>(dr, map, null, SQL.srnkBHXH);
-                        if (hs_.ID > 0 && (bool)dr[SQL.srnkBHXH])
+                        var hs_ = DataTableProcess.CreateEntity<hs_NNC_636>(dr, map, null, ColName.Check);
+                        if (hs_.ID > 0 && (bool)dr[ColName.Check])
                         {
                             ListUpdate.Add(hs_);
                         }
@@ -350,7 +350,7 @@ namespace vBHXH.FrmUserControl.QD_636
                 if (ListInsert != null) _DTService.AddUpdateDelete(ListInsert, IdDelete);
 
                 // Reloading after the save picks up the IDs assigned to inserted rows and clears
-                // the srnkBHXH flags. Without it, a second save would insert the same rows again.
+                // the Check flags. Without it, a second save would insert the same rows again.
                 LoadDetail();
             }
             catch (Exception ex)
@@ -373,51 +373,51 @@ namespace vBHXH.FrmUserControl.QD_636
             var c = table.Columns.Add(_mapName.NameProperty(k => k.ID), typeof(int));
             // New rows default to ID 0, which SaveDetail treats as an insert.
             c.DefaultValue = 0;
-            c = table.Columns.Add(SQL.srnkSTTC70A, typeof(string));
-            c.Caption = SQL.srnkBHXHCaption + (++WrapHeaderCount).ToString() + SQL.srnkBHXHCaption2;
+            c = table.Columns.Add(ColName.STT, typeof(string));
+            c.Caption = ColName.CaptionPrefix + (++WrapHeaderCount).ToString() + ColName.CaptionSuffix;
 
             c = table.Columns.Add(_mapName.NameProperty(k => k.Ma), typeof(string));
-            c.Caption = SQL.srnkCheDo + (++WrapHeaderCount).ToString() + SQL.srnkBHXHCaption2;
+            c.Caption = ColName.Ma + (++WrapHeaderCount).ToString() + ColName.CaptionSuffix;
 
             c = table.Columns.Add(_mapName.NameProperty(k => k.SoTrichLuc), typeof(string));
-            c.Caption = SQL.szHoTen + (++WrapHeaderCount).ToString() + SQL.srnkBHXHCaption2;
+            c.Caption = ColName.SoTrichLuc + (++WrapHeaderCount).ToString() + ColName.CaptionSuffix;
 
             c = table.Columns.Add(_mapName.NameProperty(k => k.NoiCapTrichLuc), typeof(string));
-            c.Caption = SQL.szHinhThuc + (++WrapHeaderCount).ToString() + SQL.srnkBHXHCaption2;
+            c.Caption = ColName.NoiCapTrichLuc + (++WrapHeaderCount).ToString() + ColName.CaptionSuffix;
 
             c = table.Columns.Add(_mapName.NameProperty(k => k.TenChaNuoi), typeof(string));
-            c.Caption = SQL.szTyLe + (++WrapHeaderCount).ToString() + SQL.srnkBHXHCaption2;
+            c.Caption = ColName.TenChaNuoi + (++WrapHeaderCount).ToString() + ColName.CaptionSuffix;
 
             c = table.Columns.Add(_mapName.NameProperty(k => k.SoCMND_ChaNuoi), typeof(string));
-            c.Caption = SQL.szCap + (++WrapHeaderCount).ToString() + SQL.srnkBHXHCaption2;
+            c.Caption = ColName.SoCMND_ChaNuoi + (++WrapHeaderCount).ToString() + ColName.CaptionSuffix;
 
             c = table.Columns.Add(_mapName.NameProperty(k => k.TenMeNuoi), typeof(string));
-            c.Caption = SQL.szNoiCap + (++WrapHeaderCount).ToString() + SQL.srnkBHXHCaption2;
+            c.Caption = ColName.TenMeNuoi + (++WrapHeaderCount).ToString() + ColName.CaptionSuffix;
 
             c = table.Columns.Add(_mapName.NameProperty(k => k.SoCMND_MeNuoi), typeof(string));
-            c.Caption = SQL.sznkNgayCap + (++WrapHeaderCount).ToString() + SQL.srnkBHXHCaption2;
+            c.Caption = ColName.SoCMND_MeNuoi + (++WrapHeaderCount).ToString() + ColName.CaptionSuffix;
 
             c = table.Columns.Add(_mapName.NameProperty(k => k.TenConNuoi), typeof(string));
-            c.Caption = SQL.sznkChucVu + (++WrapHeaderCount).ToString() + SQL.srnkBHXHCaption2;
+            c.Caption = ColName.TenConNuoi + (++WrapHeaderCount).ToString() + ColName.CaptionSuffix;
 
             c = table.Columns.Add(_mapName.NameProperty(k => k.NgaySinhConNuoi), typeof(DateTime));
-            c.Caption = SQL.sznkChucDanh + (++WrapHeaderCount).ToString() + SQL.srnkBHXHCaption2;
+            c.Caption = ColName.NgaySinhConNuoi + (++WrapHeaderCount).ToString() + ColName.CaptionSuffix;
 
             c = table.Columns.Add(_mapName.NameProperty(k => k.NoiDKNhanNuoi), typeof(string));
-            c.Caption = SQL.snkChucNang + (++WrapHeaderCount).ToString() + SQL.srnkBHXHCaption2;
+            c.Caption = ColName.NoiDKNhanNuoi + (++WrapHeaderCount).ToString() + ColName.CaptionSuffix;
 
             c = table.Columns.Add(_mapName.NameProperty(k => k.SoQuyetDinh), typeof(string));
-            c.Caption = SQL.szTuChuLuong + (++WrapHeaderCount).ToString() + SQL.srnkBHXHCaption2;
+            c.Caption = ColName.SoQuyetDinh + (++WrapHeaderCount).ToString() + ColName.CaptionSuffix;
 
             c = table.Columns.Add(_mapName.NameProperty(k => k.TrichLucTuSoDK), typeof(DateTime));
-            c.Caption = SQL.snkChucVuBHXH + (++WrapHeaderCount).ToString() + SQL.srnkBHXHCaption2;
+            c.Caption = ColName.TrichLucTuSoDK + (++WrapHeaderCount).ToString() + ColName.CaptionSuffix;
 
             c = table.Columns.Add(_mapName.NameProperty(k => k.NgayNhanCon), typeof(DateTime));
-            c.Caption = SQL.snkChucDanhBHXH + (++WrapHeaderCount).ToString() + SQL.srnkBHXHCaption2;
+            c.Caption = ColName.NgayNhanCon + (++WrapHeaderCount).ToString() + ColName.CaptionSuffix;
 
             c = table.Columns.Add(_mapName.NameProperty(k => k.IdC70A), typeof(string));
 
-            c = table.Columns.Add(SQL.srnkBHXH, typeof(bool));
+            c = table.Columns.Add(ColName.Check, typeof(bool));
             // New rows start with the dirty flag cleared.
             c.DefaultValue = false;
 
@@ -439,7 +439,7 @@ namespace vBHXH.FrmUserControl.QD_636
             // RefressSort.
             foreach (UltraGridRow row in ugDanhSach.Rows)
             {
-                row.Cells[SQL.srnkSTTC70A].Value = ++iRow;
+                row.Cells[ColName.STT].Value = ++iRow;
             }
         }
 
@@ -463,7 +463,7 @@ namespace vBHXH.FrmUserControl.QD_636
                         ListPVSDelete.Remove(index);
                         IdDelete.Remove(index.ID);
                         // A restored row is marked as changed, so edits made before it was removed are saved.
-                        row[SQL.srnkBHXH] = true;
+                        row[ColName.Check] = true;
                     }
                     else
                     {
@@ -471,7 +471,7 @@ namespace vBHXH.FrmUserControl.QD_636
                         row[_mapName.NameProperty(o => o.IdC70A)] = IdC70;
                         row[_mapName.NameProperty(o => o.IdSort)] = IdSort;
                         // A brand-new row has ID 0, so it is inserted whatever the flag says.
-                        row[SQL.srnkBHXH] = true;
+                        row[ColName.Check] = true;
                     }
                     _table.Rows.Add(row);
                 }
@@ -549,7 +549,7 @@ namespace vBHXH.FrmUserControl.QD_636
                         var r = DataTableProcess.CreateRow(_table, item);
                         // The flag stays false because the row is new (ID 0) and will be inserted
                         // anyway.
-                        r[SQL.srnkBHXH] = false;
+                        r[ColName.Check] = false;
                         _table.Rows.Add(r);
                     }
                 }
@@ -566,9 +566,9 @@ namespace vBHXH.FrmUserControl.QD_636
             row.SetColumnError(key, "");
             switch (key)
             {
-                case SQL.szHoTen:
-                case SQL.szHinhThuc:
-                case SQL.sznkNgayCap:
+                case ColName.SoTrichLuc:
+                case ColName.NoiCapTrichLuc:
+                case ColName.SoCMND_MeNuoi:
                     if (ConvertProcess.IsNullOrEmpty(row[key]))
                     {
                         row.SetColumnError(key, AlertResource.Warning_RequiredField);
@@ -581,7 +581,7 @@ namespace vBHXH.FrmUserControl.QD_636
                     }
                     break;
                 // This field is required only when TrichLucTuSoDK has a value.
-                case SQL.szTyLe:
+                case ColName.TenChaNuoi:
                     if (ConvertProcess.IsNullOrEmpty(row[key]) && ConvertProcess.IsNotNullOrEmpty(row[_mapName.NameProperty(k => k.TrichLucTuSoDK)]))
                     {
                         row.SetColumnError(key, AlertResource.Warning_RequiredField);
@@ -589,15 +589,15 @@ namespace vBHXH.FrmUserControl.QD_636
                     }
                     break;
                 // This field is required only when SoQuyetDinh has a value.
-                case SQL.sznkChucVu:
+                case ColName.TenConNuoi:
                     if (ConvertProcess.IsNullOrEmpty(row[key]) && ConvertProcess.IsNotNullOrEmpty(row[_mapName.NameProperty(k => k.SoQuyetDinh)]))
                     {
                         row.SetColumnError(key, AlertResource.Warning_RequiredField);
                         return true;
                     }
                     break;
-                case SQL.szCap:
-                case SQL.szNoiCap:
+                case ColName.SoCMND_ChaNuoi:
+                case ColName.TenMeNuoi:
                     if (ConvertProcess.IsNullOrEmpty(row[key]))
                     {
                         row.SetColumnError(key, AlertResource.Warning_RequiredField);
@@ -647,7 +647,7 @@ namespace vBHXH.FrmUserControl.QD_636
             // compressed card; row 0 is expanded.
             if (IsWrapRowInGrid)
             {
-                band.Columns[SQL.srnkSTTC70A].Hidden = true;
+                band.Columns[ColName.STT].Hidden = true;
                 band.Columns[_mapName.NameProperty(k => k.Ma)].Hidden = true;
                 AutoWrapRow(ugDanhSach, 2, 0, 280);
                 if (ugDanhSach.Rows.Count > 0)
@@ -659,17 +659,17 @@ namespace vBHXH.FrmUserControl.QD_636
         private void ugDanhSach_AfterCellUpdate(object sender, CellEventArgs e)
         {
             var key = e.Cell.Column.Key;
-            if (key != SQL.srnkBHXH && key != CatalogColName.Code.ToString() && key != SQL.srnkSTTC70A)
+            if (key != ColName.Check && key != CatalogColName.Code.ToString() && key != ColName.STT)
             {
-                // srnkBHXH acts as a dirty flag, and SaveDetail only updates rows where it is
+                // Check acts as a dirty flag, and SaveDetail only updates rows where it is
                 // true. Editing any data cell sets the flag. The flag column, the Code column and
                 // the numbering column are excluded, so renumbering or setting the flag itself
                 // does not mark a row as changed.
-                if (!string.IsNullOrEmpty(e.Cell.Row.Cells[SQL.srnkBHXH].Value.ToString()) && !(bool)e.Cell.Row.Cells[SQL.srnkBHXH].Value)
+                if (!string.IsNullOrEmpty(e.Cell.Row.Cells[ColName.Check].Value.ToString()) && !(bool)e.Cell.Row.Cells[ColName.Check].Value)
                 {
                     if (key != _mapName.NameProperty(k => k.Ma))
                     {
-                        e.Cell.Row.Cells[SQL.srnkBHXH].Value = true;
+                        e.Cell.Row.Cells[ColName.Check].Value = true;
                     }
                 }
             }
@@ -682,7 +682,7 @@ namespace vBHXH.FrmUserControl.QD_636
                 {
                     ValidateRow(drow, InputValidate, AlertResource.Waring_RowHasError);
                 }
-                OnTabError(MenuGrid.srnkFile, drow.HasErrors);
+                OnTabError(MenuGrid.TabKey, drow.HasErrors);
             }
         }
         #endregion
