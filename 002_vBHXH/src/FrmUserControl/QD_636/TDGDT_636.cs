@@ -22,8 +22,8 @@ namespace vBHXH.FrmUserControl.QD_636
         /// <summary>Keys of the grid's bookkeeping columns, of the parent C70A row's columns and of this tab.</summary>
         private static class ColName
         {
-            public const string idSort = "ID";
-            public const string LFIColumnName = "STT";
+            public const string IdCol = "ID";
+            public const string SttCol = "STT";
             public const string CheckToDelete = "Check";
             public const string C70AColumnName = "IdC70A";
             public const string FARColumnName = "IdC70A";
@@ -375,10 +375,10 @@ namespace vBHXH.FrmUserControl.QD_636
             #region
            int i = 0;
             DataTable dt = new DataTable();
-            dt.Columns.Add(ColName.idSort, typeof(int)).DefaultValue = 0;
+            dt.Columns.Add(ColName.IdCol, typeof(int)).DefaultValue = 0;
 
             DataColumn c;
-            c = dt.Columns.Add(ColName.LFIColumnName, typeof(string)); c.Caption = "[7." + (++i) + "]";
+            c = dt.Columns.Add(ColName.SttCol, typeof(string)); c.Caption = "[7." + (++i) + "]";
 
              c = dt.Columns.Add(_mapName.NameProperty(x => x.Ma), typeof(string)); c.Caption = "[8." + (++i) + "]";
             c = dt.Columns.Add(_mapName.NameProperty(x => x.TenVoNMTH), typeof(string)); c.Caption = "[9." + (++i) + "]"; //"Họ và tên vợ";
@@ -412,14 +412,14 @@ namespace vBHXH.FrmUserControl.QD_636
             int i = 0;
             foreach (var row in this.ugDanhSach.Rows)
             {
-                row.Cells[ColName.LFIColumnName].Value = ++i;
+                row.Cells[ColName.SttCol].Value = ++i;
             }
         }
         public override void ChangeData(DataRow drow, bool check, int type = 0)
         {
             string Ma = drow["Ma"].ToString();
             string IdC70 = drow[ColName.C70AColumnName].ToString();
-            string IdSort = drow[ColName.idSort].ToString();
+            string IdSort = drow[ColName.IdCol].ToString();
             if (type == 0)
             {
                 this.ugDanhSach.UpdateData();
@@ -620,7 +620,7 @@ namespace vBHXH.FrmUserControl.QD_636
             {
                 // Card mode hides the row number and Ma and uncompresses the first card, so at
                 // least one row must be bound at that point.
-                this.ugDanhSach.DisplayLayout.Bands[0].Columns[ColName.LFIColumnName].Hidden = true;
+                this.ugDanhSach.DisplayLayout.Bands[0].Columns[ColName.SttCol].Hidden = true;
                 this.ugDanhSach.DisplayLayout.Bands[0].Columns[_mapName.NameProperty(x => x.Ma)].Hidden = true;
                 AutoWrapRow(ugDanhSach, 2, 0, 280);
                 this.ugDanhSach.Rows[0].IsCardCompressed = false;
@@ -634,7 +634,7 @@ namespace vBHXH.FrmUserControl.QD_636
                 case ColName.CheckToDelete:
 
                 case "Ma":
-                case ColName.LFIColumnName:
+                case ColName.SttCol:
                     break;
                 default:
                     // Editing any data column flags the row as changed. An empty value on the flag

@@ -22,8 +22,8 @@ namespace vBHXH.FrmUserControl.QD_636
         /// <summary>Keys of the grid's bookkeeping columns and the heading's prefix.</summary>
         private static class AppData
         {
-            public const string SttCol = "ID";
-            public const string HasUpdate = "STT";
+            public const string IdCol = "ID";
+            public const string SttCol = "STT";
             public const string IsUpdate = "Check";
             public const string Title3 = "Đợt ";
         }
@@ -357,11 +357,11 @@ namespace vBHXH.FrmUserControl.QD_636
         {
             int count = 0;
             DataTable datatable = new DataTable();
-            var col = datatable.Columns.Add(AppData.SttCol, typeof(Int32));
+            var col = datatable.Columns.Add(AppData.IdCol, typeof(Int32));
             col.DefaultValue = 0;
             // This column holds the row numbers written by Stt and carries the first caption,
             // "(Cột 1)".
-            col = datatable.Columns.Add(AppData.HasUpdate, typeof(String));
+            col = datatable.Columns.Add(AppData.SttCol, typeof(String));
             col.Caption = string.Format("(Cột {0})", ++count);
 
             col = datatable.Columns.Add(_mapName.NameProperty(x => x.Ma), typeof(string)); ;
@@ -415,7 +415,7 @@ namespace vBHXH.FrmUserControl.QD_636
             {
                 // Numbering follows the grid's current display order, so it runs after any
                 // re-sort.
-                band.Cells[AppData.HasUpdate].Value = ++stt;
+                band.Cells[AppData.SttCol].Value = ++stt;
             }
         }
 
@@ -625,7 +625,7 @@ namespace vBHXH.FrmUserControl.QD_636
             // Nếu sheet bị zoom
             if (IsWrapRowInGrid)
             {
-                band.Columns[AppData.HasUpdate].Hidden = true;
+                band.Columns[AppData.SttCol].Hidden = true;
                 band.Columns[_mapName.NameProperty(x => x.Ma)].Hidden = true;
                 AutoWrapRow(ugDanhSach, 2, 0, 280);
                 ugDanhSach.Rows[0].IsCardCompressed = false;
@@ -634,7 +634,7 @@ namespace vBHXH.FrmUserControl.QD_636
         private void ugDanhSach_AfterCellUpdate(object sender, CellEventArgs e)
         {
             string key = e.Cell.Column.Key;
-            if (key == AppData.IsUpdate || key == "Ma" || key == AppData.HasUpdate)
+            if (key == AppData.IsUpdate || key == "Ma" || key == AppData.SttCol)
             {
                 // For these keys, a row loaded as unchanged is marked changed, unless the edit was
                 // to the code column. Setting IsUpdate fires this handler again, but the value is
