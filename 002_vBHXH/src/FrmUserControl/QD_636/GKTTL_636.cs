@@ -26,29 +26,29 @@ namespace vBHXH.FrmUserControl.QD_636
         private static class MeCommon { public static string ColumnDataCaption(int i) { return "STT (" + i + ")"; } }
         private static class GlobalConstants
         {
-            public const string SignCall = ")";
+            public const string CloseParen = ")";
             public const string FormatETime24h = "hh:mm dd/mm/yyyy";
             public const string FormatNgay = "HH:mm dd/MM/yyyy";
         }
         /// <summary>Captions of the columns, each followed by its number in brackets.</summary>
-        private static class _defaultC70A
+        private static class ColCaption
         {
-            public const string IdC71ALaoDong = "Mã số (";
-            public const string HoVaTenC71ALaoDong = "Họ và tên (";
+            public const string MaSo = "Mã số (";
+            public const string HoVaTen = "Họ và tên (";
             public const string MaSoBHXH = "Số sổ BHXH (";
-            public const string Cot2Tungay = "Ngày sinh (";
-            public const string Cot3Tungay = "Giới tính (";
-            public const string Cot4Tungay = "Dân tộc (";
-            public const string Cot5Tungay = "Quốc tịch (";
-            public const string MSTDDSo3B_ = "Số định danh (";
+            public const string NgaySinh = "Ngày sinh (";
+            public const string GioiTinh = "Giới tính (";
+            public const string DanToc = "Dân tộc (";
+            public const string QuocTich = "Quốc tịch (";
+            public const string SoDinhDanh = "Số định danh (";
             public const string GiayToTuyThan = "Giấy tờ tùy thân (";
-            public const string ThoiGianLuaChon = "Thời gian chết (";
-            public const string SoBienBanGiamDinhXacNhanLaDoTaiNanLaoDong = "Nơi chết (";
-            public const string MaSoGBT = "Nguyên nhân chết (";
-            public const string CoQuanCapGBT = "Số giấy báo tử (";
-            public const string NgayCapGBT = "Cơ quan cấp giấy báo tử (";
-            public const string NguoiDaiDien = "Ngày cấp giấy báo tử (";
-            public const string C1GYC = "Người đi khai tử (";
+            public const string ThoiGianChet = "Thời gian chết (";
+            public const string NoiChet = "Nơi chết (";
+            public const string NguyenNhanChet = "Nguyên nhân chết (";
+            public const string SoGiayBaoTu = "Số giấy báo tử (";
+            public const string CoQuanCapGBT = "Cơ quan cấp giấy báo tử (";
+            public const string NgayCapGBT = "Ngày cấp giấy báo tử (";
+            public const string NguoiDiKhaiTu = "Người đi khai tử (";
         }
         #region Khai báo biến
         PropertyDefault<hs_GKTTL_636> _mapName;
@@ -389,52 +389,52 @@ namespace vBHXH.FrmUserControl.QD_636
             dtColumn.Caption = MeCommon.ColumnDataCaption(++x);
 
             dtColumn = dt.Columns.Add(_mapName.NameProperty(c => c.Ma), typeof(string));
-            dtColumn.Caption = _defaultC70A.IdC71ALaoDong + (++x) + GlobalConstants.SignCall;
+            dtColumn.Caption = ColCaption.MaSo + (++x) + GlobalConstants.CloseParen;
 
             dtColumn = dt.Columns.Add(_mapName.NameProperty(c => c.HoTen), typeof(string));
-            dtColumn.Caption = _defaultC70A.HoVaTenC71ALaoDong + (++x) + GlobalConstants.SignCall;
+            dtColumn.Caption = ColCaption.HoVaTen + (++x) + GlobalConstants.CloseParen;
 
             dtColumn = dt.Columns.Add(_mapName.NameProperty(c => c.So), typeof(string));
-            dtColumn.Caption = _defaultC70A.MaSoBHXH + (++x) + GlobalConstants.SignCall;
+            dtColumn.Caption = ColCaption.MaSoBHXH + (++x) + GlobalConstants.CloseParen;
 
             dtColumn = dt.Columns.Add(_mapName.NameProperty(c => c.NgaySinh), typeof(System.DateTime));
-            dtColumn.Caption = _defaultC70A.Cot2Tungay + (++x) + GlobalConstants.SignCall;
+            dtColumn.Caption = ColCaption.NgaySinh + (++x) + GlobalConstants.CloseParen;
 
             dtColumn = dt.Columns.Add(_mapName.NameProperty(c => c.GioiTinh), typeof(string));
-            dtColumn.Caption = _defaultC70A.Cot3Tungay + (++x) + GlobalConstants.SignCall;
+            dtColumn.Caption = ColCaption.GioiTinh + (++x) + GlobalConstants.CloseParen;
 
             dtColumn = dt.Columns.Add(_mapName.NameProperty(c => c.DanToc), typeof(string));
-            dtColumn.Caption = _defaultC70A.Cot4Tungay + (++x) + GlobalConstants.SignCall;
+            dtColumn.Caption = ColCaption.DanToc + (++x) + GlobalConstants.CloseParen;
 
             dtColumn = dt.Columns.Add(_mapName.NameProperty(c => c.QuocTich), typeof(string));
-            dtColumn.Caption = _defaultC70A.Cot5Tungay + (++x) + GlobalConstants.SignCall;
+            dtColumn.Caption = ColCaption.QuocTich + (++x) + GlobalConstants.CloseParen;
 
             dtColumn = dt.Columns.Add(_mapName.NameProperty(c => c.SoDinhDanh), typeof(string));
-            dtColumn.Caption = _defaultC70A.MSTDDSo3B_ + (++x) + GlobalConstants.SignCall;
+            dtColumn.Caption = ColCaption.SoDinhDanh + (++x) + GlobalConstants.CloseParen;
 
             dtColumn = dt.Columns.Add(_mapName.NameProperty(c => c.GiayToTuyThan), typeof(string));
-            dtColumn.Caption = _defaultC70A.GiayToTuyThan + (++x) + GlobalConstants.SignCall;
+            dtColumn.Caption = ColCaption.GiayToTuyThan + (++x) + GlobalConstants.CloseParen;
 
             dtColumn = dt.Columns.Add(_mapName.NameProperty(c => c.ThoiGiamChet), typeof(string));
-            dtColumn.Caption = _defaultC70A.ThoiGianLuaChon + (++x) + GlobalConstants.SignCall;
+            dtColumn.Caption = ColCaption.ThoiGianChet + (++x) + GlobalConstants.CloseParen;
 
             dtColumn = dt.Columns.Add(_mapName.NameProperty(c => c.NoiChet), typeof(string));
-            dtColumn.Caption = _defaultC70A.SoBienBanGiamDinhXacNhanLaDoTaiNanLaoDong + (++x) + GlobalConstants.SignCall;
+            dtColumn.Caption = ColCaption.NoiChet + (++x) + GlobalConstants.CloseParen;
 
             dtColumn = dt.Columns.Add(_mapName.NameProperty(c => c.NguyenNhanChet), typeof(string));
-            dtColumn.Caption = _defaultC70A.MaSoGBT + (++x) + GlobalConstants.SignCall;
+            dtColumn.Caption = ColCaption.NguyenNhanChet + (++x) + GlobalConstants.CloseParen;
 
             dtColumn = dt.Columns.Add(_mapName.NameProperty(c => c.MaSoGBT), typeof(string));
-            dtColumn.Caption = _defaultC70A.CoQuanCapGBT + (++x) + GlobalConstants.SignCall;
+            dtColumn.Caption = ColCaption.SoGiayBaoTu + (++x) + GlobalConstants.CloseParen;
 
             dtColumn = dt.Columns.Add(_mapName.NameProperty(c => c.CoQuanCapGBT), typeof(string));
-            dtColumn.Caption = _defaultC70A.NgayCapGBT + (++x) + GlobalConstants.SignCall;
+            dtColumn.Caption = ColCaption.CoQuanCapGBT + (++x) + GlobalConstants.CloseParen;
 
             dtColumn = dt.Columns.Add(_mapName.NameProperty(c => c.NgayCapGBT), typeof(DateTime));
-            dtColumn.Caption = _defaultC70A.NguoiDaiDien + (++x) + GlobalConstants.SignCall;
+            dtColumn.Caption = ColCaption.NgayCapGBT + (++x) + GlobalConstants.CloseParen;
 
             dtColumn = dt.Columns.Add(_mapName.NameProperty(c => c.NguoiDiKhaiTu), typeof(string));
-            dtColumn.Caption = _defaultC70A.C1GYC + (++x) + GlobalConstants.SignCall;
+            dtColumn.Caption = ColCaption.NguoiDiKhaiTu + (++x) + GlobalConstants.CloseParen;
 
             dtColumn = dt.Columns.Add(_mapName.NameProperty(c => c.IdC70A), typeof(string));
 
