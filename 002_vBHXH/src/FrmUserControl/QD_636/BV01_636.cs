@@ -29,8 +29,8 @@ namespace vBHXH.FrmUserControl.QD_636
             public const string TieuDeBV01_636 = "GIẤY RA VIỆN";
             public const string DoKhamChuaBenhNoiTru = "Điều trị nội trú";
             public const string DoKhamChuaBenhNgoaiTru = "Điều trị ngoại trú";
-            public const string Quy = "Đợt ";
-            public const string Nam = " tháng ";
+            public const string Dot = "Đợt ";
+            public const string Thang = " tháng ";
             public const string FormatMa_BV = "{0}_{1}";
             public const string Column = "STT";
             public const string NgoacDon = ")";
@@ -397,7 +397,7 @@ namespace vBHXH.FrmUserControl.QD_636
             else
                 lbtieude2.Text = ResMessages.DoKhamChuaBenhNgoaiTru;
 
-            lbtieude3.Text = ResMessages.Quy + _kykekhai.Dot.ToString() + ResMessages.Nam + _kykekhai.Thang.ToString() + @" - " + _kykekhai.Nam.ToString();
+            lbtieude3.Text = ResMessages.Dot + _kykekhai.Dot.ToString() + ResMessages.Thang + _kykekhai.Thang.ToString() + @" - " + _kykekhai.Nam.ToString();
         }
 
         /// <summary>
