@@ -24,12 +24,12 @@ namespace vBHXH.FrmUserControl
         private static class FixedString
         {
             public const string ID = "ID";
-            public const string SDK2208 = "STT";
-            public const string SttHeader = "Ten";
-            public const string TrangTheiHoSo = "TrangThaiChon";
+            public const string Stt = "STT";
+            public const string Ten = "Ten";
+            public const string TrangThaiChon = "TrangThaiChon";
             public const string SoLuong = "SoLuong";
             public const string CoSoDuLieu = "BangDuLieu";
-            public const string SDK2065 = "LoaiHienThi";
+            public const string LoaiHienThi = "LoaiHienThi";
             public const string Ten2 = "Ten2";
             public const string BoSung1 = "BoSung1";
             public const string NULL = "";
@@ -106,7 +106,7 @@ namespace vBHXH.FrmUserControl
                 uG_DanhMucHS.DisplayLayout.Override.ActiveRowAppearance.Reset();
                 uG_DanhMucHS.DisplayLayout.Bands[0].Columns[FixedString.ID].Hidden = true;
                 uG_DanhMucHS.DisplayLayout.Bands[0].Columns[FixedString.CoSoDuLieu].Hidden = true;
-                uG_DanhMucHS.DisplayLayout.Bands[0].Columns[FixedString.SDK2065].Hidden = true;
+                uG_DanhMucHS.DisplayLayout.Bands[0].Columns[FixedString.LoaiHienThi].Hidden = true;
                 uG_DanhMucHS.DisplayLayout.Bands[0].Columns[1].Width = 10;
                 uG_DanhMucHS.DisplayLayout.Bands[0].Columns[2].Width = 240;
                 uG_DanhMucHS.DisplayLayout.Bands[0].Columns[3].Width = 50;
@@ -132,7 +132,7 @@ namespace vBHXH.FrmUserControl
                     // Rows whose SDK2065 text equals the NULL marker are section headings. They
                     // get no checkbox or quantity, cannot be edited, and are drawn bold on light
                     // cyan.
-                    if (uG_DanhMucHS.Rows[k].Cells[FixedString.SDK2065].Text == FixedString.NULL)
+                    if (uG_DanhMucHS.Rows[k].Cells[FixedString.LoaiHienThi].Text == FixedString.NULL)
                     {
                         uG_DanhMucHS.DisplayLayout.Rows[k].Cells[3].Hidden = true;
                         uG_DanhMucHS.DisplayLayout.Rows[k].Cells[4].Hidden = true;
@@ -192,12 +192,12 @@ namespace vBHXH.FrmUserControl
                 // the name, 3 is the tick state and 4 is the quantity. Inserting a column ahead of
                 // these shifts every indexed access.
                 dTable.Columns.Add(FixedString.ID, typeof(int));
-                dTable.Columns.Add(FixedString.SDK2208, typeof(string));
-                dTable.Columns.Add(FixedString.SttHeader, typeof(string));
-                dTable.Columns.Add(FixedString.TrangTheiHoSo, typeof(bool));
+                dTable.Columns.Add(FixedString.Stt, typeof(string));
+                dTable.Columns.Add(FixedString.Ten, typeof(string));
+                dTable.Columns.Add(FixedString.TrangThaiChon, typeof(bool));
                 dTable.Columns.Add(FixedString.SoLuong, typeof(int));
                 dTable.Columns.Add(FixedString.CoSoDuLieu, typeof(string));
-                dTable.Columns.Add(FixedString.SDK2065, typeof(string));
+                dTable.Columns.Add(FixedString.LoaiHienThi, typeof(string));
                 dTable.Columns.Add(FixedString.Ten2, typeof(string));
                 dTable.Columns.Add(FixedString.BoSung1, typeof(string));
 
@@ -347,7 +347,7 @@ namespace vBHXH.FrmUserControl
                     // remaining rows are not saved.
                     phieugiaonhans2.SoLuong = int.Parse(row.Cells[4].Value.ToString());
                     phieugiaonhans2.BangDuLieu = row.Cells[FixedString.CoSoDuLieu].Value.ToString();
-                    phieugiaonhans2.LoaiHienThi = int.Parse(row.Cells[FixedString.SDK2065].Value.ToString());
+                    phieugiaonhans2.LoaiHienThi = int.Parse(row.Cells[FixedString.LoaiHienThi].Value.ToString());
                     phieugiaonhans2.LoaiVanBan = MainResource.txt401;
                     phieugiaonhans2.Ten2 = row.Cells[FixedString.Ten2].Value.ToString();
                     phieugiaonhans2.BoSung1 = row.Cells[FixedString.BoSung1].Value.ToString();
@@ -433,11 +433,11 @@ namespace vBHXH.FrmUserControl
                 // The quantity column is shown at layout time. Per-row cell visibility is then
                 // set in LoadDataGridview.
                 if (((UltraGrid)sender).DisplayLayout.Bands[0].Columns.Exists(FixedString.SoLuong)) ((UltraGrid)sender).DisplayLayout.Bands[0].Columns[FixedString.SoLuong].Hidden = false;
-                if (((UltraGrid)sender).DisplayLayout.Bands[0].Columns.Exists(FixedString.TrangTheiHoSo))
+                if (((UltraGrid)sender).DisplayLayout.Bands[0].Columns.Exists(FixedString.TrangThaiChon))
                 {
-                    ((UltraGrid)sender).DisplayLayout.Bands[0].Columns[FixedString.TrangTheiHoSo].MinWidth = 100;
-                    ((UltraGrid)sender).DisplayLayout.Bands[0].Columns[FixedString.TrangTheiHoSo].Width = 100;
-                    ((UltraGrid)sender).DisplayLayout.Bands[0].Columns[FixedString.TrangTheiHoSo].MaxWidth = 100;
+                    ((UltraGrid)sender).DisplayLayout.Bands[0].Columns[FixedString.TrangThaiChon].MinWidth = 100;
+                    ((UltraGrid)sender).DisplayLayout.Bands[0].Columns[FixedString.TrangThaiChon].Width = 100;
+                    ((UltraGrid)sender).DisplayLayout.Bands[0].Columns[FixedString.TrangThaiChon].MaxWidth = 100;
                 }
             }
             catch (Exception ex)
