@@ -24,10 +24,10 @@ namespace vBHXH.FrmUserControl
         private static class DmHandles
         {
             public const string IdColumns = "ID";
-            public const string IdSortColumns = "STT";
+            public const string SttColumns = "STT";
             public const string MaColumns = "Ma";
-            public const string SoMaColumns = "SoCMND";
-            public const string MsColumns = "Check";
+            public const string SoCMNDColumns = "SoCMND";
+            public const string CheckColumns = "Check";
         }
         private readonly Ihs_03a_DSCLTH_dtService _hs_03a_DSCLTH_dtSrv;
         private readonly ValidateHighlight _validateHighlight;
@@ -89,7 +89,7 @@ namespace vBHXH.FrmUserControl
             var table = new DataTable();
             var col = table.Columns.Add(DmHandles.IdColumns, typeof(int));
             col.DefaultValue = 0;
-            col = table.Columns.Add(DmHandles.IdSortColumns, typeof(string));
+            col = table.Columns.Add(DmHandles.SttColumns, typeof(string));
             col.DefaultValue = 0;
             col.Caption = "STT dòng";
             col = table.Columns.Add(_mapName.NameProperty(c => c.SoSoBHXH), typeof(string));
@@ -104,7 +104,7 @@ namespace vBHXH.FrmUserControl
             col.Caption = "Ngày sinh";
             col.Map_Property<string>(Map_Column, c => c.NgaySinh);
 
-            col = table.Columns.Add(DmHandles.SoMaColumns, typeof(string));
+            col = table.Columns.Add(DmHandles.SoCMNDColumns, typeof(string));
             col.Caption = "Số CMND";
             col.Map_Property<string>(Map_Column, c => c.CMT);
 
@@ -121,7 +121,7 @@ namespace vBHXH.FrmUserControl
             col = table.Columns.Add(_mapName.NameProperty(c => c.GhiChu), typeof(string));
             col.Caption = "Ghi chú";
 
-            var col2 = table.Columns.Add(DmHandles.MsColumns, typeof(bool));
+            var col2 = table.Columns.Add(DmHandles.CheckColumns, typeof(bool));
             col2.DefaultValue = false;
 
             return table;
@@ -177,8 +177,8 @@ namespace vBHXH.FrmUserControl
                     {
                         // Rows are rebuilt with the modified flag off so that loading alone does
                         // not count as an edit.
-                        var row = table.CreateRow(c, DmHandles.IdSortColumns);
-                        row[DmHandles.MsColumns] = false;
+                        var row = table.CreateRow(c, DmHandles.SttColumns);
+                        row[DmHandles.CheckColumns] = false;
                         table.Rows.Add(row);
                     }
 
@@ -203,13 +203,13 @@ namespace vBHXH.FrmUserControl
                 {
                     PropertyDefault<hs_03a_DSCLTH_dt> mapName = new PropertyDefault<hs_03a_DSCLTH_dt>();
                     mapName.Add(c => c.IdRef, int.Parse(IdRef));
-                    var item = roTable.CreateEntity(mapName, DmHandles.IdSortColumns);
+                    var item = roTable.CreateEntity(mapName, DmHandles.SttColumns);
                     item.BHXHType = BHXHType;
 
                     // Existing rows are sent back only when the modified flag is set; ID 0 or
                     // below means a new row. An existing row left unchanged is neither inserted
                     // nor updated.
-                    if (item.ID > 0 && (bool)roTable[DmHandles.MsColumns])
+                    if (item.ID > 0 && (bool)roTable[DmHandles.CheckColumns])
                         update.Add(item);
                     else if (item.ID <= 0)
                         insert.Add(item);
@@ -377,7 +377,7 @@ namespace vBHXH.FrmUserControl
 
             // The two leading columns, row ID and line number, are excluded from what the user
             // maps in the Excel file.
-            if (frmRead.ShowDialog(GetTable().Columns, 2, new string[] { DmHandles.IdColumns, DmHandles.IdSortColumns }) == DialogResult.OK)
+            if (frmRead.ShowDialog(GetTable().Columns, 2, new string[] { DmHandles.IdColumns, DmHandles.SttColumns }) == DialogResult.OK)
             {
                 try
                 {
@@ -413,8 +413,8 @@ namespace vBHXH.FrmUserControl
                 {
                     foreach (var c in ds)
                     {
-                        var row = dt.CreateRow(c, DmHandles.IdSortColumns);
-                        row[DmHandles.MsColumns] = false;
+                        var row = dt.CreateRow(c, DmHandles.SttColumns);
+                        row[DmHandles.CheckColumns] = false;
                         // Copied rows get ID 0 so that saving inserts them as new records under
                         // the current reference rather than updating the source period.
                         row[DmHandles.IdColumns] = 0;
@@ -471,13 +471,13 @@ namespace vBHXH.FrmUserControl
 
                 band.Columns[DmHandles.IdColumns].Hidden = true;
 
-                band.Columns[DmHandles.IdSortColumns].CellActivation = Activation.NoEdit;
-                band.Columns[DmHandles.IdSortColumns].CellAppearance.BackColor = Color.LightCyan;
+                band.Columns[DmHandles.SttColumns].CellActivation = Activation.NoEdit;
+                band.Columns[DmHandles.SttColumns].CellAppearance.BackColor = Color.LightCyan;
                 // The line-number column is kept 1 pixel wide and read-only, so it is effectively
                 // hidden but still holds the sort key.
-                band.Columns[DmHandles.IdSortColumns].Width = 1;
-                band.Columns[DmHandles.IdSortColumns].MinWidth = 1;
-                band.Columns[DmHandles.IdSortColumns].MaxWidth = 1;
+                band.Columns[DmHandles.SttColumns].Width = 1;
+                band.Columns[DmHandles.SttColumns].MinWidth = 1;
+                band.Columns[DmHandles.SttColumns].MaxWidth = 1;
 
                 // Birth dates are limited to people aged 16 to 100, measured from when the layout
                 // is built.
@@ -576,13 +576,13 @@ namespace vBHXH.FrmUserControl
             // Any visible cell change except the sort column marks the row as modified, which is
             // what makes SaveDetail send it as an update. Setting the flag fires this event again,
             // and the flag column's value is then true, so there is no second write.
-            if (e.Cell.Column.Key != DmHandles.IdSortColumns)
+            if (e.Cell.Column.Key != DmHandles.SttColumns)
             {
                 // The cast to bool assumes the flag cell is never DBNull; GetTable gives it a
                 // default of false and every row built here sets it explicitly.
-                if (e.Cell != null && e.Cell.Row.Cells[DmHandles.MsColumns] != null && !e.Cell.Column.Hidden && (bool)e.Cell.Row.Cells[DmHandles.MsColumns].Value == false)
+                if (e.Cell != null && e.Cell.Row.Cells[DmHandles.CheckColumns] != null && !e.Cell.Column.Hidden && (bool)e.Cell.Row.Cells[DmHandles.CheckColumns].Value == false)
                 {
-                    e.Cell.Row.Cells[DmHandles.MsColumns].Value = true;
+                    e.Cell.Row.Cells[DmHandles.CheckColumns].Value = true;
                 }
 
             }
