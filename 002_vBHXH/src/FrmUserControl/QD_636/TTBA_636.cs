@@ -24,7 +24,7 @@ namespace vBHXH.FrmUserControl.QD_636
 {
     public class TTBA_636 : FunctionControlHasGrid
     {
-        private const string C70A = "STT";
+        private const string SttCol = "STT";
         private const string Check = "Check";
         private PropertyDefault<hs_TTBA_636> _mapName;
 
@@ -156,7 +156,7 @@ namespace vBHXH.FrmUserControl.QD_636
             // The parent grid row is matched against the IdC70A column. When no grid row matches,
             // the record queued for removal under that id is returned instead, so an unlinked
             // claim still shows its last values.
-            string IdFar = urow.Cells[C70A].Value.ToString();
+            string IdFar = urow.Cells[SttCol].Value.ToString();
             this.ugDanhSach.UpdateData();
             DataTable table = (DataTable)this.ugDanhSach.DataSource;
             DataTable dataTable = GetTable();
@@ -417,7 +417,7 @@ namespace vBHXH.FrmUserControl.QD_636
             DataTable table = new DataTable();
             DataColumn c = table.Columns.Add(_mapName.NameProperty(x => x.ID), typeof(int));
             c.DefaultValue = 0;
-            c = table.Columns.Add(C70A, typeof(string));
+            c = table.Columns.Add(SttCol, typeof(string));
             c.Caption = "STT" + (++stt).ToString() +
                         "(người lập hồ sơ có thể thêm mới hoặc xóa dòng trước khi lưu với dòng mới thêm mới nhập đủ thông tin)";
             c = table.Columns.Add(_mapName.NameProperty(x => x.Ma), typeof(string));
@@ -476,7 +476,7 @@ namespace vBHXH.FrmUserControl.QD_636
             {
                 // Row numbers are rewritten from 1 in the current display order, so this must run
                 // after RefressSort.
-                item.Cells[C70A].Value = ++si;
+                item.Cells[SttCol].Value = ++si;
             }
         }
 
@@ -707,7 +707,7 @@ namespace vBHXH.FrmUserControl.QD_636
             band.SortedColumns.Add(_mapName.NameProperty(x => x.IdSort), false);
             if (this.IsWrapRowInGrid)
             {
-                band.Columns[C70A].Hidden = true;
+                band.Columns[SttCol].Hidden = true;
                 band.Columns[_mapName.NameProperty(x => x.Ma)].Hidden = true;
                 // In wrapped-row (card) mode the row-number and Ma columns are hidden and the
                 // first card is expanded. This assumes the grid already has at least one row.
@@ -724,7 +724,7 @@ namespace vBHXH.FrmUserControl.QD_636
             {
                 case "Check":
                 case "Ma":
-                case C70A:
+                case SttCol:
                 {
                     // Editing Check or the row-number column raises the row's Check flag so
                     // SaveDetail will send it as an update. Edits to Ma are excluded.
