@@ -25,7 +25,7 @@ namespace vBHXH.FrmUserControl.QD_636
         private const string IdC70Key = "IdC70A";
         private const string IdC71Key = "C71";
         private const string IdC72Key = "C72";
-        private const string IdC70A = "GDYK";
+        private const string TabKey = "GDYK";
         Ihs_GDYK_636Service _DTservice;
         IkykekhaiService _iKykekhaiService;
         public GDYK_636()
@@ -631,7 +631,7 @@ namespace vBHXH.FrmUserControl.QD_636
                 {
                     ValidateRow(row, InputValidate, AlertResource.Waring_RowHasError);
                 }
-                OnTabError(IdC70A, row.HasErrors);
+                OnTabError(TabKey, row.HasErrors);
             }
         }
 
