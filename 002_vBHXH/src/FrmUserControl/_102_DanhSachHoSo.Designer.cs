@@ -194,8 +194,7 @@ namespace vBHXH.FrmUserControl
         //Check validate
         public bool ValidateData()
         {
-            var flag = true;
-            return flag;
+            return true;
         }
         /// <summary>
         ///		Ghi du lieu

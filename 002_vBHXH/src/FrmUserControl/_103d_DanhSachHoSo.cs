@@ -179,8 +179,7 @@ namespace vBHXH.FrmUserControl
 
         public bool ValidateData()
         {
-            bool rs = true;
-            return rs;
+            return true;
         }
 
         public bool Ghi_DanhSachHoSo()

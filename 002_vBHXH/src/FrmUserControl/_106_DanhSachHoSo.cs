@@ -223,8 +223,7 @@ namespace vBHXH.FrmUserControl
         /// </summary>
         public bool ValidateData()
         {
-            bool valid = true;
-            return valid;
+            return true;
         }
         #endregion
         #region ---------------------- Hàm ghi Danh sách  ------------------------------

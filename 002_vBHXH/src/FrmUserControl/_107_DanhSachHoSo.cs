@@ -226,8 +226,7 @@ namespace vBHXH.FrmUserControl
         public bool ValidateData()
         {
             // No checks are made yet; this always returns true.
-            bool valid = true;
-            return valid;
+            return true;
         }
         /// <summary>
         /// Ghi danh sách hồ sơ

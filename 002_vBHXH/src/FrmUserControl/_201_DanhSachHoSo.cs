@@ -211,8 +211,7 @@ namespace vBHXH.FrmUserControl
 
         public bool ValidateData()
         {
-            bool result = true;
-            return result;
+            return true;
         }
 
         /// <summary>

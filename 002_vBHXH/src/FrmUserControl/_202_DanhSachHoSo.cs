@@ -181,8 +181,7 @@ namespace vBHXH.FrmUserControl
 
         public bool ValidateData()
         {
-            bool result = true;
-            return result;
+            return true;
         }
 
         public bool Ghi_DanhSachHoSo()

@@ -205,8 +205,7 @@ public partial class _203_DanhSachHoSo : UserControl
 
     public bool ValidateData()
     {
-        var isvalid = true;
-        return isvalid;
+        return true;
     }
 
     #region Save

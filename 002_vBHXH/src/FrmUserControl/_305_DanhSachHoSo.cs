@@ -175,8 +175,7 @@ namespace vBHXH.FrmUserControl
 
         public bool ValidateData()
         {
-            var ret = true;
-            return ret;
+            return true;
         }
 
         public bool Ghi_DanhSachHoSo()

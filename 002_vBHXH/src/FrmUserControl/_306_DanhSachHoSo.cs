@@ -172,8 +172,7 @@ namespace vBHXH.FrmUserControl
 
         public bool ValidateData()
         {
-            bool valid = true;
-            return valid;
+            return true;
         }
 
         public bool Ghi_DanhSachHoSo()

@@ -188,8 +188,7 @@ namespace vBHXH.FrmUserControl
         /// </summary>
         public bool ValidateData()
         {
-            bool isValid = true;
-            return isValid;
+            return true;
         }
 
         public bool Ghi_DanhSachHoSo()

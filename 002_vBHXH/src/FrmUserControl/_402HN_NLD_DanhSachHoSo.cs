@@ -197,8 +197,7 @@ namespace vBHXH.FrmUserControl
         /// </summary>
         public bool ValidateData()
         {
-            bool strError = true;
-            return strError;
+            return true;
         }
         #endregion
 

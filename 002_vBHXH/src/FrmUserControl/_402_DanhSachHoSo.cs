@@ -187,8 +187,7 @@ namespace vBHXH.FrmUserControl
         // Kiem tra Hop le du lieu
         public bool ValidateData()
         {
-            bool isValid = true;
-            return isValid;
+            return true;
 
         }
 

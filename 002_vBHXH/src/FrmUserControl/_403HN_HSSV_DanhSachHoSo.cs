@@ -220,8 +220,7 @@ namespace vBHXH.FrmUserControl
 
         public bool ValidateData()
         {
-            bool check = true;
-            return check;
+            return true;
         }
 
         /// <summary>

@@ -205,8 +205,7 @@ namespace vBHXH.FrmUserControl
         #region Các hàm phục vụ cho Ghi dữ liệu từ bảng kê khai
         public bool ValidateData()
         {
-            bool _valid = true;
-            return _valid;
+            return true;
         }
 
         public bool Ghi_DanhSachHoSo()

@@ -181,8 +181,7 @@ namespace vBHXH.FrmUserControl
 
         public bool ValidateData()
         {
-            var check = true;
-            return check;
+            return true;
         }
 
         public bool Ghi_DanhSachHoSo()

@@ -173,8 +173,7 @@ namespace vBHXH.FrmUserControl
 
         public bool ValidateData()
         {
-            var valid = true;
-            return valid;
+            return true;
         }
 
 

@@ -181,8 +181,7 @@ namespace vBHXH.FrmUserControl
 
         public bool ValidateData()
         {
-            bool flag = true;
-            return flag;
+            return true;
         }
         public bool Ghi_DanhSachHoSo()
         {
