@@ -228,8 +228,7 @@ namespace vBHXH.FrmUserControl.QD_636
             var validate = false;
             ugDanhSach.UpdateData();
             // An empty grid counts as valid.
-            var count = ugDanhSach.Rows.Count();
-            if (count > 0)
+            if (ugDanhSach.Rows.Count() > 0)
             {
                 if (ValidateGrid(ugDanhSach))
                 {

@@ -177,8 +177,7 @@ namespace vBHXH.FrmUserControl.QD_636
             bool flag = false;
             ugDanhSach.UpdateData();
             // An empty grid counts as valid.
-            int countRow = ugDanhSach.Rows.Count();
-            if (countRow > 0)
+            if (ugDanhSach.Rows.Count() > 0)
             {
                 if (ValidateGrid(ugDanhSach))
                 {

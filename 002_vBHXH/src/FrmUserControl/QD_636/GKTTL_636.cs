@@ -215,8 +215,7 @@ namespace vBHXH.FrmUserControl.QD_636
             bool check = false;
             ugDanhSach.UpdateData();
             // An empty grid counts as valid.
-            int CountHasdata = ugDanhSach.Rows.Count();
-            if (CountHasdata > 0)
+            if (ugDanhSach.Rows.Count() > 0)
             {
                 if (ValidateGrid(ugDanhSach))
                     check = true;

@@ -81,8 +81,7 @@ namespace vBHXH.FrmUserControl.QD_636
         public override DataRow GetRowData()
         {
             var dt = (DataTable)ugDanhSach.DataSource;
-            var rows = dt.Rows[0];
-            return rows;
+            return dt.Rows[0];
         }
 
         public override void SaveRowData(DataRow row)

@@ -67,8 +67,7 @@ namespace vBHXH.FrmUserControl.QD_636
         {
 
             DataTable dt = (DataTable)ugDanhSach.DataSource;
-            DataRow rel = dt.Rows[0];
-            return rel;
+            return dt.Rows[0];
         }
 
         public override void SaveRowData(DataRow row)
@@ -205,8 +204,7 @@ namespace vBHXH.FrmUserControl.QD_636
             // An empty grid counts as valid; otherwise every row must pass ValidateGrid.
             bool rel = false;
             this.ugDanhSach.UpdateData();
-            int rowCount = this.ugDanhSach.Rows.Count();
-            if (rowCount > 0)
+            if (this.ugDanhSach.Rows.Count() > 0)
             {
                 
                 if (ValidateGrid(ugDanhSach))

@@ -215,8 +215,7 @@ namespace vBHXH.FrmUserControl.QD_636
             bool flag = false;
             this.ugDanhSach.UpdateData();
             // With an empty grid validation passes, since there is nothing to check.
-            int countrow = this.ugDanhSach.Rows.Count();
-            if (countrow > 0)
+            if (this.ugDanhSach.Rows.Count() > 0)
             {
                 if (this.ValidateGrid(this.ugDanhSach))
                 {

@@ -189,8 +189,7 @@ namespace vBHXH.FrmUserControl.QD_636
             bool result = false;
             ugDanhSach.UpdateData();
             // An empty grid counts as valid; only grids with rows are checked.
-            int cnt = ugDanhSach.Rows.Count();
-            if (cnt > 0)
+            if (ugDanhSach.Rows.Count() > 0)
             {
                 if (ValidateGrid(ugDanhSach))
                 {

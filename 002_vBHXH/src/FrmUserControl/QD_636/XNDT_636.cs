@@ -213,8 +213,7 @@ namespace vBHXH.FrmUserControl.QD_636
             bool result = false;
             ugDanhSach.UpdateData();
             // An empty grid counts as valid.
-            int count = ugDanhSach.Rows.Count();
-            if (count > 0)
+            if (ugDanhSach.Rows.Count() > 0)
             {
                 if (ValidateGrid(ugDanhSach))
                 {
