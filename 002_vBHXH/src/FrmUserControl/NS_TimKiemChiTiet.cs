@@ -526,8 +526,7 @@ namespace vBHXH.FrmUserControl
                     if (lstMaNVDelete.Count > 0)
                     {
                         // Nothing is deleted unless the user answers Yes.
-                        DialogResult dlr = MessageBox.Show("Bạn có muốn xoá tất cả hồ sơ hay không?", MainResource.textCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                        if (dlr == DialogResult.Yes)
+                        if (MessageBox.Show("Bạn có muốn xoá tất cả hồ sơ hay không?", MainResource.textCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         {
                             // All three deletes run before any result is checked, so a failure in
                             // one still lets the other two run. The grid reloads only when all

@@ -135,8 +135,7 @@ namespace vBHXH.FrmUserControl
             // returns false.
             if (InputValidate != null)
             {
-                bool isCheckOk = ValidateHighlight.UltraGridError(uG_PhieuGiaoNhan_959, InputValidate);
-                if (isCheckOk) isHeightLight = true;
+                if (ValidateHighlight.UltraGridError(uG_PhieuGiaoNhan_959, InputValidate)) isHeightLight = true;
             }
 
             // When no cell holds a value, validation passes without regard to the highlight

@@ -390,8 +390,7 @@ namespace vBHXH.FrmUserControl.QD_636
                 {
                     // The delete is driven by the grid row's stored flags, not by the current
                     // checkboxes, so only documents saved earlier are deleted.
-                    var checkedValue = row.Cells[key].Value.ToBool();
-                    if (checkedValue)
+                    if (row.Cells[key].Value.ToBool())
                     {
                         DeleteToDT
                             (row.Cells["MaFileHoSoCT"].Value.ToString(), row.Cells["IDC70"].Value.ToString(), key);
