@@ -326,8 +326,7 @@ namespace vBHXH.FrmUserControl
         }
         private void uG_DanhSachHS_102_CellChange(object sender, CellEventArgs e)
         {
-            var gia = e.Cell.Column.Index;
-            if (StringComparer.OrdinalIgnoreCase.Equals(gia, 3))
+            if (StringComparer.OrdinalIgnoreCase.Equals(e.Cell.Column.Index, 3))
             {
                 var state = bool.Parse(e.Cell.Text);
                 if (StringComparer.OrdinalIgnoreCase.Equals(e.Cell.Row.Index, 4))
