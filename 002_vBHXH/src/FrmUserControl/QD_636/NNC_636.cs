@@ -211,8 +211,7 @@ namespace vBHXH.FrmUserControl.QD_636
             var bRt = false;
             // Edits still open in a cell are committed first, so they are included in validation.
             ugDanhSach.UpdateData();
-            var Rows = ugDanhSach.Rows.Count();
-            if (Rows > 0)
+            if (ugDanhSach.Rows.Count() > 0)
             {
                 if (ValidateGrid(ugDanhSach))
                 {
