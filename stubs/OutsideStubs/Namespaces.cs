@@ -1,8 +1,5 @@
 // Namespaces of the stood-in libraries (PerpetuumSoft, SD.Ivan, SharpBox, CertCheckInfo) that the
 // program imports and uses nothing from; a namespace exists only with a type in it.
-namespace PerpetuumSoft.Framework.Data { internal static class NamespaceMarker { } }
-namespace PerpetuumSoft.Framework.Drawing { internal static class NamespaceMarker { } }
-namespace PerpetuumSoft.Framework.Services { internal static class NamespaceMarker { } }
 namespace PerpetuumSoft.Toolkit { internal static class NamespaceMarker { } }
 namespace PerpetuumSoft.Reporting.Chart { internal static class NamespaceMarker { } }
 namespace PerpetuumSoft.Reporting.Component { internal static class NamespaceMarker { } }
@@ -27,20 +24,6 @@ namespace PerpetuumSoft.Reporting.Parameters { internal static class NamespaceMa
 namespace PerpetuumSoft.Reporting.Rendering.Export { internal static class NamespaceMarker { } }
 namespace PerpetuumSoft.Reporting.RichText { internal static class NamespaceMarker { } }
 namespace PerpetuumSoft.Reporting.Tools { internal static class NamespaceMarker { } }
-namespace SD.Ivan.BHXH.XMLUtils { internal static class NamespaceMarker { } }
-namespace SD.Ivan.Data { internal static class NamespaceMarker { } }
-namespace SD.Ivan.ErrorSystem { internal static class NamespaceMarker { } }
-namespace SD.Ivan.KySo { internal static class NamespaceMarker { } }
-namespace SD.Ivan.Signning.Model { internal static class NamespaceMarker { } }
-namespace SD.Ivan.Utils { internal static class NamespaceMarker { } }
-namespace SD.Ivan.VNACCS.Publics { internal static class NamespaceMarker { } }
-namespace BRINENOR.Zaldezo.Signning { internal static class NamespaceMarker { } }
-namespace AppLimit.NetSec { internal static class NamespaceMarker { } }
-namespace AppLimit.CloudComputing.SharpBox.Exceptions { internal static class NamespaceMarker { } }
-namespace AppLimit.CloudComputing.SharpBox.FileSystem.Local { internal static class NamespaceMarker { } }
-namespace CertCheckInfo.Implements { internal static class NamespaceMarker { } }
-namespace SD.Ivan.Signning.Shared { internal static class NamespaceMarker { } }
-namespace SD.Ivan.Signning.SignnningAPI { internal static class NamespaceMarker { } }
 namespace SD.IVan.Signning.Engine { internal static class NamespaceMarker { } }
 namespace SD.IVan.Signning.EngineObject { internal static class NamespaceMarker { } }
 namespace SD.IVan.Signning.Utils { internal static class NamespaceMarker { } }
