@@ -75,7 +75,7 @@ namespace vBHXH
 
                 // The keystroke is sent only after the new row has been added, so it goes to the
                 // control that has focus at that point.
-                SendKeys.Send("{6}");
+                SendKeys.Send("6");
                 return true;
             }
             catch (Exception ex)
