@@ -129,7 +129,7 @@ namespace vBHXH.FrmUserControl
 
                         });
                     }
-                    // Rows whose SDK2065 text equals the NULL marker are section headings. They
+                    // Rows whose LoaiHienThi text equals the NULL marker are section headings. They
                     // get no checkbox or quantity, cannot be edited, and are drawn bold on light
                     // cyan.
                     if (uG_DanhMucHS.Rows[k].Cells[FixedString.LoaiHienThi].Text == FixedString.NULL)
