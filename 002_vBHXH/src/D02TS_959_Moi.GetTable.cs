@@ -21,7 +21,7 @@ namespace vBHXH
         public override DataTable GetTable()
         {
             DataTable table = new DataTable();
-            // STT, KiemTraDuLieu and IsPrint are named through Name_Field, not through a property
+            // STT, KiemTraDuLieu and IsCheck are named through Name_Field, not through a property
             // of hs_D02TS_959_dt. The default of 0 gives new rows a number instead of DBNull.
             DataColumn colSTT = table.Columns.Add(Name_Field.STT, typeof(int));
             colSTT.DefaultValue = 0;
@@ -275,7 +275,7 @@ namespace vBHXH
             dataColumn.Caption = PropertyClass._d02ts_959_XuatTK01Bool.Text;
             dataColumn.AllowDBNull = true;
 
-            // colValidate is reused for the IsPrint column. A default of false starts new rows
+            // colValidate is reused for the IsCheck column. A default of false starts new rows
             // unmarked rather than DBNull.
             colValidate = table.Columns.Add(Name_Field.IsCheck, typeof(bool));
             colValidate.DefaultValue = false;

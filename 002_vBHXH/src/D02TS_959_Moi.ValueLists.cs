@@ -40,7 +40,7 @@ namespace vBHXH
                 var item = _tableNhanSu.NewRow();
                 // Each new row gets a fresh Guid in the CT50 column.
                 item[_mapName.NameProperty(p => p.CT50)] = Guid.NewGuid();
-                // The new row takes the salary-period value of the row it is inserted under.
+                // The new row takes the STT value of the row it is inserted under.
                 item[Columns.STT] = row.Cells[Columns.STT].Value;
                 // Inserting at index + 1 puts the new row directly below the current row.
                 _tableNhanSu.Rows.InsertAt(item, index + 1);
