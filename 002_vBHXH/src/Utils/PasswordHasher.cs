@@ -39,9 +39,9 @@ namespace vBHXH.Utils
             Buffer.BlockCopy(passwordBytes, 0, combinedBytes, 0, passwordBytes.Length);
             Buffer.BlockCopy(saltBytes, 0, combinedBytes, passwordBytes.Length, saltBytes.Length);
 
-            using (var sha256 = SHA256.Create())
+            using (var pbkdf2 = new Rfc2898DeriveBytes(combinedBytes, saltBytes, 100000, HashAlgorithmName.SHA256))
             {
-                var hashBytes = sha256.ComputeHash(combinedBytes);
+                var hashBytes = pbkdf2.GetBytes(32);
                 return Convert.ToBase64String(hashBytes);
             }
         }
