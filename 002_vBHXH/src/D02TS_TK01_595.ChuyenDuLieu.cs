@@ -202,7 +202,7 @@ namespace vBHXH
 
                                             if (data_d02.DenNgayChucVu.IsNotNullOrEmpty())
                                             {
-                                                nv.NgayBatDauChucVu = data_d02.DenNgayChucVu;
+                                                nv.NgayKetThucChucVu = data_d02.DenNgayChucVu;
                                             }
 
                                             if (daTonTai)

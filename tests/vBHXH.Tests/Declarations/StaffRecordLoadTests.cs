@@ -103,5 +103,22 @@ namespace vBHXH.Tests.Declarations
 
             Assert.Equal(new[] { "Phạm Văn Dũng", "Trần Thị Bình" }, listed);
         }
+
+        [Fact]
+        public void A_DC2_row_moved_to_the_staff_records_keeps_the_title_end_date_apart_from_its_start()
+        {
+            IoC.Resolve<Ins_hosonhansuService>().AddOrUpdate(new ns_hosonhansu { Ma = company + "01", HovaTen = "Phạm Văn Dũng", CongTyId = company, NgaySinh = "01/02/1990", GioiTinh = 1 });
+            var kk = DeclarationScreenTests.Period(6001, DeclarationScreenTests.Res("tokhai_tk01ts595"));
+            IoC.Resolve<Ihs_D02TS_595_dtService>().AddUpdateDelete_20160321(new[] { new hs_D02TS_595_dt
+            {
+                IdRef = kk.ID, STT = 111, MaNV = company + "01", HoTen = "Phạm Văn Dũng", PA = "DC2", ChucVu = "Trưởng phòng", TuNgayChucVu = "01/01/2024", DenNgayChucVu = "31/12/2024"
+            } }, new int[0]);
+
+            Assert.True(new D02TS_TK01_595(sdenum.D02TSLoai.BaoTang) { IdRef = kk.ID.ToString() }.ChuyenDuLieu(false));
+
+            var saved = IoC.Resolve<Ins_hosonhansuService>().Get_Alls(company).Single();
+            Assert.Equal("01/01/2024", saved.NgayBatDauChucVu);
+            Assert.Equal("31/12/2024", saved.NgayKetThucChucVu);
+        }
     }
 }
