@@ -86,6 +86,8 @@ namespace vBHXH
                         if (MessageBox.Show("Bạn có chắc chắn muốn chuyển!", MainResource.textCaption,
                             MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                             isMsg = true;
+                        else
+                            return false;
                     }
                     #endregion
                     if (isMsg)

@@ -120,5 +120,28 @@ namespace vBHXH.Tests.Declarations
             Assert.Equal("01/01/2024", saved.NgayBatDauChucVu);
             Assert.Equal("31/12/2024", saved.NgayKetThucChucVu);
         }
+
+        [Fact]
+        public void Cancel_on_the_D02_TS_transfer_question_moves_no_one_to_the_staff_records()
+        {
+            IoC.Resolve<Ins_phongbanService>().AddOrUpdate(new ns_phongban { Ma = "PBGOC", Ten = "Phòng ban gốc", MaPBCha = "", CongTyId = company });
+            vBHXH.Base.CaseClass.LstPhongBan = null;
+            var kk = DeclarationScreenTests.Period(6001, DeclarationScreenTests.Res("tokhai_tk01ts595"));
+            IoC.Resolve<Ihs_D02TS_595_dtService>().AddUpdateDelete_20160321(new[] { new hs_D02TS_595_dt { IdRef = kk.ID, STT = 111, HoTen = "Lê Văn Nam", PA = "TNG" } }, new int[0]);
+            screens.Dialogs.Dispose();
+            using (var cancel = new Timer { Interval = 50 })
+            {
+                // the user answers Cancel to the question (and to any box after it)
+                cancel.Tick += (s, e) =>
+                {
+                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible && f.Tag == null).ToList())
+                    { f.Tag = cancel; f.DialogResult = DialogResult.Cancel; }
+                };
+                cancel.Start();
+                Assert.False(new D02TS_595 { IdRef = kk.ID.ToString() }.ChuyenDuLieu());
+            }
+
+            Assert.Empty(IoC.Resolve<Ins_hosonhansuService>().Get_Alls(company));
+        }
     }
 }
