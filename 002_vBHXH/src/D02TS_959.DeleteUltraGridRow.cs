@@ -44,7 +44,7 @@ namespace vBHXH
 
                     }
                 }
-                else
+                else if (grid.ActiveCell != null)
                 {
                     ChangeDataDelete(grid.Rows[grid.ActiveCell.Row.Index], d02Change);
                     if (int.Parse(grid.Rows[grid.ActiveCell.Row.Index].Cells[CnstColGr3_959.COT_TasKCloud_LoaiNghiViec].Value.ToString()) == 211)
