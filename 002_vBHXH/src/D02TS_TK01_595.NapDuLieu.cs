@@ -122,7 +122,7 @@ namespace vBHXH
                                             {
                                                 for (int j = k + 1; j < dtExcel.Rows.Count; j++)
                                                 {
-                                                    if (dic.Any(d => (int)d.Value == (int)d02TsEnumExcel))
+                                                    if (dic.Any(d => ((int)d.Value).ToString() == dtExcel.Rows[j][D02TS595Enum.D02TS595.ToString()].ToString()))
                                                     {
                                                         k = j - 1;
                                                         break;
