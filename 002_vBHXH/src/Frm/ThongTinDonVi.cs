@@ -52,7 +52,7 @@ namespace vBHXH.Frm
         {
             try
             {
-                _checkkeys = b;
+                _checkkeys = !b;
                 BtnSua.Enabled = b;
                 btnLuu.Enabled = !b;
                 btnBoQua.Enabled = !b;
@@ -203,8 +203,7 @@ namespace vBHXH.Frm
                         MessageBox.Show(MainResource.msgCapNhatThanhCong, MainResource.textCaption,
                        MessageBoxButtons.OK,
                        MessageBoxIcon.Asterisk);
-                        // The Save button leaves _checkkeys true after a successful save, while
-                        // the F5 path resets it through setDisable.
+                        // Back to view mode: _checkkeys goes false, so F2 edits again, as after F5.
                         setEnbale(true);
                         usercontrol_Thongtinchung.EnabledText2(true);
                     }

@@ -119,6 +119,28 @@ namespace vBHXH.Tests.Start
         }
 
         [Fact]
+        public void After_a_save_by_its_button_the_unit_screen_takes_F2_again()
+        {
+            LogInAndSync("hn");
+            var unit = DangNhap.ThongTinCongTy;
+            unit.NguoiKyToKhai = "Trần B"; unit.Email = "hn@example.com"; unit.DienThoai = "0240000001"; unit.DiDong = "0900000002";
+            unit.DiaChiKD = "1 Kim Mã"; unit.LoaiDoiTuong = "Bắt buộc"; unit.PhuongThucNhanKQ = "Tại Tỉnh";
+            using (var gateway = new Gateway.GatewayReplies("http://127.0.0.1:18083/") { Reply = call => "OK" })
+            using (var host = new Declarations.ScreenHost())
+            {
+                var profile = new ThongTinDonVi();
+                vBHXH.Utils.ControlsProcess.AddControlToPanel(host.Window, profile);
+                var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                profile.CommandF2();
+                typeof(ThongTinDonVi).GetMethod("btnLuu_Click", flags).Invoke(profile, new object[] { null, EventArgs.Empty });
+                Assert.Contains(host.Dialogs.Texts, t => t.EndsWith(Declarations.DeclarationScreenTests.Res("msgCapNhatThanhCong")));
+
+                typeof(ThongTinDonVi).GetMethod("ProcessCmdKey", flags).Invoke(profile, new object[] { new System.Windows.Forms.Message(), System.Windows.Forms.Keys.F2 });
+                Assert.True(((System.Windows.Forms.Control)typeof(ThongTinDonVi).GetField("btnLuu", flags).GetValue(profile)).Enabled);
+            }
+        }
+
+        [Fact]
         public void Required_marks_refuse_an_empty_value_and_any_text_takes_one()
         {
             var required = new[] { InputType.Empty, InputType.EmptyValue, InputType.EmtyText, InputType.Blank, InputType.Text };
