@@ -148,19 +148,19 @@ namespace vBHXH.Frm
                 }
                 else
                 {
-                    // Cancelling login ends the application here. The statements after this
-                    // if/else still run for the half-built form.
+                    // Cancelling login ends the process here: no message loop runs yet, so
+                    // Application.Exit would not stop the half-built form from opening.
                     try
                     {
-                        Application.Exit();
+                        Environment.Exit(0);
                     }
                     catch (Exception e)
                     {
                         FormatProcess.ShowException(e, false, "");
                     }
                 }
-                // These two settings sit outside the login branch, so they apply whether or not
-                // login succeeded.
+                // These two settings sit outside the login branch; a cancelled login ends the
+                // process before them.
                 panel1.Appearance.ImageBackgroundStyle = ImageBackgroundStyle.Stretched;
                 dropMenuQLLD.PopupItem = popQLLD;
                 #endregion
