@@ -296,6 +296,7 @@ namespace vBHXH.Frm
                                 if (!string.IsNullOrEmpty(buffer))
                                 {
                                     var buff = Convert.FromBase64String(buffer);
+                                    Directory.CreateDirectory(path + @"HoSoC12DN\" + DangNhap.ThongTinCongTy.MaDonVi);
                                     File.WriteAllBytes(searchpath, buff);
                                     if(!trangthai)
                                     {
