@@ -209,13 +209,13 @@ namespace vBHXH.FrmUserControl.CV_3968_2021
 
             if (InputValidate != null)
             {
-                var check2 = ValidateHighlight.UltraGridError(ugDanhSach2, InputValidate);
+                var check2 = ValidateHighlight.UltraGridError(ugDanhSach1, InputValidate);
                 if (check2) ret = true;
 
                 var check3 = ValidateHighlight.UltraGridError(ugDanhSach2, InputValidate);
                 if (check3) ret = true;
 
-                var check4 = ValidateHighlight.UltraGridError(ugDanhSach2, InputValidate);
+                var check4 = ValidateHighlight.UltraGridError(ugDanhSach3, InputValidate);
                 if (check4) ret = true;
             }
 
