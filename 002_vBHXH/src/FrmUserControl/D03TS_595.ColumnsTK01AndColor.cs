@@ -76,7 +76,7 @@ namespace vBHXH.FrmUserControl
 
             foreach (UltraGridRow row in ugDanhSach.Rows)
             {
-                if (CheckEnumD02TS595.IsColumnEdit(row) == false)
+                if (CheckEnumD03TS595.IsColumnEdit(row) == false)
                 {
                     foreach (var column in band.Columns)
                     {

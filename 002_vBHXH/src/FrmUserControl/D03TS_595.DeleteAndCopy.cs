@@ -43,7 +43,7 @@ namespace vBHXH.FrmUserControl
                     string str = selectedRow.Cells[tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(956670)].Value.ToString();
                     int result = int.Parse(string.IsNullOrEmpty(str) ? tEmJcLITC8aeWAqhPA.GOZuFrNRq1XKEntOOO.RKjsGMCY9(195852) : str);
                     // Rows whose section is not editable are skipped and stay in the grid.
-                    if (CheckEnumD02TS595.IsColumnEdit(selectedRow))
+                    if (CheckEnumD03TS595.IsColumnEdit(selectedRow))
                     {
                         if (result > 0)
                         IdDelete.Add(result);
@@ -62,13 +62,13 @@ namespace vBHXH.FrmUserControl
             // both neighbours qualify, the row after num is activated last and keeps focus.
             if (num < grid.Rows.Count)
             {
-                if (num - 1 >= 0 && CheckEnumD02TS595.IsColumnEdit(grid.Rows[num - 1]))
+                if (num - 1 >= 0 && CheckEnumD03TS595.IsColumnEdit(grid.Rows[num - 1]))
                 {
                     grid.ActiveCell = ugDanhSach.Rows[num - 1].Cells[_mapName.NameProperty(x => x.HoTen)];
                     grid.Rows[num - 1].Cells[_mapName.NameProperty(x => x.HoTen)].Activate();
                     grid.PerformAction(UltraGridAction.EnterEditMode);
                 }
-                if (num + 1 < grid.Rows.Count && CheckEnumD02TS595.IsColumnEdit(grid.Rows[num + 1]))
+                if (num + 1 < grid.Rows.Count && CheckEnumD03TS595.IsColumnEdit(grid.Rows[num + 1]))
                 {
                     grid.ActiveCell = ugDanhSach.Rows[num + 1].Cells[_mapName.NameProperty(x => x.HoTen)];
                     grid.Rows[num + 1].Cells[_mapName.NameProperty(x => x.HoTen)].Activate();
