@@ -321,10 +321,10 @@ namespace vBHXH.FrmUserControl
                 {
                     var map = new PropertyDefault<hs_D03TS_dt>();
                     // int.Parse throws when IdRef is empty or not numeric. Every row is stamped
-                    // with the header's IdRef and with _doiTuong as DT, so saved rows always
+                    // with the header's IdRef and with _doiTuong as doituong, so saved rows always
                     // belong to the current header and group.
                     map.Add(x => x.IdRef, int.Parse(IdRef));
-                    map.Add(x => x.DT, _doiTuong.ToString());
+                    map.Add(x => x.doituong, _doiTuong.ToString());
 
                     var entity = row.CreateEntity(map, new[] { Name_Check_Boolean });
 

@@ -653,6 +653,23 @@ namespace vBHXH.Tests.Declarations
             Assert.Equal("2", shown.Rows[0].Cells["SoLuong"].FormattedValue);
         }
 
+        /// <summary>202's D03-TS: rows copied from another period in place of the open period's (F7, "Thay thế") are kept by F5 and shown again.</summary>
+        [Fact]
+        public void D03_TS_rows_of_202_copied_from_another_period_in_place_of_its_own_are_saved_by_F5_and_shown_again()
+        {
+            kykekhai from = Period(2021), to = Period(2021);
+            IoC.Resolve<Ihs_D03TS_dtService>().Add_hs_d03ts_dt(new List<hs_D03TS_dt> { new hs_D03TS_dt { IdRef = from.ID, doituong = "5", HoTen = "Nguyễn Văn An" }, new hs_D03TS_dt { IdRef = to.ID, doituong = "5", HoTen = "Trần Thị Bình" } });
+            var d03 = new vBHXH.FrmUserControl.D03TS_New(5) { IdRef = to.ID.ToString(), Dock = DockStyle.Fill };
+            host.Controls.Add(d03);
+            d03.LoadForm();
+
+            // What FrmCopyData hands on when closed with the source period and "Thay thế dữ liệu mới".
+            d03.GetType().GetMethod("SaoChep", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(d03, new object[] { from.ID, false });
+            Assert.True(d03.SaveAndLoad());
+
+            Assert.Equal("Nguyễn Văn An", Table(d03, "ugDanhSach").Rows.Cast<DataRow>().Single()["HoTen"]);
+        }
+
         [Fact]
         public void A_103_list_save_that_fails_on_a_pasted_quantity_reports_the_failure()
         {
