@@ -26,7 +26,7 @@ namespace vBHXH.FrmUserControl
         private readonly Ins_hosonhansuService _ns_hosonhansuSrv;
         private readonly Ihs_D03TS_dtService _ns_D03TS_dtSrv;
         private List<ns_hosonhansu> _nhansu;
-        private const string Name_Action_Boolean = "Action_Boolean";
+        private const string Name_Action_Boolean = "ID";
         private const string Name_Check_Boolean = "Check_Boolean";
         private UltraCombo _ucNhanSu;
         private string _hideHeader;
@@ -474,9 +474,8 @@ namespace vBHXH.FrmUserControl
                     {
                         DataRow row = dtnew.CreateRow(item, new[] { Name_Check_Boolean });
                         row["Selected"] = false;
-                        // The copied rows keep the IDs from their source. Resetting the action
-                        // flag stops them from looking as if they were queued by the grid's row
-                        // actions.
+                        // The copied rows come with the IDs of their source; an ID of 0 makes
+                        // SaveDetail insert them into this period.
                         row[Name_Action_Boolean] = 0;
                         dtnew.Rows.Add(row);
                     }
@@ -576,7 +575,7 @@ namespace vBHXH.FrmUserControl
         }
         private void ugDanhSach_AfterRowInsert(object sender, RowEventArgs e)
         {
-            // A new row starts with action 0 and the full hospital list, because no province has
+            // A new row starts with ID 0 and the full hospital list, because no province has
             // been picked yet.
             e.Row.Cells[Name_Action_Boolean].Value = 0;
             e.Row.Cells[_mapName.NameProperty(bv => bv.MaBV)].ValueList = vBHXH.Base.CaseClass.Vlstdm_benhvienAlls();

@@ -670,6 +670,23 @@ namespace vBHXH.Tests.Declarations
             Assert.Equal("Nguyễn Văn An", Table(d03, "ugDanhSach").Rows.Cast<DataRow>().Single()["HoTen"]);
         }
 
+        /// <summary>202's D03-TS: a typed row saved by F5, then F5 once more, is kept once.</summary>
+        [Fact]
+        public void A_D03_TS_row_of_202_saved_by_F5_twice_is_kept_once()
+        {
+            var d03 = new vBHXH.FrmUserControl.D03TS_New(5) { IdRef = Period(2021).ID.ToString(), Dock = DockStyle.Fill };
+            host.Controls.Add(d03);
+            d03.LoadForm();
+            var row = Table(d03, "ugDanhSach").NewRow();
+            row["HoTen"] = "Nguyễn Văn An";
+            Table(d03, "ugDanhSach").Rows.Add(row);
+
+            Assert.True(d03.SaveAndLoad());
+            Assert.True(d03.SaveAndLoad());
+
+            Assert.Equal("Nguyễn Văn An", Table(d03, "ugDanhSach").Rows.Cast<DataRow>().Single()["HoTen"]);
+        }
+
         [Fact]
         public void A_103_list_save_that_fails_on_a_pasted_quantity_reports_the_failure()
         {
