@@ -509,9 +509,9 @@ namespace vBHXH.FrmUserControl
             try
             {
                 var frm = (FrmCopyData)sender;
-                // ToString on an int or bool never returns an empty string, so this check always
-                // passes and SaoChep runs on every close, including when the dialog is cancelled.
-                if (!string.IsNullOrEmpty(frm.IdrefSaoChep.ToString()) && !string.IsNullOrEmpty(frm.khongXoa.ToString()))
+                // ToString on an int or bool never returns an empty string, so only isSaoChep
+                // keeps SaoChep from running when the dialog is closed without its OK.
+                if (!string.IsNullOrEmpty(frm.IdrefSaoChep.ToString()) && !string.IsNullOrEmpty(frm.khongXoa.ToString()) && frm.isSaoChep)
                     SaoChep(frm.IdrefSaoChep, frm.khongXoa);
             }
             catch (Exception ex)

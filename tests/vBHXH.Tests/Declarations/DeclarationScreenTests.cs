@@ -687,6 +687,29 @@ namespace vBHXH.Tests.Declarations
             Assert.Equal("Nguyễn Văn An", Table(d03, "ugDanhSach").Rows.Cast<DataRow>().Single()["HoTen"]);
         }
 
+        /// <summary>202's D03-TS: its copy dialog (F7) closed by "Đóng" leaves the typed round as it was.</summary>
+        [Fact]
+        public void D03_TS_of_202_keeps_its_typed_round_when_the_copy_dialog_is_closed_without_copying()
+        {
+            var kk = Period(2021);
+            var d03 = new vBHXH.FrmUserControl.D03TS_New(5) { IdRef = kk.ID.ToString(), Dock = DockStyle.Fill };
+            host.Controls.Add(d03);
+            d03.LoadForm();
+            Field<Control>(d03, "txtDot").Text = "2";
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<FrmCopyData>().FirstOrDefault(f => f.Visible);
+                    if (dialog != null) Field<Infragistics.Win.Misc.UltraButton>(dialog, "btnDong").PerformClick();
+                };
+                timer.Start();
+                d03.ShowDialogSaoChep(kk.Loai.ToString(), kk.ID, kk);
+            }
+
+            Assert.Equal("2", Field<Control>(d03, "txtDot").Text);
+        }
+
         [Fact]
         public void A_103_list_save_that_fails_on_a_pasted_quantity_reports_the_failure()
         {
