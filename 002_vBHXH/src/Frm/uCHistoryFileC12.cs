@@ -302,8 +302,8 @@ namespace vBHXH.Frm
                                     {
                                         DanhSachHoSoC12 hs = new DanhSachHoSoC12();
                                         hs.ID = _hs_C12Svr.GetID() + 1;
-                                        hs.Thang =int.Parse( thangnam.Substring(0,4));
-                                        hs.Nam =int.Parse( thangnam.Substring(4,2));
+                                        hs.Thang =int.Parse( thangnam.Substring(0,2));
+                                        hs.Nam =int.Parse( thangnam.Substring(2,4));
                                         hs.TenFile = filepath;
                                         hs.MaDonVi = DangNhap.ThongTinCongTy.MaDonVi;
                                         _hs_C12Svr.Save(hs);

@@ -197,16 +197,17 @@ namespace vBHXH.Tests.Gateway
         }
 
         [Fact]
-        public void A_C12_notice_in_a_fault_reply_is_saved_in_the_units_folder_on_its_first_fetch()
+        public void A_C12_notice_in_a_fault_reply_is_saved_in_the_units_folder_on_its_first_fetch_and_listed_under_its_month()
         {
             string unit = "C" + Guid.NewGuid().ToString("N").Substring(0, 8), dir = Path.Combine(Path.GetTempPath(), "vbhxh-" + unit);
             string buffer = "_x0062__x0075__x0066__x0066__x0065__x0072_", pdf = Convert.ToBase64String(Encoding.ASCII.GetBytes("%PDF-1.4"));
             DangNhap.ThongTinCongTy = new thongtincongty { ID = unit, MaDonVi = unit };
             using (var screen = new uCHistoryFileC12 { path = dir + @"\" })
             {
-                screen.SaveFilePdf(new object[] { "{Faultcode: soapenv:Server.userException};<r><GetC12Result><" + buffer + ">" + pdf + "</" + buffer + "></GetC12Result></r>;{Envelope: }" }, "032026", true);
+                screen.SaveFilePdf(new object[] { "{Faultcode: soapenv:Server.userException};<r><GetC12Result><" + buffer + ">" + pdf + "</" + buffer + "></GetC12Result></r>;{Envelope: }" }, "032026", false);
 
                 Assert.Equal("%PDF-1.4", File.ReadAllText(Path.Combine(dir, "HoSoC12DN", unit, "032026.pdf")));
+                Assert.True(IoC.Resolve<IDanhSachHoSoC12Service>().KiemTraHs_ByThangNam(3, 2026, unit));
             }
         }
 
