@@ -157,11 +157,14 @@ namespace vBHXH.Frm
                 else
                 {
                     // Waits until the form exists and is visible, so a close requested right after
-                    // ShowForm is not lost.
-                    while (Loading == null || !Loading.Visible)
+                    // ShowForm is not lost; with no splash thread running (none shown, or it has
+                    // closed already) there is nothing to wait for or close.
+                    while ((Loading == null || !Loading.Visible) && Thread1 != null && Thread1.IsAlive && Thread1 != Thread.CurrentThread)
                     {
 
                     }
+                    if (Loading == null || !Loading.Visible)
+                        return;
                     if (Loading != null && Loading.InvokeRequired)
                     {
                         // It's on a different thread, so use Invoke.

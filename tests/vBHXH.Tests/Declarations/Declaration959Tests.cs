@@ -198,6 +198,26 @@ namespace vBHXH.Tests.Declarations
         }
 
         [Fact]
+        public void Closing_the_loading_notice_when_none_was_shown_or_it_closed_already_returns()
+        {
+            // As a full delete's or a close's catch does after its CloseForm: a notice's thread has ended.
+            var flags = System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic;
+            var ended = new System.Threading.Thread(() => { });
+            ended.Start();
+            ended.Join();
+            var closed = new FrmLoading1();
+            closed.Dispose();
+            foreach (var notice in new Form[] { null, closed })
+            {
+                typeof(ZThreadLoadingFrm).GetField("Loading", flags).SetValue(null, notice);
+                typeof(ZThreadLoadingFrm).GetField("Thread1", flags).SetValue(null, ended);
+                var close = new System.Threading.Thread(ZThreadLoadingFrm.CloseForm) { IsBackground = true };
+                close.Start();
+                Assert.True(close.Join(5000));
+            }
+        }
+
+        [Fact]
         public void PGN_606_of_150_is_saved_through_F5_and_comes_back()
         {
             var period = Period("150", 1);
