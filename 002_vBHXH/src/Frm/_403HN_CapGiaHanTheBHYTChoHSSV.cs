@@ -55,7 +55,7 @@ namespace vBHXH.Frm
         private int _totalThreadCount = 0;
         #endregion
 
-        private readonly string txtd03tsdtk;
+        private readonly string txtd03tsdtk = MainResource.txtD03TS_DTK;
 
         private nhibernateCor.Domain.kykekhai Kykekhai { get; set; }
 

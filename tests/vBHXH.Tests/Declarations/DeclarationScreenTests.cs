@@ -245,6 +245,15 @@ namespace vBHXH.Tests.Declarations
             Assert.False(screen.ClickF5());
             Assert.Equal("Nguyễn Văn An", IoC.Resolve<Ihs_M05A_HSB_NoiDungService>().GetAll_ByIDRef(kk.ID).Single().HoTen);
         }
+
+        [Fact]
+        public void A_403_period_with_the_D03_TS_DTK_ticked_shows_its_tab()
+        {
+            var kk = Period(4031, Res("txtD03TS_DTK"));
+            var screen = new _403HN_CapGiaHanTheBHYTChoHSSV();
+            screen.CloseDialog += s => { }; // as the main window hooks it
+            Assert.True(Open(screen, kk).D03TSDTKTabPage.Tab.Visible);
+        }
     }
 
     public partial class DeclarationScreenTests
