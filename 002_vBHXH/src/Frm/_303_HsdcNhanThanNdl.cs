@@ -425,7 +425,7 @@ namespace vBHXH.Frm
 
                     else
 
-                        if (ts1.TenHoSo.Equals(MainResource.d01ts))
+                        if (ts1.TenHoSo.Equals(MainResource.txtd01ts))
                         {
                             if (ts1.TrangThai == true)
                             {

@@ -254,6 +254,15 @@ namespace vBHXH.Tests.Declarations
             screen.CloseDialog += s => { }; // as the main window hooks it
             Assert.True(Open(screen, kk).D03TSDTKTabPage.Tab.Visible);
         }
+
+        [Fact]
+        public void A_303_period_with_the_D01_TS_ticked_shows_its_tab()
+        {
+            var kk = Period(303, Res("txtd01ts"));
+            var screen = new _303_HsdcNhanThanNdl();
+            screen.CloseDialog += s => { }; // as the main window hooks it
+            Assert.True(Field<Infragistics.Win.UltraWinTabControl.UltraTabPageControl>(Open(screen, kk), "ultraTabPage_D01Ts").Tab.Visible);
+        }
     }
 
     public partial class DeclarationScreenTests
