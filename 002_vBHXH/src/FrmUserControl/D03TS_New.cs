@@ -26,7 +26,7 @@ namespace vBHXH.FrmUserControl
         private readonly Ins_hosonhansuService _ns_hosonhansuSrv;
         private readonly Ihs_D03TS_dtService _ns_D03TS_dtSrv;
         private List<ns_hosonhansu> _nhansu;
-        private const string Name_Action_Boolean = "ID";
+        private const string Name_ID = "ID";
         private const string Name_Check_Boolean = "Check_Boolean";
         private UltraCombo _ucNhanSu;
         private string _hideHeader;
@@ -147,7 +147,7 @@ namespace vBHXH.FrmUserControl
         private DataTable GetTable(bool initializeData)
         {
             DataTable dt = new DataTable();
-            DataColumn c = dt.Columns.Add(Name_Action_Boolean, typeof(Int32));
+            DataColumn c = dt.Columns.Add(Name_ID, typeof(Int32));
             c.DefaultValue = 0;
             c = dt.Columns.Add(Name_Check_Boolean, typeof(string));
             c.DefaultValue = 0;
@@ -396,7 +396,7 @@ namespace vBHXH.FrmUserControl
 
         protected override bool DeleteRow()
         {
-            DeleteRowGrid(ugDanhSach, Name_Action_Boolean, _mapName.NameProperty(d03 => d03.MaSoBHXH));
+            DeleteRowGrid(ugDanhSach, Name_ID, _mapName.NameProperty(d03 => d03.MaSoBHXH));
             return true;
         }
 
@@ -411,14 +411,14 @@ namespace vBHXH.FrmUserControl
             FrmReadExcel frm = new FrmReadExcel("nhập dũ liệu hồ sơ thu nhập từ excel", "");
             if (frm.ShowDialog(GetTable().Columns, 3, new []
                                                          {
-                                                             Name_Action_Boolean,
+                                                             Name_ID,
                                                              Name_Check_Boolean
                                                          }) == DialogResult.OK)
             {
                 try
                 {
                     // When the dialog's AddNew is false, the second argument is true.
-                    NapDuLieu(frm.Table, !frm.AddNew, ugDanhSach, Name_Action_Boolean);
+                    NapDuLieu(frm.Table, !frm.AddNew, ugDanhSach, Name_ID);
                     foreach (UltraGridRow _row in ugDanhSach.Rows)
                     {
                         LoadValueListToRow(_row);
@@ -476,7 +476,7 @@ namespace vBHXH.FrmUserControl
                         row["Selected"] = false;
                         // The copied rows come with the IDs of their source; an ID of 0 makes
                         // SaveDetail insert them into this period.
-                        row[Name_Action_Boolean] = 0;
+                        row[Name_ID] = 0;
                         dtnew.Rows.Add(row);
                     }
                     var dt = (DataTable)ugDanhSach.DataSource;
@@ -577,7 +577,7 @@ namespace vBHXH.FrmUserControl
         {
             // A new row starts with ID 0 and the full hospital list, because no province has
             // been picked yet.
-            e.Row.Cells[Name_Action_Boolean].Value = 0;
+            e.Row.Cells[Name_ID].Value = 0;
             e.Row.Cells[_mapName.NameProperty(bv => bv.MaBV)].ValueList = vBHXH.Base.CaseClass.Vlstdm_benhvienAlls();
         }
 
@@ -624,7 +624,7 @@ namespace vBHXH.FrmUserControl
             try
             {
                 UltraGridBand band = e.Layout.Bands[0];
-                band.Columns[Name_Action_Boolean].Hidden = true;
+                band.Columns[Name_ID].Hidden = true;
                 band.Columns[Name_Check_Boolean].CellActivation = Activation.NoEdit;
                 band.Columns[Name_Check_Boolean].CellAppearance.FontData.Bold = DefaultableBoolean.True;
                 band.Columns[Name_Check_Boolean].CellAppearance.BackColor = Color.LightCyan;
