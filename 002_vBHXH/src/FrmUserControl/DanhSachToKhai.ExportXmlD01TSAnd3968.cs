@@ -299,9 +299,9 @@ namespace vBHXH.FrmUserControl
                         {
                             DSDonVi dSDonVi = new DSDonVi();
                             // Each unit row is injected into the template as raw WordprocessingML.
-                            // Placeholder {0} is the running row number and {1} is a circled
-                            // marker two steps ahead of it in the array. The last two cells are
-                            // written empty.
+                            // Placeholder {0} is the running row number, {1} is a circled
+                            // marker two steps ahead of it in the array and {2} is the unit's
+                            // code. The last two cells are written empty.
                             dSDonVi.STTDonVi = string.Format("<w:tr w:rsidR=\"006E7FDF\" w:rsidTr=\"00F31565\"><w:tblPrEx><w:tblCellMar><w:top w:w=\"0\" w:type=\"dxa\"/><w:left w:w=\"108\" w:type=\"dxa\"/><w:bottom w:w=\"0\" w:type=\"dxa\"/><w:right w:w=\"108\" w:type=\"dxa\"/></w:tblCellMar></w:tblPrEx>            <w:trPr><w:trHeight w:val=\"509\"/><w:jc w:val=\"center\"/></w:trPr><w:tc><w:tcPr><w:tcW w:w=\"440\"w:type=\"dxa\"/><w:vAlign w:val=\"center\"/></w:tcPr><w:p w:rsidR=\"006E7FDF\" w:rsidRDefault=\"00F31565\">   <w:pPr><w:jc w:val=\"center\"/></w:pPr>           <w:r> <w:rPr><w:sz w:val=\"20\"/></w:rPr><w:t>{0}</w:t> </w:r></w:p> </w:tc><w:tc><w:tcPr><w:tcW w:w=\"3628\" w:type=\"dxa\"/><w:vAlign w:val=\"center\"/></w:tcPr> <w:p w:rsidR=\"006E7FDF\"  w:rsidRDefault=\"00F31565\"><w:pPr><w:jc w:val=\"center\"/></w:pPr>                " +
                                     "<w:r><w:rPr><w:sz w:val=\"20\"/></w:rPr><w:t>{1}</w:t></w:r></w:p></w:tc>             " +
                                     "<w:tc><w:tcPr><w:tcW w:w=\"1596\" w:type=\"dxa\"/><w:vAlign w:val=\"center\"/></w:tcPr>                " +
@@ -317,7 +317,7 @@ namespace vBHXH.FrmUserControl
                                     "<w:p w:rsidR=\"006E7FDF\" w:rsidRDefault=\"00F31565\">     <w:pPr>       <w:jc w:val=\"center\"/>     </w:pPr>     " +
                                     "<w:r>       <w:rPr>         <w:sz w:val=\"20\"/>       </w:rPr>       " +
                                     "<w:t></w:t>     </w:r>   " +
-                                    "</w:p>  </w:tc></w:tr>", num2, array[num2 + 1]);
+                                    "</w:p>  </w:tc></w:tr>", num2, array[num2 + 1], item.Ma);
                             // These fragments close the run, or the run, paragraph and cell, that
                             // the template leaves open. The name and code are inserted without XML
                             // escaping, so characters such as '<' or '&' in them become part of
