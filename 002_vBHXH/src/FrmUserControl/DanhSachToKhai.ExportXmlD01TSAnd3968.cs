@@ -241,10 +241,10 @@ namespace vBHXH.FrmUserControl
                     // Circled-number markers used to label the rows in the unit, accident and
                     // disease lists. Each list indexes into this array with its own running
                     // counter.
-                    string[] array = new string[11]
+                    string[] array = new string[12]
                     {
                         "①", "②", "③", "④", "⑤", "⑥", "⑦", "⑧", "⑨", "⑩",
-                        "⑪"
+                        "⑪", "⑫"
                     };
                     // Section number for the optional blocks of the form. It starts at 2 and goes
                     // up by one only when a block is present, so the numbering stays continuous.

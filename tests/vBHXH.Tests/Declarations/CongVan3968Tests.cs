@@ -84,7 +84,7 @@ namespace vBHXH.Tests.Declarations
             forms.Add_danhsachhoso(new danhsachhoso { RefID = kk.ID, STT = "1", Ten = "Mẫu M05A-HSB", BangDuLieu = DeclarationScreenTests.Res("txtM05AHSB"), TrangThaiChon = true });
             forms.Add_danhsachhoso(new danhsachhoso { RefID = kk.ID, STT = "2", Ten = "Danh sách đề nghị", BangDuLieu = DeclarationScreenTests.Res("txtDNHDKCB"), TrangThaiChon = true });
             IoC.Resolve<Ihs_M05A_HSB_NoiDungService>().AddOrUpdate(new hs_M05A_HSB_NoiDung { IdRef = kk.ID, HoTen = "Nguyễn Văn An", MasoBhxh = "0101234567", Cmnd = "001090001234", NoiCapCmnd = "Hà Nội", NgayCapCmnd = "02/03/2015", NgheNghiep = "Thợ hàn", DiachiDss = "1 Tràng Tiền", MatinhDss = "01", MahuyenDss = "001", MaxaDss = "00001", HinhThucNhan = "TM" });
-            IoC.Resolve<Ihs_M05A_HSB_DSDonViService>().AddUpdateDelete(new[] { new hs_M05A_HSB_DSDonVi { IdRef = kk.ID, Ten = "Công ty Bình An", Ma = "TA0002" } }, new int[0]); // a unit row of the form's list
+            IoC.Resolve<Ihs_M05A_HSB_DSDonViService>().AddUpdateDelete(Enumerable.Range(1, 10).Select(i => new hs_M05A_HSB_DSDonVi { IdRef = kk.ID, Ten = "Công ty " + i, Ma = "TA000" + i }).ToList(), new int[0]); // the ten unit rows the form lists
             IoC.Resolve<Ihs_DNHDKCBService>().AddOrUpdate(new hs_DNHDKCB { IdRef = kk.ID, SoYTe = "Sở Y tế Hà Nội", CoSoKcb = "Phòng khám An Bình", CongVanSo = "12/CV", GiayPhepHd = "GP-01", NgayCapPhep = "05/06/2020", Diachi = "2 Hàng Bài", Matinh = "01", Mahuyen = "001", Maxa = "00001", NamDeNghi = "2026", ThuTruong = "Trần Văn Bình" });
             string registered = GatewayCallerTests.Registered("DV3968", "TA0001", cert);
 
