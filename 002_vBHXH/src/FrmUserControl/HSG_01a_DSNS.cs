@@ -457,23 +457,22 @@ namespace vBHXH.FrmUserControl
 
         #region Nghiệp vụ Sao Chep
         /// <summary>
-        /// Copies another period's header and rows into this one. Each copied row gets id 0 and the
-        /// copied header gets Id 0 with this IdRef, so saving inserts new records and leaves the
-        /// source period unchanged. If the source has no rows, the grid is kept as it is.
+        /// Copies another period's header and rows into this one. Each copied row gets id 0, so
+        /// saving inserts new records and leaves the source period unchanged. The copied header
+        /// only fills the unit boxes: this period's own header stays, so saving updates it (or
+        /// inserts one if there is none yet). If the source has no rows, the grid is kept as it is.
         /// </summary>
         private void SaoChep(int IdRef, int IdRefSaoChep, bool khongXoa)
         {
             try
             {
                 var dataTable = GetTable();
-                _hsg_01a_dsns_ms = _Ihsg_01A_DSNS_msService.GetByIdref(IdRefSaoChep);
-                if (_hsg_01a_dsns_ms != null)
+                var saoChep = _Ihsg_01A_DSNS_msService.GetByIdref(IdRefSaoChep);
+                if (saoChep != null)
                 {
-                    _hsg_01a_dsns_ms.Id = 0;
-                    _hsg_01a_dsns_ms.IdRef = IdRef;
-                    txttenDVi.Text = _hsg_01a_dsns_ms.TenDonVi;
-                    txtMaDVi.Text = _hsg_01a_dsns_ms.MaDonVi;
-                    txtDiaChi.Text = _hsg_01a_dsns_ms.DiaChi;
+                    txttenDVi.Text = saoChep.TenDonVi;
+                    txtMaDVi.Text = saoChep.MaDonVi;
+                    txtDiaChi.Text = saoChep.DiaChi;
                 }
 
 

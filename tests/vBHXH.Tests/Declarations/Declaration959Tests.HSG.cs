@@ -165,6 +165,44 @@ namespace vBHXH.Tests.Declarations
             Assert.Equal("", marks.GetError(box));
         }
 
+        [Fact]
+        public void The_01A_DSNS_of_160_copied_from_another_period_over_its_saved_header_keeps_one_header_through_F5()
+        {
+            var source = Period("160", 8);
+            IoC.Resolve<Ihsg_01A_DSNS_msService>().CreateNew(new hsg_01A_DSNS_ms { IdRef = source.ID, TenDonVi = "Công ty Nguồn", MaDonVi = "TA0008", DiaChi = "Hà Nội" });
+            IoC.Resolve<Ihsg_01A_DSNS_dtService>().AddOrUpdate(new hsg_01A_DSNS_dt { IdRef = source.ID, HovaTen = "Lê Văn Nam", SoSoBHXH = "0101234511" });
+            var period = Period("160", 9);
+            var screen = Open(new _959_HSG(period), s => s.LoadKyKeKhai(new List<kykekhai> { period }));
+            Tick(screen, "hsg_01a_dsns");
+            screen.CheckHoSo(null, true, "hsg_01a_dsns", "", "");
+            var form = Find<vBHXH.FrmUserControl.HSG_01a_DSNS>(screen);
+            form.Keys_Insert();
+            var grid = Find<UltraGrid>(form);
+            grid.Rows[grid.Rows.Count - 1].Cells["HovaTen"].Value = "Phạm Thị Dung";
+            Assert.True(screen.ClickF5());
+
+            // The copy dialog: Đợt 8 of 12/2026 picked and "Chấp nhận" pressed.
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    var f = System.Windows.Forms.Application.OpenForms.OfType<FrmCopyData>().FirstOrDefault(x => x.Visible && x.Tag == null);
+                    if (f == null) return;
+                    f.Tag = timer;
+                    DeclarationScreenTests.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(f, "cbbNam").Value = 2026;
+                    DeclarationScreenTests.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(f, "cbbThang").Value = 12;
+                    DeclarationScreenTests.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(f, "cbbDot").Value = 8;
+                    DeclarationScreenTests.Field<UltraCombo>(f, "ucbLanPhatSinh").Value = source.ID;
+                    DeclarationScreenTests.Field<Infragistics.Win.Misc.UltraButton>(f, "btnChapNhan").PerformClick();
+                };
+                timer.Start();
+                form.ShowDialogSaoChep(period.Loai.ToString(), period.ID, period);
+            }
+            Assert.True(screen.ClickF5(), string.Join(" | ", messages));
+
+            Assert.Equal("Công ty Nguồn", IoC.Resolve<Ihsg_01A_DSNS_msService>().GetAllByIdref(period.ID).Single().TenDonVi);
+        }
+
         /// <summary>The form's tab brought to the front, as a click on it does.</summary>
         private static void ShowTab(System.Windows.Forms.Control screen, System.Windows.Forms.Control form) =>
             Find<Infragistics.Win.UltraWinTabControl.UltraTabControl>(screen).SelectedTab = ((Infragistics.Win.UltraWinTabControl.UltraTabPageControl)form.Parent.Parent).Tab;
