@@ -214,7 +214,7 @@ namespace vBHXH.FrmUserControl
             try
             {
                 danhsachhoso a = new danhsachhoso();
-                hs_phieugiaonhan pn = new hs_phieugiaonhan() { IdRef = idref, Thang = int.Parse(Thang), Nam = int.Parse(Nam), Loai = int.Parse("ts"), CT4 = "1", CT7 = DangNhap.TaiKhoanId.ToString(), CT8 = "", CT9 = "" };
+                hs_phieugiaonhan pn = new hs_phieugiaonhan() { IdRef = idref, Thang = int.Parse(Thang), Nam = int.Parse(Nam), Loai = int.Parse(MainResource.txt103), CT4 = "1", CT7 = DangNhap.TaiKhoanId.ToString(), CT8 = "", CT9 = "" };
                 pn.CT2 = "";
                 // Saving again over an existing receipt clears its signed and sent flags. The
                 // content has changed, so it must be signed and sent again.

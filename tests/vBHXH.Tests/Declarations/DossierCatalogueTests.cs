@@ -72,5 +72,22 @@ namespace vBHXH.Tests.Declarations
             Assert.Equal(keys[3], saved["BangDuLieu"]);
             Assert.True((bool)saved["TrangThaiChon"]);
         }
+
+        [Fact]
+        public void The_103_checklist_saves_its_receipt_and_its_rows()
+        {
+            IoC.Resolve<IhosoService>().CreateNew(new hoso { LoaiVanBan = "ts", BangDuLieu = "txtgiayravien", Ten = "Giấy ra viện", STT = "1", ThuTu = "01", LoaiHienThi = 1, SoLuong = "1", TrangThaiChon = true, Isdelete = false });
+            int thu = Period("082", 6).ID;
+            using (var screens = new ScreenHost())
+            {
+                var list = new _103d_DanhSachHoSo { IdRef = thu.ToString(), Thang = "6", Nam = "2024" };
+                screens.Window.Controls.Add(list);
+                list.Load_FormDanhSach();
+                Assert.True(list.Ghi_DanhSachHoSo(), string.Join(" | ", screens.Dialogs.Texts));
+            }
+
+            Assert.Equal(103, IoC.Resolve<Ihs_phieugiaonhanService>().GetAll_phieugiaonhan_ByIDRef(thu).Single().Loai);
+            Assert.Equal("Giấy ra viện", IoC.Resolve<IdanhsachhosoService>().GetAll_HoSo_ByIDRef(thu).Single().Ten);
+        }
     }
 }
