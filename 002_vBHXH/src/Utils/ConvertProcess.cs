@@ -49,10 +49,9 @@ namespace vBHXH.Utils
             CultureInfo culture = CultureInfo.CreateSpecificCulture("vi-VN");
             DateTime resultDate;
             if (string.IsNullOrEmpty(input)) return null;
-            // In .NET format strings "mm" means minutes, so this pattern does not read a month.
-            // "03/2020" gives 1 January 2020 at 00:03, and a value of 60 or more fails and falls
-            // back to the current moment.
-            DateTime.TryParseExact(input, "mm/yyyy", culture, DateTimeStyles.None,out resultDate);
+            // A month/year such as "03/2020" gives 1 March 2020; anything else falls back to the
+            // current moment.
+            DateTime.TryParseExact(input, "MM/yyyy", culture, DateTimeStyles.None,out resultDate);
             if (resultDate == DateTime.MinValue) resultDate = DateTime.Now;
             return resultDate;
         }
