@@ -160,9 +160,9 @@ namespace vBHXH.Utils
                                 {
                                     var row2 = sheet1.GetRow(startrow + stt) ?? sheet1.CreateRow(startrow + stt);
                                     var cell3 = row2.GetCell((int)templateDatum.col) ?? row2.CreateCell((int)templateDatum.col);
-                                    // Column N is stored as a number. Any value that is not null
-                                    // must be all digits, because long.Parse throws otherwise, and
-                                    // that includes an empty string.
+                                    // Column N is stored as a number. Any value that is not empty
+                                    // must be all digits, because long.Parse throws otherwise; an
+                                    // empty code leaves the cell blank.
                                     if (templateDatum.col == CellExcel.N)
                                     {
                                         var str2 = str1;
@@ -181,7 +181,7 @@ namespace vBHXH.Utils
                                                 str2 = "0" + str2;
                                             }
                                         }
-                                        if (str2 != null)
+                                        if (!string.IsNullOrEmpty(str2))
                                         {
                                             cell3.SetCellValue(long.Parse(str2));
                                         }

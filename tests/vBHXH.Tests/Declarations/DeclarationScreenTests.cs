@@ -334,7 +334,7 @@ namespace vBHXH.Tests.Declarations
             var srv = IoC.Resolve<Ihs_TK01TS_595_dtService>();
             srv.AddUpdateDelete(new[] {
                 new hs_TK01TS_595_dt { IdRef = kk.ID, STT = 1, HoTen = "Nguyễn Văn An", MaSoBHXH = "0101234567", NgaySinh = "01/05/1990", GioiTinh = "Nam" },
-                new hs_TK01TS_595_dt { IdRef = kk.ID, STT = 2, HoTen = "Trần Thị Bình", MaSoBHXH = "0101234568", NgaySinh = "02/06/1991", GioiTinh = "Nữ" } }, new int[0]);
+                new hs_TK01TS_595_dt { IdRef = kk.ID, STT = 2, HoTen = "Trần Thị Bình", MaSoBHXH = "0101234568", NgaySinh = "02/06/1991", GioiTinh = "Nữ", MaTinh_NN = "" } }, new int[0]);
             var path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "tk01-export-test.xlsx");
             try
             {
@@ -345,6 +345,7 @@ namespace vBHXH.Tests.Declarations
                     Assert.Equal("Nguyễn Văn An", sheet.GetRow(7).GetCell(1).StringCellValue);
                     Assert.Equal("Trần Thị Bình", sheet.GetRow(8).GetCell(1).StringCellValue);
                     Assert.Equal("Nữ", sheet.GetRow(8).GetCell(5).StringCellValue);
+                    Assert.Equal(NPOI.SS.UserModel.CellType.Blank, sheet.GetRow(8).GetCell(13).CellType);
                 }
             }
             finally
