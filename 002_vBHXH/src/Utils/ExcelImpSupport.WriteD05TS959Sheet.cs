@@ -438,8 +438,13 @@ namespace vBHXH.Utils
                     var name = item.name;
 
                     // Column A already holds the sequence number. Its value is not read and the
-                    // loop skips it below.
+                    // loop skips it here, before the cell would be recreated.
                     object value = cell == ConvertProcess.CastInt(CellExcel.A) ? DBNull.Value : ReflectPropertyValue(row, name);
+                    if (cell == ConvertProcess.CastInt(CellExcel.A))
+                    {
+                        // Skips column A so the sequence number and its style are not overwritten.
+                        continue;
+                    }
                     if (sheet1.GetRow(index) == null) sheet1.CreateRow(index);
                     // Creates the cell each time, replacing any cell copied from the template, so
                     // the style below is always applied.
@@ -499,11 +504,6 @@ namespace vBHXH.Utils
                                 ci = System.Globalization.CultureInfo.CreateSpecificCulture("vi-VN");
                             }
                         }
-                    }
-                    else if (cell == ConvertProcess.CastInt(CellExcel.A))
-                    {
-                        // Skips column A so the sequence number is not overwritten.
-                        continue;
                     }
                     else if(cell == ConvertProcess.CastInt(CellExcel.P) || cell == ConvertProcess.CastInt(CellExcel.Q))
                     {
