@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using nhibernateCor.Domain;
+using nhibernateCor.IService;
 using nhibernateDa;
+using nhibernateHlp;
 
 
 namespace vBHXH.Utils
@@ -12,7 +14,8 @@ namespace vBHXH.Utils
         #region[export9]
         /// <summary>
         /// Writes one row per claim record starting at startrow, followed by rows for its family
-        /// members. Column positions come from template for the record and template_tv for members.
+        /// members, read from the saved members. Column positions come from template for the record
+        /// and template_tv for members.
         /// formatlist and format are not read here.
         /// </summary>
         public static void D02F03_Export_Excel_Complate(List<nhibernateCor.Domain.hs_D02TS_595_dt> listdt, NPOI.SS.UserModel.ISheet sheet1, int startrow, List<DictonaryWriteExcel> template, List<DictonaryWriteExcel> template_tv, List<string> formatlist, string format = null)
@@ -20,7 +23,7 @@ namespace vBHXH.Utils
             int cellAc;
             object cellValue;
             int stt = 1;
-            List<ThanhVien_595> tv = new List<ThanhVien_595>();
+            List<ThanhVien_595> tv = IoC.Resolve<IThanhVien_595Service>().GetAll();
             listdt.ForEach(delegate (hs_D02TS_595_dt dt)
             {
                 // Template rows that already exist are reused; a row is created only where the
@@ -111,7 +114,7 @@ namespace vBHXH.Utils
             int cellAc;
             object cellValue;
             int stt = 1;
-            List<ThanhVien_595> tv = new List<ThanhVien_595>();
+            List<ThanhVien_595> tv = IoC.Resolve<IThanhVien_595Service>().GetAll();
             listdt.ForEach(delegate (hs_D05TS_595_dt dt)
             {
                 if (sheet1.GetRow(startrow) == null)
@@ -184,7 +187,7 @@ namespace vBHXH.Utils
             int cellAc;
             object cellValue;
             int stt = 1;
-            List<ThanhVien_595> tv = new List<ThanhVien_595>();
+            List<ThanhVien_595> tv = IoC.Resolve<IThanhVien_595Service>().GetAll();
             listdt.ForEach(delegate (hs_D03TS_595_dt dt)
             {
                 if (sheet1.GetRow(startrow) == null)
