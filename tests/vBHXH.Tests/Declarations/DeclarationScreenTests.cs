@@ -776,6 +776,24 @@ namespace vBHXH.Tests.Declarations
 
             Assert.Equal("Lê Văn Cương", srv.GetAll_ByIDRef(kk.ID).Single().TenConNuoi);
         }
+
+        /// <summary>630's TTMTH: a name typed into a saved row after a draft save ("Lưu nháp") is saved.</summary>
+        [Fact]
+        public void A_name_typed_into_a_saved_TTMTH_row_of_630_is_saved()
+        {
+            var kk = Period(6301, "c70a-636");
+            var srv = IoC.Resolve<Ihs_TTMTH_636Service>();
+            srv.AddUpdateDelete(new[] { new hs_TTMTH_636 { IdRef = kk.ID, Ma = "01", IdC70A = "C7001", IdSort = 10000001, NgayLap = "01/12/2026", TenVoMTH = "Lê Thị Lan", TenChongMTH = "Trần Văn Nam", TenVoNMTH = "Phạm Thị Hoa", TenChongNMTH = "Đỗ Văn Hùng" } }, new int[0]);
+            var screen = Open(new _630_OD_TS_DS(kk), kk);
+            screen.CheckHoSo(true, "ttmth-636");
+            var ttmth = Field<vBHXH.FrmUserControl.QD_636.TTMTH_636>(screen, "_usercontrol_TTMTH_636");
+
+            ttmth.SaveTemporary();
+            Field<Infragistics.Win.UltraWinGrid.UltraGrid>(ttmth, "ugDanhSach").Rows[0].Cells["TenVoMTH"].Value = "Lê Thị Lanh";
+            Assert.True(ttmth.SaveAndLoad(), string.Join(" | ", dialogs.Texts));
+
+            Assert.Equal("Lê Thị Lanh", srv.GetAll_ByIDRef(kk.ID).Single().TenVoMTH);
+        }
     }
 
     /// <summary>

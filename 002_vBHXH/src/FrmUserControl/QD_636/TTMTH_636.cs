@@ -633,11 +633,10 @@ namespace vBHXH.FrmUserControl.QD_636
         private void ugDanhSach_AfterCellUpdate(object sender, CellEventArgs e)
         {
             string key = e.Cell.Column.Key;
-            if (key == AppData.IsUpdate || key == "Ma" || key == AppData.SttCol)
+            if (key != AppData.IsUpdate && key != "Ma" && key != AppData.SttCol)
             {
-                // For these keys, a row loaded as unchanged is marked changed, unless the edit was
-                // to the code column. Setting IsUpdate fires this handler again, but the value is
-                // then true, so it stops there.
+                // An edit to any data column marks a row loaded as unchanged as changed; the flag,
+                // code and row-number columns, which the code itself writes, do not.
                 if (!string.IsNullOrEmpty(e.Cell.Row.Cells[AppData.IsUpdate].Value.ToString()) && !(bool)e.Cell.Row.Cells[AppData.IsUpdate].Value)
                 {
                     if (key != _mapName.NameProperty(x => x.Ma))
