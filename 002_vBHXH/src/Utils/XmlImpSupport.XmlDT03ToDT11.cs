@@ -62,9 +62,9 @@ namespace vBHXH.Utils
                     // fails the whole file. The number is zero-padded to three digits after a "D":
                     // "5" becomes "D005", "27" becomes "D027", and "1234" stays "D1234".
                     ct.MaDanToc = !ConvertProcess.StrIsNullOrEmpty(item.DanToc) ? string.Format("D{0:D3}", int.Parse(item.DanToc)) ?? "" : "";
-                    // Keeps the first 16 characters of the stored time text. A non-empty value
-                    // shorter than 16 characters throws and fails the whole file.
-                    ct.ThoiGianSinh = ConvertProcess.IsNotNullOrEmpty(item.ThoiGianSinh) ? item.ThoiGianSinh.Substring(0, 16) : "";
+                    // Keeps the first 16 characters of the stored time text. A shorter value,
+                    // such as a date alone, is kept whole.
+                    ct.ThoiGianSinh = ConvertProcess.IsNotNullOrEmpty(item.ThoiGianSinh) ? item.ThoiGianSinh.Substring(0, Math.Min(16, item.ThoiGianSinh.Length)) : "";
                     ct.SoConSinh = item.SoConSinh.ToString() ?? "";
                     ct.HinhThucSinh = item.HinhThucSinh.ToString() ?? "";
                     if (ConvertProcess.IsNotNullOrEmpty(item.GioiTinhCon))
@@ -254,9 +254,9 @@ namespace vBHXH.Utils
                     ct.NoiCongTac = item.NoiCongTac ?? "";
                     ct.DiaChi = item.DiaChi ?? "";
                     // Admission and discharge times are each cut to their first 16 characters.
-                    // Either one shorter than that throws and fails the whole file.
-                    ct.NgayGioVaoVien = ConvertProcess.IsNotNullOrEmpty(item.NgayGioVaoVien) ? item.NgayGioVaoVien.Substring(0, 16) : "";
-                    ct.NgayGioRaVien = ConvertProcess.IsNotNullOrEmpty(item.NgayGioRaVien) ? item.NgayGioRaVien.Substring(0, 16) : "";
+                    // A shorter value, such as the date alone that the screen saves, is kept whole.
+                    ct.NgayGioVaoVien = ConvertProcess.IsNotNullOrEmpty(item.NgayGioVaoVien) ? item.NgayGioVaoVien.Substring(0, Math.Min(16, item.NgayGioVaoVien.Length)) : "";
+                    ct.NgayGioRaVien = ConvertProcess.IsNotNullOrEmpty(item.NgayGioRaVien) ? item.NgayGioRaVien.Substring(0, Math.Min(16, item.NgayGioRaVien.Length)) : "";
                     ct.ChanDoanVaoVien = item.ChuanDoanLucVao ?? "";
                     ct.ChanDoanRaVien = item.ChuanDoanLucRa ?? "";
                     ct.TomTatBenhAn = item.TomTatBenhAn ?? "";
@@ -379,7 +379,7 @@ namespace vBHXH.Utils
                     ct.GiayToTuyThan = item.GiayToTuyThan ?? "";
                     // Time of death is cut to 16 characters, under the same length rule as the
                     // other time fields.
-                    ct.ThoiGianChet = ConvertProcess.IsNotNullOrEmpty(item.ThoiGiamChet) ? item.ThoiGiamChet.Substring(0, 16) : "";
+                    ct.ThoiGianChet = ConvertProcess.IsNotNullOrEmpty(item.ThoiGiamChet) ? item.ThoiGiamChet.Substring(0, Math.Min(16, item.ThoiGiamChet.Length)) : "";
                     ct.NoiChet = item.NoiChet ?? "";
                     ct.NguyenNhanChet = item.NguyenNhanChet ?? "";
                     // The source property MaSoGBT feeds MaSoGiayBaoTu.

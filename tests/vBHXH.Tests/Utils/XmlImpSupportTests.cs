@@ -55,6 +55,18 @@ namespace vBHXH.Tests.Utils
         }
 
         [Fact]
+        public void A_discharge_summary_saved_with_dates_only_still_prints_and_exports()
+        {
+            var record = new hs_TTBA_636 { HoTen = "Lê Văn Nam", NgayGioVaoVien = "20240301", NgayGioRaVien = "20240315" };
+
+            using (new Declarations.Dialogs())
+            {
+                Assert.Equal("<p></p>", XmlImpSupport.In_DT06_636("<p></p>", record, new CommonDVi()));
+                Assert.Contains("<NgayGioRaVien>20240315</NgayGioRaVien>", File.ReadAllText(XmlImpSupport.Write_XML_DT06_595("dt06", new List<hs_TTBA_636> { record })));
+            }
+        }
+
+        [Fact]
         public void Staff_not_paying_BHXH_and_family_that_are_no_dependants_are_synced_as_such()
         {
             Assert.False(new ns_hosonhansu { HovaTen = "Lê Văn Nam", CoDongBHXH = false.ToString() }.ToHoSoNhanSu().CoDongBhxh);
