@@ -34,15 +34,12 @@ namespace vBHXH.Utils
 
             var output = new StringBuilder(template);
             // Placeholders are matched as plain substrings, in the order of this chain. A shorter
-            // key that runs first also consumes any longer key that begins with it. For example,
-            // "#NS_TEXT" runs before "#NS_TEXT1", and "#HoVaTen", "#DanToc" and "#QuocTich" run
-            // before their "Me"/"Cha" forms. Keep this in mind when renaming keys or reordering.
+            // key that runs first would also consume any longer key that begins with it, so
+            // "#NS_TEXT1" runs before "#NS_TEXT", and the "Me"/"Cha" forms run before "#HoVaTen",
+            // "#DanToc" and "#QuocTich". Keep this in mind when renaming keys or reordering.
             var str1 = output.Replace("#SoGKSTL", dt.So ?? "")
-                .Replace("#HoVaTen", dt.HoTen ?? "").Replace("#NS_TEXT", dt.NgaySinh ?? "")
-                .Replace("#NS_TEXT1", ngaySinh)
+                .Replace("#NS_TEXT1", ngaySinh).Replace("#NS_TEXT", dt.NgaySinh ?? "")
                 .Replace("#GioiTinh", ConvertProcess.IsNotNullOrEmpty(dt.GioiTinh) ? dt.GioiTinh.Equals("N") ? "Nam" : "Nữ" : "")
-                .Replace("#DanToc", ConvertProcess.IsNotNullOrEmpty(dt.DanToc) ? CaseClass.GetTenDantocByMaDantoc(dt.DanToc) : "")
-                .Replace("#QuocTich", ConvertProcess.IsNotNullOrEmpty(dt.QuocTich) ? CaseClass.GetTenTheoMa(dt.QuocTich) : "")
                 .Replace("#NoiSinh", dt.NoiSinh ?? "").Replace("#QueQuan", dt.QueQuan ?? "")
                 .Replace("#SoSo", dt.SoSoBHXH ?? "").Replace("#HoVaTenMe", dt.HoTenMe ?? "")
                 .Replace("#NamSinhMe", dt.NamSinhMe ?? "")
@@ -53,6 +50,9 @@ namespace vBHXH.Utils
                 .Replace("#DanTocCha", ConvertProcess.IsNotNullOrEmpty(dt.DanTocCha) ? CaseClass.GetTenDantocByMaDantoc(dt.DanTocCha) : "")
                 .Replace("#QuocTichCha", ConvertProcess.IsNotNullOrEmpty(dt.QuocTichCha) ? CaseClass.GetTenTheoMa(dt.QuocTichCha) : "")
                 .Replace("#NoiSongCha", dt.NoiCuTruCha ?? "")
+                .Replace("#HoVaTen", dt.HoTen ?? "")
+                .Replace("#DanToc", ConvertProcess.IsNotNullOrEmpty(dt.DanToc) ? CaseClass.GetTenDantocByMaDantoc(dt.DanToc) : "")
+                .Replace("#QuocTich", ConvertProcess.IsNotNullOrEmpty(dt.QuocTich) ? CaseClass.GetTenTheoMa(dt.QuocTich) : "")
                 .Replace("#DiaChi", "")
                 .ToString();
 

@@ -67,6 +67,14 @@ namespace vBHXH.Tests.Utils
         }
 
         [Fact]
+        public void A_birth_notice_prints_the_birth_date_in_words_and_the_mother_by_her_own_name()
+        {
+            var page = XmlImpSupport.In_DT07_636("#NS_TEXT1|#NS_TEXT|#HoVaTenMe|#HoVaTen", new hs_GKSTL_636 { HoTen = "Lê Văn An", NgaySinh = "05/09/2021", HoTenMe = "Trần Thị Bình" }, new CommonDVi());
+
+            Assert.Matches("^ngày [^|]+ tháng [^|]+ năm [^|]+\\|05/09/2021\\|Trần Thị Bình\\|Lê Văn An$", page);
+        }
+
+        [Fact]
         public void Staff_not_paying_BHXH_and_family_that_are_no_dependants_are_synced_as_such()
         {
             Assert.False(new ns_hosonhansu { HovaTen = "Lê Văn Nam", CoDongBHXH = false.ToString() }.ToHoSoNhanSu().CoDongBhxh);
