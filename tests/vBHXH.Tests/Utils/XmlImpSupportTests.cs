@@ -75,6 +75,14 @@ namespace vBHXH.Tests.Utils
         }
 
         [Fact]
+        public void A_birth_certificate_file_keeps_the_child_s_gender()
+        {
+            var path = XmlImpSupport.Write_XML_DT03_595("dt03", new List<hs_GCS_636> { new hs_GCS_636 { HoTenMe = "Trần Thị Bình", GioiTinhCon = "Nam" }, new hs_GCS_636 { HoTenMe = "Lê Thị Hoa", GioiTinhCon = "Nữ" } });
+
+            Assert.Matches("<GioiTinhCon>Nam</GioiTinhCon>(.|\\n)*<GioiTinhCon>GT3</GioiTinhCon>", File.ReadAllText(path));
+        }
+
+        [Fact]
         public void Staff_not_paying_BHXH_and_family_that_are_no_dependants_are_synced_as_such()
         {
             Assert.False(new ns_hosonhansu { HovaTen = "Lê Văn Nam", CoDongBHXH = false.ToString() }.ToHoSoNhanSu().CoDongBhxh);
