@@ -68,7 +68,7 @@ namespace vBHXH.Utils
                     ct.SoConSinh = item.SoConSinh.ToString() ?? "";
                     ct.HinhThucSinh = item.HinhThucSinh.ToString() ?? "";
                     if (ConvertProcess.IsNotNullOrEmpty(item.GioiTinhCon))
-                        ct.GioiTinhCon = item.GioiTinhCon.Contains("Nam") ? "Nam" : "GT3";
+                        ct.GioiTinhCon = item.GioiTinhCon.Contains("Nam") ? "Nam" : "Nữ";
                     else
                         ct.GioiTinhCon = "";
                     ct.CanNangCon = item.CanNangCon.ToString() ?? "";
@@ -247,7 +247,7 @@ namespace vBHXH.Utils
                     ct.ID = item.IdC70A ?? "";
                     ct.MaBenhVien = item.Ma_BV ?? "";
                     ct.HoTen = item.HoTen ?? "";
-                    ct.GioiTinh = ConvertProcess.IsNotNullOrEmpty(item.GioiTinh) ? item.GioiTinh.Contains("Nam") ? "Nam" : "GT3" : "";
+                    ct.GioiTinh = ConvertProcess.IsNotNullOrEmpty(item.GioiTinh) ? item.GioiTinh.Contains("Nam") ? "Nam" : "Nữ" : "";
                     ct.MaDanToc = !ConvertProcess.StrIsNullOrEmpty(item.DanToc) ? string.Format("D{0:D3}", int.Parse(item.DanToc)) ?? "" : "";
                     ct.SoTheBHYT = item.SoTheBHYT ?? "";
                     ct.NgheNghiep = item.NgheNghiep ?? "";
@@ -307,7 +307,7 @@ namespace vBHXH.Utils
                     // The birth date is formatted according to the CCNS value of the same record.
                     // The two fields must be read together.
                     ct.NgaySinh = ConvertProcess.IsNotNullOrEmpty(item.NgaySinh) ? ConvertProcess.ToStringByCCNS2(item.NgaySinh, ConvertProcess.ToInt(item.CCNS)) : "";
-                    ct.GioiTinh = ConvertProcess.IsNotNullOrEmpty(item.GioiTinh) ? item.GioiTinh.Contains("Nam") ? "Nam" : "GT3" : "";
+                    ct.GioiTinh = ConvertProcess.IsNotNullOrEmpty(item.GioiTinh) ? item.GioiTinh.Contains("Nam") ? "Nam" : "Nữ" : "";
                     ct.MaDanToc = !ConvertProcess.StrIsNullOrEmpty(item.DanToc) ? string.Format("D{0:D3}", int.Parse(item.DanToc)) ?? "" : "";
                     ct.MaQuocTich = item.QuocTich ?? "";
                     ct.NoiSinh = item.NoiSinh ?? "";
@@ -372,7 +372,7 @@ namespace vBHXH.Utils
                     ct.So = item.So ?? "";
                     ct.HoTen = item.HoTen ?? "";
                     ct.NgaySinh = item.NgaySinh ?? "";
-                    ct.GioiTinh = ConvertProcess.IsNotNullOrEmpty(item.GioiTinh) ? item.GioiTinh.Contains("Nam") ? "Nam" : "GT3" : "";
+                    ct.GioiTinh = ConvertProcess.IsNotNullOrEmpty(item.GioiTinh) ? item.GioiTinh.Contains("Nam") ? "Nam" : "Nữ" : "";
                     ct.MaDanToc = !ConvertProcess.StrIsNullOrEmpty(item.DanToc) ? string.Format("D{0:D3}", int.Parse(item.DanToc)) ?? "" : "";
                     ct.MaQuocTich = item.QuocTich ?? "";
                     ct.SoDinhDanh = item.SoDinhDanh ?? "";

@@ -79,7 +79,7 @@ namespace vBHXH.Tests.Utils
         {
             var path = XmlImpSupport.Write_XML_DT03_595("dt03", new List<hs_GCS_636> { new hs_GCS_636 { HoTenMe = "Trần Thị Bình", GioiTinhCon = "Nam" }, new hs_GCS_636 { HoTenMe = "Lê Thị Hoa", GioiTinhCon = "Nữ" } });
 
-            Assert.Matches("<GioiTinhCon>Nam</GioiTinhCon>(.|\\n)*<GioiTinhCon>GT3</GioiTinhCon>", File.ReadAllText(path));
+            Assert.Matches("<GioiTinhCon>Nam</GioiTinhCon>(.|\\n)*<GioiTinhCon>Nữ</GioiTinhCon>", File.ReadAllText(path));
         }
 
         [Fact]
