@@ -112,10 +112,10 @@ namespace vBHXH.FrmUserControl
                 }
                 if ((this.uG_TK01_959.ActiveCell != null) && this.uG_TK01_959.ActiveCell.Column.Key.Equals("MucElbevoNN"))
                 {
-                    // Formats the amount with thousands separators and up to six decimals, then
-                    // strips trailing '0' and ',' characters. The second trim only runs after the
-                    // zeros are gone, so a separator left at the end is removed too.
-                    this.uG_TK01_959.ActiveCell.Value = string.Format("{0:#,###.######}", CaseClass.ConvertStringToDouble(this.uG_TK01_959.ActiveCell.Value.ToString())).TrimEnd(new char[] { '0' }).TrimEnd(new char[] { ',' });
+                    // Formats the amount with thousands separators and six decimals, then strips
+                    // the trailing decimal zeros and the ',' left at the end, so 1000 shows as
+                    // "1.000" and 1000,5 as "1.000,5".
+                    this.uG_TK01_959.ActiveCell.Value = string.Format("{0:#,###.000000}", CaseClass.ConvertStringToDouble(this.uG_TK01_959.ActiveCell.Value.ToString())).TrimEnd(new char[] { '0' }).TrimEnd(new char[] { ',' });
                 }
                 if (this.CoD02)
                 {
