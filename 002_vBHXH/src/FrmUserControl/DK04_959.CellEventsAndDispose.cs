@@ -31,19 +31,19 @@ namespace vBHXH.FrmUserControl
                 tylekduochotro = string.IsNullOrEmpty(txtTyLeNSHoTro.Text.ToString()) ? 0 : int.Parse(txtTyLeNSHoTro.Text.ToString());
                 foreach (UltraGridRow row in uG_DK04_959.Rows)
                 {
-                    if (!string.IsNullOrEmpty(row.Cells["ThangDongBHXH"].Value.ToString()))
+                    if (!string.IsNullOrEmpty(row.Cells[hs_DK04_959_dtTableMap.SoThang].Value.ToString()))
                     {
                         // Contribution = months × luongcb × 4.5% × (100 − rate)%. For example, 12
                         // months with luongcb 1,000,000 and a rate of 30 gives 12 × 1,000,000 ×
                         // 0.045 × 0.7 = 378,000.
-                        row.Cells["HTMucDongLuong"].Value =
-                            int.Parse(row.Cells["ThangDongBHXH"].Value.ToString()) * luongcb * 0.045 * (100 - tylekduochotro) * 0.01;
+                        row.Cells[hs_DK04_959_dtTableMap.GiaTriTienMuaBHYT].Value =
+                            int.Parse(row.Cells[hs_DK04_959_dtTableMap.SoThang].Value.ToString()) * luongcb * 0.045 * (100 - tylekduochotro) * 0.01;
                     }
                     else
                     {
                         // Rows with no months get a blank contribution, not zero.
-                        if (string.IsNullOrEmpty(row.Cells["ThangDongBHXH"].Value.ToString()))
-                            row.Cells["HTMucDongLuong"].Value = "";
+                        if (string.IsNullOrEmpty(row.Cells[hs_DK04_959_dtTableMap.SoThang].Value.ToString()))
+                            row.Cells[hs_DK04_959_dtTableMap.GiaTriTienMuaBHYT].Value = "";
                     }
                 }
             }
