@@ -438,13 +438,13 @@ namespace vBHXH.Utils
                     var name = item.name;
 
                     // Column A already holds the sequence number. Its value is not read and the
-                    // loop skips it here, before the cell would be recreated.
-                    object value = cell == ConvertProcess.CastInt(CellExcel.A) ? DBNull.Value : ReflectPropertyValue(row, name);
+                    // loop skips it here, before the cell would be recreated, so the number and
+                    // its style stay.
                     if (cell == ConvertProcess.CastInt(CellExcel.A))
                     {
-                        // Skips column A so the sequence number and its style are not overwritten.
                         continue;
                     }
+                    object value = ReflectPropertyValue(row, name);
                     if (sheet1.GetRow(index) == null) sheet1.CreateRow(index);
                     // Creates the cell each time, replacing any cell copied from the template, so
                     // the style below is always applied.
