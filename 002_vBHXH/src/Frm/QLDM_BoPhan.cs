@@ -207,9 +207,9 @@ namespace vBHXH.Frm
         [DebuggerNonUserCode()]
         public void ClickEsc()
         {
-            // Escape reuses the F3 delete path after the "enter again" confirmation, and the bool
-            // result is discarded.
-            ClickF3();
+            // After the "enter again" confirmation, Escape drops the edits not yet saved and
+            // reloads the list.
+            _usercontrolBoPhan.resetAttr();
         }
 
         [DebuggerNonUserCode()]

@@ -225,8 +225,8 @@ namespace vBHXH.Frm
         [DebuggerNonUserCode()]
         public void ClickEsc()
         {
-            // Escape runs the F3 delete path once the user confirms, and the result is ignored.
-            ClickF3();
+            // Once the user confirms, Escape drops the edits not yet saved and reloads the list.
+            _usercontrolChucDanh.resetAttr();
         }
 
         [DebuggerNonUserCode()]

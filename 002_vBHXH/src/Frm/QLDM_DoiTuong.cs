@@ -412,7 +412,7 @@ namespace vBHXH.Frm
             return _result;
         }
 
-        public void ClickEsc() { ClickF3(); }
+        public void ClickEsc() { resetAttr(); }
 
         public void ClickInsert()
         {

@@ -161,8 +161,8 @@ namespace vBHXH.Frm
 					}
 					ClickInsert();
 					break;
-				// Escape only resets after the user confirms; the reset itself runs the editor's
-				// delete via ClickF3.
+				// Escape only resets after the user confirms; the reset drops the edits not yet
+				// saved and reloads the list.
 				case Keys.Escape:
 					if (!_checkkeys && DialogResult.Yes == MessageBox.Show(MainResource.msgNhaplai, MainResource.textCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
 					{
@@ -221,7 +221,7 @@ namespace vBHXH.Frm
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void ClickEsc()
 		{
-			ClickF3();
+			_usercontrolHD.resetAttr();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -227,11 +227,12 @@ namespace vBHXH.Frm
         }
 
         /// <summary>
-        /// Escape deletes through ClickF3 after the confirmation asked in ProcessCmdKey.
+        /// Escape drops the edits not yet saved and reloads the list, after the confirmation asked
+        /// in ProcessCmdKey.
         /// </summary>
         public void ClickEsc()
         {
-            ClickF3();
+            _usercontrolNN.resetAttr();
         }
 
         public void ClickInsert()

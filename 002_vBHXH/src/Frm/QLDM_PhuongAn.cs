@@ -168,8 +168,8 @@ namespace vBHXH.Frm
                             break;
 
 
-                        // After the reset prompt, Escape runs ClickEsc, which calls ClickF3 and so
-                        // the editor's Xoa.
+                        // After the reset prompt, Escape runs ClickEsc, which drops the edits not
+                        // yet saved and reloads the list.
                         if (MessageBox.Show(MainResource.msgNhaplai, MainResource.textCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         {
                             ClickEsc();
@@ -227,7 +227,7 @@ namespace vBHXH.Frm
 
         public void ClickEsc()
         {
-            ClickF3();  
+            _usercontrolPA.resetAttr();
         }
         public void ClickInsert()
         {

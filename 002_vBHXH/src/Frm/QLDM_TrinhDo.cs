@@ -163,11 +163,11 @@ namespace vBHXH.Frm {
         }
 
         /// <summary>
-        /// Escape resets by calling the same Xoa path as ClickF3, after the confirmation in
-        /// ProcessCmdKey.
+        /// Escape resets by dropping the edits not yet saved and reloading the list, after the
+        /// confirmation in ProcessCmdKey.
         /// </summary>
         public void ClickEsc() {
-            ClickF3();
+            _usercontrolTD.resetAttr();
         }
 
         public void ClickInsert() {

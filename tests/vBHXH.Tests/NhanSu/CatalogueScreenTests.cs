@@ -273,6 +273,35 @@ namespace vBHXH.Tests.NhanSu
             }
         }
 
+        // Escape answered Yes drops the edits not yet saved, so the next save writes none of them.
+        [Theory]
+        [InlineData(typeof(QLDM_PhuongAn), 2)]
+        [InlineData(typeof(QLDM_BoPhan), 2)]
+        [InlineData(typeof(QLDM_NgoaiNgu), 2)]
+        [InlineData(typeof(QLDM_ChucDanh), 2)]
+        [InlineData(typeof(QLDM_TrinhDo), 2)]
+        [InlineData(typeof(QLDM_DoiTuong), 2)]
+        [InlineData(typeof(QLDM_HopDongLD), 4)]
+        public void An_entry_renamed_and_then_reset_with_Escape_keeps_its_name_after_the_next_save(Type screenType, int nameColumn)
+        {
+            using (var dialogs = new Dialogs())
+            {
+                using (var screen = Open(screenType, out var grid))
+                {
+                    Type(grid, grid.Rows.Count == 1 && Convert.ToString(grid.Rows[0].Cells[nameColumn].Value) == "" ? grid.Rows[0] : Insert(screen, grid), nameColumn, "Mục G");
+                    Key(screen, Keys.F5);
+                }
+                using (var screen = Open(screenType, out var grid))
+                {
+                    Type(grid, grid.Rows.First(r => Convert.ToString(r.Cells[nameColumn].Value) == "Mục G"), nameColumn, "Mục H");
+                    Key(screen, Keys.Escape);
+                    Key(screen, Keys.F5);
+                }
+                using (var screen = Open(screenType, out var grid))
+                    Assert.Contains(Names(grid, nameColumn), n => n == "Mục G");
+            }
+        }
+
         // A contract row added by mistake is taken out before the save (only a saved one stays).
         [Fact]
         public void An_unsaved_contract_row_is_deleted()
