@@ -161,7 +161,7 @@ namespace vBHXH.FrmNhanSu
                                 // The success tag is stripped so that the remaining text is parsed
                                 // as the XML document.
                                 XDocument document = XDocument.Parse(resultout[0].ToString().Replace("<Retval_Code>00000</Retval_Code>", ""));
-                                List<TempHSSV> list = (from r in document.Root.Elements("ThongTinHoSo:HSo_TS_ChiTiet")
+                                List<TempHSSV> list = (from r in document.Root.Elements("HSo_TS_ChiTiet")
                                                        select new TempHSSV
                                                        {
                                                            // The explicit string cast of a missing element
@@ -610,7 +610,7 @@ namespace vBHXH.FrmNhanSu
                                             string xml = danhSachResult[0].ToString().Replace("<Retval_Code>00000</Retval_Code>", "");
 
                                             XDocument document = XDocument.Parse(xml);                                         
-                                            List<TempHSSV> list = (from r in document.Root.Elements("ThongTinHoSo:HSo_TS_ChiTiet")
+                                            List<TempHSSV> list = (from r in document.Root.Elements("HSo_TS_ChiTiet")
                                                                    select new TempHSSV
                                                                    {
                                                                        maHuyen = (string)r.Element("MaHuyenNoisong"),

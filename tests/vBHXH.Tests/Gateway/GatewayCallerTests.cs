@@ -162,6 +162,22 @@ namespace vBHXH.Tests.Gateway
         }
 
         [Fact]
+        public void The_units_student_list_from_the_gateway_fills_the_import_grid()
+        {
+            DangNhap.ThongTinCongTy = new thongtincongty { ID = "DVTEST", MaDonVi = "TA0001", ThanhPhoId = "01000000" };
+            gateway.Reply = call => call.Contains("Xml_KiemTra_Dichvu")
+                ? "<Retval_Code>00000</Retval_Code>{200}" + string.Join("<DLC_DLC>", Enumerable.Repeat("", 12)) + "<DLC_DLC>True/n"
+                : "<Retval_Code>00000</Retval_Code><DanhSach><HSo_TS_ChiTiet><Ho_Ten>Nguyễn Văn An</Ho_Ten></HSo_TS_ChiTiet></DanhSach>";
+            using (new Declarations.Dialogs())
+            using (var form = new FrmNhanSu.FrmImportBHXH_HSSV())
+            {
+                form.GetType().GetMethod("btGetData_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)Field(form, "ugDanhSach");
+                Assert.Equal("Nguyễn Văn An", grid.Rows.Single().Cells["Ho_Ten"].Value);
+            }
+        }
+
+        [Fact]
         public void C12_look_up_takes_the_month_and_year_typed_from_the_keyboard()
         {
             string pdf;
