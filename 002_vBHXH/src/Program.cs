@@ -48,7 +48,7 @@ namespace vBHXH
         {
             try
             {
-                FrmLoading.Invoke(new MethodInvoker(delegate
+                ((Control)frm).Invoke(new MethodInvoker(delegate
                 {
                     // A new form is created only when no live one exists, so repeated calls never
                     // stack several waiting forms.
@@ -69,7 +69,7 @@ namespace vBHXH
         {
             try
             {
-                FrmLoading.Invoke(new MethodInvoker(delegate
+                ((Control)frm).Invoke(new MethodInvoker(delegate
                 {
                     // Forms without a handle are skipped. Clearing the field lets ShowFrmWaiting
                     // create a fresh form next time.

@@ -88,6 +88,26 @@ namespace vBHXH.Tests.Start
         }
 
         [Fact]
+        public void The_waiting_form_opens_from_a_window_and_closes_again_more_than_once()
+        {
+            var program = typeof(DangNhap).Assembly.GetType("vBHXH.Program");
+            Func<object> loading = () => program.GetField("FrmLoading").GetValue(null);
+            using (var dialogs = new Declarations.Dialogs())
+            using (var window = new Form())
+            {
+                window.Show();
+                for (var i = 0; i < 2; i++)
+                {
+                    program.GetMethod("ShowFrmWaiting").Invoke(null, new object[] { window });
+                    Assert.True(((Form)loading()).Visible);
+                    program.GetMethod("DisFrmWaiting").Invoke(null, new object[] { window });
+                    Assert.Null(loading());
+                }
+                Assert.Empty(dialogs.Texts);
+            }
+        }
+
+        [Fact]
         public void The_unit_profiles_general_tab_shows_the_logins_province_and_its_BHXH_office()
         {
             using (var form = new DangNhap())
