@@ -24,9 +24,9 @@ namespace nhibernateCor.ServiceImp
         {
             using (mySession = this.NHibernateSession.SessionFactory.OpenSession())
             {
-                // LIKE '01%' matches form types whose code starts with 01. The 101 list below uses
-                // the same filter, so the two return the same rows.
-                var hoso = mySession.CreateQuery("from hoso c where c.Isdelete != 1 and c.LoaiVanBan like '01%'")
+                // LIKE '301%' matches form types whose code starts with 301, the confirmation forms,
+                // not the 101 registration forms the list below returns.
+                var hoso = mySession.CreateQuery("from hoso c where c.Isdelete != 1 and c.LoaiVanBan like '301%'")
                                       .List<hoso>();
                 return hoso;
             }

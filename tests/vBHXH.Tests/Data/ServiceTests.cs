@@ -129,6 +129,16 @@ namespace vBHXH.Tests.Data
         }
 
         [Fact]
+        public void The_301_confirmation_list_holds_the_301_forms_not_the_101_forms()
+        {
+            var svc = IoC.Resolve<IhosoService>();
+            svc.CreateNew(new hoso { LoaiVanBan = "01", Ten = "Dang ky", Isdelete = false });
+            svc.CreateNew(new hoso { LoaiVanBan = "301", Ten = "Xac nhan dong", Isdelete = false });
+
+            Assert.Equal(new[] { "Xac nhan dong" }, svc.layTatCaHoSo_XacNhanDong_301().Select(x => x.Ten));
+        }
+
+        [Fact]
         public void A_list_save_that_fails_part_way_saves_none_of_the_list()
         {
             var svc = IoC.Resolve<Ibc_sdld_dtService>();
