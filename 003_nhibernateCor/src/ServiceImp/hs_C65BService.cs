@@ -115,8 +115,6 @@ namespace nhibernateCor.ServiceImp
             {
                 foreach (int item in listId)
                 {
-                    // The entity name here differs from the hs_C65B used by the other queries in
-                    // this class.
                     IQuery iq = this._mySession.CreateQuery("delete from hs_C65B as a where a.ID = :id");
                     iq.SetInt32("id", item);
                     iq.ExecuteUpdate();

@@ -129,6 +129,27 @@ namespace vBHXH.Tests.Data
         }
 
         [Fact]
+        public void The_other_catalogue_reloads_that_fail_part_way_keep_their_stored_rows()
+        {
+            var khoi = IoC.Resolve<Idm_KhoiKCBService>();
+            Assert.True(khoi.InsertDB(new List<dm_KhoiKCB> { new dm_KhoiKCB { Ma_KhoiKCB = "K1" } }));
+            Assert.False(khoi.InsertDB(new List<dm_KhoiKCB> { new dm_KhoiKCB { Ma_KhoiKCB = "K2" }, null }));
+            Assert.Single(khoi.GetAll());
+            var map = IoC.Resolve<Idm_cqqlmapService>();
+            Assert.True(map.InsertDB(new List<dm_cqqlmap> { new dm_cqqlmap { Ma_CQQLMoi = "M1" } }));
+            Assert.False(map.InsertDB(new List<dm_cqqlmap> { new dm_cqqlmap { Ma_CQQLMoi = "M2" }, null }));
+            Assert.Single(map.GetAll());
+            var cq = IoC.Resolve<Idanhmuc_cqquanlyBHXHService>();
+            Assert.True(cq.InsertDB(new List<danhmuc_cqquanlyBHXH> { new danhmuc_cqquanlyBHXH { Ma = "C1" } }));
+            Assert.False(cq.InsertDB(new List<danhmuc_cqquanlyBHXH> { new danhmuc_cqquanlyBHXH { Ma = "C2" }, null }));
+            Assert.Single(cq.GetAll());
+            var bc = IoC.Resolve<Idanhmuc_tempbaocaoService>();
+            Assert.True(bc.InsertDB(new List<danhmuc_tempbaocao> { new danhmuc_tempbaocao { Ma = "B1" } }));
+            Assert.False(bc.InsertDB(new List<danhmuc_tempbaocao> { new danhmuc_tempbaocao { Ma = "B2" }, null }));
+            Assert.Single(bc.GetAll());
+        }
+
+        [Fact]
         public void The_301_confirmation_list_holds_the_301_forms_not_the_101_forms()
         {
             var svc = IoC.Resolve<IhosoService>();
@@ -136,6 +157,16 @@ namespace vBHXH.Tests.Data
             svc.CreateNew(new hoso { LoaiVanBan = "301", Ten = "Xac nhan dong", Isdelete = false });
 
             Assert.Equal(new[] { "Xac nhan dong" }, svc.layTatCaHoSo_XacNhanDong_301().Select(x => x.Ten));
+        }
+
+        [Fact]
+        public void Deleting_C65B_lines_by_id_removes_them()
+        {
+            var svc = IoC.Resolve<Ihs_C65BService>();
+            int id = svc.Add(new hs_C65B { IdRef = 6501, Ngay = "01/01/2024" });
+
+            svc.Delete(new[] { id });
+            Assert.Null(svc.GetList("6501"));
         }
 
         [Fact]
