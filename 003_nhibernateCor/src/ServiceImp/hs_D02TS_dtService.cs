@@ -109,10 +109,10 @@ namespace nhibernateCor.ServiceImp
         {
             using (this.mySession = this.NHibernateSession.SessionFactory.OpenSession())
             {
-                // The subquery selects record ids from hs_D02TS_PhanKhaiThac, so the result is
+                // The subquery selects record ids from hs_D02TS_dt, so the result is
                 // hoso rows, not hs_D02TS_dt rows; DISTINCT only trims the subquery and does not
                 // change which records match.
-                var list = this.mySession.CreateQuery("from hoso where id IN (SELECT distinct IdRef FROM dbo.hs_D02TS_PhanKhaiThac)").List<hoso>();
+                var list = this.mySession.CreateQuery("from hoso where id IN (SELECT distinct IdRef FROM hs_D02TS_dt)").List<hoso>();
                 return list;
             }
         }

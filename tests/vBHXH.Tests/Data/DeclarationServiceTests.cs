@@ -164,5 +164,15 @@ namespace vBHXH.Tests.Data
             Assert.ThrowsAny<System.Exception>(() => svc.AddUpdateDelete(new[] { new hs_D05TS_959_dt { ID = id + 100000, IdRef = 7701, CT02 = "NV02" } }, new[] { id }));
             Assert.Equal("NV01", svc.GetAll_hs_D05TS959dt_ByIDRef(7701).Single().CT02);
         }
+
+        [Fact]
+        public void The_D02_TS_records_list_holds_the_records_that_have_D02_TS_rows()
+        {
+            var svc = IoC.Resolve<Ihs_D02TS_dtService>();
+            int id = IoC.Resolve<IhosoService>().GetAll().First().ID;
+            svc.CreateNew(new hs_D02TS_dt { IdRef = id });
+
+            Assert.Contains(svc.Get_All_hs_d02tsdt(), h => h.ID == id);
+        }
     }
 }
