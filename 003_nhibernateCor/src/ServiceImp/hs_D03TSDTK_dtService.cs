@@ -211,17 +211,16 @@ namespace nhibernateCor.ServiceImp
             mySession = NHibernateSession.SessionFactory.OpenSession();
             try
             {
-                // Each value is matched against idRef, not Id, so every row under that parent is
-                // removed.
+                // Each value is matched against the row's ID.
                 foreach (int id in listId)
                 {
                     // Any id from 1 to 15 stops the loop and returns false. Deletes already run
                     // for earlier ids are not followed by CommitChanges. For example, with ids
-                    // {20, 5}, rows under parent 20 are deleted and then false is returned.
+                    // {20, 5}, row 20 is deleted and then false is returned.
                     if ((id >= 1) && (id <= 15))
                         return false;
 
-                    IQuery query = mySession.CreateQuery("delete from hs_D03TSDTK_dt where IdRef = :id");
+                    IQuery query = mySession.CreateQuery("delete from hs_D03TSDTK_dt where ID = :id");
                     query.SetInt32("id", id);
                     query.ExecuteUpdate();
                 }

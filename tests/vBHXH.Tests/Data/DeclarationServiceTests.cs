@@ -174,5 +174,16 @@ namespace vBHXH.Tests.Data
 
             Assert.Contains(svc.Get_All_hs_d02tsdt(), h => h.ID == id);
         }
+
+        [Fact]
+        public void A_D03_TS_DTK_row_deleted_by_its_ID_leaves_the_other_rows_of_its_declaration()
+        {
+            var svc = IoC.Resolve<Ihs_D03TSDTK_dtService>();
+            // ids 1 to 15 are refused, so the row to delete comes after them
+            for (int i = 0; i < 16; i++) svc.Add_hs_d03tsdtkdt(new hs_D03TSDTK_dt { IdRef = 7901, HoTen = "NV" + i });
+
+            Assert.True(svc.Delete(new[] { svc.GetAll_hs_d03dtktsdt_ByIDRef(7901).Single(x => x.HoTen == "NV15").ID }));
+            Assert.Equal(15, svc.GetAll_hs_d03dtktsdt_ByIDRef(7901).Count);
+        }
     }
 }
