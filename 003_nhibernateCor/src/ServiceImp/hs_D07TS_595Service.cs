@@ -30,7 +30,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                IList<hs_D07TS_595> list = mySession.CreateQuery("SELECT a FROM hs_D07TS_595 a where a.IdRef =:idref").SetParameter<int>("idref", idref).List<hs_D07TS_595>();
+                IList<hs_D07TS_595> list = mySession.CreateQuery("SELECT a FROM hs_D07TS_595 a where a.IdRef =:idref and a.IsDel <> 1").SetParameter<int>("idref", idref).List<hs_D07TS_595>();
 
                 // The list is materialised before the session closes, so lazy properties not yet
                 // loaded will fail once it is disposed.

@@ -185,5 +185,16 @@ namespace vBHXH.Tests.Data
             Assert.True(svc.Delete(new[] { svc.GetAll_hs_d03dtktsdt_ByIDRef(7901).Single(x => x.HoTen == "NV15").ID }));
             Assert.Equal(15, svc.GetAll_hs_d03dtktsdt_ByIDRef(7901).Count);
         }
+
+        [Fact]
+        public void A_deleted_D07_TS_595_row_is_no_longer_read_with_its_declaration()
+        {
+            var svc = IoC.Resolve<Ihs_D07TS_595Service>();
+            svc.Add_hs_d07tsdt(new hs_D07TS_595 { IdRef = 8001, HoTen = "A" });
+            svc.Add_hs_d07tsdt(new hs_D07TS_595 { IdRef = 8001, HoTen = "B" });
+
+            svc.Delete_hs_D07TS_595(new[] { svc.GetAll_hs_D07TS_595_ByIDRef(8001).Single(x => x.HoTen == "A").ID });
+            Assert.Equal("B", svc.GetAll_hs_D07TS_595_ByIDRef(8001).Single().HoTen);
+        }
     }
 }
