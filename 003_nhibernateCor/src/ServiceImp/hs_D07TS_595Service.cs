@@ -65,10 +65,9 @@ namespace nhibernateCor.ServiceImp
         {
             using (mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                // Despite its name, ma is matched against ID and passed as a string, so it must
-                // hold a value the database can compare with the numeric ID; always returns true,
-                // even when no row matched.
-                IQuery query = mySession.CreateQuery("UPDATE hs_D07TS_595 SET IsDel = 1 WHERE ID = :ma");
+                // ma is the staff code the row keeps in HoTen; always returns true, even when no
+                // row matched.
+                IQuery query = mySession.CreateQuery("UPDATE hs_D07TS_595 SET IsDel = 1 WHERE HoTen = :ma");
                 query.SetParameter<string>("ma", ma);
                 query.ExecuteUpdate();
                 this.CommitChanges();

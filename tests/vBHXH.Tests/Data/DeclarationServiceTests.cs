@@ -196,5 +196,15 @@ namespace vBHXH.Tests.Data
             svc.Delete_hs_D07TS_595(new[] { svc.GetAll_hs_D07TS_595_ByIDRef(8001).Single(x => x.HoTen == "A").ID });
             Assert.Equal("B", svc.GetAll_hs_D07TS_595_ByIDRef(8001).Single().HoTen);
         }
+
+        [Fact]
+        public void A_D07_TS_595_row_of_a_staff_code_is_deleted_by_that_code()
+        {
+            var svc = IoC.Resolve<Ihs_D07TS_595Service>();
+            svc.Add_hs_d07tsdt(new hs_D07TS_595 { IdRef = 8002, HoTen = "NV#@8002" });
+
+            svc.DeleteByMa("NV#@8002");
+            Assert.Empty(svc.GetAll_hs_D07TS_595_ByIDRef(8002));
+        }
     }
 }
