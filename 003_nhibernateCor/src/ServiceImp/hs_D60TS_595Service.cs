@@ -23,7 +23,7 @@ namespace nhibernateCor.ServiceImp
         {
             using (mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                IList<hs_D60TS_595> list = mySession.CreateQuery("SELECT a FROM hs_D60TS_595 a where a.IdRef =:idref").SetParameter<int>("idref", idref).List<hs_D60TS_595>();
+                IList<hs_D60TS_595> list = mySession.CreateQuery("SELECT a FROM hs_D60TS_595 a where a.IdRef =:idref and a.IsDel <> 1").SetParameter<int>("idref", idref).List<hs_D60TS_595>();
                 // The list returned comes from a session already disposed, so uninitialised lazy
                 // members cannot load afterwards.
                 return list;
@@ -58,9 +58,9 @@ namespace nhibernateCor.ServiceImp
         {
             using (mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                // ma is compared to ID as a string parameter; returns true regardless of how many
+                // ma is the staff code the row keeps in HoTen; returns true regardless of how many
                 // rows changed.
-                IQuery query = mySession.CreateQuery("UPDATE hs_D60TS_595 SET IsDel = 1 WHERE ID = :ma");
+                IQuery query = mySession.CreateQuery("UPDATE hs_D60TS_595 SET IsDel = 1 WHERE HoTen = :ma");
                 query.SetParameter<string>("ma", ma);
                 query.ExecuteUpdate();
                 this.CommitChanges();

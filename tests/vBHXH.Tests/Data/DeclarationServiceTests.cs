@@ -206,5 +206,26 @@ namespace vBHXH.Tests.Data
             svc.DeleteByMa("NV#@8002");
             Assert.Empty(svc.GetAll_hs_D07TS_595_ByIDRef(8002));
         }
+
+        [Fact]
+        public void A_deleted_D60_TS_595_row_is_no_longer_read_with_its_declaration()
+        {
+            var svc = IoC.Resolve<Ihs_D60TS_595Service>();
+            svc.Add(new hs_D60TS_595 { IdRef = 8101, HoTen = "A" });
+            svc.Add(new hs_D60TS_595 { IdRef = 8101, HoTen = "B" });
+
+            svc.Delete(new[] { svc.GetAll_ByIDRef(8101).Single(x => x.HoTen == "A").ID });
+            Assert.Equal("B", svc.GetAll_ByIDRef(8101).Single().HoTen);
+        }
+
+        [Fact]
+        public void A_D60_TS_595_row_of_a_staff_code_is_deleted_by_that_code()
+        {
+            var svc = IoC.Resolve<Ihs_D60TS_595Service>();
+            svc.Add(new hs_D60TS_595 { IdRef = 8102, HoTen = "Mã NV: 8102" });
+
+            svc.DeleteByMa("Mã NV: 8102");
+            Assert.Empty(svc.GetAll_ByIDRef(8102));
+        }
     }
 }
