@@ -108,9 +108,8 @@ namespace nhibernateCor.ServiceImp
         {
             using (mySession = base.NHibernateSession.SessionFactory.OpenSession())
             {
-                var cmd = mySession.CreateQuery("DELETE FROM hs_D01TS_dt WHERE ID = :ID");
-                // The string is bound against the integer ID; a value that cannot convert fails
-                // when the query runs.
+                var cmd = mySession.CreateQuery("DELETE FROM hs_D01TS_dt WHERE HoTen = :ID");
+                // ma is the staff code the row keeps in HoTen.
                 cmd.SetParameter("ID", ma);
                 cmd.ExecuteUpdate();
                 CommitChanges();

@@ -227,5 +227,15 @@ namespace vBHXH.Tests.Data
             svc.DeleteByMa("Mã NV: 8102");
             Assert.Empty(svc.GetAll_ByIDRef(8102));
         }
+
+        [Fact]
+        public void A_D01_TS_row_of_a_staff_code_is_deleted_by_that_code()
+        {
+            var svc = IoC.Resolve<Ihs_D01TS_dtService>();
+            svc.Add_hs_D01TS_dt(new hs_D01TS_dt { IdRef = 8201, HoTen = "MA_NHAN_SU8201" });
+
+            svc.DeleteByMa("MA_NHAN_SU8201");
+            Assert.Empty(svc.GetAll_hs_D01TS_dt_ByIDRef(8201));
+        }
     }
 }
