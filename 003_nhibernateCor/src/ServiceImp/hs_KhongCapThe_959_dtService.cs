@@ -128,7 +128,7 @@ public bool DeleteAll(int idRef)
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                _mySession.CreateQuery("delete hs_KhongCapThe_959_dt where Id=:ID")
+                _mySession.CreateQuery("delete hs_KhongCapThe_959_dt where IdRef=:ID")
                     .SetParameter<int>("ID", idRef)
                     .ExecuteUpdate();
                 CommitChanges();
@@ -143,7 +143,7 @@ public IList<hs_KhongCapThe_959_dt> GetAll_hs_KhongCapThe_959_dt_ByIDRef(int idr
         {
             using (_mySession = NHibernateSession.SessionFactory.OpenSession())
             {
-                var kct = _mySession.CreateQuery("from hs_KhongCapThe_959_dt where Id=:ID")
+                var kct = _mySession.CreateQuery("from hs_KhongCapThe_959_dt where IdRef=:ID")
                    .SetParameter<int>("ID", idref).List<nhibernateCor.Domain.hs_KhongCapThe_959_dt>();
                 return kct;
             }

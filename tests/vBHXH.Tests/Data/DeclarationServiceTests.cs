@@ -237,5 +237,26 @@ namespace vBHXH.Tests.Data
             svc.DeleteByMa("MA_NHAN_SU8201");
             Assert.Empty(svc.GetAll_hs_D01TS_dt_ByIDRef(8201));
         }
+
+        [Fact]
+        public void The_no_card_rows_of_a_declaration_are_read_by_their_reference()
+        {
+            var svc = IoC.Resolve<Ihs_KhongCapThe_959_dtService>();
+            svc.Add(new hs_KhongCapThe_959_dt { IdRef = 9701, HoTen = "A" });
+
+            Assert.Equal("A", svc.GetAll_hs_KhongCapThe_959_dt_ByIDRef(9701).Single().HoTen);
+        }
+
+        [Fact]
+        public void The_no_card_rows_of_a_deleted_declaration_go_and_others_stay()
+        {
+            var svc = IoC.Resolve<Ihs_KhongCapThe_959_dtService>();
+            svc.Add(new hs_KhongCapThe_959_dt { IdRef = 9702, HoTen = "A" });
+            svc.Add(new hs_KhongCapThe_959_dt { IdRef = 9703, HoTen = "B" });
+
+            svc.DeleteAll(9702);
+            Assert.Null(svc.GetList("9702"));
+            Assert.Single(svc.GetList("9703"));
+        }
     }
 }
