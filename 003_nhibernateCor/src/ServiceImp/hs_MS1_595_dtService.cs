@@ -86,9 +86,7 @@ public bool AddUpdateDelete(IEnumerable<hs_MS1_595_dt> list, IEnumerable<int> li
 
                     foreach (int item in listId)
                     {
-                        // A row is deleted only when its IdRef no longer points at a master row,
-                        // so details that still have a parent stay in place.
-                        string hql = "delete hs_MS1_595_dt where Id=:ID AND IdRef NOT IN(SELECT ID FROM hs_MS1_595_ms)";
+                        string hql = "delete hs_MS1_595_dt where Id=:ID";
                         var queryDelete = session.CreateQuery(hql);
                         queryDelete.SetInt32("ID", item);
                         queryDelete.ExecuteUpdate();

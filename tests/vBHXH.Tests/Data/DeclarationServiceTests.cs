@@ -258,5 +258,16 @@ namespace vBHXH.Tests.Data
             Assert.Null(svc.GetList("9702"));
             Assert.Single(svc.GetList("9703"));
         }
+
+        [Fact]
+        public void An_MS1_row_removed_from_a_stored_declaration_is_deleted_on_save()
+        {
+            var svc = IoC.Resolve<Ihs_MS1_595_dtService>();
+            svc.AddUpdateDelete(new[] { new hs_MS1_595_dt { IdRef = 9704, HoTen = "A" }, new hs_MS1_595_dt { IdRef = 9704, HoTen = "B" } }, new int[0]);
+
+            // As MS1_595.SaveDetail sends the ids of the rows taken off the grid.
+            Assert.True(svc.AddUpdateDelete(new hs_MS1_595_dt[0], new[] { svc.GetAll_hs_MS1_595_dt_ByIDRef(9704).Single(x => x.HoTen == "A").Id }));
+            Assert.Equal("B", svc.GetAll_hs_MS1_595_dt_ByIDRef(9704).Single().HoTen);
+        }
     }
 }
