@@ -237,10 +237,12 @@ namespace nhibernateCor.ServiceImp
                             {
                                 i = 1;
                             }
-                            // mes_hn_id is bound to both MesgID and TranmessIDHN, so only rows
-                            // where both columns hold that id are updated.
-                            int kq = session.CreateSQLQuery("update lichsugiaodichHN_dt set Code = :code, ErrorDis = :ErrorDis, SenderNotification = :senderNoti where MesgID = :mesgId and TranmessIDHN = :tranmessidhn and DaLayDuLieuBHXH = :dalaydulieubhxh")
+                            // mes_hn_id is bound to both MesgID and TransmessIDHN, so only rows
+                            // where both columns hold that id are updated. SenderNotification
+                            // takes the replying id too; getTimeLastUpdate reads the rows it fills.
+                            int kq = session.CreateSQLQuery("update lichsugiaodichHN_dt set Code = :code, ErrorDis = :ErrorDis, SenderNotification = :senderNoti where MesgID = :mesgId and TransmessIDHN = :tranmessidhn and DaLayDuLieuBHXH = :dalaydulieubhxh")
                                 .SetParameter("code", ls.ma_loi).SetParameter("ErrorDis", ls.ten_loi)
+                                .SetParameter("senderNoti", ls.mes_hn_id)
                                 .SetParameter("mesgId", ls.mes_hn_id)
                                 .SetParameter("tranmessidhn", ls.mes_hn_id)
                                 .SetParameter("dalaydulieubhxh", i)

@@ -234,5 +234,16 @@ namespace vBHXH.Tests.Data
 
             Assert.Equal(3, items.Select(x => x.Ma).Distinct().Count());
         }
+
+        [Fact]
+        public void A_Ha_Noi_portal_reply_is_written_to_its_transaction_and_moves_the_sync_cursor()
+        {
+            var svc = IoC.Resolve<IlichsugiaodichHN_dtService>();
+            svc.Add(new[] { new lichsugiaodichHN_dt { MesgID = "HN97", TransmessIDHN = "HN97", DaLayDuLieuBHXH = 1, CT7 = "2024-03-01 10:00:00" } });
+
+            Assert.True(svc.UpdateTrangThai(new[] { new TransactionHNInfo { ma_loi = "E1", ten_loi = "Sai mã", mes_hn_id = "HN97" } }));
+            Assert.Equal("E1", svc.GetAll().Single(x => x.MesgID == "HN97").Code);
+            Assert.Equal("2024-03-01 10:00:00", svc.getTimeLastUpdate());
+        }
     }
 }
