@@ -108,9 +108,9 @@ namespace nhibernateCor.ServiceImp
         {
             using (mySession = base.NHibernateSession.SessionFactory.OpenSession())
             {
-                var cmd = mySession.CreateQuery("DELETE FROM hs_D01TS_dt WHERE HoTen = :ID");
+                var cmd = mySession.CreateQuery("DELETE FROM hs_D01TS_dt WHERE HoTen = :ma");
                 // ma is the staff code the row keeps in HoTen.
-                cmd.SetParameter("ID", ma);
+                cmd.SetParameter("ma", ma);
                 cmd.ExecuteUpdate();
                 CommitChanges();
                 mySession.Flush();
