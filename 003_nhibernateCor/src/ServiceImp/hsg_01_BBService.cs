@@ -18,7 +18,7 @@ namespace nhibernateCor.ServiceImp
         {
         }
         /// <summary>
-        /// A failed query returns a blank new hsg_01_BB, while a missing or deleted (Act cleared) row returns null.
+        /// A failed query is passed on to the caller, while a missing or deleted (Act cleared) row returns null.
         /// </summary>
         public hsg_01_BB GetByIdRef(int idref)
         {
@@ -26,9 +26,9 @@ namespace nhibernateCor.ServiceImp
             {
                 return Query.FirstOrDefault(x => x.IdRef == idref && x.Act);
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                return new hsg_01_BB();
+                throw;
             }
         }
         /// <summary>

@@ -79,8 +79,8 @@ namespace nhibernateCor.ServiceImp
 
 
         /// <summary>
-        /// Never returns null: no match or any error yields a fresh empty record with Id 0, which
-        /// passed to AddOrUpdate would insert.
+        /// Never returns null: no match yields a fresh empty record with Id 0, which passed to
+        /// AddOrUpdate would insert. A failed query is passed on to the caller.
         /// </summary>
         public hsg_02A_ms GetByIdref(int idRef)
         {
@@ -89,9 +89,9 @@ namespace nhibernateCor.ServiceImp
             {
                 return Query.FirstOrDefault(x => x.IdRef == idRef) ?? new hsg_02A_ms();
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                return new hsg_02A_ms();
+                throw;
             }
         }
         public IList<hsg_02A_ms> GetAll_ByIDRef(int idref)

@@ -78,16 +78,16 @@ namespace nhibernateCor.ServiceImp
         }
 
         /// <summary>
-        /// IdRef arrives as text; a non-numeric value throws inside the query and ends in the empty
-        /// record.
+        /// IdRef arrives as text; a non-numeric value throws inside the query, and that error is
+        /// passed on to the caller.
         /// </summary>
         public hsg_09A_HSB_ms Get(string idRef) {
             try {
                 // Never null: a missing row gives a new empty record with Id 0.
                 return Query.FirstOrDefault(x => x.IdRef == int.Parse(idRef)) ?? new hsg_09A_HSB_ms();
             }
-            catch (Exception e) {
-                return new hsg_09A_HSB_ms();
+            catch (Exception) {
+                throw;
             }
         }
         public IList<hsg_09A_HSB_ms> GetAll_ByIDRef(int idref)

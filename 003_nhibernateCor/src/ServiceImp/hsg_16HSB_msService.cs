@@ -20,8 +20,8 @@ namespace nhibernateCor.ServiceImp
         {
         }
         /// <summary>
-        /// Returns the first match, or null when none exists; an empty new instance only when the
-        /// query throws.
+        /// Returns the first match, or null when none exists; a failed query is passed on to the
+        /// caller.
         /// </summary>
         public hsg_16HSB_ms GetByIdRef(int idref)
         {
@@ -31,7 +31,7 @@ namespace nhibernateCor.ServiceImp
             }
             catch (Exception)
             {
-                return new hsg_16HSB_ms();
+                throw;
             }
         }
         /// <summary>
