@@ -143,10 +143,11 @@ namespace vBHXH.Frm
 
                                 for (int i = 0; i < row.ItemArray.Length; i++)
                                 {
-                                    // Department columns and the code are skipped here. The
+                                    // Department columns, the code and the id are skipped here. The
                                     // department is resolved separately below, and a matched
-                                    // profile keeps its stored code.
+                                    // profile keeps its stored code and id.
                                     if (dt.Columns[i].ColumnName != "PhongBan" && dt.Columns[i].ColumnName != "ChucVu" 
+                                        && dt.Columns[i].ColumnName != Cls_ns_hosonhansu.xml_field_Ma
                                         && dt.Columns[i].ColumnName != map.NameProperty<ns_hosonhansu>(k=>k.Ma)
                                         && dt.Columns[i].ColumnName != map.NameProperty<ns_hosonhansu>(k=>k.PhongBanId)
                                         && dt.Columns[i].ColumnName != map.NameProperty<ns_hosonhansu>(k=>k.MaPhongBan))
@@ -235,13 +236,13 @@ namespace vBHXH.Frm
 
                                 }
 
-                                // A profile with no code gets a GUID as its code. Ma_Luong is
-                                // linked to it only in this case.
+                                // A profile with no code gets a GUID as its code. Ma_Luong
+                                // links the salary record to the profile's code.
                                 if (ConvertProcess.IsNullOrEmpty(nsItem.Ma))
                                 {
                                     nsItem.Ma = Guid.NewGuid().ToString();
-                                    luongItem.Ma_Luong = nsItem.Ma;
                                 }
+                                luongItem.Ma_Luong = nsItem.Ma;
 
                                 lstLuong.Add(luongItem);
 

@@ -150,5 +150,29 @@ namespace vBHXH.Tests.NhanSu
 
             Assert.Equal(new[] { "Lê Thị Hoa", "Nguyễn Văn Bình" }, family.Get_ByMaNhanVien(employee.Ma).Select(x => x.HoTen).OrderBy(x => x));
         }
+
+        /// <summary>FrmImportSMS_NSHSNV_V2's save of a row that matches a stored employee without a salary record.</summary>
+        [Fact]
+        public void The_SMS_import_saves_a_row_of_a_stored_employee_on_that_employee_with_a_salary_record_of_its_own()
+        {
+            string department = StaffRecordsTests.AddDepartment("Phòng SMS", null);
+            int departmentId = IoC.Resolve<Ins_phongbanService>().Get_ByMaPhongBan(department)[0].ID;
+            var employee = new ns_hosonhansu { HovaTen = "Nguyễn Văn An", MaSoBHXH = "0101234567", MaPhongBan = department, PhongBanId = departmentId, CongTyId = company, NgaySinh = "01/02/1990", GioiTinh = 1 };
+            IoC.Resolve<Ins_hosonhansuService>().AddOrUpdate(employee);
+            using (new ScreenHost()) // answers OK to "already stored, save anyway?"
+            using (var form = new FrmImportSMS_NSHSNV_V2())
+            {
+                var grid = DeclarationScreenTests.Field<UltraGrid>(form, "ugDanhSach");
+                var table = (System.Data.DataTable)typeof(FrmImportSMS_NSHSNV_V2).GetMethod("GetTable", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+                table.Rows.Add();
+                table.Rows[0]["PhongBanId"] = departmentId; table.Rows[0]["Ma"] = employee.Ma; table.Rows[0]["HovaTen"] = "Nguyễn Văn An"; table.Rows[0]["MaSoBHXH"] = "0101234567"; table.Rows[0]["MucLuong"] = "6000000";
+                grid.DataSource = table;
+                form.Show();
+                typeof(FrmImportSMS_NSHSNV_V2).GetMethod("btnLuu_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+            }
+
+            Assert.Equal(employee.ID, Assert.Single(IoC.Resolve<Ins_hosonhansuService>().Get_Alls(company)).ID);
+            Assert.Equal("6000000", Assert.Single(IoC.Resolve<Ins_hosonhansu_LuongService>().Get_ByMaNhanVien(employee.Ma)).MucLuong);
+        }
     }
 }
