@@ -300,7 +300,7 @@ namespace vBHXH
                                 {
                                     tn.MaPhongBan = _phongban.Ma;
                                     tn.PhongBanId = _phongban.ID;
-                                    luong.PhongBan = MaPBCha.ToString();
+                                    luong.PhongBan = _phongban.ID.ToString();
                                 }
                             }
                             else

@@ -273,7 +273,7 @@ namespace vBHXH
                                 {
                                     nv.MaPhongBan = pbCha.Ma;
                                     nv.PhongBanId = pbCha.ID;
-                                    luongMoi.PhongBan = maPB_Cha.ToString();
+                                    luongMoi.PhongBan = pbCha.ID.ToString();
                                 }
                             }
                             else

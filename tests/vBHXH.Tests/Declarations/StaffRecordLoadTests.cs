@@ -122,6 +122,26 @@ namespace vBHXH.Tests.Declarations
         }
 
         [Fact]
+        public void A_D02_TS_row_without_a_department_moved_to_the_staff_records_puts_the_root_department_id_on_the_salary_record()
+        {
+            var root = new ns_phongban { Ma = "PBGOC", Ten = "Phòng ban gốc", MaPBCha = "", CongTyId = company };
+            IoC.Resolve<Ins_phongbanService>().AddOrUpdate(root);
+            vBHXH.Base.CaseClass.LstPhongBan = null;
+            // the D02-TS transfer of 600's D02-TS (D02TS_595) and of its D02-TS/TK1-TS (D02TS_TK01_595)
+            var kk = DeclarationScreenTests.Period(6001, DeclarationScreenTests.Res("tokhai_tk01ts595"));
+            IoC.Resolve<Ihs_D02TS_595_dtService>().AddUpdateDelete_20160321(new[] { new hs_D02TS_595_dt { IdRef = kk.ID, STT = 111, HoTen = "Lê Văn Nam", MaSoBHXH = "0101234598", PA = "TNG" } }, new int[0]);
+            Assert.True(new D02TS_595 { IdRef = kk.ID.ToString() }.ChuyenDuLieu(false));
+            var kk2 = DeclarationScreenTests.Period(6001, DeclarationScreenTests.Res("tokhai_tk01ts595"));
+            IoC.Resolve<Ihs_D02TS_595_dtService>().AddUpdateDelete_20160321(new[] { new hs_D02TS_595_dt { IdRef = kk2.ID, STT = 111, HoTen = "Trần Văn Hải", MaSoBHXH = "0101234597", PA = "TNG" } }, new int[0]);
+            Assert.True(new D02TS_TK01_595(sdenum.D02TSLoai.BaoTang) { IdRef = kk2.ID.ToString() }.ChuyenDuLieu(false));
+
+            var saved = IoC.Resolve<Ins_hosonhansuService>().Get_Alls(company);
+            Assert.Equal(2, saved.Count);
+            Assert.All(saved, x => Assert.Equal(root.ID, x.PhongBanId));
+            Assert.All(saved, x => Assert.Equal(root.ID.ToString(), IoC.Resolve<Ins_hosonhansu_LuongService>().Get_ByMaNhanVien(x.Ma).Single().PhongBan));
+        }
+
+        [Fact]
         public void Cancel_on_the_D02_TS_transfer_question_moves_no_one_to_the_staff_records()
         {
             IoC.Resolve<Ins_phongbanService>().AddOrUpdate(new ns_phongban { Ma = "PBGOC", Ten = "Phòng ban gốc", MaPBCha = "", CongTyId = company });
