@@ -118,12 +118,12 @@ namespace vBHXH
                             // The else-if chain means only the first duplicate message found is
                             // set on the row.
                             DataTable tableGrid = (DataTable)ugDanhSach.DataSource;
-                            if (tableGrid.AsEnumerable().Any(rowDs => rowDs["HoTen"].ToString() == row["HoTen"].ToString()))
+                            if (tableGrid.AsEnumerable().Any(rowDs => rowDs != row && rowDs["HoTen"].ToString() == row["HoTen"].ToString()))
                             {
                                 row.SetColumnError(row.Table.Columns[GOZuFrNRq1XKEntOOO.RKjsGMCY9(965164)], GOZuFrNRq1XKEntOOO.RKjsGMCY9(967590));
                                 key = false;
                             }
-                            else if (tableGrid.AsEnumerable().Any(rowDs => rowDs["SoDinhDanh"].ToString() == row["SoDinhDanh"].ToString()))
+                            else if (tableGrid.AsEnumerable().Any(rowDs => rowDs != row && rowDs["SoDinhDanh"].ToString() == row["SoDinhDanh"].ToString()))
                             {
                                 row.SetColumnError(row.Table.Columns[GOZuFrNRq1XKEntOOO.RKjsGMCY9(965164)], GOZuFrNRq1XKEntOOO.RKjsGMCY9(967734));
                                 key = false;
@@ -131,7 +131,7 @@ namespace vBHXH
                             else
                             {
                                 if (ConvertProcess.StrNotNullOrEmpty(row[_mapName.NameProperty(o => o.SoDinhDanh)].ToString()) &&
-                                    tableGrid.AsEnumerable().Any(rowDs => rowDs.RowState != DataRowState.Deleted && rowDs.RowState != DataRowState.Unchanged))
+                                    tableGrid.AsEnumerable().Any(rowDs => rowDs != row && rowDs.RowState != DataRowState.Deleted && rowDs.RowState != DataRowState.Unchanged && rowDs["SoDinhDanh"].ToString() == row["SoDinhDanh"].ToString()))
                                 {
                                     row.SetColumnError(row.Table.Columns[_mapName.NameProperty(o => o.SoDinhDanh)], GOZuFrNRq1XKEntOOO.RKjsGMCY9(967876));
                                     key = false;
@@ -139,7 +139,7 @@ namespace vBHXH
                                 else
                                 {
                                     if (ConvertProcess.StrNotNullOrEmpty(row[_mapName.NameProperty(o => o.SoDinhDanh)].ToString()) &&
-                                        tableGrid.AsEnumerable().Any(rowDs => rowDs.RowState != DataRowState.Deleted && rowDs.RowState != DataRowState.Unchanged))
+                                        tableGrid.AsEnumerable().Any(rowDs => rowDs != row && rowDs.RowState != DataRowState.Deleted && rowDs.RowState != DataRowState.Unchanged && rowDs["SoDinhDanh"].ToString() == row["SoDinhDanh"].ToString()))
                                     {
                                         row.SetColumnError(row.Table.Columns[GOZuFrNRq1XKEntOOO.RKjsGMCY9(965164)], GOZuFrNRq1XKEntOOO.RKjsGMCY9(968004));
                                         key = false;
