@@ -68,10 +68,9 @@ namespace vBHXH
                             isShowWaitForm = true;
                         }
 
-                        // Names are de-duplicated on their trimmed form but keyed on the
-                        // upper-cased trimmed form. Names that differ only in letter case would
-                        // give the same key, and ToDictionary would throw.
-                        list_pb = lstPhongBan.Where(o => !string.IsNullOrEmpty(o.Ten)).DistinctBy(x => x.Ten.Trim()).ToDictionary(p => p.Ten.ToUpper().Trim());
+                        // Names are keyed, and de-duplicated, on their upper-cased trimmed form,
+                        // so a row's department is found whatever its letter case.
+                        list_pb = lstPhongBan.Where(o => !string.IsNullOrEmpty(o.Ten)).DistinctBy(x => x.Ten.ToUpper().Trim()).ToDictionary(p => p.Ten.ToUpper().Trim());
 
                         int count = 0;
 
@@ -245,7 +244,7 @@ namespace vBHXH
                                 // puts the employee in the parent department.
                                 if (!string.IsNullOrEmpty(phongBan) && (!phongBan.Equals(pbCha.Ten)))
                                 {
-                                    if (!list_pb.ContainsKey(phongBan))
+                                    if (!list_pb.ContainsKey(phongBan.ToUpper().Trim()))
                                     {
                                         ns_phongban psp = new ns_phongban() { Ten = phongBan, MaPBCha = maPB_Cha, CongTyId = ThongTinCongTyID };
                                         // Ma and ID are read right after this save, so the save
@@ -255,11 +254,11 @@ namespace vBHXH
                                         nv.PhongBanId = psp.ID;
                                         // Caching the new department lets later rows with the same
                                         // name reuse it instead of creating another.
-                                        list_pb.Add(psp.Ten, psp);
+                                        list_pb.Add(psp.Ten.ToUpper().Trim(), psp);
                                     }
                                     else
                                     {
-                                        ns_phongban pb = list_pb[phongBan];
+                                        ns_phongban pb = list_pb[phongBan.ToUpper().Trim()];
                                         if (pb != null)
                                         {
                                             nv.MaPhongBan = pb.Ma;

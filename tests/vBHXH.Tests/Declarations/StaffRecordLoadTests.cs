@@ -142,6 +142,21 @@ namespace vBHXH.Tests.Declarations
         }
 
         [Fact]
+        public void A_D02_TS_row_moved_to_the_staff_records_joins_the_existing_department_it_names()
+        {
+            var departments = IoC.Resolve<Ins_phongbanService>();
+            departments.AddOrUpdate(new ns_phongban { Ma = company + "G", Ten = "Phòng ban gốc", MaPBCha = "", CongTyId = company });
+            departments.AddOrUpdate(new ns_phongban { Ma = company + "KT", Ten = "Phòng Kế toán", MaPBCha = company + "G", CongTyId = company });
+            var kk = DeclarationScreenTests.Period(6001, DeclarationScreenTests.Res("tokhai_tk01ts595"));
+            IoC.Resolve<Ihs_D02TS_595_dtService>().AddUpdateDelete_20160321(new[] { new hs_D02TS_595_dt { IdRef = kk.ID, STT = 111, HoTen = "Lê Văn Nam", PA = "TNG", MaPhongBan = "Phòng Kế toán" } }, new int[0]);
+
+            Assert.True(new D02TS_TK01_595(sdenum.D02TSLoai.BaoTang) { IdRef = kk.ID.ToString() }.ChuyenDuLieu(false));
+
+            Assert.Equal(2, departments.Get_All(company).Count);
+            Assert.Equal(company + "KT", IoC.Resolve<Ins_hosonhansuService>().Get_Alls(company).Single().MaPhongBan);
+        }
+
+        [Fact]
         public void Cancel_on_the_D02_TS_transfer_question_moves_no_one_to_the_staff_records()
         {
             IoC.Resolve<Ins_phongbanService>().AddOrUpdate(new ns_phongban { Ma = "PBGOC", Ten = "Phòng ban gốc", MaPBCha = "", CongTyId = company });
