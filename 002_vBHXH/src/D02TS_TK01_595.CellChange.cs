@@ -86,11 +86,12 @@ namespace vBHXH
                                 if (e.Cell.Row.Cells[_mapName.NameProperty(c => c.CheckChuHo)].Value.ToBool()==true)
                                 {
                                     var itemThanhVien = new ThanhVien_595();
-                                    string check = e.Cell.Row.Cells[_mapName.NameProperty(c => c.CheckChuHo)].Value.ToBool() == false && e.Cell.Row.Cells[_mapName.NameProperty(c => c.MaSoBHXH)].Value.IsNotNullOrEmpty() ? e.Cell.Row.Cells[_mapName.NameProperty(c => c.MaSoBHXH)].Value.ToString() : "";
-                                    var listsoBHXH=listThanhVien.Where(x=>x.CheckChuHo==1 && x.MaSoBHXH==check).ToList();
-                                    // When a matching head entry already exists, the box is set
-                                    // back to "0" whether or not the user confirms. In that case
-                                    // no member record is added.
+                                    string check = e.Cell.Row.Cells[_mapName.NameProperty(c => c.ID_D02)].Value.IsNotNullOrEmpty() ? e.Cell.Row.Cells[_mapName.NameProperty(c => c.ID_D02)].Value.ToString() : "";
+                                    var listsoBHXH=listThanhVien.Where(x=>x.CheckChuHo==1 && x.Id_TK01==check).ToList();
+                                    // When this row's household (its members link to it through
+                                    // ID_D02) already has a head entry, the box is set back to
+                                    // "0" whether or not the user confirms. In that case no
+                                    // member record is added.
                                     if (listsoBHXH.Count > 0)
                                     {
                                         if (MessageBox.Show("Hộ này đã có mã số BHXH!. Có đồng ý cập nhật không?", "Chú ý", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.OK)

@@ -157,6 +157,31 @@ namespace vBHXH.Tests.Declarations
         }
 
         [Fact]
+        public void Ticking_a_D02_TS_rows_household_head_box_adds_its_head_while_another_row_has_one_without_a_BHXH_number()
+        {
+            var kk = DeclarationScreenTests.Period(6001, DeclarationScreenTests.Res("tokhai_tk01ts595"));
+            var d02 = new D02TS_TK01_595(sdenum.D02TSLoai.BaoTang) { IdRef = kk.ID.ToString() };
+            screens.Window.Controls.Add(d02);
+            var grid = DeclarationScreenTests.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(d02, "ugDanhSach");
+            var table = (DataTable)grid.DataSource;
+            // the row kind, edit flag and state columns, whose keys the build does not hold
+            table.Columns.Add("Stt", typeof(int)); table.Columns.Add("IsSuaDoi", typeof(bool)); table.Columns.Add("State", typeof(string));
+            grid.DataSource = table;
+            var person = table.NewRow();
+            person["Stt"] = 111;
+            person["HoTen"] = "Lê Văn Nam"; person["ID_D02"] = "K1"; person["CheckChuHo"] = true;
+            table.Rows.Add(person);
+            d02.listThanhVien.Add(new ThanhVien_595 { HoTen = "Trần Văn Chủ", CheckChuHo = 1, MaSoBHXH = "", Id_TK01 = "K9", IdRef = kk.ID });
+
+            // The user ticks the row's box; the form hears of it as the grid's CellChange.
+            typeof(D02TS_TK01_595).GetMethod("ugDanhSach_CellChange", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(d02, new object[] { grid, new Infragistics.Win.UltraWinGrid.CellEventArgs(grid.Rows[0].Cells["CheckChuHo"]) });
+
+            Assert.Empty(screens.Dialogs.Texts);
+            Assert.Equal("Lê Văn Nam", d02.listThanhVien.Single(m => m.Id_TK01 == "K1" && m.checkCH == 2).HoTen);
+        }
+
+        [Fact]
         public void Cancel_on_the_D02_TS_transfer_question_moves_no_one_to_the_staff_records()
         {
             IoC.Resolve<Ins_phongbanService>().AddOrUpdate(new ns_phongban { Ma = "PBGOC", Ten = "Phòng ban gốc", MaPBCha = "", CongTyId = company });
