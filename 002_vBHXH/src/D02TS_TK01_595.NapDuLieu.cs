@@ -199,9 +199,12 @@ namespace vBHXH
                                             }
                                         }
                                     }
-                                    if (addnew && tableCu.AsEnumerable().Any(r => (D02TS595Enum)r[_mapName.NameProperty(c => c.STT)] != dsTsEnum) && tableCu.Rows.Count >= 1)
+                                    // In add-new mode the section's named people of the old grid are
+                                    // kept. The Any check takes the same rows as the Where below, so
+                                    // CopyToDataTable never runs on an empty match, which would throw.
+                                    if (addnew && tableCu.AsEnumerable().Any(r => (D02TS595Enum)r[_mapName.NameProperty(c => c.STT)] == dsTsEnum && !string.IsNullOrEmpty(r[_mapName.NameProperty(c => c.HoTen)].ToString())) && tableCu.Rows.Count >= 1)
                                     {
-                                        foreach (DataRow datarow in tableCu.AsEnumerable().Where(r => (int)r[_mapName.NameProperty(c => c.STT)] == (int)dsTsEnum && string.IsNullOrEmpty(r[_mapName.NameProperty(c => c.HoTen)].ToString())).CopyToDataTable().Rows)
+                                        foreach (DataRow datarow in tableCu.AsEnumerable().Where(r => (int)r[_mapName.NameProperty(c => c.STT)] == (int)dsTsEnum && !string.IsNullOrEmpty(r[_mapName.NameProperty(c => c.HoTen)].ToString())).CopyToDataTable().Rows)
                                         {
                                             DataRow newRow = _tableNhanSu.NewRow();
                                             foreach (DataColumn col in newRow.Table.Columns)
@@ -209,7 +212,7 @@ namespace vBHXH
                                                 newRow[col.ColumnName] = datarow[col.ColumnName];
                                             }
                                             if (!string.IsNullOrEmpty(newRow[_mapName.NameProperty(c => c.HoTen)].ToString()))
-                                                _tableNhanSu.Rows.InsertAt(newRow, _tableNhanSu.Rows.Count - 1);
+                                                _tableNhanSu.Rows.InsertAt(newRow, _tableNhanSu.Rows.Count);
                                         }
                                     }
                                 }
