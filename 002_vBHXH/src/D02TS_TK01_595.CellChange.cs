@@ -168,9 +168,10 @@ namespace vBHXH
                                 e.Cell.Row.Cells[_mapName.NameProperty(c => c.MaHuyen)].Value = "";
                                 e.Cell.Row.Cells[_mapName.NameProperty(c => c.MaXa)].Value = "";
                                 var itemReset = new List<ThanhVien_595>();
-                                // Matches on IdRef rather than on the edited row, so every checkCH
-                                // = 2 record under this declaration is removed.
-                                itemReset = listThanhVien.Where(x => x.checkCH == 2 && x.IdRef.ToString() == IdRef).ToList();
+                                // Matches the checkCH = 2 records of this declaration that are
+                                // linked to the edited row through its ID_D02, so other rows'
+                                // households stay.
+                                itemReset = listThanhVien.Where(x => x.checkCH == 2 && x.IdRef.ToString() == IdRef && x.Id_TK01 == e.Cell.Row.Cells[_mapName.NameProperty(c => c.ID_D02)].Value.ToString()).ToList();
                                 if (itemReset.Count > 0)
                                 {
                                     // Iterates a separate copy made by ToList, so removing from

@@ -157,7 +157,7 @@ namespace vBHXH.Tests.Declarations
         }
 
         [Fact]
-        public void Ticking_a_D02_TS_rows_household_head_box_adds_its_head_while_another_row_has_one_without_a_BHXH_number()
+        public void Ticking_a_D02_TS_rows_household_head_box_adds_its_head_and_unticking_removes_it_whatever_another_rows_household_holds()
         {
             var kk = DeclarationScreenTests.Period(6001, DeclarationScreenTests.Res("tokhai_tk01ts595"));
             var d02 = new D02TS_TK01_595(sdenum.D02TSLoai.BaoTang) { IdRef = kk.ID.ToString() };
@@ -171,14 +171,20 @@ namespace vBHXH.Tests.Declarations
             person["Stt"] = 111;
             person["HoTen"] = "Lê Văn Nam"; person["ID_D02"] = "K1"; person["CheckChuHo"] = true;
             table.Rows.Add(person);
-            d02.listThanhVien.Add(new ThanhVien_595 { HoTen = "Trần Văn Chủ", CheckChuHo = 1, MaSoBHXH = "", Id_TK01 = "K9", IdRef = kk.ID });
-
+            d02.listThanhVien.Add(new ThanhVien_595 { ID = 7, HoTen = "Trần Văn Chủ", CheckChuHo = 1, checkCH = 2, MaSoBHXH = "", Id_TK01 = "K9", IdRef = kk.ID });
+            d02.listThanhVien.Add(new ThanhVien_595 { ID = 8, HoTen = "Lê Thị Con", checkCH = 1, Id_TK01 = "K1", IdRef = kk.ID });
             // The user ticks the row's box; the form hears of it as the grid's CellChange.
-            typeof(D02TS_TK01_595).GetMethod("ugDanhSach_CellChange", BindingFlags.Instance | BindingFlags.NonPublic)
+            Action tick = () => typeof(D02TS_TK01_595).GetMethod("ugDanhSach_CellChange", BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(d02, new object[] { grid, new Infragistics.Win.UltraWinGrid.CellEventArgs(grid.Rows[0].Cells["CheckChuHo"]) });
 
+            tick();
             Assert.Empty(screens.Dialogs.Texts);
             Assert.Equal("Lê Văn Nam", d02.listThanhVien.Single(m => m.Id_TK01 == "K1" && m.checkCH == 2).HoTen);
+
+            // Unticked again: the head record the box made goes, the row's other member and the other row's household stay.
+            person["CheckChuHo"] = false;
+            tick();
+            Assert.Equal(new[] { "Trần Văn Chủ", "Lê Thị Con" }, d02.listThanhVien.Select(m => m.HoTen));
         }
 
         [Fact]
