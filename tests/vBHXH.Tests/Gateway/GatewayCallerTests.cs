@@ -178,6 +178,27 @@ namespace vBHXH.Tests.Gateway
         }
 
         [Fact]
+        public void A_cloud_backup_whose_download_does_not_decode_is_refused_with_a_message_on_the_restore_screen()
+        {
+            gateway.Reply = call => "XMLCloudDatas;không phải base64";
+            using (var host = new Declarations.ScreenHost())
+            using (var form = new Frm.Cloud.Restore())
+            {
+                var table = form.GetTable();
+                table.Rows.Add(1, "1", "TA0001", "0100000000", "01/12/2026 10:00:00", 1, "K1", "1 KB", "Dữ liệu đã khôi phục");
+                form.ugDanhSach.DataSource = table;
+                form.Show();
+                form.ugDanhSach.ActiveRow = form.ugDanhSach.Rows[0];
+                // "Khôi phục dữ liệu" on a restored backup: one question, then the download.
+                form.GetType().GetMethod("ugDanhSach_ClickCellButton", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { form.ugDanhSach, new Infragistics.Win.UltraWinGrid.CellEventArgs(form.ugDanhSach.Rows[0].Cells["Col_Action"]) });
+
+                Assert.Equal("GetAllCloud/GetAllCloud/begin GetAllCloud/K1", gateway.Calls.Single());
+                Assert.Equal(2, host.Dialogs.Texts.Count);
+            }
+        }
+
+        [Fact]
         public void C12_look_up_takes_the_month_and_year_typed_from_the_keyboard()
         {
             string pdf;

@@ -212,69 +212,77 @@ namespace vBHXH.Frm.Cloud
                     if (choice)
                     {
                         ZThreadLoadingFrm.ShowForm("Đang tải dữ liệu...", 0);
-                        object[] Result = null;
-                        string key = r.Cells["Key"].Value.ToString();
-                        byte[] FileBytes = new byte[0];
-                        log2File.WriteLog("/Logs/4236.txt", null);
-                        client.Process("GetAllCloud", DangNhap.TenTaiKhoan, DangNhap.MatKhau, "GetAllCloud", "begin GetAllCloud", key, FileBytes, ref Result);
-                        if (Result == null)
+                        try
                         {
-                            ZThreadLoadingFrm.CloseForm();
-                            return;
-                        }
-                        log2File.WriteLog("/Logs/4236.txt", null);
-                        foreach (var o in Result)
-                        {
-                            if (o.ToString().IndexOf(";") != -1)
+                            object[] Result = null;
+                            string key = r.Cells["Key"].Value.ToString();
+                            byte[] FileBytes = new byte[0];
+                            log2File.WriteLog("/Logs/4236.txt", null);
+                            client.Process("GetAllCloud", DangNhap.TenTaiKhoan, DangNhap.MatKhau, "GetAllCloud", "begin GetAllCloud", key, FileBytes, ref Result);
+                            if (Result == null)
                             {
-                                string[] arr = o.ToString().Split(';');
-                                if (arr[0] == "Warning")
+                                ZThreadLoadingFrm.CloseForm();
+                                return;
+                            }
+                            log2File.WriteLog("/Logs/4236.txt", null);
+                            foreach (var o in Result)
+                            {
+                                if (o.ToString().IndexOf(";") != -1)
                                 {
-                                    ZThreadLoadingFrm.CloseForm();
-                                    DataTable tableNT = this.GetTable();
-                                    ugDanhSach.DataSource = tableNT;
-                                    ZMessageNotify.Ok("Không tìm thấy dữ liệu.", "Thông báo");
-                                }
-                                else if (arr[0] == "XMLCloudDatas")
-                                {
-                                    string path = Application.StartupPath + @"\DownCloud\";
-                                    if (!Directory.Exists(path)) Directory.CreateDirectory(path);
-                                    string file = path + "Data.zip";
-                                    byte[] File = Convert.FromBase64String(arr[1].ToString());
-                                    System.IO.File.WriteAllBytes(file, File);
-                                    if (System.IO.File.Exists(file))
+                                    string[] arr = o.ToString().Split(';');
+                                    if (arr[0] == "Warning")
                                     {
-                                        AssemblyName assName = Assembly.GetExecutingAssembly().GetReferencedAssemblies().FirstOrDefault(a => a.Name.Equals("sddata"));
-                                        Assembly myAssembly = Assembly.Load(assName);
-                                        fBS bs = new fBS();
-                                        var backupType = BackupBase.objectsBackup;
-                                        var objects = ProcessData.GetIServices(bs, backupType.Select(x => x.Name).ToArray(), myAssembly);
+                                        ZThreadLoadingFrm.CloseForm();
+                                        DataTable tableNT = this.GetTable();
+                                        ugDanhSach.DataSource = tableNT;
+                                        ZMessageNotify.Ok("Không tìm thấy dữ liệu.", "Thông báo");
+                                    }
+                                    else if (arr[0] == "XMLCloudDatas")
+                                    {
+                                        string path = Application.StartupPath + @"\DownCloud\";
+                                        if (!Directory.Exists(path)) Directory.CreateDirectory(path);
+                                        string file = path + "Data.zip";
+                                        byte[] File = Convert.FromBase64String(arr[1].ToString());
+                                        System.IO.File.WriteAllBytes(file, File);
+                                        if (System.IO.File.Exists(file))
+                                        {
+                                            AssemblyName assName = Assembly.GetExecutingAssembly().GetReferencedAssemblies().FirstOrDefault(a => a.Name.Equals("sddata"));
+                                            Assembly myAssembly = Assembly.Load(assName);
+                                            fBS bs = new fBS();
+                                            var backupType = BackupBase.objectsBackup;
+                                            var objects = ProcessData.GetIServices(bs, backupType.Select(x => x.Name).ToArray(), myAssembly);
 
-                                        string tmpPath = String.Format(@"{0}/{1}/{2}", System.IO.Path.GetTempPath(), "vBHXH.Temp", DateTime.Now.ToFileTime());
-                                        if (!System.IO.Directory.Exists(tmpPath))
-                                            System.IO.Directory.CreateDirectory(tmpPath);
-                                        try
-                                        {
-                                            ProcessData.unZipBackupFile(file, tmpPath);
-                                            bs.Restore(objects, tmpPath);
-                                            System.IO.File.Delete(file);
-                                            System.IO.Directory.Delete(tmpPath, true);
-                                            ZThreadLoadingFrm.CloseForm();
-                                            MessageBox.Show(this, "Đồng bộ dữ liệu thành công\r\nHệ thống sẽ đăng nhập trở lại và kiểm tra dữ liệu.", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                                        }
-                                        catch (Exception ex)
-                                        {
-                                            ZThreadLoadingFrm.CloseForm();
-                                            ZMessageNotify.OkError("Đồng bộ dữ liệu không thành công. Vui lòng kiểm tra kết nối.", "Thông báo");
-                                            FormatProcess.ShowException(ex, false);
-                                        }
-                                        finally
-                                        {
-                                            Close();
+                                            string tmpPath = String.Format(@"{0}/{1}/{2}", System.IO.Path.GetTempPath(), "vBHXH.Temp", DateTime.Now.ToFileTime());
+                                            if (!System.IO.Directory.Exists(tmpPath))
+                                                System.IO.Directory.CreateDirectory(tmpPath);
+                                            try
+                                            {
+                                                ProcessData.unZipBackupFile(file, tmpPath);
+                                                bs.Restore(objects, tmpPath);
+                                                System.IO.File.Delete(file);
+                                                System.IO.Directory.Delete(tmpPath, true);
+                                                ZThreadLoadingFrm.CloseForm();
+                                                MessageBox.Show(this, "Đồng bộ dữ liệu thành công\r\nHệ thống sẽ đăng nhập trở lại và kiểm tra dữ liệu.", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                            }
+                                            catch (Exception ex)
+                                            {
+                                                ZThreadLoadingFrm.CloseForm();
+                                                ZMessageNotify.OkError("Đồng bộ dữ liệu không thành công. Vui lòng kiểm tra kết nối.", "Thông báo");
+                                                FormatProcess.ShowException(ex, false);
+                                            }
+                                            finally
+                                            {
+                                                Close();
+                                            }
                                         }
                                     }
                                 }
                             }
+                        }
+                        catch (Exception ex)
+                        {
+                            ZThreadLoadingFrm.CloseForm();
+                            FormatProcess.ShowException(ex, false);
                         }
                     }
                 }
