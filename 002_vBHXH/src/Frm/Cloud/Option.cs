@@ -140,7 +140,9 @@ namespace vBHXH.Frm.Cloud
         /// </summary>
         private void SavePathCloud(object obj)
         {
-            txtPathCloud.Text = txtPathCloud.Text.Trim();
+            // The editor is read and trimmed on the UI thread; the worker keeps the trimmed path.
+            string path = null;
+            Invoke((Action) (() => path = txtPathCloud.Text = txtPathCloud.Text.Trim()));
             //Update Loadding
             UpdateLoading("Xin vui lòng chờ. Đang kết nối...");
             //Kết nối cloud hệ thống
@@ -148,7 +150,7 @@ namespace vBHXH.Frm.Cloud
             //Update Loadding
             UpdateLoading("Xin vui lòng chờ. Đang kiểm tra đường dẫn...");
             //Kiểm tra thư mục nhập có tồn tại không
-            if (!_cloudProcess.ExistFolder(txtPathCloud.Text))
+            if (!_cloudProcess.ExistFolder(path))
             {
                 // The message box and focus change run on the UI thread through Invoke. The worker
                 // waits for the box to be dismissed before it closes the loading form.
@@ -171,7 +173,7 @@ namespace vBHXH.Frm.Cloud
                 }));
                 // The path is written only after the cloud confirms the folder exists. It is saved
                 // together with the enabled flag set to "true".
-                _fileConfigProcess.WriteValue(SystemConstant.KeyCloud, SystemConstant.Path, txtPathCloud.Text);
+                _fileConfigProcess.WriteValue(SystemConstant.KeyCloud, SystemConstant.Path, path);
                 _fileConfigProcess.WriteValue(SystemConstant.KeyCloud, SystemConstant.EnabledPath, "true");
                 //Đóng loading
                 KillLoading();
