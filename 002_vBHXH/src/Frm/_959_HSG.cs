@@ -1241,43 +1241,44 @@ namespace vBHXH.Frm
                 try
                 {
                     // Save order: each visible form tab first, then the attachment tab, and the
-                    // dossier list last. The list is written after the forms it refers to.
+                    // dossier list last. The list is written after the forms it refers to. A tab
+                    // save that fails (its own error already shown) makes the method return false.
                     ZThreadLoadingFrm.ShowForm(MainResource.msgDangCapNhatDuLieu, 0);
                     if (tab_TK01TS_595.Tab.Visible)
                     {
-                        _usercontrol_TK01TS_595.SaveAndLoad();
+                        checkvalidate &= _usercontrol_TK01TS_595.SaveAndLoad();
                     }
                     if (tab_01_BB.Tab.Visible)
                     {
-                        _usercontrol_HSG_01_BB.SaveAndLoad();
+                        checkvalidate &= _usercontrol_HSG_01_BB.SaveAndLoad();
                     }
                     if (tab_01A_DSNS.Tab.Visible)
                     {
-                        _usercontrol_HSG_01a_DSNS.SaveAndLoad();
+                        checkvalidate &= _usercontrol_HSG_01a_DSNS.SaveAndLoad();
                     }
                     if (tab_02A.Tab.Visible)
                     {
-                        _usercontrol_HSG_02a.SaveAndLoad();
+                        checkvalidate &= _usercontrol_HSG_02a.SaveAndLoad();
                     }
                     if (tab_02_DS.Tab.Visible)
                     {
-                        _usercontrol_HSG_02_DS.SaveAndLoad();
+                        checkvalidate &= _usercontrol_HSG_02_DS.SaveAndLoad();
                     }
                     if (tab_09A_HSB.Tab.Visible)
                     {
-                        _usercontrol_HSG_09a_HSB.SaveAndLoad();
+                        checkvalidate &= _usercontrol_HSG_09a_HSB.SaveAndLoad();
                     }
                     if (tab_16_HSB.Tab.Visible)
                     {
-                        _usercontrol_HSG_16_HSB.SaveAndLoad();
+                        checkvalidate &= _usercontrol_HSG_16_HSB.SaveAndLoad();
                     }
                     if (tab_DinhKem.Tab.Visible)
                     {
-                        _usercontrolDinhKem.SaveAndLoad();
+                        checkvalidate &= _usercontrolDinhKem.SaveAndLoad();
                     }
                     // Runs after the per-tab saves, in the same try. If a tab save throws, the
                     // list is not written and the method returns false.
-                    _usercontrolDs.Ghi_DanhSachHoSo();
+                    checkvalidate &= _usercontrolDs.Ghi_DanhSachHoSo();
                 }
                 catch (Exception ex)
                 {
