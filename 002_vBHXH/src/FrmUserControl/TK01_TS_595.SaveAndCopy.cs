@@ -19,11 +19,10 @@ namespace vBHXH.FrmUserControl
             // Clearing check makes SaveDetail send status 2 to UpdateByID instead of 1; SaveDetail
             // sets it back to true once it succeeds.
             check = false;
-            // The reload runs only when SaveDetail succeeded, so unsaved grid edits stay.
+            // The reload runs only when SaveDetail succeeded, so unsaved grid edits stay; a failed
+            // save has shown its error.
             if (SaveDetail())
                 LoadDetail();
-            else
-                ZMessageNotify.OkError("Lưu dữ liệu không thành công", MainResource.textCaption);
         }
 
         /// <summary>
@@ -61,7 +60,7 @@ namespace vBHXH.FrmUserControl
                     item.MaXa_NN = item.MaXa_NN ?? "";
                     // A row that already has an Id is sent only when its Trung flag is true; a
                     // saved row with Trung false is left out. A DBNull Trung makes this cast
-                    // throw, and the catch turns that into a false return.
+                    // throw, and the catch shows the error and returns false.
                     if (item.Id > 0 && (bool)x["Trung"] == true)
                     {
                         listTrung.Add(item);
@@ -94,8 +93,9 @@ namespace vBHXH.FrmUserControl
                 issaved = true;
                 return true;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ex.ShowException();
                 return false;
             }
         }
