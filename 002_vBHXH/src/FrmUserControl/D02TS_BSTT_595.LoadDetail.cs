@@ -98,9 +98,10 @@ namespace vBHXH.FrmUserControl
         public void SaveTemporary()
         {
             check = false;
-            SaveDetail();
-            // Reloading after the save refreshes the grid and the backup with the stored rows.
-            LoadDetail();
+            // Reloading after the save refreshes the grid and the backup with the stored rows. It
+            // runs only when SaveDetail succeeded, so a failed save keeps the unsaved edits.
+            if (SaveDetail())
+                LoadDetail();
         }
         #endregion
     }
