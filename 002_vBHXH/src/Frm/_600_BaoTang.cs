@@ -1605,13 +1605,13 @@ namespace vBHXH.Frm
                 // SaveOnly, whose result decides whether their data is transferred afterwards.
                 if (tab_TK03TS_595.Tab.Visible)
                 {
-                    _usercontrol_TK03TS_595.SaveAndLoad();
+                    check &= _usercontrol_TK03TS_595.SaveAndLoad();
                 }
                 #endregion
                 #region save usercontrol _TK01TS
                 if (tab_TK01TS_595.Tab.Visible)
                 {
-                    _usercontrol_TK01TS_595.SaveAndLoad();
+                    check &= _usercontrol_TK01TS_595.SaveAndLoad();
                 }
                 #endregion
 
@@ -1641,21 +1641,21 @@ namespace vBHXH.Frm
                 #region save usercontrol _D01TS
                 if (tab_D01TS_595.Tab.Visible)
                 {
-                    _usercontrol_D01TS_595.SaveAndLoad();
+                    check &= _usercontrol_D01TS_595.SaveAndLoad();
                 }
                 #endregion
 
                 #region usercontrol _Dinhkem
                 if (tab_DinhKem.Tab.Visible)
                 {
-                   _usercontrolDinhKem.SaveAndLoad();
+                   check &= _usercontrolDinhKem.SaveAndLoad();
                 }
                 #endregion
 
                 #region save usercontrol _DanhSach
-                // The dossier list is saved last, and its result becomes the return value. This
-                // only holds if the transfer phase below does not throw.
-                check= _usercontrolDs.Ghi_DanhSachHoSo();
+                // The dossier list is saved last. The return value is false when it or any tab
+                // save above failed. This only holds if the transfer phase below does not throw.
+                check &= _usercontrolDs.Ghi_DanhSachHoSo();
                 #endregion
                 #endregion
             }

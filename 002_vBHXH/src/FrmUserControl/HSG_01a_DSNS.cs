@@ -308,14 +308,15 @@ namespace vBHXH.FrmUserControl
         /// <summary>
         /// Saves the detail rows, then reloads them. Setting check to false makes SaveDetail record
         /// status 2 instead of 1 for this period. The reload brings the generated ids back into the
-        /// grid, so a second save updates these rows instead of inserting them again.
+        /// grid, so a second save updates these rows instead of inserting them again. A failed save
+        /// is not reloaded, so the unsaved edits stay.
         /// </summary>
         public void SaveTemporary()
         {
             check = false;
-            SaveDetail();
+            bool saved = SaveDetail();
             check = true;
-            LoadDetail();
+            if (saved) LoadDetail();
 
         }
         #endregion
@@ -397,10 +398,10 @@ namespace vBHXH.FrmUserControl
             }
             catch (Exception ex)
             {
+                // The error is shown to the user and the save reports failure.
                 FormatProcess.ShowException(ex);
+                return false;
             }
-            // This returns true even when the try block failed. The error has already been shown
-            // to the user.
             return true;
         }
         #endregion

@@ -237,11 +237,12 @@ namespace vBHXH.FrmUserControl
         public void SaveTemporary()
         {
             // Clearing check makes SaveDetail send status 2. LoadDetail then reloads the grid from
-            // storage, so new rows come back with their assigned ids.
+            // storage, so new rows come back with their assigned ids; a failed save is not
+            // reloaded, so the unsaved edits stay.
             check = false;
-            SaveDetail();
+            bool saved = SaveDetail();
             check = true;
-            LoadDetail();
+            if (saved) LoadDetail();
         }
         protected override bool SaveDetail()
         {
